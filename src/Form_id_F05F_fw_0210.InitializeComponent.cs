@@ -34,6 +34,15 @@ namespace Caldelio
             this.groupBox12 = new System.Windows.Forms.GroupBox();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.PnContent = new System.Windows.Forms.Panel();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsControllerType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExercise = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarity = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDIFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTracingRegulation = new System.Windows.Forms.GroupBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -188,6 +197,30 @@ namespace Caldelio
             this.statusStrip1.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabControl2.SuspendLayout();
+            this.PnContent.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsControllerType.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsValveExercise.SuspendLayout();
+            this.GbControllerSettingsValvePolarity.SuspendLayout();
+            this.GbControllerSettingsDIFunction.SuspendLayout();
+            this.GbControllerSettingsTracingRegulation.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.tabPage1_2.SuspendLayout();
+            this.tabPage1_3.SuspendLayout();
+            this.tabPage1_4.SuspendLayout();
+            this.tabPage1_5.SuspendLayout();
+            this.tabPage1_6.SuspendLayout();
+            this.tabPage1_7.SuspendLayout();
+            this.tabPage1_8.SuspendLayout();
+            this.tabPage1_9.SuspendLayout();
+            this.tabPage1_1.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -258,123 +291,189 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(10, 30);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.Size = new System.Drawing.Size(570, 440);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1_1
             // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
             this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_1.Name = "tabPage1_1";
-            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_1.TabIndex = 0;
-            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.Text = "Presence mode";
             this.tabPage1_1.UseVisualStyleBackColor = true;
             // 
             // tabPage1_2
             // 
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_2.Name = "tabPage1_2";
-            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_2.TabIndex = 1;
-            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.Text = "Edit modes";
             this.tabPage1_2.UseVisualStyleBackColor = true;
             // 
             // tabPage1_3
             // 
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_OutTempSensorCorr);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage1_3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_RegulationTemp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Tempcorr);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsControllerType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsDIFunction);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsTracingRegulation);
             this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_3.Name = "tabPage1_3";
-            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_3.TabIndex = 2;
-            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.Text = "Controller settings";
             this.tabPage1_3.UseVisualStyleBackColor = true;
             // 
             // tabPage1_4
             // 
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxExternalTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxTracingExternalTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_4.Name = "tabPage1_4";
-            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_4.TabIndex = 3;
-            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.Text = "Temperature";
             this.tabPage1_4.UseVisualStyleBackColor = true;
             // 
             // tabPage1_5
             // 
+            this.tabPage1_5.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage1_5.Controls.Add(this.Cb_Inputs_DI1_NormalState);
             this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_5.Name = "tabPage1_5";
-            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_5.TabIndex = 4;
-            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.Text = "Inputs";
             this.tabPage1_5.UseVisualStyleBackColor = true;
             // 
             // tabPage1_6
             // 
+            this.tabPage1_6.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabPage1_6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
             this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_6.Name = "tabPage1_6";
-            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_6.TabIndex = 5;
-            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.Text = "Outputs";
             this.tabPage1_6.UseVisualStyleBackColor = true;
             // 
             // tabPage1_7
             // 
+            this.tabPage1_7.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage1_7.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_7.Name = "tabPage1_7";
-            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_7.TabIndex = 6;
-            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.Text = "Serial port settings";
             this.tabPage1_7.UseVisualStyleBackColor = true;
             // 
             // tabPage1_8
             // 
+            this.tabPage1_8.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPage1_8.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPage1_8.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPage1_8.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.tabPage1_8.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_8.Name = "tabPage1_8";
-            this.tabPage1_8.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_8.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_8.TabIndex = 7;
-            this.tabPage1_8.Text = "tabPage1_8";
+            this.tabPage1_8.Text = "Backlight";
             this.tabPage1_8.UseVisualStyleBackColor = true;
             // 
             // tabPage1_9
             // 
+            this.tabPage1_9.Controls.Add(this.TbRHCorr);
             this.tabPage1_9.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_9.Name = "tabPage1_9";
-            this.tabPage1_9.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_9.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_9.TabIndex = 8;
-            this.tabPage1_9.Text = "tabPage1_9";
+            this.tabPage1_9.Text = "Humidity";
             this.tabPage1_9.UseVisualStyleBackColor = true;
             // 
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage2_1);
             this.tabControl2.Controls.Add(this.tabPage2_2);
-            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.Size = new System.Drawing.Size(550, 196);
             this.tabControl2.TabIndex = 3;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage2_1
             // 
+            this.tabPage2_1.Controls.Add(this.groupBox10);
+            this.tabPage2_1.Controls.Add(this.groupBox9);
             this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_1.Name = "tabPage2_1";
-            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.Size = new System.Drawing.Size(542, 170);
             this.tabPage2_1.TabIndex = 0;
-            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.Text = "Allowed modes";
             this.tabPage2_1.UseVisualStyleBackColor = true;
             // 
             // tabPage2_2
             // 
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Controls.Add(this.groupBox12);
             this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_2.Name = "tabPage2_2";
-            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.Size = new System.Drawing.Size(542, 170);
             this.tabPage2_2.TabIndex = 1;
-            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.Text = "Set mode";
             this.tabPage2_2.UseVisualStyleBackColor = true;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(10, 162);
+            this.GbInitialization.Location = new System.Drawing.Point(10, 478);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(190, 22);
             this.GbInitialization.TabIndex = 4;
@@ -382,39 +481,74 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(210, 162);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.Size = new System.Drawing.Size(260, 145);
             this.groupBox10.TabIndex = 5;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "Residential";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(410, 162);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(272, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(190, 22);
+            this.groupBox12.Size = new System.Drawing.Size(260, 97);
             this.groupBox12.TabIndex = 6;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.TabStop = false;
+            this.groupBox12.Text = "Hotel";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(610, 162);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(190, 22);
+            this.groupBox13.Size = new System.Drawing.Size(260, 145);
             this.groupBox13.TabIndex = 7;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.TabStop = false;
+            this.groupBox13.Text = "Residential";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(10, 188);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(272, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.Size = new System.Drawing.Size(260, 97);
             this.groupBox9.TabIndex = 8;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Hotel";
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(210, 188);
+            this.btdi1.Location = new System.Drawing.Point(205, 478);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(190, 22);
             this.btdi1.TabIndex = 9;
@@ -422,7 +556,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(410, 188);
+            this.btoutheat.Location = new System.Drawing.Point(400, 478);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(190, 22);
             this.btoutheat.TabIndex = 10;
@@ -430,79 +564,108 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(610, 188);
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(6, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
-            this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(176, 22);
             this.Cb_Backlight_Afterglow.TabIndex = 11;
             // 
             // Cb_Backlight_Knob
             // 
-            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(10, 214);
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(374, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
-            this.Cb_Backlight_Knob.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Knob.Size = new System.Drawing.Size(176, 22);
             this.Cb_Backlight_Knob.TabIndex = 12;
             // 
             // Cb_Backlight_LCD
             // 
-            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(210, 214);
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(190, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
-            this.Cb_Backlight_LCD.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_LCD.Size = new System.Drawing.Size(176, 22);
             this.Cb_Backlight_LCD.TabIndex = 13;
             // 
             // Cb_Backlight_Mode
             // 
-            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(410, 214);
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
-            this.Cb_Backlight_Mode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Mode.Size = new System.Drawing.Size(176, 22);
             this.Cb_Backlight_Mode.TabIndex = 14;
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(610, 214);
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence",
+            "Fan mode"});
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(190, 84);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
-            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(176, 22);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 15;
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(10, 240);
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(190, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
-            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(176, 22);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 16;
             this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(210, 240);
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
-            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(176, 22);
             this.Cb_Inputs_DI1_regulation.TabIndex = 17;
             this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(410, 240);
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
-            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(176, 22);
             this.Cb_SerialPortSettings_Parity.TabIndex = 18;
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(610, 240);
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(190, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
-            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(176, 22);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 19;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(10, 266);
+            this.CbBaudrate.Location = new System.Drawing.Point(10, 504);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.CbBaudrate.TabIndex = 20;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(210, 266);
+            this.CbNewAddress.Location = new System.Drawing.Point(205, 504);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 21;
@@ -513,208 +676,208 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(410, 266);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(400, 504);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
             this.CbSynchronizeDay.TabIndex = 22;
             // 
             // Chb_ControllerSettings_RegulationType_ONOFF
             // 
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(610, 266);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(374, 84);
             this.Chb_ControllerSettings_RegulationType_ONOFF.Name = "Chb_ControllerSettings_RegulationType_ONOFF";
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_RegulationType_ONOFF.TabIndex = 23;
             this.Chb_ControllerSettings_RegulationType_ONOFF.Text = "Chb_ControllerSettings_RegulationType_ONOFF";
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(10, 292);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 110);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 24;
             this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
             // 
             // Chb_ControllerSettings_ShowMode_Humidity
             // 
-            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(210, 292);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 162);
             this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
-            this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 25;
             this.Chb_ControllerSettings_ShowMode_Humidity.Text = "Chb_ControllerSettings_ShowMode_Humidity";
             this.Chb_ControllerSettings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Humidity_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(410, 292);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(374, 110);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 26;
             this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
             // 
             // Chb_ControllerSettings_ShowMode_RegulationTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_RegulationTemp.Location = new System.Drawing.Point(610, 292);
+            this.Chb_ControllerSettings_ShowMode_RegulationTemp.Location = new System.Drawing.Point(190, 136);
             this.Chb_ControllerSettings_ShowMode_RegulationTemp.Name = "Chb_ControllerSettings_ShowMode_RegulationTemp";
-            this.Chb_ControllerSettings_ShowMode_RegulationTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_RegulationTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_RegulationTemp.TabIndex = 27;
             this.Chb_ControllerSettings_ShowMode_RegulationTemp.Text = "Chb_ControllerSettings_ShowMode_RegulationTemp";
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(10, 318);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(190, 110);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
-            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 28;
             this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
             // 
             // Chb_ControllerSettings_ShowMode_Tempcorr
             // 
-            this.Chb_ControllerSettings_ShowMode_Tempcorr.Location = new System.Drawing.Point(210, 318);
+            this.Chb_ControllerSettings_ShowMode_Tempcorr.Location = new System.Drawing.Point(374, 136);
             this.Chb_ControllerSettings_ShowMode_Tempcorr.Name = "Chb_ControllerSettings_ShowMode_Tempcorr";
-            this.Chb_ControllerSettings_ShowMode_Tempcorr.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Tempcorr.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Tempcorr.TabIndex = 29;
             this.Chb_ControllerSettings_ShowMode_Tempcorr.Text = "Chb_ControllerSettings_ShowMode_Tempcorr";
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(410, 318);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 136);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
-            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 30;
             this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(610, 318);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(190, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
-            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_DayTemp.TabIndex = 31;
             this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(10, 344);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
-            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_DepressTemp.TabIndex = 32;
             this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(210, 344);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(374, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
-            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_NightTemp.TabIndex = 33;
             this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(410, 344);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(374, 32);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
-            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_PresenceMode.TabIndex = 34;
             this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(610, 344);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
-            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_TempCorrection.TabIndex = 35;
             this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(10, 370);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(190, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
-            this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_Time.TabIndex = 36;
             this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(210, 370);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
-            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_TimeProgram.TabIndex = 37;
             this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(410, 370);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(176, 22);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 38;
             this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(610, 370);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 91);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 39;
             this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(10, 396);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 40;
             this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(210, 396);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 41;
             this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(410, 396);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 42;
             this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(610, 396);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 43;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(10, 422);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 44;
             this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(210, 422);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 115);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 45;
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(410, 422);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 46;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(610, 422);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(10, 530);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.ChbSynchronizePCTime.TabIndex = 47;
@@ -722,7 +885,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(10, 448);
+            this.LbBaudrate.Location = new System.Drawing.Point(205, 530);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.LbBaudrate.TabIndex = 48;
@@ -731,7 +894,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(210, 448);
+            this.LbFirmware.Location = new System.Drawing.Point(400, 530);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(190, 22);
             this.LbFirmware.TabIndex = 49;
@@ -740,7 +903,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(410, 448);
+            this.LbModul.Location = new System.Drawing.Point(10, 556);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(190, 22);
             this.LbModul.TabIndex = 50;
@@ -749,338 +912,338 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(610, 448);
+            this.PbMaxSize.Location = new System.Drawing.Point(205, 556);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
             this.PbMaxSize.TabIndex = 51;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(10, 474);
+            this.PbMinSize.Location = new System.Drawing.Point(400, 556);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(190, 22);
             this.PbMinSize.TabIndex = 52;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(210, 474);
+            this.pictureBox1.Location = new System.Drawing.Point(210, 22);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox1.Size = new System.Drawing.Size(16, 16);
             this.pictureBox1.TabIndex = 53;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(410, 474);
+            this.pictureBox2.Location = new System.Drawing.Point(190, 70);
             this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox2.Size = new System.Drawing.Size(16, 16);
             this.pictureBox2.TabIndex = 54;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(610, 474);
+            this.pictureBox20.Location = new System.Drawing.Point(230, 46);
             this.pictureBox20.Name = "pictureBox20";
-            this.pictureBox20.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox20.Size = new System.Drawing.Size(16, 16);
             this.pictureBox20.TabIndex = 55;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(10, 500);
+            this.pictureBox26.Location = new System.Drawing.Point(210, 46);
             this.pictureBox26.Name = "pictureBox26";
-            this.pictureBox26.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox26.Size = new System.Drawing.Size(16, 16);
             this.pictureBox26.TabIndex = 56;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(210, 500);
+            this.pictureBox27.Location = new System.Drawing.Point(190, 46);
             this.pictureBox27.Name = "pictureBox27";
-            this.pictureBox27.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox27.Size = new System.Drawing.Size(16, 16);
             this.pictureBox27.TabIndex = 57;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(410, 500);
+            this.pictureBox28.Location = new System.Drawing.Point(210, 22);
             this.pictureBox28.Name = "pictureBox28";
-            this.pictureBox28.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox28.Size = new System.Drawing.Size(16, 16);
             this.pictureBox28.TabIndex = 58;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(610, 500);
+            this.pictureBox29.Location = new System.Drawing.Point(190, 22);
             this.pictureBox29.Name = "pictureBox29";
-            this.pictureBox29.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox29.Size = new System.Drawing.Size(16, 16);
             this.pictureBox29.TabIndex = 59;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(10, 526);
+            this.pictureBox3.Location = new System.Drawing.Point(190, 46);
             this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox3.Size = new System.Drawing.Size(16, 16);
             this.pictureBox3.TabIndex = 60;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(210, 526);
+            this.pictureBox30.Location = new System.Drawing.Point(230, 22);
             this.pictureBox30.Name = "pictureBox30";
-            this.pictureBox30.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox30.Size = new System.Drawing.Size(16, 16);
             this.pictureBox30.TabIndex = 61;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(410, 526);
+            this.pictureBox4.Location = new System.Drawing.Point(190, 22);
             this.pictureBox4.Name = "pictureBox4";
-            this.pictureBox4.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox4.Size = new System.Drawing.Size(16, 16);
             this.pictureBox4.TabIndex = 62;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(610, 526);
+            this.pictureBox5.Location = new System.Drawing.Point(230, 118);
             this.pictureBox5.Name = "pictureBox5";
-            this.pictureBox5.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox5.Size = new System.Drawing.Size(16, 16);
             this.pictureBox5.TabIndex = 63;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(10, 552);
+            this.pictureBox6.Location = new System.Drawing.Point(210, 118);
             this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox6.Size = new System.Drawing.Size(16, 16);
             this.pictureBox6.TabIndex = 64;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(210, 552);
+            this.pictureBox7.Location = new System.Drawing.Point(190, 118);
             this.pictureBox7.Name = "pictureBox7";
-            this.pictureBox7.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox7.Size = new System.Drawing.Size(16, 16);
             this.pictureBox7.TabIndex = 65;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(410, 552);
+            this.pictureBox8.Location = new System.Drawing.Point(190, 94);
             this.pictureBox8.Name = "pictureBox8";
-            this.pictureBox8.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox8.Size = new System.Drawing.Size(16, 16);
             this.pictureBox8.TabIndex = 66;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(610, 552);
+            this.pictureBox9.Location = new System.Drawing.Point(190, 70);
             this.pictureBox9.Name = "pictureBox9";
-            this.pictureBox9.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox9.Size = new System.Drawing.Size(16, 16);
             this.pictureBox9.TabIndex = 67;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(10, 578);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(10, 582);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(190, 22);
             this.PictureEepromWrite.TabIndex = 68;
             // 
             // Rb_ControllerSettings_ControllerType_FloorController
             // 
-            this.Rb_ControllerSettings_ControllerType_FloorController.Location = new System.Drawing.Point(210, 578);
+            this.Rb_ControllerSettings_ControllerType_FloorController.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ControllerType_FloorController.Name = "Rb_ControllerSettings_ControllerType_FloorController";
-            this.Rb_ControllerSettings_ControllerType_FloorController.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ControllerType_FloorController.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ControllerType_FloorController.TabIndex = 69;
             this.Rb_ControllerSettings_ControllerType_FloorController.Text = "Rb_ControllerSettings_ControllerType_FloorController";
             // 
             // Rb_ControllerSettings_ControllerType_IRCAverageTemp
             // 
-            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Location = new System.Drawing.Point(410, 578);
+            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Name = "Rb_ControllerSettings_ControllerType_IRCAverageTemp";
-            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.TabIndex = 70;
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Text = "Rb_ControllerSettings_ControllerType_IRCAverageTemp";
             // 
             // Rb_ControllerSettings_ControllerType_IRCExternalTemp
             // 
-            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Location = new System.Drawing.Point(610, 578);
+            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Location = new System.Drawing.Point(6, 67);
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Name = "Rb_ControllerSettings_ControllerType_IRCExternalTemp";
-            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.TabIndex = 71;
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Text = "Rb_ControllerSettings_ControllerType_IRCExternalTemp";
             // 
             // Rb_ControllerSettings_DIFunction_Window
             // 
-            this.Rb_ControllerSettings_DIFunction_Window.Location = new System.Drawing.Point(10, 604);
+            this.Rb_ControllerSettings_DIFunction_Window.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DIFunction_Window.Name = "Rb_ControllerSettings_DIFunction_Window";
-            this.Rb_ControllerSettings_DIFunction_Window.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_DIFunction_Window.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_DIFunction_Window.TabIndex = 72;
             this.Rb_ControllerSettings_DIFunction_Window.Text = "Rb_ControllerSettings_DIFunction_Window";
             this.Rb_ControllerSettings_DIFunction_Window.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DIFunction_Window_CheckedChanged);
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(210, 604);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 73;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(410, 604);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 74;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(610, 604);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 75;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             // 
             // Rb_ControllerSettings_TracingRegulation_ON
             // 
-            this.Rb_ControllerSettings_TracingRegulation_ON.Location = new System.Drawing.Point(10, 630);
+            this.Rb_ControllerSettings_TracingRegulation_ON.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TracingRegulation_ON.Name = "Rb_ControllerSettings_TracingRegulation_ON";
-            this.Rb_ControllerSettings_TracingRegulation_ON.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_TracingRegulation_ON.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_TracingRegulation_ON.TabIndex = 76;
             this.Rb_ControllerSettings_TracingRegulation_ON.Text = "Rb_ControllerSettings_TracingRegulation_ON";
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(210, 630);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
-            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 77;
             this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(410, 630);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
-            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 78;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(610, 630);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 91);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(178, 22);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 79;
             this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(10, 656);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(178, 22);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 80;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(210, 656);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(178, 22);
             this.Rb_PresenceMode_SET_Day.TabIndex = 81;
             this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(410, 656);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(178, 22);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 82;
             this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(610, 656);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(178, 22);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 83;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(10, 682);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(178, 22);
             this.Rb_PresenceMode_SET_Night.TabIndex = 84;
             this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(210, 682);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 115);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(178, 22);
             this.Rb_PresenceMode_SET_Party.TabIndex = 85;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(410, 682);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(178, 22);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 86;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(610, 682);
+            this.RbPmResidential.Location = new System.Drawing.Point(6, 43);
             this.RbPmResidential.Name = "RbPmResidential";
-            this.RbPmResidential.Size = new System.Drawing.Size(190, 22);
+            this.RbPmResidential.Size = new System.Drawing.Size(164, 22);
             this.RbPmResidential.TabIndex = 87;
             this.RbPmResidential.Text = "RbPmResidential";
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(10, 708);
+            this.RbTcRelative.Location = new System.Drawing.Point(6, 43);
             this.RbTcRelative.Name = "RbTcRelative";
-            this.RbTcRelative.Size = new System.Drawing.Size(190, 22);
+            this.RbTcRelative.Size = new System.Drawing.Size(164, 22);
             this.RbTcRelative.TabIndex = 88;
             this.RbTcRelative.Text = "RbTcRelative";
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(210, 708);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(6, 84);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
-            this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 89;
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(410, 708);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(190, 58);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
-            this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 90;
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(610, 708);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(374, 58);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
-            this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 91;
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(10, 734);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 58);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
-            this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 92;
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
-            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(210, 734);
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(190, 32);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
-            this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 93;
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(410, 734);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(374, 32);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
-            this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 94;
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(610, 734);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(190, 58);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
-            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 95;
             this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
             this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
@@ -1088,23 +1251,23 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(10, 760);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(190, 6);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
-            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_Iconst.TabIndex = 96;
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(210, 760);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(374, 58);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
-            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 97;
             // 
             // Tb_ControllerSettings_OutTempSensorCorr
             // 
-            this.Tb_ControllerSettings_OutTempSensorCorr.Location = new System.Drawing.Point(410, 760);
+            this.Tb_ControllerSettings_OutTempSensorCorr.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_OutTempSensorCorr.Name = "Tb_ControllerSettings_OutTempSensorCorr";
-            this.Tb_ControllerSettings_OutTempSensorCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_OutTempSensorCorr.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_OutTempSensorCorr.TabIndex = 98;
             this.Tb_ControllerSettings_OutTempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_OutTempSensorCorr_Enter);
             this.Tb_ControllerSettings_OutTempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_OutTempSensorCorr_KeyDown);
@@ -1112,30 +1275,30 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(610, 760);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
-            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_PBand.TabIndex = 99;
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(10, 786);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
-            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 100;
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(210, 786);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
-            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 101;
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(410, 786);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(190, 32);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
-            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 102;
             this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
             this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
@@ -1143,9 +1306,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(610, 786);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(374, 6);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
-            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 103;
             this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
             this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
@@ -1153,27 +1316,27 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(10, 812);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(374, 32);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
-            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 104;
             this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
             this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(210, 812);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(190, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
-            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(176, 22);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 105;
             this.Tb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Enter);
             this.Tb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverHeat_Value_KeyDown);
             // 
             // Tb_Temperature_MaxExternalTemp
             // 
-            this.Tb_Temperature_MaxExternalTemp.Location = new System.Drawing.Point(410, 812);
+            this.Tb_Temperature_MaxExternalTemp.Location = new System.Drawing.Point(190, 32);
             this.Tb_Temperature_MaxExternalTemp.Name = "Tb_Temperature_MaxExternalTemp";
-            this.Tb_Temperature_MaxExternalTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxExternalTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxExternalTemp.TabIndex = 106;
             this.Tb_Temperature_MaxExternalTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxExternalTemp_Enter);
             this.Tb_Temperature_MaxExternalTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxExternalTemp_KeyDown);
@@ -1181,9 +1344,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(610, 812);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(190, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
-            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 107;
             this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
             this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
@@ -1191,9 +1354,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxTracingExternalTemp
             // 
-            this.Tb_Temperature_MaxTracingExternalTemp.Location = new System.Drawing.Point(10, 838);
+            this.Tb_Temperature_MaxTracingExternalTemp.Location = new System.Drawing.Point(374, 32);
             this.Tb_Temperature_MaxTracingExternalTemp.Name = "Tb_Temperature_MaxTracingExternalTemp";
-            this.Tb_Temperature_MaxTracingExternalTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxTracingExternalTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxTracingExternalTemp.TabIndex = 108;
             this.Tb_Temperature_MaxTracingExternalTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxTracingExternalTemp_Enter);
             this.Tb_Temperature_MaxTracingExternalTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxTracingExternalTemp_KeyDown);
@@ -1201,9 +1364,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(210, 838);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
-            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 109;
             this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
             this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
@@ -1211,9 +1374,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(410, 838);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
-            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 110;
             this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
             this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
@@ -1221,9 +1384,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(610, 838);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(374, 58);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
-            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 111;
             this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
             this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
@@ -1231,9 +1394,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(10, 864);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(190, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
-            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 112;
             this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
             this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
@@ -1241,9 +1404,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(210, 864);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
-            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 113;
             this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
             this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
@@ -1251,9 +1414,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(410, 864);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(374, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
-            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 114;
             this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
             this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
@@ -1261,9 +1424,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(610, 864);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
-            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 115;
             this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
             this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
@@ -1271,143 +1434,219 @@ namespace Caldelio
             // 
             // TbActRH
             // 
-            this.TbActRH.Location = new System.Drawing.Point(10, 890);
+            this.TbActRH.Location = new System.Drawing.Point(205, 582);
             this.TbActRH.Name = "TbActRH";
             this.TbActRH.Size = new System.Drawing.Size(190, 22);
             this.TbActRH.TabIndex = 116;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(210, 890);
+            this.TbAddress.Location = new System.Drawing.Point(400, 582);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(190, 22);
             this.TbAddress.TabIndex = 117;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(410, 890);
+            this.TbDate.Location = new System.Drawing.Point(10, 608);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(190, 22);
             this.TbDate.TabIndex = 118;
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(610, 890);
+            this.TbDay.Location = new System.Drawing.Point(205, 608);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(190, 22);
             this.TbDay.TabIndex = 119;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(10, 916);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(400, 608);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 120;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(210, 916);
+            this.TbModulHexa.Location = new System.Drawing.Point(10, 634);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
             this.TbModulHexa.TabIndex = 121;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(410, 916);
+            this.TbPIDHeat.Location = new System.Drawing.Point(205, 634);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
             this.TbPIDHeat.TabIndex = 122;
             // 
             // TbRHCorr
             // 
-            this.TbRHCorr.Location = new System.Drawing.Point(610, 916);
+            this.TbRHCorr.Location = new System.Drawing.Point(6, 6);
             this.TbRHCorr.Name = "TbRHCorr";
-            this.TbRHCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbRHCorr.Size = new System.Drawing.Size(176, 22);
             this.TbRHCorr.TabIndex = 123;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(10, 942);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(400, 634);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeDaynumber.TabIndex = 124;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(210, 942);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(10, 660);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeHour.TabIndex = 125;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(410, 942);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(205, 660);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMinute.TabIndex = 126;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(610, 942);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(400, 660);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMonth.TabIndex = 127;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(10, 968);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(10, 686);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeSeconds.TabIndex = 128;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(210, 968);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(205, 686);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeYear.TabIndex = 129;
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(410, 968);
+            this.TbTime.Location = new System.Drawing.Point(400, 686);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(190, 22);
             this.TbTime.TabIndex = 130;
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(610, 968);
+            this.textBox19.Location = new System.Drawing.Point(10, 712);
             this.textBox19.Name = "textBox19";
             this.textBox19.Size = new System.Drawing.Size(190, 22);
             this.textBox19.TabIndex = 131;
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(10, 994);
+            this.textBox23.Location = new System.Drawing.Point(205, 712);
             this.textBox23.Name = "textBox23";
             this.textBox23.Size = new System.Drawing.Size(190, 22);
             this.textBox23.TabIndex = 132;
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(210, 994);
+            this.textBox24.Location = new System.Drawing.Point(400, 712);
             this.textBox24.Name = "textBox24";
             this.textBox24.Size = new System.Drawing.Size(190, 22);
             this.textBox24.TabIndex = 133;
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(410, 994);
+            this.textBox36.Location = new System.Drawing.Point(10, 738);
             this.textBox36.Name = "textBox36";
             this.textBox36.Size = new System.Drawing.Size(190, 22);
             this.textBox36.TabIndex = 134;
             // 
             // textBox42
             // 
-            this.textBox42.Location = new System.Drawing.Point(610, 994);
+            this.textBox42.Location = new System.Drawing.Point(205, 738);
             this.textBox42.Name = "textBox42";
             this.textBox42.Size = new System.Drawing.Size(190, 22);
             this.textBox42.TabIndex = 135;
+            // 
+            // GbControllerSettingsTracingRegulation
+            // 
+            this.GbControllerSettingsTracingRegulation.Controls.Add(this.Rb_ControllerSettings_TracingRegulation_ON);
+            this.GbControllerSettingsTracingRegulation.Location = new System.Drawing.Point(190, 350);
+            this.GbControllerSettingsTracingRegulation.Name = "GbControllerSettingsTracingRegulation";
+            this.GbControllerSettingsTracingRegulation.Size = new System.Drawing.Size(176, 48);
+            this.GbControllerSettingsTracingRegulation.TabStop = false;
+            this.GbControllerSettingsTracingRegulation.Text = "Tracing regulation";
+            // 
+            // GbControllerSettingsDIFunction
+            // 
+            this.GbControllerSettingsDIFunction.Controls.Add(this.Rb_ControllerSettings_DIFunction_Window);
+            this.GbControllerSettingsDIFunction.Location = new System.Drawing.Point(6, 350);
+            this.GbControllerSettingsDIFunction.Name = "GbControllerSettingsDIFunction";
+            this.GbControllerSettingsDIFunction.Size = new System.Drawing.Size(176, 48);
+            this.GbControllerSettingsDIFunction.TabStop = false;
+            this.GbControllerSettingsDIFunction.Text = "DI function";
+            // 
+            // GbControllerSettingsValvePolarity
+            // 
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(374, 296);
+            this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
+            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(176, 48);
+            this.GbControllerSettingsValvePolarity.TabStop = false;
+            this.GbControllerSettingsValvePolarity.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsValveExercise
+            // 
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(190, 296);
+            this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(176, 48);
+            this.GbControllerSettingsValveExercise.TabStop = false;
+            this.GbControllerSettingsValveExercise.Text = "Valve exercise";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(6, 296);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(176, 48);
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsControllerType
+            // 
+            this.GbControllerSettingsControllerType.Controls.Add(this.Rb_ControllerSettings_ControllerType_FloorController);
+            this.GbControllerSettingsControllerType.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCAverageTemp);
+            this.GbControllerSettingsControllerType.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCExternalTemp);
+            this.GbControllerSettingsControllerType.Location = new System.Drawing.Point(374, 194);
+            this.GbControllerSettingsControllerType.Name = "GbControllerSettingsControllerType";
+            this.GbControllerSettingsControllerType.Size = new System.Drawing.Size(176, 96);
+            this.GbControllerSettingsControllerType.TabStop = false;
+            this.GbControllerSettingsControllerType.Text = "Controller type";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.RbPmResidential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(190, 194);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(176, 72);
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.RbTcRelative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(6, 194);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(176, 72);
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
             // 
             // ReadingTimer
             // 
@@ -1420,146 +1659,53 @@ namespace Caldelio
             // toolTip1
             // 
             // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // Form_id_F05F_fw_0210
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.Controls.Add(this.Cb_Backlight_Knob);
-            this.Controls.Add(this.Cb_Backlight_LCD);
-            this.Controls.Add(this.Cb_Backlight_Mode);
-            this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_RegulationTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Tempcorr);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.PictureEepromWrite);
-            this.Controls.Add(this.Rb_ControllerSettings_ControllerType_FloorController);
-            this.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCAverageTemp);
-            this.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCExternalTemp);
-            this.Controls.Add(this.Rb_ControllerSettings_DIFunction_Window);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_TracingRegulation_ON);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.RbPmResidential);
-            this.Controls.Add(this.RbTcRelative);
-            this.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_OutTempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Tb_Temperature_MaxExternalTemp);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxTracingExternalTemp);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.TbActRH);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.TbDate);
-            this.Controls.Add(this.TbDay);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbRHCorr);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeMonth);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.TbSynchronizeYear);
-            this.Controls.Add(this.TbTime);
-            this.Controls.Add(this.textBox19);
-            this.Controls.Add(this.textBox23);
-            this.Controls.Add(this.textBox24);
-            this.Controls.Add(this.textBox36);
-            this.Controls.Add(this.textBox42);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.PictureEepromWrite);
+            this.PnContent.Controls.Add(this.TbActRH);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.TbDate);
+            this.PnContent.Controls.Add(this.TbDay);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.TbTime);
+            this.PnContent.Controls.Add(this.textBox19);
+            this.PnContent.Controls.Add(this.textBox23);
+            this.PnContent.Controls.Add(this.textBox24);
+            this.PnContent.Controls.Add(this.textBox36);
+            this.PnContent.Controls.Add(this.textBox42);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1576,6 +1722,54 @@ namespace Caldelio
             this.statusStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);
             this.tabControl2.ResumeLayout(false);
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsControllerType.ResumeLayout(false);
+            this.GbControllerSettingsControllerType.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsValveExercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExercise.PerformLayout();
+            this.GbControllerSettingsValvePolarity.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarity.PerformLayout();
+            this.GbControllerSettingsDIFunction.ResumeLayout(false);
+            this.GbControllerSettingsDIFunction.PerformLayout();
+            this.GbControllerSettingsTracingRegulation.ResumeLayout(false);
+            this.GbControllerSettingsTracingRegulation.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.tabPage1_2.ResumeLayout(false);
+            this.tabPage1_2.PerformLayout();
+            this.tabPage1_3.ResumeLayout(false);
+            this.tabPage1_3.PerformLayout();
+            this.tabPage1_4.ResumeLayout(false);
+            this.tabPage1_4.PerformLayout();
+            this.tabPage1_5.ResumeLayout(false);
+            this.tabPage1_5.PerformLayout();
+            this.tabPage1_6.ResumeLayout(false);
+            this.tabPage1_6.PerformLayout();
+            this.tabPage1_7.ResumeLayout(false);
+            this.tabPage1_7.PerformLayout();
+            this.tabPage1_8.ResumeLayout(false);
+            this.tabPage1_8.PerformLayout();
+            this.tabPage1_9.ResumeLayout(false);
+            this.tabPage1_9.PerformLayout();
+            this.tabPage1_1.ResumeLayout(false);
+            this.tabPage1_1.PerformLayout();
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_1.PerformLayout();
+            this.tabPage2_2.ResumeLayout(false);
+            this.tabPage2_2.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1588,6 +1782,15 @@ namespace Caldelio
         private System.Windows.Forms.GroupBox groupBox12;
         private System.Windows.Forms.GroupBox groupBox13;
         private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.Panel PnContent;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsControllerType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExercise;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarity;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDIFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTracingRegulation;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabControl tabControl1;

@@ -210,6 +210,19 @@ namespace Caldelio
             this.GbControllerSettingsDIFunction.SuspendLayout();
             this.GbControllerSettingsTracingRegulation.SuspendLayout();
             this.PnContent.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.tabPage1_2.SuspendLayout();
+            this.tabPage1_3.SuspendLayout();
+            this.tabPage1_4.SuspendLayout();
+            this.tabPage1_5.SuspendLayout();
+            this.tabPage1_6.SuspendLayout();
+            this.tabPage1_7.SuspendLayout();
+            this.tabPage1_8.SuspendLayout();
+            this.tabPage1_9.SuspendLayout();
+            this.tabPage1_1.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -329,123 +342,189 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(10, 30);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.Size = new System.Drawing.Size(570, 440);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1_1
             // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
             this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_1.Name = "tabPage1_1";
-            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_1.TabIndex = 0;
-            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.Text = "Presence mode";
             this.tabPage1_1.UseVisualStyleBackColor = true;
             // 
             // tabPage1_2
             // 
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_2.Name = "tabPage1_2";
-            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_2.TabIndex = 1;
-            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.Text = "Edit modes";
             this.tabPage1_2.UseVisualStyleBackColor = true;
             // 
             // tabPage1_3
             // 
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_OutTempSensorCorr);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage1_3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_RegulationTemp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Tempcorr);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsControllerType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsDIFunction);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsTracingRegulation);
             this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_3.Name = "tabPage1_3";
-            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_3.TabIndex = 2;
-            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.Text = "Controller settings";
             this.tabPage1_3.UseVisualStyleBackColor = true;
             // 
             // tabPage1_4
             // 
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxExternalTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxTracingExternalTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_4.Name = "tabPage1_4";
-            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_4.TabIndex = 3;
-            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.Text = "Temperature";
             this.tabPage1_4.UseVisualStyleBackColor = true;
             // 
             // tabPage1_5
             // 
+            this.tabPage1_5.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage1_5.Controls.Add(this.Cb_Inputs_DI1_NormalState);
             this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_5.Name = "tabPage1_5";
-            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_5.TabIndex = 4;
-            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.Text = "Inputs";
             this.tabPage1_5.UseVisualStyleBackColor = true;
             // 
             // tabPage1_6
             // 
+            this.tabPage1_6.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabPage1_6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
             this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_6.Name = "tabPage1_6";
-            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_6.TabIndex = 5;
-            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.Text = "Outputs";
             this.tabPage1_6.UseVisualStyleBackColor = true;
             // 
             // tabPage1_7
             // 
+            this.tabPage1_7.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage1_7.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_7.Name = "tabPage1_7";
-            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_7.TabIndex = 6;
-            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.Text = "Serial port settings";
             this.tabPage1_7.UseVisualStyleBackColor = true;
             // 
             // tabPage1_8
             // 
+            this.tabPage1_8.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPage1_8.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPage1_8.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPage1_8.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPage1_8.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.tabPage1_8.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_8.Name = "tabPage1_8";
-            this.tabPage1_8.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_8.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_8.TabIndex = 7;
-            this.tabPage1_8.Text = "tabPage1_8";
+            this.tabPage1_8.Text = "Backlight";
             this.tabPage1_8.UseVisualStyleBackColor = true;
             // 
             // tabPage1_9
             // 
+            this.tabPage1_9.Controls.Add(this.TbRHCorr);
             this.tabPage1_9.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_9.Name = "tabPage1_9";
-            this.tabPage1_9.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_9.Size = new System.Drawing.Size(562, 414);
             this.tabPage1_9.TabIndex = 8;
-            this.tabPage1_9.Text = "tabPage1_9";
+            this.tabPage1_9.Text = "Humidity";
             this.tabPage1_9.UseVisualStyleBackColor = true;
             // 
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage2_1);
             this.tabControl2.Controls.Add(this.tabPage2_2);
-            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.Size = new System.Drawing.Size(550, 196);
             this.tabControl2.TabIndex = 3;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage2_1
             // 
+            this.tabPage2_1.Controls.Add(this.groupBox10);
+            this.tabPage2_1.Controls.Add(this.groupBox9);
             this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_1.Name = "tabPage2_1";
-            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.Size = new System.Drawing.Size(542, 170);
             this.tabPage2_1.TabIndex = 0;
-            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.Text = "Allowed modes";
             this.tabPage2_1.UseVisualStyleBackColor = true;
             // 
             // tabPage2_2
             // 
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Controls.Add(this.groupBox12);
             this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_2.Name = "tabPage2_2";
-            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.Size = new System.Drawing.Size(542, 170);
             this.tabPage2_2.TabIndex = 1;
-            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.Text = "Set mode";
             this.tabPage2_2.UseVisualStyleBackColor = true;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(10, 162);
+            this.GbInitialization.Location = new System.Drawing.Point(10, 478);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(190, 22);
             this.GbInitialization.TabIndex = 4;
@@ -453,21 +532,32 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(210, 162);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.Size = new System.Drawing.Size(260, 145);
             this.groupBox10.TabIndex = 5;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "Residential";
             // 
             // groupBox12
             // 
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.groupBox12.Location = new System.Drawing.Point(10, 1100);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(272, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(190, 96);
+            this.groupBox12.Size = new System.Drawing.Size(260, 97);
             this.groupBox12.TabIndex = 146;
+            this.groupBox12.TabStop = false;
             this.groupBox12.Text = "Hotel";
             // 
             // groupBox13
@@ -477,23 +567,39 @@ namespace Caldelio
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.groupBox13.Location = new System.Drawing.Point(210, 1100);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(190, 144);
+            this.groupBox13.Size = new System.Drawing.Size(260, 145);
             this.groupBox13.TabIndex = 147;
+            this.groupBox13.TabStop = false;
             this.groupBox13.Text = "Residential";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(10, 188);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(272, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.Size = new System.Drawing.Size(260, 97);
             this.groupBox9.TabIndex = 8;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Hotel";
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(210, 188);
+            this.btdi1.Location = new System.Drawing.Point(205, 478);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(190, 22);
             this.btdi1.TabIndex = 9;
@@ -501,7 +607,7 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(410, 188);
+            this.BtInitialization.Location = new System.Drawing.Point(400, 478);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(190, 22);
             this.BtInitialization.TabIndex = 10;
@@ -510,7 +616,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(610, 188);
+            this.btoutcool.Location = new System.Drawing.Point(10, 504);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(190, 22);
             this.btoutcool.TabIndex = 11;
@@ -519,7 +625,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(10, 214);
+            this.btoutfan1.Location = new System.Drawing.Point(205, 504);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(190, 22);
             this.btoutfan1.TabIndex = 12;
@@ -528,7 +634,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(210, 214);
+            this.btoutfan2.Location = new System.Drawing.Point(400, 504);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(190, 22);
             this.btoutfan2.TabIndex = 13;
@@ -537,7 +643,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(410, 214);
+            this.btoutfan3.Location = new System.Drawing.Point(10, 530);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(190, 22);
             this.btoutfan3.TabIndex = 14;
@@ -546,7 +652,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(610, 214);
+            this.btoutheat.Location = new System.Drawing.Point(205, 530);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(190, 22);
             this.btoutheat.TabIndex = 15;
@@ -555,7 +661,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(10, 240);
+            this.BtSynchronize.Location = new System.Drawing.Point(400, 530);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
             this.BtSynchronize.TabIndex = 16;
@@ -564,7 +670,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(210, 240);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(10, 556);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(190, 22);
             this.BtWriteAllToEeprom.TabIndex = 17;
@@ -576,9 +682,9 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
             "Off",
             "On"});
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(410, 240);
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(6, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
-            this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(176, 22);
             this.Cb_Backlight_Afterglow.TabIndex = 18;
             this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
             // 
@@ -587,9 +693,9 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Items.AddRange(new object[] {
             "Manual low",
             "Manual high"});
-            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(610, 240);
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(374, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
-            this.Cb_Backlight_Knob.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Knob.Size = new System.Drawing.Size(176, 22);
             this.Cb_Backlight_Knob.TabIndex = 19;
             this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
             // 
@@ -598,9 +704,9 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Items.AddRange(new object[] {
             "Manual low",
             "Manual high"});
-            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(10, 266);
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(190, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
-            this.Cb_Backlight_LCD.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_LCD.Size = new System.Drawing.Size(176, 22);
             this.Cb_Backlight_LCD.TabIndex = 20;
             this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
             // 
@@ -609,49 +715,66 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Items.AddRange(new object[] {
             "Off",
             "On"});
-            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(210, 266);
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
-            this.Cb_Backlight_Mode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Mode.Size = new System.Drawing.Size(176, 22);
             this.Cb_Backlight_Mode.TabIndex = 21;
             this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(410, 266);
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence",
+            "Fan mode"});
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(190, 84);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
-            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(176, 22);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 22;
             this.Cb_ControllerSettings_QuickEditMode.SelectedIndexChanged += new System.EventHandler(this.Cb_ControllerSettings_QuickEditMode_SelectedIndexChanged);
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(610, 266);
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(190, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
-            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(176, 22);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 23;
             this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(10, 292);
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
-            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(176, 22);
             this.Cb_Inputs_DI1_regulation.TabIndex = 24;
             this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(210, 292);
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
-            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(176, 22);
             this.Cb_SerialPortSettings_Parity.TabIndex = 25;
             this.Cb_SerialPortSettings_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_Parity_SelectedIndexChanged);
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(410, 292);
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(190, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
-            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(176, 22);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 26;
             this.Cb_SerialPortSettings_StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_StopBits_SelectedIndexChanged);
             // 
@@ -666,7 +789,7 @@ namespace Caldelio
             "38400",
             "57600",
             "115200"});
-            this.CbBaudrate.Location = new System.Drawing.Point(610, 292);
+            this.CbBaudrate.Location = new System.Drawing.Point(205, 556);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.CbBaudrate.TabIndex = 27;
@@ -674,236 +797,236 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(10, 318);
+            this.CbNewAddress.Location = new System.Drawing.Point(400, 556);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 28;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(410, 318);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(10, 582);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
             this.CbSynchronizeDay.TabIndex = 30;
             // 
             // Chb_ControllerSettings_RegulationType_ONOFF
             // 
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(610, 318);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(374, 84);
             this.Chb_ControllerSettings_RegulationType_ONOFF.Name = "Chb_ControllerSettings_RegulationType_ONOFF";
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_RegulationType_ONOFF.TabIndex = 31;
             this.Chb_ControllerSettings_RegulationType_ONOFF.Text = "Chb_ControllerSettings_RegulationType_ONOFF";
             this.Chb_ControllerSettings_RegulationType_ONOFF.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_ONOFF_CheckedChanged);
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(10, 344);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 110);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 32;
             this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
             // 
             // Chb_ControllerSettings_ShowMode_Humidity
             // 
-            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(210, 344);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 162);
             this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
-            this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 33;
             this.Chb_ControllerSettings_ShowMode_Humidity.Text = "Chb_ControllerSettings_ShowMode_Humidity";
             this.Chb_ControllerSettings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Humidity_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(410, 344);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(374, 110);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 34;
             this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_RegulationTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_RegulationTemp.Location = new System.Drawing.Point(610, 344);
+            this.Chb_ControllerSettings_ShowMode_RegulationTemp.Location = new System.Drawing.Point(190, 136);
             this.Chb_ControllerSettings_ShowMode_RegulationTemp.Name = "Chb_ControllerSettings_ShowMode_RegulationTemp";
-            this.Chb_ControllerSettings_ShowMode_RegulationTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_RegulationTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_RegulationTemp.TabIndex = 35;
             this.Chb_ControllerSettings_ShowMode_RegulationTemp.Text = "Chb_ControllerSettings_ShowMode_RegulationTemp";
             this.Chb_ControllerSettings_ShowMode_RegulationTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RegulationTemp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(10, 370);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(190, 110);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
-            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 36;
             this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_Tempcorr
             // 
-            this.Chb_ControllerSettings_ShowMode_Tempcorr.Location = new System.Drawing.Point(210, 370);
+            this.Chb_ControllerSettings_ShowMode_Tempcorr.Location = new System.Drawing.Point(374, 136);
             this.Chb_ControllerSettings_ShowMode_Tempcorr.Name = "Chb_ControllerSettings_ShowMode_Tempcorr";
-            this.Chb_ControllerSettings_ShowMode_Tempcorr.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Tempcorr.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Tempcorr.TabIndex = 37;
             this.Chb_ControllerSettings_ShowMode_Tempcorr.Text = "Chb_ControllerSettings_ShowMode_Tempcorr";
             this.Chb_ControllerSettings_ShowMode_Tempcorr.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Tempcorr_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(410, 370);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 136);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
-            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 38;
             this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(610, 370);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(190, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
-            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_DayTemp.TabIndex = 39;
             this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(10, 396);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
-            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_DepressTemp.TabIndex = 40;
             this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(210, 396);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(374, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
-            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_NightTemp.TabIndex = 41;
             this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(410, 396);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(374, 32);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
-            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_PresenceMode.TabIndex = 42;
             this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(610, 396);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
-            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_TempCorrection.TabIndex = 43;
             this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(10, 422);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(190, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
-            this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_Time.TabIndex = 44;
             this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(210, 422);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
-            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_TimeProgram.TabIndex = 45;
             this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(410, 422);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(176, 22);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 46;
             this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(610, 422);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 91);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 47;
             this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(10, 448);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 48;
             this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(210, 448);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 49;
             this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(410, 448);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 50;
             this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(610, 448);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 51;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(10, 474);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 52;
             this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(210, 474);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 115);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 53;
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(410, 474);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 54;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
             // 
             // ChbPt1000
             // 
-            this.ChbPt1000.Location = new System.Drawing.Point(610, 474);
+            this.ChbPt1000.Location = new System.Drawing.Point(205, 582);
             this.ChbPt1000.Name = "ChbPt1000";
             this.ChbPt1000.Size = new System.Drawing.Size(190, 22);
             this.ChbPt1000.TabIndex = 55;
@@ -911,7 +1034,7 @@ namespace Caldelio
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(10, 500);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(400, 582);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.ChbSynchronizePCTime.TabIndex = 56;
@@ -919,7 +1042,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(210, 500);
+            this.LbBaudrate.Location = new System.Drawing.Point(10, 608);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.LbBaudrate.TabIndex = 57;
@@ -928,7 +1051,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(410, 500);
+            this.LbFirmware.Location = new System.Drawing.Point(205, 608);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(190, 22);
             this.LbFirmware.TabIndex = 58;
@@ -937,7 +1060,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(610, 500);
+            this.LbModul.Location = new System.Drawing.Point(400, 608);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(190, 22);
             this.LbModul.TabIndex = 59;
@@ -946,7 +1069,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(10, 526);
+            this.PbMaxSize.Location = new System.Drawing.Point(10, 634);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
             this.PbMaxSize.TabIndex = 60;
@@ -954,7 +1077,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(210, 526);
+            this.PbMinSize.Location = new System.Drawing.Point(205, 634);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(190, 22);
             this.PbMinSize.TabIndex = 61;
@@ -962,112 +1085,112 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(410, 526);
+            this.pictureBox1.Location = new System.Drawing.Point(210, 22);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox1.Size = new System.Drawing.Size(16, 16);
             this.pictureBox1.TabIndex = 62;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(610, 526);
+            this.pictureBox2.Location = new System.Drawing.Point(190, 70);
             this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox2.Size = new System.Drawing.Size(16, 16);
             this.pictureBox2.TabIndex = 63;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(10, 552);
+            this.pictureBox20.Location = new System.Drawing.Point(230, 46);
             this.pictureBox20.Name = "pictureBox20";
-            this.pictureBox20.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox20.Size = new System.Drawing.Size(16, 16);
             this.pictureBox20.TabIndex = 64;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(210, 552);
+            this.pictureBox26.Location = new System.Drawing.Point(210, 46);
             this.pictureBox26.Name = "pictureBox26";
-            this.pictureBox26.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox26.Size = new System.Drawing.Size(16, 16);
             this.pictureBox26.TabIndex = 65;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(410, 552);
+            this.pictureBox27.Location = new System.Drawing.Point(190, 46);
             this.pictureBox27.Name = "pictureBox27";
-            this.pictureBox27.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox27.Size = new System.Drawing.Size(16, 16);
             this.pictureBox27.TabIndex = 66;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(610, 552);
+            this.pictureBox28.Location = new System.Drawing.Point(210, 22);
             this.pictureBox28.Name = "pictureBox28";
-            this.pictureBox28.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox28.Size = new System.Drawing.Size(16, 16);
             this.pictureBox28.TabIndex = 67;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(10, 578);
+            this.pictureBox29.Location = new System.Drawing.Point(190, 22);
             this.pictureBox29.Name = "pictureBox29";
-            this.pictureBox29.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox29.Size = new System.Drawing.Size(16, 16);
             this.pictureBox29.TabIndex = 68;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(210, 578);
+            this.pictureBox3.Location = new System.Drawing.Point(190, 46);
             this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox3.Size = new System.Drawing.Size(16, 16);
             this.pictureBox3.TabIndex = 69;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(410, 578);
+            this.pictureBox30.Location = new System.Drawing.Point(230, 22);
             this.pictureBox30.Name = "pictureBox30";
-            this.pictureBox30.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox30.Size = new System.Drawing.Size(16, 16);
             this.pictureBox30.TabIndex = 70;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(610, 578);
+            this.pictureBox4.Location = new System.Drawing.Point(190, 22);
             this.pictureBox4.Name = "pictureBox4";
-            this.pictureBox4.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox4.Size = new System.Drawing.Size(16, 16);
             this.pictureBox4.TabIndex = 71;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(10, 604);
+            this.pictureBox5.Location = new System.Drawing.Point(230, 118);
             this.pictureBox5.Name = "pictureBox5";
-            this.pictureBox5.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox5.Size = new System.Drawing.Size(16, 16);
             this.pictureBox5.TabIndex = 72;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(210, 604);
+            this.pictureBox6.Location = new System.Drawing.Point(210, 118);
             this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox6.Size = new System.Drawing.Size(16, 16);
             this.pictureBox6.TabIndex = 73;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(410, 604);
+            this.pictureBox7.Location = new System.Drawing.Point(190, 118);
             this.pictureBox7.Name = "pictureBox7";
-            this.pictureBox7.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox7.Size = new System.Drawing.Size(16, 16);
             this.pictureBox7.TabIndex = 74;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(610, 604);
+            this.pictureBox8.Location = new System.Drawing.Point(190, 94);
             this.pictureBox8.Name = "pictureBox8";
-            this.pictureBox8.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox8.Size = new System.Drawing.Size(16, 16);
             this.pictureBox8.TabIndex = 75;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(10, 630);
+            this.pictureBox9.Location = new System.Drawing.Point(190, 70);
             this.pictureBox9.Name = "pictureBox9";
-            this.pictureBox9.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox9.Size = new System.Drawing.Size(16, 16);
             this.pictureBox9.TabIndex = 76;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(210, 630);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(400, 634);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(190, 22);
             this.PictureEepromWrite.TabIndex = 77;
@@ -1076,7 +1199,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ControllerType_FloorController.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ControllerType_FloorController.Name = "Rb_ControllerSettings_ControllerType_FloorController";
-            this.Rb_ControllerSettings_ControllerType_FloorController.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ControllerType_FloorController.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ControllerType_FloorController.TabIndex = 0;
             this.Rb_ControllerSettings_ControllerType_FloorController.Text = "Rb_ControllerSettings_ControllerType_FloorController";
             this.Rb_ControllerSettings_ControllerType_FloorController.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ControllerType_FloorController_CheckedChanged);
@@ -1085,7 +1208,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Name = "Rb_ControllerSettings_ControllerType_IRCAverageTemp";
-            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.TabIndex = 1;
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Text = "Rb_ControllerSettings_ControllerType_IRCAverageTemp";
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ControllerType_IRCAverageTemp_CheckedChanged);
@@ -1094,7 +1217,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Location = new System.Drawing.Point(6, 67);
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Name = "Rb_ControllerSettings_ControllerType_IRCExternalTemp";
-            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.TabIndex = 2;
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Text = "Rb_ControllerSettings_ControllerType_IRCExternalTemp";
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ControllerType_IRCExternalTemp_CheckedChanged);
@@ -1103,7 +1226,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_DIFunction_Window.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DIFunction_Window.Name = "Rb_ControllerSettings_DIFunction_Window";
-            this.Rb_ControllerSettings_DIFunction_Window.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DIFunction_Window.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_DIFunction_Window.TabIndex = 0;
             this.Rb_ControllerSettings_DIFunction_Window.Text = "Rb_ControllerSettings_DIFunction_Window";
             this.Rb_ControllerSettings_DIFunction_Window.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DIFunction_Window_CheckedChanged);
@@ -1112,7 +1235,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 0;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
@@ -1121,7 +1244,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 0;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
@@ -1130,7 +1253,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 0;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
@@ -1139,7 +1262,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_TracingRegulation_ON.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TracingRegulation_ON.Name = "Rb_ControllerSettings_TracingRegulation_ON";
-            this.Rb_ControllerSettings_TracingRegulation_ON.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TracingRegulation_ON.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_TracingRegulation_ON.TabIndex = 0;
             this.Rb_ControllerSettings_TracingRegulation_ON.Text = "Rb_ControllerSettings_TracingRegulation_ON";
             this.Rb_ControllerSettings_TracingRegulation_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TracingRegulation_ON_CheckedChanged);
@@ -1148,7 +1271,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
-            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 0;
             this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
@@ -1157,7 +1280,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
-            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 0;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
@@ -1238,7 +1361,7 @@ namespace Caldelio
             // 
             this.RbPmResidential.Location = new System.Drawing.Point(6, 43);
             this.RbPmResidential.Name = "RbPmResidential";
-            this.RbPmResidential.Size = new System.Drawing.Size(178, 22);
+            this.RbPmResidential.Size = new System.Drawing.Size(164, 22);
             this.RbPmResidential.TabIndex = 1;
             this.RbPmResidential.Text = "RbPmResidential";
             // 
@@ -1246,15 +1369,15 @@ namespace Caldelio
             // 
             this.RbTcRelative.Location = new System.Drawing.Point(6, 43);
             this.RbTcRelative.Name = "RbTcRelative";
-            this.RbTcRelative.Size = new System.Drawing.Size(178, 22);
+            this.RbTcRelative.Size = new System.Drawing.Size(164, 22);
             this.RbTcRelative.TabIndex = 1;
             this.RbTcRelative.Text = "RbTcRelative";
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(410, 760);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(6, 84);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
-            this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 98;
             this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
             this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
@@ -1262,9 +1385,9 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(610, 760);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(190, 58);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
-            this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 99;
             this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
             this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
@@ -1272,9 +1395,9 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(10, 786);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(374, 58);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
-            this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 100;
             this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
             this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
@@ -1282,9 +1405,9 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(210, 786);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 58);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
-            this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 101;
             this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
             this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
@@ -1292,9 +1415,9 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
-            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(410, 786);
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(190, 32);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
-            this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 102;
             this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
             this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
@@ -1302,9 +1425,9 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(610, 786);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(374, 32);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
-            this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(176, 22);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 103;
             this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
             this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
@@ -1312,9 +1435,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(10, 812);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(190, 58);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
-            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 104;
             this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
             this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
@@ -1322,9 +1445,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(210, 812);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(190, 6);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
-            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_Iconst.TabIndex = 105;
             this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
             this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
@@ -1332,9 +1455,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(410, 812);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(374, 58);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
-            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 106;
             this.Tb_ControllerSettings_LongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Enter);
             this.Tb_ControllerSettings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_LongPushTime_KeyDown);
@@ -1342,9 +1465,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_OutTempSensorCorr
             // 
-            this.Tb_ControllerSettings_OutTempSensorCorr.Location = new System.Drawing.Point(610, 812);
+            this.Tb_ControllerSettings_OutTempSensorCorr.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_OutTempSensorCorr.Name = "Tb_ControllerSettings_OutTempSensorCorr";
-            this.Tb_ControllerSettings_OutTempSensorCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_OutTempSensorCorr.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_OutTempSensorCorr.TabIndex = 107;
             this.Tb_ControllerSettings_OutTempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_OutTempSensorCorr_Enter);
             this.Tb_ControllerSettings_OutTempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_OutTempSensorCorr_KeyDown);
@@ -1352,9 +1475,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(10, 838);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
-            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_PBand.TabIndex = 108;
             this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
             this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
@@ -1362,9 +1485,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(210, 838);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
-            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 109;
             this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
             this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
@@ -1372,9 +1495,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(410, 838);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
-            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 110;
             this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
             this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
@@ -1382,9 +1505,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(610, 838);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(190, 32);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
-            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 111;
             this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
             this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
@@ -1392,9 +1515,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(10, 864);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(374, 6);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
-            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 112;
             this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
             this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
@@ -1402,9 +1525,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(210, 864);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(374, 32);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
-            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 113;
             this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
             this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
@@ -1412,9 +1535,9 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(410, 864);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(190, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
-            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(176, 22);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 114;
             this.Tb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Enter);
             this.Tb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverHeat_Value_KeyDown);
@@ -1422,9 +1545,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxExternalTemp
             // 
-            this.Tb_Temperature_MaxExternalTemp.Location = new System.Drawing.Point(610, 864);
+            this.Tb_Temperature_MaxExternalTemp.Location = new System.Drawing.Point(190, 32);
             this.Tb_Temperature_MaxExternalTemp.Name = "Tb_Temperature_MaxExternalTemp";
-            this.Tb_Temperature_MaxExternalTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxExternalTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxExternalTemp.TabIndex = 115;
             this.Tb_Temperature_MaxExternalTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxExternalTemp_Enter);
             this.Tb_Temperature_MaxExternalTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxExternalTemp_KeyDown);
@@ -1432,9 +1555,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(10, 890);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(190, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
-            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 116;
             this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
             this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
@@ -1442,9 +1565,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxTracingExternalTemp
             // 
-            this.Tb_Temperature_MaxTracingExternalTemp.Location = new System.Drawing.Point(210, 890);
+            this.Tb_Temperature_MaxTracingExternalTemp.Location = new System.Drawing.Point(374, 32);
             this.Tb_Temperature_MaxTracingExternalTemp.Name = "Tb_Temperature_MaxTracingExternalTemp";
-            this.Tb_Temperature_MaxTracingExternalTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxTracingExternalTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxTracingExternalTemp.TabIndex = 117;
             this.Tb_Temperature_MaxTracingExternalTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxTracingExternalTemp_Enter);
             this.Tb_Temperature_MaxTracingExternalTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxTracingExternalTemp_KeyDown);
@@ -1452,9 +1575,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(410, 890);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
-            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 118;
             this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
             this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
@@ -1462,9 +1585,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(610, 890);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
-            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 119;
             this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
             this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
@@ -1472,9 +1595,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(10, 916);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(374, 58);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
-            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 120;
             this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
             this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
@@ -1482,9 +1605,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(210, 916);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(190, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
-            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 121;
             this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
             this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
@@ -1492,9 +1615,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(410, 916);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
-            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 122;
             this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
             this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
@@ -1502,9 +1625,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(610, 916);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(374, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
-            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 123;
             this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
             this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
@@ -1512,9 +1635,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(10, 942);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
-            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 124;
             this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
             this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
@@ -1522,65 +1645,65 @@ namespace Caldelio
             // 
             // TbActRH
             // 
-            this.TbActRH.Location = new System.Drawing.Point(210, 942);
+            this.TbActRH.Location = new System.Drawing.Point(10, 660);
             this.TbActRH.Name = "TbActRH";
             this.TbActRH.Size = new System.Drawing.Size(190, 22);
             this.TbActRH.TabIndex = 125;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(410, 942);
+            this.TbAddress.Location = new System.Drawing.Point(205, 660);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(190, 22);
             this.TbAddress.TabIndex = 126;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(610, 942);
+            this.TbDate.Location = new System.Drawing.Point(400, 660);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(190, 22);
             this.TbDate.TabIndex = 127;
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(10, 968);
+            this.TbDay.Location = new System.Drawing.Point(10, 686);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(190, 22);
             this.TbDay.TabIndex = 128;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(210, 968);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(205, 686);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 129;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(410, 968);
+            this.TbInitialization.Location = new System.Drawing.Point(400, 686);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(190, 22);
             this.TbInitialization.TabIndex = 130;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(610, 968);
+            this.TbModulHexa.Location = new System.Drawing.Point(10, 712);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
             this.TbModulHexa.TabIndex = 131;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(10, 994);
+            this.TbPIDHeat.Location = new System.Drawing.Point(205, 712);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
             this.TbPIDHeat.TabIndex = 132;
             // 
             // TbRHCorr
             // 
-            this.TbRHCorr.Location = new System.Drawing.Point(210, 994);
+            this.TbRHCorr.Location = new System.Drawing.Point(6, 6);
             this.TbRHCorr.Name = "TbRHCorr";
-            this.TbRHCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbRHCorr.Size = new System.Drawing.Size(176, 22);
             this.TbRHCorr.TabIndex = 133;
             this.TbRHCorr.Enter += new System.EventHandler(this.TbRHCorr_Enter);
             this.TbRHCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbRHCorr_KeyDown);
@@ -1588,84 +1711,84 @@ namespace Caldelio
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(410, 994);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(400, 712);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeDaynumber.TabIndex = 134;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(610, 994);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(10, 738);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeHour.TabIndex = 135;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(10, 1020);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(205, 738);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMinute.TabIndex = 136;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(210, 1020);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(400, 738);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMonth.TabIndex = 137;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(410, 1020);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(10, 764);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeSeconds.TabIndex = 138;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(610, 1020);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(205, 764);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeYear.TabIndex = 139;
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(10, 1046);
+            this.TbTime.Location = new System.Drawing.Point(400, 764);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(190, 22);
             this.TbTime.TabIndex = 140;
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(210, 1046);
+            this.textBox19.Location = new System.Drawing.Point(10, 790);
             this.textBox19.Name = "textBox19";
             this.textBox19.Size = new System.Drawing.Size(190, 22);
             this.textBox19.TabIndex = 141;
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(410, 1046);
+            this.textBox23.Location = new System.Drawing.Point(205, 790);
             this.textBox23.Name = "textBox23";
             this.textBox23.Size = new System.Drawing.Size(190, 22);
             this.textBox23.TabIndex = 142;
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(610, 1046);
+            this.textBox24.Location = new System.Drawing.Point(400, 790);
             this.textBox24.Name = "textBox24";
             this.textBox24.Size = new System.Drawing.Size(190, 22);
             this.textBox24.TabIndex = 143;
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(10, 1072);
+            this.textBox36.Location = new System.Drawing.Point(10, 816);
             this.textBox36.Name = "textBox36";
             this.textBox36.Size = new System.Drawing.Size(190, 22);
             this.textBox36.TabIndex = 144;
             // 
             // textBox42
             // 
-            this.textBox42.Location = new System.Drawing.Point(210, 1072);
+            this.textBox42.Location = new System.Drawing.Point(205, 816);
             this.textBox42.Name = "textBox42";
             this.textBox42.Size = new System.Drawing.Size(190, 22);
             this.textBox42.TabIndex = 145;
@@ -1685,9 +1808,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
             this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.RbTcRelative);
-            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(410, 1100);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(6, 194);
             this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
-            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsTemperatureCorrection.TabIndex = 148;
             this.GbControllerSettingsTemperatureCorrection.TabStop = false;
             this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
@@ -1696,9 +1819,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
             this.GbControllerSettingsPresenceModeType.Controls.Add(this.RbPmResidential);
-            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(610, 1100);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(190, 194);
             this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
-            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsPresenceModeType.TabIndex = 149;
             this.GbControllerSettingsPresenceModeType.TabStop = false;
             this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
@@ -1706,9 +1829,9 @@ namespace Caldelio
             // GbControllerSettingsResetTempCorrection
             // 
             this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(10, 1250);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(6, 296);
             this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
-            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(176, 48);
             this.GbControllerSettingsResetTempCorrection.TabIndex = 150;
             this.GbControllerSettingsResetTempCorrection.TabStop = false;
             this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
@@ -1716,9 +1839,9 @@ namespace Caldelio
             // GbControllerSettingsValveExercise
             // 
             this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(210, 1250);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(190, 296);
             this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
-            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(176, 48);
             this.GbControllerSettingsValveExercise.TabIndex = 151;
             this.GbControllerSettingsValveExercise.TabStop = false;
             this.GbControllerSettingsValveExercise.Text = "Valve exercise";
@@ -1726,9 +1849,9 @@ namespace Caldelio
             // GbControllerSettingsValvePolarity
             // 
             this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(410, 1250);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(374, 296);
             this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
-            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(176, 48);
             this.GbControllerSettingsValvePolarity.TabIndex = 152;
             this.GbControllerSettingsValvePolarity.TabStop = false;
             this.GbControllerSettingsValvePolarity.Text = "Valve polarity";
@@ -1738,9 +1861,9 @@ namespace Caldelio
             this.GbControllerSettingsControllerType.Controls.Add(this.Rb_ControllerSettings_ControllerType_FloorController);
             this.GbControllerSettingsControllerType.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCAverageTemp);
             this.GbControllerSettingsControllerType.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCExternalTemp);
-            this.GbControllerSettingsControllerType.Location = new System.Drawing.Point(610, 1250);
+            this.GbControllerSettingsControllerType.Location = new System.Drawing.Point(374, 194);
             this.GbControllerSettingsControllerType.Name = "GbControllerSettingsControllerType";
-            this.GbControllerSettingsControllerType.Size = new System.Drawing.Size(190, 96);
+            this.GbControllerSettingsControllerType.Size = new System.Drawing.Size(176, 96);
             this.GbControllerSettingsControllerType.TabIndex = 153;
             this.GbControllerSettingsControllerType.TabStop = false;
             this.GbControllerSettingsControllerType.Text = "Controller type";
@@ -1748,9 +1871,9 @@ namespace Caldelio
             // GbControllerSettingsDIFunction
             // 
             this.GbControllerSettingsDIFunction.Controls.Add(this.Rb_ControllerSettings_DIFunction_Window);
-            this.GbControllerSettingsDIFunction.Location = new System.Drawing.Point(10, 1352);
+            this.GbControllerSettingsDIFunction.Location = new System.Drawing.Point(6, 350);
             this.GbControllerSettingsDIFunction.Name = "GbControllerSettingsDIFunction";
-            this.GbControllerSettingsDIFunction.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsDIFunction.Size = new System.Drawing.Size(176, 48);
             this.GbControllerSettingsDIFunction.TabIndex = 154;
             this.GbControllerSettingsDIFunction.TabStop = false;
             this.GbControllerSettingsDIFunction.Text = "DI function";
@@ -1758,9 +1881,9 @@ namespace Caldelio
             // GbControllerSettingsTracingRegulation
             // 
             this.GbControllerSettingsTracingRegulation.Controls.Add(this.Rb_ControllerSettings_TracingRegulation_ON);
-            this.GbControllerSettingsTracingRegulation.Location = new System.Drawing.Point(210, 1352);
+            this.GbControllerSettingsTracingRegulation.Location = new System.Drawing.Point(190, 350);
             this.GbControllerSettingsTracingRegulation.Name = "GbControllerSettingsTracingRegulation";
-            this.GbControllerSettingsTracingRegulation.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsTracingRegulation.Size = new System.Drawing.Size(176, 48);
             this.GbControllerSettingsTracingRegulation.TabIndex = 155;
             this.GbControllerSettingsTracingRegulation.TabStop = false;
             this.GbControllerSettingsTracingRegulation.Text = "Tracing regulation";
@@ -1779,12 +1902,7 @@ namespace Caldelio
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
             this.PnContent.Controls.Add(this.tabControl1);
-            this.PnContent.Controls.Add(this.tabControl2);
             this.PnContent.Controls.Add(this.GbInitialization);
-            this.PnContent.Controls.Add(this.groupBox10);
-            this.PnContent.Controls.Add(this.groupBox12);
-            this.PnContent.Controls.Add(this.groupBox13);
-            this.PnContent.Controls.Add(this.groupBox9);
             this.PnContent.Controls.Add(this.btdi1);
             this.PnContent.Controls.Add(this.BtInitialization);
             this.PnContent.Controls.Add(this.btoutcool);
@@ -1794,42 +1912,9 @@ namespace Caldelio
             this.PnContent.Controls.Add(this.btoutheat);
             this.PnContent.Controls.Add(this.BtSynchronize);
             this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
-            this.PnContent.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.PnContent.Controls.Add(this.Cb_Backlight_Knob);
-            this.PnContent.Controls.Add(this.Cb_Backlight_LCD);
-            this.PnContent.Controls.Add(this.Cb_Backlight_Mode);
-            this.PnContent.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.PnContent.Controls.Add(this.CbBaudrate);
             this.PnContent.Controls.Add(this.CbNewAddress);
             this.PnContent.Controls.Add(this.CbSynchronizeDay);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_RegulationTemp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Tempcorr);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.PnContent.Controls.Add(this.Chb_EditModes_Time);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.PnContent.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
             this.PnContent.Controls.Add(this.ChbPt1000);
             this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
             this.PnContent.Controls.Add(this.LbBaudrate);
@@ -1837,49 +1922,7 @@ namespace Caldelio
             this.PnContent.Controls.Add(this.LbModul);
             this.PnContent.Controls.Add(this.PbMaxSize);
             this.PnContent.Controls.Add(this.PbMinSize);
-            this.PnContent.Controls.Add(this.pictureBox1);
-            this.PnContent.Controls.Add(this.pictureBox2);
-            this.PnContent.Controls.Add(this.pictureBox20);
-            this.PnContent.Controls.Add(this.pictureBox26);
-            this.PnContent.Controls.Add(this.pictureBox27);
-            this.PnContent.Controls.Add(this.pictureBox28);
-            this.PnContent.Controls.Add(this.pictureBox29);
-            this.PnContent.Controls.Add(this.pictureBox3);
-            this.PnContent.Controls.Add(this.pictureBox30);
-            this.PnContent.Controls.Add(this.pictureBox4);
-            this.PnContent.Controls.Add(this.pictureBox5);
-            this.PnContent.Controls.Add(this.pictureBox6);
-            this.PnContent.Controls.Add(this.pictureBox7);
-            this.PnContent.Controls.Add(this.pictureBox8);
-            this.PnContent.Controls.Add(this.pictureBox9);
             this.PnContent.Controls.Add(this.PictureEepromWrite);
-            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.PnContent.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.PnContent.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.PnContent.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_OutTempSensorCorr);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxExternalTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxTracingExternalTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetTempCorrection);
             this.PnContent.Controls.Add(this.TbActRH);
             this.PnContent.Controls.Add(this.TbAddress);
             this.PnContent.Controls.Add(this.TbDate);
@@ -1888,7 +1931,6 @@ namespace Caldelio
             this.PnContent.Controls.Add(this.TbInitialization);
             this.PnContent.Controls.Add(this.TbModulHexa);
             this.PnContent.Controls.Add(this.TbPIDHeat);
-            this.PnContent.Controls.Add(this.TbRHCorr);
             this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
             this.PnContent.Controls.Add(this.TbSynchronizeHour);
             this.PnContent.Controls.Add(this.TbSynchronizeMinute);
@@ -1901,14 +1943,6 @@ namespace Caldelio
             this.PnContent.Controls.Add(this.textBox24);
             this.PnContent.Controls.Add(this.textBox36);
             this.PnContent.Controls.Add(this.textBox42);
-            this.PnContent.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsPresenceModeType);
-            this.PnContent.Controls.Add(this.GbControllerSettingsResetTempCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsValveExercise);
-            this.PnContent.Controls.Add(this.GbControllerSettingsValvePolarity);
-            this.PnContent.Controls.Add(this.GbControllerSettingsControllerType);
-            this.PnContent.Controls.Add(this.GbControllerSettingsDIFunction);
-            this.PnContent.Controls.Add(this.GbControllerSettingsTracingRegulation);
             this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -1945,6 +1979,32 @@ namespace Caldelio
             this.GbControllerSettingsTracingRegulation.PerformLayout();
             this.PnContent.ResumeLayout(false);
             this.PnContent.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.tabPage1_2.ResumeLayout(false);
+            this.tabPage1_2.PerformLayout();
+            this.tabPage1_3.ResumeLayout(false);
+            this.tabPage1_3.PerformLayout();
+            this.tabPage1_4.ResumeLayout(false);
+            this.tabPage1_4.PerformLayout();
+            this.tabPage1_5.ResumeLayout(false);
+            this.tabPage1_5.PerformLayout();
+            this.tabPage1_6.ResumeLayout(false);
+            this.tabPage1_6.PerformLayout();
+            this.tabPage1_7.ResumeLayout(false);
+            this.tabPage1_7.PerformLayout();
+            this.tabPage1_8.ResumeLayout(false);
+            this.tabPage1_8.PerformLayout();
+            this.tabPage1_9.ResumeLayout(false);
+            this.tabPage1_9.PerformLayout();
+            this.tabPage1_1.ResumeLayout(false);
+            this.tabPage1_1.PerformLayout();
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_1.PerformLayout();
+            this.tabPage2_2.ResumeLayout(false);
+            this.tabPage2_2.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
