@@ -178,6 +178,7 @@ namespace Caldelio
             this.PbMaxSize = new System.Windows.Forms.PictureBox();
             this.PbMinSize = new System.Windows.Forms.PictureBox();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.TbFirmwareHex = new System.Windows.Forms.TextBox();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.LbFirmware = new System.Windows.Forms.Label();
@@ -216,9 +217,10 @@ namespace Caldelio
             // GbInitialization
             // 
             this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
             this.GbInitialization.Location = new System.Drawing.Point(159, 781);
             this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(162, 45);
+            this.GbInitialization.Size = new System.Drawing.Size(162, 74);
             this.GbInitialization.TabIndex = 137;
             this.GbInitialization.Text = "GbInitialization";
             // 
@@ -1022,6 +1024,9 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 32);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
@@ -1030,6 +1035,9 @@ namespace Caldelio
             // 
             // CbInputsDI2regulationDI2
             // 
+            this.CbInputsDI2regulationDI2.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI2regulationDI2.Location = new System.Drawing.Point(162, 32);
             this.CbInputsDI2regulationDI2.Name = "CbInputsDI2regulationDI2";
             this.CbInputsDI2regulationDI2.Size = new System.Drawing.Size(150, 20);
@@ -1038,6 +1046,9 @@ namespace Caldelio
             // 
             // CbInputsDI3regulationDI3
             // 
+            this.CbInputsDI3regulationDI3.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI3regulationDI3.Location = new System.Drawing.Point(6, 58);
             this.CbInputsDI3regulationDI3.Name = "CbInputsDI3regulationDI3";
             this.CbInputsDI3regulationDI3.Size = new System.Drawing.Size(150, 20);
@@ -1046,6 +1057,9 @@ namespace Caldelio
             // 
             // CbInputsDI4regulationDI4
             // 
+            this.CbInputsDI4regulationDI4.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI4regulationDI4.Location = new System.Drawing.Point(162, 58);
             this.CbInputsDI4regulationDI4.Name = "CbInputsDI4regulationDI4";
             this.CbInputsDI4regulationDI4.Size = new System.Drawing.Size(150, 20);
@@ -1054,6 +1068,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(6, 84);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
@@ -1062,6 +1079,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
+            this.CbInputsNormalStateDI2.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(162, 84);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
@@ -1070,6 +1090,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI3
             // 
+            this.CbInputsNormalStateDI3.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI3.Location = new System.Drawing.Point(6, 110);
             this.CbInputsNormalStateDI3.Name = "CbInputsNormalStateDI3";
             this.CbInputsNormalStateDI3.Size = new System.Drawing.Size(150, 20);
@@ -1078,6 +1101,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI4
             // 
+            this.CbInputsNormalStateDI4.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI4.Location = new System.Drawing.Point(162, 110);
             this.CbInputsNormalStateDI4.Name = "CbInputsNormalStateDI4";
             this.CbInputsNormalStateDI4.Size = new System.Drawing.Size(150, 20);
@@ -1086,6 +1112,12 @@ namespace Caldelio
             // 
             // CbAI1Range
             // 
+            this.CbAI1Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI1Range.Location = new System.Drawing.Point(6, 136);
             this.CbAI1Range.Name = "CbAI1Range";
             this.CbAI1Range.Size = new System.Drawing.Size(150, 20);
@@ -1094,6 +1126,12 @@ namespace Caldelio
             // 
             // CbAI2Range
             // 
+            this.CbAI2Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI2Range.Location = new System.Drawing.Point(162, 136);
             this.CbAI2Range.Name = "CbAI2Range";
             this.CbAI2Range.Size = new System.Drawing.Size(150, 20);
@@ -1102,6 +1140,12 @@ namespace Caldelio
             // 
             // CbAI3Range
             // 
+            this.CbAI3Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI3Range.Location = new System.Drawing.Point(6, 162);
             this.CbAI3Range.Name = "CbAI3Range";
             this.CbAI3Range.Size = new System.Drawing.Size(150, 20);
@@ -1110,6 +1154,12 @@ namespace Caldelio
             // 
             // CbAI4Range
             // 
+            this.CbAI4Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI4Range.Location = new System.Drawing.Point(162, 162);
             this.CbAI4Range.Name = "CbAI4Range";
             this.CbAI4Range.Size = new System.Drawing.Size(150, 20);
@@ -1521,7 +1571,16 @@ namespace Caldelio
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 120;
-            this.TbInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(6, 45);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 23);
+            this.BtInitialization.TabIndex = 163;
+            this.BtInitialization.Text = "Initialization";
+            this.BtInitialization.UseVisualStyleBackColor = true;
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // Rb_ControllerSettings_NumberOfFanStage_3
             // 
@@ -2112,6 +2171,7 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox PbMaxSize;
         private System.Windows.Forms.PictureBox PbMinSize;
         private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.TextBox TbFirmwareHex;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Label LbFirmware;

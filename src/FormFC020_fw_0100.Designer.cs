@@ -179,6 +179,7 @@ namespace Caldelio
             this.PbMaxSize = new System.Windows.Forms.PictureBox();
             this.PbMinSize = new System.Windows.Forms.PictureBox();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.BtSynchronize = new System.Windows.Forms.Button();
             this.CbNewAddress = new System.Windows.Forms.ComboBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
@@ -221,9 +222,10 @@ namespace Caldelio
             // GbInitialization
             // 
             this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
             this.GbInitialization.Location = new System.Drawing.Point(159, 781);
             this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(162, 45);
+            this.GbInitialization.Size = new System.Drawing.Size(162, 74);
             this.GbInitialization.TabIndex = 137;
             this.GbInitialization.Text = "GbInitialization";
             // 
@@ -1031,6 +1033,9 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 32);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
@@ -1039,6 +1044,9 @@ namespace Caldelio
             // 
             // CbInputsDI2regulationDI2
             // 
+            this.CbInputsDI2regulationDI2.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI2regulationDI2.Location = new System.Drawing.Point(162, 32);
             this.CbInputsDI2regulationDI2.Name = "CbInputsDI2regulationDI2";
             this.CbInputsDI2regulationDI2.Size = new System.Drawing.Size(150, 20);
@@ -1047,6 +1055,9 @@ namespace Caldelio
             // 
             // CbInputsDI3regulationDI3
             // 
+            this.CbInputsDI3regulationDI3.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI3regulationDI3.Location = new System.Drawing.Point(6, 58);
             this.CbInputsDI3regulationDI3.Name = "CbInputsDI3regulationDI3";
             this.CbInputsDI3regulationDI3.Size = new System.Drawing.Size(150, 20);
@@ -1055,6 +1066,9 @@ namespace Caldelio
             // 
             // CbInputsDI4regulationDI4
             // 
+            this.CbInputsDI4regulationDI4.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI4regulationDI4.Location = new System.Drawing.Point(162, 58);
             this.CbInputsDI4regulationDI4.Name = "CbInputsDI4regulationDI4";
             this.CbInputsDI4regulationDI4.Size = new System.Drawing.Size(150, 20);
@@ -1063,6 +1077,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(6, 84);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
@@ -1071,6 +1088,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
+            this.CbInputsNormalStateDI2.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(162, 84);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
@@ -1079,6 +1099,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI3
             // 
+            this.CbInputsNormalStateDI3.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI3.Location = new System.Drawing.Point(6, 110);
             this.CbInputsNormalStateDI3.Name = "CbInputsNormalStateDI3";
             this.CbInputsNormalStateDI3.Size = new System.Drawing.Size(150, 20);
@@ -1087,6 +1110,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI4
             // 
+            this.CbInputsNormalStateDI4.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI4.Location = new System.Drawing.Point(162, 110);
             this.CbInputsNormalStateDI4.Name = "CbInputsNormalStateDI4";
             this.CbInputsNormalStateDI4.Size = new System.Drawing.Size(150, 20);
@@ -1104,6 +1130,12 @@ namespace Caldelio
             // 
             // CbAI1Range
             // 
+            this.CbAI1Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI1Range.Location = new System.Drawing.Point(6, 136);
             this.CbAI1Range.Name = "CbAI1Range";
             this.CbAI1Range.Size = new System.Drawing.Size(150, 20);
@@ -1112,6 +1144,12 @@ namespace Caldelio
             // 
             // CbAI2Range
             // 
+            this.CbAI2Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI2Range.Location = new System.Drawing.Point(162, 136);
             this.CbAI2Range.Name = "CbAI2Range";
             this.CbAI2Range.Size = new System.Drawing.Size(150, 20);
@@ -1120,6 +1158,12 @@ namespace Caldelio
             // 
             // CbAI3Range
             // 
+            this.CbAI3Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI3Range.Location = new System.Drawing.Point(6, 162);
             this.CbAI3Range.Name = "CbAI3Range";
             this.CbAI3Range.Size = new System.Drawing.Size(150, 20);
@@ -1128,6 +1172,12 @@ namespace Caldelio
             // 
             // CbAI4Range
             // 
+            this.CbAI4Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI4Range.Location = new System.Drawing.Point(162, 162);
             this.CbAI4Range.Name = "CbAI4Range";
             this.CbAI4Range.Size = new System.Drawing.Size(150, 20);
@@ -1504,7 +1554,16 @@ namespace Caldelio
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 116;
-            this.TbInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(6, 45);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 23);
+            this.BtInitialization.TabIndex = 167;
+            this.BtInitialization.Text = "Initialization";
+            this.BtInitialization.UseVisualStyleBackColor = true;
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // Rb_ControllerSettings_ValveExcercise_On
             // 
@@ -2160,6 +2219,7 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox PbMaxSize;
         private System.Windows.Forms.PictureBox PbMinSize;
         private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.Button BtSynchronize;
         private System.Windows.Forms.ComboBox CbNewAddress;
         private System.Windows.Forms.ComboBox CbBaudrate;

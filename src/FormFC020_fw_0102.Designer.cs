@@ -1020,6 +1020,9 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 32);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
@@ -1028,6 +1031,9 @@ namespace Caldelio
             // 
             // CbInputsDI2regulationDI2
             // 
+            this.CbInputsDI2regulationDI2.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI2regulationDI2.Location = new System.Drawing.Point(162, 32);
             this.CbInputsDI2regulationDI2.Name = "CbInputsDI2regulationDI2";
             this.CbInputsDI2regulationDI2.Size = new System.Drawing.Size(150, 20);
@@ -1036,6 +1042,9 @@ namespace Caldelio
             // 
             // CbInputsDI3regulationDI3
             // 
+            this.CbInputsDI3regulationDI3.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI3regulationDI3.Location = new System.Drawing.Point(6, 58);
             this.CbInputsDI3regulationDI3.Name = "CbInputsDI3regulationDI3";
             this.CbInputsDI3regulationDI3.Size = new System.Drawing.Size(150, 20);
@@ -1044,6 +1053,9 @@ namespace Caldelio
             // 
             // CbInputsDI4regulationDI4
             // 
+            this.CbInputsDI4regulationDI4.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI4regulationDI4.Location = new System.Drawing.Point(162, 58);
             this.CbInputsDI4regulationDI4.Name = "CbInputsDI4regulationDI4";
             this.CbInputsDI4regulationDI4.Size = new System.Drawing.Size(150, 20);
@@ -1052,6 +1064,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(6, 84);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
@@ -1060,6 +1075,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
+            this.CbInputsNormalStateDI2.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(162, 84);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
@@ -1068,6 +1086,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI3
             // 
+            this.CbInputsNormalStateDI3.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI3.Location = new System.Drawing.Point(6, 110);
             this.CbInputsNormalStateDI3.Name = "CbInputsNormalStateDI3";
             this.CbInputsNormalStateDI3.Size = new System.Drawing.Size(150, 20);
@@ -1076,6 +1097,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI4
             // 
+            this.CbInputsNormalStateDI4.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI4.Location = new System.Drawing.Point(162, 110);
             this.CbInputsNormalStateDI4.Name = "CbInputsNormalStateDI4";
             this.CbInputsNormalStateDI4.Size = new System.Drawing.Size(150, 20);
@@ -1084,6 +1108,12 @@ namespace Caldelio
             // 
             // CbAI1Range
             // 
+            this.CbAI1Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI1Range.Location = new System.Drawing.Point(6, 136);
             this.CbAI1Range.Name = "CbAI1Range";
             this.CbAI1Range.Size = new System.Drawing.Size(150, 20);
@@ -1092,6 +1122,12 @@ namespace Caldelio
             // 
             // CbAI2Range
             // 
+            this.CbAI2Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI2Range.Location = new System.Drawing.Point(162, 136);
             this.CbAI2Range.Name = "CbAI2Range";
             this.CbAI2Range.Size = new System.Drawing.Size(150, 20);
@@ -1100,6 +1136,12 @@ namespace Caldelio
             // 
             // CbAI3Range
             // 
+            this.CbAI3Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI3Range.Location = new System.Drawing.Point(6, 162);
             this.CbAI3Range.Name = "CbAI3Range";
             this.CbAI3Range.Size = new System.Drawing.Size(150, 20);
@@ -1108,6 +1150,12 @@ namespace Caldelio
             // 
             // CbAI4Range
             // 
+            this.CbAI4Range.Items.AddRange(new object[] {
+            "Pt1000/3850",
+            "0-10 V",
+            "0-1600 Ohm",
+            "0-20 mA",
+            "0-5000 Ohm"});
             this.CbAI4Range.Location = new System.Drawing.Point(162, 162);
             this.CbAI4Range.Name = "CbAI4Range";
             this.CbAI4Range.Size = new System.Drawing.Size(150, 20);
@@ -1717,6 +1765,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 32);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
@@ -1725,6 +1776,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(162, 32);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
@@ -1733,6 +1787,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(6, 58);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
@@ -1741,6 +1798,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(162, 58);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);

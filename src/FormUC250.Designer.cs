@@ -294,6 +294,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(492, 90);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -340,6 +343,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(492, 116);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
@@ -348,6 +354,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(652, 116);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -356,6 +365,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(12, 142);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
@@ -839,6 +851,10 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence",
+            "Fan mode"});
             this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(12, 496);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);

@@ -26,6 +26,7 @@ namespace Caldelio
             this.TbInitialization = new System.Windows.Forms.TextBox();
             this.BtMinimalize = new System.Windows.Forms.Button();
             this.BtMaximalize = new System.Windows.Forms.Button();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
             this.closeInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.initializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
@@ -54,10 +55,13 @@ namespace Caldelio
             this.CbWaitTime.Size = new System.Drawing.Size(150, 20);
             this.CbWaitTime.TabIndex = 0;
             this.CbWaitTime.Leave += new System.EventHandler(this.CbWaitTime_Leave);
-            this.CbWaitTime.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
             // 
             // CbStartAction1
             // 
+            this.CbStartAction1.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.CbStartAction1.Location = new System.Drawing.Point(172, 36);
             this.CbStartAction1.Name = "CbStartAction1";
             this.CbStartAction1.Size = new System.Drawing.Size(150, 20);
@@ -66,6 +70,10 @@ namespace Caldelio
             // 
             // CbStartAction2
             // 
+            this.CbStartAction2.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.CbStartAction2.Location = new System.Drawing.Point(332, 36);
             this.CbStartAction2.Name = "CbStartAction2";
             this.CbStartAction2.Size = new System.Drawing.Size(150, 20);
@@ -84,6 +92,10 @@ namespace Caldelio
             // 
             // CbDecShowPlacesTemp
             // 
+            this.CbDecShowPlacesTemp.Items.AddRange(new object[] {
+            "0",
+            "1",
+            "2"});
             this.CbDecShowPlacesTemp.Location = new System.Drawing.Point(652, 36);
             this.CbDecShowPlacesTemp.Name = "CbDecShowPlacesTemp";
             this.CbDecShowPlacesTemp.Size = new System.Drawing.Size(150, 20);
@@ -92,6 +104,10 @@ namespace Caldelio
             // 
             // CbDecShowPlacesHumidity
             // 
+            this.CbDecShowPlacesHumidity.Items.AddRange(new object[] {
+            "0",
+            "1",
+            "2"});
             this.CbDecShowPlacesHumidity.Location = new System.Drawing.Point(12, 62);
             this.CbDecShowPlacesHumidity.Name = "CbDecShowPlacesHumidity";
             this.CbDecShowPlacesHumidity.Size = new System.Drawing.Size(150, 20);
@@ -122,6 +138,16 @@ namespace Caldelio
             this.BtMaximalize.TabIndex = 8;
             this.BtMaximalize.Text = "BtMaximalize";
             this.BtMaximalize.Click += new System.EventHandler(this.BtMaximalize_Click);
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(652, 62);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
+            this.BtWriteAllToEeprom.TabIndex = 9;
+            this.BtWriteAllToEeprom.Text = "Write all to EEPROM";
+            this.BtWriteAllToEeprom.UseVisualStyleBackColor = true;
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
             // 
             // toolStripProgressBar1
             // 
@@ -276,6 +302,7 @@ namespace Caldelio
             this.Controls.Add(this.TbInitialization);
             this.Controls.Add(this.BtMinimalize);
             this.Controls.Add(this.BtMaximalize);
+            this.Controls.Add(this.BtWriteAllToEeprom);
             this.Controls.Add(this.LbModul);
             this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.BtOpenInitialization);
@@ -303,6 +330,7 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbInitialization;
         private System.Windows.Forms.Button BtMinimalize;
         private System.Windows.Forms.Button BtMaximalize;
+        private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.ToolStripMenuItem closeInitializationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem initializationToolStripMenuItem;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;

@@ -951,6 +951,9 @@ namespace Caldelio
             // 
             // Cb_Temperature_OperationMode
             // 
+            this.Cb_Temperature_OperationMode.Items.AddRange(new object[] {
+            "°C",
+            "°F"});
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(318, 6);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
@@ -1146,6 +1149,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 6);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
@@ -1483,6 +1490,15 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(318, 6);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -1511,6 +1527,10 @@ namespace Caldelio
             // 
             // Cb_Digital_DO1_OfflineAction
             // 
+            this.Cb_Digital_DO1_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
@@ -1519,6 +1539,10 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
+            this.Cb_Settings_SerialPort_Parity.Items.AddRange(new object[] {
+            "Even",
+            "Odd",
+            "None"});
             this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(474, 32);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
@@ -1527,6 +1551,9 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
+            this.Cb_Settings_SerialPort__StopBits.Items.AddRange(new object[] {
+            "Two",
+            "One"});
             this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(162, 58);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
@@ -1545,6 +1572,10 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_OfflineAction
             // 
+            this.Cb_Digital_DO2_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(162, 58);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
@@ -1562,6 +1593,10 @@ namespace Caldelio
             // 
             // Cb_Digital_DO1_StartAction
             // 
+            this.Cb_Digital_DO1_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(318, 58);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
@@ -1570,6 +1605,10 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_StartAction
             // 
+            this.Cb_Digital_DO2_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
@@ -1578,6 +1617,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(318, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
@@ -1594,6 +1637,9 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStatePUSHEnabled
             // 
+            this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(318, 110);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);

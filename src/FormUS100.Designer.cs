@@ -264,6 +264,9 @@ namespace Caldelio
             // 
             // CbQuickEditMode
             // 
+            this.CbQuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence"});
             this.CbQuickEditMode.Location = new System.Drawing.Point(12, 202);
             this.CbQuickEditMode.Name = "CbQuickEditMode";
             this.CbQuickEditMode.Size = new System.Drawing.Size(150, 20);

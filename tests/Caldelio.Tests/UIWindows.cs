@@ -224,9 +224,17 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI450_ShowsSettingsAndWritesHumidityCorrection()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUI450", "5:0450:0100", "5:24=30", "5:35=0xFF06"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUI450", "5:0450:0100", "5:24=30", "5:25=0x0101", "5:35=0xFF06"))
             {
                 Assert.Equal("30", w.Get<ComboBox>("CbWaitTime").Text);
+                // Start action 1 offers its three entries; choosing "Relay Off" clears bit 0 of 25.
+                ComboBox start1 = w.Get<ComboBox>("CbStartAction1");
+                object[] entries = new object[start1.Items.Count];
+                start1.Items.CopyTo(entries, 0);
+                Assert.Equal(new object[] { "None", "Relay On", "Relay Off" }, entries);
+                Assert.Equal("Relay On", start1.Text);
+                start1.SelectedIndex = start1.Items.IndexOf("Relay Off");
+                Assert.True(w.Device.Logged("write 25..25 = 0x0100"));
                 TextBox corr = w.Get<TextBox>("TbCorrRH");
                 Assert.Equal("-2.50", corr.Text.Replace(',', '.'));
                 corr.Text = "3.5";
