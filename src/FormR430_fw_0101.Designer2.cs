@@ -86,6 +86,7 @@ namespace Caldelio
             this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusEEPROMWRITE = new System.Windows.Forms.ToolStripStatusLabel();
             this.TbInfo = new System.Windows.Forms.TextBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.BtDI4 = new System.Windows.Forms.Button();
             this.BtDI5 = new System.Windows.Forms.Button();
             this.CbLDI8 = new System.Windows.Forms.ComboBox();
@@ -718,7 +719,15 @@ namespace Caldelio
             this.TbInfo.Name = "TbInfo";
             this.TbInfo.Size = new System.Drawing.Size(150, 20);
             this.TbInfo.TabIndex = 69;
-            this.TbInfo.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(332, 688);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 133;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // BtDI4
             // 
@@ -1389,6 +1398,7 @@ namespace Caldelio
             this.Controls.Add(this.BtLDI31);
             this.Controls.Add(this.BtLDI32);
             this.Controls.Add(this.TbInfo);
+            this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.BtDI4);
             this.Controls.Add(this.BtDI5);
             this.Controls.Add(this.CbLDI8);
@@ -1537,6 +1547,7 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusEEPROMWRITE;
         private System.Windows.Forms.TextBox TbInfo;
+        private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.Button BtDI4;
         private System.Windows.Forms.Button BtDI5;
         private System.Windows.Forms.Button BtWriteAllToEeprom;

@@ -78,6 +78,7 @@ namespace Caldelio
             this.BtDI10 = new System.Windows.Forms.Button();
             this.BtDI11 = new System.Windows.Forms.Button();
             this.TbInfo = new System.Windows.Forms.TextBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.BtDI12 = new System.Windows.Forms.Button();
             this.BtDI13 = new System.Windows.Forms.Button();
             this.BtDI14 = new System.Windows.Forms.Button();
@@ -571,7 +572,15 @@ namespace Caldelio
             this.TbInfo.Name = "TbInfo";
             this.TbInfo.Size = new System.Drawing.Size(150, 20);
             this.TbInfo.TabIndex = 45;
-            this.TbInfo.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(332, 688);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 133;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // BtDI12
             // 
@@ -1383,6 +1392,7 @@ namespace Caldelio
             this.Controls.Add(this.BtDI10);
             this.Controls.Add(this.BtDI11);
             this.Controls.Add(this.TbInfo);
+            this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.BtDI12);
             this.Controls.Add(this.BtDI13);
             this.Controls.Add(this.BtDI14);
@@ -1529,6 +1539,7 @@ namespace Caldelio
         private System.Windows.Forms.Button BtDI10;
         private System.Windows.Forms.Button BtDI11;
         private System.Windows.Forms.TextBox TbInfo;
+        private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.Button BtDI12;
         private System.Windows.Forms.Button BtDI13;
         private System.Windows.Forms.Button BtDI14;

@@ -79,6 +79,7 @@ namespace Caldelio
             this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
             this.TbInfo = new System.Windows.Forms.TextBox();
             this.Chb1600Ohm = new System.Windows.Forms.CheckBox();
+            this.BtAbortInitialzitation = new System.Windows.Forms.Button();
             this.Chb5000Ohm = new System.Windows.Forms.CheckBox();
             this.Chb20mA = new System.Windows.Forms.CheckBox();
             this.Chb10V = new System.Windows.Forms.CheckBox();
@@ -630,7 +631,15 @@ namespace Caldelio
             this.Chb1600Ohm.Size = new System.Drawing.Size(150, 20);
             this.Chb1600Ohm.TabIndex = 59;
             this.Chb1600Ohm.Text = "Chb1600Ohm";
-            this.Chb1600Ohm.Click += new System.EventHandler(this.BtAbortInitialzitation_Click);
+            // 
+            // BtAbortInitialzitation
+            // 
+            this.BtAbortInitialzitation.Location = new System.Drawing.Point(172, 522);
+            this.BtAbortInitialzitation.Name = "BtAbortInitialzitation";
+            this.BtAbortInitialzitation.Size = new System.Drawing.Size(150, 20);
+            this.BtAbortInitialzitation.TabIndex = 77;
+            this.BtAbortInitialzitation.Text = "BtAbortInitialzitation";
+            this.BtAbortInitialzitation.Click += new System.EventHandler(this.BtAbortInitialzitation_Click);
             // 
             // Chb5000Ohm
             // 
@@ -869,6 +878,7 @@ namespace Caldelio
             this.Controls.Add(this.BtLDI4);
             this.Controls.Add(this.TbInfo);
             this.Controls.Add(this.Chb1600Ohm);
+            this.Controls.Add(this.BtAbortInitialzitation);
             this.Controls.Add(this.Chb5000Ohm);
             this.Controls.Add(this.Chb20mA);
             this.Controls.Add(this.Chb10V);
@@ -961,6 +971,7 @@ namespace Caldelio
         private System.Windows.Forms.Timer ReadingTimer;
         private System.Windows.Forms.TextBox TbInfo;
         private System.Windows.Forms.CheckBox Chb1600Ohm;
+        private System.Windows.Forms.Button BtAbortInitialzitation;
         private System.Windows.Forms.CheckBox Chb5000Ohm;
         private System.Windows.Forms.CheckBox Chb20mA;
         private System.Windows.Forms.CheckBox Chb10V;

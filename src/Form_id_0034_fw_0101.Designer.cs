@@ -94,6 +94,7 @@ namespace Caldelio
             this.BtSSR7 = new System.Windows.Forms.Button();
             this.BtSSR8 = new System.Windows.Forms.Button();
             this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -897,7 +898,15 @@ namespace Caldelio
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 67;
-            this.TbInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(332, 368);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 69;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // BtWriteAllToEeprom
             // 
@@ -979,6 +988,7 @@ namespace Caldelio
             this.Controls.Add(this.BtSSR7);
             this.Controls.Add(this.BtSSR8);
             this.Controls.Add(this.TbInitialization);
+            this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.BtWriteAllToEeprom);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -1089,6 +1099,7 @@ namespace Caldelio
         private System.Windows.Forms.Button BtSSR7;
         private System.Windows.Forms.Button BtSSR8;
         private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;

@@ -151,6 +151,7 @@ namespace Caldelio
             this.toolStripStatusEEPROMWRITE = new System.Windows.Forms.ToolStripStatusLabel();
             this.BtDI3 = new System.Windows.Forms.Button();
             this.TbInfo = new System.Windows.Forms.TextBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.BtDI4 = new System.Windows.Forms.Button();
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -1262,7 +1263,15 @@ namespace Caldelio
             this.TbInfo.Name = "TbInfo";
             this.TbInfo.Size = new System.Drawing.Size(150, 20);
             this.TbInfo.TabIndex = 129;
-            this.TbInfo.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(332, 688);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 133;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // BtDI4
             // 
@@ -1454,6 +1463,7 @@ namespace Caldelio
             this.Controls.Add(this.BtLDI32);
             this.Controls.Add(this.BtDI3);
             this.Controls.Add(this.TbInfo);
+            this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.BtDI4);
             this.Controls.Add(this.BtWriteAllToEeprom);
             this.Name = "Form_id_8043_fw_0106";
@@ -1602,6 +1612,7 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusEEPROMWRITE;
         private System.Windows.Forms.Button BtDI3;
         private System.Windows.Forms.TextBox TbInfo;
+        private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.Button BtDI4;
         private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.StatusStrip statusStrip1;

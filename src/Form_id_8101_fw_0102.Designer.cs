@@ -35,6 +35,7 @@ namespace Caldelio
             this.BtInitialization = new System.Windows.Forms.Button();
             this.TbInitialization = new System.Windows.Forms.TextBox();
             this.Calibration1600Ohm = new System.Windows.Forms.CheckBox();
+            this.BtAbortInitialization = new System.Windows.Forms.Button();
             this.Calibration5000Ohm = new System.Windows.Forms.CheckBox();
             this.Calibration10V = new System.Windows.Forms.CheckBox();
             this.Calibration20mA = new System.Windows.Forms.CheckBox();
@@ -338,7 +339,15 @@ namespace Caldelio
             this.Calibration1600Ohm.Size = new System.Drawing.Size(150, 20);
             this.Calibration1600Ohm.TabIndex = 17;
             this.Calibration1600Ohm.Text = "Calibration1600Ohm";
-            this.Calibration1600Ohm.Click += new System.EventHandler(this.BtAbortInitialization_Click);
+            // 
+            // BtAbortInitialization
+            // 
+            this.BtAbortInitialization.Location = new System.Drawing.Point(492, 878);
+            this.BtAbortInitialization.Name = "BtAbortInitialization";
+            this.BtAbortInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtAbortInitialization.TabIndex = 155;
+            this.BtAbortInitialization.Text = "BtAbortInitialization";
+            this.BtAbortInitialization.Click += new System.EventHandler(this.BtAbortInitialization_Click);
             // 
             // Calibration5000Ohm
             // 
@@ -1565,6 +1574,7 @@ namespace Caldelio
             this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.TbInitialization);
             this.Controls.Add(this.Calibration1600Ohm);
+            this.Controls.Add(this.BtAbortInitialization);
             this.Controls.Add(this.Calibration5000Ohm);
             this.Controls.Add(this.Calibration10V);
             this.Controls.Add(this.Calibration20mA);
@@ -1732,6 +1742,7 @@ namespace Caldelio
         private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.TextBox TbInitialization;
         private System.Windows.Forms.CheckBox Calibration1600Ohm;
+        private System.Windows.Forms.Button BtAbortInitialization;
         private System.Windows.Forms.CheckBox Calibration5000Ohm;
         private System.Windows.Forms.CheckBox Calibration10V;
         private System.Windows.Forms.CheckBox Calibration20mA;

@@ -19,6 +19,7 @@ namespace Caldelio
             this.TbInfo = new System.Windows.Forms.TextBox();
             this.Chb5000Ohm = new System.Windows.Forms.CheckBox();
             this.Chb1600Ohm = new System.Windows.Forms.CheckBox();
+            this.BtAbortInitialzitation = new System.Windows.Forms.Button();
             this.Chb20mA = new System.Windows.Forms.CheckBox();
             this.Chb10V = new System.Windows.Forms.CheckBox();
             this.ChbSetAO = new System.Windows.Forms.CheckBox();
@@ -136,7 +137,15 @@ namespace Caldelio
             this.Chb1600Ohm.Size = new System.Drawing.Size(150, 20);
             this.Chb1600Ohm.TabIndex = 2;
             this.Chb1600Ohm.Text = "Chb1600Ohm";
-            this.Chb1600Ohm.Click += new System.EventHandler(this.BtAbortInitialzitation_Click);
+            // 
+            // BtAbortInitialzitation
+            // 
+            this.BtAbortInitialzitation.Location = new System.Drawing.Point(172, 548);
+            this.BtAbortInitialzitation.Name = "BtAbortInitialzitation";
+            this.BtAbortInitialzitation.Size = new System.Drawing.Size(150, 20);
+            this.BtAbortInitialzitation.TabIndex = 78;
+            this.BtAbortInitialzitation.Text = "BtAbortInitialzitation";
+            this.BtAbortInitialzitation.Click += new System.EventHandler(this.BtAbortInitialzitation_Click);
             // 
             // Chb20mA
             // 
@@ -919,6 +928,7 @@ namespace Caldelio
             this.Controls.Add(this.TbInfo);
             this.Controls.Add(this.Chb5000Ohm);
             this.Controls.Add(this.Chb1600Ohm);
+            this.Controls.Add(this.BtAbortInitialzitation);
             this.Controls.Add(this.Chb20mA);
             this.Controls.Add(this.Chb10V);
             this.Controls.Add(this.ChbSetAO);
@@ -1010,6 +1020,7 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbInfo;
         private System.Windows.Forms.CheckBox Chb5000Ohm;
         private System.Windows.Forms.CheckBox Chb1600Ohm;
+        private System.Windows.Forms.Button BtAbortInitialzitation;
         private System.Windows.Forms.CheckBox Chb20mA;
         private System.Windows.Forms.CheckBox Chb10V;
         private System.Windows.Forms.CheckBox ChbSetAO;

@@ -300,6 +300,13 @@ namespace Caldelio.Tests
                 w.Get<ComboBox>("CbLDIState1").Text = "Log(1)";
                 w.Raise("CbLDIState1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0100"));
+                // A click ticks a box: 5000 Ohm and then 1600 Ohm stay ticked; the Abort button clears them.
+                Assert.False(w.Get<CheckBox>("Chb5000Ohm").Checked || w.Get<CheckBox>("Chb1600Ohm").Checked);
+                w.Raise("Chb5000Ohm", "Click", EventArgs.Empty);
+                w.Raise("Chb1600Ohm", "Click", EventArgs.Empty);
+                Assert.True(w.Get<CheckBox>("Chb5000Ohm").Checked && w.Get<CheckBox>("Chb1600Ohm").Checked);
+                w.Raise("BtAbortInitialzitation", "Click", EventArgs.Empty);
+                Assert.False(w.Get<CheckBox>("Chb5000Ohm").Checked || w.Get<CheckBox>("Chb1600Ohm").Checked);
             }
         }
 
