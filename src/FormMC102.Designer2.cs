@@ -11,6 +11,11 @@ namespace Caldelio
         private void InitializeComponent()
         {
             this.PnContent = new System.Windows.Forms.Panel();
+            this.btoutfan3 = new System.Windows.Forms.Button();
+            this.btoutfan2 = new System.Windows.Forms.Button();
+            this.btoutfan1 = new System.Windows.Forms.Button();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.btoutheat = new System.Windows.Forms.Button();
             this.components = new System.ComponentModel.Container();
             this.GbSettings = new System.Windows.Forms.GroupBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
@@ -38,6 +43,9 @@ namespace Caldelio
             this.tabPageOutputs = new System.Windows.Forms.TabPage();
             this.tabPagePresenceMode = new System.Windows.Forms.TabPage();
             this.tabPageControllerSettings = new System.Windows.Forms.TabPage();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.radioButton2 = new System.Windows.Forms.RadioButton();
+            this.radioButton1 = new System.Windows.Forms.RadioButton();
             this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
@@ -169,6 +177,7 @@ namespace Caldelio
             this.tabPageOutputs.SuspendLayout();
             this.tabPagePresenceMode.SuspendLayout();
             this.tabPageControllerSettings.SuspendLayout();
+            this.groupBox3.SuspendLayout();
             this.tabPageSerialPortSettings.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
@@ -1328,12 +1337,44 @@ namespace Caldelio
             this.tabPageControllerSettings.Controls.Add(this.LbTempSensorCorr);
             this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
             this.tabPageControllerSettings.Controls.Add(this.label47);
+            this.tabPageControllerSettings.Controls.Add(this.groupBox3);
             this.tabPageControllerSettings.Location = new System.Drawing.Point(4, 22);
             this.tabPageControllerSettings.Name = "tabPageControllerSettings";
             this.tabPageControllerSettings.Size = new System.Drawing.Size(762, 135);
             this.tabPageControllerSettings.TabIndex = 3;
             this.tabPageControllerSettings.Text = "tabPageControllerSettings";
             this.tabPageControllerSettings.UseVisualStyleBackColor = true;
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.radioButton1);
+            this.groupBox3.Controls.Add(this.radioButton2);
+            this.groupBox3.Location = new System.Drawing.Point(656, 6);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(100, 71);
+            this.groupBox3.TabIndex = 122;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "groupBox3";
+            // 
+            // radioButton2
+            // 
+            this.radioButton2.Location = new System.Drawing.Point(6, 42);
+            this.radioButton2.Name = "radioButton2";
+            this.radioButton2.Size = new System.Drawing.Size(88, 20);
+            this.radioButton2.TabIndex = 124;
+            this.radioButton2.Text = "radioButton2";
+            this.radioButton2.UseVisualStyleBackColor = true;
+            this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            // 
+            // radioButton1
+            // 
+            this.radioButton1.Location = new System.Drawing.Point(6, 19);
+            this.radioButton1.Name = "radioButton1";
+            this.radioButton1.Size = new System.Drawing.Size(88, 20);
+            this.radioButton1.TabIndex = 123;
+            this.radioButton1.Text = "radioButton1";
+            this.radioButton1.UseVisualStyleBackColor = true;
+            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
             // 
             // tabPageSerialPortSettings
             // 
@@ -1356,6 +1397,56 @@ namespace Caldelio
             this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PnContent.Name = "PnContent";
             this.PnContent.TabIndex = 0;
+            // 
+            // btoutfan3
+            // 
+            this.btoutfan3.Location = new System.Drawing.Point(528, 80);
+            this.btoutfan3.Name = "btoutfan3";
+            this.btoutfan3.Size = new System.Drawing.Size(124, 23);
+            this.btoutfan3.TabIndex = 121;
+            this.btoutfan3.Text = "btoutfan3";
+            this.btoutfan3.UseVisualStyleBackColor = true;
+            this.btoutfan3.Click += new System.EventHandler(this.btoutfan3_Click);
+            // 
+            // btoutfan2
+            // 
+            this.btoutfan2.Location = new System.Drawing.Point(398, 80);
+            this.btoutfan2.Name = "btoutfan2";
+            this.btoutfan2.Size = new System.Drawing.Size(124, 23);
+            this.btoutfan2.TabIndex = 120;
+            this.btoutfan2.Text = "btoutfan2";
+            this.btoutfan2.UseVisualStyleBackColor = true;
+            this.btoutfan2.Click += new System.EventHandler(this.btoutfan2_Click);
+            // 
+            // btoutfan1
+            // 
+            this.btoutfan1.Location = new System.Drawing.Point(268, 80);
+            this.btoutfan1.Name = "btoutfan1";
+            this.btoutfan1.Size = new System.Drawing.Size(124, 23);
+            this.btoutfan1.TabIndex = 119;
+            this.btoutfan1.Text = "btoutfan1";
+            this.btoutfan1.UseVisualStyleBackColor = true;
+            this.btoutfan1.Click += new System.EventHandler(this.btoutfan1_Click);
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.Location = new System.Drawing.Point(138, 80);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(124, 23);
+            this.btoutcool.TabIndex = 118;
+            this.btoutcool.Text = "btoutcool";
+            this.btoutcool.UseVisualStyleBackColor = true;
+            this.btoutcool.Click += new System.EventHandler(this.btoutcool_Click);
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.Location = new System.Drawing.Point(8, 80);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(124, 23);
+            this.btoutheat.TabIndex = 117;
+            this.btoutheat.Text = "btoutheat";
+            this.btoutheat.UseVisualStyleBackColor = true;
+            this.btoutheat.Click += new System.EventHandler(this.btoutheat_Click);
             // 
             // FormMC102
             // 
@@ -1425,6 +1516,11 @@ namespace Caldelio
             this.PnContent.Controls.Add(this.TbAddress);
             this.PnContent.Controls.Add(this.TbFirmwareHex);
             this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.btoutfan1);
+            this.PnContent.Controls.Add(this.btoutfan2);
+            this.PnContent.Controls.Add(this.btoutfan3);
             this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -1473,6 +1569,8 @@ namespace Caldelio
             this.tabPagePresenceMode.PerformLayout();
             this.tabPageControllerSettings.ResumeLayout(false);
             this.tabPageControllerSettings.PerformLayout();
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox3.PerformLayout();
             this.tabPageSerialPortSettings.ResumeLayout(false);
             this.tabPageSerialPortSettings.PerformLayout();
             this.menuStrip1.ResumeLayout(false);
@@ -1488,5 +1586,13 @@ namespace Caldelio
 
         #endregion
         private System.Windows.Forms.Panel PnContent;
+        private System.Windows.Forms.Button btoutheat;
+        private System.Windows.Forms.Button btoutcool;
+        private System.Windows.Forms.Button btoutfan1;
+        private System.Windows.Forms.Button btoutfan2;
+        private System.Windows.Forms.Button btoutfan3;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.RadioButton radioButton2;
     }
 }

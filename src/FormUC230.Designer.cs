@@ -151,6 +151,7 @@ namespace Caldelio
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.tabPage8 = new System.Windows.Forms.TabPage();
             this.tabPage9 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
@@ -348,6 +349,7 @@ namespace Caldelio
             this.tabPage7.Controls.Add(this.btoutfan3);
             this.tabPage7.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage7.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage7.Controls.Add(this.BtInitialization);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
@@ -355,6 +357,16 @@ namespace Caldelio
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(326, 6);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 127;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.UseVisualStyleBackColor = true;
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // tabControl2
             // 
@@ -1479,7 +1491,6 @@ namespace Caldelio
             this.ChbPt1000.Size = new System.Drawing.Size(150, 20);
             this.ChbPt1000.TabIndex = 118;
             this.ChbPt1000.Text = "ChbPt1000";
-            this.ChbPt1000.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // Tb_Temperature_TempMaxDifference
             // 
@@ -1731,5 +1742,6 @@ namespace Caldelio
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.GroupBox GbControllerSettingsIgnoreFunction;
+        private System.Windows.Forms.Button BtInitialization;
     }
 }

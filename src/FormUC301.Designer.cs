@@ -25,6 +25,9 @@ namespace Caldelio
             this.TbActTemp = new System.Windows.Forms.TextBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.TabPageTemperature = new System.Windows.Forms.TabPage();
+            this.btoutfan3 = new System.Windows.Forms.Button();
+            this.btoutfan2 = new System.Windows.Forms.Button();
+            this.btoutfan1 = new System.Windows.Forms.Button();
             this.label28 = new System.Windows.Forms.Label();
             this.label19 = new System.Windows.Forms.Label();
             this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
@@ -337,6 +340,9 @@ namespace Caldelio
             this.TabPageTemperature.Controls.Add(this.label130);
             this.TabPageTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
             this.TabPageTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.TabPageTemperature.Controls.Add(this.btoutfan1);
+            this.TabPageTemperature.Controls.Add(this.btoutfan2);
+            this.TabPageTemperature.Controls.Add(this.btoutfan3);
             this.TabPageTemperature.AutoScroll = true;
             this.TabPageTemperature.Location = new System.Drawing.Point(4, 22);
             this.TabPageTemperature.Name = "TabPageTemperature";
@@ -345,6 +351,36 @@ namespace Caldelio
             this.TabPageTemperature.TabIndex = 1;
             this.TabPageTemperature.Text = "TabPageTemperature";
             this.TabPageTemperature.UseVisualStyleBackColor = true;
+            // 
+            // btoutfan3
+            // 
+            this.btoutfan3.Location = new System.Drawing.Point(646, 66);
+            this.btoutfan3.Name = "btoutfan3";
+            this.btoutfan3.Size = new System.Drawing.Size(150, 20);
+            this.btoutfan3.TabIndex = 216;
+            this.btoutfan3.Text = "btoutfan3";
+            this.btoutfan3.UseVisualStyleBackColor = true;
+            this.btoutfan3.Click += new System.EventHandler(this.btoutfan3_Click);
+            // 
+            // btoutfan2
+            // 
+            this.btoutfan2.Location = new System.Drawing.Point(486, 66);
+            this.btoutfan2.Name = "btoutfan2";
+            this.btoutfan2.Size = new System.Drawing.Size(150, 20);
+            this.btoutfan2.TabIndex = 215;
+            this.btoutfan2.Text = "btoutfan2";
+            this.btoutfan2.UseVisualStyleBackColor = true;
+            this.btoutfan2.Click += new System.EventHandler(this.btoutfan2_Click);
+            // 
+            // btoutfan1
+            // 
+            this.btoutfan1.Location = new System.Drawing.Point(326, 66);
+            this.btoutfan1.Name = "btoutfan1";
+            this.btoutfan1.Size = new System.Drawing.Size(150, 20);
+            this.btoutfan1.TabIndex = 214;
+            this.btoutfan1.Text = "btoutfan1";
+            this.btoutfan1.UseVisualStyleBackColor = true;
+            this.btoutfan1.Click += new System.EventHandler(this.btoutfan1_Click);
             // 
             // TabPageOutput
             // 
@@ -2545,5 +2581,9 @@ namespace Caldelio
         }
 
         #endregion
+
+        private System.Windows.Forms.Button btoutfan1;
+        private System.Windows.Forms.Button btoutfan2;
+        private System.Windows.Forms.Button btoutfan3;
     }
 }

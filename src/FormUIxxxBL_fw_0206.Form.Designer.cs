@@ -276,10 +276,15 @@ namespace Caldelio
             this.Panel_DI1 = new System.Windows.Forms.Panel();
             this.GbCO2 = new System.Windows.Forms.GroupBox();
             this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.BtModesPresenceReset = new System.Windows.Forms.Button();
             this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.BtModesDayNightReset = new System.Windows.Forms.Button();
             this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.BtModesHeatCoolReset = new System.Windows.Forms.Button();
             this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.BtModesFanReset = new System.Windows.Forms.Button();
             this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
+            this.BtModesUserPatternReset = new System.Windows.Forms.Button();
             this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
             this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TPCO2 = new System.Windows.Forms.TabPage();
@@ -710,12 +715,23 @@ namespace Caldelio
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Controls.Add(this.BtModesPresenceReset);
             this.GbModesPresence.Location = new System.Drawing.Point(6, 448);
             this.GbModesPresence.Name = "GbModesPresence";
             this.GbModesPresence.Size = new System.Drawing.Size(790, 71);
             this.GbModesPresence.TabIndex = 328;
             this.GbModesPresence.TabStop = false;
             this.GbModesPresence.Text = "Presence mode";
+            // 
+            // BtModesPresenceReset
+            // 
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(162, 45);
+            this.BtModesPresenceReset.Name = "BtModesPresenceReset";
+            this.BtModesPresenceReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesPresenceReset.TabIndex = 335;
+            this.BtModesPresenceReset.Text = "BtModesPresenceReset";
+            this.BtModesPresenceReset.UseVisualStyleBackColor = true;
+            this.BtModesPresenceReset.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             // 
             // GbModesDayNight
             // 
@@ -726,12 +742,23 @@ namespace Caldelio
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Controls.Add(this.BtModesDayNightReset);
             this.GbModesDayNight.Location = new System.Drawing.Point(6, 525);
             this.GbModesDayNight.Name = "GbModesDayNight";
             this.GbModesDayNight.Size = new System.Drawing.Size(790, 71);
             this.GbModesDayNight.TabIndex = 329;
             this.GbModesDayNight.TabStop = false;
             this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // BtModesDayNightReset
+            // 
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(318, 45);
+            this.BtModesDayNightReset.Name = "BtModesDayNightReset";
+            this.BtModesDayNightReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesDayNightReset.TabIndex = 336;
+            this.BtModesDayNightReset.Text = "BtModesDayNightReset";
+            this.BtModesDayNightReset.UseVisualStyleBackColor = true;
+            this.BtModesDayNightReset.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             // 
             // GbModesHeatCool
             // 
@@ -740,12 +767,23 @@ namespace Caldelio
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Controls.Add(this.BtModesHeatCoolReset);
             this.GbModesHeatCool.Location = new System.Drawing.Point(6, 602);
             this.GbModesHeatCool.Name = "GbModesHeatCool";
-            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 45);
+            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 71);
             this.GbModesHeatCool.TabIndex = 330;
             this.GbModesHeatCool.TabStop = false;
             this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // BtModesHeatCoolReset
+            // 
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesHeatCoolReset.TabIndex = 337;
+            this.BtModesHeatCoolReset.Text = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.UseVisualStyleBackColor = true;
+            this.BtModesHeatCoolReset.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             // 
             // GbModesFan
             // 
@@ -754,12 +792,23 @@ namespace Caldelio
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
-            this.GbModesFan.Location = new System.Drawing.Point(6, 653);
+            this.GbModesFan.Controls.Add(this.BtModesFanReset);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 679);
             this.GbModesFan.Name = "GbModesFan";
-            this.GbModesFan.Size = new System.Drawing.Size(790, 45);
+            this.GbModesFan.Size = new System.Drawing.Size(790, 71);
             this.GbModesFan.TabIndex = 331;
             this.GbModesFan.TabStop = false;
             this.GbModesFan.Text = "Fan mode";
+            // 
+            // BtModesFanReset
+            // 
+            this.BtModesFanReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesFanReset.Name = "BtModesFanReset";
+            this.BtModesFanReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesFanReset.TabIndex = 338;
+            this.BtModesFanReset.Text = "BtModesFanReset";
+            this.BtModesFanReset.UseVisualStyleBackColor = true;
+            this.BtModesFanReset.Click += new System.EventHandler(this.BtModesFanReset_Click);
             // 
             // GbModesUserPatern
             // 
@@ -768,12 +817,23 @@ namespace Caldelio
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
-            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 704);
+            this.GbModesUserPatern.Controls.Add(this.BtModesUserPatternReset);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 756);
             this.GbModesUserPatern.Name = "GbModesUserPatern";
-            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 45);
+            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 71);
             this.GbModesUserPatern.TabIndex = 332;
             this.GbModesUserPatern.TabStop = false;
             this.GbModesUserPatern.Text = "User pattern";
+            // 
+            // BtModesUserPatternReset
+            // 
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesUserPatternReset.TabIndex = 339;
+            this.BtModesUserPatternReset.Text = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.UseVisualStyleBackColor = true;
+            this.BtModesUserPatternReset.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             // 
             // TPSymbolControl
             // 
@@ -4255,5 +4315,10 @@ namespace Caldelio
         private System.Windows.Forms.Button Bt_Digital_LatchPUSHClear;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.Button BtModesPresenceReset;
+        private System.Windows.Forms.Button BtModesDayNightReset;
+        private System.Windows.Forms.Button BtModesHeatCoolReset;
+        private System.Windows.Forms.Button BtModesFanReset;
+        private System.Windows.Forms.Button BtModesUserPatternReset;
     }
 }

@@ -304,13 +304,19 @@ namespace Caldelio
             this.Panel_DI2 = new System.Windows.Forms.Panel();
             this.GbCO2 = new System.Windows.Forms.GroupBox();
             this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.BtModesPresenceReset = new System.Windows.Forms.Button();
             this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.BtModesDayNightReset = new System.Windows.Forms.Button();
             this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.BtModesHeatCoolReset = new System.Windows.Forms.Button();
             this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.BtModesFanReset = new System.Windows.Forms.Button();
             this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
+            this.BtModesUserPatternReset = new System.Windows.Forms.Button();
             this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
             this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TPCO2 = new System.Windows.Forms.TabPage();
+            this.Bt_CO2_Corr_calc = new System.Windows.Forms.Button();
             this.TPBL = new System.Windows.Forms.TabPage();
             this.TbAddress = new System.Windows.Forms.TextBox();
             this.CbNewAddress = new System.Windows.Forms.ComboBox();
@@ -322,6 +328,10 @@ namespace Caldelio
             this.TPDigital = new System.Windows.Forms.TabPage();
             this.TPSettings = new System.Windows.Forms.TabPage();
             this.TPModes = new System.Windows.Forms.TabPage();
+            this.BtModesFanWriteToEeprom = new System.Windows.Forms.Button();
+            this.BtModesHeatCoolWriteToEeprom = new System.Windows.Forms.Button();
+            this.BtModesDayNightWriteToEeprom = new System.Windows.Forms.Button();
+            this.BtModesPresenceWriteToEeprom = new System.Windows.Forms.Button();
             this.TPSymbolControl = new System.Windows.Forms.TabPage();
             this.TPUserPattern = new System.Windows.Forms.TabPage();
             this.TPRemote0 = new System.Windows.Forms.TabPage();
@@ -691,6 +701,10 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.GbModesHeatCool);
             this.TPModes.Controls.Add(this.GbModesFan);
             this.TPModes.Controls.Add(this.GbModesUserPatern);
+            this.TPModes.Controls.Add(this.BtModesPresenceWriteToEeprom);
+            this.TPModes.Controls.Add(this.BtModesDayNightWriteToEeprom);
+            this.TPModes.Controls.Add(this.BtModesHeatCoolWriteToEeprom);
+            this.TPModes.Controls.Add(this.BtModesFanWriteToEeprom);
             this.TPModes.AutoScroll = true;
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
@@ -700,6 +714,46 @@ namespace Caldelio
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
             // 
+            // BtModesFanWriteToEeprom
+            // 
+            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(646, 318);
+            this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
+            this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(150, 20);
+            this.BtModesFanWriteToEeprom.TabIndex = 340;
+            this.BtModesFanWriteToEeprom.Text = "BtModesFanWriteToEeprom";
+            this.BtModesFanWriteToEeprom.UseVisualStyleBackColor = true;
+            this.BtModesFanWriteToEeprom.Click += new System.EventHandler(this.BtModesFanWriteToEeprom_Click);
+            // 
+            // BtModesHeatCoolWriteToEeprom
+            // 
+            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(486, 318);
+            this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
+            this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(150, 20);
+            this.BtModesHeatCoolWriteToEeprom.TabIndex = 338;
+            this.BtModesHeatCoolWriteToEeprom.Text = "BtModesHeatCoolWriteToEeprom";
+            this.BtModesHeatCoolWriteToEeprom.UseVisualStyleBackColor = true;
+            this.BtModesHeatCoolWriteToEeprom.Click += new System.EventHandler(this.BtModesHeatCoolWriteToEeprom_Click);
+            // 
+            // BtModesDayNightWriteToEeprom
+            // 
+            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(326, 318);
+            this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
+            this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(150, 20);
+            this.BtModesDayNightWriteToEeprom.TabIndex = 336;
+            this.BtModesDayNightWriteToEeprom.Text = "BtModesDayNightWriteToEeprom";
+            this.BtModesDayNightWriteToEeprom.UseVisualStyleBackColor = true;
+            this.BtModesDayNightWriteToEeprom.Click += new System.EventHandler(this.BtModesDayNightWriteToEeprom_Click);
+            // 
+            // BtModesPresenceWriteToEeprom
+            // 
+            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(166, 318);
+            this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
+            this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(150, 20);
+            this.BtModesPresenceWriteToEeprom.TabIndex = 334;
+            this.BtModesPresenceWriteToEeprom.Text = "BtModesPresenceWriteToEeprom";
+            this.BtModesPresenceWriteToEeprom.UseVisualStyleBackColor = true;
+            this.BtModesPresenceWriteToEeprom.Click += new System.EventHandler(this.BtModesPresenceWriteToEeprom_Click);
+            // 
             // GbModesPresence
             // 
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
@@ -708,12 +762,23 @@ namespace Caldelio
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Controls.Add(this.BtModesPresenceReset);
             this.GbModesPresence.Location = new System.Drawing.Point(6, 448);
             this.GbModesPresence.Name = "GbModesPresence";
             this.GbModesPresence.Size = new System.Drawing.Size(790, 71);
             this.GbModesPresence.TabIndex = 324;
             this.GbModesPresence.TabStop = false;
             this.GbModesPresence.Text = "Presence mode";
+            // 
+            // BtModesPresenceReset
+            // 
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(162, 45);
+            this.BtModesPresenceReset.Name = "BtModesPresenceReset";
+            this.BtModesPresenceReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesPresenceReset.TabIndex = 333;
+            this.BtModesPresenceReset.Text = "BtModesPresenceReset";
+            this.BtModesPresenceReset.UseVisualStyleBackColor = true;
+            this.BtModesPresenceReset.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             // 
             // GbModesDayNight
             // 
@@ -724,12 +789,23 @@ namespace Caldelio
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Controls.Add(this.BtModesDayNightReset);
             this.GbModesDayNight.Location = new System.Drawing.Point(6, 525);
             this.GbModesDayNight.Name = "GbModesDayNight";
             this.GbModesDayNight.Size = new System.Drawing.Size(790, 71);
             this.GbModesDayNight.TabIndex = 325;
             this.GbModesDayNight.TabStop = false;
             this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // BtModesDayNightReset
+            // 
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(318, 45);
+            this.BtModesDayNightReset.Name = "BtModesDayNightReset";
+            this.BtModesDayNightReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesDayNightReset.TabIndex = 335;
+            this.BtModesDayNightReset.Text = "BtModesDayNightReset";
+            this.BtModesDayNightReset.UseVisualStyleBackColor = true;
+            this.BtModesDayNightReset.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             // 
             // GbModesHeatCool
             // 
@@ -738,12 +814,23 @@ namespace Caldelio
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Controls.Add(this.BtModesHeatCoolReset);
             this.GbModesHeatCool.Location = new System.Drawing.Point(6, 602);
             this.GbModesHeatCool.Name = "GbModesHeatCool";
-            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 45);
+            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 71);
             this.GbModesHeatCool.TabIndex = 326;
             this.GbModesHeatCool.TabStop = false;
             this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // BtModesHeatCoolReset
+            // 
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesHeatCoolReset.TabIndex = 337;
+            this.BtModesHeatCoolReset.Text = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.UseVisualStyleBackColor = true;
+            this.BtModesHeatCoolReset.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             // 
             // GbModesFan
             // 
@@ -752,12 +839,23 @@ namespace Caldelio
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
-            this.GbModesFan.Location = new System.Drawing.Point(6, 653);
+            this.GbModesFan.Controls.Add(this.BtModesFanReset);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 679);
             this.GbModesFan.Name = "GbModesFan";
-            this.GbModesFan.Size = new System.Drawing.Size(790, 45);
+            this.GbModesFan.Size = new System.Drawing.Size(790, 71);
             this.GbModesFan.TabIndex = 327;
             this.GbModesFan.TabStop = false;
             this.GbModesFan.Text = "Fan mode";
+            // 
+            // BtModesFanReset
+            // 
+            this.BtModesFanReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesFanReset.Name = "BtModesFanReset";
+            this.BtModesFanReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesFanReset.TabIndex = 339;
+            this.BtModesFanReset.Text = "BtModesFanReset";
+            this.BtModesFanReset.UseVisualStyleBackColor = true;
+            this.BtModesFanReset.Click += new System.EventHandler(this.BtModesFanReset_Click);
             // 
             // GbModesUserPatern
             // 
@@ -766,12 +864,23 @@ namespace Caldelio
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
-            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 704);
+            this.GbModesUserPatern.Controls.Add(this.BtModesUserPatternReset);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 756);
             this.GbModesUserPatern.Name = "GbModesUserPatern";
-            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 45);
+            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 71);
             this.GbModesUserPatern.TabIndex = 328;
             this.GbModesUserPatern.TabStop = false;
             this.GbModesUserPatern.Text = "User pattern";
+            // 
+            // BtModesUserPatternReset
+            // 
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesUserPatternReset.TabIndex = 332;
+            this.BtModesUserPatternReset.Text = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.UseVisualStyleBackColor = true;
+            this.BtModesUserPatternReset.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             // 
             // TPSymbolControl
             // 
@@ -904,6 +1013,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
             this.TPCO2.Controls.Add(this.GbCO2);
+            this.TPCO2.Controls.Add(this.Bt_CO2_Corr_calc);
             this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
@@ -912,6 +1022,16 @@ namespace Caldelio
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
+            // 
+            // Bt_CO2_Corr_calc
+            // 
+            this.Bt_CO2_Corr_calc.Location = new System.Drawing.Point(166, 58);
+            this.Bt_CO2_Corr_calc.Name = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.Size = new System.Drawing.Size(150, 20);
+            this.Bt_CO2_Corr_calc.TabIndex = 331;
+            this.Bt_CO2_Corr_calc.Text = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.UseVisualStyleBackColor = true;
+            this.Bt_CO2_Corr_calc.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // TPBL
             // 
@@ -1498,7 +1618,6 @@ namespace Caldelio
             this.Tb_CO2_CO2calib.Name = "Tb_CO2_CO2calib";
             this.Tb_CO2_CO2calib.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_CO2calib.TabIndex = 71;
-            this.Tb_CO2_CO2calib.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // Tb_CO2_ActualCO2ppm
             // 
@@ -4329,5 +4448,15 @@ namespace Caldelio
         private System.Windows.Forms.Button BtModesUserpatternWriteToEeprom;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.Button Bt_CO2_Corr_calc;
+        private System.Windows.Forms.Button BtModesUserPatternReset;
+        private System.Windows.Forms.Button BtModesPresenceReset;
+        private System.Windows.Forms.Button BtModesPresenceWriteToEeprom;
+        private System.Windows.Forms.Button BtModesDayNightReset;
+        private System.Windows.Forms.Button BtModesDayNightWriteToEeprom;
+        private System.Windows.Forms.Button BtModesHeatCoolReset;
+        private System.Windows.Forms.Button BtModesHeatCoolWriteToEeprom;
+        private System.Windows.Forms.Button BtModesFanReset;
+        private System.Windows.Forms.Button BtModesFanWriteToEeprom;
     }
 }

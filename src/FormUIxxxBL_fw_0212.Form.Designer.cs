@@ -195,6 +195,7 @@ namespace Caldelio
             this.PbMaxSize = new System.Windows.Forms.PictureBox();
             this.PbMinSize = new System.Windows.Forms.PictureBox();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.label22 = new System.Windows.Forms.Label();
             this.label23 = new System.Windows.Forms.Label();
             this.label27 = new System.Windows.Forms.Label();
@@ -313,6 +314,7 @@ namespace Caldelio
             this.Panel_DI2 = new System.Windows.Forms.Panel();
             this.GbCO2 = new System.Windows.Forms.GroupBox();
             this.TPCO2 = new System.Windows.Forms.TabPage();
+            this.Bt_CO2_Corr_calc = new System.Windows.Forms.Button();
             this.TPBL = new System.Windows.Forms.TabPage();
             this.GbAI = new System.Windows.Forms.GroupBox();
             this.GbModesPresence = new System.Windows.Forms.GroupBox();
@@ -917,6 +919,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
             this.TPCO2.Controls.Add(this.GbCO2);
+            this.TPCO2.Controls.Add(this.Bt_CO2_Corr_calc);
             this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
@@ -925,6 +928,16 @@ namespace Caldelio
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
+            // 
+            // Bt_CO2_Corr_calc
+            // 
+            this.Bt_CO2_Corr_calc.Location = new System.Drawing.Point(166, 58);
+            this.Bt_CO2_Corr_calc.Name = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.Size = new System.Drawing.Size(150, 20);
+            this.Bt_CO2_Corr_calc.TabIndex = 338;
+            this.Bt_CO2_Corr_calc.Text = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.UseVisualStyleBackColor = true;
+            this.Bt_CO2_Corr_calc.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // TPBL
             // 
@@ -1489,7 +1502,6 @@ namespace Caldelio
             this.Tb_CO2_CO2calib.Name = "Tb_CO2_CO2calib";
             this.Tb_CO2_CO2calib.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_CO2calib.TabIndex = 72;
-            this.Tb_CO2_CO2calib.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // Tb_CO2_ActualCO2ppm
             // 
@@ -2651,7 +2663,6 @@ namespace Caldelio
             this.ChbPt1000.Size = new System.Drawing.Size(150, 20);
             this.ChbPt1000.TabIndex = 201;
             this.ChbPt1000.Text = "ChbPt1000";
-            this.ChbPt1000.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // CbBaudrate
             // 
@@ -2731,11 +2742,22 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
+            this.GbInitialization.Controls.Add(this.BtInitialization);
             this.GbInitialization.Location = new System.Drawing.Point(646, 430);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 207;
             this.GbInitialization.Text = "GbInitialization";
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(6, 19);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(137, 23);
+            this.BtInitialization.TabIndex = 339;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.UseVisualStyleBackColor = true;
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // label22
             // 
@@ -4274,5 +4296,7 @@ namespace Caldelio
         private System.Windows.Forms.Button Bt_Digital_LatchPUSHClear;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.Button Bt_CO2_Corr_calc;
+        private System.Windows.Forms.Button BtInitialization;
     }
 }

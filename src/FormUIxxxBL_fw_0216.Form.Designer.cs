@@ -268,16 +268,22 @@ namespace Caldelio
             this.Panel_DI2 = new System.Windows.Forms.Panel();
             this.GbCO2 = new System.Windows.Forms.GroupBox();
             this.TPCO2 = new System.Windows.Forms.TabPage();
+            this.Bt_CO2_Corr_calc = new System.Windows.Forms.Button();
             this.TPBL = new System.Windows.Forms.TabPage();
             this.GbAI = new System.Windows.Forms.GroupBox();
             this.TPAI = new System.Windows.Forms.TabPage();
             this.Panel_PIR = new System.Windows.Forms.Panel();
             this.GbPIR = new System.Windows.Forms.GroupBox();
             this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.BtModesPresenceReset = new System.Windows.Forms.Button();
             this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.BtModesDayNightReset = new System.Windows.Forms.Button();
             this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.BtModesHeatCoolReset = new System.Windows.Forms.Button();
             this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.BtModesFanReset = new System.Windows.Forms.Button();
             this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
+            this.BtModesUserPatternReset = new System.Windows.Forms.Button();
             this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
             this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TbAddress = new System.Windows.Forms.TextBox();
@@ -755,12 +761,23 @@ namespace Caldelio
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Controls.Add(this.BtModesPresenceReset);
             this.GbModesPresence.Location = new System.Drawing.Point(6, 448);
             this.GbModesPresence.Name = "GbModesPresence";
             this.GbModesPresence.Size = new System.Drawing.Size(790, 71);
             this.GbModesPresence.TabIndex = 348;
             this.GbModesPresence.TabStop = false;
             this.GbModesPresence.Text = "Presence mode";
+            // 
+            // BtModesPresenceReset
+            // 
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(162, 45);
+            this.BtModesPresenceReset.Name = "BtModesPresenceReset";
+            this.BtModesPresenceReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesPresenceReset.TabIndex = 356;
+            this.BtModesPresenceReset.Text = "BtModesPresenceReset";
+            this.BtModesPresenceReset.UseVisualStyleBackColor = true;
+            this.BtModesPresenceReset.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             // 
             // GbModesDayNight
             // 
@@ -771,12 +788,23 @@ namespace Caldelio
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Controls.Add(this.BtModesDayNightReset);
             this.GbModesDayNight.Location = new System.Drawing.Point(6, 525);
             this.GbModesDayNight.Name = "GbModesDayNight";
             this.GbModesDayNight.Size = new System.Drawing.Size(790, 71);
             this.GbModesDayNight.TabIndex = 349;
             this.GbModesDayNight.TabStop = false;
             this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // BtModesDayNightReset
+            // 
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(318, 45);
+            this.BtModesDayNightReset.Name = "BtModesDayNightReset";
+            this.BtModesDayNightReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesDayNightReset.TabIndex = 357;
+            this.BtModesDayNightReset.Text = "BtModesDayNightReset";
+            this.BtModesDayNightReset.UseVisualStyleBackColor = true;
+            this.BtModesDayNightReset.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             // 
             // GbModesHeatCool
             // 
@@ -785,12 +813,23 @@ namespace Caldelio
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Controls.Add(this.BtModesHeatCoolReset);
             this.GbModesHeatCool.Location = new System.Drawing.Point(6, 602);
             this.GbModesHeatCool.Name = "GbModesHeatCool";
-            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 45);
+            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 71);
             this.GbModesHeatCool.TabIndex = 350;
             this.GbModesHeatCool.TabStop = false;
             this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // BtModesHeatCoolReset
+            // 
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesHeatCoolReset.TabIndex = 358;
+            this.BtModesHeatCoolReset.Text = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.UseVisualStyleBackColor = true;
+            this.BtModesHeatCoolReset.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             // 
             // GbModesFan
             // 
@@ -799,12 +838,23 @@ namespace Caldelio
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
-            this.GbModesFan.Location = new System.Drawing.Point(6, 653);
+            this.GbModesFan.Controls.Add(this.BtModesFanReset);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 679);
             this.GbModesFan.Name = "GbModesFan";
-            this.GbModesFan.Size = new System.Drawing.Size(790, 45);
+            this.GbModesFan.Size = new System.Drawing.Size(790, 71);
             this.GbModesFan.TabIndex = 351;
             this.GbModesFan.TabStop = false;
             this.GbModesFan.Text = "Fan mode";
+            // 
+            // BtModesFanReset
+            // 
+            this.BtModesFanReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesFanReset.Name = "BtModesFanReset";
+            this.BtModesFanReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesFanReset.TabIndex = 359;
+            this.BtModesFanReset.Text = "BtModesFanReset";
+            this.BtModesFanReset.UseVisualStyleBackColor = true;
+            this.BtModesFanReset.Click += new System.EventHandler(this.BtModesFanReset_Click);
             // 
             // GbModesUserPatern
             // 
@@ -813,12 +863,23 @@ namespace Caldelio
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
-            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 704);
+            this.GbModesUserPatern.Controls.Add(this.BtModesUserPatternReset);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 756);
             this.GbModesUserPatern.Name = "GbModesUserPatern";
-            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 45);
+            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 71);
             this.GbModesUserPatern.TabIndex = 352;
             this.GbModesUserPatern.TabStop = false;
             this.GbModesUserPatern.Text = "User pattern";
+            // 
+            // BtModesUserPatternReset
+            // 
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesUserPatternReset.TabIndex = 360;
+            this.BtModesUserPatternReset.Text = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.UseVisualStyleBackColor = true;
+            this.BtModesUserPatternReset.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             // 
             // TPSymbolControl
             // 
@@ -951,6 +1012,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
             this.TPCO2.Controls.Add(this.GbCO2);
+            this.TPCO2.Controls.Add(this.Bt_CO2_Corr_calc);
             this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
@@ -959,6 +1021,16 @@ namespace Caldelio
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
+            // 
+            // Bt_CO2_Corr_calc
+            // 
+            this.Bt_CO2_Corr_calc.Location = new System.Drawing.Point(166, 58);
+            this.Bt_CO2_Corr_calc.Name = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.Size = new System.Drawing.Size(150, 20);
+            this.Bt_CO2_Corr_calc.TabIndex = 355;
+            this.Bt_CO2_Corr_calc.Text = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.UseVisualStyleBackColor = true;
+            this.Bt_CO2_Corr_calc.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // TPBL
             // 
@@ -1478,7 +1550,6 @@ namespace Caldelio
             this.Tb_CO2_CO2calib.Name = "Tb_CO2_CO2calib";
             this.Tb_CO2_CO2calib.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_CO2calib.TabIndex = 64;
-            this.Tb_CO2_CO2calib.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // Tb_CO2_ActualCO2ppm
             // 
@@ -4625,5 +4696,11 @@ namespace Caldelio
         private System.Windows.Forms.Button Bt_Digital_LatchPUSHClear;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.Button Bt_CO2_Corr_calc;
+        private System.Windows.Forms.Button BtModesPresenceReset;
+        private System.Windows.Forms.Button BtModesDayNightReset;
+        private System.Windows.Forms.Button BtModesHeatCoolReset;
+        private System.Windows.Forms.Button BtModesFanReset;
+        private System.Windows.Forms.Button BtModesUserPatternReset;
     }
 }

@@ -160,6 +160,7 @@ namespace Caldelio
             this.PbMaxSize = new System.Windows.Forms.PictureBox();
             this.PbMinSize = new System.Windows.Forms.PictureBox();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.Tb_Settings_LongPushTime = new System.Windows.Forms.TextBox();
             this.Tb_Settings_DelayTime = new System.Windows.Forms.TextBox();
             this.Chb_Settings_ShowMode_Temperature = new System.Windows.Forms.CheckBox();
@@ -276,16 +277,22 @@ namespace Caldelio
             this.Panel_DI2 = new System.Windows.Forms.Panel();
             this.GbCO2 = new System.Windows.Forms.GroupBox();
             this.TPCO2 = new System.Windows.Forms.TabPage();
+            this.Bt_CO2_Corr_calc = new System.Windows.Forms.Button();
             this.TPBL = new System.Windows.Forms.TabPage();
             this.GbAI = new System.Windows.Forms.GroupBox();
             this.TPAI = new System.Windows.Forms.TabPage();
             this.Panel_PIR = new System.Windows.Forms.Panel();
             this.GbPIR = new System.Windows.Forms.GroupBox();
             this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.BtModesPresenceReset = new System.Windows.Forms.Button();
             this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.BtModesDayNightReset = new System.Windows.Forms.Button();
             this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.BtModesHeatCoolReset = new System.Windows.Forms.Button();
             this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.BtModesFanReset = new System.Windows.Forms.Button();
             this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
+            this.BtModesUserPatternReset = new System.Windows.Forms.Button();
             this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
             this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TbAddress = new System.Windows.Forms.TextBox();
@@ -753,12 +760,23 @@ namespace Caldelio
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Controls.Add(this.BtModesPresenceReset);
             this.GbModesPresence.Location = new System.Drawing.Point(6, 448);
             this.GbModesPresence.Name = "GbModesPresence";
             this.GbModesPresence.Size = new System.Drawing.Size(790, 71);
             this.GbModesPresence.TabIndex = 347;
             this.GbModesPresence.TabStop = false;
             this.GbModesPresence.Text = "Presence mode";
+            // 
+            // BtModesPresenceReset
+            // 
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(162, 45);
+            this.BtModesPresenceReset.Name = "BtModesPresenceReset";
+            this.BtModesPresenceReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesPresenceReset.TabIndex = 358;
+            this.BtModesPresenceReset.Text = "BtModesPresenceReset";
+            this.BtModesPresenceReset.UseVisualStyleBackColor = true;
+            this.BtModesPresenceReset.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             // 
             // GbModesDayNight
             // 
@@ -769,12 +787,23 @@ namespace Caldelio
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Controls.Add(this.BtModesDayNightReset);
             this.GbModesDayNight.Location = new System.Drawing.Point(6, 525);
             this.GbModesDayNight.Name = "GbModesDayNight";
             this.GbModesDayNight.Size = new System.Drawing.Size(790, 71);
             this.GbModesDayNight.TabIndex = 348;
             this.GbModesDayNight.TabStop = false;
             this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // BtModesDayNightReset
+            // 
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(318, 45);
+            this.BtModesDayNightReset.Name = "BtModesDayNightReset";
+            this.BtModesDayNightReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesDayNightReset.TabIndex = 359;
+            this.BtModesDayNightReset.Text = "BtModesDayNightReset";
+            this.BtModesDayNightReset.UseVisualStyleBackColor = true;
+            this.BtModesDayNightReset.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             // 
             // GbModesHeatCool
             // 
@@ -783,12 +812,23 @@ namespace Caldelio
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Controls.Add(this.BtModesHeatCoolReset);
             this.GbModesHeatCool.Location = new System.Drawing.Point(6, 602);
             this.GbModesHeatCool.Name = "GbModesHeatCool";
-            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 45);
+            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 71);
             this.GbModesHeatCool.TabIndex = 349;
             this.GbModesHeatCool.TabStop = false;
             this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // BtModesHeatCoolReset
+            // 
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesHeatCoolReset.TabIndex = 360;
+            this.BtModesHeatCoolReset.Text = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.UseVisualStyleBackColor = true;
+            this.BtModesHeatCoolReset.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             // 
             // GbModesFan
             // 
@@ -797,12 +837,23 @@ namespace Caldelio
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
-            this.GbModesFan.Location = new System.Drawing.Point(6, 653);
+            this.GbModesFan.Controls.Add(this.BtModesFanReset);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 679);
             this.GbModesFan.Name = "GbModesFan";
-            this.GbModesFan.Size = new System.Drawing.Size(790, 45);
+            this.GbModesFan.Size = new System.Drawing.Size(790, 71);
             this.GbModesFan.TabIndex = 350;
             this.GbModesFan.TabStop = false;
             this.GbModesFan.Text = "Fan mode";
+            // 
+            // BtModesFanReset
+            // 
+            this.BtModesFanReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesFanReset.Name = "BtModesFanReset";
+            this.BtModesFanReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesFanReset.TabIndex = 356;
+            this.BtModesFanReset.Text = "BtModesFanReset";
+            this.BtModesFanReset.UseVisualStyleBackColor = true;
+            this.BtModesFanReset.Click += new System.EventHandler(this.BtModesFanReset_Click);
             // 
             // GbModesUserPatern
             // 
@@ -811,12 +862,23 @@ namespace Caldelio
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
-            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 704);
+            this.GbModesUserPatern.Controls.Add(this.BtModesUserPatternReset);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 756);
             this.GbModesUserPatern.Name = "GbModesUserPatern";
-            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 45);
+            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 71);
             this.GbModesUserPatern.TabIndex = 351;
             this.GbModesUserPatern.TabStop = false;
             this.GbModesUserPatern.Text = "User pattern";
+            // 
+            // BtModesUserPatternReset
+            // 
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesUserPatternReset.TabIndex = 357;
+            this.BtModesUserPatternReset.Text = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.UseVisualStyleBackColor = true;
+            this.BtModesUserPatternReset.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             // 
             // TPSymbolControl
             // 
@@ -949,6 +1011,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
             this.TPCO2.Controls.Add(this.GbCO2);
+            this.TPCO2.Controls.Add(this.Bt_CO2_Corr_calc);
             this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
@@ -957,6 +1020,16 @@ namespace Caldelio
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
+            // 
+            // Bt_CO2_Corr_calc
+            // 
+            this.Bt_CO2_Corr_calc.Location = new System.Drawing.Point(166, 58);
+            this.Bt_CO2_Corr_calc.Name = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.Size = new System.Drawing.Size(150, 20);
+            this.Bt_CO2_Corr_calc.TabIndex = 354;
+            this.Bt_CO2_Corr_calc.Text = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.UseVisualStyleBackColor = true;
+            this.Bt_CO2_Corr_calc.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // TPBL
             // 
@@ -1938,7 +2011,6 @@ namespace Caldelio
             this.Tb_CO2_CO2calib.Name = "Tb_CO2_CO2calib";
             this.Tb_CO2_CO2calib.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_CO2calib.TabIndex = 113;
-            this.Tb_CO2_CO2calib.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // Tb_CO2_ActualCO2ppm
             // 
@@ -3193,7 +3265,6 @@ namespace Caldelio
             this.ChbPt1000.Size = new System.Drawing.Size(150, 20);
             this.ChbPt1000.TabIndex = 252;
             this.ChbPt1000.Text = "ChbPt1000";
-            this.ChbPt1000.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // CbBaudrate
             // 
@@ -3273,11 +3344,22 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
+            this.GbInitialization.Controls.Add(this.BtInitialization);
             this.GbInitialization.Location = new System.Drawing.Point(646, 430);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 258;
             this.GbInitialization.Text = "GbInitialization";
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(6, 19);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(137, 23);
+            this.BtInitialization.TabIndex = 355;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.UseVisualStyleBackColor = true;
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // PictureSerialNumber
             // 
@@ -4572,5 +4654,12 @@ namespace Caldelio
         private System.Windows.Forms.Button BtModesHeatCoolWriteToEeprom;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.Button Bt_CO2_Corr_calc;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.Button BtModesFanReset;
+        private System.Windows.Forms.Button BtModesUserPatternReset;
+        private System.Windows.Forms.Button BtModesPresenceReset;
+        private System.Windows.Forms.Button BtModesDayNightReset;
+        private System.Windows.Forms.Button BtModesHeatCoolReset;
     }
 }

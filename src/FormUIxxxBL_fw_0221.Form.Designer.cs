@@ -178,6 +178,7 @@ namespace Caldelio
             this.PbMinSize = new System.Windows.Forms.PictureBox();
             this.PictureEepromWrite = new System.Windows.Forms.PictureBox();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
             this.BtDI1 = new System.Windows.Forms.Button();
             this.BtDI2 = new System.Windows.Forms.Button();
             this.label22 = new System.Windows.Forms.Label();
@@ -342,16 +343,22 @@ namespace Caldelio
             this.Panel_DI2 = new System.Windows.Forms.Panel();
             this.GbCO2 = new System.Windows.Forms.GroupBox();
             this.TPCO2 = new System.Windows.Forms.TabPage();
+            this.Bt_CO2_Corr_calc = new System.Windows.Forms.Button();
             this.TPBL = new System.Windows.Forms.TabPage();
             this.GbAI = new System.Windows.Forms.GroupBox();
             this.TPAI = new System.Windows.Forms.TabPage();
             this.Panel_PIR = new System.Windows.Forms.Panel();
             this.GbPIR = new System.Windows.Forms.GroupBox();
             this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.BtModesPresenceReset = new System.Windows.Forms.Button();
             this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.BtModesDayNightReset = new System.Windows.Forms.Button();
             this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.BtModesHeatCoolReset = new System.Windows.Forms.Button();
             this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.BtModesFanReset = new System.Windows.Forms.Button();
             this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
+            this.BtModesUserPatternReset = new System.Windows.Forms.Button();
             this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
             this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TPRN = new System.Windows.Forms.TabPage();
@@ -788,12 +795,23 @@ namespace Caldelio
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
             this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Controls.Add(this.BtModesPresenceReset);
             this.GbModesPresence.Location = new System.Drawing.Point(6, 448);
             this.GbModesPresence.Name = "GbModesPresence";
             this.GbModesPresence.Size = new System.Drawing.Size(790, 71);
             this.GbModesPresence.TabIndex = 360;
             this.GbModesPresence.TabStop = false;
             this.GbModesPresence.Text = "Presence mode";
+            // 
+            // BtModesPresenceReset
+            // 
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(162, 45);
+            this.BtModesPresenceReset.Name = "BtModesPresenceReset";
+            this.BtModesPresenceReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesPresenceReset.TabIndex = 369;
+            this.BtModesPresenceReset.Text = "BtModesPresenceReset";
+            this.BtModesPresenceReset.UseVisualStyleBackColor = true;
+            this.BtModesPresenceReset.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             // 
             // GbModesDayNight
             // 
@@ -804,12 +822,23 @@ namespace Caldelio
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
             this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Controls.Add(this.BtModesDayNightReset);
             this.GbModesDayNight.Location = new System.Drawing.Point(6, 525);
             this.GbModesDayNight.Name = "GbModesDayNight";
             this.GbModesDayNight.Size = new System.Drawing.Size(790, 71);
             this.GbModesDayNight.TabIndex = 361;
             this.GbModesDayNight.TabStop = false;
             this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // BtModesDayNightReset
+            // 
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(318, 45);
+            this.BtModesDayNightReset.Name = "BtModesDayNightReset";
+            this.BtModesDayNightReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesDayNightReset.TabIndex = 370;
+            this.BtModesDayNightReset.Text = "BtModesDayNightReset";
+            this.BtModesDayNightReset.UseVisualStyleBackColor = true;
+            this.BtModesDayNightReset.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             // 
             // GbModesHeatCool
             // 
@@ -818,12 +847,23 @@ namespace Caldelio
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
             this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Controls.Add(this.BtModesHeatCoolReset);
             this.GbModesHeatCool.Location = new System.Drawing.Point(6, 602);
             this.GbModesHeatCool.Name = "GbModesHeatCool";
-            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 45);
+            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 71);
             this.GbModesHeatCool.TabIndex = 362;
             this.GbModesHeatCool.TabStop = false;
             this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // BtModesHeatCoolReset
+            // 
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesHeatCoolReset.TabIndex = 371;
+            this.BtModesHeatCoolReset.Text = "BtModesHeatCoolReset";
+            this.BtModesHeatCoolReset.UseVisualStyleBackColor = true;
+            this.BtModesHeatCoolReset.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             // 
             // GbModesFan
             // 
@@ -832,12 +872,23 @@ namespace Caldelio
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
             this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
-            this.GbModesFan.Location = new System.Drawing.Point(6, 653);
+            this.GbModesFan.Controls.Add(this.BtModesFanReset);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 679);
             this.GbModesFan.Name = "GbModesFan";
-            this.GbModesFan.Size = new System.Drawing.Size(790, 45);
+            this.GbModesFan.Size = new System.Drawing.Size(790, 71);
             this.GbModesFan.TabIndex = 363;
             this.GbModesFan.TabStop = false;
             this.GbModesFan.Text = "Fan mode";
+            // 
+            // BtModesFanReset
+            // 
+            this.BtModesFanReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesFanReset.Name = "BtModesFanReset";
+            this.BtModesFanReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesFanReset.TabIndex = 372;
+            this.BtModesFanReset.Text = "BtModesFanReset";
+            this.BtModesFanReset.UseVisualStyleBackColor = true;
+            this.BtModesFanReset.Click += new System.EventHandler(this.BtModesFanReset_Click);
             // 
             // GbModesUserPatern
             // 
@@ -846,12 +897,23 @@ namespace Caldelio
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
             this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
-            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 704);
+            this.GbModesUserPatern.Controls.Add(this.BtModesUserPatternReset);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 756);
             this.GbModesUserPatern.Name = "GbModesUserPatern";
-            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 45);
+            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 71);
             this.GbModesUserPatern.TabIndex = 364;
             this.GbModesUserPatern.TabStop = false;
             this.GbModesUserPatern.Text = "User pattern";
+            // 
+            // BtModesUserPatternReset
+            // 
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 45);
+            this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.Size = new System.Drawing.Size(150, 20);
+            this.BtModesUserPatternReset.TabIndex = 373;
+            this.BtModesUserPatternReset.Text = "BtModesUserPatternReset";
+            this.BtModesUserPatternReset.UseVisualStyleBackColor = true;
+            this.BtModesUserPatternReset.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             // 
             // TPSymbolControl
             // 
@@ -985,6 +1047,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.GbCO2);
             this.TPCO2.Controls.Add(this.Tb_CO2_0percentCO2);
             this.TPCO2.Controls.Add(this.Tb_CO2_100percentCO2);
+            this.TPCO2.Controls.Add(this.Bt_CO2_Corr_calc);
             this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
@@ -993,6 +1056,16 @@ namespace Caldelio
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
+            // 
+            // Bt_CO2_Corr_calc
+            // 
+            this.Bt_CO2_Corr_calc.Location = new System.Drawing.Point(6, 58);
+            this.Bt_CO2_Corr_calc.Name = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.Size = new System.Drawing.Size(150, 20);
+            this.Bt_CO2_Corr_calc.TabIndex = 367;
+            this.Bt_CO2_Corr_calc.Text = "Bt_CO2_Corr_calc";
+            this.Bt_CO2_Corr_calc.UseVisualStyleBackColor = true;
+            this.Bt_CO2_Corr_calc.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // TPBL
             // 
@@ -1445,7 +1518,6 @@ namespace Caldelio
             this.Tb_CO2_CO2calib.Name = "Tb_CO2_CO2calib";
             this.Tb_CO2_CO2calib.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_CO2calib.TabIndex = 55;
-            this.Tb_CO2_CO2calib.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // Tb_CO2_CO2usercorr
             // 
@@ -2335,7 +2407,6 @@ namespace Caldelio
             this.ChbPt1000.Size = new System.Drawing.Size(150, 20);
             this.ChbPt1000.TabIndex = 152;
             this.ChbPt1000.Text = "ChbPt1000";
-            this.ChbPt1000.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // PictureInit
             // 
@@ -2436,11 +2507,22 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
+            this.GbInitialization.Controls.Add(this.BtInitialization);
             this.GbInitialization.Location = new System.Drawing.Point(486, 456);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 161;
             this.GbInitialization.Text = "GbInitialization";
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(6, 19);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(137, 23);
+            this.BtInitialization.TabIndex = 368;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.UseVisualStyleBackColor = true;
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // label22
             // 
@@ -4347,6 +4429,8 @@ namespace Caldelio
             this.Name = "FormUIxxxBL_fw_0221";
             this.Text = "FormUIxxxBL_fw_0221";
             this.Load += new System.EventHandler(this.FormUI_Load);
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUI09x_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUI_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.PictureInit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PictureWriteLock)).EndInit();
@@ -4780,5 +4864,12 @@ namespace Caldelio
         private System.Windows.Forms.Button BtModesUserpatternWriteToEeprom;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.Button Bt_CO2_Corr_calc;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.Button BtModesPresenceReset;
+        private System.Windows.Forms.Button BtModesDayNightReset;
+        private System.Windows.Forms.Button BtModesHeatCoolReset;
+        private System.Windows.Forms.Button BtModesFanReset;
+        private System.Windows.Forms.Button BtModesUserPatternReset;
     }
 }

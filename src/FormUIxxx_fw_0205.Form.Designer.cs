@@ -1845,6 +1845,7 @@ namespace Caldelio
             this.Rb_SB_Up.Size = new System.Drawing.Size(135, 17);
             this.Rb_SB_Up.TabIndex = 131;
             this.Rb_SB_Up.Text = "Rb_SB_Up";
+            this.Rb_SB_Up.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
             // 
             // Rb_SB_Down
             // 
@@ -1854,6 +1855,7 @@ namespace Caldelio
             this.Rb_SB_Down.Size = new System.Drawing.Size(135, 17);
             this.Rb_SB_Down.TabIndex = 132;
             this.Rb_SB_Down.Text = "Rb_SB_Down";
+            this.Rb_SB_Down.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
             // 
             // Chb_SB_ManualControl
             // 
@@ -4133,6 +4135,8 @@ namespace Caldelio
             this.Name = "FormUIxxx_fw_0205";
             this.Text = "FormUIxxx_fw_0205";
             this.Load += new System.EventHandler(this.FormUI_Load);
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUI_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUI_FormClosed);
             this.Activated += new System.EventHandler(this.FormUI_Activated);
             this.menuStrip1.ResumeLayout(false);

@@ -847,6 +847,7 @@ namespace Caldelio
             this.Rb_SB_Up.Size = new System.Drawing.Size(135, 17);
             this.Rb_SB_Up.TabIndex = 35;
             this.Rb_SB_Up.Text = "Rb_SB_Up";
+            this.Rb_SB_Up.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
             // 
             // Rb_SB_Down
             // 
@@ -856,6 +857,7 @@ namespace Caldelio
             this.Rb_SB_Down.Size = new System.Drawing.Size(135, 17);
             this.Rb_SB_Down.TabIndex = 36;
             this.Rb_SB_Down.Text = "Rb_SB_Down";
+            this.Rb_SB_Down.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
             // 
             // Chb_SB_ManualControl
             // 

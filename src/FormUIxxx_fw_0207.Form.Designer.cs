@@ -1839,6 +1839,7 @@ namespace Caldelio
             this.Rb_SB_Up.Size = new System.Drawing.Size(135, 17);
             this.Rb_SB_Up.TabIndex = 131;
             this.Rb_SB_Up.Text = "Rb_SB_Up";
+            this.Rb_SB_Up.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
             // 
             // Rb_SB_Down
             // 
@@ -1848,6 +1849,7 @@ namespace Caldelio
             this.Rb_SB_Down.Size = new System.Drawing.Size(135, 17);
             this.Rb_SB_Down.TabIndex = 132;
             this.Rb_SB_Down.Text = "Rb_SB_Down";
+            this.Rb_SB_Down.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
             // 
             // Chb_SB_ManualControl
             // 

@@ -144,6 +144,13 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_Rem1_Step").Text = "1.25";
                 w.Raise("Tb_Rem1_Step", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 57..57 = 0x7D00"));
+                // The sun blind's direction: Up writes 1, then Down 2 to the low bits of register 201.
+                w.Get<RadioButton>("Rb_SB_Up").Checked = true;
+                Assert.True(w.Device.Logged("write 201..201 = 0x0001"));
+                Assert.False(w.Device.Logged("write 201..201 = 0x0002"));
+                w.Get<RadioButton>("Rb_SB_Down").Checked = true;
+                Assert.True(w.Device.Logged("write 201..201 = 0x0002"));
+                w.Get<RadioButton>("Rb_SB_None").Checked = true;
                 // The sun blind rotation time typed in its shown box goes in tenths to the high byte
                 // of register 201.
                 w.Get<TextBox>("Tb_SB_RotationTime").Text = "2.5";

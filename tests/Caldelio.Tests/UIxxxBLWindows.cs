@@ -114,8 +114,13 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0209_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0209", "00D1", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
-                WritesOnReturn("Tb_Temperature_SetDHWTemp", "55.5", "write 14..14 = 0x15AE", "250", "Only number (-199,99 -> +199,99)"));
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0209", "00D1", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866", w =>
+            {
+                WritesOnReturn("Tb_Temperature_SetDHWTemp", "55.5", "write 14..14 = 0x15AE", "250", "Only number (-199,99 -> +199,99)")(w);
+                // The fan mode's Reset button clears the low byte of register 20 and keeps the high byte.
+                w.Raise("BtModesFanReset", "Click", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 20..20 = 0x0100"));
+            }, "5:20=259");
         }
 
         [Fact]
