@@ -1078,6 +1078,7 @@ namespace Caldelio
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
+            this.InitializeComponentPart6();
             this.InitializeComponentPart5();
         }
     }

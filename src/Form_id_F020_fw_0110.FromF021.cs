@@ -21,7 +21,6 @@ namespace Caldelio
             channel = FormTransferChannel.kanal;
             this.frmTransfer = frmTransfer;
             InitializeComponent();
-            InitializeComponentPart6();
 
             CreateAndOpenChannelAndDriver();
         }
