@@ -311,6 +311,24 @@ namespace Caldelio
             this.GbControllerSettingsFancoilType.SuspendLayout();
             this.GbFanModeSet.SuspendLayout();
             this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
+            this.tabPage3_1.SuspendLayout();
+            this.tabPage3_2.SuspendLayout();
+            this.tabPage1_1.SuspendLayout();
+            this.tabPage1_2.SuspendLayout();
+            this.tabPage1_3.SuspendLayout();
+            this.tabPage1_4.SuspendLayout();
+            this.tabPage1_5.SuspendLayout();
+            this.tabPage1_6.SuspendLayout();
+            this.tabPage1_7.SuspendLayout();
+            this.tabPage1_8.SuspendLayout();
+            this.tabPage1_9.SuspendLayout();
+            this.tabPage1_10.SuspendLayout();
+            this.tabPage1_11.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
             this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -446,192 +464,350 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage1_9);
             this.tabControl1.Controls.Add(this.tabPage1_10);
             this.tabControl1.Controls.Add(this.tabPage1_11);
-            this.tabControl1.Location = new System.Drawing.Point(10, 30);
+            this.tabControl1.Location = new System.Drawing.Point(6, 6);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.Size = new System.Drawing.Size(590, 490);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1_1
             // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
             this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_1.Name = "tabPage1_1";
-            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_1.TabIndex = 0;
-            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.Text = "Presence mode";
             this.tabPage1_1.UseVisualStyleBackColor = true;
             // 
             // tabPage1_2
             // 
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_FanMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_2.Name = "tabPage1_2";
-            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_2.TabIndex = 1;
-            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.Text = "Edit modes";
             this.tabPage1_2.UseVisualStyleBackColor = true;
             // 
             // tabPage1_3
             // 
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_3.Name = "tabPage1_3";
-            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_3.TabIndex = 2;
-            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.Text = "Temperature";
             this.tabPage1_3.UseVisualStyleBackColor = true;
             // 
             // tabPage1_4
             // 
+            this.tabPage1_4.Controls.Add(this.BtInputsDI1);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabPage1_4.Controls.Add(this.BtInputsDI2);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabPage1_4.Controls.Add(this.BtLatchDI1);
+            this.tabPage1_4.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabPage1_4.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.tabPage1_4.Controls.Add(this.BtLatchDI2);
+            this.tabPage1_4.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabPage1_4.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.tabPage1_4.Controls.Add(this.Bt_Digital_DI2Clear);
             this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_4.Name = "tabPage1_4";
-            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_4.TabIndex = 3;
-            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.Text = "Inputs";
             this.tabPage1_4.UseVisualStyleBackColor = true;
             // 
             // tabPage1_5
             // 
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_Manual_DO1);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_Manual_DO2);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
+            this.tabPage1_5.Controls.Add(this.ChbOutputsManualSWCO);
+            this.tabPage1_5.Controls.Add(this.ChbOutputsSplitAO1);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
+            this.tabPage1_5.Controls.Add(this.ChbOutputsSplitAO2);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
             this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_5.Name = "tabPage1_5";
-            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_5.TabIndex = 4;
-            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.Text = "Outputs";
             this.tabPage1_5.UseVisualStyleBackColor = true;
             // 
             // tabPage1_6
             // 
+            this.tabPage1_6.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.tabPage1_6.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage1_6.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_6.Name = "tabPage1_6";
-            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_6.TabIndex = 5;
-            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.Text = "SP settings";
             this.tabPage1_6.UseVisualStyleBackColor = true;
             // 
             // tabPage1_7
             // 
+            this.tabPage1_7.Controls.Add(this.tabControl3);
             this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_7.Name = "tabPage1_7";
-            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_7.TabIndex = 6;
-            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.Text = "Fan mode";
             this.tabPage1_7.UseVisualStyleBackColor = true;
             // 
             // tabPage1_8
             // 
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsStopFanWhenCooling);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsSlave);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsQuickEditMode);
             this.tabPage1_8.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_8.Name = "tabPage1_8";
-            this.tabPage1_8.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_8.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_8.TabIndex = 7;
-            this.tabPage1_8.Text = "tabPage1_8";
+            this.tabPage1_8.Text = "Settings States";
             this.tabPage1_8.UseVisualStyleBackColor = true;
             // 
             // tabPage1_9
             // 
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.tabPage1_9.Controls.Add(this.TbFanMinimum);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
             this.tabPage1_9.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_9.Name = "tabPage1_9";
-            this.tabPage1_9.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_9.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_9.TabIndex = 8;
-            this.tabPage1_9.Text = "tabPage1_9";
+            this.tabPage1_9.Text = "Settings Values";
             this.tabPage1_9.UseVisualStyleBackColor = true;
             // 
             // tabPage1_10
             // 
+            this.tabPage1_10.Controls.Add(this.TbRHCorr);
             this.tabPage1_10.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_10.Name = "tabPage1_10";
-            this.tabPage1_10.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_10.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_10.TabIndex = 9;
-            this.tabPage1_10.Text = "tabPage1_10";
+            this.tabPage1_10.Text = "RH";
             this.tabPage1_10.UseVisualStyleBackColor = true;
             // 
             // tabPage1_11
             // 
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.tabPage1_11.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_11.Name = "tabPage1_11";
-            this.tabPage1_11.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_11.Size = new System.Drawing.Size(582, 464);
             this.tabPage1_11.TabIndex = 10;
-            this.tabPage1_11.Text = "tabPage1_11";
+            this.tabPage1_11.Text = "Backlight";
             this.tabPage1_11.UseVisualStyleBackColor = true;
             // 
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage2_1);
             this.tabControl2.Controls.Add(this.tabPage2_2);
-            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.Size = new System.Drawing.Size(570, 390);
             this.tabControl2.TabIndex = 3;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage2_1
             // 
+            this.tabPage2_1.Controls.Add(this.groupBox9);
+            this.tabPage2_1.Controls.Add(this.groupBox10);
             this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_1.Name = "tabPage2_1";
-            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.Size = new System.Drawing.Size(562, 364);
             this.tabPage2_1.TabIndex = 0;
-            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.Text = "Allowed modes";
             this.tabPage2_1.UseVisualStyleBackColor = true;
             // 
             // tabPage2_2
             // 
+            this.tabPage2_2.Controls.Add(this.groupBox12);
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Controls.Add(this.pictureBox10);
+            this.tabPage2_2.Controls.Add(this.pictureBox28);
+            this.tabPage2_2.Controls.Add(this.pictureBox30);
+            this.tabPage2_2.Controls.Add(this.pictureBox4);
+            this.tabPage2_2.Controls.Add(this.pictureBox1);
+            this.tabPage2_2.Controls.Add(this.pictureBox27);
+            this.tabPage2_2.Controls.Add(this.pictureBox26);
+            this.tabPage2_2.Controls.Add(this.pictureBox20);
+            this.tabPage2_2.Controls.Add(this.pictureBox3);
+            this.tabPage2_2.Controls.Add(this.pictureBox9);
+            this.tabPage2_2.Controls.Add(this.pictureBox2);
+            this.tabPage2_2.Controls.Add(this.pictureBox8);
+            this.tabPage2_2.Controls.Add(this.pictureBox7);
+            this.tabPage2_2.Controls.Add(this.pictureBox6);
+            this.tabPage2_2.Controls.Add(this.pictureBox5);
             this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_2.Name = "tabPage2_2";
-            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.Size = new System.Drawing.Size(562, 364);
             this.tabPage2_2.TabIndex = 1;
-            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.Text = "Set mode";
             this.tabPage2_2.UseVisualStyleBackColor = true;
             // 
             // tabControl3
             // 
             this.tabControl3.Controls.Add(this.tabPage3_1);
             this.tabControl3.Controls.Add(this.tabPage3_2);
-            this.tabControl3.Location = new System.Drawing.Point(10, 162);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
             this.tabControl3.Name = "tabControl3";
             this.tabControl3.SelectedIndex = 0;
-            this.tabControl3.Size = new System.Drawing.Size(820, 60);
+            this.tabControl3.Size = new System.Drawing.Size(570, 390);
             this.tabControl3.TabIndex = 4;
             this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
             // 
             // tabPage3_1
             // 
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man3);
             this.tabPage3_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage3_1.Name = "tabPage3_1";
-            this.tabPage3_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage3_1.Size = new System.Drawing.Size(562, 364);
             this.tabPage3_1.TabIndex = 0;
-            this.tabPage3_1.Text = "tabPage3_1";
+            this.tabPage3_1.Text = "Allowed modes";
             this.tabPage3_1.UseVisualStyleBackColor = true;
             // 
             // tabPage3_2
             // 
+            this.tabPage3_2.Controls.Add(this.GbFanModeSet);
+            this.tabPage3_2.Controls.Add(this.pictureBox40);
+            this.tabPage3_2.Controls.Add(this.pictureBox41);
+            this.tabPage3_2.Controls.Add(this.pictureBox38);
+            this.tabPage3_2.Controls.Add(this.pictureBox36);
+            this.tabPage3_2.Controls.Add(this.pictureBox34);
+            this.tabPage3_2.Controls.Add(this.pictureBox35);
+            this.tabPage3_2.Controls.Add(this.pictureBox37);
+            this.tabPage3_2.Controls.Add(this.pictureBox31);
+            this.tabPage3_2.Controls.Add(this.pictureBox32);
+            this.tabPage3_2.Controls.Add(this.pictureBox33);
+            this.tabPage3_2.Controls.Add(this.pictureBox39);
+            this.tabPage3_2.Controls.Add(this.pictureBox43);
+            this.tabPage3_2.Controls.Add(this.pictureBox44);
+            this.tabPage3_2.Controls.Add(this.pictureBox45);
+            this.tabPage3_2.Controls.Add(this.pictureBox46);
+            this.tabPage3_2.Controls.Add(this.pictureBox47);
             this.tabPage3_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage3_2.Name = "tabPage3_2";
-            this.tabPage3_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage3_2.Size = new System.Drawing.Size(562, 364);
             this.tabPage3_2.TabIndex = 1;
-            this.tabPage3_2.Text = "tabPage3_2";
+            this.tabPage3_2.Text = "Set mode";
             this.tabPage3_2.UseVisualStyleBackColor = true;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(10, 228);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 890);
             this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.GbInitialization.Size = new System.Drawing.Size(190, 72);
             this.GbInitialization.TabIndex = 5;
-            this.GbInitialization.Text = "GbInitialization";
+            this.GbInitialization.Text = "Initialization";
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(210, 228);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(198, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.Size = new System.Drawing.Size(190, 144);
             this.groupBox10.TabIndex = 6;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.Text = "Residential";
             // 
             // groupBox12
             // 
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.groupBox12.Location = new System.Drawing.Point(10, 2102);
+            this.groupBox12.Location = new System.Drawing.Point(6, 6);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(190, 96);
             this.groupBox12.TabIndex = 291;
@@ -644,7 +820,7 @@ namespace Caldelio
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.groupBox13.Location = new System.Drawing.Point(210, 2102);
+            this.groupBox13.Location = new System.Drawing.Point(198, 6);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(190, 144);
             this.groupBox13.TabIndex = 292;
@@ -652,15 +828,18 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(10, 254);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.Size = new System.Drawing.Size(190, 96);
             this.groupBox9.TabIndex = 9;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.Text = "Hotel";
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(210, 254);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 110);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(190, 22);
             this.Bt_Digital_DI2Clear.TabIndex = 10;
@@ -669,7 +848,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(410, 254);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(390, 58);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(190, 22);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 11;
@@ -678,7 +857,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(610, 254);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(390, 84);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(190, 22);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 12;
@@ -686,7 +865,7 @@ namespace Caldelio
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(10, 280);
+            this.btdi1.Location = new System.Drawing.Point(6, 604);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(190, 22);
             this.btdi1.TabIndex = 13;
@@ -694,7 +873,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(210, 280);
+            this.btdi2.Location = new System.Drawing.Point(198, 604);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(190, 22);
             this.btdi2.TabIndex = 14;
@@ -702,16 +881,16 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(410, 280);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 19);
             this.BtInitialization.Name = "BtInitialization";
-            this.BtInitialization.Size = new System.Drawing.Size(190, 22);
+            this.BtInitialization.Size = new System.Drawing.Size(178, 22);
             this.BtInitialization.TabIndex = 15;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(610, 280);
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 6);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(190, 22);
             this.BtInputsDI1.TabIndex = 16;
@@ -719,7 +898,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(10, 306);
+            this.BtInputsDI2.Location = new System.Drawing.Point(6, 32);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(190, 22);
             this.BtInputsDI2.TabIndex = 17;
@@ -727,7 +906,7 @@ namespace Caldelio
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(210, 306);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 58);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(190, 22);
             this.BtLatchDI1.TabIndex = 18;
@@ -735,7 +914,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(410, 306);
+            this.BtLatchDI2.Location = new System.Drawing.Point(6, 84);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(190, 22);
             this.BtLatchDI2.TabIndex = 19;
@@ -743,7 +922,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(610, 306);
+            this.btoutcool.Location = new System.Drawing.Point(198, 630);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(190, 22);
             this.btoutcool.TabIndex = 20;
@@ -751,7 +930,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(10, 332);
+            this.btoutheat.Location = new System.Drawing.Point(6, 630);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(190, 22);
             this.btoutheat.TabIndex = 21;
@@ -759,7 +938,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(210, 332);
+            this.BtSynchronize.Location = new System.Drawing.Point(390, 812);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
             this.BtSynchronize.TabIndex = 22;
@@ -768,7 +947,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(410, 332);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(390, 552);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(190, 22);
             this.BtWriteAllToEeprom.TabIndex = 23;
@@ -780,7 +959,7 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
             "Off",
             "On"});
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(610, 332);
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(6, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(190, 22);
             this.Cb_Backlight_Afterglow.TabIndex = 24;
@@ -791,7 +970,7 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Items.AddRange(new object[] {
             "Manual low",
             "Manual high"});
-            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(10, 358);
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(390, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(190, 22);
             this.Cb_Backlight_Knob.TabIndex = 25;
@@ -802,7 +981,7 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Items.AddRange(new object[] {
             "Manual low",
             "Manual high"});
-            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(210, 358);
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(198, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(190, 22);
             this.Cb_Backlight_LCD.TabIndex = 26;
@@ -813,7 +992,7 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Items.AddRange(new object[] {
             "Off",
             "On"});
-            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(410, 358);
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(190, 22);
             this.Cb_Backlight_Mode.TabIndex = 27;
@@ -825,7 +1004,7 @@ namespace Caldelio
             "Disabled",
             "Log(1)",
             "Log(0)"});
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(610, 358);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(198, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(190, 22);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 28;
@@ -837,7 +1016,7 @@ namespace Caldelio
             "Disabled",
             "Log(1)",
             "Log(0)"});
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(10, 384);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(198, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(190, 22);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 29;
@@ -845,7 +1024,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(210, 384);
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(390, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(190, 22);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 30;
@@ -853,7 +1035,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(410, 384);
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(198, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(190, 22);
             this.Cb_Inputs_DI1_regulation.TabIndex = 31;
@@ -861,7 +1046,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(610, 384);
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(390, 32);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(190, 22);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 32;
@@ -869,7 +1057,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(10, 410);
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(198, 32);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(190, 22);
             this.Cb_Inputs_DI2_regulation.TabIndex = 33;
@@ -877,7 +1068,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_AO1_Max_Value
             // 
-            this.Cb_Outputs_AO1_Max_Value.Location = new System.Drawing.Point(210, 410);
+            this.Cb_Outputs_AO1_Max_Value.Location = new System.Drawing.Point(6, 266);
             this.Cb_Outputs_AO1_Max_Value.Name = "Cb_Outputs_AO1_Max_Value";
             this.Cb_Outputs_AO1_Max_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_AO1_Max_Value.TabIndex = 34;
@@ -887,7 +1078,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_AO1_Min_Value
             // 
-            this.Cb_Outputs_AO1_Min_Value.Location = new System.Drawing.Point(410, 410);
+            this.Cb_Outputs_AO1_Min_Value.Location = new System.Drawing.Point(390, 240);
             this.Cb_Outputs_AO1_Min_Value.Name = "Cb_Outputs_AO1_Min_Value";
             this.Cb_Outputs_AO1_Min_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_AO1_Min_Value.TabIndex = 35;
@@ -897,7 +1088,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_AO2_Max_Value
             // 
-            this.Cb_Outputs_AO2_Max_Value.Location = new System.Drawing.Point(610, 410);
+            this.Cb_Outputs_AO2_Max_Value.Location = new System.Drawing.Point(198, 292);
             this.Cb_Outputs_AO2_Max_Value.Name = "Cb_Outputs_AO2_Max_Value";
             this.Cb_Outputs_AO2_Max_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_AO2_Max_Value.TabIndex = 36;
@@ -907,7 +1098,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_AO2_Min_Value
             // 
-            this.Cb_Outputs_AO2_Min_Value.Location = new System.Drawing.Point(10, 436);
+            this.Cb_Outputs_AO2_Min_Value.Location = new System.Drawing.Point(6, 292);
             this.Cb_Outputs_AO2_Min_Value.Name = "Cb_Outputs_AO2_Min_Value";
             this.Cb_Outputs_AO2_Min_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_AO2_Min_Value.TabIndex = 37;
@@ -917,7 +1108,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_AO3_Max_Value
             // 
-            this.Cb_Outputs_AO3_Max_Value.Location = new System.Drawing.Point(210, 436);
+            this.Cb_Outputs_AO3_Max_Value.Location = new System.Drawing.Point(198, 318);
             this.Cb_Outputs_AO3_Max_Value.Name = "Cb_Outputs_AO3_Max_Value";
             this.Cb_Outputs_AO3_Max_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_AO3_Max_Value.TabIndex = 38;
@@ -927,7 +1118,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_AO3_Min_Value
             // 
-            this.Cb_Outputs_AO3_Min_Value.Location = new System.Drawing.Point(410, 436);
+            this.Cb_Outputs_AO3_Min_Value.Location = new System.Drawing.Point(6, 318);
             this.Cb_Outputs_AO3_Min_Value.Name = "Cb_Outputs_AO3_Min_Value";
             this.Cb_Outputs_AO3_Min_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_AO3_Min_Value.TabIndex = 39;
@@ -937,7 +1128,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualDigitalCool_Value
             // 
-            this.Cb_Outputs_ManualDigitalCool_Value.Location = new System.Drawing.Point(210, 462);
+            this.Cb_Outputs_ManualDigitalCool_Value.Location = new System.Drawing.Point(198, 110);
             this.Cb_Outputs_ManualDigitalCool_Value.Name = "Cb_Outputs_ManualDigitalCool_Value";
             this.Cb_Outputs_ManualDigitalCool_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_ManualDigitalCool_Value.TabIndex = 42;
@@ -947,7 +1138,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualDigitalHeat_Value
             // 
-            this.Cb_Outputs_ManualDigitalHeat_Value.Location = new System.Drawing.Point(410, 462);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Location = new System.Drawing.Point(198, 84);
             this.Cb_Outputs_ManualDigitalHeat_Value.Name = "Cb_Outputs_ManualDigitalHeat_Value";
             this.Cb_Outputs_ManualDigitalHeat_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_ManualDigitalHeat_Value.TabIndex = 43;
@@ -957,7 +1148,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(610, 462);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(198, 58);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 44;
@@ -967,7 +1158,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverFan_Value
             // 
-            this.Cb_Outputs_ManualOverFan_Value.Location = new System.Drawing.Point(10, 488);
+            this.Cb_Outputs_ManualOverFan_Value.Location = new System.Drawing.Point(198, 6);
             this.Cb_Outputs_ManualOverFan_Value.Name = "Cb_Outputs_ManualOverFan_Value";
             this.Cb_Outputs_ManualOverFan_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_ManualOverFan_Value.TabIndex = 45;
@@ -977,7 +1168,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(210, 488);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 58);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 46;
@@ -987,7 +1178,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_SplitAO1_Cool_0_Value
             // 
-            this.Cb_Outputs_SplitAO1_Cool_0_Value.Location = new System.Drawing.Point(410, 488);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Location = new System.Drawing.Point(198, 188);
             this.Cb_Outputs_SplitAO1_Cool_0_Value.Name = "Cb_Outputs_SplitAO1_Cool_0_Value";
             this.Cb_Outputs_SplitAO1_Cool_0_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_SplitAO1_Cool_0_Value.TabIndex = 47;
@@ -997,7 +1188,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_SplitAO1_Cool_100_Value
             // 
-            this.Cb_Outputs_SplitAO1_Cool_100_Value.Location = new System.Drawing.Point(610, 488);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Location = new System.Drawing.Point(6, 188);
             this.Cb_Outputs_SplitAO1_Cool_100_Value.Name = "Cb_Outputs_SplitAO1_Cool_100_Value";
             this.Cb_Outputs_SplitAO1_Cool_100_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_SplitAO1_Cool_100_Value.TabIndex = 48;
@@ -1007,7 +1198,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_SplitAO1_Heat_0_Value
             // 
-            this.Cb_Outputs_SplitAO1_Heat_0_Value.Location = new System.Drawing.Point(10, 514);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Location = new System.Drawing.Point(390, 162);
             this.Cb_Outputs_SplitAO1_Heat_0_Value.Name = "Cb_Outputs_SplitAO1_Heat_0_Value";
             this.Cb_Outputs_SplitAO1_Heat_0_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_SplitAO1_Heat_0_Value.TabIndex = 49;
@@ -1017,7 +1208,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_SplitAO1_Heat_100_Value
             // 
-            this.Cb_Outputs_SplitAO1_Heat_100_Value.Location = new System.Drawing.Point(210, 514);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Location = new System.Drawing.Point(198, 162);
             this.Cb_Outputs_SplitAO1_Heat_100_Value.Name = "Cb_Outputs_SplitAO1_Heat_100_Value";
             this.Cb_Outputs_SplitAO1_Heat_100_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_SplitAO1_Heat_100_Value.TabIndex = 50;
@@ -1027,7 +1218,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_SplitAO2_Cool_0_Value
             // 
-            this.Cb_Outputs_SplitAO2_Cool_0_Value.Location = new System.Drawing.Point(410, 514);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Location = new System.Drawing.Point(198, 240);
             this.Cb_Outputs_SplitAO2_Cool_0_Value.Name = "Cb_Outputs_SplitAO2_Cool_0_Value";
             this.Cb_Outputs_SplitAO2_Cool_0_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_SplitAO2_Cool_0_Value.TabIndex = 51;
@@ -1037,7 +1228,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_SplitAO2_Cool_100_Value
             // 
-            this.Cb_Outputs_SplitAO2_Cool_100_Value.Location = new System.Drawing.Point(610, 514);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Location = new System.Drawing.Point(6, 240);
             this.Cb_Outputs_SplitAO2_Cool_100_Value.Name = "Cb_Outputs_SplitAO2_Cool_100_Value";
             this.Cb_Outputs_SplitAO2_Cool_100_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_SplitAO2_Cool_100_Value.TabIndex = 52;
@@ -1047,7 +1238,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_SplitAO2_Heat_0_Value
             // 
-            this.Cb_Outputs_SplitAO2_Heat_0_Value.Location = new System.Drawing.Point(10, 540);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Location = new System.Drawing.Point(198, 214);
             this.Cb_Outputs_SplitAO2_Heat_0_Value.Name = "Cb_Outputs_SplitAO2_Heat_0_Value";
             this.Cb_Outputs_SplitAO2_Heat_0_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_SplitAO2_Heat_0_Value.TabIndex = 53;
@@ -1057,7 +1248,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_SplitAO2_Heat_100_Value
             // 
-            this.Cb_Outputs_SplitAO2_Heat_100_Value.Location = new System.Drawing.Point(210, 540);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Location = new System.Drawing.Point(6, 214);
             this.Cb_Outputs_SplitAO2_Heat_100_Value.Name = "Cb_Outputs_SplitAO2_Heat_100_Value";
             this.Cb_Outputs_SplitAO2_Heat_100_Value.Size = new System.Drawing.Size(190, 22);
             this.Cb_Outputs_SplitAO2_Heat_100_Value.TabIndex = 54;
@@ -1067,14 +1258,18 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Baudrate
             // 
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(410, 540);
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
             this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(190, 22);
             this.Cb_SerialPortSettings_Baudrate.TabIndex = 55;
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(610, 540);
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(198, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(190, 22);
             this.Cb_SerialPortSettings_Parity.TabIndex = 56;
@@ -1082,7 +1277,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(10, 566);
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(390, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(190, 22);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 57;
@@ -1090,7 +1288,16 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(210, 566);
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
+            this.CbBaudrate.Location = new System.Drawing.Point(198, 578);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.CbBaudrate.TabIndex = 58;
@@ -1098,7 +1305,7 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(410, 592);
+            this.CbNewAddress.Location = new System.Drawing.Point(198, 552);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 63;
@@ -1109,14 +1316,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(210, 618);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(198, 812);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
             this.CbSynchronizeDay.TabIndex = 66;
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(410, 644);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(198, 6);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 71;
@@ -1125,7 +1332,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_RH
             // 
-            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(10, 670);
+            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(198, 32);
             this.Chb_ControllerSettings_ShowMode_RH.Name = "Chb_ControllerSettings_ShowMode_RH";
             this.Chb_ControllerSettings_ShowMode_RH.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 73;
@@ -1134,7 +1341,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(410, 670);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 6);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 75;
@@ -1143,7 +1350,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(10, 696);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(6, 32);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 77;
@@ -1152,7 +1359,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(210, 696);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(390, 6);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 78;
@@ -1161,7 +1368,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(10, 722);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(198, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 81;
@@ -1170,7 +1377,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(210, 722);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 82;
@@ -1179,7 +1386,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(410, 722);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(390, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 83;
@@ -1188,7 +1395,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(610, 722);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(198, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DayTemp.TabIndex = 84;
@@ -1197,7 +1404,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(10, 748);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DepressTemp.TabIndex = 85;
@@ -1206,7 +1413,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(210, 748);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_FanMode.TabIndex = 86;
@@ -1215,7 +1422,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(410, 748);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(390, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_NightTemp.TabIndex = 87;
@@ -1224,7 +1431,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(610, 748);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(390, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_PresenceMode.TabIndex = 88;
@@ -1233,7 +1440,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(10, 774);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TempCorrection.TabIndex = 89;
@@ -1242,7 +1449,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(210, 774);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(198, 58);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_Time.TabIndex = 90;
@@ -1251,7 +1458,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(410, 774);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(198, 84);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TimeProgram.TabIndex = 91;
@@ -1260,7 +1467,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(610, 774);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 92;
@@ -1269,7 +1476,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(10, 800);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(190, 22);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 93;
@@ -1278,7 +1485,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(210, 800);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(198, 32);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(190, 22);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 94;
@@ -1287,7 +1494,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(410, 800);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 58);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(190, 22);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 95;
@@ -1296,7 +1503,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(610, 800);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(198, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(190, 22);
             this.Chb_FanMode_Allowed_Off.TabIndex = 96;
@@ -1305,7 +1512,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_Manual_DO1
             // 
-            this.Chb_Outputs_Manual_DO1.Location = new System.Drawing.Point(10, 826);
+            this.Chb_Outputs_Manual_DO1.Location = new System.Drawing.Point(6, 32);
             this.Chb_Outputs_Manual_DO1.Name = "Chb_Outputs_Manual_DO1";
             this.Chb_Outputs_Manual_DO1.Size = new System.Drawing.Size(190, 22);
             this.Chb_Outputs_Manual_DO1.TabIndex = 97;
@@ -1314,7 +1521,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_Manual_DO2
             // 
-            this.Chb_Outputs_Manual_DO2.Location = new System.Drawing.Point(210, 826);
+            this.Chb_Outputs_Manual_DO2.Location = new System.Drawing.Point(198, 32);
             this.Chb_Outputs_Manual_DO2.Name = "Chb_Outputs_Manual_DO2";
             this.Chb_Outputs_Manual_DO2.Size = new System.Drawing.Size(190, 22);
             this.Chb_Outputs_Manual_DO2.TabIndex = 98;
@@ -1323,7 +1530,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualCoolDigitalOutput
             // 
-            this.Chb_Outputs_ManualCoolDigitalOutput.Location = new System.Drawing.Point(410, 826);
+            this.Chb_Outputs_ManualCoolDigitalOutput.Location = new System.Drawing.Point(6, 110);
             this.Chb_Outputs_ManualCoolDigitalOutput.Name = "Chb_Outputs_ManualCoolDigitalOutput";
             this.Chb_Outputs_ManualCoolDigitalOutput.Size = new System.Drawing.Size(190, 22);
             this.Chb_Outputs_ManualCoolDigitalOutput.TabIndex = 99;
@@ -1332,7 +1539,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualHeatDigitalOutput
             // 
-            this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(10, 852);
+            this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(6, 84);
             this.Chb_Outputs_ManualHeatDigitalOutput.Name = "Chb_Outputs_ManualHeatDigitalOutput";
             this.Chb_Outputs_ManualHeatDigitalOutput.Size = new System.Drawing.Size(190, 22);
             this.Chb_Outputs_ManualHeatDigitalOutput.TabIndex = 101;
@@ -1341,7 +1548,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverFan
             // 
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(410, 852);
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(190, 22);
             this.Chb_Outputs_ManualOverFan.TabIndex = 103;
@@ -1350,79 +1557,79 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(10, 878);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 91);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 105;
             this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(210, 878);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 106;
             this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(410, 878);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 107;
             this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(610, 878);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 108;
             this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(10, 904);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 109;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(210, 904);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 110;
             this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(410, 904);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 115);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 111;
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(610, 904);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 112;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(10, 1008);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 136);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(190, 22);
             this.ChbOutputsManualSWCO.TabIndex = 125;
@@ -1431,7 +1638,7 @@ namespace Caldelio
             // 
             // ChbOutputsSplitAO1
             // 
-            this.ChbOutputsSplitAO1.Location = new System.Drawing.Point(210, 1008);
+            this.ChbOutputsSplitAO1.Location = new System.Drawing.Point(6, 162);
             this.ChbOutputsSplitAO1.Name = "ChbOutputsSplitAO1";
             this.ChbOutputsSplitAO1.Size = new System.Drawing.Size(190, 22);
             this.ChbOutputsSplitAO1.TabIndex = 126;
@@ -1440,7 +1647,7 @@ namespace Caldelio
             // 
             // ChbOutputsSplitAO2
             // 
-            this.ChbOutputsSplitAO2.Location = new System.Drawing.Point(410, 1008);
+            this.ChbOutputsSplitAO2.Location = new System.Drawing.Point(390, 188);
             this.ChbOutputsSplitAO2.Name = "ChbOutputsSplitAO2";
             this.ChbOutputsSplitAO2.Size = new System.Drawing.Size(190, 22);
             this.ChbOutputsSplitAO2.TabIndex = 127;
@@ -1449,7 +1656,7 @@ namespace Caldelio
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(610, 1008);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(6, 812);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.ChbSynchronizePCTime.TabIndex = 128;
@@ -1457,7 +1664,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(410, 1034);
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 578);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.LbBaudrate.TabIndex = 131;
@@ -1466,7 +1673,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(610, 1034);
+            this.LbFirmware.Location = new System.Drawing.Point(6, 526);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(190, 22);
             this.LbFirmware.TabIndex = 132;
@@ -1475,7 +1682,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(10, 1060);
+            this.LbModul.Location = new System.Drawing.Point(6, 500);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(190, 22);
             this.LbModul.TabIndex = 133;
@@ -1484,7 +1691,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(210, 1060);
+            this.PbMaxSize.Location = new System.Drawing.Point(390, 500);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
             this.PbMaxSize.TabIndex = 134;
@@ -1492,7 +1699,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(410, 1060);
+            this.PbMinSize.Location = new System.Drawing.Point(390, 526);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(190, 22);
             this.PbMinSize.TabIndex = 135;
@@ -1500,224 +1707,224 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(610, 1060);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 206);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(190, 22);
             this.pictureBox1.TabIndex = 136;
             // 
             // pictureBox10
             // 
-            this.pictureBox10.Location = new System.Drawing.Point(10, 1086);
+            this.pictureBox10.Location = new System.Drawing.Point(6, 154);
             this.pictureBox10.Name = "pictureBox10";
             this.pictureBox10.Size = new System.Drawing.Size(190, 22);
             this.pictureBox10.TabIndex = 137;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(210, 1086);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 284);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(190, 22);
             this.pictureBox2.TabIndex = 138;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(410, 1086);
+            this.pictureBox20.Location = new System.Drawing.Point(198, 232);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(190, 22);
             this.pictureBox20.TabIndex = 139;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(610, 1086);
+            this.pictureBox26.Location = new System.Drawing.Point(6, 232);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(190, 22);
             this.pictureBox26.TabIndex = 140;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(10, 1112);
+            this.pictureBox27.Location = new System.Drawing.Point(198, 206);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(190, 22);
             this.pictureBox27.TabIndex = 141;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(210, 1112);
+            this.pictureBox28.Location = new System.Drawing.Point(198, 154);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(190, 22);
             this.pictureBox28.TabIndex = 142;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(410, 1112);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 258);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(190, 22);
             this.pictureBox3.TabIndex = 143;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(610, 1112);
+            this.pictureBox30.Location = new System.Drawing.Point(6, 180);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(190, 22);
             this.pictureBox30.TabIndex = 144;
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(10, 1138);
+            this.pictureBox31.Location = new System.Drawing.Point(198, 232);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(190, 22);
             this.pictureBox31.TabIndex = 145;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(210, 1138);
+            this.pictureBox32.Location = new System.Drawing.Point(6, 258);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(190, 22);
             this.pictureBox32.TabIndex = 146;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(410, 1138);
+            this.pictureBox33.Location = new System.Drawing.Point(198, 258);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(190, 22);
             this.pictureBox33.TabIndex = 147;
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(610, 1138);
+            this.pictureBox34.Location = new System.Drawing.Point(6, 206);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(190, 22);
             this.pictureBox34.TabIndex = 148;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(10, 1164);
+            this.pictureBox35.Location = new System.Drawing.Point(198, 206);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(190, 22);
             this.pictureBox35.TabIndex = 149;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(210, 1164);
+            this.pictureBox36.Location = new System.Drawing.Point(198, 180);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(190, 22);
             this.pictureBox36.TabIndex = 150;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(410, 1164);
+            this.pictureBox37.Location = new System.Drawing.Point(6, 232);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(190, 22);
             this.pictureBox37.TabIndex = 151;
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(610, 1164);
+            this.pictureBox38.Location = new System.Drawing.Point(6, 180);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(190, 22);
             this.pictureBox38.TabIndex = 152;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(10, 1190);
+            this.pictureBox39.Location = new System.Drawing.Point(6, 284);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(190, 22);
             this.pictureBox39.TabIndex = 153;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(210, 1190);
+            this.pictureBox4.Location = new System.Drawing.Point(198, 180);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(190, 22);
             this.pictureBox4.TabIndex = 154;
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(410, 1190);
+            this.pictureBox40.Location = new System.Drawing.Point(6, 154);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(190, 22);
             this.pictureBox40.TabIndex = 155;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(610, 1190);
+            this.pictureBox41.Location = new System.Drawing.Point(198, 154);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(190, 22);
             this.pictureBox41.TabIndex = 156;
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(10, 1216);
+            this.pictureBox43.Location = new System.Drawing.Point(198, 284);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(190, 22);
             this.pictureBox43.TabIndex = 157;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(210, 1216);
+            this.pictureBox44.Location = new System.Drawing.Point(6, 310);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(190, 22);
             this.pictureBox44.TabIndex = 158;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(410, 1216);
+            this.pictureBox45.Location = new System.Drawing.Point(198, 310);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(190, 22);
             this.pictureBox45.TabIndex = 159;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(610, 1216);
+            this.pictureBox46.Location = new System.Drawing.Point(6, 336);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(190, 22);
             this.pictureBox46.TabIndex = 160;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(10, 1242);
+            this.pictureBox47.Location = new System.Drawing.Point(198, 336);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(190, 22);
             this.pictureBox47.TabIndex = 161;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(210, 1242);
+            this.pictureBox5.Location = new System.Drawing.Point(6, 336);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(190, 22);
             this.pictureBox5.TabIndex = 162;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(410, 1242);
+            this.pictureBox6.Location = new System.Drawing.Point(198, 310);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(190, 22);
             this.pictureBox6.TabIndex = 163;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(610, 1242);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 310);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(190, 22);
             this.pictureBox7.TabIndex = 164;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(10, 1268);
+            this.pictureBox8.Location = new System.Drawing.Point(198, 284);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(190, 22);
             this.pictureBox8.TabIndex = 165;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(210, 1268);
+            this.pictureBox9.Location = new System.Drawing.Point(198, 258);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(190, 22);
             this.pictureBox9.TabIndex = 166;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(410, 1268);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(390, 578);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(190, 22);
             this.PictureEepromWrite.TabIndex = 167;
@@ -2072,7 +2279,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(10, 1554);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(390, 84);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(190, 22);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 209;
@@ -2082,7 +2289,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(210, 1554);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(6, 84);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(190, 22);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 210;
@@ -2092,7 +2299,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(410, 1554);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(198, 84);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(190, 22);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 211;
@@ -2102,7 +2309,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(610, 1554);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(390, 58);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(190, 22);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 212;
@@ -2112,7 +2319,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
-            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(10, 1580);
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(6, 58);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(190, 22);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 213;
@@ -2122,7 +2329,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(210, 1580);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(198, 58);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(190, 22);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 214;
@@ -2132,7 +2339,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ChangeOverPeriod
             // 
-            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(410, 1580);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(198, 110);
             this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
             this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 215;
@@ -2142,7 +2349,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(610, 1580);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 216;
@@ -2152,7 +2359,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
-            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(210, 1606);
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(198, 84);
             this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
             this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_FanStartDelay.TabIndex = 218;
@@ -2162,7 +2369,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(410, 1606);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(198, 32);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Iconst.TabIndex = 219;
@@ -2172,7 +2379,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(610, 1606);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(198, 6);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 220;
@@ -2182,7 +2389,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(10, 1632);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 221;
@@ -2192,7 +2399,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(210, 1632);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_PBand.TabIndex = 222;
@@ -2202,7 +2409,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PresenceOffDelay
             // 
-            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(610, 1632);
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(390, 84);
             this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
             this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 224;
@@ -2212,7 +2419,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(10, 1658);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 225;
@@ -2222,7 +2429,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(410, 1658);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(390, 6);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 227;
@@ -2232,7 +2439,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(610, 1658);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(198, 58);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 228;
@@ -2242,7 +2449,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(10, 1684);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(390, 58);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 229;
@@ -2252,7 +2459,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(210, 1684);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(390, 32);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 230;
@@ -2262,28 +2469,28 @@ namespace Caldelio
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(610, 1684);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(390, 786);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Date.TabIndex = 232;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(10, 1710);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(198, 786);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Day.TabIndex = 233;
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(210, 1710);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 786);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Time.TabIndex = 234;
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(410, 1710);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(198, 84);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 235;
@@ -2293,7 +2500,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(610, 1710);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(198, 110);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 236;
@@ -2303,7 +2510,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(10, 1736);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 237;
@@ -2313,7 +2520,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(210, 1736);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 238;
@@ -2323,7 +2530,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(410, 1736);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 239;
@@ -2333,7 +2540,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(610, 1736);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 240;
@@ -2343,7 +2550,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(10, 1762);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(390, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 241;
@@ -2353,7 +2560,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(210, 1762);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(390, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 242;
@@ -2363,7 +2570,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(410, 1762);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(198, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 243;
@@ -2373,7 +2580,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(610, 1762);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(198, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 244;
@@ -2383,7 +2590,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(10, 1788);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 245;
@@ -2393,56 +2600,56 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(210, 1788);
+            this.TbActMode.Location = new System.Drawing.Point(6, 682);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(190, 22);
             this.TbActMode.TabIndex = 246;
             // 
             // TbActRH
             // 
-            this.TbActRH.Location = new System.Drawing.Point(410, 1788);
+            this.TbActRH.Location = new System.Drawing.Point(198, 656);
             this.TbActRH.Name = "TbActRH";
             this.TbActRH.Size = new System.Drawing.Size(190, 22);
             this.TbActRH.TabIndex = 247;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(610, 1788);
+            this.TbActTemp.Location = new System.Drawing.Point(6, 656);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(190, 22);
             this.TbActTemp.TabIndex = 248;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(10, 1814);
+            this.TbAddress.Location = new System.Drawing.Point(6, 552);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(190, 22);
             this.TbAddress.TabIndex = 249;
             // 
             // TbAO1
             // 
-            this.TbAO1.Location = new System.Drawing.Point(210, 1814);
+            this.TbAO1.Location = new System.Drawing.Point(198, 734);
             this.TbAO1.Name = "TbAO1";
             this.TbAO1.Size = new System.Drawing.Size(190, 22);
             this.TbAO1.TabIndex = 250;
             // 
             // TbAO2
             // 
-            this.TbAO2.Location = new System.Drawing.Point(410, 1814);
+            this.TbAO2.Location = new System.Drawing.Point(390, 734);
             this.TbAO2.Name = "TbAO2";
             this.TbAO2.Size = new System.Drawing.Size(190, 22);
             this.TbAO2.TabIndex = 251;
             // 
             // TbAO3
             // 
-            this.TbAO3.Location = new System.Drawing.Point(610, 1814);
+            this.TbAO3.Location = new System.Drawing.Point(6, 760);
             this.TbAO3.Name = "TbAO3";
             this.TbAO3.Size = new System.Drawing.Size(190, 22);
             this.TbAO3.TabIndex = 252;
             // 
             // TbFanMinimum
             // 
-            this.TbFanMinimum.Location = new System.Drawing.Point(210, 1840);
+            this.TbFanMinimum.Location = new System.Drawing.Point(6, 110);
             this.TbFanMinimum.Name = "TbFanMinimum";
             this.TbFanMinimum.Size = new System.Drawing.Size(190, 22);
             this.TbFanMinimum.TabIndex = 254;
@@ -2452,35 +2659,35 @@ namespace Caldelio
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(410, 1840);
+            this.TbFanspeed.Location = new System.Drawing.Point(198, 708);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(190, 22);
             this.TbFanspeed.TabIndex = 255;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(610, 1840);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(198, 526);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 256;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(210, 1866);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 43);
             this.TbInitialization.Name = "TbInitialization";
-            this.TbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.TbInitialization.Size = new System.Drawing.Size(178, 22);
             this.TbInitialization.TabIndex = 258;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(10, 1918);
+            this.TbModulHexa.Location = new System.Drawing.Point(198, 500);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
             this.TbModulHexa.TabIndex = 265;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(210, 1918);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(390, 656);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
             this.TbOutsideTemp.TabIndex = 266;
@@ -2490,21 +2697,21 @@ namespace Caldelio
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(610, 1918);
+            this.TbPIDCool.Location = new System.Drawing.Point(6, 734);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
             this.TbPIDCool.TabIndex = 268;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(10, 1944);
+            this.TbPIDHeat.Location = new System.Drawing.Point(390, 708);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
             this.TbPIDHeat.TabIndex = 269;
             // 
             // TbRHCorr
             // 
-            this.TbRHCorr.Location = new System.Drawing.Point(210, 1944);
+            this.TbRHCorr.Location = new System.Drawing.Point(6, 6);
             this.TbRHCorr.Name = "TbRHCorr";
             this.TbRHCorr.Size = new System.Drawing.Size(190, 22);
             this.TbRHCorr.TabIndex = 270;
@@ -2514,70 +2721,70 @@ namespace Caldelio
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(610, 1970);
+            this.TbSetptCool.Location = new System.Drawing.Point(390, 682);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
             this.TbSetptCool.TabIndex = 276;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(10, 1996);
+            this.TbSetptHeat.Location = new System.Drawing.Point(198, 682);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
             this.TbSetptHeat.TabIndex = 277;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(210, 1996);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 708);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
             this.TbSetTempCorr.TabIndex = 278;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(10, 2022);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 864);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeDaynumber.TabIndex = 281;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(210, 2022);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 838);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeHour.TabIndex = 282;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(410, 2022);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(198, 838);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMinute.TabIndex = 283;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(610, 2022);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(198, 864);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMonth.TabIndex = 284;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(10, 2048);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(390, 838);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeSeconds.TabIndex = 285;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(210, 2048);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(390, 864);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeYear.TabIndex = 286;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(210, 2074);
+            this.TbUCcommstate.Location = new System.Drawing.Point(198, 760);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(190, 22);
             this.TbUCcommstate.TabIndex = 290;
@@ -2597,7 +2804,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
             this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(410, 2102);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(198, 58);
             this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
             this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsTemperatureCorrection.TabIndex = 293;
@@ -2608,7 +2815,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
             this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(610, 2102);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 58);
             this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
             this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsPresenceModeType.TabIndex = 294;
@@ -2619,7 +2826,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
             this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(10, 2252);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 210);
             this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
             this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsAutoResetFan.TabIndex = 295;
@@ -2630,7 +2837,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
             this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(210, 2252);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(390, 210);
             this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
             this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsDI2AlarmFunction.TabIndex = 296;
@@ -2642,7 +2849,7 @@ namespace Caldelio
             this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
             this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
             this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.GbControllerSettingsQuickEditMode.Location = new System.Drawing.Point(410, 2252);
+            this.GbControllerSettingsQuickEditMode.Location = new System.Drawing.Point(6, 362);
             this.GbControllerSettingsQuickEditMode.Name = "GbControllerSettingsQuickEditMode";
             this.GbControllerSettingsQuickEditMode.Size = new System.Drawing.Size(190, 96);
             this.GbControllerSettingsQuickEditMode.TabIndex = 297;
@@ -2653,7 +2860,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
             this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(610, 2252);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(6, 286);
             this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
             this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsResetTempCorrection.TabIndex = 298;
@@ -2664,7 +2871,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
             this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(10, 2354);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(198, 210);
             this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
             this.GbControllerSettingsSlave.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsSlave.TabIndex = 299;
@@ -2675,7 +2882,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
             this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.GbControllerSettingsStopFanWhenCooling.Location = new System.Drawing.Point(210, 2354);
+            this.GbControllerSettingsStopFanWhenCooling.Location = new System.Drawing.Point(6, 134);
             this.GbControllerSettingsStopFanWhenCooling.Name = "GbControllerSettingsStopFanWhenCooling";
             this.GbControllerSettingsStopFanWhenCooling.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsStopFanWhenCooling.TabIndex = 300;
@@ -2686,7 +2893,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
             this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(410, 2354);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(390, 58);
             this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
             this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsStopFanWhenHeating.TabIndex = 301;
@@ -2697,7 +2904,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
             this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(610, 2354);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(198, 134);
             this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
             this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsValveExercise.TabIndex = 302;
@@ -2708,7 +2915,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
             this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(10, 2432);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(390, 134);
             this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
             this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsValvePolarity.TabIndex = 303;
@@ -2719,7 +2926,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
             this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(210, 2432);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(390, 286);
             this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
             this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsFancoilType.TabIndex = 304;
@@ -2733,7 +2940,7 @@ namespace Caldelio
             this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man2);
             this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man3);
             this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.GbFanModeSet.Location = new System.Drawing.Point(410, 2432);
+            this.GbFanModeSet.Location = new System.Drawing.Point(6, 6);
             this.GbFanModeSet.Name = "GbFanModeSet";
             this.GbFanModeSet.Size = new System.Drawing.Size(190, 144);
             this.GbFanModeSet.TabIndex = 305;
@@ -2744,7 +2951,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
             this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(610, 2432);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(198, 286);
             this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
             this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsInputLevel.TabIndex = 306;
@@ -2765,210 +2972,49 @@ namespace Caldelio
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
             this.PnContent.Controls.Add(this.tabControl1);
-            this.PnContent.Controls.Add(this.tabControl2);
-            this.PnContent.Controls.Add(this.tabControl3);
-            this.PnContent.Controls.Add(this.GbInitialization);
-            this.PnContent.Controls.Add(this.groupBox10);
-            this.PnContent.Controls.Add(this.groupBox12);
-            this.PnContent.Controls.Add(this.groupBox13);
-            this.PnContent.Controls.Add(this.groupBox9);
-            this.PnContent.Controls.Add(this.Bt_Digital_DI2Clear);
-            this.PnContent.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.PnContent.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.PictureEepromWrite);
             this.PnContent.Controls.Add(this.btdi1);
             this.PnContent.Controls.Add(this.btdi2);
-            this.PnContent.Controls.Add(this.BtInitialization);
-            this.PnContent.Controls.Add(this.BtInputsDI1);
-            this.PnContent.Controls.Add(this.BtInputsDI2);
-            this.PnContent.Controls.Add(this.BtLatchDI1);
-            this.PnContent.Controls.Add(this.BtLatchDI2);
-            this.PnContent.Controls.Add(this.btoutcool);
             this.PnContent.Controls.Add(this.btoutheat);
-            this.PnContent.Controls.Add(this.BtSynchronize);
-            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
-            this.PnContent.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.PnContent.Controls.Add(this.Cb_Backlight_Knob);
-            this.PnContent.Controls.Add(this.Cb_Backlight_LCD);
-            this.PnContent.Controls.Add(this.Cb_Backlight_Mode);
-            this.PnContent.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.PnContent.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.PnContent.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
-            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.PnContent.Controls.Add(this.CbBaudrate);
-            this.PnContent.Controls.Add(this.CbNewAddress);
-            this.PnContent.Controls.Add(this.CbSynchronizeDay);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_FanMode);
-            this.PnContent.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.PnContent.Controls.Add(this.Chb_EditModes_Time);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.PnContent.Controls.Add(this.Chb_Outputs_Manual_DO1);
-            this.PnContent.Controls.Add(this.Chb_Outputs_Manual_DO2);
-            this.PnContent.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
-            this.PnContent.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
-            this.PnContent.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.PnContent.Controls.Add(this.ChbOutputsManualSWCO);
-            this.PnContent.Controls.Add(this.ChbOutputsSplitAO1);
-            this.PnContent.Controls.Add(this.ChbOutputsSplitAO2);
-            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
-            this.PnContent.Controls.Add(this.LbBaudrate);
-            this.PnContent.Controls.Add(this.LbFirmware);
-            this.PnContent.Controls.Add(this.LbModul);
-            this.PnContent.Controls.Add(this.PbMaxSize);
-            this.PnContent.Controls.Add(this.PbMinSize);
-            this.PnContent.Controls.Add(this.pictureBox1);
-            this.PnContent.Controls.Add(this.pictureBox10);
-            this.PnContent.Controls.Add(this.pictureBox2);
-            this.PnContent.Controls.Add(this.pictureBox20);
-            this.PnContent.Controls.Add(this.pictureBox26);
-            this.PnContent.Controls.Add(this.pictureBox27);
-            this.PnContent.Controls.Add(this.pictureBox28);
-            this.PnContent.Controls.Add(this.pictureBox3);
-            this.PnContent.Controls.Add(this.pictureBox30);
-            this.PnContent.Controls.Add(this.pictureBox31);
-            this.PnContent.Controls.Add(this.pictureBox32);
-            this.PnContent.Controls.Add(this.pictureBox33);
-            this.PnContent.Controls.Add(this.pictureBox34);
-            this.PnContent.Controls.Add(this.pictureBox35);
-            this.PnContent.Controls.Add(this.pictureBox36);
-            this.PnContent.Controls.Add(this.pictureBox37);
-            this.PnContent.Controls.Add(this.pictureBox38);
-            this.PnContent.Controls.Add(this.pictureBox39);
-            this.PnContent.Controls.Add(this.pictureBox4);
-            this.PnContent.Controls.Add(this.pictureBox40);
-            this.PnContent.Controls.Add(this.pictureBox41);
-            this.PnContent.Controls.Add(this.pictureBox43);
-            this.PnContent.Controls.Add(this.pictureBox44);
-            this.PnContent.Controls.Add(this.pictureBox45);
-            this.PnContent.Controls.Add(this.pictureBox46);
-            this.PnContent.Controls.Add(this.pictureBox47);
-            this.PnContent.Controls.Add(this.pictureBox5);
-            this.PnContent.Controls.Add(this.pictureBox6);
-            this.PnContent.Controls.Add(this.pictureBox7);
-            this.PnContent.Controls.Add(this.pictureBox8);
-            this.PnContent.Controls.Add(this.pictureBox9);
-            this.PnContent.Controls.Add(this.PictureEepromWrite);
-            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.PnContent.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.PnContent.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.PnContent.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.PnContent.Controls.Add(this.Tb_RTC_Date);
-            this.PnContent.Controls.Add(this.Tb_RTC_Day);
-            this.PnContent.Controls.Add(this.Tb_RTC_Time);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.PnContent.Controls.Add(this.TbActMode);
-            this.PnContent.Controls.Add(this.TbActRH);
+            this.PnContent.Controls.Add(this.btoutcool);
             this.PnContent.Controls.Add(this.TbActTemp);
-            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.TbActRH);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.TbSetTempCorr);
+            this.PnContent.Controls.Add(this.TbFanspeed);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbPIDCool);
             this.PnContent.Controls.Add(this.TbAO1);
             this.PnContent.Controls.Add(this.TbAO2);
             this.PnContent.Controls.Add(this.TbAO3);
-            this.PnContent.Controls.Add(this.TbFanMinimum);
-            this.PnContent.Controls.Add(this.TbFanspeed);
-            this.PnContent.Controls.Add(this.TbFirmwareHex);
-            this.PnContent.Controls.Add(this.TbInitialization);
-            this.PnContent.Controls.Add(this.TbModulHexa);
-            this.PnContent.Controls.Add(this.TbOutsideTemp);
-            this.PnContent.Controls.Add(this.TbPIDCool);
-            this.PnContent.Controls.Add(this.TbPIDHeat);
-            this.PnContent.Controls.Add(this.TbRHCorr);
-            this.PnContent.Controls.Add(this.TbSetptCool);
-            this.PnContent.Controls.Add(this.TbSetptHeat);
-            this.PnContent.Controls.Add(this.TbSetTempCorr);
-            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbUCcommstate);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.BtSynchronize);
             this.PnContent.Controls.Add(this.TbSynchronizeHour);
             this.PnContent.Controls.Add(this.TbSynchronizeMinute);
-            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
             this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
             this.PnContent.Controls.Add(this.TbSynchronizeYear);
-            this.PnContent.Controls.Add(this.TbUCcommstate);
-            this.PnContent.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsPresenceModeType);
-            this.PnContent.Controls.Add(this.GbControllerSettingsAutoResetFan);
-            this.PnContent.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
-            this.PnContent.Controls.Add(this.GbControllerSettingsQuickEditMode);
-            this.PnContent.Controls.Add(this.GbControllerSettingsResetTempCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsSlave);
-            this.PnContent.Controls.Add(this.GbControllerSettingsStopFanWhenCooling);
-            this.PnContent.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
-            this.PnContent.Controls.Add(this.GbControllerSettingsValveExercise);
-            this.PnContent.Controls.Add(this.GbControllerSettingsValvePolarity);
-            this.PnContent.Controls.Add(this.GbControllerSettingsFancoilType);
-            this.PnContent.Controls.Add(this.GbFanModeSet);
-            this.PnContent.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.PnContent.Controls.Add(this.GbInitialization);
             this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -3019,6 +3065,42 @@ namespace Caldelio
             this.GbFanModeSet.PerformLayout();
             this.GbControllerSettingsInputLevel.ResumeLayout(false);
             this.GbControllerSettingsInputLevel.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_1.PerformLayout();
+            this.tabPage2_2.ResumeLayout(false);
+            this.tabPage2_2.PerformLayout();
+            this.tabPage3_1.ResumeLayout(false);
+            this.tabPage3_1.PerformLayout();
+            this.tabPage3_2.ResumeLayout(false);
+            this.tabPage3_2.PerformLayout();
+            this.tabPage1_1.ResumeLayout(false);
+            this.tabPage1_1.PerformLayout();
+            this.tabPage1_2.ResumeLayout(false);
+            this.tabPage1_2.PerformLayout();
+            this.tabPage1_3.ResumeLayout(false);
+            this.tabPage1_3.PerformLayout();
+            this.tabPage1_4.ResumeLayout(false);
+            this.tabPage1_4.PerformLayout();
+            this.tabPage1_5.ResumeLayout(false);
+            this.tabPage1_5.PerformLayout();
+            this.tabPage1_6.ResumeLayout(false);
+            this.tabPage1_6.PerformLayout();
+            this.tabPage1_7.ResumeLayout(false);
+            this.tabPage1_7.PerformLayout();
+            this.tabPage1_8.ResumeLayout(false);
+            this.tabPage1_8.PerformLayout();
+            this.tabPage1_9.ResumeLayout(false);
+            this.tabPage1_9.PerformLayout();
+            this.tabPage1_10.ResumeLayout(false);
+            this.tabPage1_10.PerformLayout();
+            this.tabPage1_11.ResumeLayout(false);
+            this.tabPage1_11.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
             this.PnContent.ResumeLayout(false);
             this.PnContent.PerformLayout();
             this.ResumeLayout(false);

@@ -199,6 +199,18 @@ namespace Caldelio
             this.GbControllerSettingsRegulationConfig.SuspendLayout();
             this.groupBox12.SuspendLayout();
             this.groupBox13.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
+            this.tabPage1_1.SuspendLayout();
+            this.tabPage1_2.SuspendLayout();
+            this.tabPage1_3.SuspendLayout();
+            this.tabPage1_4.SuspendLayout();
+            this.tabPage1_5.SuspendLayout();
+            this.tabPage1_6.SuspendLayout();
+            this.tabPage1_7.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
             this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -256,116 +268,194 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage1_5);
             this.tabControl1.Controls.Add(this.tabPage1_6);
             this.tabControl1.Controls.Add(this.tabPage1_7);
-            this.tabControl1.Location = new System.Drawing.Point(10, 30);
+            this.tabControl1.Location = new System.Drawing.Point(6, 6);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.Size = new System.Drawing.Size(590, 428);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1_1
             // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
             this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_1.Name = "tabPage1_1";
-            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_1.TabIndex = 0;
-            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.Text = "Presence mode";
             this.tabPage1_1.UseVisualStyleBackColor = true;
             // 
             // tabPage1_2
             // 
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_2.Name = "tabPage1_2";
-            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_2.TabIndex = 1;
-            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.Text = "Edit modes";
             this.tabPage1_2.UseVisualStyleBackColor = true;
             // 
             // tabPage1_3
             // 
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsSymbolState);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsRegulationConfig);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage1_3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Showmode_RegTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_ExtSensCorr);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.tabPage1_3.Controls.Add(this.TbDO2Offset);
             this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_3.Name = "tabPage1_3";
-            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_3.TabIndex = 2;
-            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.Text = "Controller settings";
             this.tabPage1_3.UseVisualStyleBackColor = true;
             // 
             // tabPage1_4
             // 
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_4.Name = "tabPage1_4";
-            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_4.TabIndex = 3;
-            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.Text = "Temperature";
             this.tabPage1_4.UseVisualStyleBackColor = true;
             // 
             // tabPage1_5
             // 
+            this.tabPage1_5.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage1_5.Controls.Add(this.CbInputsNormalStateDI1);
             this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_5.Name = "tabPage1_5";
-            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_5.TabIndex = 4;
-            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.Text = "Inputs";
             this.tabPage1_5.UseVisualStyleBackColor = true;
             // 
             // tabPage1_6
             // 
+            this.tabPage1_6.Controls.Add(this.ChbManualOverheat);
+            this.tabPage1_6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage1_6.Controls.Add(this.ChbManualOverCool);
+            this.tabPage1_6.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
+            this.tabPage1_6.Controls.Add(this.Tb_Outputs_ManualOverheat);
+            this.tabPage1_6.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
             this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_6.Name = "tabPage1_6";
-            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_6.TabIndex = 5;
-            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.Text = "Outputs";
             this.tabPage1_6.UseVisualStyleBackColor = true;
             // 
             // tabPage1_7
             // 
+            this.tabPage1_7.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage1_7.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_7.Name = "tabPage1_7";
-            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_7.TabIndex = 6;
-            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.Text = "SP settings";
             this.tabPage1_7.UseVisualStyleBackColor = true;
             // 
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage2_1);
             this.tabControl2.Controls.Add(this.tabPage2_2);
-            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.Size = new System.Drawing.Size(570, 390);
             this.tabControl2.TabIndex = 3;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage2_1
             // 
+            this.tabPage2_1.Controls.Add(this.groupBox9);
+            this.tabPage2_1.Controls.Add(this.groupBox10);
             this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_1.Name = "tabPage2_1";
-            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.Size = new System.Drawing.Size(562, 364);
             this.tabPage2_1.TabIndex = 0;
-            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.Text = "Allowed modes";
             this.tabPage2_1.UseVisualStyleBackColor = true;
             // 
             // tabPage2_2
             // 
+            this.tabPage2_2.Controls.Add(this.groupBox12);
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Controls.Add(this.pictureBox1);
+            this.tabPage2_2.Controls.Add(this.pictureBox4);
+            this.tabPage2_2.Controls.Add(this.pictureBox28);
+            this.tabPage2_2.Controls.Add(this.pictureBox29);
+            this.tabPage2_2.Controls.Add(this.pictureBox30);
+            this.tabPage2_2.Controls.Add(this.pictureBox3);
+            this.tabPage2_2.Controls.Add(this.pictureBox20);
+            this.tabPage2_2.Controls.Add(this.pictureBox26);
+            this.tabPage2_2.Controls.Add(this.pictureBox27);
+            this.tabPage2_2.Controls.Add(this.pictureBox2);
+            this.tabPage2_2.Controls.Add(this.pictureBox9);
+            this.tabPage2_2.Controls.Add(this.pictureBox8);
+            this.tabPage2_2.Controls.Add(this.pictureBox5);
+            this.tabPage2_2.Controls.Add(this.pictureBox6);
+            this.tabPage2_2.Controls.Add(this.pictureBox7);
             this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_2.Name = "tabPage2_2";
-            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.Size = new System.Drawing.Size(562, 364);
             this.tabPage2_2.TabIndex = 1;
-            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.Text = "Set mode";
             this.tabPage2_2.UseVisualStyleBackColor = true;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(10, 162);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 906);
             this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.GbInitialization.Size = new System.Drawing.Size(190, 72);
             this.GbInitialization.TabIndex = 4;
-            this.GbInitialization.Text = "GbInitialization";
+            this.GbInitialization.Text = "Initialization";
             // 
             // GbRTC
             // 
-            this.GbRTC.Location = new System.Drawing.Point(210, 162);
+            this.GbRTC.Location = new System.Drawing.Point(198, 906);
             this.GbRTC.Name = "GbRTC";
             this.GbRTC.Size = new System.Drawing.Size(190, 22);
             this.GbRTC.TabIndex = 5;
@@ -373,7 +463,7 @@ namespace Caldelio
             // 
             // GbSettings
             // 
-            this.GbSettings.Location = new System.Drawing.Point(410, 162);
+            this.GbSettings.Location = new System.Drawing.Point(390, 906);
             this.GbSettings.Name = "GbSettings";
             this.GbSettings.Size = new System.Drawing.Size(190, 22);
             this.GbSettings.TabIndex = 6;
@@ -381,18 +471,23 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(610, 162);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(198, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.Size = new System.Drawing.Size(190, 144);
             this.groupBox10.TabIndex = 7;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.Text = "Residential";
             // 
             // groupBox12
             // 
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.groupBox12.Location = new System.Drawing.Point(410, 1360);
+            this.groupBox12.Location = new System.Drawing.Point(6, 6);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(190, 96);
             this.groupBox12.TabIndex = 181;
@@ -405,7 +500,7 @@ namespace Caldelio
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.groupBox13.Location = new System.Drawing.Point(610, 1360);
+            this.groupBox13.Location = new System.Drawing.Point(198, 6);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(190, 144);
             this.groupBox13.TabIndex = 182;
@@ -413,15 +508,18 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(410, 188);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.Size = new System.Drawing.Size(190, 96);
             this.groupBox9.TabIndex = 10;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.Text = "Hotel";
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(610, 188);
+            this.btdi1.Location = new System.Drawing.Point(390, 516);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(190, 22);
             this.btdi1.TabIndex = 11;
@@ -429,7 +527,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(10, 214);
+            this.btdi2.Location = new System.Drawing.Point(390, 542);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(190, 22);
             this.btdi2.TabIndex = 12;
@@ -437,7 +535,7 @@ namespace Caldelio
             // 
             // BtDO1CO
             // 
-            this.BtDO1CO.Location = new System.Drawing.Point(210, 214);
+            this.BtDO1CO.Location = new System.Drawing.Point(390, 568);
             this.BtDO1CO.Name = "BtDO1CO";
             this.BtDO1CO.Size = new System.Drawing.Size(190, 22);
             this.BtDO1CO.TabIndex = 13;
@@ -445,16 +543,16 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(410, 214);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 19);
             this.BtInitialization.Name = "BtInitialization";
-            this.BtInitialization.Size = new System.Drawing.Size(190, 22);
+            this.BtInitialization.Size = new System.Drawing.Size(178, 22);
             this.BtInitialization.TabIndex = 14;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(610, 214);
+            this.BtSynchronize.Location = new System.Drawing.Point(390, 828);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
             this.BtSynchronize.TabIndex = 15;
@@ -463,7 +561,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(10, 240);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(390, 490);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(190, 22);
             this.BtWriteAllToEeprom.TabIndex = 16;
@@ -472,7 +570,10 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(210, 240);
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence"});
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(390, 134);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 17;
@@ -480,14 +581,17 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(410, 240);
+            this.CbBaudrate.Location = new System.Drawing.Point(198, 542);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.CbBaudrate.TabIndex = 18;
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(610, 240);
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
             this.CbInputsDI1regulationDI1.TabIndex = 19;
@@ -495,7 +599,10 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(10, 266);
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(198, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
             this.CbInputsNormalStateDI1.TabIndex = 20;
@@ -503,14 +610,18 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(210, 266);
+            this.CbNewAddress.Location = new System.Drawing.Point(198, 516);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 21;
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(410, 266);
+            this.CbSerialPortSettingsParity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(190, 22);
             this.CbSerialPortSettingsParity.TabIndex = 22;
@@ -518,7 +629,10 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(610, 266);
+            this.CbSerialPortSettingsStopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(198, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(190, 22);
             this.CbSerialPortSettingsStopBits.TabIndex = 23;
@@ -526,14 +640,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(10, 292);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(390, 802);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
             this.CbSynchronizeDay.TabIndex = 24;
             // 
             // Chb_ControllerSettings_RegulationType_ONOFF
             // 
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(210, 292);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(6, 134);
             this.Chb_ControllerSettings_RegulationType_ONOFF.Name = "Chb_ControllerSettings_RegulationType_ONOFF";
             this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_RegulationType_ONOFF.TabIndex = 25;
@@ -542,7 +656,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_OutTemp
             // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(410, 292);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(198, 160);
             this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
             this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 26;
@@ -551,7 +665,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_RegTemp
             // 
-            this.Chb_ControllerSettings_Showmode_RegTemp.Location = new System.Drawing.Point(610, 292);
+            this.Chb_ControllerSettings_Showmode_RegTemp.Location = new System.Drawing.Point(6, 186);
             this.Chb_ControllerSettings_Showmode_RegTemp.Name = "Chb_ControllerSettings_Showmode_RegTemp";
             this.Chb_ControllerSettings_Showmode_RegTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Showmode_RegTemp.TabIndex = 27;
@@ -559,7 +673,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Temp
             // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(10, 318);
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(6, 160);
             this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
             this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 28;
@@ -568,7 +682,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Time
             // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(210, 318);
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(390, 160);
             this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
             this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Showmode_Time.TabIndex = 29;
@@ -577,7 +691,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(410, 318);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(198, 134);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 30;
@@ -586,7 +700,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(610, 318);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(198, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 31;
@@ -595,7 +709,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(10, 344);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 32;
@@ -604,7 +718,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(210, 344);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(390, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 33;
@@ -613,7 +727,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(410, 344);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(198, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DayTemp.TabIndex = 34;
@@ -622,7 +736,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(610, 344);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DepressTemp.TabIndex = 35;
@@ -631,7 +745,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(10, 370);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(390, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_NightTemp.TabIndex = 36;
@@ -640,7 +754,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(210, 370);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(390, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_PresenceMode.TabIndex = 37;
@@ -649,7 +763,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(410, 370);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TempCorrection.TabIndex = 38;
@@ -658,7 +772,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(610, 370);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(198, 58);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_Time.TabIndex = 39;
@@ -667,7 +781,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(10, 396);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TimeProgram.TabIndex = 40;
@@ -676,79 +790,79 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(210, 396);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 91);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 41;
             this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesAuto_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(410, 396);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 42;
             this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesComfort_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(610, 396);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 43;
             this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDay_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(10, 422);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 44;
             this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDepression_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(210, 422);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 45;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesEconomy_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(410, 422);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 46;
             this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesNight_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(610, 422);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 115);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 47;
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesParty_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(10, 448);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 48;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesPrecomfort_CheckedChanged);
             // 
             // Chb_RTC_SynchronizePCTime
             // 
-            this.Chb_RTC_SynchronizePCTime.Location = new System.Drawing.Point(210, 448);
+            this.Chb_RTC_SynchronizePCTime.Location = new System.Drawing.Point(390, 776);
             this.Chb_RTC_SynchronizePCTime.Name = "Chb_RTC_SynchronizePCTime";
             this.Chb_RTC_SynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.Chb_RTC_SynchronizePCTime.TabIndex = 49;
@@ -756,7 +870,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(10, 526);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(190, 22);
             this.ChbManualOverCool.TabIndex = 60;
@@ -764,7 +878,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(210, 526);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(190, 22);
             this.ChbManualOverheat.TabIndex = 61;
@@ -772,7 +886,7 @@ namespace Caldelio
             // 
             // LbActualMode
             // 
-            this.LbActualMode.Location = new System.Drawing.Point(410, 578);
+            this.LbActualMode.Location = new System.Drawing.Point(6, 594);
             this.LbActualMode.Name = "LbActualMode";
             this.LbActualMode.Size = new System.Drawing.Size(190, 22);
             this.LbActualMode.TabIndex = 70;
@@ -781,7 +895,7 @@ namespace Caldelio
             // 
             // LbActualTemp
             // 
-            this.LbActualTemp.Location = new System.Drawing.Point(610, 578);
+            this.LbActualTemp.Location = new System.Drawing.Point(6, 568);
             this.LbActualTemp.Name = "LbActualTemp";
             this.LbActualTemp.Size = new System.Drawing.Size(190, 22);
             this.LbActualTemp.TabIndex = 71;
@@ -790,7 +904,7 @@ namespace Caldelio
             // 
             // LbAddress
             // 
-            this.LbAddress.Location = new System.Drawing.Point(10, 604);
+            this.LbAddress.Location = new System.Drawing.Point(6, 490);
             this.LbAddress.Name = "LbAddress";
             this.LbAddress.Size = new System.Drawing.Size(190, 22);
             this.LbAddress.TabIndex = 72;
@@ -799,7 +913,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(210, 604);
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 542);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.LbBaudrate.TabIndex = 73;
@@ -808,7 +922,7 @@ namespace Caldelio
             // 
             // LbDate
             // 
-            this.LbDate.Location = new System.Drawing.Point(410, 604);
+            this.LbDate.Location = new System.Drawing.Point(6, 828);
             this.LbDate.Name = "LbDate";
             this.LbDate.Size = new System.Drawing.Size(190, 22);
             this.LbDate.TabIndex = 74;
@@ -817,7 +931,7 @@ namespace Caldelio
             // 
             // LbDay
             // 
-            this.LbDay.Location = new System.Drawing.Point(610, 604);
+            this.LbDay.Location = new System.Drawing.Point(6, 802);
             this.LbDay.Name = "LbDay";
             this.LbDay.Size = new System.Drawing.Size(190, 22);
             this.LbDay.TabIndex = 75;
@@ -826,7 +940,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(10, 630);
+            this.LbFirmware.Location = new System.Drawing.Point(6, 464);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(190, 22);
             this.LbFirmware.TabIndex = 76;
@@ -835,7 +949,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(210, 630);
+            this.LbModul.Location = new System.Drawing.Point(6, 438);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(190, 22);
             this.LbModul.TabIndex = 77;
@@ -844,7 +958,7 @@ namespace Caldelio
             // 
             // LbNewAddress
             // 
-            this.LbNewAddress.Location = new System.Drawing.Point(410, 630);
+            this.LbNewAddress.Location = new System.Drawing.Point(6, 516);
             this.LbNewAddress.Name = "LbNewAddress";
             this.LbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.LbNewAddress.TabIndex = 78;
@@ -853,7 +967,7 @@ namespace Caldelio
             // 
             // LbOutsideTemp
             // 
-            this.LbOutsideTemp.Location = new System.Drawing.Point(610, 630);
+            this.LbOutsideTemp.Location = new System.Drawing.Point(6, 620);
             this.LbOutsideTemp.Name = "LbOutsideTemp";
             this.LbOutsideTemp.Size = new System.Drawing.Size(190, 22);
             this.LbOutsideTemp.TabIndex = 79;
@@ -862,7 +976,7 @@ namespace Caldelio
             // 
             // LbPIDCool
             // 
-            this.LbPIDCool.Location = new System.Drawing.Point(10, 656);
+            this.LbPIDCool.Location = new System.Drawing.Point(6, 750);
             this.LbPIDCool.Name = "LbPIDCool";
             this.LbPIDCool.Size = new System.Drawing.Size(190, 22);
             this.LbPIDCool.TabIndex = 80;
@@ -871,7 +985,7 @@ namespace Caldelio
             // 
             // LbPIDHeat
             // 
-            this.LbPIDHeat.Location = new System.Drawing.Point(210, 656);
+            this.LbPIDHeat.Location = new System.Drawing.Point(6, 724);
             this.LbPIDHeat.Name = "LbPIDHeat";
             this.LbPIDHeat.Size = new System.Drawing.Size(190, 22);
             this.LbPIDHeat.TabIndex = 81;
@@ -880,7 +994,7 @@ namespace Caldelio
             // 
             // LbSetpointCool
             // 
-            this.LbSetpointCool.Location = new System.Drawing.Point(410, 656);
+            this.LbSetpointCool.Location = new System.Drawing.Point(6, 698);
             this.LbSetpointCool.Name = "LbSetpointCool";
             this.LbSetpointCool.Size = new System.Drawing.Size(190, 22);
             this.LbSetpointCool.TabIndex = 82;
@@ -889,7 +1003,7 @@ namespace Caldelio
             // 
             // LbSetpointHeat
             // 
-            this.LbSetpointHeat.Location = new System.Drawing.Point(610, 656);
+            this.LbSetpointHeat.Location = new System.Drawing.Point(6, 672);
             this.LbSetpointHeat.Name = "LbSetpointHeat";
             this.LbSetpointHeat.Size = new System.Drawing.Size(190, 22);
             this.LbSetpointHeat.TabIndex = 83;
@@ -898,7 +1012,7 @@ namespace Caldelio
             // 
             // LbTempCorrection
             // 
-            this.LbTempCorrection.Location = new System.Drawing.Point(10, 682);
+            this.LbTempCorrection.Location = new System.Drawing.Point(6, 646);
             this.LbTempCorrection.Name = "LbTempCorrection";
             this.LbTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.LbTempCorrection.TabIndex = 84;
@@ -907,7 +1021,7 @@ namespace Caldelio
             // 
             // LbTime
             // 
-            this.LbTime.Location = new System.Drawing.Point(210, 682);
+            this.LbTime.Location = new System.Drawing.Point(6, 776);
             this.LbTime.Name = "LbTime";
             this.LbTime.Size = new System.Drawing.Size(190, 22);
             this.LbTime.TabIndex = 85;
@@ -916,119 +1030,119 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(410, 682);
+            this.PbMaxSize.Location = new System.Drawing.Point(390, 438);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
             this.PbMaxSize.TabIndex = 86;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(610, 682);
+            this.PbMinSize.Location = new System.Drawing.Point(390, 464);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(190, 22);
             this.PbMinSize.TabIndex = 87;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(10, 708);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 154);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(190, 22);
             this.pictureBox1.TabIndex = 88;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(210, 708);
+            this.pictureBox2.Location = new System.Drawing.Point(198, 258);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(190, 22);
             this.pictureBox2.TabIndex = 89;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(410, 708);
+            this.pictureBox20.Location = new System.Drawing.Point(6, 232);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(190, 22);
             this.pictureBox20.TabIndex = 90;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(610, 708);
+            this.pictureBox26.Location = new System.Drawing.Point(198, 232);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(190, 22);
             this.pictureBox26.TabIndex = 91;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(10, 734);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 258);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(190, 22);
             this.pictureBox27.TabIndex = 92;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(210, 734);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 180);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(190, 22);
             this.pictureBox28.TabIndex = 93;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(410, 734);
+            this.pictureBox29.Location = new System.Drawing.Point(198, 180);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(190, 22);
             this.pictureBox29.TabIndex = 94;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(610, 734);
+            this.pictureBox3.Location = new System.Drawing.Point(198, 206);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(190, 22);
             this.pictureBox3.TabIndex = 95;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(10, 760);
+            this.pictureBox30.Location = new System.Drawing.Point(6, 206);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(190, 22);
             this.pictureBox30.TabIndex = 96;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(210, 760);
+            this.pictureBox4.Location = new System.Drawing.Point(198, 154);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(190, 22);
             this.pictureBox4.TabIndex = 97;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(410, 760);
+            this.pictureBox5.Location = new System.Drawing.Point(6, 310);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(190, 22);
             this.pictureBox5.TabIndex = 98;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(610, 760);
+            this.pictureBox6.Location = new System.Drawing.Point(198, 310);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(190, 22);
             this.pictureBox6.TabIndex = 99;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(10, 786);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 336);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(190, 22);
             this.pictureBox7.TabIndex = 100;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(210, 786);
+            this.pictureBox8.Location = new System.Drawing.Point(198, 284);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(190, 22);
             this.pictureBox8.TabIndex = 101;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(410, 786);
+            this.pictureBox9.Location = new System.Drawing.Point(6, 284);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(190, 22);
             this.pictureBox9.TabIndex = 102;
@@ -1176,7 +1290,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ChangeOverPeriod
             // 
-            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(610, 942);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(390, 264);
             this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
             this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 127;
@@ -1186,7 +1300,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(10, 968);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(390, 238);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 128;
@@ -1196,14 +1310,14 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ExtSensCorr
             // 
-            this.Tb_ControllerSettings_ExtSensCorr.Location = new System.Drawing.Point(210, 968);
+            this.Tb_ControllerSettings_ExtSensCorr.Location = new System.Drawing.Point(198, 212);
             this.Tb_ControllerSettings_ExtSensCorr.Name = "Tb_ControllerSettings_ExtSensCorr";
             this.Tb_ControllerSettings_ExtSensCorr.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_ExtSensCorr.TabIndex = 129;
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(410, 968);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(390, 186);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Iconst.TabIndex = 130;
@@ -1213,7 +1327,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(610, 968);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(198, 186);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Pband.TabIndex = 131;
@@ -1223,7 +1337,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Showtime
             // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(10, 994);
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(198, 238);
             this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
             this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Showtime.TabIndex = 132;
@@ -1233,7 +1347,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(210, 994);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(198, 264);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 133;
@@ -1243,7 +1357,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TbLongPushTime
             // 
-            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(410, 994);
+            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(6, 264);
             this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
             this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 134;
@@ -1253,7 +1367,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(610, 994);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(6, 212);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 135;
@@ -1263,7 +1377,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempStep
             // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(10, 1020);
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(390, 212);
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
             this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TempStep.TabIndex = 136;
@@ -1273,7 +1387,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(210, 1020);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 238);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 137;
@@ -1283,14 +1397,14 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(410, 1020);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(198, 32);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 138;
             // 
             // Tb_Outputs_ManualOverheat
             // 
-            this.Tb_Outputs_ManualOverheat.Location = new System.Drawing.Point(610, 1020);
+            this.Tb_Outputs_ManualOverheat.Location = new System.Drawing.Point(6, 58);
             this.Tb_Outputs_ManualOverheat.Name = "Tb_Outputs_ManualOverheat";
             this.Tb_Outputs_ManualOverheat.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverheat.TabIndex = 139;
@@ -1299,14 +1413,14 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(10, 1046);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(198, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 140;
             // 
             // Tb_Outputs_ManualOverheat_Value
             // 
-            this.Tb_Outputs_ManualOverheat_Value.Location = new System.Drawing.Point(210, 1046);
+            this.Tb_Outputs_ManualOverheat_Value.Location = new System.Drawing.Point(198, 58);
             this.Tb_Outputs_ManualOverheat_Value.Name = "Tb_Outputs_ManualOverheat_Value";
             this.Tb_Outputs_ManualOverheat_Value.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverheat_Value.TabIndex = 141;
@@ -1316,28 +1430,28 @@ namespace Caldelio
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(410, 1046);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(198, 828);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Date.TabIndex = 142;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(610, 1046);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(198, 802);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Day.TabIndex = 143;
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(10, 1072);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(198, 776);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Time.TabIndex = 144;
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(210, 1072);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(198, 84);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 145;
@@ -1347,7 +1461,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(410, 1072);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(198, 110);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 146;
@@ -1357,7 +1471,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(610, 1072);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 147;
@@ -1367,7 +1481,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(10, 1098);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 148;
@@ -1377,7 +1491,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(210, 1098);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 149;
@@ -1387,7 +1501,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(410, 1098);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 150;
@@ -1397,7 +1511,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(610, 1098);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(390, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 151;
@@ -1407,7 +1521,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(10, 1124);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(390, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 152;
@@ -1417,7 +1531,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(210, 1124);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(198, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 153;
@@ -1427,7 +1541,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(410, 1124);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(198, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 154;
@@ -1437,7 +1551,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(610, 1124);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 155;
@@ -1447,56 +1561,56 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(10, 1150);
+            this.TbActMode.Location = new System.Drawing.Point(198, 594);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(190, 22);
             this.TbActMode.TabIndex = 156;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(210, 1150);
+            this.TbActTemp.Location = new System.Drawing.Point(198, 568);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(190, 22);
             this.TbActTemp.TabIndex = 157;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(410, 1150);
+            this.TbAddress.Location = new System.Drawing.Point(198, 490);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(190, 22);
             this.TbAddress.TabIndex = 158;
             // 
             // TbDO2Offset
             // 
-            this.TbDO2Offset.Location = new System.Drawing.Point(610, 1150);
+            this.TbDO2Offset.Location = new System.Drawing.Point(6, 290);
             this.TbDO2Offset.Name = "TbDO2Offset";
             this.TbDO2Offset.Size = new System.Drawing.Size(190, 22);
             this.TbDO2Offset.TabIndex = 159;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(10, 1176);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(198, 464);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 160;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(210, 1176);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 43);
             this.TbInitialization.Name = "TbInitialization";
-            this.TbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.TbInitialization.Size = new System.Drawing.Size(178, 22);
             this.TbInitialization.TabIndex = 161;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(410, 1176);
+            this.TbModulHexa.Location = new System.Drawing.Point(198, 438);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
             this.TbModulHexa.TabIndex = 162;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(610, 1176);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(198, 620);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
             this.TbOutsideTemp.TabIndex = 163;
@@ -1506,77 +1620,77 @@ namespace Caldelio
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(10, 1202);
+            this.TbPIDCool.Location = new System.Drawing.Point(198, 750);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
             this.TbPIDCool.TabIndex = 164;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(210, 1202);
+            this.TbPIDHeat.Location = new System.Drawing.Point(198, 724);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
             this.TbPIDHeat.TabIndex = 165;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(410, 1202);
+            this.TbSetptCool.Location = new System.Drawing.Point(198, 698);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
             this.TbSetptCool.TabIndex = 166;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(610, 1202);
+            this.TbSetptHeat.Location = new System.Drawing.Point(198, 672);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
             this.TbSetptHeat.TabIndex = 167;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(10, 1228);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(198, 646);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
             this.TbSetTempCorr.TabIndex = 168;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(210, 1228);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 880);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeDaynumber.TabIndex = 169;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(410, 1228);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 854);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeHour.TabIndex = 170;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(610, 1228);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(198, 854);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMinute.TabIndex = 171;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(10, 1254);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(198, 880);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMonth.TabIndex = 172;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(210, 1254);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(390, 854);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeSeconds.TabIndex = 173;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(410, 1254);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(390, 880);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeYear.TabIndex = 174;
@@ -1592,7 +1706,7 @@ namespace Caldelio
             // GbControllerSettingsPresenceModeType
             // 
             this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(10, 1282);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 6);
             this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
             this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 48);
             this.GbControllerSettingsPresenceModeType.TabIndex = 175;
@@ -1602,7 +1716,7 @@ namespace Caldelio
             // GbControllerSettingsTemperatureCorrection
             // 
             this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(210, 1282);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(198, 6);
             this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
             this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 48);
             this.GbControllerSettingsTemperatureCorrection.TabIndex = 176;
@@ -1612,7 +1726,7 @@ namespace Caldelio
             // GbControllerSettingsValveExercise
             // 
             this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(410, 1282);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(390, 6);
             this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
             this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 48);
             this.GbControllerSettingsValveExercise.TabIndex = 177;
@@ -1623,7 +1737,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
             this.GbControllerSettingsResetTempCorrection.Controls.Add(this.ResetTempCorrectionDisable);
-            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(610, 1282);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(198, 58);
             this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
             this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsResetTempCorrection.TabIndex = 178;
@@ -1633,7 +1747,7 @@ namespace Caldelio
             // GbControllerSettingsSymbolState
             // 
             this.GbControllerSettingsSymbolState.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
-            this.GbControllerSettingsSymbolState.Location = new System.Drawing.Point(10, 1360);
+            this.GbControllerSettingsSymbolState.Location = new System.Drawing.Point(6, 58);
             this.GbControllerSettingsSymbolState.Name = "GbControllerSettingsSymbolState";
             this.GbControllerSettingsSymbolState.Size = new System.Drawing.Size(190, 48);
             this.GbControllerSettingsSymbolState.TabIndex = 179;
@@ -1644,7 +1758,7 @@ namespace Caldelio
             // 
             this.GbControllerSettingsRegulationConfig.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Internal);
             this.GbControllerSettingsRegulationConfig.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_External);
-            this.GbControllerSettingsRegulationConfig.Location = new System.Drawing.Point(210, 1360);
+            this.GbControllerSettingsRegulationConfig.Location = new System.Drawing.Point(390, 58);
             this.GbControllerSettingsRegulationConfig.Name = "GbControllerSettingsRegulationConfig";
             this.GbControllerSettingsRegulationConfig.Size = new System.Drawing.Size(190, 72);
             this.GbControllerSettingsRegulationConfig.TabIndex = 180;
@@ -1665,142 +1779,56 @@ namespace Caldelio
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
             this.PnContent.Controls.Add(this.tabControl1);
-            this.PnContent.Controls.Add(this.tabControl2);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.LbAddress);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.LbNewAddress);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.LbActualTemp);
+            this.PnContent.Controls.Add(this.TbActTemp);
+            this.PnContent.Controls.Add(this.BtDO1CO);
+            this.PnContent.Controls.Add(this.LbActualMode);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.LbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.LbTempCorrection);
+            this.PnContent.Controls.Add(this.TbSetTempCorr);
+            this.PnContent.Controls.Add(this.LbSetpointHeat);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.LbSetpointCool);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.LbPIDHeat);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.LbPIDCool);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.LbTime);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.Chb_RTC_SynchronizePCTime);
+            this.PnContent.Controls.Add(this.LbDay);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.LbDate);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
             this.PnContent.Controls.Add(this.GbInitialization);
             this.PnContent.Controls.Add(this.GbRTC);
             this.PnContent.Controls.Add(this.GbSettings);
-            this.PnContent.Controls.Add(this.groupBox10);
-            this.PnContent.Controls.Add(this.groupBox12);
-            this.PnContent.Controls.Add(this.groupBox13);
-            this.PnContent.Controls.Add(this.groupBox9);
-            this.PnContent.Controls.Add(this.btdi1);
-            this.PnContent.Controls.Add(this.btdi2);
-            this.PnContent.Controls.Add(this.BtDO1CO);
-            this.PnContent.Controls.Add(this.BtInitialization);
-            this.PnContent.Controls.Add(this.BtSynchronize);
-            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
-            this.PnContent.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.PnContent.Controls.Add(this.CbBaudrate);
-            this.PnContent.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.PnContent.Controls.Add(this.CbInputsNormalStateDI1);
-            this.PnContent.Controls.Add(this.CbNewAddress);
-            this.PnContent.Controls.Add(this.CbSerialPortSettingsParity);
-            this.PnContent.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.PnContent.Controls.Add(this.CbSynchronizeDay);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_RegTemp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.PnContent.Controls.Add(this.Chb_EditModes_Time);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.PnContent.Controls.Add(this.Chb_RTC_SynchronizePCTime);
-            this.PnContent.Controls.Add(this.ChbManualOverCool);
-            this.PnContent.Controls.Add(this.ChbManualOverheat);
-            this.PnContent.Controls.Add(this.LbActualMode);
-            this.PnContent.Controls.Add(this.LbActualTemp);
-            this.PnContent.Controls.Add(this.LbAddress);
-            this.PnContent.Controls.Add(this.LbBaudrate);
-            this.PnContent.Controls.Add(this.LbDate);
-            this.PnContent.Controls.Add(this.LbDay);
-            this.PnContent.Controls.Add(this.LbFirmware);
-            this.PnContent.Controls.Add(this.LbModul);
-            this.PnContent.Controls.Add(this.LbNewAddress);
-            this.PnContent.Controls.Add(this.LbOutsideTemp);
-            this.PnContent.Controls.Add(this.LbPIDCool);
-            this.PnContent.Controls.Add(this.LbPIDHeat);
-            this.PnContent.Controls.Add(this.LbSetpointCool);
-            this.PnContent.Controls.Add(this.LbSetpointHeat);
-            this.PnContent.Controls.Add(this.LbTempCorrection);
-            this.PnContent.Controls.Add(this.LbTime);
-            this.PnContent.Controls.Add(this.PbMaxSize);
-            this.PnContent.Controls.Add(this.PbMinSize);
-            this.PnContent.Controls.Add(this.pictureBox1);
-            this.PnContent.Controls.Add(this.pictureBox2);
-            this.PnContent.Controls.Add(this.pictureBox20);
-            this.PnContent.Controls.Add(this.pictureBox26);
-            this.PnContent.Controls.Add(this.pictureBox27);
-            this.PnContent.Controls.Add(this.pictureBox28);
-            this.PnContent.Controls.Add(this.pictureBox29);
-            this.PnContent.Controls.Add(this.pictureBox3);
-            this.PnContent.Controls.Add(this.pictureBox30);
-            this.PnContent.Controls.Add(this.pictureBox4);
-            this.PnContent.Controls.Add(this.pictureBox5);
-            this.PnContent.Controls.Add(this.pictureBox6);
-            this.PnContent.Controls.Add(this.pictureBox7);
-            this.PnContent.Controls.Add(this.pictureBox8);
-            this.PnContent.Controls.Add(this.pictureBox9);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ExtSensCorr);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverheat);
-            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
-            this.PnContent.Controls.Add(this.Tb_RTC_Date);
-            this.PnContent.Controls.Add(this.Tb_RTC_Day);
-            this.PnContent.Controls.Add(this.Tb_RTC_Time);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.PnContent.Controls.Add(this.TbActMode);
-            this.PnContent.Controls.Add(this.TbActTemp);
-            this.PnContent.Controls.Add(this.TbAddress);
-            this.PnContent.Controls.Add(this.TbDO2Offset);
-            this.PnContent.Controls.Add(this.TbFirmwareHex);
-            this.PnContent.Controls.Add(this.TbInitialization);
-            this.PnContent.Controls.Add(this.TbModulHexa);
-            this.PnContent.Controls.Add(this.TbOutsideTemp);
-            this.PnContent.Controls.Add(this.TbPIDCool);
-            this.PnContent.Controls.Add(this.TbPIDHeat);
-            this.PnContent.Controls.Add(this.TbSetptCool);
-            this.PnContent.Controls.Add(this.TbSetptHeat);
-            this.PnContent.Controls.Add(this.TbSetTempCorr);
-            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
-            this.PnContent.Controls.Add(this.TbSynchronizeHour);
-            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
-            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
-            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
-            this.PnContent.Controls.Add(this.TbSynchronizeYear);
-            this.PnContent.Controls.Add(this.GbControllerSettingsPresenceModeType);
-            this.PnContent.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsValveExercise);
-            this.PnContent.Controls.Add(this.GbControllerSettingsResetTempCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsSymbolState);
-            this.PnContent.Controls.Add(this.GbControllerSettingsRegulationConfig);
             this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -1833,6 +1861,30 @@ namespace Caldelio
             this.groupBox12.PerformLayout();
             this.groupBox13.ResumeLayout(false);
             this.groupBox13.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_1.PerformLayout();
+            this.tabPage2_2.ResumeLayout(false);
+            this.tabPage2_2.PerformLayout();
+            this.tabPage1_1.ResumeLayout(false);
+            this.tabPage1_1.PerformLayout();
+            this.tabPage1_2.ResumeLayout(false);
+            this.tabPage1_2.PerformLayout();
+            this.tabPage1_3.ResumeLayout(false);
+            this.tabPage1_3.PerformLayout();
+            this.tabPage1_4.ResumeLayout(false);
+            this.tabPage1_4.PerformLayout();
+            this.tabPage1_5.ResumeLayout(false);
+            this.tabPage1_5.PerformLayout();
+            this.tabPage1_6.ResumeLayout(false);
+            this.tabPage1_6.PerformLayout();
+            this.tabPage1_7.ResumeLayout(false);
+            this.tabPage1_7.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
             this.PnContent.ResumeLayout(false);
             this.PnContent.PerformLayout();
             this.ResumeLayout(false);

@@ -201,6 +201,18 @@ namespace Caldelio
             this.GbControllerSettingsSymbolState.SuspendLayout();
             this.groupBox12.SuspendLayout();
             this.groupBox13.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
+            this.tabPage1_1.SuspendLayout();
+            this.tabPage1_2.SuspendLayout();
+            this.tabPage1_3.SuspendLayout();
+            this.tabPage1_4.SuspendLayout();
+            this.tabPage1_5.SuspendLayout();
+            this.tabPage1_6.SuspendLayout();
+            this.tabPage1_7.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
             this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -283,108 +295,180 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage1_5);
             this.tabControl1.Controls.Add(this.tabPage1_6);
             this.tabControl1.Controls.Add(this.tabPage1_7);
-            this.tabControl1.Location = new System.Drawing.Point(10, 30);
+            this.tabControl1.Location = new System.Drawing.Point(6, 6);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.Size = new System.Drawing.Size(590, 428);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1_1
             // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
             this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_1.Name = "tabPage1_1";
-            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_1.TabIndex = 0;
-            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.Text = "Presence mode";
             this.tabPage1_1.UseVisualStyleBackColor = true;
             // 
             // tabPage1_2
             // 
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_2.Name = "tabPage1_2";
-            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_2.TabIndex = 1;
-            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.Text = "Edit modes";
             this.tabPage1_2.UseVisualStyleBackColor = true;
             // 
             // tabPage1_3
             // 
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsSymbolState);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage1_3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
             this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_3.Name = "tabPage1_3";
-            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_3.TabIndex = 2;
-            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.Text = "Controller settings";
             this.tabPage1_3.UseVisualStyleBackColor = true;
             // 
             // tabPage1_4
             // 
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_4.Name = "tabPage1_4";
-            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_4.TabIndex = 3;
-            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.Text = "Temperature";
             this.tabPage1_4.UseVisualStyleBackColor = true;
             // 
             // tabPage1_5
             // 
+            this.tabPage1_5.Controls.Add(this.Tb_Outputs_ManualOverheat);
+            this.tabPage1_5.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
+            this.tabPage1_5.Controls.Add(this.ChbManualOverCool);
+            this.tabPage1_5.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_5.Name = "tabPage1_5";
-            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_5.TabIndex = 4;
-            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.Text = "Outputs";
             this.tabPage1_5.UseVisualStyleBackColor = true;
             // 
             // tabPage1_6
             // 
+            this.tabPage1_6.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage1_6.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_6.Name = "tabPage1_6";
-            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_6.TabIndex = 5;
-            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.Text = "SP settings";
             this.tabPage1_6.UseVisualStyleBackColor = true;
             // 
             // tabPage1_7
             // 
+            this.tabPage1_7.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage1_7.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage1_7.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.tabPage1_7.Controls.Add(this.CbInputsNormalStateDI2);
             this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_7.Name = "tabPage1_7";
-            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.Size = new System.Drawing.Size(582, 402);
             this.tabPage1_7.TabIndex = 6;
-            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.Text = "Inputs";
             this.tabPage1_7.UseVisualStyleBackColor = true;
             // 
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage2_1);
             this.tabControl2.Controls.Add(this.tabPage2_2);
-            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.Size = new System.Drawing.Size(570, 390);
             this.tabControl2.TabIndex = 3;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage2_1
             // 
+            this.tabPage2_1.Controls.Add(this.groupBox9);
+            this.tabPage2_1.Controls.Add(this.groupBox10);
             this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_1.Name = "tabPage2_1";
-            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.Size = new System.Drawing.Size(562, 364);
             this.tabPage2_1.TabIndex = 0;
-            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.Text = "Allowed modes";
             this.tabPage2_1.UseVisualStyleBackColor = true;
             // 
             // tabPage2_2
             // 
+            this.tabPage2_2.Controls.Add(this.groupBox12);
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Controls.Add(this.pictureBox1);
+            this.tabPage2_2.Controls.Add(this.pictureBox4);
+            this.tabPage2_2.Controls.Add(this.pictureBox28);
+            this.tabPage2_2.Controls.Add(this.pictureBox29);
+            this.tabPage2_2.Controls.Add(this.pictureBox30);
+            this.tabPage2_2.Controls.Add(this.pictureBox3);
+            this.tabPage2_2.Controls.Add(this.pictureBox20);
+            this.tabPage2_2.Controls.Add(this.pictureBox26);
+            this.tabPage2_2.Controls.Add(this.pictureBox27);
+            this.tabPage2_2.Controls.Add(this.pictureBox2);
+            this.tabPage2_2.Controls.Add(this.pictureBox9);
+            this.tabPage2_2.Controls.Add(this.pictureBox8);
+            this.tabPage2_2.Controls.Add(this.pictureBox5);
+            this.tabPage2_2.Controls.Add(this.pictureBox6);
+            this.tabPage2_2.Controls.Add(this.pictureBox7);
             this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_2.Name = "tabPage2_2";
-            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.Size = new System.Drawing.Size(562, 364);
             this.tabPage2_2.TabIndex = 1;
-            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.Text = "Set mode";
             this.tabPage2_2.UseVisualStyleBackColor = true;
             // 
             // GbDigitalOutputs
             // 
-            this.GbDigitalOutputs.Location = new System.Drawing.Point(10, 162);
+            this.GbDigitalOutputs.Location = new System.Drawing.Point(6, 1034);
             this.GbDigitalOutputs.Name = "GbDigitalOutputs";
             this.GbDigitalOutputs.Size = new System.Drawing.Size(190, 22);
             this.GbDigitalOutputs.TabIndex = 4;
@@ -392,15 +476,17 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(210, 162);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 958);
             this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.GbInitialization.Size = new System.Drawing.Size(190, 72);
             this.GbInitialization.TabIndex = 5;
-            this.GbInitialization.Text = "GbInitialization";
+            this.GbInitialization.Text = "Initialization";
             // 
             // GbRTC
             // 
-            this.GbRTC.Location = new System.Drawing.Point(410, 162);
+            this.GbRTC.Location = new System.Drawing.Point(198, 958);
             this.GbRTC.Name = "GbRTC";
             this.GbRTC.Size = new System.Drawing.Size(190, 22);
             this.GbRTC.TabIndex = 6;
@@ -408,7 +494,7 @@ namespace Caldelio
             // 
             // GbSettings
             // 
-            this.GbSettings.Location = new System.Drawing.Point(610, 162);
+            this.GbSettings.Location = new System.Drawing.Point(390, 958);
             this.GbSettings.Name = "GbSettings";
             this.GbSettings.Size = new System.Drawing.Size(190, 22);
             this.GbSettings.TabIndex = 7;
@@ -416,18 +502,23 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(10, 188);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(198, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.Size = new System.Drawing.Size(190, 144);
             this.groupBox10.TabIndex = 8;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.Text = "Residential";
             // 
             // groupBox12
             // 
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.groupBox12.Location = new System.Drawing.Point(210, 1362);
+            this.groupBox12.Location = new System.Drawing.Point(6, 6);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(190, 96);
             this.groupBox12.TabIndex = 183;
@@ -440,7 +531,7 @@ namespace Caldelio
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.groupBox13.Location = new System.Drawing.Point(410, 1362);
+            this.groupBox13.Location = new System.Drawing.Point(198, 6);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(190, 144);
             this.groupBox13.TabIndex = 184;
@@ -448,15 +539,18 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(610, 188);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.Size = new System.Drawing.Size(190, 96);
             this.groupBox9.TabIndex = 11;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.Text = "Hotel";
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(10, 214);
+            this.btdi1.Location = new System.Drawing.Point(390, 516);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(190, 22);
             this.btdi1.TabIndex = 12;
@@ -464,7 +558,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(210, 214);
+            this.btdi2.Location = new System.Drawing.Point(390, 542);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(190, 22);
             this.btdi2.TabIndex = 13;
@@ -472,7 +566,7 @@ namespace Caldelio
             // 
             // BtDO1CO
             // 
-            this.BtDO1CO.Location = new System.Drawing.Point(410, 214);
+            this.BtDO1CO.Location = new System.Drawing.Point(390, 568);
             this.BtDO1CO.Name = "BtDO1CO";
             this.BtDO1CO.Size = new System.Drawing.Size(190, 22);
             this.BtDO1CO.TabIndex = 14;
@@ -480,16 +574,16 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(610, 214);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 19);
             this.BtInitialization.Name = "BtInitialization";
-            this.BtInitialization.Size = new System.Drawing.Size(190, 22);
+            this.BtInitialization.Size = new System.Drawing.Size(178, 22);
             this.BtInitialization.TabIndex = 15;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(10, 240);
+            this.btoutcool.Location = new System.Drawing.Point(390, 776);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(190, 22);
             this.btoutcool.TabIndex = 16;
@@ -498,7 +592,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(210, 240);
+            this.btoutfan1.Location = new System.Drawing.Point(6, 802);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(190, 22);
             this.btoutfan1.TabIndex = 17;
@@ -507,7 +601,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(410, 240);
+            this.btoutfan2.Location = new System.Drawing.Point(198, 802);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(190, 22);
             this.btoutfan2.TabIndex = 18;
@@ -516,7 +610,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(610, 240);
+            this.btoutfan3.Location = new System.Drawing.Point(390, 802);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(190, 22);
             this.btoutfan3.TabIndex = 19;
@@ -525,7 +619,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(10, 266);
+            this.btoutheat.Location = new System.Drawing.Point(198, 776);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(190, 22);
             this.btoutheat.TabIndex = 20;
@@ -534,7 +628,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(210, 266);
+            this.BtSynchronize.Location = new System.Drawing.Point(390, 880);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
             this.BtSynchronize.TabIndex = 21;
@@ -543,7 +637,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(410, 266);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(390, 490);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(190, 22);
             this.BtWriteAllToEeprom.TabIndex = 22;
@@ -552,7 +646,10 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(610, 266);
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence"});
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(390, 110);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 23;
@@ -560,7 +657,16 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(10, 292);
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
+            this.CbBaudrate.Location = new System.Drawing.Point(198, 542);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.CbBaudrate.TabIndex = 24;
@@ -568,7 +674,10 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(210, 292);
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
             this.CbInputsDI1regulationDI1.TabIndex = 25;
@@ -576,7 +685,10 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI2
             // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(410, 292);
+            this.CbInputsDI1regulationDI2.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(6, 32);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(190, 22);
             this.CbInputsDI1regulationDI2.TabIndex = 26;
@@ -584,7 +696,10 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(610, 292);
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(198, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
             this.CbInputsNormalStateDI1.TabIndex = 27;
@@ -592,7 +707,10 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(10, 318);
+            this.CbInputsNormalStateDI2.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(198, 32);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(190, 22);
             this.CbInputsNormalStateDI2.TabIndex = 28;
@@ -600,14 +718,18 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(210, 318);
+            this.CbNewAddress.Location = new System.Drawing.Point(198, 516);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 29;
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(410, 318);
+            this.CbSerialPortSettingsParity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(190, 22);
             this.CbSerialPortSettingsParity.TabIndex = 30;
@@ -615,7 +737,10 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(610, 318);
+            this.CbSerialPortSettingsStopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(198, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(190, 22);
             this.CbSerialPortSettingsStopBits.TabIndex = 31;
@@ -623,14 +748,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(10, 344);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(390, 854);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
             this.CbSynchronizeDay.TabIndex = 32;
             // 
             // Chb_ControllerSettings_RegulationType_ONOFF
             // 
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(210, 344);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(6, 110);
             this.Chb_ControllerSettings_RegulationType_ONOFF.Name = "Chb_ControllerSettings_RegulationType_ONOFF";
             this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_RegulationType_ONOFF.TabIndex = 33;
@@ -639,7 +764,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_OutTemp
             // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(410, 344);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(198, 136);
             this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
             this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 34;
@@ -648,7 +773,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Temp
             // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(610, 344);
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(6, 136);
             this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
             this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 35;
@@ -657,7 +782,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Time
             // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(10, 370);
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(390, 136);
             this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
             this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Showmode_Time.TabIndex = 36;
@@ -666,7 +791,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(210, 370);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(198, 110);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 37;
@@ -675,7 +800,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(410, 370);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(198, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 38;
@@ -684,7 +809,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(610, 370);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 39;
@@ -693,7 +818,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(10, 396);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(390, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 40;
@@ -702,7 +827,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(210, 396);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(198, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DayTemp.TabIndex = 41;
@@ -711,7 +836,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(410, 396);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DepressTemp.TabIndex = 42;
@@ -720,7 +845,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(610, 396);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(390, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_NightTemp.TabIndex = 43;
@@ -729,7 +854,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(10, 422);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(390, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_PresenceMode.TabIndex = 44;
@@ -738,7 +863,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(210, 422);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TempCorrection.TabIndex = 45;
@@ -747,7 +872,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(410, 422);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(198, 58);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_Time.TabIndex = 46;
@@ -756,7 +881,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(610, 422);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TimeProgram.TabIndex = 47;
@@ -765,79 +890,79 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(10, 448);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 91);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 48;
             this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesAuto_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(210, 448);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 49;
             this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesComfort_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(410, 448);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 50;
             this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDay_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(610, 448);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 51;
             this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDepression_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(10, 474);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 52;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesEconomy_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(210, 474);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 53;
             this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesNight_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(410, 474);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 115);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 54;
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesParty_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(610, 474);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(178, 22);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 55;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesPrecomfort_CheckedChanged);
             // 
             // Chb_RTC_SynchronizePCTime
             // 
-            this.Chb_RTC_SynchronizePCTime.Location = new System.Drawing.Point(10, 500);
+            this.Chb_RTC_SynchronizePCTime.Location = new System.Drawing.Point(390, 828);
             this.Chb_RTC_SynchronizePCTime.Name = "Chb_RTC_SynchronizePCTime";
             this.Chb_RTC_SynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.Chb_RTC_SynchronizePCTime.TabIndex = 56;
@@ -845,7 +970,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(610, 552);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(190, 22);
             this.ChbManualOverCool.TabIndex = 67;
@@ -854,7 +979,7 @@ namespace Caldelio
             // 
             // LbActualMode
             // 
-            this.LbActualMode.Location = new System.Drawing.Point(10, 630);
+            this.LbActualMode.Location = new System.Drawing.Point(6, 594);
             this.LbActualMode.Name = "LbActualMode";
             this.LbActualMode.Size = new System.Drawing.Size(190, 22);
             this.LbActualMode.TabIndex = 76;
@@ -863,7 +988,7 @@ namespace Caldelio
             // 
             // LbActualTemp
             // 
-            this.LbActualTemp.Location = new System.Drawing.Point(210, 630);
+            this.LbActualTemp.Location = new System.Drawing.Point(6, 568);
             this.LbActualTemp.Name = "LbActualTemp";
             this.LbActualTemp.Size = new System.Drawing.Size(190, 22);
             this.LbActualTemp.TabIndex = 77;
@@ -872,7 +997,7 @@ namespace Caldelio
             // 
             // LbAddress
             // 
-            this.LbAddress.Location = new System.Drawing.Point(410, 630);
+            this.LbAddress.Location = new System.Drawing.Point(6, 490);
             this.LbAddress.Name = "LbAddress";
             this.LbAddress.Size = new System.Drawing.Size(190, 22);
             this.LbAddress.TabIndex = 78;
@@ -881,7 +1006,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(610, 630);
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 542);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.LbBaudrate.TabIndex = 79;
@@ -890,7 +1015,7 @@ namespace Caldelio
             // 
             // LbDate
             // 
-            this.LbDate.Location = new System.Drawing.Point(10, 656);
+            this.LbDate.Location = new System.Drawing.Point(6, 880);
             this.LbDate.Name = "LbDate";
             this.LbDate.Size = new System.Drawing.Size(190, 22);
             this.LbDate.TabIndex = 80;
@@ -899,7 +1024,7 @@ namespace Caldelio
             // 
             // LbDay
             // 
-            this.LbDay.Location = new System.Drawing.Point(210, 656);
+            this.LbDay.Location = new System.Drawing.Point(6, 854);
             this.LbDay.Name = "LbDay";
             this.LbDay.Size = new System.Drawing.Size(190, 22);
             this.LbDay.TabIndex = 81;
@@ -908,7 +1033,7 @@ namespace Caldelio
             // 
             // LbDOHeat
             // 
-            this.LbDOHeat.Location = new System.Drawing.Point(410, 656);
+            this.LbDOHeat.Location = new System.Drawing.Point(6, 776);
             this.LbDOHeat.Name = "LbDOHeat";
             this.LbDOHeat.Size = new System.Drawing.Size(190, 22);
             this.LbDOHeat.TabIndex = 82;
@@ -917,7 +1042,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(610, 656);
+            this.LbFirmware.Location = new System.Drawing.Point(6, 464);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(190, 22);
             this.LbFirmware.TabIndex = 83;
@@ -926,7 +1051,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(10, 682);
+            this.LbModul.Location = new System.Drawing.Point(6, 438);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(190, 22);
             this.LbModul.TabIndex = 84;
@@ -935,7 +1060,7 @@ namespace Caldelio
             // 
             // LbNewAddress
             // 
-            this.LbNewAddress.Location = new System.Drawing.Point(210, 682);
+            this.LbNewAddress.Location = new System.Drawing.Point(6, 516);
             this.LbNewAddress.Name = "LbNewAddress";
             this.LbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.LbNewAddress.TabIndex = 85;
@@ -944,7 +1069,7 @@ namespace Caldelio
             // 
             // LbOutsideTemp
             // 
-            this.LbOutsideTemp.Location = new System.Drawing.Point(410, 682);
+            this.LbOutsideTemp.Location = new System.Drawing.Point(6, 620);
             this.LbOutsideTemp.Name = "LbOutsideTemp";
             this.LbOutsideTemp.Size = new System.Drawing.Size(190, 22);
             this.LbOutsideTemp.TabIndex = 86;
@@ -953,7 +1078,7 @@ namespace Caldelio
             // 
             // LbPIDCool
             // 
-            this.LbPIDCool.Location = new System.Drawing.Point(610, 682);
+            this.LbPIDCool.Location = new System.Drawing.Point(6, 750);
             this.LbPIDCool.Name = "LbPIDCool";
             this.LbPIDCool.Size = new System.Drawing.Size(190, 22);
             this.LbPIDCool.TabIndex = 87;
@@ -962,7 +1087,7 @@ namespace Caldelio
             // 
             // LbPIDHeat
             // 
-            this.LbPIDHeat.Location = new System.Drawing.Point(10, 708);
+            this.LbPIDHeat.Location = new System.Drawing.Point(6, 724);
             this.LbPIDHeat.Name = "LbPIDHeat";
             this.LbPIDHeat.Size = new System.Drawing.Size(190, 22);
             this.LbPIDHeat.TabIndex = 88;
@@ -971,7 +1096,7 @@ namespace Caldelio
             // 
             // LbSetpointCool
             // 
-            this.LbSetpointCool.Location = new System.Drawing.Point(210, 708);
+            this.LbSetpointCool.Location = new System.Drawing.Point(6, 698);
             this.LbSetpointCool.Name = "LbSetpointCool";
             this.LbSetpointCool.Size = new System.Drawing.Size(190, 22);
             this.LbSetpointCool.TabIndex = 89;
@@ -980,7 +1105,7 @@ namespace Caldelio
             // 
             // LbSetpointHeat
             // 
-            this.LbSetpointHeat.Location = new System.Drawing.Point(410, 708);
+            this.LbSetpointHeat.Location = new System.Drawing.Point(6, 672);
             this.LbSetpointHeat.Name = "LbSetpointHeat";
             this.LbSetpointHeat.Size = new System.Drawing.Size(190, 22);
             this.LbSetpointHeat.TabIndex = 90;
@@ -989,7 +1114,7 @@ namespace Caldelio
             // 
             // LbTempCorrection
             // 
-            this.LbTempCorrection.Location = new System.Drawing.Point(610, 708);
+            this.LbTempCorrection.Location = new System.Drawing.Point(6, 646);
             this.LbTempCorrection.Name = "LbTempCorrection";
             this.LbTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.LbTempCorrection.TabIndex = 91;
@@ -998,7 +1123,7 @@ namespace Caldelio
             // 
             // LbTime
             // 
-            this.LbTime.Location = new System.Drawing.Point(10, 734);
+            this.LbTime.Location = new System.Drawing.Point(6, 828);
             this.LbTime.Name = "LbTime";
             this.LbTime.Size = new System.Drawing.Size(190, 22);
             this.LbTime.TabIndex = 92;
@@ -1007,7 +1132,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(210, 734);
+            this.PbMaxSize.Location = new System.Drawing.Point(390, 438);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
             this.PbMaxSize.TabIndex = 93;
@@ -1015,7 +1140,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(410, 734);
+            this.PbMinSize.Location = new System.Drawing.Point(390, 464);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(190, 22);
             this.PbMinSize.TabIndex = 94;
@@ -1023,105 +1148,105 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(610, 734);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 154);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(190, 22);
             this.pictureBox1.TabIndex = 95;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(10, 760);
+            this.pictureBox2.Location = new System.Drawing.Point(198, 258);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(190, 22);
             this.pictureBox2.TabIndex = 96;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(210, 760);
+            this.pictureBox20.Location = new System.Drawing.Point(6, 232);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(190, 22);
             this.pictureBox20.TabIndex = 97;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(410, 760);
+            this.pictureBox26.Location = new System.Drawing.Point(198, 232);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(190, 22);
             this.pictureBox26.TabIndex = 98;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(610, 760);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 258);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(190, 22);
             this.pictureBox27.TabIndex = 99;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(10, 786);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 180);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(190, 22);
             this.pictureBox28.TabIndex = 100;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(210, 786);
+            this.pictureBox29.Location = new System.Drawing.Point(198, 180);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(190, 22);
             this.pictureBox29.TabIndex = 101;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(410, 786);
+            this.pictureBox3.Location = new System.Drawing.Point(198, 206);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(190, 22);
             this.pictureBox3.TabIndex = 102;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(610, 786);
+            this.pictureBox30.Location = new System.Drawing.Point(6, 206);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(190, 22);
             this.pictureBox30.TabIndex = 103;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(10, 812);
+            this.pictureBox4.Location = new System.Drawing.Point(198, 154);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(190, 22);
             this.pictureBox4.TabIndex = 104;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(210, 812);
+            this.pictureBox5.Location = new System.Drawing.Point(6, 310);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(190, 22);
             this.pictureBox5.TabIndex = 105;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(410, 812);
+            this.pictureBox6.Location = new System.Drawing.Point(198, 310);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(190, 22);
             this.pictureBox6.TabIndex = 106;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(610, 812);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 336);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(190, 22);
             this.pictureBox7.TabIndex = 107;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(10, 838);
+            this.pictureBox8.Location = new System.Drawing.Point(198, 284);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(190, 22);
             this.pictureBox8.TabIndex = 108;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(210, 838);
+            this.pictureBox9.Location = new System.Drawing.Point(6, 284);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(190, 22);
             this.pictureBox9.TabIndex = 109;
@@ -1245,7 +1370,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ChangeOverPeriod
             // 
-            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(610, 968);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(6, 240);
             this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
             this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 131;
@@ -1255,7 +1380,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(10, 994);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 214);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 132;
@@ -1265,7 +1390,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(210, 994);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(198, 162);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Iconst.TabIndex = 133;
@@ -1275,7 +1400,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(410, 994);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(6, 162);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Pband.TabIndex = 134;
@@ -1285,7 +1410,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Showtime
             // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(610, 994);
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(390, 188);
             this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
             this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Showtime.TabIndex = 135;
@@ -1295,7 +1420,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(10, 1020);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(390, 214);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 136;
@@ -1305,7 +1430,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TbLongPushTime
             // 
-            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(210, 1020);
+            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(198, 214);
             this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
             this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 137;
@@ -1315,7 +1440,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(410, 1020);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(390, 162);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 138;
@@ -1325,7 +1450,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempStep
             // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(610, 1020);
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(6, 188);
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
             this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TempStep.TabIndex = 139;
@@ -1335,7 +1460,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(10, 1046);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(198, 188);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 140;
@@ -1345,7 +1470,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(210, 1046);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(198, 32);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 141;
@@ -1355,7 +1480,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverheat
             // 
-            this.Tb_Outputs_ManualOverheat.Location = new System.Drawing.Point(410, 1046);
+            this.Tb_Outputs_ManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.Tb_Outputs_ManualOverheat.Name = "Tb_Outputs_ManualOverheat";
             this.Tb_Outputs_ManualOverheat.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverheat.TabIndex = 142;
@@ -1364,7 +1489,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverheat_Value
             // 
-            this.Tb_Outputs_ManualOverheat_Value.Location = new System.Drawing.Point(610, 1046);
+            this.Tb_Outputs_ManualOverheat_Value.Location = new System.Drawing.Point(198, 6);
             this.Tb_Outputs_ManualOverheat_Value.Name = "Tb_Outputs_ManualOverheat_Value";
             this.Tb_Outputs_ManualOverheat_Value.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverheat_Value.TabIndex = 143;
@@ -1374,28 +1499,28 @@ namespace Caldelio
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(10, 1072);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(198, 880);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Date.TabIndex = 144;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(210, 1072);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(198, 854);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Day.TabIndex = 145;
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(410, 1072);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(198, 828);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Time.TabIndex = 146;
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(610, 1072);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(198, 84);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 147;
@@ -1405,7 +1530,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(10, 1098);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(198, 110);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 148;
@@ -1415,7 +1540,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(210, 1098);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 149;
@@ -1425,7 +1550,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(410, 1098);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 150;
@@ -1435,7 +1560,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(610, 1098);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 151;
@@ -1445,7 +1570,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(10, 1124);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 152;
@@ -1455,7 +1580,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(210, 1124);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(390, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 153;
@@ -1465,7 +1590,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(410, 1124);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(390, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 154;
@@ -1475,7 +1600,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(610, 1124);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(198, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 155;
@@ -1485,7 +1610,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(10, 1150);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(198, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 156;
@@ -1495,7 +1620,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(210, 1150);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 157;
@@ -1506,49 +1631,49 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(410, 1150);
+            this.TbActMode.Location = new System.Drawing.Point(198, 594);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(190, 22);
             this.TbActMode.TabIndex = 158;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(610, 1150);
+            this.TbActTemp.Location = new System.Drawing.Point(198, 568);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(190, 22);
             this.TbActTemp.TabIndex = 159;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(10, 1176);
+            this.TbAddress.Location = new System.Drawing.Point(198, 490);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(190, 22);
             this.TbAddress.TabIndex = 160;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(210, 1176);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(198, 464);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 161;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(410, 1176);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 43);
             this.TbInitialization.Name = "TbInitialization";
-            this.TbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.TbInitialization.Size = new System.Drawing.Size(178, 22);
             this.TbInitialization.TabIndex = 162;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(10, 1202);
+            this.TbModulHexa.Location = new System.Drawing.Point(198, 438);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
             this.TbModulHexa.TabIndex = 164;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(210, 1202);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(198, 620);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
             this.TbOutsideTemp.TabIndex = 165;
@@ -1558,77 +1683,77 @@ namespace Caldelio
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(410, 1202);
+            this.TbPIDCool.Location = new System.Drawing.Point(198, 750);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
             this.TbPIDCool.TabIndex = 166;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(610, 1202);
+            this.TbPIDHeat.Location = new System.Drawing.Point(198, 724);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
             this.TbPIDHeat.TabIndex = 167;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(10, 1228);
+            this.TbSetptCool.Location = new System.Drawing.Point(198, 698);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
             this.TbSetptCool.TabIndex = 168;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(210, 1228);
+            this.TbSetptHeat.Location = new System.Drawing.Point(198, 672);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
             this.TbSetptHeat.TabIndex = 169;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(410, 1228);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(198, 646);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
             this.TbSetTempCorr.TabIndex = 170;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(610, 1228);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 932);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeDaynumber.TabIndex = 171;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(10, 1254);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 906);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeHour.TabIndex = 172;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(210, 1254);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(198, 906);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMinute.TabIndex = 173;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(410, 1254);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(198, 932);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMonth.TabIndex = 174;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(610, 1254);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(390, 906);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeSeconds.TabIndex = 175;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(10, 1280);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(390, 932);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeYear.TabIndex = 176;
@@ -1644,7 +1769,7 @@ namespace Caldelio
             // GbControllerSettingsPresenceModeType
             // 
             this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(10, 1308);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 6);
             this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
             this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 48);
             this.GbControllerSettingsPresenceModeType.TabIndex = 177;
@@ -1654,7 +1779,7 @@ namespace Caldelio
             // GbControllerSettingsTemperatureCorrection
             // 
             this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(210, 1308);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(198, 6);
             this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
             this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 48);
             this.GbControllerSettingsTemperatureCorrection.TabIndex = 178;
@@ -1664,7 +1789,7 @@ namespace Caldelio
             // GbControllerSettingsValveExercise
             // 
             this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(410, 1308);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(390, 6);
             this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
             this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 48);
             this.GbControllerSettingsValveExercise.TabIndex = 179;
@@ -1674,7 +1799,7 @@ namespace Caldelio
             // GbControllerSettingsResetTempCorrection
             // 
             this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(610, 1308);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(198, 58);
             this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
             this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 48);
             this.GbControllerSettingsResetTempCorrection.TabIndex = 180;
@@ -1684,7 +1809,7 @@ namespace Caldelio
             // GbControllerSettingsSymbolState
             // 
             this.GbControllerSettingsSymbolState.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
-            this.GbControllerSettingsSymbolState.Location = new System.Drawing.Point(10, 1362);
+            this.GbControllerSettingsSymbolState.Location = new System.Drawing.Point(6, 58);
             this.GbControllerSettingsSymbolState.Name = "GbControllerSettingsSymbolState";
             this.GbControllerSettingsSymbolState.Size = new System.Drawing.Size(190, 48);
             this.GbControllerSettingsSymbolState.TabIndex = 181;
@@ -1705,145 +1830,63 @@ namespace Caldelio
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
             this.PnContent.Controls.Add(this.tabControl1);
-            this.PnContent.Controls.Add(this.tabControl2);
-            this.PnContent.Controls.Add(this.GbDigitalOutputs);
-            this.PnContent.Controls.Add(this.GbInitialization);
-            this.PnContent.Controls.Add(this.GbRTC);
-            this.PnContent.Controls.Add(this.GbSettings);
-            this.PnContent.Controls.Add(this.groupBox10);
-            this.PnContent.Controls.Add(this.groupBox12);
-            this.PnContent.Controls.Add(this.groupBox13);
-            this.PnContent.Controls.Add(this.groupBox9);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.LbAddress);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.LbNewAddress);
+            this.PnContent.Controls.Add(this.CbNewAddress);
             this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.CbBaudrate);
             this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.LbActualTemp);
+            this.PnContent.Controls.Add(this.TbActTemp);
             this.PnContent.Controls.Add(this.BtDO1CO);
-            this.PnContent.Controls.Add(this.BtInitialization);
+            this.PnContent.Controls.Add(this.LbActualMode);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.LbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.LbTempCorrection);
+            this.PnContent.Controls.Add(this.TbSetTempCorr);
+            this.PnContent.Controls.Add(this.LbSetpointHeat);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.LbSetpointCool);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.LbPIDHeat);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.LbPIDCool);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.LbDOHeat);
+            this.PnContent.Controls.Add(this.btoutheat);
             this.PnContent.Controls.Add(this.btoutcool);
             this.PnContent.Controls.Add(this.btoutfan1);
             this.PnContent.Controls.Add(this.btoutfan2);
             this.PnContent.Controls.Add(this.btoutfan3);
-            this.PnContent.Controls.Add(this.btoutheat);
-            this.PnContent.Controls.Add(this.BtSynchronize);
-            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
-            this.PnContent.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.PnContent.Controls.Add(this.CbBaudrate);
-            this.PnContent.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.PnContent.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.PnContent.Controls.Add(this.CbInputsNormalStateDI1);
-            this.PnContent.Controls.Add(this.CbInputsNormalStateDI2);
-            this.PnContent.Controls.Add(this.CbNewAddress);
-            this.PnContent.Controls.Add(this.CbSerialPortSettingsParity);
-            this.PnContent.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.PnContent.Controls.Add(this.CbSynchronizeDay);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.PnContent.Controls.Add(this.Chb_EditModes_Time);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.PnContent.Controls.Add(this.Chb_RTC_SynchronizePCTime);
-            this.PnContent.Controls.Add(this.ChbManualOverCool);
-            this.PnContent.Controls.Add(this.LbActualMode);
-            this.PnContent.Controls.Add(this.LbActualTemp);
-            this.PnContent.Controls.Add(this.LbAddress);
-            this.PnContent.Controls.Add(this.LbBaudrate);
-            this.PnContent.Controls.Add(this.LbDate);
-            this.PnContent.Controls.Add(this.LbDay);
-            this.PnContent.Controls.Add(this.LbDOHeat);
-            this.PnContent.Controls.Add(this.LbFirmware);
-            this.PnContent.Controls.Add(this.LbModul);
-            this.PnContent.Controls.Add(this.LbNewAddress);
-            this.PnContent.Controls.Add(this.LbOutsideTemp);
-            this.PnContent.Controls.Add(this.LbPIDCool);
-            this.PnContent.Controls.Add(this.LbPIDHeat);
-            this.PnContent.Controls.Add(this.LbSetpointCool);
-            this.PnContent.Controls.Add(this.LbSetpointHeat);
-            this.PnContent.Controls.Add(this.LbTempCorrection);
             this.PnContent.Controls.Add(this.LbTime);
-            this.PnContent.Controls.Add(this.PbMaxSize);
-            this.PnContent.Controls.Add(this.PbMinSize);
-            this.PnContent.Controls.Add(this.pictureBox1);
-            this.PnContent.Controls.Add(this.pictureBox2);
-            this.PnContent.Controls.Add(this.pictureBox20);
-            this.PnContent.Controls.Add(this.pictureBox26);
-            this.PnContent.Controls.Add(this.pictureBox27);
-            this.PnContent.Controls.Add(this.pictureBox28);
-            this.PnContent.Controls.Add(this.pictureBox29);
-            this.PnContent.Controls.Add(this.pictureBox3);
-            this.PnContent.Controls.Add(this.pictureBox30);
-            this.PnContent.Controls.Add(this.pictureBox4);
-            this.PnContent.Controls.Add(this.pictureBox5);
-            this.PnContent.Controls.Add(this.pictureBox6);
-            this.PnContent.Controls.Add(this.pictureBox7);
-            this.PnContent.Controls.Add(this.pictureBox8);
-            this.PnContent.Controls.Add(this.pictureBox9);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverheat);
-            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
-            this.PnContent.Controls.Add(this.Tb_RTC_Date);
-            this.PnContent.Controls.Add(this.Tb_RTC_Day);
             this.PnContent.Controls.Add(this.Tb_RTC_Time);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.PnContent.Controls.Add(this.TbActMode);
-            this.PnContent.Controls.Add(this.TbActTemp);
-            this.PnContent.Controls.Add(this.TbAddress);
-            this.PnContent.Controls.Add(this.TbFirmwareHex);
-            this.PnContent.Controls.Add(this.TbInitialization);
-            this.PnContent.Controls.Add(this.TbModulHexa);
-            this.PnContent.Controls.Add(this.TbOutsideTemp);
-            this.PnContent.Controls.Add(this.TbPIDCool);
-            this.PnContent.Controls.Add(this.TbPIDHeat);
-            this.PnContent.Controls.Add(this.TbSetptCool);
-            this.PnContent.Controls.Add(this.TbSetptHeat);
-            this.PnContent.Controls.Add(this.TbSetTempCorr);
-            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.Chb_RTC_SynchronizePCTime);
+            this.PnContent.Controls.Add(this.LbDay);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.LbDate);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.BtSynchronize);
             this.PnContent.Controls.Add(this.TbSynchronizeHour);
             this.PnContent.Controls.Add(this.TbSynchronizeMinute);
-            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
             this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
             this.PnContent.Controls.Add(this.TbSynchronizeYear);
-            this.PnContent.Controls.Add(this.GbControllerSettingsPresenceModeType);
-            this.PnContent.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsValveExercise);
-            this.PnContent.Controls.Add(this.GbControllerSettingsResetTempCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsSymbolState);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.GbRTC);
+            this.PnContent.Controls.Add(this.GbSettings);
+            this.PnContent.Controls.Add(this.GbDigitalOutputs);
             this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -1874,6 +1917,30 @@ namespace Caldelio
             this.groupBox12.PerformLayout();
             this.groupBox13.ResumeLayout(false);
             this.groupBox13.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_1.PerformLayout();
+            this.tabPage2_2.ResumeLayout(false);
+            this.tabPage2_2.PerformLayout();
+            this.tabPage1_1.ResumeLayout(false);
+            this.tabPage1_1.PerformLayout();
+            this.tabPage1_2.ResumeLayout(false);
+            this.tabPage1_2.PerformLayout();
+            this.tabPage1_3.ResumeLayout(false);
+            this.tabPage1_3.PerformLayout();
+            this.tabPage1_4.ResumeLayout(false);
+            this.tabPage1_4.PerformLayout();
+            this.tabPage1_5.ResumeLayout(false);
+            this.tabPage1_5.PerformLayout();
+            this.tabPage1_6.ResumeLayout(false);
+            this.tabPage1_6.PerformLayout();
+            this.tabPage1_7.ResumeLayout(false);
+            this.tabPage1_7.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
             this.PnContent.ResumeLayout(false);
             this.PnContent.PerformLayout();
             this.ResumeLayout(false);
