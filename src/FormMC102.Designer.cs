@@ -499,11 +499,11 @@ namespace Caldelio
         }
         private void radioButton1_CheckedChanged(object sender, EventArgs e)
         {
-            SetMaskValue(1, 15, 8);
+            SetMaskValue(15, 1, 8);
         }
         private void radioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            SetMaskValue(0, 15, 8);
+            SetMaskValue(15, 0, 8);
         }
 
 

@@ -64,7 +64,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormMC102_ShowsHeatingOutputAndDaySetpointAndSetsComfort()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0322:0004", "5:7=1", "5:14=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0322:0004", "5:7=1", "5:8=240", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDOHeat").BackColor);
@@ -74,6 +74,11 @@ namespace Caldelio.Tests
                 Assert.Equal("21.50", day.Text.Replace(',', '.'));
                 w.Get<RadioButton>("Rb_PresenceMode_SET_Comfort").Checked = true;
                 Assert.True(IdF0Windows.Logged(w, "write 22..22 = 0x8001"));
+                // The pair on register 8 writes its low four bits: 1, then 0 (the rest stays).
+                w.Get<RadioButton>("radioButton1").Checked = true;
+                Assert.True(IdF0Windows.Logged(w, "write 8..8 = 0x00F1"));
+                w.Get<RadioButton>("radioButton2").Checked = true;
+                Assert.True(IdF0Windows.Logged(w, "write 8..8 = 0x00F0"));
             }
         }
 
