@@ -38,7 +38,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register && register <= (i[0, 2] + i[0, 1]))
+                        if (i[0, 1] <= register && register < (i[0, 2] + i[0, 1]))
                         {
                             // The column is the offset from the block's first register. Register
                             // 105 in a block starting at 100 reads column 5.
@@ -62,7 +62,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register && register <= (i[0, 2] + i[0, 1]))
+                        if (i[0, 1] <= register && register < (i[0, 2] + i[0, 1]))
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
