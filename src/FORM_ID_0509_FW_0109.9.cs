@@ -16,6 +16,8 @@ namespace Caldelio
 						// The lock is taken with Monitor on this form, and the same lock guards
 						// the write and the update of lastvalue in every handler here.
 						Monitor.Enter(this);
+						try
+						{
 						// Convert.ToInt64 rounds the double to the nearest whole number, with
 						// halves going to the even neighbour, so 44.5 gives 44 and 45.5 gives 46.
 						// An input of -0.05 passes the range test and rounds to 0.
@@ -26,7 +28,11 @@ namespace Caldelio
 						// lastvalue is updated only after a successful write, so a later invalid
 						// entry goes back to the last value that was sent.
 						this.lastvalue = Cb_Outputs_ManualOverHeat_Value.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
