@@ -38,7 +38,7 @@ namespace Caldelio
                     // the texts.
                     if (blockadr[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (blockadr[0, 1] <= register & register <= (blockadr[0, 2] + blockadr[0, 1]))
+                        if (blockadr[0, 1] <= register & register < (blockadr[0, 2] + blockadr[0, 1]))
                         {
                             // The column is the offset from the block's first register. For
                             // example, first register 100 and request 105 read column 5.
@@ -69,7 +69,7 @@ namespace Caldelio
                 {
                     if (blockadr[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (blockadr[0, 1] <= register & register <= (blockadr[0, 2] + blockadr[0, 1]))
+                        if (blockadr[0, 1] <= register & register < (blockadr[0, 2] + blockadr[0, 1]))
                         {
                             longvalue = blockadr[1, register - blockadr[0, 1]];
                             stringvalue = Convert.ToString(blockadr[2, register - blockadr[0, 1]]);
