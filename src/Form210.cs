@@ -94,8 +94,11 @@ namespace Caldelio
             {
                 vystup |= mask;
             }
-            mStatus.SetInt64Value(ValueSelection.Setpoint, vystup, attributes, ValueTransformation.Raw);
-            mDriver.WriteItem(mStatusItem);
+            if (((int)attributes.Quality & 2) != 2)
+            {
+                mStatus.SetInt64Value(ValueSelection.Setpoint, vystup, attributes, ValueTransformation.Raw);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
 
@@ -709,8 +712,9 @@ namespace Caldelio
         /// </summary>
         void ReadingTimer_Tick(object sender, EventArgs e)
         {
-            // Register 3 bit 8 (0x100) drives the INIT indicator.
+            // Register 2 bit 8 (0x100) drives the INIT indicator.
             Register statusbarValues = new Register(channel, realadresamodulu210, 3);
+            Register initValue = new Register(channel, realadresamodulu210, 2);
             Popis popis = new Popis();
             if (statusbarValues.ErrorValue == 1)
             {
@@ -723,7 +727,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
                 }
 
-            if ((statusbarValues.LongValue & 0x100) == 0)
+            if ((initValue.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false; 
             }
@@ -1267,8 +1271,8 @@ namespace Caldelio
         /// <summary>
         /// Only 1..255 is written, and only into the low byte of register 3, so the baud code in
         /// the high byte is kept. The XOR works as an OR here, because a value can't be both above
-        /// 255 and zero. Non-numeric text makes Convert throw, and the catch restores the previous
-        /// text.
+        /// 255 and zero or below. Non-numeric text makes Convert throw, and the catch restores the
+        /// previous text.
         /// </summary>
         private void CbNewAddress_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -1276,7 +1280,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -1309,7 +1313,7 @@ namespace Caldelio
                 {
                     try
                     {
-                        if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                        if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                         {
                             CbNewAddress.Text = lastvalue;
                         }
@@ -1336,7 +1340,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -1491,9 +1495,9 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound includes start+length. Example: a block starting at 3
-                        // with length 9 matches registers 3..12.
-                        if (block[0, 1] <= register & register <= block[0, 2] + block[0, 1])
+                        // The upper bound excludes start+length. Example: a block starting at 3
+                        // with length 9 matches registers 3..11.
+                        if (block[0, 1] <= register & register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
@@ -1516,7 +1520,7 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (block[0, 1] <= register & register <= block[0, 2] + block[0, 1])
+                        if (block[0, 1] <= register & register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
