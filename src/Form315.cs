@@ -79,6 +79,11 @@ namespace Caldelio
             CreateAndRegisterVariables(address);
             mDriver.UpdateItem(mStatusItem);
             Int64 tempValue = mStatus.GetInt64(ValueSelection.Raw, out attributes);
+            if ((attributes.Quality & CommunicationQualities.HW_ERROR) == CommunicationQualities.HW_ERROR)
+            {
+                Monitor.Exit(this);
+                return;
+            }
             // Any set bit under mask counts as on, so a multi-bit mask clears all of its bits.
             if ((tempValue & mask) > 0)
             {
@@ -602,6 +607,7 @@ namespace Caldelio
             // Polling reads the cached FormMain.Blocks data for this station through Register. It
             // does not query the module directly. ErrorValue 1 marks the block as failed.
             Register regContainer = new Register(channel, realadresamodulu315, 3);
+            Register initContainer = new Register(channel, realadresamodulu315, 2);
             Popis popContainer = new Popis();
             bool dataError = regContainer.ErrorValue == 1 ? true : false;
             if (dataError)
@@ -614,8 +620,8 @@ namespace Caldelio
                 this.toolStripStatusSTATUS.BackColor = Color.Transparent;
                 this.toolStripStatusSTATUS.Text = "Connected...";
             }
-            // Bit 0x100 of register 3, as cached, shows or hides the INIT indicator.
-            if ((regContainer.LongValue & 0x100) == 0)
+            // Bit 0x100 of register 2, as cached, shows or hides the INIT indicator.
+            if ((initContainer.LongValue & 0x100) == 0)
             {
                 this.toolStripStatusINIT.Visible = false;
             }
@@ -1627,9 +1633,9 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound includes first register + length. Example: a block
-                        // starting at 2 with length 12 accepts registers 2..14.
-                        if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+                        // The upper bound excludes first register + length. Example: a block
+                        // starting at 2 with length 12 accepts registers 2..13.
+                        if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
