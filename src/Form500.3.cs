@@ -440,9 +440,9 @@ namespace Caldelio
                 {
                     if (modbusblock[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper test is inclusive of start + count. With start 100 and count
-                        // 10, register 110 passes and reads column 10.
-                        if (modbusblock[0, 1] <= register && register <= (modbusblock[0, 2] + modbusblock[0, 1]))
+                        // The upper test excludes start + count. With start 100 and count 10,
+                        // register 109 is the last that passes and reads column 9.
+                        if (modbusblock[0, 1] <= register && register < (modbusblock[0, 2] + modbusblock[0, 1]))
                         {
                             longvalue = modbusblock[1, (register - modbusblock[0, 1])];
                             stringvalue = Convert.ToString(modbusblock[2, (register - modbusblock[0, 1])]);
@@ -468,7 +468,7 @@ namespace Caldelio
                 {
                     if (modbusblock[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (modbusblock[0, 1] <= register && register <= (modbusblock[0, 2] + modbusblock[0, 1]))
+                        if (modbusblock[0, 1] <= register && register < (modbusblock[0, 2] + modbusblock[0, 1]))
                         {
                             longvalue = modbusblock[1, (register - modbusblock[0, 1])];
                             stringvalue = Convert.ToString(modbusblock[2, (register - modbusblock[0, 1])]);
