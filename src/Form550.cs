@@ -1310,13 +1310,14 @@ namespace Caldelio
                 }
 
                 this.Refresh();
-                // Runs only when no exception is thrown. On the exception path the port stays open
-                // and the timer is restarted without it.
+                // Runs only when no exception is thrown. On the exception path the catch closes
+                // the port.
                 CalibratorSerialPort.Close();
                 ReadingTimer.Enabled = true;
             }
             catch (Exception e)
             {
+                if (CalibratorSerialPort.IsOpen) CalibratorSerialPort.Close();
                 TbInfo.AppendText(e.Message + "\r\n");
                 string message = e.Message;
                 const string caption = "Exception!";
@@ -1428,6 +1429,7 @@ namespace Caldelio
             }
             catch (Exception e)
             {
+                if (CalibratorSerialPort.IsOpen) CalibratorSerialPort.Close();
                 TbInfo.AppendText(e.Message + "\r\n");
                 string message = e.Message;
                 const string caption = "Exception!";
@@ -1582,6 +1584,7 @@ namespace Caldelio
             // the address the module reported. If no block covers the register, the Register keeps
             // its earlier values (zero on the first call).
             Register register = new Register(channel, readadresamodulu550, 3);
+            Register init = new Register(channel, readadresamodulu550, 2);
             Popis unikatnipopis = new Popis();
             if (register.ErrorValue == 1)
             {
@@ -1594,8 +1597,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             
-            // Bit 0x0100 of register 3 as cached here turns on the Init indicator.
-            if ((register.LongValue & 0x0100) == 0)
+            // Bit 0x0100 of register 2 as cached here turns on the Init indicator.
+            if ((init.LongValue & 0x0100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }
@@ -2050,6 +2053,7 @@ namespace Caldelio
                         connected = true;
                         break;
                     }
+                    CalibratorSerialPort.Close();
                 }
                 catch
                 {
@@ -2078,6 +2082,7 @@ namespace Caldelio
                             connected = true;
                             break;
                         }
+                        CalibratorSerialPort.Close();
                     }
                     catch
                     {
@@ -3176,9 +3181,9 @@ namespace Caldelio
                 {
                     if (stitek1[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is first + count inclusive, so a register one past the
-                        // block still matches and indexes the value rows at position count.
-                        if (stitek1[0, 1] <= register & register <= (stitek1[0, 2] + stitek1[0, 1]))
+                        // The upper bound is first + count exclusive, so only registers inside the
+                        // block match.
+                        if (stitek1[0, 1] <= register & register < (stitek1[0, 2] + stitek1[0, 1]))
                         {
                             longvalue = stitek1[1, register - stitek1[0, 1]];
                             stringvalue = Convert.ToString(stitek1[2, register - stitek1[0, 1]]);
@@ -3204,7 +3209,7 @@ namespace Caldelio
                 {
                     if (stitek1[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (stitek1[0, 1] <= register & register <= (stitek1[0, 2] + stitek1[0, 1]))
+                        if (stitek1[0, 1] <= register & register < (stitek1[0, 2] + stitek1[0, 1]))
                         {
                             longvalue = stitek1[1, register - stitek1[0, 1]];
                             stringvalue = Convert.ToString(stitek1[2, register - stitek1[0, 1]]);
