@@ -531,7 +531,7 @@ private void Form560_Load(object sender, EventArgs e)
                 // below) put back the value from when the box was entered. Values between 256 and
                 // 32767 are caught by the range check. Larger numbers make Convert.ToInt16 throw,
                 // and the catch also restores the value.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -564,7 +564,7 @@ private void Form560_Load(object sender, EventArgs e)
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -586,7 +586,7 @@ private void Form560_Load(object sender, EventArgs e)
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -636,9 +636,9 @@ private void Form560_Load(object sender, EventArgs e)
                     if (tab[0, 0] == Convert.ToInt64(adress))
                     {
 
-                        // The upper bound is inclusive: start + length is accepted, one past the
-                        // last index a table of exactly length columns would have.
-                        if (tab[0, 1] <= register & register <= tab[0, 2] + tab[0, 1])
+                        // The upper bound is exclusive: start + length, one past the last
+                        // register of the block, is not accepted.
+                        if (tab[0, 1] <= register & register < tab[0, 2] + tab[0, 1])
                         {
                             longvalue = tab[1, register - tab[0, 1]];
                             stringvalue = Convert.ToString(tab[2, register - tab[0, 1]]);
@@ -658,7 +658,7 @@ private void Form560_Load(object sender, EventArgs e)
                     if (tab[0, 0] == Convert.ToInt64(adress))
                     {
 
-                        if (tab[0, 1] <= register & register <= tab[0, 2] + tab[0, 1])
+                        if (tab[0, 1] <= register & register < tab[0, 2] + tab[0, 1])
                         {
                             longvalue = tab[1, register - tab[0, 1]];
                             stringvalue = Convert.ToString(tab[2, register - tab[0, 1]]);
@@ -1616,13 +1616,14 @@ private void Form560_Load(object sender, EventArgs e)
 
         /// <summary>
         /// Timer poll, every 250 ms per the designer. It reads cached register values from
-        /// FormMain.Blocks rather than querying the module. Register 3 bit 8 drives the Init label,
+        /// FormMain.Blocks rather than querying the module. Register 2 bit 8 drives the Init label,
         /// and the block's error flag drives Connected/Disconnected.
         /// </summary>
         private void tm_Tick_Tick(object sender, EventArgs e)
         {
 
             Register register = new Register(channel, readadresamodulu560, 3);
+            Register init = new Register(channel, readadresamodulu560, 2);
             Popis popis = new Popis();
             //stahnuti registru
 
@@ -1637,7 +1638,7 @@ private void Form560_Load(object sender, EventArgs e)
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            if ((register.LongValue & 256) == 0)
+            if ((init.LongValue & 256) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }
