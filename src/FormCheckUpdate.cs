@@ -15,6 +15,7 @@ namespace Caldelio
         string[] files = new string[100];
         string line;
         int programversion;
+        Version programver;
         int i;
         bool beta;        
 
@@ -42,7 +43,7 @@ namespace Caldelio
             Assembly asm = Assembly.GetExecutingAssembly();
             AssemblyName name = asm.GetName();            
             string version = Convert.ToString(name.Version);
-            programversion = Convert.ToInt32(version.Replace(".", ""));
+            programver = name.Version;
             beta = Beta;            
         }
 
@@ -66,6 +67,7 @@ namespace Caldelio
 
                 line = reader.ReadLine();
                 i = 0;
+                Version newest = beta ? programver : new Version(programver.Major, programver.Minor, programver.Build);
                 while (line != null)
                 {
                     char[] charSeparators = new char[] { '_', '.' };
@@ -76,20 +78,22 @@ namespace Caldelio
                         {
                             if (beta)
                             {
-                                int newversion = Convert.ToInt32(Convert.ToString((words[1] + words[2] + words[3] + words[4])));
+                                Version newversion = new Version(Convert.ToInt32(words[1]), Convert.ToInt32(words[2]), Convert.ToInt32(words[3]), Convert.ToInt32(words[4]));
 
-                                if (newversion > programversion)
+                                if (newversion > newest)
                                 {
-                                    files[i] = line;                                    
+                                    newest = newversion;
+                                    files[99] = line;
                                 }
                             }
                             else
                             {
-                                int newversion = Convert.ToInt32(Convert.ToString((words[1] + words[2] + words[3])));
+                                Version newversion = new Version(Convert.ToInt32(words[1]), Convert.ToInt32(words[2]), Convert.ToInt32(words[3]));
 
-                                if (newversion > programversion / 10)
+                                if (newversion > newest)
                                 {
-                                    files[i] = line;
+                                    newest = newversion;
+                                    files[99] = line;
                                 }
                             }
                         }
@@ -98,8 +102,6 @@ namespace Caldelio
                     line = reader.ReadLine();
                     i++;
                 }
-
-                Array.Sort(files);                
 
                 if (files[99] != null && files[99].Contains("Caldelio"))
                 {   
