@@ -64,7 +64,7 @@ namespace Caldelio
                 {
                     if (value[0,0] == Convert.ToInt64(adress))
                     {
-                        if (value[0,1] <= register & register <= value[0,2] + value[0,1])
+                        if (value[0,1] <= register & register < value[0,2] + value[0,1])
                         {
                             longvalue = value[1, (register - value[0, 1])];
                             stringvalue = Convert.ToString(value[2, (register - value[0, 1])]);
@@ -87,7 +87,7 @@ namespace Caldelio
                 {
                     if (value[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (value[0, 1] <= register & register <= value[0, 2] + value[0, 1])
+                        if (value[0, 1] <= register & register < value[0, 2] + value[0, 1])
                         {
                             longvalue = value[1, (register - value[0, 1])];
                             stringvalue = Convert.ToString(value[2, (register - value[0, 1])]);
@@ -694,10 +694,10 @@ namespace Caldelio
             {
                 try
                 {
-                    // The two conditions cannot both be true, so the XOR rejects 0 and anything
-                    // above 255. Text that is not a number or exceeds the Int16 range throws and
-                    // restores the last value.
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                    // The two conditions cannot both be true, so the XOR rejects 0 or less and
+                    // anything above 255. Text that is not a number or exceeds the Int16 range
+                    // throws and restores the last value.
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -724,7 +724,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -748,7 +748,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -767,12 +767,13 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Reads from the shared Blocks cache for register 3, not from the bus, so the display
+        /// Reads from the shared Blocks cache for registers 2 and 3, not from the bus, so the display
         /// follows whatever polls that table. Error flag 1 shows Disconnected.
         /// </summary>
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register RCRegisters = new Register(channel, Convert.ToInt32(realadresamodulu100), 0x0003);
+            Register RCInit = new Register(channel, Convert.ToInt32(realadresamodulu100), 0x0002);
             Popis popis = new Popis();
             if (RCRegisters.ErrorValue == 1)
             {
@@ -785,8 +786,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // INIT is shown while bit 0x0100 of the cached value is set.
-            if ((RCRegisters.LongValue & 0x0100) == 0)
+            // INIT is shown while bit 0x0100 of the cached register 2 value is set.
+            if ((RCInit.LongValue & 0x0100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }
