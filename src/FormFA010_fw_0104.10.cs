@@ -35,9 +35,9 @@ namespace Caldelio
                 {
                     if (table[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive. With start 100 and count 10, registers 100
-                        // to 110 match, and register 105 reads column 5.
-                        if (table[0, 1] <= register & register <= (table[0, 2] + table[0, 1]))
+                        // The upper bound is exclusive. With start 100 and count 10, registers 100
+                        // to 109 match, and register 105 reads column 5.
+                        if (table[0, 1] <= register & register < (table[0, 2] + table[0, 1]))
                         {
                             this.longvalue = table[1, register - table[0, 1]];
                             this.stringvalue = Convert.ToString(table[2, register - table[0, 1]]);
@@ -63,7 +63,7 @@ namespace Caldelio
                 {
                     if (table[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (table[0, 1] <= register & register <= (table[0, 2] + table[0, 1]))
+                        if (table[0, 1] <= register & register < (table[0, 2] + table[0, 1]))
                         {
                             this.longvalue = table[1, register - table[0, 1]];
                             this.stringvalue = Convert.ToString(table[2, register - table[0, 1]]);
