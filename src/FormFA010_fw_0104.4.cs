@@ -336,6 +336,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                
@@ -351,9 +353,9 @@ namespace Caldelio
                 if (DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
 
                 // Minutes go in the high byte and seconds in the low byte, one BCD digit per
-                // nibble. The seconds ones digit is sent one higher, so 12:34 is written as
-                // 0x1235.
-                Int64 value = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10)+1);
+                // nibble. The time is taken one second ahead, so 12:34 is written as 0x1235.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                Int64 value = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
                 // Bit 0 of register 2 is set before every clock register write, and each write is
                 // followed by a pause. Keep each pair and its delay together.
                 SetMaskValue(0x0001, 0x0001, 2);
@@ -370,10 +372,9 @@ namespace Caldelio
 
 
 
-                // The year is taken from the text box even in PC-time mode, stored as two BCD
-                // digits after 2000, so 2024 is written as 0x24. Non-numeric text throws from
-                // Convert.ToInt16.
-                value = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // The year is taken from the clock, stored as two BCD digits after 2000, so 2024
+                // is written as 0x24.
+                value = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, value, 51 + FA_MB_OFFSET);
                 Thread.Sleep(300);
@@ -388,10 +389,11 @@ namespace Caldelio
             }
             else
             {
-                // This branch takes the manual fields and uses the same encoding and the same +1
-                // on seconds as the PC-time branch. Values above 99 would overflow their nibbles.
+                // This branch takes the manual fields and uses the same encoding and the same
+                // second ahead as the PC-time branch. Values above 99 would overflow their nibbles.
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 Int64 value =
-                ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4)+((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10)+1);
+                ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4)+(entered.Seconds % 10);
 
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, value, 48 + FA_MB_OFFSET);
@@ -431,8 +433,12 @@ namespace Caldelio
 
             }
 
+            }
+            finally
+            {
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;
+            }
 
 
         }
