@@ -196,7 +196,7 @@ namespace Caldelio
                 // nothing.
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    SetMaskValue(0x0000, 0x0000, 4);                     
+                    SetMaskValue(0x0011, 0x0000, 4);
                 }
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
                 {
@@ -525,11 +525,11 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    Monitor.Enter(this);
-
-                    TbRFSetting_WmbusKey_Send();
-                    lastvalue = Tb_RFSettings_WmbusKey.Text;
-                    Monitor.Exit(this);
+                    lock (this)
+                    {
+                        TbRFSetting_WmbusKey_Send();
+                        lastvalue = Tb_RFSettings_WmbusKey.Text;
+                    }
                 }
             }
             catch (Exception except)
@@ -544,10 +544,11 @@ namespace Caldelio
 
             try
             {
-                Monitor.Enter(this);
-                TbRFSetting_WmbusKey_Send();
-                lastvalue = Tb_RFSettings_WmbusKey.Text;
-                Monitor.Exit(this);
+                lock (this)
+                {
+                    TbRFSetting_WmbusKey_Send();
+                    lastvalue = Tb_RFSettings_WmbusKey.Text;
+                }
             }
             catch (Exception except)
             {
@@ -571,7 +572,8 @@ namespace Caldelio
         {
             try
             {
-                Monitor.Enter(this);
+                lock (this)
+                {
                 // Parsing through double accepts decimal text and rounds it to a whole number.
                 // Negative text, text above UInt32.MaxValue or non-numeric text throws. The catch
                 // then shows the message and restores the text saved on Enter.
@@ -579,7 +581,7 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, (long)(inttmp & 0xFFFF), 148 + FA_MB_OFFSET);   // LSBs                             
                 SetMaskValue(0xFFFF, (long)(inttmp >> 16), 149 + FA_MB_OFFSET); // MSBs
                 lastvalue = Tb_RFSettings_UaAddr.Text;
-                Monitor.Exit(this);
+                }
             }
             catch (Exception except)
             {
@@ -614,12 +616,13 @@ namespace Caldelio
         {
             try
             {
-                Monitor.Enter(this);
+                lock (this)
+                {
                 UInt32 inttmp = Convert.ToUInt32(Convert.ToDouble(Tb_RFSettings_W1Addr.Text));
                 SetMaskValue(0xFFFF, (long)(inttmp & 0xFFFF), 168 + FA_MB_OFFSET);   // LSBs                             
                 SetMaskValue(0xFFFF, (long)(inttmp >> 16), 169 + FA_MB_OFFSET); // MSBs
                 lastvalue = Tb_RFSettings_W1Addr.Text;
-                Monitor.Exit(this);
+                }
             }
             catch (Exception except)
             {
@@ -653,12 +656,13 @@ namespace Caldelio
         {
             try
             {
-                Monitor.Enter(this);
+                lock (this)
+                {
                 UInt32 inttmp = Convert.ToUInt32(Convert.ToDouble(Tb_RFSettings_W2Addr.Text));
                 SetMaskValue(0xFFFF, (long)(inttmp & 0xFFFF), 172 + FA_MB_OFFSET);   // LSBs                             
                 SetMaskValue(0xFFFF, (long)(inttmp >> 16), 173 + FA_MB_OFFSET); // MSBs
                 lastvalue = Tb_RFSettings_W2Addr.Text;
-                Monitor.Exit(this);
+                }
             }
             catch (Exception except)
             {
@@ -692,12 +696,13 @@ namespace Caldelio
         {
             try
             {
-                Monitor.Enter(this);
+                lock (this)
+                {
                 UInt32 inttmp = Convert.ToUInt32(Convert.ToDouble(Tb_RFSettings_W3Addr.Text));
                 SetMaskValue(0xFFFF, (long)(inttmp & 0xFFFF), 176 + FA_MB_OFFSET);   // LSBs                             
                 SetMaskValue(0xFFFF, (long)(inttmp >> 16), 177 + FA_MB_OFFSET); // MSBs
                 lastvalue = Tb_RFSettings_W3Addr.Text;
-                Monitor.Exit(this);
+                }
             }
             catch (Exception except)
             {
@@ -731,12 +736,13 @@ namespace Caldelio
         {
             try
             {
-                Monitor.Enter(this);
+                lock (this)
+                {
                 UInt32 inttmp = Convert.ToUInt32(Convert.ToDouble(Tb_RFSettings_W4Addr.Text));
                 SetMaskValue(0xFFFF, (long)(inttmp & 0xFFFF), 180 + FA_MB_OFFSET);   // LSBs                             
                 SetMaskValue(0xFFFF, (long)(inttmp >> 16), 181 + FA_MB_OFFSET); // MSBs
                 lastvalue = Tb_RFSettings_W4Addr.Text;
-                Monitor.Exit(this);
+                }
             }
             catch (Exception except)
             {
@@ -772,11 +778,12 @@ namespace Caldelio
         {
             try
             {
-                Monitor.Enter(this);
+                lock (this)
+                {
                 UInt32 inttmp = Convert.ToUInt32(Convert.ToDouble(Tb_RFSettings_LearnTO.Text));
                 SetMaskValue(0xFF00, (long)((inttmp & 0xFF) << 8), 147 + FA_MB_OFFSET);
                 lastvalue = Tb_RFSettings_LearnTO.Text;
-                Monitor.Exit(this);
+                }
             }
             catch (Exception except)
             {
