@@ -183,10 +183,11 @@ namespace Caldelio
                     // the typed value, before the division by 10.
                     if ((Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) >= 0))
                     {
-                        // If SetMaskValue throws between Enter and Exit, the catch runs without
-                        // releasing the lock. The lock is reentrant, so the UI thread can still
-                        // enter it again.
+                        // If SetMaskValue throws between Enter and Exit, the finally releases the
+                        // lock before the catch runs.
                         Monitor.Enter(this);
+                        try
+                        {
                         // Integer division by 10 happens before the shift, so the high byte holds
                         // tenths of the typed value; e.g. "125" -> 12.5 -> rounded to 12 ->
                         // 0x0C00. Convert.ToInt64 rounds half to even, so "125" and "135" both
@@ -197,7 +198,11 @@ namespace Caldelio
                         SetMaskValue(0xFF00,
                                              (ushort)hodnota, 40 + FA_MB_OFFSET);
                         lastvalue = Tb_ControllerSettings_FanStartDelay.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -227,11 +232,17 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short hodnota = (short)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) / 10)) << 8);
                     SetMaskValue(0xFF00,
                                          (ushort)hodnota, 40 + FA_MB_OFFSET);
                     lastvalue = Tb_ControllerSettings_FanStartDelay.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -256,6 +267,8 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Unlike fan start delay, the typed value goes into the high byte
                         // unscaled; e.g. "200" -> 0xC800. The (short) cast makes values from 128
                         // up negative, but the ushort cast gives back the same 16 bits.
@@ -266,7 +279,11 @@ namespace Caldelio
                         SetMaskValue(0xFF00,
                                              (ushort)hodnota, 37 + FA_MB_OFFSET);
                         lastvalue = Tb_ControllerSettings_PresenceOffDelay.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -291,11 +308,17 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short hodnota = (short)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text))) << 8);
                     SetMaskValue(0xFF00,
                                          (ushort)hodnota, 37 + FA_MB_OFFSET);
                     lastvalue = Tb_ControllerSettings_PresenceOffDelay.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
