@@ -22,7 +22,7 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text  = "Mark";
             }
-            if ((value & 0xff) == 0)
+            if ((value & 0xfd) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
@@ -542,6 +542,7 @@ namespace Caldelio
 
         private void presencemode()
         {
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25 + FA_MB_OFFSET, 1);
@@ -565,7 +566,7 @@ namespace Caldelio
                     groupBox13.Enabled = false;
                 }
 
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
 
         }
         private void inputss()
