@@ -52,10 +52,9 @@ namespace Caldelio
                 {
                     if (matrix[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The range check includes the upper end (start + count), so a register
-                        // one past the block's count is still accepted, and its column index
-                        // equals the count.
-                        if (matrix[0, 1] <= register & register <= matrix[0, 2] + matrix[0, 1])
+                        // The range check excludes the upper end (start + count), so every
+                        // accepted register has a column index below the count.
+                        if (matrix[0, 1] <= register & register < matrix[0, 2] + matrix[0, 1])
                         {
                             // Row 1 holds the numeric values and row 2 holds the text values,
                             // indexed by the offset from the block's first register. Row 0 holds
@@ -82,7 +81,7 @@ namespace Caldelio
                 {
                     if (matrix[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (matrix[0, 1] <= register & register <= matrix[0, 2] + matrix[0, 1])
+                        if (matrix[0, 1] <= register & register < matrix[0, 2] + matrix[0, 1])
                         {
                             this.longvalue = matrix[1, register - matrix[0, 1]];
                             this.stringvalue = Convert.ToString(matrix[2, register - matrix[0, 1]]);
@@ -540,9 +539,9 @@ namespace Caldelio
                 }
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
                 {
-                    // This branch sets mask 0x0100 in register 30, whereas the other branches for
-                    // DI1 use 0x0001.
-                    this.SetMaskValue(0x0100, 0x0100, 30);
+                    // This branch sets mask 0x0001 in register 30, as the other branches for
+                    // DI1 do.
+                    this.SetMaskValue(0x0001, 0x0001, 30);
                     this.SetMaskValue(0x0001, 0x0000, 37);
                     Bt_Digital_LatchDI1Clear.Enabled = true;
                 }
