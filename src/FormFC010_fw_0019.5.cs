@@ -22,9 +22,8 @@ namespace Caldelio
             RuntimeValueAttributes RVA;
             Int64 data = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
 
-            // Parity bits: 0x01 means Even and 0x10 means Mark. A zero low byte means None, and
-            // that check runs last. If a nonzero low byte has neither bit set (for example 0x02),
-            // the parity text is left unchanged.
+            // Parity bits: 0x01 means Even and 0x10 means Mark. None is shown when both are
+            // clear, whatever the stop-bit flag 0x02 holds, and that check runs last.
             if ((data & 0x01) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -35,7 +34,7 @@ namespace Caldelio
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
 
-            if ((data & 0xFF) == 0x00)
+            if ((data & 0x11) == 0x00)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
@@ -376,10 +375,12 @@ namespace Caldelio
         /// <summary>
         /// Bit 0x01 of register 25 chooses between the residential and hotel group boxes. The
         /// matching pair is enabled and the other pair is disabled. allowwrite is held false so
-        /// that control events raised during the update do not write back.
+        /// that control events raised during the update do not write back, and is restored to
+        /// the state it had on entry.
         /// </summary>
         private void presencemode()
         {
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);
@@ -402,7 +403,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void inputss()
@@ -761,8 +762,8 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 0)
             {
                 // presencemode runs first so the group boxes are enabled before the mode buttons
-                // are filled. It also sets allowwrite back to true itself, so the later calls in
-                // this block run with writes allowed.
+                // are filled. It leaves allowwrite as it found it, so the later calls in this
+                // block run with writes blocked.
                 allowwrite = false;
                 presencemode();
                 allowedmodes();
@@ -864,7 +865,8 @@ namespace Caldelio
         /// Writes the device clock to registers 48 to 51, either from the PC clock or from the text
         /// boxes. DateTime.Now is read again for every field, so a minute or day rollover in the
         /// middle of the sync can mix values from two moments. The button and the reading timer
-        /// stay disabled until the last write, and no exception here restores them.
+        /// stay disabled until the last write, and are enabled again also when a conversion
+        /// fails.
         /// </summary>
         private void TimeSynchronize()
         {
@@ -874,6 +876,8 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             this.Refresh();
 
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // Compares the DayOfWeek name as a string. The enum's ToString does not depend on
@@ -909,11 +913,11 @@ namespace Caldelio
 
                 // Packs minutes and seconds as BCD into one 16-bit word: minute tens in bits
                 // 12-15, minute units in bits 8-11, second tens in bits 4-7, second units in bits
-                // 0-3. The units digit of seconds gets one added before packing, so 14:37:25 gives
-                // 0x3726, not 0x3725. At second 9, 19, 29 and so on, the +1 makes the low nibble
-                // 10, which is not a valid BCD digit.
-                Int64 data = ((DateTime.Now.Minute) / 10 << 12) + ((DateTime.Now.Minute) % 10 << 8)
-                    + ((DateTime.Now.Second) / 10 << 4) + ((DateTime.Now.Second) % 10+1);
+                // 0-3. The time is taken once, one second ahead, so 14:37:25 gives 0x3726 and
+                // 14:37:59 gives 0x3800.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                Int64 data = ((ahead.Minute) / 10 << 12) + ((ahead.Minute) % 10 << 8)
+                    + ((ahead.Second) / 10 << 4) + ((ahead.Second) % 10);
 
                 // Before each clock register is written, this call sets bit 0x01 of register 2.
                 // Every register write in both branches is preceded by it, so keep the pair
@@ -934,10 +938,10 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(300);
 
                 // The year is sent as a two-digit BCD byte counted from 2000. For example, 2024
-                // becomes 24, which is sent as 0x24. Even in PC-time mode the year is read from
-                // the text box, not from DateTime.Now. A year before 2000 gives a negative offset
+                // becomes 24, which is sent as 0x24. In PC-time mode the year is read from
+                // DateTime.Now. A year before 2000 gives a negative offset
                 // and produces a value that is not BCD.
-                data = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                data = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
 
                 SetMaskValue(0x01, 0x01, 0x02);
                 SetMaskValue(0xFFFF, data, 51);
@@ -954,12 +958,14 @@ namespace Caldelio
             }
             else
             {
-                // Uses the same BCD layout as the PC-time branch, including the +1 on the seconds
-                // units digit. Convert.ToInt16 throws FormatException on empty or non-numeric text
-                // and OverflowException outside the Int16 range. No range check is applied, so a
-                // minute of 75 is packed as 0x75.
-                Int64 data = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8)
-                    + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10+1);
+                // Uses the same BCD layout as the PC-time branch, with the typed time also taken
+                // one second ahead and carried, so 34:59 gives 0x3500.
+                // Convert.ToInt16 throws FormatException on empty or non-numeric text
+                // and OverflowException outside the Int16 range. No range check is applied; a
+                // minute of 75 carries into the hour, which is not written here, and packs as 0x15.
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 data = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8)
+                    + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 
                 SetMaskValue(0x01, 0x01, 0x02);
                 SetMaskValue(0xFFFF, data, 48);
@@ -1020,8 +1026,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, data, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
     }   
 }
