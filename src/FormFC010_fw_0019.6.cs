@@ -490,7 +490,7 @@ namespace Caldelio
         {
             if (allowwrite)
             {
-                if (Cb_SerialPortSettings_Parity.Text == "None") SetMaskValue(0x0, 0x0, 4);
+                if (Cb_SerialPortSettings_Parity.Text == "None") SetMaskValue(0x11, 0x0, 4);
                 // Even and Odd share a mask of 0x11. Choosing one sets its own bit and clears the
                 // other's, so both are never set together.
                 if (Cb_SerialPortSettings_Parity.Text == "Even") SetMaskValue(0x11, 0x1, 4);
@@ -745,6 +745,8 @@ namespace Caldelio
 
                 
                         Monitor.Enter(this);
+                        try
+                        {
                         // The value is scaled by 10 and rounded to the nearest whole number. For
                         // example, 1.5 becomes 15 and 25.5 becomes 255, which fits the 0xFF mask
                         // of register 41. Rounding also absorbs double error, so 0.3 * 10 still
@@ -753,7 +755,11 @@ namespace Caldelio
                         SetMaskValue(0xFF, value_, 41);
                         // The accepted text becomes the value that a later bad entry reverts to.
                         lastvalue = Tb_ControllerSettings_ShowTime.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -843,12 +849,18 @@ namespace Caldelio
 
                 
                         Monitor.Enter(this);
+                        try
+                        {
                         // The value is scaled by 10 and rounded, so for example 2.4 becomes 24 and
                         // 25.5 becomes 255 under the 0xFF mask.
                         ushort value_ = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10);
                         SetMaskValue(0xFF, value_, 43);
                         lastvalue = Tb_ControllerSettings_LongPushTime.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
