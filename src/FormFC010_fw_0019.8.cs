@@ -25,6 +25,8 @@ namespace Caldelio
                     {
                         // enter a critical section
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // Scales to hundredths for the controller, e.g. 21.5 becomes 2150.
                         // Convert.ToInt64 rounds to the nearest integer rather than truncating, so
                         // 0.29 * 100 = 28.999999999999996 still gives 29. Exact halves round to
@@ -37,7 +39,11 @@ namespace Caldelio
                         // Remember the accepted text, so a later rejected entry restores this
                         // value instead of an older one.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
