@@ -32,9 +32,8 @@ namespace Caldelio
 
 
             // The parity checks run in order and later matches overwrite earlier ones. Bit 0x10
-            // therefore beats bit 0x01, and "None" is used only when the whole low byte is zero.
-            // If the low byte is non-zero but neither bit 0x01 nor 0x10 is set, the previous text
-            // stays.
+            // therefore beats bit 0x01, and "None" is used when both bits 0x01 and 0x10 are
+            // clear; the stop-bit flag 0x02 does not affect it.
             if ((Value & 0x01) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -45,7 +44,7 @@ namespace Caldelio
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
 
-            if (((Value & 0xFF) == 0))
+            if (((Value & 0x11) == 0))
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
@@ -449,6 +448,7 @@ namespace Caldelio
         /// </summary>
         private void presencemode()
         {
+            var previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);
@@ -476,7 +476,7 @@ namespace Caldelio
                 groupBox13.Enabled = false;
             }
 
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
         #endregion
 
@@ -1008,7 +1008,7 @@ namespace Caldelio
         /// from the PC's current time or from the typed fields. The button and the reading timer
         /// are turned off first, so periodic reads cannot interleave with the writes. Refresh()
         /// repaints the disabled button before the blocking sleeps. If a Convert throws, the button
-        /// and timer are not turned back on.
+        /// and timer are still turned back on.
         /// </summary>
         private void TimeSynchronize()
         {
@@ -1016,6 +1016,8 @@ namespace Caldelio
             // Stops periodic polling while the clock registers are being written.
             ReadingTimer.Enabled = false;
             Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
 
@@ -1054,10 +1056,10 @@ namespace Caldelio
 
                 // Packs minutes and seconds as BCD into one 16-bit word: minute tens in bits
                 // 12-15, minute units in bits 8-11, second tens in bits 4-7, second units in bits
-                // 0-3. The units-of-seconds digit gets 1 added before packing. At 12:34:56 this
-                // gives 0x3457, not 0x3456. At second 59 the units digit becomes 10 and carries
-                // into the tens nibble, giving 0x3460.
-                Int64 mcas = ((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + ((System.DateTime.Now.Second % 10) + 1);
+                // 0-3. The time is taken once, one second ahead, so 12:34:56 gives 0x3457 and
+                // 12:34:59 gives 0x3500.
+                System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+                Int64 mcas = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
 
                 // Every register write in this method comes as a pair: SetMaskValue(1, 1, 0x02)
                 // first, then the full-word write to the clock register. Keep the two together and
@@ -1078,10 +1080,10 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, cas, 0x31);
                 System.Threading.Thread.Sleep(300);
 
-                // The year is always taken from TbSynchronizeYear, even in PC-time mode. It is
+                // In PC-time mode the year is taken from the PC clock. It is
                 // stored as two BCD digits of the year minus 2000, so 2024 becomes 0x24. Years
                 // before 2000 give negative digits and years from 2100 overflow the byte.
-                Int64 years = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                Int64 years = (((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10);
 
                 SetMaskValue(1, 1, 0x02);
                 SetMaskValue(0xFFFF, years, 0x33);
@@ -1099,11 +1101,13 @@ namespace Caldelio
             }
             else
             {
-                // Same BCD layout and the same +1 on the seconds units digit as the PC-time path.
+                // Same BCD layout as the PC-time path, and the typed time is also taken one
+                // second ahead and carried, so 34:59 gives 0x3500.
                 // The text boxes are parsed with Convert.ToInt16, so empty or non-numeric input
-                // throws before anything is written. A value above 99 no longer fits two BCD
-                // digits and spills into the next nibble.
-                Int64 mcas = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                // throws before anything is written. A minute above 59 carries into the hour,
+                // which this word does not hold.
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 mcas = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
 
                 SetMaskValue(1, 1, 0x02);
                 SetMaskValue(0xFFFF, mcas, 0x30);
@@ -1160,11 +1164,13 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
 
             }
-
-            // Turns polling and the button back on. This point is only reached when every
-            // conversion above succeeds.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // Turns polling and the button back on, also when a conversion above fails.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
         #endregion
     }
