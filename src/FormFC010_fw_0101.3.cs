@@ -741,7 +741,7 @@ namespace Caldelio
             {
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    SetMaskValue(0x0000, 0x0000, 4);
+                    SetMaskValue(0x0011, 0x0000, 4);
                 }
                 // These are separate ifs, not an else chain, so only the text that matches exactly
                 // causes a write.
