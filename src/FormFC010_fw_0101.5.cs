@@ -23,6 +23,8 @@ namespace Caldelio
 						// The lock on the form serialises the write and the lastvalue update with
 						// any other code that locks on this form.
 						Monitor.Enter((object)this);
+						try
+						{
 						// Convert.ToInt64 rounds to the nearest whole number rather than
 						// truncating, with ties going to the even neighbour. For example, 21.5
 						// gives 2150 and -12.25 gives -1225. Hundredths survive the scaling; finer
@@ -36,7 +38,11 @@ namespace Caldelio
 						// lastvalue changes only after a successful write. A later rejected entry
 						// therefore falls back to the last value actually sent.
 						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-						Monitor.Exit((object)this);
+						}
+						finally
+						{
+							Monitor.Exit((object)this);
+						}
 					}
 					else
 					{
