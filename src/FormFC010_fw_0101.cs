@@ -21,6 +21,9 @@ namespace Caldelio
             // block's registration and its reads. The lock is released before the setpoints are
             // read.
             Monitor.Enter((object)this);
+            RuntimeValueAttributes attributes;
+            try
+            {
             // Each block reads m100Variables again from index 0, so all of a block's values must
             // be copied out before the next CreateAndRegisterVariables100 call. The target index
             // is the start argument plus one plus the variable index: start 53, variable 0 goes to
@@ -28,7 +31,6 @@ namespace Caldelio
             CreateAndRegisterVariables100(53, 24);
             // UpdateItem runs after each registration and before that block's values are taken.
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attributes;
             SCHEDULE[54] = ((CommunicationVariable)m100Variables[0]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
             SCHEDULE[55] = ((CommunicationVariable)m100Variables[1]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
             SCHEDULE[56] = ((CommunicationVariable)m100Variables[2]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
@@ -128,7 +130,11 @@ namespace Caldelio
             // sortprogram runs only after all 84 entries are filled, and while the lock is still
             // held.
             sortprogram();
-            Monitor.Exit((object)this);
+            }
+            finally
+            {
+                Monitor.Exit((object)this);
+            }
             // These FormTimeprogram members are set through the type name, so they are static and
             // shared by every FormTimeprogram. All of them are assigned before the form is created
             // at the end of this method.
