@@ -21,11 +21,11 @@ namespace Caldelio
             long ReadReg;
             ReadReg = m100Variables[0].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.None);
             // The tests run in order, so a later match overrides an earlier one. If bits 0 and 4
-            // are both set, Mark is shown. A low byte of zero always ends as None. A non-zero low
-            // byte with neither bit set keeps the previous text.
+            // are both set, Mark is shown. If both are clear, None is shown, whatever the stop
+            // bit (bit 1) holds.
             if ((ReadReg & 1) > 0) { Cb_SerialPortSettings_Parity.Text = "Even"; }
             if ((ReadReg & 16) > 0) { Cb_SerialPortSettings_Parity.Text = "Mark"; }
-            if ((ReadReg & 255) == 0) { Cb_SerialPortSettings_Parity.Text = "None"; }
+            if ((ReadReg & 17) == 0) { Cb_SerialPortSettings_Parity.Text = "None"; }
             // Bit 1 alone sets the stop bits; the two tests cover both states, so the box is
             // always written.
             if ((ReadReg & 2) > 0) { Cb_SerialPortSettings_StopBits.Text = "Two"; }
@@ -342,6 +342,7 @@ namespace Caldelio
             // Bit 0 of variable 25 is the same bit that regulatorsett shows as Residential (set)
             // or Hotel (clear). It switches which pair of group boxes is usable, and the two boxes
             // of each pair are always opposite.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -364,8 +365,8 @@ namespace Caldelio
                 groupBox13.Enabled = false;    //Parallel
             }
 
-            // allowwrite is true on return from this method.
-            allowwrite = true;
+            // allowwrite is restored on return to the state it had on entry.
+            allowwrite = previousAllowWrite;
         }
 
         private void inputss()		//Nastavení digitálních vstupů
@@ -724,6 +725,9 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             Refresh();
 
+            try
+            {
+
             if (ChbSynchronizePCTime.Checked == true)
             {
                 // The weekday is matched by its English enum name, which does not depend on the UI
@@ -737,13 +741,14 @@ namespace Caldelio
                 else if (System.DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
 
                 //  1min 1s
-                Int64 val = ((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + ((System.DateTime.Now.Second % 10) + 1);
+                System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+                Int64 val = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 // The time is written as packed BCD, one decimal digit per nibble: minute tens,
-                // minute units, second tens, second units. The seconds units digit is written one
-                // higher than the clock shows, so 12:37:05 gives 0x3706. Bit 0 of register 2 is
-                // set before each clock word, and every word follows the same set, write, pause
-                // order.
+                // minute units, second tens, second units. It is taken once, one second ahead,
+                // so 12:37:05 gives 0x3706 and 12:37:59 gives 0x3800. Bit 0 of
+                // register 2 is set before each clock word, and every word follows the same set,
+                // write, pause order.
                 SetMaskValue(0xFFFF, val, 48);
                 System.Threading.Thread.Sleep(300);
                 //	Day, Hour
@@ -756,7 +761,7 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(300);
 
                 //	Year
-                val = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                val = ((System.DateTime.Now.Year - 2000) / 10 << 4) + ((System.DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, val, 51);
                 System.Threading.Thread.Sleep(300);
@@ -770,7 +775,9 @@ namespace Caldelio
             else
             {
                 //  1 min, 1s
-                Int64 val = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                // The typed time is also taken one second ahead and carried, so 34:59 gives 0x3500.
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 val = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, val, 48);
                 System.Threading.Thread.Sleep(300);
@@ -804,9 +811,13 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
 
-            // Both are enabled again only when every conversion above succeeded.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // Both are enabled again, also when a conversion above fails.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
     }
