@@ -23,6 +23,8 @@ namespace Caldelio
                         // lastvalue update happen, so other code locking the form sees them
                         // together.
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64 rounds half to even, so 0.25 * 10 = 2.5 is stored as 2.
                         // The upper bound 25.5 gives 255 << 8 = 65280, the largest value that fits
                         // the high byte.
@@ -33,7 +35,11 @@ namespace Caldelio
                         // lastvalue is updated only after a successful write, so a later rejected
                         // entry restores the last value actually sent.
                         lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
