@@ -23,6 +23,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Scaling to hundredths: 21.5 becomes 2150 and -12.25 becomes -1225.
                         // Convert.ToInt64 rounds to the nearest whole number and sends exact
                         // halves to the even neighbour. Because the product is a double, a value
@@ -35,7 +37,11 @@ namespace Caldelio
                         // The accepted text becomes the value to restore on the next bad entry. It
                         // is stored only after the write call has returned without throwing.
                         this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -73,11 +79,17 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
                     // Same index 14 as the Return handler, so both paths write the same slot.
                     this.SetMaskValue((long) ushort.MaxValue, num, 14);
                     this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -560,6 +572,8 @@ namespace Caldelio
                         Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Multiplying by -100 stores the magnitude, so -5.25 becomes 525 and 0
                         // stays 0. Within the accepted range the result is always zero or
                         // positive, at most 19999.
@@ -569,7 +583,11 @@ namespace Caldelio
                         // The accepted text is kept in the correction's own restore field, not in
                         // lastvalue.
                         this.valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
