@@ -700,7 +700,7 @@ namespace Caldelio
             {
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    SetMaskValue(0, 0, 4);
+                    SetMaskValue(17, 0, 4);
                 }
 
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
