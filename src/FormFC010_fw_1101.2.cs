@@ -17,8 +17,9 @@ namespace Caldelio
 			BtSynchronize.Enabled = false;
 			ReadingTimer.Enabled = false;
 			this.Refresh();
-			// Only the year comes from the text box on this branch. Every other field is read from
-			// DateTime.Now.
+			try
+			{
+			// Every field on this branch is read from DateTime.Now.
 			if (ChbSynchronizePCTime.Checked)
 			{
 				// Monday maps to 1 and Sunday to 7. If no branch matches, den keeps its previous
@@ -31,10 +32,11 @@ namespace Caldelio
 				else if (System.DateTime.Now.DayOfWeek.ToString() == "Saturday") den = 6;
 				else if (System.DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
 
-				// Minutes and seconds are packed one BCD digit per nibble. The seconds units digit
-				// has 1 added. For example, 37 min 05 s becomes 0x3706.
-				long cas = (System.DateTime.Now.Minute/10<<12) + ((System.DateTime.Now.Minute%10)<<8)
-					+ ((System.DateTime.Now.Second/10)<<4) + ((System.DateTime.Now.Second%10)+1);
+				// Minutes and seconds are packed one BCD digit per nibble, from the time taken once,
+				// one second ahead. For example, 37 min 05 s becomes 0x3706 and 37 min 59 s 0x3800.
+				System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+				long cas = (ahead.Minute/10<<12) + ((ahead.Minute%10)<<8)
+					+ ((ahead.Second/10)<<4) + (ahead.Second%10);
 				// Register 2, bit 0 is set before every clock register write. The same pair of
 				// calls repeats before each word.
 				SetMaskValue(1,1,2);
@@ -50,7 +52,7 @@ namespace Caldelio
 				Thread.Sleep(300);
 
 				// Only the two digits after 2000 are stored, as BCD. For example, 31 becomes 0x31.
-				cas = (((Convert.ToInt16(TbSynchronizeYear.Text)-2000)/10)<<4) + ((Convert.ToInt16(TbSynchronizeYear.Text)-2000)%10);
+				cas = (((System.DateTime.Now.Year-2000)/10)<<4) + ((System.DateTime.Now.Year-2000)%10);
 				SetMaskValue(1,1,2);
 				SetMaskValue(65535,cas,51);
 				Thread.Sleep(300);
@@ -65,10 +67,11 @@ namespace Caldelio
 			}
 			else
 			{
-				// This uses the same packing as the PC branch, including the +1 on the seconds
-				// units digit.
-				long cas = (Convert.ToInt16(TbSynchronizeMinute.Text)/10<<12)+((Convert.ToInt16(TbSynchronizeMinute.Text)%10)<<8)+
-					((Convert.ToInt16(TbSynchronizeSeconds.Text)/10<<4)+((Convert.ToInt16(TbSynchronizeSeconds.Text)%10)+1));
+				// This uses the same packing as the PC branch, with the typed time also taken one
+				// second ahead and carried, so 34:59 becomes 0x3500.
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				long cas = (entered.Minutes/10<<12)+((entered.Minutes%10)<<8)+
+					((entered.Seconds/10<<4)+(entered.Seconds%10));
 				SetMaskValue(1,1,2);
 				SetMaskValue(65535,cas,48);
 				Thread.Sleep(300);
@@ -95,8 +98,12 @@ namespace Caldelio
 				SetMaskValue(65535,cas,51);
 				Thread.Sleep(500);
 			}
+			}
+			finally
+			{
 			BtSynchronize.Enabled = true;
 			ReadingTimer.Enabled = true;
+			}
 		}
 
 		/// <summary>
@@ -574,7 +581,7 @@ namespace Caldelio
 		{
 			if (allowwrite==true)
 			{
-				if (Cb_SerialPortSettings_Parity.Text == "None") SetMaskValue(0x0,0x0,4);
+				if (Cb_SerialPortSettings_Parity.Text == "None") SetMaskValue(0x11,0x0,4);
 				// Even sets bit 0 and clears bit 4. Odd does the reverse.
 				if (Cb_SerialPortSettings_Parity.Text == "Even") SetMaskValue(0x11,0x1,4);
 				if (Cb_SerialPortSettings_Parity.Text == "Odd") SetMaskValue(0x11,0x10,4);
