@@ -529,14 +529,20 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        // Convert.ToInt64(string) accepts only whole-number text. An entry such as
-                        // 2,5 passes the range check but throws here. It then goes to the catch
-                        // and is restored. The count is placed in the high byte of register 0x1c.
-                        // For 4: 4 << 8 = 0x0400.
-                        ushort temp = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
-                        SetMaskValue(0x0000FF00, temp, 0x1c);
-                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // Convert.ToInt64(string) accepts only whole-number text. An entry such as
+                            // 2,5 passes the range check but throws here. It then goes to the catch
+                            // and is restored. The count is placed in the high byte of register 0x1c.
+                            // For 4: 4 << 8 = 0x0400.
+                            ushort temp = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                            SetMaskValue(0x0000FF00, temp, 0x1c);
+                            lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -558,12 +564,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    // Whole-number text is required here as well. A fractional entry passes the
-                    // range check, throws at this parse, and the previous value is restored.
-                    ushort temp = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
-                    SetMaskValue(0x0000FF00, temp, 0x1c);
-                    lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        // Whole-number text is required here as well. A fractional entry passes the
+                        // range check, throws at this parse, and the previous value is restored.
+                        ushort temp = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                        SetMaskValue(0x0000FF00, temp, 0x1c);
+                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
