@@ -23,6 +23,8 @@ namespace Caldelio
                     Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < Convert.ToDouble(valueminreltempcorr))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Scales to hundredths, so 1,25 becomes 125. Convert.ToInt64 rounds to the
                     // nearest whole number, with halves going to the even neighbour, so any digits
                     // past the second decimal are rounded away rather than cut off.
@@ -33,7 +35,11 @@ namespace Caldelio
                     // lastvalue is updated only after the write, so a later rejected entry
                     // restores the last value that was actually sent.
                     lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
