@@ -27,15 +27,21 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text) >= 0)
 				{
 					Monitor.Enter(this);
-					// The delay goes into the high byte of register 37. For example, 30 << 8 =
-					// 7680 (0x1E00), and mask 0xFF00 leaves the low byte as it was.
-					// Convert.ToInt64 rounds a fractional entry, so 12.5 becomes 12 (round to
-					// even).
-					var writeValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text)) << 8);
-					SetMaskValue(0xFF00, writeValue, 37);
-					// The accepted text becomes the restore point for the next invalid entry.
-					lastvalue = Tb_ControllerSettings_PresenceOffDelay.Text;
-					Monitor.Exit(this);
+					try
+					{
+						// The delay goes into the high byte of register 37. For example, 30 << 8 =
+						// 7680 (0x1E00), and mask 0xFF00 leaves the low byte as it was.
+						// Convert.ToInt64 rounds a fractional entry, so 12.5 becomes 12 (round to
+						// even).
+						var writeValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text)) << 8);
+						SetMaskValue(0xFF00, writeValue, 37);
+						// The accepted text becomes the restore point for the next invalid entry.
+						lastvalue = Tb_ControllerSettings_PresenceOffDelay.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else // v opačném případě hlášku o zadání hodnoty mimo stanovený rozsah, návrat k poslední hodnotě
 				{
@@ -129,13 +135,19 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) <= -200))
 					{
 						Monitor.Enter(this);
-						// The temperature is stored in hundredths of a degree over the full 16
-						// bits of register 29. For example, 21.5 becomes 2150 and -5.25 becomes
-						// -525. The negative result is passed to SetMaskValue as a long.
-						var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) * 100);
-						SetMaskValue(0xFFFF, writeValue, 29);
-						lastvalue = Tb_Temperature_LimitationHeatTemp.Text;
-						Monitor.Exit(this);
+						try
+						{
+							// The temperature is stored in hundredths of a degree over the full 16
+							// bits of register 29. For example, 21.5 becomes 2150 and -5.25 becomes
+							// -525. The negative result is passed to SetMaskValue as a long.
+							var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) * 100);
+							SetMaskValue(0xFFFF, writeValue, 29);
+							lastvalue = Tb_Temperature_LimitationHeatTemp.Text;
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -178,10 +190,16 @@ namespace Caldelio
 					// The register write and the lastvalue update happen while holding the monitor
 					// on this form.
 					Monitor.Enter(this);
-					var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) * 100);
-					SetMaskValue(0xFFFF, writeValue, 29);
-					lastvalue = Tb_Temperature_LimitationHeatTemp.Text;
-					Monitor.Exit(this);
+					try
+					{
+						var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) * 100);
+						SetMaskValue(0xFFFF, writeValue, 29);
+						lastvalue = Tb_Temperature_LimitationHeatTemp.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -224,12 +242,18 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) <= -200))
 					{
 						Monitor.Enter(this);
-						var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) * 100);
-						// Register 39 holds the cooling limit in hundredths. For example, 26
-						// becomes 2600.
-						SetMaskValue(0xFFFF, writeValue, 39);
-						lastvalue = Tb_Temperature_LimitationCoolTemp.Text;
-						Monitor.Exit(this);
+						try
+						{
+							var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) * 100);
+							// Register 39 holds the cooling limit in hundredths. For example, 26
+							// becomes 2600.
+							SetMaskValue(0xFFFF, writeValue, 39);
+							lastvalue = Tb_Temperature_LimitationCoolTemp.Text;
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -266,10 +290,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) <= -200))
 				{
 					Monitor.Enter(this);
-					var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) * 100);
-					SetMaskValue(0xFFFF, writeValue, 39);
-					lastvalue = Tb_Temperature_LimitationCoolTemp.Text;
-					Monitor.Exit(this);
+					try
+					{
+						var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) * 100);
+						SetMaskValue(0xFFFF, writeValue, 39);
+						lastvalue = Tb_Temperature_LimitationCoolTemp.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
