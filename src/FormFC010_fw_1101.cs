@@ -94,10 +94,9 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            // This test runs after the Even and Mark checks, so "None" is shown only when the
-            // whole low byte is zero. If the low byte is nonzero but bits 0x01 and 0x10 are both
-            // clear, the parity box keeps whatever text it had before.
-            if ((TmpInt & (Int64)0xFF) == 0)
+            // This test runs after the Even and Mark checks, so "None" is shown when bits 0x01
+            // and 0x10 are both clear; the stop-bit flag 0x02 does not affect it.
+            if ((TmpInt & (Int64)0x11) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
@@ -413,11 +412,12 @@ namespace Caldelio
         }
         /// <summary>
         /// Bit 0x01 of register 25 switches which pair of group boxes is enabled. The two pairs are
-        /// always opposite to each other. allowwrite is cleared while the controls change and set
-        /// again at the end, and this method also sets it itself.
+        /// always opposite to each other. allowwrite is cleared while the controls change and
+        /// restored at the end to the state it had on entry.
         /// </summary>
         private void presencemode()
         {
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -438,7 +438,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         /// <summary>
@@ -794,8 +794,8 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 0)
             {
                 allowwrite = false;
-                // presencemode sets allowwrite back to true itself, so the following calls run
-                // with it set until the outer clear is restored at the end.
+                // presencemode leaves allowwrite as it found it, so the following calls run
+                // with it cleared until it is set again at the end.
                 presencemode();
                 allowedmodes();
                 setmodes();
