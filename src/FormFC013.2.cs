@@ -977,8 +977,7 @@ namespace Caldelio
             RuntimeValueAttributes valueAttribute;
             Int64 nastaveni = m100Variables[0].GetInt64(ValueSelection.Current, out valueAttribute);
             // The checks run in order, so bit 4 (Mark) wins over bit 0 (Even) when both are set.
-            // "None" is shown only when the whole low byte is zero. Any other pattern leaves the
-            // previous parity text.
+            // "None" is shown when both parity bits are clear, whatever the stop bit.
             if ((nastaveni & Convert.ToInt64(1)) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -987,7 +986,7 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            if ((nastaveni & Convert.ToInt64(255)) == 0)
+            if ((nastaveni & Convert.ToInt64(17)) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
