@@ -320,6 +320,7 @@ namespace Caldelio
 		/// </summary>
 		private void presencemode()
 		{
+			bool prevallowwrite=allowwrite;
 			allowwrite=false;
 			CreateAndRegisterVariables100(25,1);
 			mDriver.UpdateItem(mStatusItem);
@@ -339,7 +340,7 @@ namespace Caldelio
 				groupBox12.Enabled=true;
 				groupBox13.Enabled=false;
 			}
-			allowwrite=true;
+			allowwrite=prevallowwrite;
 		}
 		/// <summary>
 		/// Register 25 bits 8 to 11 hold the DI1/DI2 regulation and normal-state settings. Register
@@ -649,8 +650,8 @@ namespace Caldelio
 		{
 			if (tabControl1.SelectedIndex == 0) 
 			{
-				// presencemode sets allowwrite back to true itself. allowedmodes and setmodes then
-				// run with writing enabled until the final assignment here.
+				// presencemode leaves allowwrite as it found it, so allowedmodes and setmodes also
+				// run with writing disabled until the final assignment here.
 				allowwrite=false;
 				presencemode();
 				allowedmodes();
@@ -746,6 +747,8 @@ namespace Caldelio
 			BtSynchronize.Enabled=false;
 			ReadingTimer.Enabled=false;
 			Refresh();
+			try
+			{
 
 			if (ChbSynchronizePCTime.Checked)
 			{
@@ -762,9 +765,10 @@ namespace Caldelio
 
 
 				// Minutes and seconds are packed as BCD, one decimal digit per nibble: minute
-				// tens, minute units, second tens, then second units. The low nibble gets one
-				// added after the split, so 12:34 gives 0x1235, not 0x1234.
-				long inttimer = ((DateTime.Now.Minute  / 10) << 12)   + ((DateTime.Now.Minute % 10) <<  8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+				// tens, minute units, second tens, then second units. The time is taken one
+				// second ahead, so 12:34 gives 0x1235 and 12:59 gives 0x1300.
+				DateTime next = DateTime.Now.AddSeconds(1);
+				long inttimer = ((next.Minute  / 10) << 12)   + ((next.Minute % 10) <<  8) + ((next.Second / 10) << 4) + (next.Second % 10);
 				SetMaskValue((long)1, (long)1, (int)2);
 				// The full 16-bit word goes to register 48. Each field write is preceded by
 				// setting bit 1 of register 2. Register order here is 48, 49, 51, 50, so year is
@@ -783,7 +787,7 @@ namespace Caldelio
 
 				// The year comes from the text box even in PC-time mode, stored as two BCD digits
 				// counted from 2000. Entering 2024 gives 0x24. Convert.ToInt16 throws on empty or
-				// non-numeric text, and then the button and timer are never re-enabled.
+				// non-numeric text, and then the remaining writes are skipped.
 				inttimer =  (((Convert.ToInt16(TbSynchronizeYear.Text)-2000) /10) << 4)  + ((Convert.ToInt16(TbSynchronizeYear.Text)-2000) % 10);
 				SetMaskValue((long)1, (long)1, (int)2);
 				SetMaskValue((long)65535, (long)inttimer, (int)51);
@@ -798,10 +802,10 @@ namespace Caldelio
 			} 
 			else 
 			{
-				// This uses the same minute/second BCD layout as the PC branch, including the +1
-				// on the seconds units, but the values come from the text boxes. Range is not
-				// checked, so a minute of 75 packs as 0x75.
-				long inttimer=((Convert.ToInt16(TbSynchronizeMinute.Text) /10) << 12)   + ((Convert.ToInt16(TbSynchronizeMinute.Text) %10) <<  8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+				// This uses the same minute/second BCD layout as the PC branch, including the one
+				// second ahead, but the values come from the text boxes.
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				long inttimer=((entered.Minutes /10) << 12)   + ((entered.Minutes %10) <<  8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
 				SetMaskValue((long)1, (long)1, (int)2);
 				SetMaskValue((long)65535, (long)inttimer, (int)48);
 				Thread.Sleep(300);
@@ -834,9 +838,12 @@ namespace Caldelio
 				Thread.Sleep(500);
 
 			}
-
-			BtSynchronize.Enabled=true;
-			ReadingTimer.Enabled=true;
+			}
+			finally
+			{
+				BtSynchronize.Enabled=true;
+				ReadingTimer.Enabled=true;
+			}
 
 		}
 	}
