@@ -752,8 +752,8 @@ namespace Caldelio
 
         /// <summary>
         /// Parity uses two bits (0x0011) of serial-options register 4: Even = 0x0001 and Odd =
-        /// 0x0010. The "None" branch has a zero mask, so it sends a write that leaves every bit
-        /// unchanged. Text that matches none of the three sends nothing.
+        /// 0x0010. The "None" branch clears both parity bits. Text that matches none of the three
+        /// sends nothing.
         /// </summary>
         private void Cb_SerialPortSettings_Parity_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -761,7 +761,7 @@ namespace Caldelio
             {
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    SetMaskValue(0x0000, 0x0000, 4);
+                    SetMaskValue(0x0011, 0x0000, 4);
                 }
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
                 {
