@@ -443,16 +443,16 @@ namespace Caldelio
         {
             if (allowwrite)
             {
-                if (Cb_Digital_LatchStateDI1Enabled.Text == "Disabled")
+                if (Cb_Digital_LatchStateDI2Enabled.Text == "Disabled")
                 {
                     this.SetMaskValue(0x0002, 0, 31);
                 }
-                if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(1)")
+                if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(1)")
                 {
                     this.SetMaskValue(0x0002, 0x0002, 31);
                     this.SetMaskValue(0x0002, 0x0002, 30);
                 }
-                if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
+                if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(0)")
                 {
                     this.SetMaskValue(0x0002, 0x0002, 31);
                     this.SetMaskValue(0x0002, 0, 30);
@@ -540,6 +540,8 @@ namespace Caldelio
         private void reset()
         {
             ReadingTimer.Enabled = false;
+            try
+            {
             // Sets bit 0x0002 of register 2 and leaves the other bits of that register to the
             // mask.
             this.SetMaskValue(0x0002, 0x0002, 2);
@@ -579,7 +581,11 @@ namespace Caldelio
                 ErrorResult = MessageBox.Show(MessageBoxErrorValue, CaptionErrorBoxValue, ErrorButtons);
             }
 
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>
