@@ -23,14 +23,16 @@ namespace Caldelio
         {
             // The lock on this form is held while all four blocks are read and sorted, so any
             // other code that also locks on this form cannot run between the blocks.
+            RuntimeValueAttributes lvaRuntimeAttributes;
             System.Threading.Monitor.Enter(this);
+            try
+            {
             
             // ********* D100 až D125 **************** prvě 24 čísel časových plánů
             CreateAndRegisterVariables100(53, 24);
             // This update runs after the block is registered and before its values are read. The
             // GetInt64 calls below take the values of the block registered just above.
             mDriver.UpdateItem(mStatusItem);                        
-            RuntimeValueAttributes lvaRuntimeAttributes;
             // Each block maps m100Variables[i] to SCHEDULE[start + 1 + i]. Here start is 53, so
             // [0] lands in SCHEDULE[54] and [23] in SCHEDULE[77]. Each next block starts where the
             // previous one ended, and the four blocks fill SCHEDULE[54] through SCHEDULE[137]
@@ -148,7 +150,11 @@ namespace Caldelio
 
             // Everything after this line, including the setpoint read and the editor setup, runs
             // without the lock.
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(this);
+            }
 
             // The editor's settings are static members of FormTimeprogram. They are all assigned
             // before the new instance is constructed and shown.
