@@ -654,14 +654,20 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) && (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
                         Monitor.Enter(this);
-                        // The slave count is sent unscaled in the high byte. For example, 4 << 8 =
-                        // 0x0400.
-                        ushort value = (ushort)(((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text))) << 8);
-                        // The register number here is the decimal value 28, which is 0x1C, unlike
-                        // the hex register numbers used by the other fields.
-                        SetMaskValue(0xFF00, value, 28);
-                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // The slave count is sent unscaled in the high byte. For example, 4 << 8 =
+                            // 0x0400.
+                            ushort value = (ushort)(((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text))) << 8);
+                            // The register number here is the decimal value 28, which is 0x1C, unlike
+                            // the hex register numbers used by the other fields.
+                            SetMaskValue(0xFF00, value, 28);
+                            lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -695,12 +701,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) && (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                 {
                     Monitor.Enter(this);
-                    // Integer parsing makes fractional text throw here as well, so it is rejected
-                    // by the catch block.
-                    ushort value = (ushort)(((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text))) << 8);
-                    SetMaskValue(0xFF00, value, 28);
-                    lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        // Integer parsing makes fractional text throw here as well, so it is rejected
+                        // by the catch block.
+                        ushort value = (ushort)(((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text))) << 8);
+                        SetMaskValue(0xFF00, value, 28);
+                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
