@@ -27,6 +27,8 @@ namespace Caldelio
                     // lastvalue, so both happen together for any other code that locks on this
                     // form.
                     Monitor.Enter(this);
+                    try
+                    {
                     // The value is scaled to hundredths. For example, 21.5 becomes 2150 and -3.25
                     // becomes -325. Convert.ToInt64 rounds to the nearest integer, with halves
                     // going to the even one, so any digits past two decimals are rounded rather
@@ -38,7 +40,11 @@ namespace Caldelio
                     // lastvalue is updated only after a successful write, so a later bad entry
                     // falls back to the last value that was accepted.
                     this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
