@@ -41,7 +41,7 @@ namespace Caldelio
                 {
                     if(a[0,0] == Convert.ToInt64(adress))
                     {
-                        if (a[0, 1] <= register & register <= (a[0, 2] + a[0, 1]))
+                        if (a[0, 1] <= register & register < (a[0, 2] + a[0, 1]))
                         {
                             // Column is the offset from the block's first register: start 100,
                             // register 105 reads column 5.
@@ -64,7 +64,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= (i[0, 2] + i[0, 1]))
+                        if (i[0, 1] <= register & register < (i[0, 2] + i[0, 1]))
                         {
                             longvalue = i[1, (register - i[0, 1])];
                             stringvalue = Convert.ToString(i[2, (register - i[0, 1])]);
