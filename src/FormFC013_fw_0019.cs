@@ -35,9 +35,8 @@ namespace Caldelio
                 Cb_SerialPortSettings_Parity.Text = "Even";
             if ((Data & 0x0010) > 0)
                 Cb_SerialPortSettings_Parity.Text = "Mark";
-            // "None" is set only when the whole low byte is zero. Because this test runs after the
-            // Even and Mark tests, it wins over them in that case.
-            if ((Data & 0x00FF) == 0)
+            // "None" is set when both parity bits are clear, whatever the stop bit.
+            if ((Data & 0x0011) == 0)
                 Cb_SerialPortSettings_Parity.Text = "None";
             if ((Data & 0x0002) > 0)
                 Cb_SerialPortSettings_StopBits.Text = "Two";
@@ -369,8 +368,9 @@ namespace Caldelio
         private void presencemode()
         {
             // allowwrite stays false while the controls are filled from the device and is set back
-            // to true at the end. It therefore separates device-driven updates from user edits for
-            // any code that checks it.
+            // to its earlier value at the end. It therefore separates device-driven updates from
+            // user edits for any code that checks it.
+            bool prevallowwrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -391,7 +391,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = prevallowwrite;
         } 
         /// <summary>
         /// Register 25 holds the input options in its high byte: bits 8 and 9 for regulation on DI1
@@ -840,6 +840,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
             
             
 
@@ -936,9 +938,13 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
 
-            // Reading resumes only after all four clock registers are written.
+            }
+            finally
+            {
+            // Reading resumes after the clock registers are written, or when the write is abandoned.
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;
+            }
         }
 
        
