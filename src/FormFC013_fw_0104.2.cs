@@ -771,8 +771,8 @@ namespace Caldelio
                 // The texts are compared exactly, so any other item text writes nothing.
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    // For None, mask 0 changes no bits at all.
-                    SetMaskValue((ulong)0, (ushort)0, 4);
+                    // For None, both parity bits are cleared.
+                    SetMaskValue((ulong)17, (ushort)0, 4);
                 }
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
                 {
