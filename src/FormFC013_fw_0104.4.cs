@@ -53,15 +53,16 @@ namespace Caldelio
 				}
 				// Locks on the form so a write and the update of the restore value happen
 				// together.
-				Monitor.Enter(this);
-				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
-				// The 65535 mask keeps the low 16 bits. The third argument picks which device
-				// value is written, and each box uses its own number.
-				SetMaskValue(65535L, temperature_SetpointCirc, 14);
-				// lastvalue is updated only after a successful write, so later bad input reverts
-				// to the last value that was accepted.
-				lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
-				Monitor.Exit(this);
+				lock (this)
+				{
+					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+					// The 65535 mask keeps the low 16 bits. The third argument picks which device
+					// value is written, and each box uses its own number.
+					SetMaskValue(65535L, temperature_SetpointCirc, 14);
+					// lastvalue is updated only after a successful write, so later bad input reverts
+					// to the last value that was accepted.
+					lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
+				}
 			}
 			catch (Exception)
 			{
@@ -96,13 +97,14 @@ namespace Caldelio
 					// handler.
 					if (Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= (0.0 - 200.0))
 					{
-						Monitor.Enter(this);
-						long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
-						// Night heating uses target 15. The KeyDown and Leave handlers must use
-						// the same number.
-						SetMaskValue(65535L, temperature_SetpointCirc, 15);
-						lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
-						Monitor.Exit(this);
+						lock (this)
+						{
+							long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+							// Night heating uses target 15. The KeyDown and Leave handlers must use
+							// the same number.
+							SetMaskValue(65535L, temperature_SetpointCirc, 15);
+							lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
+						}
 						return;
 					}
 					MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
@@ -130,11 +132,12 @@ namespace Caldelio
 					this.Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 					return;
 				}
-				Monitor.Enter(this);
-				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
-				SetMaskValue(65535L, temperature_SetpointCirc, 15);
-				lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
-				Monitor.Exit(this);
+				lock (this)
+				{
+					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+					SetMaskValue(65535L, temperature_SetpointCirc, 15);
+					lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
+				}
 			}
 			catch (Exception)
 			{
@@ -193,11 +196,12 @@ namespace Caldelio
 					this.Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 					return;
 				}
-				Monitor.Enter(this);
-				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
-				SetMaskValue(65535L, temperature_SetpointCirc, 16);
-				lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
-				Monitor.Exit(this);
+				lock (this)
+				{
+					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+					SetMaskValue(65535L, temperature_SetpointCirc, 16);
+					lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
+				}
 			}
 			catch (Exception)
 			{
@@ -255,11 +259,12 @@ namespace Caldelio
 					this.Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 					return;
 				}
-				Monitor.Enter(this);
-				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
-				SetMaskValue(65535L, temperature_SetpointCirc, 17);
-				lastvalue = this.Tb_Temperature_SetDayCoolingTemp.Text;
-				Monitor.Exit(this);
+				lock (this)
+				{
+					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
+					SetMaskValue(65535L, temperature_SetpointCirc, 17);
+					lastvalue = this.Tb_Temperature_SetDayCoolingTemp.Text;
+				}
 			}
 			catch (Exception)
 			{
@@ -319,11 +324,12 @@ namespace Caldelio
 					this.Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 					return;
 				}
-				Monitor.Enter(this);
-				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
-				SetMaskValue(65535L, temperature_SetpointCirc, 18);
-				lastvalue = this.Tb_Temperature_SetNightCoolingTemp.Text;
-				Monitor.Exit(this);
+				lock (this)
+				{
+					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
+					SetMaskValue(65535L, temperature_SetpointCirc, 18);
+					lastvalue = this.Tb_Temperature_SetNightCoolingTemp.Text;
+				}
 			}
 			catch (Exception)
 			{
@@ -382,11 +388,12 @@ namespace Caldelio
 					this.Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
 					return;
 				}
-				Monitor.Enter(this);
-				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
-				SetMaskValue(65535L, temperature_SetpointCirc, 19);
-				lastvalue = this.Tb_Temperature_SetDepressionCoolingTemp.Text;
-				Monitor.Exit(this);
+				lock (this)
+				{
+					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
+					SetMaskValue(65535L, temperature_SetpointCirc, 19);
+					lastvalue = this.Tb_Temperature_SetDepressionCoolingTemp.Text;
+				}
 			}
 			catch (Exception)
 			{
@@ -413,14 +420,15 @@ namespace Caldelio
 					// values make both sides false and are rejected.
 					if (Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) <= 0.0 ^ Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) <= (0.0 - 200.0))
 					{
-						Monitor.Enter(this);
-						// Multiplying by -100 flips the sign, so the stored number is never
-						// negative. For example, -1.5 is sent as 150, and 0 is sent as 0.
-						long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * (0.0 - 100.0));
-						// The min relative correction uses target 32.
-						SetMaskValue(65535L, temperature_SetpointCirc, 32);
-						this.valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
-						Monitor.Exit(this);
+						lock (this)
+						{
+							// Multiplying by -100 flips the sign, so the stored number is never
+							// negative. For example, -1.5 is sent as 150, and 0 is sent as 0.
+							long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * (0.0 - 100.0));
+							// The min relative correction uses target 32.
+							SetMaskValue(65535L, temperature_SetpointCirc, 32);
+							this.valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
+						}
 						return;
 					}
 					MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
@@ -445,13 +453,14 @@ namespace Caldelio
 					this.Tb_Temperature_MinRelativeTempCorrection.Text = this.valueminreltempcorr;
 					return;
 				}
-				Monitor.Enter(this);
-				// The same sign flip as on Return is needed here. Otherwise Return and Leave would
-				// send different numbers for one entry.
-				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * (0.0 - 100.0));
-				SetMaskValue(65535L, temperature_SetpointCirc, 32);
-				valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
-				Monitor.Exit(this);
+				lock (this)
+				{
+					// The same sign flip as on Return is needed here. Otherwise Return and Leave would
+					// send different numbers for one entry.
+					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * (0.0 - 100.0));
+					SetMaskValue(65535L, temperature_SetpointCirc, 32);
+					valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
+				}
 			}
 			catch (Exception)
 			{
@@ -511,11 +520,12 @@ namespace Caldelio
 					this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;
 					return;
 				}
-				Monitor.Enter(this);
-				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
-				SetMaskValue(65535L, temperature_SetpointCirc, 33);
-				valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
-				Monitor.Exit(this);
+				lock (this)
+				{
+					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
+					SetMaskValue(65535L, temperature_SetpointCirc, 33);
+					valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
+				}
 			}
 			catch (Exception)
 			{
@@ -574,12 +584,13 @@ namespace Caldelio
 					this.Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
 					return;
 				}
-				Monitor.Enter(this);
-				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
-				SetMaskValue(65535L, temperature_SetpointCirc, 34);
+				lock (this)
+				{
+					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
+					SetMaskValue(65535L, temperature_SetpointCirc, 34);
 				
-				lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
-				Monitor.Exit(this);
+					lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
+				}
 			}
 			catch (Exception)
 			{
