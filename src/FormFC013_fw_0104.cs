@@ -34,9 +34,9 @@ namespace Caldelio
 			{
 				Cb_SerialPortSettings_Parity.Text = "Mark";
 			}
-			// This test runs after the bit tests, so a zero low byte always ends as "None". Bits
-			// that match no test leave the previous text.
-			if ((val & 0xFF) == 0)
+			// This test runs after the bit tests, so clear parity bits always end as "None",
+			// whatever the stop bit.
+			if ((val & 0x11) == 0)
 			{
 				Cb_SerialPortSettings_Parity.Text = "None";
 			}
@@ -241,8 +241,9 @@ namespace Caldelio
 		//Presto mode out hotel nebo residetial
 		private void presencemode()
 		{
-			// This method sets allowwrite back to true itself, including when called from the tab
-			// handler that has already cleared it.
+			// This method sets allowwrite back to what it was, so the callers that have already
+			// cleared it keep it cleared for what they fill next.
+			bool prevallowwrite = allowwrite;
 			allowwrite = false;
 			CreateAndRegisterVariables100(25, 1);
 			mDriver.UpdateItem(mStatusItem);
@@ -254,7 +255,7 @@ namespace Caldelio
 			// groupBox13. Clear means hotel, which enables groupBox9 and groupBox12.
 			if ((val & 0x01) > 0) { groupBox10.Enabled = true; groupBox9.Enabled = false; groupBox13.Enabled = true; groupBox12.Enabled = false; }
 			else { groupBox9.Enabled = true; groupBox10.Enabled = false; groupBox12.Enabled = true; groupBox13.Enabled = false; }
-			allowwrite = true;
+			allowwrite = prevallowwrite;
 		}
 		//Nastavení vstupů. Jestli se jedná o jednotlivé ovládací tlačítko nebo o automaticko o dovoleni ručního ovládáni
 		private void inputss()
@@ -520,12 +521,14 @@ namespace Caldelio
 		{
 			BtSynchronize.Enabled = false;
 			// Polling stops while the clock is written so timed reads do not run between the
-			// writes. Both controls are re-enabled only at the end, so an exception in between
-			// leaves them disabled.
+			// writes. Both controls are re-enabled at the end, also when an exception occurs in
+			// between.
 			ReadingTimer.Enabled = false;
 			// Forces a repaint now because the following sleeps keep the message loop from
 			// redrawing the disabled button.
 			this.Refresh();
+			try
+			{
 			if (ChbSynchronizePCTime.Checked)
 			{
 				//Day synchronization	
@@ -538,7 +541,8 @@ namespace Caldelio
 				else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") { den = 7; }
 
 				////Synchronize SEC and MIN
-				long synchronize_time = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+				DateTime syncNow = DateTime.Now.AddSeconds(1);
+				long synchronize_time = ((syncNow.Minute / 10) << 12) + ((syncNow.Minute % 10) << 8) + ((syncNow.Second / 10) << 4) + (syncNow.Second % 10);
 
 				// Each clock register write is preceded by setting bit 0 of register 2, the
 				// authorization switch, so the pair is repeated before every one of registers 48
@@ -578,7 +582,8 @@ namespace Caldelio
 			else
 			{
 				////Synchronize SEC and MIN
-				long synchronize_time = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1));
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				long synchronize_time = ((entered.Minutes / 10 << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
 				SetMaskValue(0x01, 0x01, 2);//nastaveno autorizace switch
 				SetMaskValue(0xFFFF, synchronize_time, 48);
 
@@ -615,8 +620,12 @@ namespace Caldelio
 				System.Threading.Thread.Sleep(500);
 			}
 
-			BtSynchronize.Enabled = true;
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				BtSynchronize.Enabled = true;
+				ReadingTimer.Enabled = true;
+			}
 		}
 	}
 }
