@@ -741,8 +741,8 @@ namespace Caldelio
                 // Combo box text that matches none of these strings writes nothing.
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    // The mask is zero, so this call changes no bits in register 4.
-                    SetMaskValue((long)0, (long)0, 4);
+                    // None clears both parity bits 0 and 4 of register 4.
+                    SetMaskValue((long)0x0011, (long)0, 4);
                 }
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
                 {
@@ -1039,13 +1039,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
-                        // Seconds to tenths. For example 1.5 gives 15. Convert.ToInt64 rounds to
-                        // the nearest whole number, so 1.55 gives 16 rather than 15.
-                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)) * 10));
-                        // Show time uses the low byte of register 41 (mask 255).
-                        SetMaskValue((long)255, (long)val, 41);
-                        lastvalue = Tb_ControllerSettings_ShowTime.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            // Seconds to tenths. For example 1.5 gives 15. Convert.ToInt64 rounds to
+                            // the nearest whole number, so 1.55 gives 16 rather than 15.
+                            ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)) * 10));
+                            // Show time uses the low byte of register 41 (mask 255).
+                            SetMaskValue((long)255, (long)val, 41);
+                            lastvalue = Tb_ControllerSettings_ShowTime.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -1085,10 +1091,16 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)) * 10));
-                    SetMaskValue((long)255, (long)val, 41);
-                    lastvalue = Tb_ControllerSettings_ShowTime.Text;
-                    System.Threading.Monitor.Exit(this);
+                    try
+                    {
+                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)) * 10));
+                        SetMaskValue((long)255, (long)val, 41);
+                        lastvalue = Tb_ControllerSettings_ShowTime.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -1127,13 +1139,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)) * 10));
-                        // Long push time uses the low byte of register 43. Super long push time
-                        // shares the same register in its high byte, so the two masks must not
-                        // overlap.
-                        SetMaskValue((long)255, (long)val, 43);
-                        lastvalue = Tb_ControllerSettings_LongPushTime.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)) * 10));
+                            // Long push time uses the low byte of register 43. Super long push time
+                            // shares the same register in its high byte, so the two masks must not
+                            // overlap.
+                            SetMaskValue((long)255, (long)val, 43);
+                            lastvalue = Tb_ControllerSettings_LongPushTime.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -1167,10 +1185,16 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)) * 10));
-                    SetMaskValue((long)255, (long)val, 43);
-                    lastvalue = Tb_ControllerSettings_LongPushTime.Text;
-                    System.Threading.Monitor.Exit(this);
+                    try
+                    {
+                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)) * 10));
+                        SetMaskValue((long)255, (long)val, 43);
+                        lastvalue = Tb_ControllerSettings_LongPushTime.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -1209,13 +1233,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
-                        // Shifted into the high byte of register 43. For example 2.0 s gives 20,
-                        // and 20 << 8 = 5120 (0x1400) under mask 0xFF00. 25.5 gives 0xFF00, which
-                        // still fits the ushort.
-                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)) * 10) << 8);
-                        SetMaskValue((long)0xFF00, (long)val, 43);
-                        lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            // Shifted into the high byte of register 43. For example 2.0 s gives 20,
+                            // and 20 << 8 = 5120 (0x1400) under mask 0xFF00. 25.5 gives 0xFF00, which
+                            // still fits the ushort.
+                            ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)) * 10) << 8);
+                            SetMaskValue((long)0xFF00, (long)val, 43);
+                            lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
