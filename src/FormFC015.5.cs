@@ -30,18 +30,24 @@ namespace Caldelio
 						// The lock on the form covers both the write and the update of lastvalue,
 						// so the remembered text only changes after the write returns.
 						Monitor.Enter(this);
-						// Values are scaled to hundredths before the write, so 21.5 becomes 2150
-						// and -3.25 becomes -325. Convert.ToInt64 rounds a fractional product to
-						// the nearest integer instead of truncating it.
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
-						// The third argument, 14, is also used by the Leave handler for this box.
-						// Both handlers must pass the same value so they write to the same target.
-						SetMaskValue(65535, nvaltoadd ,14);
-						// Only text that passed the range check is stored here. A later rejection
-						// therefore falls back to the last value that was sent, not to the
-						// rejected input.
-						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-						Monitor.Exit(this);
+						try
+						{
+							// Values are scaled to hundredths before the write, so 21.5 becomes 2150
+							// and -3.25 becomes -325. Convert.ToInt64 rounds a fractional product to
+							// the nearest integer instead of truncating it.
+							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
+							// The third argument, 14, is also used by the Leave handler for this box.
+							// Both handlers must pass the same value so they write to the same target.
+							SetMaskValue(65535, nvaltoadd ,14);
+							// Only text that passed the range check is stored here. A later rejection
+							// therefore falls back to the last value that was sent, not to the
+							// rejected input.
+							lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -82,10 +88,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200))
 				{
 					Monitor.Enter(this);
-					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
-					SetMaskValue(65535, nvaltoadd ,14);
-					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-					Monitor.Exit(this);
+					try
+					{
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
+						SetMaskValue(65535, nvaltoadd ,14);
+						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -126,11 +138,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200))
 					{
 						Monitor.Enter(this);
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
-						// The third argument, 15, is shared with the Leave handler of this box.
-						SetMaskValue(65535, nvaltoadd ,15);
-						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-						Monitor.Exit(this);
+						try
+						{
+							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
+							// The third argument, 15, is shared with the Leave handler of this box.
+							SetMaskValue(65535, nvaltoadd ,15);
+							lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -162,10 +180,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200))
 				{
 					Monitor.Enter(this);
-					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
-					SetMaskValue(65535, nvaltoadd ,15);
-					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-					Monitor.Exit(this);
+					try
+					{
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
+						SetMaskValue(65535, nvaltoadd ,15);
+						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -202,11 +226,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200))
 					{
 						Monitor.Enter(this);
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
-						// The third argument, 16, is shared with the Leave handler of this box.
-						SetMaskValue(65535, nvaltoadd ,16);
-					    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-						Monitor.Exit(this);
+						try
+						{
+							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
+							// The third argument, 16, is shared with the Leave handler of this box.
+							SetMaskValue(65535, nvaltoadd ,16);
+							lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -238,10 +268,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200))
 				{
 					Monitor.Enter(this);
-					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
-					SetMaskValue(65535, nvaltoadd ,16);
-					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-					Monitor.Exit(this);
+					try
+					{
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
+						SetMaskValue(65535, nvaltoadd ,16);
+						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -278,11 +314,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200))
 					{
 						Monitor.Enter(this);
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
-						// The third argument, 17, is shared with the Leave handler of this box.
-						SetMaskValue(65535, nvaltoadd ,17);
-						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-						Monitor.Exit(this);
+						try
+						{
+							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
+							// The third argument, 17, is shared with the Leave handler of this box.
+							SetMaskValue(65535, nvaltoadd ,17);
+							lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -314,10 +356,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200))
 				{
 					Monitor.Enter(this);
-					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
-					SetMaskValue(65535, nvaltoadd ,17);
-					lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-					Monitor.Exit(this);
+					try
+					{
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
+						SetMaskValue(65535, nvaltoadd ,17);
+						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -354,11 +402,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200))
 					{
 						Monitor.Enter(this);
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
-						// The third argument, 18, is shared with the Leave handler of this box.
-						SetMaskValue(65535, nvaltoadd ,18);
-						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-						Monitor.Exit(this);
+						try
+						{
+							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
+							// The third argument, 18, is shared with the Leave handler of this box.
+							SetMaskValue(65535, nvaltoadd ,18);
+							lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -390,10 +444,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200))
 				{
 					Monitor.Enter(this);
-					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
-					SetMaskValue(65535, nvaltoadd ,18);
-					lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-					Monitor.Exit(this);
+					try
+					{
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
+						SetMaskValue(65535, nvaltoadd ,18);
+						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -512,16 +572,22 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0) ^ (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200))
 					{
 						Monitor.Enter(this);
-						// The scale is -100, so the accepted non-positive input goes out as a
-						// non-negative number. For example, -3.5 is sent as 350 and 0 is sent as
-						// 0.
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)*-100);
-						// The third argument, 32, is shared with the Leave handler of this box.
-						SetMaskValue(65535, nvaltoadd ,32);
-						// The remembered value is updated only after a successful write, so a
-						// later rejection restores this text.
-						valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-						Monitor.Exit(this);
+						try
+						{
+							// The scale is -100, so the accepted non-positive input goes out as a
+							// non-negative number. For example, -3.5 is sent as 350 and 0 is sent as
+							// 0.
+							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)*-100);
+							// The third argument, 32, is shared with the Leave handler of this box.
+							SetMaskValue(65535, nvaltoadd ,32);
+							// The remembered value is updated only after a successful write, so a
+							// later rejection restores this text.
+							valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -552,13 +618,19 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0) ^ (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200))
 				{
 					Monitor.Enter(this);
-					// This uses the same sign-flipping scale as the KeyDown handler. The two must
-					// stay identical, or the same text would be sent as different numbers
-					// depending on how it was committed.
-					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)*-100);
-					SetMaskValue(65535, nvaltoadd ,32);
-					valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-					Monitor.Exit(this);
+					try
+					{
+						// This uses the same sign-flipping scale as the KeyDown handler. The two must
+						// stay identical, or the same text would be sent as different numbers
+						// depending on how it was committed.
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)*-100);
+						SetMaskValue(65535, nvaltoadd ,32);
+						valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -683,11 +755,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
 					{
 						Monitor.Enter(this);
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100);
-						// The third argument, 34, is shared with the Leave handler of this box.
-						SetMaskValue(65535, nvaltoadd ,34);
-						lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-						Monitor.Exit(this);
+						try
+						{
+							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100);
+							// The third argument, 34, is shared with the Leave handler of this box.
+							SetMaskValue(65535, nvaltoadd ,34);
+							lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -718,10 +796,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
 				{
 					Monitor.Enter(this);
-					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100);
-					SetMaskValue(65535, nvaltoadd ,34);
-					lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-					Monitor.Exit(this);
+					try
+					{
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100);
+						SetMaskValue(65535, nvaltoadd ,34);
+						lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
