@@ -1083,7 +1083,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Dots are replaced with commas and the text is parsed with the current culture. Accepts
+        /// Commas are replaced with dots and the text is parsed invariantly. Accepts
         /// -0.01 &lt; a &lt;= 5000.
         /// </summary>
         private void TbAQPband_KeyDown(object sender, KeyEventArgs e)
@@ -1095,7 +1095,7 @@ namespace Caldelio
                     try
                     {
 
-                        double a = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));
+                        double a = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                         if ((((a <= 5000) ^ (a <= -0.01))))
                         {
@@ -1155,7 +1155,7 @@ namespace Caldelio
                 try
                 {
 
-                    double a = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));
+                    double a = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                     if ((((a <= 5000) ^ (a <= -0.01))))
                     {
