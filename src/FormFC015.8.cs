@@ -33,7 +33,7 @@ namespace Caldelio
 					if (vstup[0, 0] == Convert.ToInt64(adress))
 					{
 
-						if (vstup[0, 1] <= register && register <= (vstup[0, 2] + vstup[0, 1]))
+						if (vstup[0, 1] <= register && register < (vstup[0, 2] + vstup[0, 1]))
 						{
 							// Row 0 holds address, first register, count and error code; rows 1
 							// and 2 hold each register's value and text. Column is the offset from
@@ -59,7 +59,7 @@ namespace Caldelio
 				{
 					if (vstup[0, 0] == Convert.ToInt64(adress))
 					{
-						if (vstup[0, 1] <= register && register <= (vstup[0, 2] + vstup[0, 1]))
+						if (vstup[0, 1] <= register && register < (vstup[0, 2] + vstup[0, 1]))
 						{
 							longvalue = vstup[1, register - vstup[0, 1]];
 							stringvalue = Convert.ToString(vstup[2, register - vstup[0, 1]]);
