@@ -306,6 +306,7 @@ namespace Caldelio
         }
         private void presencemode()
         {
+            bool prevallowwrite = allowwrite;
             allowwrite = false;
             #region Presence mode
             CreateAndRegisterVariables100(25, 1);
@@ -327,7 +328,7 @@ namespace Caldelio
                 groupBox13.Enabled = false;
             }
             #endregion
-            allowwrite = true;
+            allowwrite = prevallowwrite;
         }
 
         private void inputss()
@@ -710,6 +711,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 if ((DateTime.Now.DayOfWeek).ToString() == "Monday")
@@ -805,8 +808,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, temp, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
             #endregion
 
         }
