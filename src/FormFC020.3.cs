@@ -33,18 +33,17 @@ namespace Caldelio
             if ((value & 0x08) > 0)
             { Rb_ControllerSettings_StopFanWhenCooling_Enable.Checked = true; }
             else { Rb_ControllerSettings_StopFanWhenCooling_Disable.Checked = true; }
-            // Bits 4 to 7 hold the fan-stage count code: 0 means three stages, 1 means two, 2
+            // Bits 4 and 5 hold the fan-stage count code: 0 means three stages, 1 means two, 2
             // means one. Any other code leaves all three buttons as they were.
-            if (((value & 0xF0)>>4) == 0)
+            if (((value & 0x30)>>4) == 0)
             { Rb_ControllerSettings_NumberOfFanStage_3.Checked = true; }
-            if (((value & 0xF0) >> 4) == 1)
+            if (((value & 0x30) >> 4) == 1)
             { Rb_ControllerSettings_NumberOfFanStage_2.Checked = true; }
-            if (((value & 0xF0) >> 4) == 2)
+            if (((value & 0x30) >> 4) == 2)
             { Rb_ControllerSettings_NumberOfFanStage_1.Checked = true; }
-            // Bit 0x40 also falls inside the stage field masked above, and this line only sets On;
-            // nothing here turns it off.
             if ((value & 0x40) > 0)
             { Rb_ControllerSettings_ValveExcercise_On.Checked = true; }
+            else { Rb_ControllerSettings_ValveExcercise_Off.Checked = true; }
             if ((value & 0x80) > 0)
             { Rb_ControllerSettings_ValvePolarity_NO.Checked = true; }
             else { Rb_ControllerSettings_ValvePolarity_NC.Checked = true; }
