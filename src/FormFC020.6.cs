@@ -17,6 +17,8 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             this.Refresh();
 
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // Maps the weekday to 1 for Monday through 7 for Sunday. Otherwise den keeps
@@ -30,10 +32,9 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
 
                 // Minute and second go out as packed decimal digits, minute in the high byte and
-                // second in the low byte, with 1 added to the seconds digit. Example: 12:34:56
-                // gives 0x1257, since 6 + 1 = 7. A seconds value ending in 9 makes that digit 10,
-                // which carries into the tens digit.
-                long value = (((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10 + 1)));
+                // second in the low byte, taken one second ahead. Example: 12:34:56 gives 0x3457.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long value = (((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + ((next.Second % 10)));
                 // Every clock register write is preceded by this write of 1 under mask 1 to
                 // register 2, in both branches.
                 SetMaskValue(1, 1, 2);
@@ -49,10 +50,9 @@ namespace Caldelio
                 SetMaskValue(0xffff, value, 49);
                 Thread.Sleep(300);
 
-                // Only the year comes from the text box, even when the PC time is used. It is
-                // stored as two digits past 2000, so 2024 gives 0x24. A year before 2000 or a
-                // non-numeric entry gives a wrong value or throws.
-                value = ((((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10));
+                // The year comes from the PC clock too. It is stored as two digits past 2000, so
+                // 2024 gives 0x24.
+                value = ((((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10));
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, value, 51);
                 Thread.Sleep(300);
@@ -71,7 +71,8 @@ namespace Caldelio
                 // Manual entry uses the same packing as the PC branch. Fields are parsed with
                 // Convert.ToInt16, so an empty or non-numeric field throws, and no bounds are
                 // checked.
-                long value = ((((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1))));
+                TimeSpan typed = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long value = ((((typed.Minutes / 10) << 12) + ((typed.Minutes % 10) << 8) + ((typed.Seconds / 10) << 4) + ((typed.Seconds % 10))));
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, value, 48);
                 Thread.Sleep(300);
@@ -99,9 +100,12 @@ namespace Caldelio
                 SetMaskValue(0xffff, value, 51);
                 Thread.Sleep(500);
             }
-
+            }
+            finally
+            {
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;
+            }
         }
         //End of Timeset
 
@@ -137,8 +141,8 @@ namespace Caldelio
             if (allowwrite)
             {
                 // Parity uses register 4 under mask 17, which is bit 0 and bit 4. Even sets bit 0
-                // and Odd sets bit 4. None writes with mask 0.
-                if (CbSerialPortSettingsParity.Text == "None") SetMaskValue(0, 0, 4);
+                // and Odd sets bit 4. None clears both bits.
+                if (CbSerialPortSettingsParity.Text == "None") SetMaskValue(17, 0, 4);
                 if (CbSerialPortSettingsParity.Text == "Even") SetMaskValue(17, 1, 4);
                 if (CbSerialPortSettingsParity.Text == "Odd") SetMaskValue(17, 16, 4);
             }
