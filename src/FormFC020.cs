@@ -474,11 +474,21 @@ namespace Caldelio
 
         private void writeAllToEepromToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            short newaddress;
+            if (!short.TryParse(this.CbNewAddress.Text, out newaddress) || newaddress < 0 || newaddress > 255)
+            {
+                MessageBox.Show("Invalid address!", "Set error!", MessageBoxButtons.OK);
+                return;
+            }
             this.ReadingTimer.Enabled = false;
+            try
+            {
             // Sets bit 0x0001 of register 2 before the address and baudrate are written, keeping
             // its other bits.
             this.SetMaskValue(0x0001, 0x0001, 0X0002);
             System.Threading.Monitor.Enter(this);
+            try
+            {
             this.CreateAndRegisterVariables(3);
             this.mDriver.UpdateItem(this.mStatusItem);
 
@@ -488,17 +498,24 @@ namespace Caldelio
 
             // Builds the new register 3 value: the baud code read earlier in the high byte and the
             // chosen address in the low byte. With br 0x0D and address 5 this gives 0x0D05.
-            // CbNewAddress must hold an integer, because Convert.ToInt16 throws on other text.
-            registry = (br << 8) + Convert.ToInt16(this.CbNewAddress.Text);
+            registry = (br << 8) + newaddress;
 
             mStatus.SetInt64Value(ValueSelection.Output, registry, recordAttr);
             this.mDriver.WriteItem(this.mStatusItem);
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(this);
+            }
             string message = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
             string caption = "Writing to EEPROM finished";
             MessageBoxButtons buttons = MessageBoxButtons.OK;
             DialogResult result = MessageBox.Show(message, caption, buttons);
+            }
+            finally
+            {
             this.ReadingTimer.Enabled = true;
+            }
         }
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
