@@ -62,15 +62,15 @@ namespace Caldelio
         Rb_ControllerSettings_StopFanWhenCooling_Disable.Checked = true; //Fan stopWhenCooling, Disable
       }
       //number of fan stage
-      if (((value & 0x00F0) >> 4) == 0)
+      if (((value & 0x0030) >> 4) == 0)
       {
         Rb_ControllerSettings_NumberOfFanStage_3.Checked = true; //3
       }
-      if (((value & 0x00F0) >> 4) == 1)
+      if (((value & 0x0030) >> 4) == 1)
       {
         Rb_ControllerSettings_NumberOfFanStage_2.Checked = true; //2
       }
-      if (((value & 0x00F0) >> 4) == 2)
+      if (((value & 0x0030) >> 4) == 2)
       {
         Rb_ControllerSettings_NumberOfFanStage_1.Checked = true; //1
       }
@@ -78,6 +78,10 @@ namespace Caldelio
       if ((value & 0x0040) > 0)
       {
         Rb_ControllerSettings_ValveExcercise_On.Checked = true; //On
+      }
+      else
+      {
+        Rb_ControllerSettings_ValveExcercise_Off.Checked = true; //Off
       }
       //Valve polarity
       if ((value & 0x0080) > 0)

@@ -169,6 +169,7 @@ namespace Caldelio
             this.Rb_ControllerSettings_NumberOfFanStage_2 = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_NumberOfFanStage_1 = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValveExcercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExcercise_Off = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
             this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
@@ -383,9 +384,10 @@ namespace Caldelio
             // GbControllerSettingsValveExcercise
             // 
             this.GbControllerSettingsValveExcercise.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_On);
+            this.GbControllerSettingsValveExcercise.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_Off);
             this.GbControllerSettingsValveExcercise.Location = new System.Drawing.Point(6, 573);
             this.GbControllerSettingsValveExcercise.Name = "GbControllerSettingsValveExcercise";
-            this.GbControllerSettingsValveExcercise.Size = new System.Drawing.Size(162, 45);
+            this.GbControllerSettingsValveExcercise.Size = new System.Drawing.Size(162, 71);
             this.GbControllerSettingsValveExcercise.TabIndex = 161;
             this.GbControllerSettingsValveExcercise.TabStop = false;
             this.GbControllerSettingsValveExcercise.Text = "Valve excercise";
@@ -1650,6 +1652,14 @@ namespace Caldelio
             this.Rb_ControllerSettings_ValveExcercise_On.Text = "Rb_ControllerSettings_ValveExcercise_On";
             this.Rb_ControllerSettings_ValveExcercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_On_CheckedChanged);
             // 
+            // Rb_ControllerSettings_ValveExcercise_Off
+            // 
+            this.Rb_ControllerSettings_ValveExcercise_Off.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_ValveExcercise_Off.Name = "Rb_ControllerSettings_ValveExcercise_Off";
+            this.Rb_ControllerSettings_ValveExcercise_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExcercise_Off.TabIndex = 164;
+            this.Rb_ControllerSettings_ValveExcercise_Off.Text = "Rb_ControllerSettings_ValveExcercise_Off";
+            // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
             this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
@@ -2162,6 +2172,7 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_NumberOfFanStage_2;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_NumberOfFanStage_1;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_On;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_Off;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NO;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_Pband;
