@@ -9,11 +9,13 @@ namespace Caldelio
         private void TimeSynchronize()
         {
             // The button and the reading timer stay disabled while the whole sequence of writes
-            // runs, and both are re-enabled only at the end. An exception thrown partway leaves
-            // them disabled.
+            // runs, and both are re-enabled at the end, also when an exception is thrown
+            // partway.
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // The device numbers days Monday = 1 to Sunday = 7, whereas DayOfWeek counts
@@ -28,9 +30,10 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Saturday") den = 6;
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
                 // Minute and second are packed as BCD nibbles, minute tens in bits 12-15 down to
-                // second units in bits 0-3. 14:37:25 packs to 0x3725, and the trailing +1 adds one
-                // second, giving 0x3726; a seconds value of 59 carries into a units nibble of 10.
-                long write_cas = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+                // second units in bits 0-3. The time is taken one second ahead, so 14:37:25 packs
+                // to 0x3726.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long write_cas = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
                 // Each register write is preceded by setting bit 0 of register 2, and each is
                 // followed by a pause before the next pair of writes.
                 SetMaskValue(0x0001, 0x0001, 2);
@@ -42,10 +45,9 @@ namespace Caldelio
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, write_cas, 49);
                 System.Threading.Thread.Sleep(300);
-                // The year is taken from the text box even in PC-time mode and is stored as two
-                // BCD digits of the year minus 2000, so 2024 gives 0x24. Non-numeric text makes
-                // Convert.ToInt16 throw, and nothing here catches it.
-                write_cas = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // The year is taken from the PC clock and is stored as two BCD digits of the
+                // year minus 2000, so 2024 gives 0x24.
+                write_cas = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, write_cas, 51);
                 System.Threading.Thread.Sleep(300);
@@ -61,7 +63,8 @@ namespace Caldelio
                 // The manual path packs the values the operator entered in the same way as the PC
                 // path and also adds one second. Here the register order is 48, 49, 50, 51, and
                 // the pauses are 500 ms.
-                long write_cas = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan typed = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long write_cas = ((typed.Minutes / 10) << 12) + ((typed.Minutes % 10) << 8) + ((typed.Seconds / 10) << 4) + (typed.Seconds % 10);
                 SetMaskValue(0x0001, 0x0001,2);
                 SetMaskValue((int)0xFFFF, write_cas, 48);
                 System.Threading.Thread.Sleep(300);
@@ -86,8 +89,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, write_cas, 51);
                 System.Threading.Thread.Sleep(500);
             }
+            }
+            finally
+            {
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;
+            }
         }
 
         private void CbNewAddress_SelectedIndexChanged(object sender, System.EventArgs e)
