@@ -497,11 +497,18 @@ namespace Caldelio
 
         /// <summary>
         /// Register 3 is rebuilt as baud code in the high byte and the new address in the low byte.
-        /// Example: br 13 and address 7 give 0x0D07. Convert.ToInt16 throws if the address box is
-        /// not a number, after register 2 was already written.
+        /// Example: br 13 and address 7 give 0x0D07. If the address box is not a number from 0 to
+        /// 255, nothing is written and the user is told.
         /// </summary>
         private void writeAllToEepromToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            short newaddress;
+            if (!Int16.TryParse(CbNewAddress.Text, out newaddress) || newaddress < 0 || newaddress > 255)
+            {
+                System.Windows.Forms.MessageBox.Show("Invalid address!", "Set error!",
+                                 System.Windows.Forms.MessageBoxButtons.OK);
+                return;
+            }
             ReadingTimer.Enabled = false;
             SetMaskValue(0x0001, 0b_0000_0001, 2);
             lock (this)
@@ -513,7 +520,7 @@ namespace Caldelio
                 long setvalue;
                 RuntimeValueAttributes attributes;
                 setvalue = mStatus.GetInt64(ValueSelection.Raw, out attributes);
-                setvalue = (br << 8) + Convert.ToInt16(CbNewAddress.Text);
+                setvalue = (br << 8) + newaddress;
                 mStatus.SetInt64Value(ValueSelection.Setvalue, setvalue, attributes);
                 mDriver.WriteItem(mStatusItem);
             }
