@@ -39,20 +39,20 @@ namespace Caldelio
 			Rb_ControllerSettings_StopFanWhenCooling_Enable.Checked=true; 
 		else 
 			Rb_ControllerSettings_StopFanWhenCooling_Disable.Checked=true;
-		// The fan stage count sits in bits 4..7: 0 means three stages, 1 means two and 2 means
-		// one. Bits 6 and 7 are also read on their own below. Any other value leaves the radio
+		// The fan stage count sits in bits 4..5: 0 means three stages, 1 means two and 2 means
+		// one. Bits 6 and 7 are read on their own below. Any other value leaves the radio
 		// buttons as they were.
-		if( (((value & (15L << 4)) >> 4)) == 0L) 
+		if( (((value & (3L << 4)) >> 4)) == 0L) 
 			Rb_ControllerSettings_NumberOfFanStage_3.Checked = true;
-		if( (((value & (15L << 4)) >> 4)) == 1L) 
+		if( (((value & (3L << 4)) >> 4)) == 1L) 
 			Rb_ControllerSettings_NumberOfFanStage_2.Checked = true;
-		if( (((value & (15L << 4)) >> 4)) == 2L) 
+		if( (((value & (3L << 4)) >> 4)) == 2L) 
 			Rb_ControllerSettings_NumberOfFanStage_1.Checked = true;
-		// There is no else branch here, so a cleared bit leaves this radio button as the last
-		// screen set it.
+		// A cleared bit checks the Off radio button.
 		if( (value & (1L << 6)) > 0L) 
 			Rb_ControllerSettings_ValveExcercise_On.Checked=true; 
-	
+		else 
+			Rb_ControllerSettings_ValveExcercise_Off.Checked=true;
 		if( (value & (1L << 7)) > 0L) 
 			Rb_ControllerSettings_ValvePolarity_NO.Checked=true; 
 		else    

@@ -159,6 +159,7 @@ namespace Caldelio
             this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
             this.TbInitialization = new System.Windows.Forms.TextBox();
             this.Rb_ControllerSettings_ValveExcercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExcercise_Off = new System.Windows.Forms.RadioButton();
             this.Chb1600Ohm = new System.Windows.Forms.CheckBox();
             this.Chb5000Ohm = new System.Windows.Forms.CheckBox();
             this.Chb10V = new System.Windows.Forms.CheckBox();
@@ -367,9 +368,10 @@ namespace Caldelio
             // GbControllerSettingsValveExcercise
             // 
             this.GbControllerSettingsValveExcercise.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_On);
+            this.GbControllerSettingsValveExcercise.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_Off);
             this.GbControllerSettingsValveExcercise.Location = new System.Drawing.Point(174, 367);
             this.GbControllerSettingsValveExcercise.Name = "GbControllerSettingsValveExcercise";
-            this.GbControllerSettingsValveExcercise.Size = new System.Drawing.Size(162, 45);
+            this.GbControllerSettingsValveExcercise.Size = new System.Drawing.Size(162, 71);
             this.GbControllerSettingsValveExcercise.TabIndex = 162;
             this.GbControllerSettingsValveExcercise.TabStop = false;
             this.GbControllerSettingsValveExcercise.Text = "Valve excercise";
@@ -1574,6 +1576,14 @@ namespace Caldelio
             this.Rb_ControllerSettings_ValveExcercise_On.Text = "Rb_ControllerSettings_ValveExcercise_On";
             this.Rb_ControllerSettings_ValveExcercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_On_CheckedChanged);
             // 
+            // Rb_ControllerSettings_ValveExcercise_Off
+            // 
+            this.Rb_ControllerSettings_ValveExcercise_Off.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_ValveExcercise_Off.Name = "Rb_ControllerSettings_ValveExcercise_Off";
+            this.Rb_ControllerSettings_ValveExcercise_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExcercise_Off.TabIndex = 168;
+            this.Rb_ControllerSettings_ValveExcercise_Off.Text = "Rb_ControllerSettings_ValveExcercise_Off";
+            // 
             // Chb1600Ohm
             // 
             this.Chb1600Ohm.Location = new System.Drawing.Point(3, 729);
@@ -2199,6 +2209,7 @@ namespace Caldelio
         private System.Windows.Forms.Timer ReadingTimer;
         private System.Windows.Forms.TextBox TbInitialization;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_On;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_Off;
         private System.Windows.Forms.CheckBox Chb1600Ohm;
         private System.Windows.Forms.CheckBox Chb5000Ohm;
         private System.Windows.Forms.CheckBox Chb10V;
