@@ -13,12 +13,13 @@ namespace Caldelio {
         /// </summary>
         private void TimeSynchronize() {
             // The button and the reading timer are turned off so no periodic reading interleaves
-            // with the write sequence; they are only turned back on if every step completes
-            // without an exception.
+            // with the write sequence; they are turned back on at the end, also when a step
+            // throws.
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
 
+            try {
             // synchronizacni cast
             if (ChbSynchronizePCTime.Checked == true) {
 
@@ -49,12 +50,13 @@ namespace Caldelio {
                 // Minutes and seconds are packed as decimal digits, one per hex nibble: tens of
                 // minutes, units of minutes, tens of seconds, units of seconds; 34 min 56 s gives
                 // 0x3456 before the added one.
-                long kom = 0x1000 * (DateTime.Now.Minute / 10);
-                kom += 0x100 * (DateTime.Now.Minute % 10);
-                kom += 0x10 * (DateTime.Now.Second / 10);
-                // The seconds nibble gets one added after packing, so 12:34:56 packs as 0x3456 + 1
-                // = 0x3457; the device-time branch does the same.
-                kom += (DateTime.Now.Second % 10) + 1;
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long kom = 0x1000 * (ahead.Minute / 10);
+                kom += 0x100 * (ahead.Minute % 10);
+                kom += 0x10 * (ahead.Second / 10);
+                // The time is taken one second ahead before packing, so 12:34:56 packs as 0x3457;
+                // the device-time branch does the same.
+                kom += (ahead.Second % 10);
                 // Every register write below is preceded by a write that sets bit 0 of register 2;
                 // each time register is written right after its own unlock.
                 SetMaskValue(0x0001, 0x0001, 2); //cfg unlock
@@ -75,11 +77,9 @@ namespace Caldelio {
                 Thread.Sleep(300);
 
                 // Only the last two digits of the year are sent, as packed decimal; 2024 gives
-                // 0x24. The year comes from the text box even when the PC time is used, so a year
-                // below 2000 or above 2099 gives a value that is not two decimal digits, and
-                // non-numeric text makes the conversion throw.
-                kom = 0x10 * ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10);
-                kom += ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // 0x24. The year comes from the PC clock like the other fields.
+                kom = 0x10 * ((DateTime.Now.Year - 2000) / 10);
+                kom += ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 2); //cfg unlock
                 SetMaskValue(0xFFFF, kom, 51);
 
@@ -102,10 +102,11 @@ namespace Caldelio {
 
                 // The typed fields are packed the same way as the PC time; text that is not a
                 // number throws out of this method before the later registers are written.
-                long tmp = 0x1000 * (Convert.ToInt16(TbSynchronizeMinute.Text) / 10);
-                tmp += 0x100 * (Convert.ToInt16(TbSynchronizeMinute.Text) % 10);
-                tmp += 0x10 * (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10);
-                tmp += Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1;
+                TimeSpan typed = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long tmp = 0x1000 * (typed.Minutes / 10);
+                tmp += 0x100 * (typed.Minutes % 10);
+                tmp += 0x10 * (typed.Seconds / 10);
+                tmp += typed.Seconds % 10;
                 SetMaskValue(0x0001, 0x0001, 2); //cfg unlock
                 SetMaskValue(0xFFFF, tmp, 48);
 
@@ -159,9 +160,10 @@ namespace Caldelio {
                 Thread.Sleep(500);
             }
             #endregion
-
+            } finally {
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>
