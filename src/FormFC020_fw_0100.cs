@@ -470,6 +470,12 @@ namespace Caldelio
         }
         private void writeAllToEepromToolStripMenuItem_Click(object sender, EventArgs e)//FC020
         {
+            short newaddress;
+            if (!short.TryParse(CbNewAddress.Text, out newaddress) || newaddress < 0 || newaddress > 255)
+            {
+                MessageBox.Show("Invalid address!", "Set error!", MessageBoxButtons.OK);
+                return;
+            }
             ReadingTimer.Enabled = false;
             // Sets bit 0 of register 2 before the new address word is written to register 3, so
             // the init flag is in place when the controller takes the new value.
@@ -484,7 +490,7 @@ namespace Caldelio
             // Packs the new controller word: baud code in the high byte, new bus address in the
             // low byte. Example: br = 13 and address 5 give (13 << 8) + 5 = 3333 (0x0D05). The
             // value read just before is overwritten; only its attributes are reused for the write.
-            value = (br << 8) + Convert.ToInt16(CbNewAddress.Text);
+            value = (br << 8) + newaddress;
             mStatus.SetInt64Value(ValueSelection.NormalValue, value, attributes, ValueTransformation.Normal);
             mDriver.WriteItem(mStatusItem);
             System.Threading.Monitor.Exit(this);
