@@ -26,6 +26,8 @@ namespace Caldelio
             // The writes below block the UI thread with sleeps, so the form is repainted here to
             // show the disabled button before they start.
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // Maps the day of the week to 1 (Monday) through 7 (Sunday) for the high byte of
@@ -45,10 +47,10 @@ namespace Caldelio
                 else
                     if (System.DateTime.Now.DayOfWeek.ToString() == "Sunday") { den = 7; }
 
-                // Minutes and seconds as four BCD nibbles. The units digit of the seconds has one
-                // added before packing, so 37:05 gives 0x3706. Each field reads DateTime.Now
-                // again, not one captured instant.
-                long time = (((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + (System.DateTime.Now.Second % 10 + 1));
+                // Minutes and seconds as four BCD nibbles, taken one second ahead, so 37:05 gives
+                // 0x3706.
+                System.DateTime next = System.DateTime.Now.AddSeconds(1);
+                long time = (((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10));
                 // Bit 0 of register 2 is set before every clock word, in both branches.
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, time, 48);
@@ -61,10 +63,9 @@ namespace Caldelio
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, time, 49);
                 Thread.Sleep(300);
-                // Only the last two digits of the year go out, as BCD: 2024 gives 0x24. Text that
-                // is not a number throws here and is not caught in this method. This step always
-                // uses the year field, even when the PC time is selected.
-                time = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // Only the last two digits of the year go out, as BCD: 2024 gives 0x24. The year
+                // is taken from the PC clock like the other fields in this branch.
+                time = (((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 // In this branch the year (51) is written before month/day (50). The manual branch
                 // writes them in the opposite order.
@@ -81,8 +82,10 @@ namespace Caldelio
             {
 
                 // Same packing as the PC branch, taken from the text fields. Convert.ToInt16
-                // throws on non-numeric text, and nothing in this method catches it.
-                long time = (((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1)));
+                // throws on non-numeric text; the finally below still re-enables the button and
+                // the reading timer.
+                System.TimeSpan typed = new System.TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long time = (((typed.Minutes / 10) << 12) + ((typed.Minutes % 10) << 8) + ((typed.Seconds / 10) << 4) + ((typed.Seconds % 10)));
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, time, 48);
                 Thread.Sleep(300);
@@ -117,8 +120,12 @@ namespace Caldelio
                 SetMaskValue(0xffff, time, 51);
                 Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
 
         }
 
@@ -164,7 +171,7 @@ namespace Caldelio
             // from the device does not write them back.
             if (allowwrite == true)
             {
-                if (CbSerialPortSettingsParity.Text == "None") { SetMaskValue(0, 0, 4); }
+                if (CbSerialPortSettingsParity.Text == "None") { SetMaskValue(17, 0, 4); }
                 if (CbSerialPortSettingsParity.Text == "Even") { SetMaskValue(17, 1, 4); }
                 if (CbSerialPortSettingsParity.Text == "Odd") { SetMaskValue(17, 16, 4); }
             }
