@@ -529,13 +529,23 @@ namespace Caldelio
             }
         private void writeAllToEepromToolStripMenuItem_Click(object sender, EventArgs e)
             {
+            short newaddress;
+            if (!short.TryParse(CbNewAddress.Text, out newaddress) || newaddress < 0 || newaddress > 255)
+            {
+                MessageBox.Show("Invalid address!", "Set error!", MessageBoxButtons.OK);
+                return;
+            }
             // Polling is paused so timer reads do not change mStatus between the mode write and
             // the address write.
             ReadingTimer.Enabled = false;
+            try
+            {
             // set mode
             SetMaskValue(0x1, 0x1, 2);
 
             System.Threading.Monitor.Enter(this);
+            try
+            {
 
             CreateAndRegisterVariables(3);
 
@@ -546,15 +556,23 @@ namespace Caldelio
              // The register packs the baud code in the high byte and the address in the low byte;
              // for example code 13 with address 5 gives (13<<8)+5 = 3333. br is whatever
              // readbaudrate last decoded, so the baud setting is written back unchanged.
-             val  = (br<<8) + Convert.ToInt16(CbNewAddress.Text);
+             val  = (br<<8) + newaddress;
              mStatus.SetInt64Value(ValueSelection.WritableCurrentValue, val, atr);
              mDriver.WriteItem(mStatusItem);
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(this);
+            }
 
 
 
             var result = MessageBox.Show(@"Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.", @"Writing to EEPROM finished", MessageBoxButtons.OK);
+            }
+            finally
+            {
             ReadingTimer.Enabled = true;
+            }
         }
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
