@@ -915,7 +915,7 @@ namespace Caldelio
             }
 
             //none
-            if ((serialportmode & 0x00FF) == 0)
+            if ((serialportmode & 0x0011) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
