@@ -622,7 +622,7 @@ namespace Caldelio
             {
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    SetMaskValue(0x0000, 0x0000, 4);
+                    SetMaskValue(0x0011, 0x0000, 4);
                 }
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
                 {
@@ -987,7 +987,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         // The value is stored in tenths. For example, 12.5 becomes 125.
@@ -1002,7 +1002,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string messageBoxText = "Only number (0 -> 255)";
+                        string messageBoxText = "Only number (0 -> 25,5)";
                         string caption = "Show time";
                         MessageBoxButtons button = MessageBoxButtons.OK;
                         var result = MessageBox.Show(messageBoxText, caption, button);
@@ -1014,7 +1014,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string messageBoxText = "Only number (0 -> 255)";
+                string messageBoxText = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 var result = MessageBox.Show(messageBoxText, caption, button);
@@ -1030,7 +1030,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     UInt16 valuetowrite = (UInt16)Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)) * 10);
@@ -1040,7 +1040,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string messageBoxText = "Only number (0 -> 255)";
+                    string messageBoxText = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons button = MessageBoxButtons.OK;
                     var result = MessageBox.Show(messageBoxText, caption, button);
@@ -1049,7 +1049,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string messageBoxText = "Only number (0 -> 255)";
+                string messageBoxText = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 var result = MessageBox.Show(messageBoxText, caption, button);
