@@ -19,6 +19,8 @@ namespace Caldelio
                     // The lock is held over the register write and the lastvalue update, so both
                     // change together.
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     // Tenths go into the high byte of register 43. For example, 25.5 * 10 = 255,
                     // and 255 << 8 = 0xFF00, which fills the 0xFF00 mask exactly.
                     UInt16 tmp2 = (UInt16)((Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)) * 10)) << 8);
@@ -26,7 +28,11 @@ namespace Caldelio
                     // lastvalue is updated only after a successful write, so a later bad entry
                     // falls back to the value last written.
                     lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
-                    System.Threading.Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
