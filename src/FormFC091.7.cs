@@ -450,30 +450,31 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// CheckedChanged fires both when the box is checked and when it is unchecked, and this
-        /// handler writes 1 to the whole of register 33 in either case. There is no allowwrite
-        /// guard here, unlike the fan-coil type and output handlers.
+        /// CheckedChanged fires both when the button is checked and when it is unchecked. This
+        /// handler writes 1 to the whole of register 33 only when the button becomes checked, and
+        /// only while allowwrite is set, like the fan-coil type and output handlers.
         /// </summary>
         private void ChBox_Fan_regulation_mode_1_CheckedChanged(object sender, EventArgs e)
         {
-            SetMaskValue(65535, 1, 33);
+            if (allowwrite && ChBox_Fan_regulation_mode_1.Checked) SetMaskValue(65535, 1, 33);
         }
 
         /// <summary>
-        /// Writes 2 to the whole of register 33 on every change of this box's state, whether it is
-        /// being checked or unchecked.
+        /// Writes 2 to the whole of register 33 when this button becomes checked while allowwrite
+        /// is set.
         /// </summary>
         private void ChBox_Fan_regulation_mode_2_CheckedChanged(object sender, EventArgs e)
         {
-            SetMaskValue(65535, 2, 33);
+            if (allowwrite && ChBox_Fan_regulation_mode_2.Checked) SetMaskValue(65535, 2, 33);
         }
 
         /// <summary>
-        /// Writes 3 to the whole of register 33 on every change of this box's state.
+        /// Writes 3 to the whole of register 33 when this button becomes checked while allowwrite
+        /// is set.
         /// </summary>
         private void ChBox_Fan_regulation_mode_3_CheckedChanged(object sender, EventArgs e)
         {
-            SetMaskValue(65535, 3, 33);
+            if (allowwrite && ChBox_Fan_regulation_mode_3.Checked) SetMaskValue(65535, 3, 33);
         }
 
         private void TbSecCO2sensnumber_KeyDown(object sender, KeyEventArgs e)
