@@ -18,6 +18,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_RH_speed3.Text) <= 255 ^ Convert.ToDouble(Tb_RH_speed3.Text) < 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64 rounds to the nearest even integer, so 12.7 is written
                         // as 13 and 254.5 as 254. Text is parsed with the current culture.
                         UInt16 tmp = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_RH_speed3.Text));
@@ -25,7 +27,11 @@ namespace Caldelio
                         // The text is remembered only after the write, so a rejected entry can
                         // restore the last value that was written.
                         lastvalue = Tb_RH_speed3.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -54,10 +60,16 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_RH_speed3.Text) <= 255 ^ Convert.ToDouble(Tb_RH_speed3.Text) < 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         UInt16 tmp = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_RH_speed3.Text));
                         SetMaskValue(0xFF, tmp, 0x8F);
                         lastvalue = Tb_RH_speed3.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
 
                     else
