@@ -231,6 +231,7 @@ namespace Caldelio
 
 		private void presencemode()
 		{
+			bool prevallowwrite = allowwrite;
 			allowwrite = false;
 			this.CreateAndRegisterVariables100(25, 1);
 			this.mDriver.UpdateItem(mStatusItem);
@@ -256,7 +257,7 @@ namespace Caldelio
 				groupBox12.Enabled = true;
 				groupBox13.Enabled = false;
 			}
-			allowwrite = true;
+			allowwrite = prevallowwrite;
 		}
 
 		private void inputss()
@@ -589,16 +590,19 @@ namespace Caldelio
 		private void TimeSynchronize()
 		{
 			// The button and ReadingTimer are switched off before the writes and back on only at
-			// the end. If Convert.ToInt16 throws on non-numeric text, both stay off.
+			// the end, including when Convert.ToInt16 throws on non-numeric text.
 			BtSynchronize.Enabled = false;
 			ReadingTimer.Enabled = false;
+			try
+			{
 			if (ChbSynchronizePCTime.Checked)
 			{
 				Int64 val1;
 				// Minute and second go out as packed BCD, one decimal digit per nibble: minute
-				// tens in bits 12-15, minute units in 8-11, second tens in 4-7 and the seconds
-				// units term in 0-3. Minute 37 puts 0x37 in the high byte.
-				val1 = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + (DateTime.Now.Second % 10 + 1);
+				// tens in bits 12-15, minute units in 8-11, second tens in 4-7 and second units
+				// in 0-3, taken one second ahead. Minute 37 puts 0x37 in the high byte.
+				DateTime next = DateTime.Now.AddSeconds(1);
+				val1 = (next.Minute / 10 << 12) + (next.Minute % 10 << 8) + (next.Second / 10 << 4) + (next.Second % 10);
 				// Every clock word is written right after the same SetMaskValue(1, 1, 2) call.
 				// Keep each pair together and in this order.
 				SetMaskValue(1, 1, 2);
@@ -608,10 +612,9 @@ namespace Caldelio
 				val1 = ((int)DateTime.Now.DayOfWeek << 8) + ((DateTime.Now.Hour / 10 << 4) + DateTime.Now.Hour % 10);
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, val1, 49);
-				// Only two BCD digits of the year past 2000 are sent, so the year box must hold
-				// 2000 to 2099; 2037 gives 0x37. The year comes from the text box even when the PC
-				// clock is used.
-				val1 = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+				// Only two BCD digits of the year past 2000 are sent; 2037 gives 0x37. The year
+				// comes from the PC clock like the other fields.
+				val1 = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, val1, 51);
 				// Month in BCD goes in the high byte and day of month in BCD in the low byte, so
@@ -626,7 +629,8 @@ namespace Caldelio
 				// This uses the same nibble layout as the PC branch, built from the text boxes.
 				// Each box must hold a whole number from 0 to 99 so that each digit fits one
 				// nibble.
-				val1 = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+				TimeSpan typed = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				val1 = (typed.Minutes / 10 << 12) + (typed.Minutes % 10 << 8) + (typed.Seconds / 10 << 4) + (typed.Seconds % 10);
 
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, val1, 48);
@@ -652,8 +656,12 @@ namespace Caldelio
 				SetMaskValue(65535, val1, 51);
 
 			}
+			}
+			finally
+			{
 			BtSynchronize.Enabled = true;
 			ReadingTimer.Enabled = true;
+			}
 		}
 	}
 }
