@@ -17,12 +17,12 @@ namespace Caldelio{
 			Cb_SerialPortSettings_Baudrate.Text=CbBaudrate.Text;
 			RuntimeValueAttributes attributes;
 			// Bit 0 set shows Even and bit 4 set shows Mark, with Mark winning when both are set.
-			// The text is None only when the whole low byte is zero, so other nonzero low bits
-			// leave the previous parity text unchanged.
+			// The text is None when both parity bits are clear, whatever the stop-bit flag in
+			// bit 1.
 			long x=((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.None, out attributes,ValueTransformation.Raw);
 			if((x & 1)>0){Cb_SerialPortSettings_Parity.Text="Even";}
 			if((x & 16)>0){Cb_SerialPortSettings_Parity.Text="Mark";}
-			if((x & 255)==0){Cb_SerialPortSettings_Parity.Text="None";}		
+			if((x & 17)==0){Cb_SerialPortSettings_Parity.Text="None";}		
 			// Bit 1 selects two stop bits, otherwise one.
 			if((x & 2)>0){Cb_SerialPortSettings_StopBits.Text="Two";}
 			if((x & 2)==0){Cb_SerialPortSettings_StopBits.Text="One";}	
@@ -113,7 +113,8 @@ namespace Caldelio{
 		private void presencemode()
 			{
 			// Like the tab handlers, this suppresses write-back while the controls are being set
-			// from the device.
+			// from the device, and puts back the caller's flag at the end.
+			bool previousAllowWrite=allowwrite;
 			allowwrite=false;
 			this.CreateAndRegisterVariables100(25, 1);
 			this.mDriver.UpdateItem(this.mStatusItem);
@@ -123,7 +124,7 @@ namespace Caldelio{
 			// shown as Residential or Hotel in regulatorsett.
 			if((x & 1)>0){ groupBox10.Enabled=true; groupBox9.Enabled=false; groupBox13.Enabled=true; groupBox12.Enabled=false;}
 			else{ groupBox9.Enabled=true; groupBox10.Enabled=false; groupBox12.Enabled=true; groupBox13.Enabled=false;}
-			allowwrite=true;
+			allowwrite=previousAllowWrite;
 			}
 		
 		private void inputss()
@@ -286,8 +287,6 @@ namespace Caldelio{
 			 if(tabControl1.SelectedIndex==0)
 				{
 				allowwrite=false;
-				// presencemode turns allowwrite on again before this block ends, so the later
-				// setmodes call runs with writes enabled.
 				presencemode();
 				allowedmodes();
 				setmodes();
@@ -378,11 +377,12 @@ namespace Caldelio{
 			{
 
 			// The button and the polling timer are disabled for the whole write sequence so that
-			// periodic reads do not run between the clock writes. They are re-enabled only at the
-			// end, so an exception from Convert.ToInt16 leaves both disabled.
+			// periodic reads do not run between the clock writes. They are re-enabled at the end,
+			// also when a conversion throws.
 			BtSynchronize.Enabled=false;
 			ReadingTimer.Enabled=false;
 			this.Refresh();
+			try{
 
 
 			// The PC branch writes in the order 48, 49, 51, 50, and the manual branch in the order
@@ -400,10 +400,10 @@ namespace Caldelio{
 			    else if(System.DateTime.Now.DayOfWeek.ToString() == "Saturday") {den=6;}
 			    else if(System.DateTime.Now.DayOfWeek.ToString() == "Sunday") {den=7;}
 				// Minutes and seconds are packed as BCD nibbles, minute tens in bits 12-15, minute
-				// units in 8-11, second tens in 4-7 and second units in 0-3. The units-of-second
-				// digit gets +1 added, so 12:34:59 would give 0x3400 + 0x50 + 10, which carries
-				// into the tens nibble.
-				Int64 time =((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + (System.DateTime.Now.Second % 10 + 1);
+				// units in 8-11, second tens in 4-7 and second units in 0-3. One second is added
+				// before packing, so 12:34:59 gives 0x3500.
+				System.DateTime next = System.DateTime.Now.AddSeconds(1);
+				Int64 time =((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
 				// Every register write in this sequence is preceded by setting bit 0 of register
 				// 2. The same pair of calls is repeated before each of registers 48-51.
 				SetMaskValue(0x0001, 0x0001, 2);			
@@ -418,11 +418,9 @@ namespace Caldelio{
 				SetMaskValue(0x0001, 0x0001, 2);			
 				SetMaskValue(0xFFFF,time,49);
 				Thread.Sleep(300);
-				// The year is taken from the text box even in PC-time mode and sent as two BCD
-				// digits of year minus 2000, so 2024 becomes 0x24. Years outside 2000-2099 give
-				// digits the BCD layout cannot hold, and non-numeric text makes Convert.ToInt16
-				// throw.
-				time= (((Convert.ToInt16(TbSynchronizeYear.Text)-2000) / 10) << 4)  +  (Convert.ToInt16(TbSynchronizeYear.Text)-2000) % 10;
+				// The year is taken from the clock and sent as two BCD digits of year minus 2000,
+				// so 2024 becomes 0x24.
+				time= (((System.DateTime.Now.Year-2000) / 10) << 4)  +  (System.DateTime.Now.Year-2000) % 10;
 				SetMaskValue(0x0001, 0x0001, 2);			
 				SetMaskValue(0xFFFF,time,51);
 				Thread.Sleep(300);
@@ -436,10 +434,11 @@ namespace Caldelio{
 
 			else
 				{
-				// Same BCD layout and +1 on the seconds unit digit as the PC branch, but taken
+				// Same BCD layout and added second as the PC branch, but taken
 				// from the text boxes. Empty or non-numeric text throws before anything is
 				// written.
-				Int64 time =(((Convert.ToInt16(TbSynchronizeMinute.Text)) / 10) << 12) + (( Convert.ToInt16(TbSynchronizeMinute.Text)) % 10 << 8) + ((( Convert.ToInt16(TbSynchronizeSeconds.Text)) / 10) << 4) + (( Convert.ToInt16(TbSynchronizeSeconds.Text)) % 10 + 1);
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				Int64 time =((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
 				SetMaskValue(0x0001, 0x0001, 2);			
 				SetMaskValue(0xFFFF,time,48);//clock
 				Thread.Sleep(300);
@@ -467,8 +466,11 @@ namespace Caldelio{
 				Thread.Sleep(500);				
 				}
 
+			}
+			finally{
 			BtSynchronize.Enabled=true;
 			ReadingTimer.Enabled=true;
+			}
 			
 			}
 
