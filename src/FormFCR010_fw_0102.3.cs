@@ -686,7 +686,7 @@ namespace Caldelio
 
         /// <summary>
         /// Parity uses register 4 under mask 17 (0x11, bits 0 and 4). Even gives 0x01 and Odd gives
-        /// 0x10 within that mask. None passes mask 0 and value 0.
+        /// 0x10 within that mask. None writes 0 within that mask.
         /// </summary>
         private void Cb_SerialPortSettings_Parity_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -696,7 +696,7 @@ namespace Caldelio
                 // matches none of them leaves the register unwritten.
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    SetMaskValue(0, 0, 4);
+                    SetMaskValue(17, 0, 4);
                 }
 
 
