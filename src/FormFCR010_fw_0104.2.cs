@@ -33,8 +33,8 @@ namespace Caldelio
                                                                             ValueTransformation.Physical);
 
             // Later tests overwrite earlier ones. With bits 0 and 4 both set, the result is
-            // "Mark". If the low byte is zero, the result is "None". If only bits above the low
-            // byte are set, the previous parity text is left as it was.
+            // "Mark". If both parity bits are clear, the result is "None", whatever the stop-bit
+            // flag in bit 1.
             if ((value & 1L) > 0L)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -45,7 +45,7 @@ namespace Caldelio
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
 
-            if ((value & 0xFFL) == 0L)
+            if ((value & 0x11L) == 0L)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
@@ -405,6 +405,7 @@ namespace Caldelio
         /// </summary>
         private void presencemode()
         {
+            var previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(/*addr*/ 25, /*length/count*/ 1);
             mDriver.UpdateItem(this.mStatusItem);
@@ -427,7 +428,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         /// <summary>
@@ -925,6 +926,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
             //registers: 
             //48: ss,mm
             //49: d.h
@@ -964,9 +967,10 @@ namespace Caldelio
                 }
 
                 //48: ss,mm
-                Int64 var48 = ((DateTime.Now.Minute / 10) << 12) + (((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + (DateTime.Now.Second % 10) + 1);
-                // Minutes go in the high byte and seconds in the low byte, as BCD. The added 1
-                // lands in the seconds digit. For example, 37:52 gives 0x3753.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                Int64 var48 = ((next.Minute / 10) << 12) + (((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10));
+                // Minutes go in the high byte and seconds in the low byte, as BCD, taken one
+                // second ahead. For example, 37:52 gives 0x3753.
                 SetMaskValue(0x0001L, 0x0001L, 2); // reading of the time is stopped
                 SetMaskValue(0xFFFFL, var48, 48);  // setting minute and seconds
                 System.Threading.Thread.Sleep(300);
@@ -978,7 +982,7 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(300);
 
                 //51: 00,yyyy
-                Int64 var51 = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                Int64 var51 = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001L, 0x0001L, 2);
                 SetMaskValue(0xFFFFL, var51, 51);
                 System.Threading.Thread.Sleep(300);
@@ -992,7 +996,8 @@ namespace Caldelio
             else//pokud se má synchronizovat čas z dialogového okna
             {
                 //48: ss,mm
-                Int64 var48 = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + (((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 var48 = ((entered.Minutes / 10) << 12) + (((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
                 SetMaskValue(0x0001L, 0x0001L, 2); // reading of the time is stopped
                 SetMaskValue(0xFFFFL, var48, 48);  // setting minute and seconds
                 System.Threading.Thread.Sleep(300);
@@ -1046,9 +1051,13 @@ namespace Caldelio
                 SetMaskValue(0xFFFFL, var51, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            // These are re-enabled only when every write has completed without an exception.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // These are re-enabled when the sequence ends, whether or not it completed.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
     }
