@@ -599,7 +599,7 @@ namespace Caldelio
             {
                 if (Cb_SerialPortSettings_Parity.Text.Equals("None"))
                 {
-                    SetMaskValue(0, 0, 4);
+                    SetMaskValue(0x11, 0, 4);
                 }
                 if (Cb_SerialPortSettings_Parity.Text.Equals("Even"))
                 {
