@@ -23,6 +23,9 @@ namespace Caldelio
             // The lock on this is held while the four schedule blocks are loaded and sorted, so
             // code that takes the same lock never sees SCHEDULE half filled.
             System.Threading.Monitor.Enter(this);
+            RuntimeValueAttributes RViValue;
+            try
+            {
             // The schedule comes in four blocks starting at 53, 77, 101 and 125 with counts 24,
             // 24, 24 and 12, 84 values with no gaps. Each start is the previous start plus its
             // count. In every block the SCHEDULE index is the block start plus the variable index
@@ -30,7 +33,6 @@ namespace Caldelio
             // untouched.
             CreateAndRegisterVariables100(53, 24);
             this.mDriver.UpdateItem(this.mStatusItem);
-            RuntimeValueAttributes RViValue;
             // Schedule entries are stored as returned, without the Int16 sign cast used for the
             // setpoints below.
             SCHEDULE[0 + 54] = m100Variables[0].GetInt64(ValueSelection.DataSource, out RViValue, ValueTransformation.Original);
@@ -132,7 +134,11 @@ namespace Caldelio
             sortprogram();
             // Everything below runs outside the lock, including the setpoint read that reuses
             // m100Variables.
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             // FormTimeprogram takes its inputs through static fields, so all of them are assigned
             // before the window is created below.
             Grafy.FormTimeprogram.programtype = "HeatCool";
