@@ -36,9 +36,9 @@ namespace Caldelio
                     if (prvek[0, 0] == System.Convert.ToInt64(adress))
                     {
                         // Row 0 of a block holds the address, first register, count and error
-                        // code. The check accepts registers from the first register through first
-                        // plus count.
-                        if (prvek[0, 1] <= register & register <= prvek[0, 2] + prvek[0, 1])
+                        // code. The check accepts registers from the first register up to, but not
+                        // including, first plus count.
+                        if (prvek[0, 1] <= register & register < prvek[0, 2] + prvek[0, 1])
                         {
                             // The column is the offset from the block's first register, e.g. first
                             // 100 and register 105 read column 5.
@@ -63,7 +63,7 @@ namespace Caldelio
                 {
                     if (prvek[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if (prvek[0, 1] <= register & register <= prvek[0, 2] + prvek[0, 1])
+                        if (prvek[0, 1] <= register & register < prvek[0, 2] + prvek[0, 1])
                         {
                             longvalue = prvek[1, register - prvek[0, 1]];
                             stringvalue = System.Convert.ToString(prvek[2, register - prvek[0, 1]]);
