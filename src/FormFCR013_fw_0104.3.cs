@@ -26,9 +26,9 @@ namespace Caldelio
             {
                 this.Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            // "None" is chosen only when the whole low byte is zero; a set bit in that byte
-            // outside 0 and 4 leaves the parity text as it was before this call.
-            if ((num & 0xFFL) == 0L)
+            // "None" is chosen when both parity bits 0 and 4 are clear; the stop-bit flag in
+            // bit 1 does not affect it.
+            if ((num & 0x11L) == 0L)
             {
                 this.Cb_SerialPortSettings_Parity.Text = "None";
             }
@@ -341,8 +341,9 @@ namespace Caldelio
         private void presencemode()
         {
             // Writes are blocked while the controls are refreshed so the change handlers do not
-            // send the values just read back to the device; allowwrite is set true again at the
-            // end even though the tab handler also sets it.
+            // send the values just read back to the device; allowwrite is put back to the
+            // caller's value at the end, so a caller's clear holds for what it loads next.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             this.CreateAndRegisterVariables100(0x19, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
@@ -364,7 +365,7 @@ namespace Caldelio
                 this.groupBox12.Enabled = true;
                 this.groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
         
         private void inputss()
@@ -602,9 +603,8 @@ namespace Caldelio
             long num5 = (short)num;
             num2 = Convert.ToDouble(num5) / 100.0;
             this.TbFanMinimum.Text = string.Format("{0:F2}", num2);
-            // This register packs two fields; the time schedule step sits in the high byte, so a
-            // raw 0x0F00 gives 15.
-            num4 = num;
+            // The time schedule step sits in the high byte of the temperature step's register
+            // 0x26, where its box writes it, so a raw 0x0F00 gives 15.
             num2 = Convert.ToDouble((num4 & 0xFF00L) >> 8);
             this.Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", num2);
 
@@ -756,7 +756,7 @@ namespace Caldelio
             num4 = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
             this.Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", num4);
             // This method sets allowwrite to true on exit even though it does not clear it on
-            // entry; the caller for this tab does not touch the flag.
+            // entry; the caller for this tab clears the flag before the call.
             allowwrite = true;
         }
 
@@ -830,6 +830,7 @@ namespace Caldelio
             // Tab 10 relies on readBacklight to set allowwrite to true on exit.
             if (tabControl1.SelectedIndex == 10)
             {
+                allowwrite = false;
                 readBacklight();
             }
 
