@@ -13,9 +13,11 @@ namespace Caldelio
             this.BtSynchronize.Enabled = false;
             this.ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
 
             // When checked, the clock comes from the PC; otherwise every field comes from the text
-            // boxes and the day combo. The year comes from TbSynchronizeYear in both branches.
+            // boxes and the day combo.
             if (this.ChbSynchronizePCTime.Checked)
             {
                 // DayOfWeek.ToString returns the enum name, which does not depend on the UI
@@ -52,8 +54,9 @@ namespace Caldelio
 
                 // The clock registers hold packed decimal digits, one digit per 4-bit nibble, with
                 // the tens digit above the units digit. Minutes go in the high byte and seconds in
-                // the low byte.
-                long data = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+                // the low byte, taken one second ahead.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long data = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
 
                 // This sets bit 0 of register 2 before each clock register write. It is repeated
                 // before every one of the four writes, so keep it paired with each write if the
@@ -71,9 +74,8 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, data, 49); System.Threading.Thread.Sleep(300);
 
                 // Only the last two digits of the year are sent, as two packed digits. Example:
-                // 2024 gives 24, which becomes (2<<4)+4 = 0x24. The text must parse as Int16, or
-                // Convert throws.
-                data = (((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10);
+                // 2024 gives 24, which becomes (2<<4)+4 = 0x24.
+                data = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
 
                 SetMaskValue(0x0001, 0x0001, 0000002);
                 // In this branch the year (51) is written before month/day (50). The manual branch
@@ -91,7 +93,8 @@ namespace Caldelio
             {
                 // The same minute/second packing as the PC branch, taken from the text boxes. Each
                 // box must parse as Int16, or Convert throws before anything is written.
-                long data = (((Convert.ToInt16(this.TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(this.TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(this.TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(this.TbSynchronizeSeconds.Text) % 10) + 1));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(this.TbSynchronizeMinute.Text), Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
+                long data = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
 
                 SetMaskValue(0x0001, 0x0001, 0000002);
                 SetMaskValue(0xFFFF, data, 48); System.Threading.Thread.Sleep(300);
@@ -143,10 +146,14 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, data, 51); System.Threading.Thread.Sleep(500);
             }
 
+            }
+            finally
+            {
             // Re-enabling these here restores polling and the button once the whole write sequence
-            // has finished.
+            // has finished or stopped with an error.
             this.BtSynchronize.Enabled = true;
             this.ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>
