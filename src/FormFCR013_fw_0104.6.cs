@@ -46,6 +46,8 @@ namespace Caldelio
                     // updated, so the two happen as one step with respect to other code locking
                     // the same object.
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     // Sent as hundredths. For example 1,25 becomes 125. Convert.ToInt64 rounds
                     // halves to even, so a product of 12.5 gives 12. Parsing uses the current
                     // culture, so the decimal separator must match it. The messages show a comma.
@@ -55,7 +57,11 @@ namespace Caldelio
                     // The value is stored only after the device call returns without throwing. A
                     // rejected or failing entry therefore never becomes the restore value.
                     lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                    System.Threading.Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -103,13 +109,19 @@ namespace Caldelio
                         Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // Example: 21,5 is sent as 2150. The whole accepted range fits in a signed
                         // 16-bit number, -20000 to 19999, which matches the 0xFFFF mask.
                         Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
                         // Setting 14 is used for day heating.
                         SetMaskValue(0xFFFF, value, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -622,6 +634,8 @@ namespace Caldelio
                         Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200.0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // The sign is flipped so the device gets a magnitude. Example: -3,5 is
                         // sent as 350 and 0 as 0.
                         Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
@@ -631,8 +645,11 @@ namespace Caldelio
                         // The limit is updated only after the send succeeds, so a failed write
                         // leaves the earlier bound in force.
                         valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -720,13 +737,18 @@ namespace Caldelio
                         Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // Sent as hundredths without a sign change. For example 4 is sent as 400.
                         Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                         // Setting 33 is used for the upper correction limit.
                         SetMaskValue(0xFFFF, value, 33);
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
-
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
