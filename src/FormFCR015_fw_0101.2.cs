@@ -351,7 +351,8 @@ namespace Caldelio
             private void presencemode()  //voliba
         {
             // allowwrite is cleared while controls are set from device data and restored at the
-            // end. It is restored to true even when a caller has cleared it around this call.
+            // end. It is restored to the value it had before this call, so a caller's clear holds.
+            bool prevAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);  //Register Variable
@@ -373,7 +374,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;//comfort
                 groupBox13.Enabled = false;//comfort
             }
-            allowwrite = true;
+            allowwrite = prevAllowWrite;
         }
 
         /// <summary>
