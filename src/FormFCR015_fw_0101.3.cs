@@ -22,6 +22,8 @@ namespace Caldelio
             // the UI thread.
             this.Refresh();
 
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // DayOfWeek.ToString gives the enum name, which does not depend on the UI culture,
@@ -44,12 +46,13 @@ namespace Caldelio
                     den = 7;                
 
                 // Each decimal digit goes into its own nibble, minutes in the upper byte and
-                // seconds in the lower byte. For example, minute 37 and second 5 give 0x3000 +
-                // 0x700 + 0x00 + 5 + 1 = 0x3706.
-                long msveta = (long)((DateTime.Now.Minute / 10) << 12);
-                msveta += (long)((DateTime.Now.Minute % 10) << 8);
-                msveta += (long)((DateTime.Now.Second / 10) << 4);
-                msveta += (long)(DateTime.Now.Second % 10 + 1);            
+                // seconds in the lower byte, taken one second ahead. For example, minute 37 and
+                // second 5 give 0x3000 + 0x700 + 0x00 + 6 = 0x3706.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long msveta = (long)((next.Minute / 10) << 12);
+                msveta += (long)((next.Minute % 10) << 8);
+                msveta += (long)((next.Second / 10) << 4);
+                msveta += (long)(next.Second % 10);
                 // Every register write here is preceded by setting bit 0 of register 2. Keep the
                 // pair together and in this order.
                 SetMaskValue(1, 1, 2);
@@ -68,10 +71,10 @@ namespace Caldelio
 
                 Thread.Sleep(300);
                 // Only years from 2000 to 2099 fit. The year minus 2000 is packed as two BCD
-                // digits, so a year entry of 2047 gives 0x47. This branch also reads the year from
-                // the text box rather than from the clock.
-                msveta = (long)((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4);
-                msveta += (long)((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);                
+                // digits, so the year 2047 gives 0x47. This branch takes the year from the
+                // clock.
+                msveta = (long)((DateTime.Now.Year - 2000) / 10 << 4);
+                msveta += (long)((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 // In this branch the year register 51 is written before the month/day register 50.
                 SetMaskValue(0xffff, msveta, 51);
@@ -94,10 +97,11 @@ namespace Caldelio
                 // Convert.ToInt16 throws FormatException on text that is not a number. Two-digit
                 // values are assumed, because a value of 100 or more would carry into the next
                 // nibble.
-                long msveta = (long)((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12);
-                msveta += (long)((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8);
-                msveta += (long)((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4);
-                msveta += (long)(Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);                
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long msveta = (long)((entered.Minutes / 10) << 12);
+                msveta += (long)((entered.Minutes % 10) << 8);
+                msveta += (long)((entered.Seconds / 10) << 4);
+                msveta += (long)(entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, msveta, 48);
 
@@ -143,9 +147,13 @@ namespace Caldelio
 
                 Thread.Sleep(500);
             }
+            }
+            finally
+            {
             // Re-enables the button and the polling that were disabled at the start.
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>
