@@ -105,15 +105,15 @@ namespace Caldelio
                 {
                     try
                     {
-                        // This parse turns a dot into a comma and then uses the current culture,
-                        // unlike the ventilation minimum box, which uses the invariant culture.
-                        if (Convert.ToDouble(TbAQPband.Text.Replace(".", ",")) <= 5000 & Convert.ToDouble(TbAQPband.Text.Replace(".", ",")) > -0.01)
+                        // This parse turns a comma into a dot and then uses the invariant culture,
+                        // like the ventilation minimum box.
+                        if (Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 5000 & Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture) > -0.01)
                         {
                             Monitor.Enter(this);
                             // Writes the band as a whole number with no scaling. Convert.ToUInt16
                             // throws on values outside 0..65535, and the catch below turns that
                             // into the range message.
-                            ushort ivoltage = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(TbAQPband.Text.Replace(".", ","))));
+                            ushort ivoltage = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture)));
                             // Register 138 takes the whole word.
                             SetMaskValue(0xFFFF, ivoltage, 138);
                             lastvalue = TbAQPband.Text;
@@ -138,10 +138,10 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToDouble(TbAQPband.Text.Replace(".", ",")) <= 5000 & Convert.ToDouble(TbAQPband.Text.Replace(".", ",")) > -0.01)
+                    if (Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 5000 & Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture) > -0.01)
                     {
                         Monitor.Enter(this);
-                        ushort ivoltage = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(TbAQPband.Text.Replace(".", ","))));
+                        ushort ivoltage = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture)));
                         SetMaskValue(0xFFFF, ivoltage, 138);
                         lastvalue = TbAQPband.Text;
                         Monitor.Exit(this);
@@ -169,10 +169,10 @@ namespace Caldelio
                 {
                     try
                     {
-                        if (Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ",")) <= 5000 & Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ",")) > -0.01)
+                        if (Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 5000 & Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture) > -0.01)
                         {
                             Monitor.Enter(this);
-                            ushort ivoltage = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","))));
+                            ushort ivoltage = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture)));
                             // Register 139 takes the whole word for the setpoint.
                             SetMaskValue(0xFFFF, ivoltage, 139);
                             lastvalue = TbAQsetpoint.Text;
@@ -295,10 +295,10 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ",")) <= 5000 & Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ",")) > -0.01)
+                    if (Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 5000 & Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture) > -0.01)
                     {
                         Monitor.Enter(this);
-                        ushort ivoltage = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","))));
+                        ushort ivoltage = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture)));
                         SetMaskValue(0xFFFF, ivoltage, 139);
                         lastvalue = TbAQsetpoint.Text;
                         Monitor.Exit(this);
@@ -497,6 +497,7 @@ namespace Caldelio
         }
         private void TbTimedelayswitch_KeyDown(object sender, KeyEventArgs e)
         {
+            if (allowwrite)
             try
             {
                 if (e.KeyCode == Keys.Return)
@@ -525,6 +526,7 @@ namespace Caldelio
 
         private void TbTimedelayswitch_Leave(object sender, EventArgs e)
         {
+            if (allowwrite)
             try
             {
                 if (Convert.ToDouble(TbTimedelayswitch.Text) <= 255 & Convert.ToDouble(TbTimedelayswitch.Text) >= 0)
@@ -552,6 +554,7 @@ namespace Caldelio
         }
         private void TbCO2sensorcorr_KeyDown(object sender, KeyEventArgs e)
         {
+            if (allowwrite)
             try
             {
                 if (e.KeyCode == Keys.Return)
@@ -579,6 +582,7 @@ namespace Caldelio
 
         private void TbCO2sensorcorr_Leave(object sender, EventArgs e)
         {
+            if (allowwrite)
             try
             {
                 if (Convert.ToDouble(TbCO2sensorcorr.Text) <= 5000 ^ Convert.ToDouble(TbCO2sensorcorr.Text) <= -5000)
@@ -610,6 +614,7 @@ namespace Caldelio
         /// </summary>
         private void SetValueFromControl(TextBox control,int reg, string pos, int min, int max, double koef)
         {
+            if (allowwrite)
             try
             {
                 // Range limits are checked against the displayed value, before it is scaled. Both
