@@ -483,7 +483,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        ushort val = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                        ushort val = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)) << 8);
                         this.SetMaskValue(0xFF00L, val, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
                         Monitor.Exit(this);
@@ -510,7 +510,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    ushort val = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                    ushort val = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)) << 8);
                     this.SetMaskValue(0xFF00L, val, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
                     Monitor.Exit(this);
