@@ -18,6 +18,8 @@ namespace Caldelio
             //========================================================= ROZVRH - roztridit 
             //in the device will by programs created for DAYS of WEEK separatly
             System.Threading.Monitor.Enter(this);
+            try
+            {
 
             //  Create 24 variables from register 53, and register them
             CreateAndRegisterVariables100(53, 24);
@@ -157,7 +159,11 @@ namespace Caldelio
 
             // Every path from the Enter at the top must reach this call, since nothing else here
             // releases the monitor.
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(this);
+            }
 
 
             //---------------------------TIMEPROGRAM---------------------
