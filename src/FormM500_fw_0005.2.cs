@@ -576,6 +576,16 @@ namespace Caldelio
                 // The exception message goes to both the log and a dialog. The timer is turned
                 // back on so that live reading resumes after a failed run.
                 TbInfo.AppendText(mi.Message + "\r\n");
+                if (CalibratorSerialPort.IsOpen)
+                {
+                    try
+                    {
+                        CalibratorSerialPort.Write("OUT +0.0000e+0000\n");//nastavi vystup 0
+                        CalibratorSerialPort.Write("LOC\n");//nastavi lokalni rezim kalibratoru
+                    }
+                    catch (Exception) { }
+                    CalibratorSerialPort.Close();//uzavre port mezi PC a kalibratorom
+                }
 
                 //vyvola hlaeni o chybe systemovaho
                 String message = mi.Message;
@@ -1087,6 +1097,16 @@ namespace Caldelio
             catch (Exception mi)// hodnotu z exception
             {
                 TbInfo.AppendText(mi.Message + "\r\n");
+                if (CalibratorSerialPort.IsOpen)
+                {
+                    try
+                    {
+                        CalibratorSerialPort.Write("OUT +0.0000e+0000\n");//nastavi vystup 0
+                        CalibratorSerialPort.Write("LOC\n");//nastavi lokalni rezim kalibratoru
+                    }
+                    catch (Exception) { }
+                    CalibratorSerialPort.Close();//uzavre port mezi PC a kalibratorom
+                }
 
                 //vyvola hlaeni o chybe systemovaho
                 String message = mi.Message;
