@@ -49,8 +49,8 @@ namespace Caldelio
 
 
                             // The port stays open for all ranges and is closed only after the last
-                            // one. An exception on the way skips that Close, so the port is left
-                            // open for the next run.
+                            // one. An exception on the way skips that Close, and the catch block
+                            // closes the port instead.
                             CalibratorSerialPort.Open();
 
                             Thread.Sleep(300);
@@ -546,8 +546,9 @@ namespace Caldelio
             catch (Exception ex)
             {
                 // Any exception ends the run early, with the range masks and the calibrator in
-                // whatever state they were in at that moment. The catch only logs, shows the
-                // message and restarts reading.
+                // whatever state they were in at that moment. The catch closes the port if it is
+                // open, logs, shows the message and restarts reading.
+                if (CalibratorSerialPort.IsOpen) CalibratorSerialPort.Close();
                 TbInfo.AppendText(ex.Message + "\r\n");
                 string message = ex.Message;
                 string caption = "Exception!";
