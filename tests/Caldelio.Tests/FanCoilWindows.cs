@@ -141,25 +141,101 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC010_fw_0019_ShowsInputsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0500:0013", null, 8);
+            SensorCorrectionAndShowTime("5:0500:0013", null, 8, w =>
+            {
+                // Parity None clears the parity bit that Even set in register 4.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+                // F5 reloads the settings: the presence modes it shows are not written back.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 0;
+                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
+                w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
+                Assert.Equal(1, w.Device.Count("write 45..45"));
+                // Typed time: the seconds are written as typed, in BCD.
+                w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
+                w.Get<TextBox>("TbSynchronizeSeconds").Text = "09";
+                w.Get<TextBox>("TbSynchronizeHour").Text = "12";
+                w.Get<ComboBox>("CbSynchronizeDay").Text = "Monday";
+                w.Get<TextBox>("TbSynchronizeDaynumber").Text = "7";
+                w.Get<TextBox>("TbSynchronizeMonth").Text = "3";
+                w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.True(Logged(w, "write 48..48 = 0x3409"));
+            });
         }
 
         [Fact]
         public void FormFC010_fw_0101_ShowsInputsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0500:0065", null, 8);
+            SensorCorrectionAndShowTime("5:0500:0065", null, 8, w =>
+            {
+                // Parity None clears the parity bit that Even set in register 4.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+                // F5 reloads the settings: the presence modes it shows are not written back.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 0;
+                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
+                w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
+                Assert.Equal(1, w.Device.Count("write 45..45"));
+                // Typed time: the seconds are written as typed, in BCD.
+                w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
+                w.Get<TextBox>("TbSynchronizeSeconds").Text = "09";
+                w.Get<TextBox>("TbSynchronizeHour").Text = "12";
+                w.Get<ComboBox>("CbSynchronizeDay").Text = "Monday";
+                w.Get<TextBox>("TbSynchronizeDaynumber").Text = "7";
+                w.Get<TextBox>("TbSynchronizeMonth").Text = "3";
+                w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.True(Logged(w, "write 48..48 = 0x3409"));
+            });
         }
 
         [Fact]
         public void FormFC010_fw_0102_ShowsInputsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0500:0066", null, 8);
+            SensorCorrectionAndShowTime("5:0500:0066", null, 8, w =>
+            {
+                // Parity None clears the parity bit that Even set in register 4.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+                // F5 reloads the settings: the presence modes it shows are not written back.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 0;
+                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
+                w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
+                Assert.Equal(1, w.Device.Count("write 45..45"));
+            });
         }
 
         [Fact]
         public void FormFC010_fw_1101_ShowsInputsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0500:044D", null, 8);
+            SensorCorrectionAndShowTime("5:0500:044D", null, 8, w =>
+            {
+                // Parity None clears the parity bit that Even set in register 4.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+                // F5 reloads the settings: the presence modes it shows are not written back.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 0;
+                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
+                w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
+                Assert.Equal(1, w.Device.Count("write 45..45"));
+            });
         }
 
         [Fact]
@@ -193,6 +269,10 @@ namespace Caldelio.Tests
                 Assert.True(Logged(w, "write 30..30 = 0x0001"));
                 Assert.True(Logged(w, "write 37..37 = 0x0001"));
                 Assert.False(w.Device.Logged("write 31.."));
+                // "Log(0)" sets the same DI1 bit of register 30 and clears it in register 37.
+                w.Get<ComboBox>("Cb_Digital_LatchStateDI1Enabled").SelectedItem = "Log(0)";
+                Assert.True(Logged(w, "write 37..37 = 0x0000"));
+                Assert.Equal(2, w.Device.Count("write 30..30 = 0x0001"));
                 ToolStripMenuItem tools = w.Get<ToolStripMenuItem>("toolsToolStripMenuItem");
                 ToolStripMenuItem create = w.Get<ToolStripMenuItem>("createRegisterFileToolStripMenuItem");
                 Assert.Same(tools, create.OwnerItem);
