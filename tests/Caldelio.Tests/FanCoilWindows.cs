@@ -288,19 +288,70 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC013_OpensAsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0505:0010", "FormFC013", 8);
+            // Parity None clears the Even bit of register 4.
+            SensorCorrectionAndShowTime("5:0505:0010", "FormFC013", 8, w =>
+            {
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+            });
         }
 
         [Fact]
         public void FormFC013_fw_0019_OpensAsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0505:0013", "FormFC013_fw_0019", 8);
+            // Parity None clears the Even bit of register 4.
+            SensorCorrectionAndShowTime("5:0505:0013", "FormFC013_fw_0019", 8, w =>
+            {
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+            });
         }
 
         [Fact]
         public void FormFC013_fw_0104_OpensAsAndWritesShowTime()
         {
             ShowTime("5:0505:0068", "FormFC013_fw_0104");
+
+            // Opening the window and going back to the room page show the allowed (register 45)
+            // and chosen (register 22) presence modes without writing them back; parity None
+            // clears the Even bit of register 4; a manual synchronization at 30:59 writes the
+            // next second, 31:00, as BCD to register 48; one with an empty year gives the
+            // synchronize button back.
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormFC013_fw_0104", "5:0505:0068", "5:45=0x0001", "5:22=0x0001"))
+            {
+                w.Read();
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 0;
+                Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+                Assert.False(w.Device.Logged("write 45.."));
+                Assert.False(w.Device.Logged("write 22.."));
+
+                w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
+                w.Get<TextBox>("TbSynchronizeMinute").Text = "30";
+                w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
+                w.Get<TextBox>("TbSynchronizeHour").Text = "10";
+                w.Get<ComboBox>("CbSynchronizeDay").Text = "Monday";
+                w.Get<TextBox>("TbSynchronizeDaynumber").Text = "14";
+                w.Get<TextBox>("TbSynchronizeMonth").Text = "12";
+                w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.True(Logged(w, "write 48..48 = 0x3100"));
+                w.Get<TextBox>("TbSynchronizeYear").Text = "";
+                Assert.ThrowsAny<Exception>(() => w.Raise("BtSynchronize", "Click", EventArgs.Empty));
+                Assert.True(w.Get<Button>("BtSynchronize").Enabled);
+            }
         }
 
         [Fact]
@@ -327,7 +378,18 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC015_ShowsInputsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0504:0010", null, 3);
+            // Parity None clears the Even bit of register 4; an air quality band of 12.4 is
+            // written rounded, as 12, to register 0x8a.
+            SensorCorrectionAndShowTime("5:0504:0010", null, 3, w =>
+            {
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+                Enter(w, "TbAQPband", "12.4");
+                Assert.True(Logged(w, "write 138..138 = 0x000C"));
+            });
         }
 
         [Fact]
