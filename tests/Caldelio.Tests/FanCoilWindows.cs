@@ -30,7 +30,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC091_ShowsInputsAndWritesRHSpeed()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0502:0012", "5:7=0x0101", "5:142=0x3C28", "5:143=0x1200"))
+            using (ModuleWindow w = new ModuleWindow("5:0502:0012", "5:7=0x0101", "5:142=0x3C28", "5:143=0x1200", "5:33=3"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
@@ -43,6 +43,13 @@ namespace Caldelio.Tests
                 Assert.Contains("Only number (0 -> 255): Only number (0 -> 255)", w.Boxes.Texts);
                 Enter(w, "Tb_RH_speed3", "120");
                 Assert.True(Logged(w, "write 143..143 = 0x1278"));
+                // Regulation mode 3 loaded from register 33 is not written back; choosing mode 1
+                // writes 1 alone.
+                tabs.SelectedIndex = 1;
+                Assert.True(w.Get<RadioButton>("ChBox_Fan_regulation_mode_3").Checked);
+                w.Get<RadioButton>("ChBox_Fan_regulation_mode_1").Checked = true;
+                Assert.True(Logged(w, "write 33..33 = 0x0001"));
+                Assert.Equal(1, w.Device.Count("write 33..33"));
             }
         }
 
@@ -72,18 +79,57 @@ namespace Caldelio.Tests
         public void FormFC020_ShowsOutputsAndWritesCoolingTemp()
         {
             FC020("5:0501:000B", 2);
+            // Manual synchronization: second 59 plus one carries into the minute (10:59 gives
+            // 0x1100); a bad hour stops the sync but leaves the button and the reading enabled.
+            using (ModuleWindow w = new ModuleWindow("5:0501:000B"))
+            {
+                w.Read();
+                w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
+                w.Get<TextBox>("TbSynchronizeMinute").Text = "10";
+                w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
+                w.Get<TextBox>("TbSynchronizeHour").Text = "x";
+                Assert.ThrowsAny<Exception>(() => w.Raise("BtSynchronize", "Click", EventArgs.Empty));
+                Assert.True(Logged(w, "write 48..48 = 0x1100"));
+                Assert.True(w.Get<Button>("BtSynchronize").Enabled);
+                Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
+            }
         }
 
         [Fact]
         public void FormFC020_fw_0012_ShowsOutputsAndWritesCoolingTemp()
         {
             FC020("5:0501:000C", 2);
+            // Register 25 = 0x0090: two fan stages (bits 4-5 = 1), valve exercise off, NO
+            // polarity.
+            using (ModuleWindow w = new ModuleWindow("5:0501:000C", "5:25=0x0090"))
+            {
+                w.Read();
+                w.Get<TabControl>("tabControl1").SelectedIndex = 1;
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_NumberOfFanStage_2").Checked);
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_ValveExcercise_Off").Checked);
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_ValvePolarity_NO").Checked);
+            }
         }
 
         [Fact]
         public void FormFC020_fw_0100_ShowsOutputsAndWritesCoolingTemp()
         {
             FC020("5:0501:0064", 2);
+            // Register 25 = 0x00D0: two fan stages, valve exercise on, NO polarity; choosing Off
+            // clears bit 6. An address above 255 writes nothing to register 3.
+            using (ModuleWindow w = new ModuleWindow("5:0501:0064", "5:25=0x00D0", "5:3=0x0D05"))
+            {
+                w.Read();
+                w.Get<TabControl>("tabControl1").SelectedIndex = 1;
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_NumberOfFanStage_2").Checked);
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_ValveExcercise_On").Checked);
+                w.Get<RadioButton>("Rb_ControllerSettings_ValveExcercise_Off").Checked = true;
+                Assert.True(Logged(w, "write 25..25 = 0x0090"));
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Raise("writeAllToEepromToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.Contains("Set error!: Invalid address!", w.Boxes.Texts);
+                Assert.False(w.Device.Logged("write 3..3"));
+            }
         }
 
         [Fact]
