@@ -287,7 +287,16 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFCR010_fw_0102_OpensAsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0505:0066", "FormFCR010_fw_0102", 8);
+            // Parity None after Even clears the parity bit of register 4.
+            SensorCorrectionAndShowTime("5:0505:0066", "FormFCR010_fw_0102", 8, w =>
+            {
+                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+            });
         }
 
         /// <summary>
@@ -413,12 +422,46 @@ namespace Caldelio.Tests
                 Enter(w, "Cb_Outputs_ManualOverHeat_Value", "40");
                 Assert.True(Logged(w, "write 10..10 = 0x1228"));
             });
+            // With two stop bits the parity shows None; the fan minimum is the whole of register
+            // 39 and the time schedule step the high byte of register 38; the backlight page
+            // loads register 142 without writing it back.
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormFCR013_fw_0104", "5:0505:0068", "5:4=0x0002", "5:38=0x0F32", "5:39=500"))
+            {
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 5;
+                Assert.Equal("None", w.Get<ComboBox>("Cb_SerialPortSettings_Parity").Text);
+                Assert.Equal("Two", w.Get<ComboBox>("Cb_SerialPortSettings_StopBits").Text);
+                tabs.SelectedIndex = 8;
+                Assert.Equal("5.00", w.Get<TextBox>("TbFanMinimum").Text);
+                Assert.Equal("15", w.Get<TextBox>("Tb_ControllerSettings_TimeSchedStep").Text);
+                tabs.SelectedIndex = 10;
+                Assert.Equal(0, w.Get<ComboBox>("Cb_Backlight_Mode").SelectedIndex);
+                Assert.False(w.Device.Logged("write 142.."));
+            }
         }
 
         [Fact]
         public void FormFCR010_fw_0104_OpensAsAndWritesShowTime()
         {
             ShowTime("5:0505:0068", "FormFCR010_fw_0104");
+            // Opening the window and the mode page load the allowed modes of register 45 without
+            // writing them back; with two stop bits the parity shows None, and None after Even
+            // clears the parity bit of register 4 and keeps the stop bits.
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormFCR010_fw_0104", "5:0505:0068", "5:45=0x0001", "5:4=0x0002"))
+            {
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 0;
+                Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
+                Assert.False(w.Device.Logged("write 45.."));
+                tabs.SelectedIndex = 5;
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                Assert.Equal("None", parity.Text);
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0003"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0002"));
+            }
         }
 
         [Fact]
@@ -441,13 +484,30 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFCR015_fw_0101_OpensAsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0505:0065", "FormFCR015_fw_0101", 3);
+            // The CO2 band takes a dot as the decimal mark: 250.0 goes to register 138 as 250.
+            SensorCorrectionAndShowTime("5:0505:0065", "FormFCR015_fw_0101", 3, w =>
+            {
+                Enter(w, "TbAQPband", "250.0");
+                Assert.True(Logged(w, "write 138..138 = 0x00FA"));
+            });
         }
 
         [Fact]
         public void FormFA010_fw_0104_ShowsInputsAndWritesShowTime()
         {
             SensorCorrectionAndShowTime("5:050C:0068", null, 8);
+            // With two stop bits the parity shows None, and None after Even clears the parity
+            // bit of register 4 and keeps the stop bits.
+            using (ModuleWindow w = new ModuleWindow("5:050C:0068", "5:4=0x0002"))
+            {
+                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
+                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+                Assert.Equal("None", parity.Text);
+                parity.SelectedItem = "Even";
+                Assert.True(Logged(w, "write 4..4 = 0x0003"));
+                parity.SelectedItem = "None";
+                Assert.True(Logged(w, "write 4..4 = 0x0002"));
+            }
         }
     }
 }
