@@ -754,10 +754,10 @@ namespace Caldelio
         {
             try
             {
-                // Address 0 and anything above 255 are rejected. Text that does not parse, or that
+                // Addresses below 1 and above 255 are rejected. Text that does not parse, or that
                 // overflows Int16, throws and is caught, and in every rejected case the last
                 // accepted text is put back. Only the low byte, mask 0xFF at index 3, is written.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     this.CbNewAddress.Text = lastvalue;
                 }
@@ -787,7 +787,7 @@ namespace Caldelio
             {         
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         this.CbNewAddress.Text = lastvalue;
                     }
@@ -809,7 +809,7 @@ namespace Caldelio
         {           
              try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         this.CbNewAddress.Text = lastvalue;
                     }
