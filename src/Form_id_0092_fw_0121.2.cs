@@ -420,7 +420,7 @@ namespace Caldelio
                 {
                     // Accepts 1–255. Text beyond the Int16 range, or text that is not a number,
                     // throws and is caught below. The non-short-circuit | parses the text twice.
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                         goto ende;
@@ -455,7 +455,7 @@ namespace Caldelio
                 {
                     // The same validation and write as on Leave, so picking from the list applies
                     // the address at once.
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                         goto ende;
