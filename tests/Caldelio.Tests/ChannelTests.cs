@@ -98,6 +98,10 @@ namespace Caldelio.Tests
                 Assert.NotNull(fdm);
                 Assert.Contains(boxes.Texts, t => t.Contains("Unsupported module!"));
                 Assert.Equal("7", Ui.Get<Label>(fdm, "TbAddress").Text);
+                // Baud code 13 (9600) sets bit 0x100 of register 3; INIT is bit 0x100 of register 2.
+                Ui.Raise(ftc, "ReadingTimer", "Tick", EventArgs.Empty);
+                Ui.Raise(fdm, "ReadingTimer", "Tick", EventArgs.Empty);
+                Assert.False(Ui.Get<ToolStripStatusLabel>(fdm, "toolStripStatusINIT").Visible);
                 ComboBox baud = Ui.Get<ComboBox>(fdm, "CbBaudrate");
                 Assert.Equal("9600", baud.Text);
 
@@ -110,6 +114,10 @@ namespace Caldelio.Tests
                 Ui.Raise(fdm, "CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal("7", address.Text);
                 Assert.False(dev.Logged("= 0x0E2C"));
+                address.Text = "-1";
+                Ui.Raise(fdm, "CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal("7", address.Text);
+                Assert.False(dev.Logged("= 0xFFFF"));
 
                 fdm.Close();
                 ftc.Close();

@@ -18,6 +18,9 @@ namespace Caldelio.Tests
             using (ModuleWindow w = new ModuleWindow("5:0021:0003", "5:3=0x0D05", "5:5=0x0003", "5:9=100", "5:11=7"))
             {
                 w.Read();
+                // Register 3 = 0x0D05: baud code 13 (9600) sets bit 0x100 there, which is not the
+                // INIT flag (bit 0x100 of register 2).
+                Assert.False(w.Get<ToolStripStatusLabel>("toolStripStatusINIT").Visible);
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
@@ -25,6 +28,9 @@ namespace Caldelio.Tests
                 address.Text = "300";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
+                address.Text = "-1";
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
+                Assert.NotEqual("-1", address.Text);
                 address.Text = "12";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
@@ -37,6 +43,9 @@ namespace Caldelio.Tests
             using (ModuleWindow w = new ModuleWindow("5:0031:0001", "5:3=0x0D05", "5:10=100", "5:12=7"))
             {
                 w.Read();
+                // Register 3 = 0x0D05: baud code 13 (9600) sets bit 0x100 there, which is not the
+                // INIT flag (bit 0x100 of register 2).
+                Assert.False(w.Get<ToolStripStatusLabel>("toolStripStatusINIT").Visible);
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
@@ -54,6 +63,9 @@ namespace Caldelio.Tests
             using (ModuleWindow w = new ModuleWindow("5:0055:0005", "5:3=0x0D05", "5:7=0x0123"))
             {
                 w.Read();
+                // Register 3 = 0x0D05: baud code 13 (9600) sets bit 0x100 there, which is not the
+                // INIT flag (bit 0x100 of register 2).
+                Assert.False(w.Get<ToolStripStatusLabel>("toolStripStatusINIT").Visible);
                 Assert.Equal("123", w.Get<Label>("LbHexValueAI1").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
@@ -71,11 +83,17 @@ namespace Caldelio.Tests
             using (ModuleWindow w = new ModuleWindow("5:0056:0001", "5:3=0x0D05", "5:16=100", "5:19=7"))
             {
                 w.Read();
+                // Register 3 = 0x0D05: baud code 13 (9600) sets bit 0x100 there, which is not the
+                // INIT flag (bit 0x100 of register 2).
+                Assert.False(w.Get<ToolStripStatusLabel>("toolStripStatusINIT").Visible);
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
+                address.Text = "-1";
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
+                Assert.NotEqual("-1", address.Text);
                 address.Text = "12";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));

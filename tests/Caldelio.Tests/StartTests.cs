@@ -50,6 +50,10 @@ namespace Caldelio.Tests
         {
             Assert.Equal("Download new version: Caldelio_4_3_4.zip ?", CheckUpdate("Caldelio_4_3_4.zip", "Caldelio_4_3_2.zip", "changelogen.txt"));
             Assert.Equal("No new version!", CheckUpdate("Caldelio_4_3_3.zip"));
+            // Each part of the name is a number of its own: 4.2.10 is older than 4.3.3, and of
+            // 4.9.0 and 4.10.0 the newer is 4.10.0.
+            Assert.Equal("No new version!", CheckUpdate("Caldelio_4_2_10.zip"));
+            Assert.Equal("Download new version: Caldelio_4_10_0.zip ?", CheckUpdate("Caldelio_4_9_0.zip", "Caldelio_4_10_0.zip"));
         }
 
         [Fact]
