@@ -625,6 +625,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register Reg = new Register(channel, realadresamodulu500, 3);
+            Register Init = new Register(channel, realadresamodulu500, 2);
             Popis P = new Popis();
 
             // ErrorValue 1 from the status read is shown as a lost connection. The remaining reads
@@ -639,8 +640,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            // Bit 8 of the status register drives the INIT indicator.
-            if ((Reg.LongValue & 0x100) == 0)
+            // Bit 8 of register 2 drives the INIT indicator.
+            if ((Init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
 
