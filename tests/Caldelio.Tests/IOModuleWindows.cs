@@ -36,9 +36,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormM500_fw_0005_ShowsInputAndWritesRange()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0050:0005", "5:4=0x000A", "5:7=0x8000", "5:14=0x00FF"))
+            using (ModuleWindow w = new ModuleWindow("5:0050:0005", "5:3=0x0D05", "5:4=0x000A", "5:7=0x8000", "5:14=0x00FF"))
             {
                 w.Read();
+                // Baud code 13 in register 3 is not the INIT flag (bit 0x100 of register 2).
+                Assert.False(w.Get<ToolStripStatusLabel>("toolStripStatusINIT").Visible);
                 Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
                 w.Get<ComboBox>("CbRangeAI1").Text = "-5+5V";
                 w.Raise("CbRangeAI1", "SelectedIndexChanged", EventArgs.Empty);
