@@ -34,7 +34,7 @@ namespace Caldelio
                 foreach (long[,] a in FormMain.Blocks[this.channel])
                 {
                     if (a[0, 0] == Convert.ToInt64(adress))
-                        if (a[0, 1] <= register & register <= a[0, 2] + a[0, 1])
+                        if (a[0, 1] <= register & register < a[0, 2] + a[0, 1])
                         {
                             // The column is the offset from the block's first register; for
                             // example, a first register of 100 and a register of 105 read column 5
@@ -61,7 +61,7 @@ namespace Caldelio
                 foreach (long[,] a in FormMain.Blocks[kanal])
                 {
                     if (a[0, 0] == Convert.ToInt64(adress))
-                        if (a[0, 1] <= register & register <= a[0, 2] + a[0, 1])
+                        if (a[0, 1] <= register & register < a[0, 2] + a[0, 1])
                         {
                             this.longvalue = a[1, (register - a[0, 1])];
                             this.stringvalue = Convert.ToString(a[2, (register - a[0, 1])]);
