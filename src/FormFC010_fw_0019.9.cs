@@ -35,8 +35,8 @@ namespace Caldelio
                     {
                         // Block layout: row 0 holds the address, first register, span and error
                         // code; rows 1 and 2 hold values, one column per register. Upper bound is
-                        // first + span inclusive.
-                        if (foo[0, 1] <= register && register <= foo[0, 2] + foo[0, 1] )
+                        // first + span exclusive.
+                        if (foo[0, 1] <= register && register < foo[0, 2] + foo[0, 1] )
                         {
                             
                             // Column is the offset from the block's first register, e.g. first
@@ -60,7 +60,7 @@ namespace Caldelio
                 {
                     if (foo[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (foo[0, 1] <= register && register <= foo[0, 2] + foo[0, 1])
+                        if (foo[0, 1] <= register && register < foo[0, 2] + foo[0, 1])
                         {
                             longvalue = foo[1, register - foo[0, 1]];
                             stringvalue = Convert.ToString(foo[2, register - foo[0, 1]]);
