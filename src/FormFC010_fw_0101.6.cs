@@ -34,9 +34,9 @@ namespace Caldelio
 				{
 					if (table[0, 0] == Convert.ToInt64(adress))
 					{
-						// Both bounds are inclusive: with a block starting at register 100 and
-						// table[0, 2] of 10, registers 100 to 110 match.
-						if (table[0, 1] <= register && register <= table[0, 2] + table[0, 1])
+						// The upper bound is exclusive: with a block starting at register 100 and
+						// table[0, 2] of 10, registers 100 to 109 match.
+						if (table[0, 1] <= register && register < table[0, 2] + table[0, 1])
 						{
 							// Rows 1 and 2 are indexed by offset from the block's first register.
 							longvalue = table[1, register - table[0, 1]];
@@ -58,7 +58,7 @@ namespace Caldelio
 				{
 					if (table[0, 0] == Convert.ToInt64(adress))
 					{
-						if (table[0, 1] <= register && register <= table[0, 2] + table[0, 1])
+						if (table[0, 1] <= register && register < table[0, 2] + table[0, 1])
 						{
 							longvalue = table[1, register - table[0, 1]];
 							stringvalue = Convert.ToString(table[2, register - table[0, 1]]);
