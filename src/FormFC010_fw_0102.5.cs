@@ -58,7 +58,7 @@ namespace Caldelio
 				// match, the values stay 0, null and 0.
 				foreach (long[,] blocks in FormMain.Blocks[channel])
 				{
-					if (blocks[0, 0] == System.Convert.ToInt64(adress) && blocks[0, 1] <= (long)register && (long)register <= blocks[0, 2] + blocks[0, 1])
+					if (blocks[0, 0] == System.Convert.ToInt64(adress) && blocks[0, 1] <= (long)register && (long)register < blocks[0, 2] + blocks[0, 1])
 					{
 						// Row 0 holds the block header. The column is the offset from the start
 						// register, e.g. start 100, register 103 gives column 3.
@@ -77,7 +77,7 @@ namespace Caldelio
 				// With no matching block, the values from the previous read are kept.
 				foreach (long[,] blocks in FormMain.Blocks[channel])
 				{
-					if (blocks[0, 0] == System.Convert.ToInt64(adress) && blocks[0, 1] <= (long)register && (long)register <= blocks[0, 2] + blocks[0, 1])
+					if (blocks[0, 0] == System.Convert.ToInt64(adress) && blocks[0, 1] <= (long)register && (long)register < blocks[0, 2] + blocks[0, 1])
 					{
 						this.longvalue = blocks[1, register - (int)blocks[0, 1]];
 						this.stringvalue = System.Convert.ToString(blocks[2, register - (int)blocks[0, 1]]);
