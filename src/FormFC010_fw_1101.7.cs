@@ -30,9 +30,9 @@ namespace Caldelio
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive: with first register [0,1] = 100 and [0,2]
-                        // = 10, registers 100 to 110 match at columns 0 to 10.
-                        if ((item[0, 1] <= register) && (register <= (item[0, 2] + item[0, 1])))
+                        // The upper bound is exclusive: with first register [0,1] = 100 and [0,2]
+                        // = 10, registers 100 to 109 match at columns 0 to 9.
+                        if ((item[0, 1] <= register) && (register < (item[0, 2] + item[0, 1])))
                         {
                             longvalue = item[1, register - item[0, 1]];
                             stringvalue = Convert.ToString(item[2, register - item[0, 1]]);
@@ -57,7 +57,7 @@ namespace Caldelio
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((item[0, 1] <= register) && (register <= (item[0, 2] + item[0, 1])))
+                        if ((item[0, 1] <= register) && (register < (item[0, 2] + item[0, 1])))
                         {
                             longvalue = item[1, register - item[0, 1]];
                             stringvalue = Convert.ToString(item[2, register - item[0, 1]]);
