@@ -34,9 +34,9 @@ namespace Caldelio
 				{
 					if(i[0,0]== Convert.ToInt64(adress))		//pokud se shoduje i[0,0] s adresou zařízení
 					{						
-						// Matches a register from i[0,1] through i[0,1]+i[0,2], both ends
-						// included. For example, start 100 with i[0,2]=10 accepts 100 to 110.
-						if(i[0,1]<= register && register <= i[0,2]+i[0,1])	//a pokud je v blocku se shodnou adresou zároveň i zapisovaný registr
+						// Matches a register from i[0,1] up to i[0,1]+i[0,2], that end
+						// excluded. For example, start 100 with i[0,2]=10 accepts 100 to 109.
+						if(i[0,1]<= register && register < i[0,2]+i[0,1])	//a pokud je v blocku se shodnou adresou zároveň i zapisovaný registr
 						{									
 						 	// Row 1 holds numeric values and row 2 holds text, indexed from the
 						 	// block's first register. Register 105 in a block starting at 100
@@ -62,7 +62,7 @@ namespace Caldelio
 				{
 					if(i[0,0]== Convert.ToInt64(adress))		//pokud je konkretní adresa v poli blocků tj. i[0,0]
 					{
-						if(i[0,1]<= register && register <= i[0,2]+i[0,1])	//a sedí i sekvence registrů daného zařízení
+						if(i[0,1]<= register && register < i[0,2]+i[0,1])	//a sedí i sekvence registrů daného zařízení
 						{
 							
 							this.longvalue=i[1,register-i[0,1]];		//...pak jeho hodnotu dáme do longvalue
