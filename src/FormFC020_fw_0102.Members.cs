@@ -49,7 +49,7 @@ namespace Caldelio
                 {
                     if (Block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((Block[0, 1] <= register) & (register <= Block[0, 2] + Block[0, 1]))
+                        if ((Block[0, 1] <= register) & (register < Block[0, 2] + Block[0, 1]))
                         {
                             // The column is the offset from the first register, e.g. first
                             // register 100 and register 103 read column 3.
@@ -75,7 +75,7 @@ namespace Caldelio
                 {
                     if (Block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((Block[0, 1] <= register) & (register <= Block[0, 2] + Block[0, 1]))
+                        if ((Block[0, 1] <= register) & (register < Block[0, 2] + Block[0, 1]))
                         {
                             this.longvalue = Block[1, register - Block[0, 1]];
                             this.stringvalue = Convert.ToString(Block[2, register - Block[0, 1]]);
