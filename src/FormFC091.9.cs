@@ -29,7 +29,7 @@ namespace Caldelio
                         // The column inside a block is the register minus the block's first
                         // register; with a start of 100, register 105 reads column 5 of rows 1 and
                         // 2.
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
@@ -51,7 +51,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
