@@ -32,9 +32,9 @@ namespace Caldelio
                     if (i[0,0] == Convert.ToInt64(adress))
                     {
                         // A block's header row holds the address, start register, span and error
-                        // code, and a register matches from start through start plus span.
-                        // Example: start 100, span 10 covers 100 to 110.
-                        if (i[0, 1] <= register & register <= i[0, 2]+i[0, 1])
+                        // code, and a register matches from start up to start plus span, excluded.
+                        // Example: start 100, span 10 covers 100 to 109.
+                        if (i[0, 1] <= register & register < i[0, 2]+i[0, 1])
                         {
                             // The column is the offset from the block start, so register 105 in a
                             // block starting at 100 reads column 5.
@@ -60,7 +60,7 @@ namespace Caldelio
                 {
                     if (i[0,0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
