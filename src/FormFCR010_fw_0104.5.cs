@@ -27,9 +27,9 @@ namespace Caldelio
         foreach (long[,] block in FormMain.Blocks[this.channel])
         {
           // A block matches when row 0 holds this address in column 0 and the register lies from
-          // the start in column 1 to start plus column 2, both ends included. Example: start 100
-          // with 10 in column 2 accepts registers 100 to 110.
-          if (block[0, 0] == Convert.ToInt64(adress) && block[0, 1] <= (long) register && (long) register <= block[0, 2] + block[0, 1])
+          // the start in column 1 up to start plus column 2, which is excluded. Example: start 100
+          // with 10 in column 2 accepts registers 100 to 109.
+          if (block[0, 0] == Convert.ToInt64(adress) && block[0, 1] <= (long) register && (long) register < block[0, 2] + block[0, 1])
           {
             // Rows 1 and 2 are indexed by offset from the block start. The first matching block
             // wins.
@@ -47,7 +47,7 @@ namespace Caldelio
         this.register = register;
         foreach (long[,] block in FormMain.Blocks[channel])
         {
-          if (block[0, 0] == Convert.ToInt64(adress) && block[0, 1] <= (long) register && (long) register <= block[0, 2] + block[0, 1])
+          if (block[0, 0] == Convert.ToInt64(adress) && block[0, 1] <= (long) register && (long) register < block[0, 2] + block[0, 1])
           {
             this.longvalue = block[1, register - (int) block[0, 1]];
             this.stringvalue = Convert.ToString(block[2, register - (int) block[0, 1]]);
