@@ -30,7 +30,7 @@ namespace Caldelio {
                 foreach (long[,] l in FormMain.Blocks[this.channel]) {
                     // With no matching block, the values stay 0, null and 0.
                     if (l[0, 0] == Convert.ToInt64(adress)) {
-                        if (l[0, 1] <= register && register <= l[0, 2] + l[0, 1]) {
+                        if (l[0, 1] <= register && register < l[0, 2] + l[0, 1]) {
                             longvalue = l[1, register - l[0, 1]];
                             stringvalue = Convert.ToString(l[2, register - l[0, 1]]);
                             errorvalue = Convert.ToInt32(l[0, 3]);
@@ -45,7 +45,7 @@ namespace Caldelio {
                 // With no matching block, the previous values stay.
                 foreach (long[,] l in FormMain.Blocks[channel]) {
                     if (l[0, 0] == Convert.ToInt64(adress)) {
-                        if (l[0, 1] <= register && register <= l[0, 2] + l[0, 1]) {
+                        if (l[0, 1] <= register && register < l[0, 2] + l[0, 1]) {
                             longvalue = l[1, register - l[0, 1]];
                             stringvalue = Convert.ToString(l[2, register - l[0, 1]]);
                             errorvalue = Convert.ToInt32(l[0, 3]);
