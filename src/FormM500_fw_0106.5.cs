@@ -30,10 +30,10 @@ namespace Caldelio
                     if (Block[0, 0] == Convert.ToInt64(adress))
                     {
                         // Row 0 of a block holds the address, the first register, Block[0,2] and
-                        // the error state. A register matches when first <= register <= first +
+                        // the error state. A register matches when first <= register < first +
                         // Block[0,2]. For example, first 100 with Block[0,2] = 10 accepts 100 to
-                        // 110, and register 105 reads column 5.
-                        if (Block[0, 1] <= register & register <= Block[0, 2] + Block[0, 1])
+                        // 109, and register 105 reads column 5.
+                        if (Block[0, 1] <= register & register < Block[0, 2] + Block[0, 1])
                         {
                             this.longvalue = Block[1, register - Block[0, 1]];
                             this.stringvalue = Convert.ToString(Block[2, register - Block[0, 1]]);
@@ -58,7 +58,7 @@ namespace Caldelio
                 {
                     if (Block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (Block[0, 1] <= register & register <= Block[0, 2] + Block[0, 1])
+                        if (Block[0, 1] <= register & register < Block[0, 2] + Block[0, 1])
                         {
                             this.longvalue = Block[1, register - Block[0, 1]];
                             this.stringvalue = Convert.ToString(Block[2, register - Block[0, 1]]);
