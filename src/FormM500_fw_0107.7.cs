@@ -42,9 +42,9 @@ namespace Caldelio
                 {
                     if (i[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive of first plus span: with first 100 and span
-                        // 10, registers 100 to 110 are accepted, and register 105 reads column 5.
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        // The upper bound first plus span is excluded: with first 100 and span
+                        // 10, registers 100 to 109 are accepted, and register 105 reads column 5.
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = (long)i[1, register - i[0, 1]];
                             stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]);
@@ -67,7 +67,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = (long)i[1, register - i[0, 1]];
                             stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]);
