@@ -27,9 +27,9 @@ namespace Caldelio
 				{
 					if (loop[0, 0] == Convert.ToInt64(adress))
 					{
-						// Accepts start through start plus [0,2] inclusive; start 100 with [0,2] =
-						// 10 admits 100..110, indexes 0..10.
-						if ((loop[0, 1] <= register) & (register <= loop[0, 2] + loop[0, 1]))
+						// Accepts start up to start plus [0,2] exclusive; start 100 with [0,2] =
+						// 10 admits 100..109, indexes 0..9.
+						if ((loop[0, 1] <= register) & (register < loop[0, 2] + loop[0, 1]))
 						{
 							longvalue = loop[1, register - loop[0, 1]];
 							stringvalue = Convert.ToString(loop[2, register - loop[0, 1]]);
@@ -52,7 +52,7 @@ namespace Caldelio
 				{
 					if (loop[0, 0] == Convert.ToInt64(adress))
 					{
-						if ((loop[0, 1] <= register) & (register <= loop[0, 2] + loop[0, 1]))
+						if ((loop[0, 1] <= register) & (register < loop[0, 2] + loop[0, 1]))
 						{
 							longvalue = loop[1, register - loop[0, 1]];
 							stringvalue = Convert.ToString(loop[2, register - loop[0, 1]]);
