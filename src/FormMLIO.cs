@@ -1496,10 +1496,10 @@ namespace Caldelio
                 {//projendnaní každeho bloku
                     if (block[0, 0] == Convert.ToInt64(adress)) //nalezení adresy
                     {
-                        // The upper bound is first + count inclusive, so with first 10 and count
-                        // 16 register 26 also passes and reads column 16. The two tests are joined
+                        // The upper bound first + count is exclusive, so with first 10 and count
+                        // 16 registers 10 to 25 pass, register 26 does not. The two tests are joined
                         // with the non-short-circuit &, so both are always evaluated.
-                        if (block[0, 1] <= register & register <= (block[0, 2] + block[0, 1]))
+                        if (block[0, 1] <= register & register < (block[0, 2] + block[0, 1]))
                         {//urceni registru
                             // Block layout as read here: row 0 holds address [0,0], first register
                             // [0,1], register count [0,2] and error flag [0,3]; row 1 holds the
@@ -1526,7 +1526,7 @@ namespace Caldelio
                 {//projendnaní každeho bloku
                     if (block[0, 0] == Convert.ToInt64(adress)) //nalezení adresy
                     {
-                        if (block[0, 1] <= register & register <= (block[0, 2] + block[0, 1]))
+                        if (block[0, 1] <= register & register < (block[0, 2] + block[0, 1]))
                         {//urceni registru
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
