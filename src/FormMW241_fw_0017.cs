@@ -3555,10 +3555,10 @@ namespace Caldelio {
 				this.channel = channel;
 				foreach (long[,] x in FormMain.Blocks[this.channel]) {
 					if (x[0, 0] == System.Convert.ToInt64(adress)) {
-						// The upper bound includes start plus length, one past the last register.
-						// For example start 0 and length 13 accepts register 13 and reads column
+						// The upper bound excludes start plus length, one past the last register.
+						// For example start 0 and length 13 accepts registers 0 to 12, not register
 						// 13.
-						if (x[0, 1] <= register && (register <= (x[0, 2] + x[0, 1]))) {
+						if (x[0, 1] <= register && (register < (x[0, 2] + x[0, 1]))) {
 							this.longvalue = x[1, (register - x[0, 1])];
 							this.stringvalue = System.Convert.ToString(x[2, (register - x[0, 1])]);
 							this.errorvalue = System.Convert.ToInt32(x[0, 3]);
@@ -3577,7 +3577,7 @@ namespace Caldelio {
 				this.register = register;
 				foreach (long[,] x in FormMain.Blocks[channel]) {
 					if (x[0, 0] == System.Convert.ToInt64(adress)) {
-						if (x[0, 1] <= register && (register <= (x[0, 2] + x[0, 1]))) {
+						if (x[0, 1] <= register && (register < (x[0, 2] + x[0, 1]))) {
 							this.longvalue = x[1, (register - x[0, 1])];
 							this.stringvalue = System.Convert.ToString(x[2, ((register) - x[0, 1])]);
 							this.errorvalue = System.Convert.ToInt32(x[0, 3]);
