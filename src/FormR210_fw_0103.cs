@@ -2409,9 +2409,9 @@ namespace Caldelio
                 {
                     if (data[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive, so start + length also matches. Example: a
-                        // block with start 0 and length 12 accepts registers 0 to 12.
-                        if (data[0, 1] <= register && register <= (data[0, 2] + data[0, 1]))
+                        // The upper bound is exclusive, so start + length does not match. Example: a
+                        // block with start 0 and length 12 accepts registers 0 to 11.
+                        if (data[0, 1] <= register && register < (data[0, 2] + data[0, 1]))
                         {
                             longvalue = data[1, register - data[0, 1]];
                             stringvalue = Convert.ToString(data[2, register - data[0, 1]]);
@@ -2438,7 +2438,7 @@ namespace Caldelio
                 {
                     if (data[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (data[0, 1] <= register && register <= (data[0, 2] + data[0, 1]))
+                        if (data[0, 1] <= register && register < (data[0, 2] + data[0, 1]))
                         {
                             longvalue = data[1, register - data[0, 1]];
                             stringvalue = Convert.ToString(data[2, register - data[0, 1]]);
