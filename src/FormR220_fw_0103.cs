@@ -185,7 +185,7 @@ namespace Caldelio
                     {
                         // The column is the offset from the block's first register. Example: block
                         // starting at register 2, register 5 → column 3.
-                        if (pole[0, 1] <= register && register <= pole[0, 2] + pole[0, 1])
+                        if (pole[0, 1] <= register && register < pole[0, 2] + pole[0, 1])
                         {
                             longvalue = pole[1, register - pole[0, 1]];
                             stringvalue = Convert.ToString(pole[2, register - pole[0, 1]]);
@@ -209,7 +209,7 @@ namespace Caldelio
                 {
                     if (pole[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (pole[0, 1] <= register && register <= pole[0, 2] + pole[0, 1])
+                        if (pole[0, 1] <= register && register < pole[0, 2] + pole[0, 1])
                         {
                             longvalue = pole[1, register - pole[0, 1]];
                             stringvalue = Convert.ToString(pole[2, register - pole[0, 1]]);
