@@ -56,7 +56,7 @@ namespace Caldelio
                         // register, the count and the error code. Row 1 holds the numeric values
                         // and row 2 the text values. The column is the register minus the start,
                         // so start 100 and register 103 give column 3.
-                        if (value[0, 1] <= register && register <= value[0, 2] + value[0, 1])
+                        if (value[0, 1] <= register && register < value[0, 2] + value[0, 1])
                         {
                             longvalue = value[1, register - value[0, 1]];
                             stringvalue = Convert.ToString(value[2, register - value[0, 1]]);
@@ -83,7 +83,7 @@ namespace Caldelio
                 {
                     if (value[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (value[0, 1] <= register && register <= value[0, 2] + value[0, 1])
+                        if (value[0, 1] <= register && register < value[0, 2] + value[0, 1])
                         {
                             longvalue = value[1, register - value[0, 1]];
                             stringvalue = Convert.ToString(value[2, register - value[0, 1]]);
