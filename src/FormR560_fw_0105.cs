@@ -1774,9 +1774,9 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive: start + length. When no block matches, the
+                        // The upper bound start + length is excluded. When no block matches, the
                         // previous values are kept, or zero for a new instance.
-                        if ((i[0, 1] <= register) & (register <= i[0, 2] + i[0, 1]))
+                        if ((i[0, 1] <= register) & (register < i[0, 2] + i[0, 1]))
                         {
                             this.longvalue = i[1, register - i[0, 1]];
                             this.stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
@@ -1795,7 +1795,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((i[0, 1] <= register) & (register <= i[0, 2] + i[0, 1]))
+                        if ((i[0, 1] <= register) & (register < i[0, 2] + i[0, 1]))
                         {
                             this.longvalue = i[1, register - i[0, 1]];
                             this.stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
