@@ -1632,9 +1632,9 @@ namespace Caldelio
                 {
                     if (block[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive of first + count, so one register past the
-                        // counted range is also accepted.
-                        if ((block[0, 1] <= register) & (register <= (block[0, 2] + block[0, 1])))
+                        // The upper bound first + count is excluded, so one register past the
+                        // counted range is not accepted.
+                        if ((block[0, 1] <= register) & (register < (block[0, 2] + block[0, 1])))
                         {
 
                             longvalue = block[1, register - block[0, 1]];
@@ -1660,7 +1660,7 @@ namespace Caldelio
                 {
                     if (block[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if ((block[0, 1] <= register) & (register <= (block[0, 2] + block[0, 1])))
+                        if ((block[0, 1] <= register) & (register < (block[0, 2] + block[0, 1])))
                         {
 
                             longvalue = block[1, register - block[0, 1]];
