@@ -1744,11 +1744,11 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))  //adress
                     {
-                        // The range test uses <=, so it accepts one register past the block
+                        // The range test uses <, so it accepts no register past the block
                         // length; block[0,1] is the first register, block[0,2] the count,
                         // block[0,0] the station address and block[0,3] the error flag of the
                         // whole block.
-                        if ((block[0, 1] <= register) & (register <= (block[0, 2] + block[0, 1])))
+                        if ((block[0, 1] <= register) & (register < (block[0, 2] + block[0, 1])))
                         {
                             // Row 1 of a block holds the numeric values and row 2 their text, both
                             // indexed by the offset from the block's first register.
@@ -1776,7 +1776,7 @@ namespace Caldelio
                     {
                         if (block[0, 0] == Convert.ToInt64(adress))  //adress
                         {
-                            if ((block[0, 1] <= register) & (register <= (block[0, 2] + block[0, 1])))
+                            if ((block[0, 1] <= register) & (register < (block[0, 2] + block[0, 1])))
                             {
                                 longvalue = block[1, register - block[0, 1]];
                                 stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
