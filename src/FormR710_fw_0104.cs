@@ -910,10 +910,10 @@ namespace Caldelio
                 {
                     if (tmparray[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive at start+length, so it admits one index
+                        // The upper bound start+length is excluded, so it admits no index
                         // past a block of that length. tmparray row 0 holds address, start, length
                         // and error flag.
-                        if (tmparray[0, 1] <= register && register <= (tmparray[0, 2] + tmparray[0, 1]))
+                        if (tmparray[0, 1] <= register && register < (tmparray[0, 2] + tmparray[0, 1]))
                         {
                             longvalue = tmparray[1, register - tmparray[0, 1]];
                             stringvalue = Convert.ToString(tmparray[2, register - tmparray[0, 1]]);
@@ -933,7 +933,7 @@ namespace Caldelio
                 {
                     if (tmparray[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (tmparray[0, 1] <= register && register <= (tmparray[0, 2] + tmparray[0, 1]))
+                        if (tmparray[0, 1] <= register && register < (tmparray[0, 2] + tmparray[0, 1]))
                         {
                             longvalue = tmparray[1, register - tmparray[0, 1]];
                             stringvalue = Convert.ToString(tmparray[2, register - tmparray[0, 1]]);
