@@ -52,7 +52,7 @@ namespace Caldelio
 				// The first matching block wins; with no match the fields stay 0, null and 0.
 				foreach (long[,] array in FormMain.Blocks[this.channel])
 				{
-					if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= register && (long)register <= array[0, 2] + array[0, 1])
+					if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= register && (long)register < array[0, 2] + array[0, 1])
 					{
 						// The offset from the block's first register picks the column: if the
 						// first register is 100, register 103 reads column 3 of rows 1 and 2.
@@ -74,7 +74,7 @@ namespace Caldelio
 				this.register = register;
 				foreach (long[,] array in FormMain.Blocks[channel])
 				{
-					if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= register && (long)register <= array[0, 2] + array[0, 1])
+					if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= register && (long)register < array[0, 2] + array[0, 1])
 					{
 						longvalue = array[1, register - array[0, 1]];
 						stringvalue = Convert.ToString(array[2, register - array[0, 1]]);
