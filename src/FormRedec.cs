@@ -653,9 +653,9 @@ namespace Caldelio
                 {
                     if (aBlock[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive, so register first+count is accepted too
-                        // and reads index count of the row.
-                        if (aBlock[0, 1] <= register && register <= (aBlock[0, 2] + aBlock[0, 1]))
+                        // The upper bound is exclusive, so register first+count is not accepted
+                        // and the last index read is count - 1.
+                        if (aBlock[0, 1] <= register && register < (aBlock[0, 2] + aBlock[0, 1]))
                         {
                             // The index is the offset from the block's first register. Example:
                             // first register 3, register 5 gives index 2.
@@ -681,7 +681,7 @@ namespace Caldelio
                 {
                     if (aBlock[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (aBlock[0, 1] <= register && register <= (aBlock[0, 2] + aBlock[0, 1]))
+                        if (aBlock[0, 1] <= register && register < (aBlock[0, 2] + aBlock[0, 1]))
                         {
                             this.longvalue = aBlock[1, register - aBlock[0, 1]];
                             this.stringvalue = Convert.ToString(aBlock[2, register - aBlock[0, 1]]);
