@@ -28,12 +28,12 @@ namespace Caldelio
 				foreach (long[,] block in FormMain.Blocks[this.channel])
 					if (block[0, 0] == Convert.ToInt64(adress))
 						if ((block[0, 1] <= register) &
-							(register <= (block[0, 2] + block[0, 1])))
+							(register < (block[0, 2] + block[0, 1])))
 						{
 							// Row 0 is the header (address, first register, span, error state).
 							// Rows 1 and 2 are indexed from the first register. The upper bound is
-							// inclusive, so with first register 100 and span 10, register 110
-							// reads offset 10.
+							// exclusive, so with first register 100 and span 10, register 109
+							// reads offset 9.
 							longvalue = block[1, register - block[0, 1]];
 							stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
 							errorvalue = Convert.ToInt32(block[0, 3]);
@@ -51,7 +51,7 @@ namespace Caldelio
 				foreach (long[,] block in FormMain.Blocks[channel])
 					if (block[0, 0] == Convert.ToInt64(adress))
 						if ((block[0, 1] <= register) &
-							(register <= (block[0, 2] + block[0, 1])))
+							(register < (block[0, 2] + block[0, 1])))
 						{
 							longvalue = block[1, register - block[0, 1]];
 							stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
