@@ -39,9 +39,9 @@ namespace Caldelio
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive. With start 100 and item[0, 2] of 10,
-                        // registers 100 to 110 pass and map to columns 0 to 10.
-                        if ((item[0, 1] <= register) & (register <= item[0, 2] + item[0, 1]))
+                        // The upper bound is exclusive. With start 100 and item[0, 2] of 10,
+                        // registers 100 to 109 pass and map to columns 0 to 9.
+                        if ((item[0, 1] <= register) & (register < item[0, 2] + item[0, 1]))
                         {
                             longvalue = item[1, register - item[0, 1]];
 
@@ -65,7 +65,7 @@ namespace Caldelio
                     {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((item[0, 1] <= register) & (register <= item[0, 2] + item[0, 1]))
+                        if ((item[0, 1] <= register) & (register < item[0, 2] + item[0, 1]))
                         {
                             longvalue = item[1, register - item[0, 1]];
 
