@@ -35,9 +35,9 @@ namespace Caldelio
                 {
                     if (a[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive. With start 100 and span 10, registers 100
-                        // to 110 match, read at columns 0 to 10.
-                        if ((a[0, 1] <= register) & (register <= (a[0, 2] + a[0, 1])))
+                        // The upper bound is exclusive. With start 100 and span 10, registers 100
+                        // to 109 match, read at columns 0 to 9.
+                        if ((a[0, 1] <= register) & (register < (a[0, 2] + a[0, 1])))
                         {
                             longvalue = a[1, (register - a[0, 1])];
                             stringvalue = System.Convert.ToString(a[2, (register - a[0, 1])]);
@@ -60,7 +60,7 @@ namespace Caldelio
                 {
                     if (a[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if ((a[0, 1] <= register) & (register <= (a[0, 2] + a[0, 1])))
+                        if ((a[0, 1] <= register) & (register < (a[0, 2] + a[0, 1])))
                         {
                             longvalue = a[1, (register - a[0, 1])];
                             stringvalue = System.Convert.ToString(a[2, (register - a[0, 1])]);
