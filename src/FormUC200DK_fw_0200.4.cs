@@ -45,7 +45,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == System.Convert.ToInt64(adress)) //find adress of register
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1]) //find particular register
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1]) //find particular register
                         {
                             // The column is the offset from the first register, so first register
                             // 100 and register 103 give column 3.
@@ -77,7 +77,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == System.Convert.ToInt64(adress)) //find adress of register
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1]) //find particular register
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1]) //find particular register
                         {
                             longvalue = i[1, register - i[0, 1]]; //value in digit
                             stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]); //value in string
