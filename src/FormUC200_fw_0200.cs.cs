@@ -30,9 +30,9 @@ namespace Caldelio
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
                         // Block header holds address [0,0], first register [0,1], span [0,2] and
-                        // error code [0,3]. The upper bound is inclusive, so first=10, span=5
-                        // accepts registers 10 to 15, read at columns 0 to 5.
-                        if (block[0, 1] <= register & register <= block[0, 2] + block[0, 1])
+                        // error code [0,3]. The upper bound is exclusive, so first=10, span=5
+                        // accepts registers 10 to 14, read at columns 0 to 4.
+                        if (block[0, 1] <= register & register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
@@ -56,7 +56,7 @@ namespace Caldelio
 
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (block[0, 1] <= register & register <= block[0, 2] + block[0, 1])
+                        if (block[0, 1] <= register & register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
