@@ -35,9 +35,9 @@ namespace Caldelio
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
                         // A block covers registers from its start [0,1] up to start plus [0,2],
-                        // both ends included. For example, start 100 with [0,2] of 10 accepts 100
-                        // to 110, read from columns 0 to 10.
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        // that end excluded. For example, start 100 with [0,2] of 10 accepts 100
+                        // to 109, read from columns 0 to 9.
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
@@ -63,7 +63,7 @@ namespace Caldelio
                    
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
