@@ -29,7 +29,7 @@ namespace Caldelio
                 // With no matching block, the fields keep their defaults: 0, null and 0.
                 foreach (Int64[,] i in FormMain.Blocks[this.channel])
                     if (i[0, 0] == Convert.ToInt64(adress))
-                        if (i[0, 1] <= register && register <= (i[0, 2] + i[0, 1]))
+                        if (i[0, 1] <= register && register < (i[0, 2] + i[0, 1]))
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
@@ -47,7 +47,7 @@ namespace Caldelio
                 // previous values stay unchanged.
                 foreach (Int64[,] i in FormMain.Blocks[channel])
                     if (i[0, 0] == Convert.ToInt64(adress))
-                        if (i[0, 1] <= register && register <= (i[0, 2] + i[0, 1]))
+                        if (i[0, 1] <= register && register < (i[0, 2] + i[0, 1]))
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
