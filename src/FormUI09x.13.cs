@@ -33,7 +33,7 @@ namespace Caldelio
                 {
                     if (List[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (List[0, 1] <= register && register <= (List[0, 2] + List[0, 1]))
+                        if (List[0, 1] <= register && register < (List[0, 2] + List[0, 1]))
                         {
                             longvalue = List[1, (register - List[0, 1])];
                             stringvalue = Convert.ToString(List[2, (register - List[0, 1])]);
@@ -56,7 +56,7 @@ namespace Caldelio
                 {
                     if (List[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (List[0, 1] <= register && register <= (List[0, 2] + List[0, 1]))
+                        if (List[0, 1] <= register && register < (List[0, 2] + List[0, 1]))
                         {
                             longvalue = List[1, (register - List[0, 1])];
                             stringvalue = Convert.ToString(List[2, (register - List[0, 1])]);
