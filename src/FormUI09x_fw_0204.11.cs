@@ -37,7 +37,7 @@ namespace Caldelio
                     {
                         // Only the first block matching both the address and the register range is
                         // used.
-                        if (o[0, 1] <= register && register <= o[0, 2] + o[0, 1])
+                        if (o[0, 1] <= register && register < o[0, 2] + o[0, 1])
                         {
                             longvalue = o[1, register - o[0, 1]];
                             stringvalue = Convert.ToString(o[2, register - o[0, 1]]);
@@ -63,7 +63,7 @@ namespace Caldelio
 
                     if (o[0, 0] == Convert.ToInt64(adress)) //Adresa    
                     {
-                        if (o[0, 1] <= register && register <= o[0, 2] + o[0, 1])
+                        if (o[0, 1] <= register && register < o[0, 2] + o[0, 1])
                         {
                             longvalue = o[1, register - o[0, 1]];
                             stringvalue = Convert.ToString(o[2, register - o[0, 1]]);
