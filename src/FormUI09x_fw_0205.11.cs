@@ -22,7 +22,7 @@ namespace Caldelio
 				// values, which after construction are 0 and null.
 				foreach (long[,] current in FormMain.Blocks[this.channel])
 				{
-					if (current[0, 0] == Convert.ToInt64(adress) && current[0, 1] <= (long)register && (long)register <= current[0, 2] + current[0, 1])
+					if (current[0, 0] == Convert.ToInt64(adress) && current[0, 1] <= (long)register && (long)register < current[0, 2] + current[0, 1])
 					{
 						// Row 0 of a block holds address, first register and span; the value sits
 						// at column register minus first register, e.g. first 100, register 105
@@ -40,7 +40,7 @@ namespace Caldelio
 				this.register = register;
 				foreach (long[,] current in FormMain.Blocks[channel])
 				{
-					if (current[0, 0] == Convert.ToInt64(adress) && current[0, 1] <= (long)register && (long)register <= current[0, 2] + current[0, 1])
+					if (current[0, 0] == Convert.ToInt64(adress) && current[0, 1] <= (long)register && (long)register < current[0, 2] + current[0, 1])
 					{
 						this.longvalue = current[1, register - (int)current[0, 1]];
 						this.stringvalue = Convert.ToString(current[2, register - (int)current[0, 1]]);
