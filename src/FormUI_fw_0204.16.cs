@@ -32,10 +32,10 @@ namespace Caldelio
                 {
                     if (a[0, 0] == Convert.ToInt64(adress))
                     {
-                        // Bounds are inclusive at both ends, so a[0, 2] counts the registers after
-                        // the first one. For example, with start 100 and a[0, 2] of 9, registers
+                        // The upper bound is exclusive, so a[0, 2] is the number of registers in
+                        // the block. For example, with start 100 and a[0, 2] of 10, registers
                         // 100 to 109 map to columns 0 to 9.
-                        if ((a[0, 1] <= register) && (register <= (a[0, 2] + a[0, 1])))
+                        if ((a[0, 1] <= register) && (register < (a[0, 2] + a[0, 1])))
                         {
                             longvalue = a[1, register - a[0, 1]];
                             stringvalue = Convert.ToString(a[2, register - a[0, 1]]);
@@ -56,7 +56,7 @@ namespace Caldelio
                 {
                     if (a[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((a[0, 1] <= register) && (register <= (a[0, 2] + a[0, 1])))
+                        if ((a[0, 1] <= register) && (register < (a[0, 2] + a[0, 1])))
                         {
                             longvalue = a[1, register - a[0, 1]];
                             stringvalue = Convert.ToString(a[2, register - a[0, 1]]);
