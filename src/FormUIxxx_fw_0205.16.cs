@@ -34,8 +34,8 @@ namespace Caldelio
                     if (parrent[0, 0] == Convert.ToInt64(adress))
                     {
                         // Row 0 of a block holds the address, the first register, the span and the
-                        // error code. The upper bound is inclusive of first register plus span.
-                        if (parrent[0, 1] <= register && register <= (parrent[0, 2] + parrent[0, 1]))
+                        // error code. The upper bound first register plus span is excluded.
+                        if (parrent[0, 1] <= register && register < (parrent[0, 2] + parrent[0, 1]))
                         {
                             // The column is the offset from the block's first register. With a
                             // first register of 100, register 105 reads column 5.
@@ -58,7 +58,7 @@ namespace Caldelio
                 {
                     if (parrent[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (parrent[0, 1] <= register && register <= (parrent[0, 2] + parrent[0, 1]))
+                        if (parrent[0, 1] <= register && register < (parrent[0, 2] + parrent[0, 1]))
                         {
                             longvalue = parrent[1, register - parrent[0, 1]];
                             stringvalue = Convert.ToString(parrent[2, register - parrent[0, 1]]);
