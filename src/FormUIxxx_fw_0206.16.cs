@@ -29,13 +29,12 @@ namespace Caldelio
                     {
                         // Row 0 of a block is the header: [0,0] address, [0,1] first register,
                         // [0,2] register count, [0,3] error state. The first matching block wins.
-                        if (s[0, 1] <= (register) & (register) <= s[0, 2] + s[0, 1])//a hledany register je ve tomto bloku
+                        if (s[0, 1] <= (register) & (register) < s[0, 2] + s[0, 1])//a hledany register je ve tomto bloku
                         {
 
                             // Row 1 holds values and row 2 their text source, indexed from the
                             // block start: with start 100 and count 10, register 104 reads column
-                            // 4. The bound accepts start + count itself (110 here), so that column
-                            // must exist too.
+                            // 4. The bound does not accept start + count itself (110 here).
                             longvalue = s[1, (register - s[0, 1])];
                             stringvalue = Convert.ToString(s[2, (register - s[0, 1])]);
                             errorvalue = Convert.ToInt32(s[0, 3]);
@@ -57,7 +56,7 @@ namespace Caldelio
                 {
                     if (s[0, 0] == Convert.ToInt64(adress))// pokud se rovna adresa bloku
                     {
-                        if (s[0, 1] <= (register) & (register) <= s[0, 2] + s[0, 1])//a hledany register je ve tomto bloku
+                        if (s[0, 1] <= (register) & (register) < s[0, 2] + s[0, 1])//a hledany register je ve tomto bloku
                         {
 
                             longvalue = s[1, (register - s[0, 1])];
