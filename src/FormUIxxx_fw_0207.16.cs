@@ -39,7 +39,7 @@ namespace Caldelio
 				{
 					if (TimeProgram[0, 0] == Convert.ToInt64(adress)) // Pokud blok patří zadané adrese
 					{
-						if ((TimeProgram[0, 1] <= register) & (register <= (TimeProgram[0, 2] + TimeProgram[0, 1]))) // Pokud se čtená register nachází mezi startovním a koncovým indexem
+						if ((TimeProgram[0, 1] <= register) & (register < (TimeProgram[0, 2] + TimeProgram[0, 1]))) // Pokud se čtená register nachází mezi startovním a koncovým indexem
 						{
 							// Column is the offset from the block's start register. For example,
 							// with start 100 and register 105, the value comes from column 5.
@@ -69,7 +69,7 @@ namespace Caldelio
 				{
 					if (TimeProgram[0, 0] == Convert.ToInt64(adress)) // Pokud blok patří zadané adrese
 					{
-						if ((TimeProgram[0, 1] <= register) & (register <= (TimeProgram[0, 2] + TimeProgram[0, 1]))) // Pokud se čtená register nachází mezi startovním a koncovým indexem
+						if ((TimeProgram[0, 1] <= register) & (register < (TimeProgram[0, 2] + TimeProgram[0, 1]))) // Pokud se čtená register nachází mezi startovním a koncovým indexem
 						{
 							longvalue = (TimeProgram[1, register - TimeProgram[0, 1]]); // Přepsání longové proměnné hodnotou registru
 							stringvalue = Convert.ToString(TimeProgram[2, register - TimeProgram[0, 1]]);
