@@ -189,9 +189,9 @@ namespace Caldelio
                 {
                     if (readblock[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive of first + span. With first 10 and span 12,
-                        // registers 10 through 22 match, and the row index runs 0 through 12.
-                        if ((readblock[0, 1] <= register) & (register <= (readblock[0, 2] + readblock[0, 1])))
+                        // The upper bound first + span is excluded. With first 10 and span 12,
+                        // registers 10 through 21 match, and the row index runs 0 through 11.
+                        if ((readblock[0, 1] <= register) & (register < (readblock[0, 2] + readblock[0, 1])))
                         {
                             longvalue = readblock[1, register - readblock[0, 1]];
                             stringvalue = Convert.ToString(readblock[2, register - readblock[0, 1]]);
@@ -216,7 +216,7 @@ namespace Caldelio
                 {
                     if (readblock[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((readblock[0, 1] <= register) & (register <= (readblock[0, 2] + readblock[0, 1])))
+                        if ((readblock[0, 1] <= register) & (register < (readblock[0, 2] + readblock[0, 1])))
                         {
                             longvalue = readblock[1, register - readblock[0, 1]];
                             stringvalue = Convert.ToString(readblock[2, register - readblock[0, 1]]);
