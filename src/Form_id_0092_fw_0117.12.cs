@@ -24,10 +24,9 @@ namespace Caldelio
                 {
                     if (row[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        // Upper bound is inclusive of start + count, so a register one past the
-                        // block (offset row[0, 2]) still passes and is read from column row[0, 2]
-                        // + 1.
-                        if (row[0, 1] <= register && register <= row[0, 2] + row[0, 1])
+                        // Upper bound start + count is excluded, so a register one past the
+                        // block (offset row[0, 2]) does not pass.
+                        if (row[0, 1] <= register && register < row[0, 2] + row[0, 1])
                         {
                             // Row 1 holds raw values and row 2 text, indexed by offset from the
                             // start register; start 100, register 103 reads column 3.
@@ -52,7 +51,7 @@ namespace Caldelio
                 {
                     if (row[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if (row[0, 1] <= register && register <= row[0, 2] + row[0, 1])
+                        if (row[0, 1] <= register && register < row[0, 2] + row[0, 1])
                         {
                             longvalue = row[1, register - row[0, 1]];
                             stringvalue = System.Convert.ToString(row[2, register - row[0, 1]]);
