@@ -33,10 +33,10 @@ namespace Caldelio
                 {
                     if (i[0, 0] == ToInt64(adress))
                     {
-                        // The upper bound is inclusive, so a block starting at 100 with span 10
-                        // accepts 100 to 110, which needs 11 columns in rows 1 and 2. Only the
+                        // The upper bound is exclusive, so a block starting at 100 with span 10
+                        // accepts 100 to 109, its 10 columns in rows 1 and 2. Only the
                         // first matching block is read.
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
@@ -58,7 +58,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
