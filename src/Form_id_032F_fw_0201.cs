@@ -35,9 +35,9 @@ namespace Caldelio
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The range is inclusive at both ends. With a first register of 100 and a
-                        // span of 10, registers 100 to 110 match, and register 105 reads column 5.
-                        if (item[0, 1] <= register & register <= (item[0, 2] + item[0, 1]))
+                        // The range excludes its upper end. With a first register of 100 and a
+                        // span of 10, registers 100 to 109 match, and register 105 reads column 5.
+                        if (item[0, 1] <= register & register < (item[0, 2] + item[0, 1]))
                         {
                             this.longvalue = item[1, register - item[0, 1]];
                             this.stringvalue = Convert.ToString(item[2, register - item[0, 1]]);
@@ -61,7 +61,7 @@ namespace Caldelio
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (item[0, 1] <= register & register <= (item[0, 2] + item[0, 1]))
+                        if (item[0, 1] <= register & register < (item[0, 2] + item[0, 1]))
                         {
                             this.longvalue = item[1, register - item[0, 1]];
                             this.stringvalue = Convert.ToString(item[2, register - item[0, 1]]);
