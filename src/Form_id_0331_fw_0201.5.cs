@@ -41,7 +41,7 @@ namespace Caldelio
                     {
                         // The column is the register minus the block start. For example, with
                         // start 100 and span 10, register 105 reads column 5.
-                        if ((x[0, 1] <= register) & (register <= (x[0, 2] + x[0, 1])))
+                        if ((x[0, 1] <= register) & (register < (x[0, 2] + x[0, 1])))
                         {
                             longvalue = x[1, register - x[0, 1]];
                             stringvalue = Convert.ToString(x[2, register - x[0, 1]]);
@@ -64,7 +64,7 @@ namespace Caldelio
                 {
                     if (x[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((x[0, 1] <= register) & (register <= (x[0, 2] + x[0, 1])))
+                        if ((x[0, 1] <= register) & (register < (x[0, 2] + x[0, 1])))
                         {
                             longvalue = x[1, register - x[0, 1]];
                             stringvalue = Convert.ToString(x[2, register - x[0, 1]]);
