@@ -30,7 +30,7 @@ namespace Caldelio
                     {
                         long num3 = array[0, 1];
                         long num4 = array[0, 2];
-                        if ((num3 <= register) & (register <= (num4 + num3)))
+                        if ((num3 <= register) & (register < (num4 + num3)))
                         {
                             // Column index is the offset from the block's first register: with a
                             // first register of 100, register 105 reads column 5 of the value row
@@ -55,7 +55,7 @@ namespace Caldelio
                     {
                         long num3 = array[0, 1];
                         long num4 = array[0, 2];
-                        if ((num3 <= register) & (register <= (num4 + num3)))
+                        if ((num3 <= register) & (register < (num4 + num3)))
                         {
                             this.longvalue = array[1, register - num3];
                             this.stringvalue = Convert.ToString(array[2, register - num3]);
