@@ -27,7 +27,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             // Row 0 of a block is its header: [0,0] address, [0,1] first register,
                             // [0,2] count, [0,3] error. Row 1 holds long values and row 2 string
@@ -52,7 +52,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             this.longvalue = i[1, register - i[0, 1]];
                             this.stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]);
