@@ -35,7 +35,7 @@ namespace Caldelio
                         // Row 0 of a block holds the address, the start register, the span and the
                         // error code. For start 100 and register 103, the value is read from
                         // column 3.
-                        if (item[0, 1] <= register & register <= item[0, 2] + item[0, 1])
+                        if (item[0, 1] <= register & register < item[0, 2] + item[0, 1])
                         {
                             longvalue = item[1, register - item[0, 1]];
                             stringvalue = Convert.ToString(item[2, register - item[0, 1]]); ;
@@ -59,7 +59,7 @@ namespace Caldelio
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (item[0, 1] <= register & register <= item[0, 2] + item[0, 1])
+                        if (item[0, 1] <= register & register < item[0, 2] + item[0, 1])
                         {
                             longvalue = item[1, register - item[0, 1]];
                             stringvalue = Convert.ToString(item[2, register - item[0, 1]]); ;
