@@ -36,8 +36,8 @@ namespace Caldelio
 					if ( x[0,0]==Convert.ToInt64(adress) )
 					{
 						// Row 0 of each block is its header: address, first register, span and
-						// error state. The upper bound first register plus span is inclusive.
-						if ( x[0,1]<=register & register<=x[0,2]+x[0,1] )
+						// error state. The upper bound first register plus span is exclusive.
+						if ( x[0,1]<=register & register<x[0,2]+x[0,1] )
 						{
 							// Row 1 holds numbers and row 2 texts, indexed by offset from the
 							// first register: first register 100 and register 105 read column 5.
@@ -59,7 +59,7 @@ namespace Caldelio
 				{
 					if ( x[0,0]==Convert.ToInt64(adress) )
 					{
-						if ( x[0,1]<=register & register<=x[0,2]+x[0,1] )
+						if ( x[0,1]<=register & register<x[0,2]+x[0,1] )
 						{
 							// With no match the previous values are kept.
 							longvalue	= x[1,register-x[0,1]];
