@@ -30,9 +30,9 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        // Both bounds are inclusive, so a block with start 100 and [0, 2] = 10
-                        // accepts registers 100 through 110, which read columns 0 through 10.
-                        if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+                        // The upper bound is exclusive, so a block with start 100 and [0, 2] = 10
+                        // accepts registers 100 through 109, which read columns 0 through 9.
+                        if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
                         {
                             // The column is the offset from the block's start register, so
                             // register 105 in a block starting at 100 reads column 5. Row 1 holds
@@ -55,7 +55,7 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+                        if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
