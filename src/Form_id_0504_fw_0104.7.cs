@@ -35,9 +35,9 @@ namespace Caldelio
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
                         // Header row 0 holds the address, the first register, the span and the
-                        // error code. The upper bound is first plus span, so both ends count; with
-                        // a first of 100 and a span of 10, registers 100 to 110 match.
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        // error code. The upper bound first plus span is excluded; with
+                        // a first of 100 and a span of 10, registers 100 to 109 match.
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             // The column is the offset from the first register, so register 105 in
                             // a block starting at 100 reads column 5 of rows 1 and 2.
@@ -59,7 +59,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
