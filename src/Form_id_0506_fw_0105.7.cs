@@ -26,11 +26,11 @@ namespace Caldelio
         {
           if (System.Convert.ToInt64(adress) == i[0, 0])
           {
-            if (i[0, 1] <= register && register <= i[0, 2] + i[0, 1])
+            if (i[0, 1] <= register && register < i[0, 2] + i[0, 1])
             {
               // Row 0 of a block holds the device address, first register, register span and error
               // code. Row 1 holds the numbers and row 2 the texts. With first 100 and span 10,
-              // registers 100 through 110 match and register 105 reads column 5.
+              // registers 100 through 109 match and register 105 reads column 5.
               longvalue = i[1, register - i[0, 1]];
               stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]);
               // The error code belongs to the whole block, not to the single register.
@@ -50,7 +50,7 @@ namespace Caldelio
           if (System.Convert.ToInt64(adress) == i[0, 0])
           {
             // If no block matches, the fields keep the values from the previous read.
-            if (i[0, 1] <= register && register <= i[0, 2] + i[0, 1])
+            if (i[0, 1] <= register && register < i[0, 2] + i[0, 1])
             {
               longvalue = i[1, register - i[0, 1]];
               stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]);
