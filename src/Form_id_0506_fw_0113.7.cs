@@ -26,9 +26,9 @@ namespace Caldelio
                     if (aa[0, 0] == Convert.ToInt64(adress))
                     {
                         // Row 0 of a block is its header: [0,0] address, [0,1] first register,
-                        // [0,2] count, [0,3] error code. Registers from first to first + count
-                        // inclusive are accepted.
-                        if (aa[0, 1] <= register & register <= aa[0, 2] + aa[0, 1])
+                        // [0,2] count, [0,3] error code. Registers from first to first + count - 1
+                        // are accepted.
+                        if (aa[0, 1] <= register & register < aa[0, 2] + aa[0, 1])
                         {
                             // The column is the offset from the first register, e.g. first 100 and
                             // register 105 read column 5.
@@ -55,7 +55,7 @@ namespace Caldelio
                 {
                     if (aa[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (aa[0, 1] <= register & register <= aa[0, 2] + aa[0, 1])
+                        if (aa[0, 1] <= register & register < aa[0, 2] + aa[0, 1])
                         {
                             longvalue = aa[1, register - aa[0, 1]];
                             stringvalue = Convert.ToString(aa[2, register - aa[0, 1]]);
