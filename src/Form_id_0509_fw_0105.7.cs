@@ -27,9 +27,9 @@ namespace Caldelio
 				{
 				    if (i[0, 0] == Convert.ToInt64(adress))
 				    {
-				        // The upper bound is inclusive. For example, start 100 with span 10
-				        // accepts 100 through 110, and register 105 reads column 5.
-				        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+				        // The upper bound is exclusive. For example, start 100 with span 10
+				        // accepts 100 through 109, and register 105 reads column 5.
+				        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
 					    {
 					        this.longvalue = i[1, register - i[0, 1]];
 					        this.stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
@@ -49,7 +49,7 @@ namespace Caldelio
 				{
 				    if (i[0, 0] == Convert.ToInt64(adress))
 				    {
-				        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+				        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
 					    {
 					        this.longvalue = i[1, register - i[0, 1]];
 					        this.stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
