@@ -35,10 +35,10 @@ namespace Caldelio
                 {
                     if (loop[0, 0] == Convert.ToInt64(adress)) //jde o stejnou adresu
                     {
-                        // A block covers registers from its start [0,1] through start + [0,2]
-                        // inclusive. For example, start 100 and [0,2] 10 accept 100 to 110, and
+                        // A block covers registers from its start [0,1] up to start + [0,2]
+                        // exclusive. For example, start 100 and [0,2] 10 accept 100 to 109, and
                         // register 105 reads column 5.
-                        if (loop[0, 1] <= register && register <= loop[0, 2] + loop[0, 1])
+                        if (loop[0, 1] <= register && register < loop[0, 2] + loop[0, 1])
                         {
                             // Row 1 holds numbers and row 2 text, both by offset from the block
                             // start; the error code belongs to the whole block.
@@ -62,7 +62,7 @@ namespace Caldelio
                 {
                     if (loop[0, 0] == Convert.ToInt64(adress)) //jde o stejnou adresu
                     {
-                        if (loop[0, 1] <= register && register <= loop[0, 2] + loop[0, 1])
+                        if (loop[0, 1] <= register && register < loop[0, 2] + loop[0, 1])
                         {
                             longvalue = loop[1, register - loop[0, 1]];
                             stringvalue = Convert.ToString(loop[2, register - loop[0, 1]]);
