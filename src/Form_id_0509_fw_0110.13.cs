@@ -27,9 +27,9 @@ namespace Caldelio
                     if (ar[0, 0] == Convert.ToInt64(adress))
                     {
                         // Accepts registers from the block's first register (ar[0, 1]) up to ar[0,
-                        // 1] + ar[0, 2] inclusive; with 100 and 10 that is 100 to 110, and
+                        // 1] + ar[0, 2] exclusive; with 100 and 10 that is 100 to 109, and
                         // register 104 reads column 4.
-                        if (ar[0, 1] <=register & register <= ar[0, 2]+ar[0, 1])
+                        if (ar[0, 1] <=register & register < ar[0, 2]+ar[0, 1])
                         {
                             longvalue = ar[1, register-ar[0, 1]];
                             stringvalue = Convert.ToString(ar[2, register-ar[0, 1]]);
@@ -49,7 +49,7 @@ namespace Caldelio
                 {
                     if (ar[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (ar[0, 1] <= register & register <= ar[0, 2] + ar[0, 1])
+                        if (ar[0, 1] <= register & register < ar[0, 2] + ar[0, 1])
                         {
                             longvalue = ar[1, register - ar[0, 1]];
                             stringvalue = Convert.ToString(ar[2, register - ar[0, 1]]);
