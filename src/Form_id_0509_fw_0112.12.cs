@@ -34,7 +34,7 @@ namespace Caldelio
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (item[0, 1] <= register & register <= (item[0, 2] + item[0, 1]))
+                        if (item[0, 1] <= register & register < (item[0, 2] + item[0, 1]))
                         {
                             // The column is the offset from the block's first register; a block
                             // starting at 100 gives register 105 from column 5.
@@ -58,7 +58,7 @@ namespace Caldelio
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (item[0, 1] <= register & register <= (item[0, 2] + item[0, 1]))
+                        if (item[0, 1] <= register & register < (item[0, 2] + item[0, 1]))
                         {
                             longvalue = item[1, register - item[0, 1]];
                             stringvalue = Convert.ToString(item[2, register - item[0, 1]]);
