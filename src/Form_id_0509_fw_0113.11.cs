@@ -37,9 +37,9 @@ namespace Caldelio
                 foreach (long[,] block in FormMain.Blocks[channel])
                 {
                     if (block[0, 0] != Convert.ToInt64(adress)) continue;
-                    // Both ends are inclusive: with block[0,1] = 100 and block[0,2] = 10,
-                    // registers 100 through 110 match, reading columns 0 through 10.
-                    if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+                    // The upper end is exclusive: with block[0,1] = 100 and block[0,2] = 10,
+                    // registers 100 through 109 match, reading columns 0 through 9.
+                    if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
                     {
                         // Row 0 holds the block header (address, first register, span, error
                         // code); row 1 holds values and row 2 holds text, indexed by offset from
