@@ -28,9 +28,9 @@ namespace Caldelio
 	        			// register.
 	        			if(b[0,0]==Convert.ToInt64(adress))
 	        			{
-	        				// Both bounds are inclusive: with first register 100 and span 10,
-	        				// registers 100 to 110 match, landing at columns 0 to 10.
-	        				if(b[0,1] <= register && register <= b[0,2]+b[0,1])
+	        				// The upper bound is exclusive: with first register 100 and span 10,
+	        				// registers 100 to 109 match, landing at columns 0 to 9.
+	        				if(b[0,1] <= register && register < b[0,2]+b[0,1])
 	        				{
 	        					longvalue = b[1, register-b[0,1]];
 			        			stringvalue = Convert.ToString(b[2, register-b[0,1]]);
@@ -52,7 +52,7 @@ namespace Caldelio
 	    			{
 	        			if(b[0,0]==Convert.ToInt64(adress))
 	        			{
-	        				if(b[0,1] <= register && register <= b[0,2]+b[0,1])
+	        				if(b[0,1] <= register && register < b[0,2]+b[0,1])
 	        				{
 	        					longvalue = b[1, register-b[0,1]];
 			        			stringvalue = Convert.ToString(b[2, register-b[0,1]]);
