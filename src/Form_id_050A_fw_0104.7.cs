@@ -28,7 +28,7 @@ namespace Caldelio
                 {
                     if (Val[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (Val[0, 1] <= register && register <= (Val[0, 2] + Val[0, 1]))
+                        if (Val[0, 1] <= register && register < (Val[0, 2] + Val[0, 1]))
                         {
                             longvalue = Val[1, register - Val[0, 1]];
                             stringvalue = Convert.ToString(Val[2, register - Val[0, 1]]);
@@ -51,7 +51,7 @@ namespace Caldelio
                 {
                     if (Val[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (Val[0, 1] <= register && register <= (Val[0, 2] + Val[0, 1]))
+                        if (Val[0, 1] <= register && register < (Val[0, 2] + Val[0, 1]))
                         {
                             longvalue = Val[1, register - Val[0, 1]];
                             stringvalue = Convert.ToString(Val[2, register - Val[0, 1]]);
