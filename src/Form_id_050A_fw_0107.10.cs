@@ -29,9 +29,9 @@ namespace Caldelio
                     if (RowArray[0, 0] == Convert.ToInt64(adress))
                     {
                         // Row 0 is the block header: [0,0] address, [0,1] first register, [0,3]
-                        // error state. Accepted registers run from [0,1] to [0,1]+[0,2] inclusive,
-                        // e.g. first 100 and [0,2] 10 accept 100..110, giving columns 0..10.
-                        if (RowArray[0, 1] <= register & register <= RowArray[0, 2] + RowArray[0, 1])
+                        // error state. Accepted registers run from [0,1] to [0,1]+[0,2] exclusive,
+                        // e.g. first 100 and [0,2] 10 accept 100..109, giving columns 0..9.
+                        if (RowArray[0, 1] <= register & register < RowArray[0, 2] + RowArray[0, 1])
                         {
                             // Row 1 holds the numeric value; row 2 is read as a number and turned
                             // into text.
@@ -59,7 +59,7 @@ namespace Caldelio
                 {
                     if (RowArray[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (RowArray[0, 1] <= register & register <= RowArray[0, 2] + RowArray[0, 1])
+                        if (RowArray[0, 1] <= register & register < RowArray[0, 2] + RowArray[0, 1])
                         {
                             longvalue = RowArray[1, register - RowArray[0, 1]];
                             stringvalue = Convert.ToString(RowArray[2, register - RowArray[0, 1]]);
