@@ -1520,11 +1520,11 @@ namespace Caldelio
                     if (xBlok[0, 0] == Convert.ToInt64(adress))
                     {
                         //*****************************
-                        if (xBlok[0, 1] <= register & register <= xBlok[0, 2] + xBlok[0, 1])
+                        if (xBlok[0, 1] <= register & register < xBlok[0, 2] + xBlok[0, 1])
                         {
                             // Block layout used here: row 0 holds the header (address, first
                             // register, span, error code), row 1 the numeric values, row 2 the
-                            // text values. A register is taken when first <= register <= first +
+                            // text values. A register is taken when first <= register < first +
                             // span, and its column is register - first: first 100 and register 103
                             // give column 3.
                             longvalue = xBlok[1, register - xBlok[0, 1]];
@@ -1549,7 +1549,7 @@ namespace Caldelio
                 {
                     if (xBlok[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (xBlok[0, 1] <= register & register <= xBlok[0, 2] + xBlok[0, 1])
+                        if (xBlok[0, 1] <= register & register < xBlok[0, 2] + xBlok[0, 1])
                         {
                             longvalue = xBlok[1, register - xBlok[0, 1]];
                             stringvalue = Convert.ToString(xBlok[2, register - xBlok[0, 1]]);
