@@ -32,9 +32,9 @@ namespace Caldelio
                     if (temparray[0, 0] == Convert.ToInt64(adress))
                     {
                         // Row 0 is the block header: address, first register, span and error code.
-                        // Offsets 0 through the span are accepted, so first 100 with span 10
-                        // accepts registers 100 to 110.
-                        if (temparray[0, 1] <= register && register <= temparray[0, 2] + temparray[0, 1])
+                        // Offsets 0 to span - 1 are accepted, so first 100 with span 10
+                        // accepts registers 100 to 109.
+                        if (temparray[0, 1] <= register && register < temparray[0, 2] + temparray[0, 1])
                         {
                             // Register 105 in a block starting at 100 reads column 5.
                             longvalue = temparray[1, register - temparray[0, 1]];
@@ -60,7 +60,7 @@ namespace Caldelio
                 {
                     if (temparray[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (temparray[0, 1] <= register && register <= temparray[0, 2] + temparray[0, 1])
+                        if (temparray[0, 1] <= register && register < temparray[0, 2] + temparray[0, 1])
                         {
                             longvalue = temparray[1, register - temparray[0, 1]];
                             stringvalue = Convert.ToString(temparray[2, register - temparray[0, 1]]);
