@@ -34,10 +34,10 @@ namespace Caldelio
                 {
                     if (myArray[0, 0] == Convert.ToInt64(adress))
                     {
-                        // Accepts start through start plus span, both ends included. With start
-                        // 100 and span 10, registers 100 to 110 match, and register 105 reads
+                        // Accepts start up to start plus span, that end excluded. With start
+                        // 100 and span 10, registers 100 to 109 match, and register 105 reads
                         // column 5.
-                        if (myArray[0, 1]<= register & register<= myArray[0, 2]+ myArray[0, 1])
+                        if (myArray[0, 1]<= register & register< myArray[0, 2]+ myArray[0, 1])
                         {
                             longvalue = myArray[1, register- myArray[0, 1]];
                             stringvalue = Convert.ToString(myArray[2, register- myArray[0, 1]]);
@@ -58,7 +58,7 @@ namespace Caldelio
                 {
                     if (myArray[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (myArray[0, 1] <= register & register <= myArray[0, 2] + myArray[0, 1])
+                        if (myArray[0, 1] <= register & register < myArray[0, 2] + myArray[0, 1])
                         {
 
                             longvalue = myArray[1, register - myArray[0, 1]];
