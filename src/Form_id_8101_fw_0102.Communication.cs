@@ -695,7 +695,7 @@ namespace Caldelio
                 foreach (Int64[,] reg in FormMain.Blocks[this.channel])
                 {
                     if (reg[0, 0] == Convert.ToInt64(adress))
-                        if (reg[0, 1] <= register & register <= reg[0, 2] + reg[0, 1])
+                        if (reg[0, 1] <= register & register < reg[0, 2] + reg[0, 1])
                         {
                             // Offset from the block's first register: with first register 100,
                             // register 103 reads column 3.
@@ -720,7 +720,7 @@ namespace Caldelio
                 foreach (Int64[,] reg in FormMain.Blocks[channel])
                 {
                     if (reg[0, 0] == Convert.ToInt64(adress))
-                        if (reg[0, 1] <= register & register <= reg[0, 2] + reg[0, 1])
+                        if (reg[0, 1] <= register & register < reg[0, 2] + reg[0, 1])
                         {
                             this.longvalue = reg[1, register - reg[0, 1]];
                             this.stringvalue = Convert.ToString(reg[2, register - reg[0, 1]]);
