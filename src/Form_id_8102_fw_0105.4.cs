@@ -29,7 +29,7 @@ namespace Caldelio
 					if (block[0, 0] == Convert.ToInt64(adress))
 					{
 						//OK, je to v bloku, který chceme číst a nyní najdeme hodnotu registru
-						if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+						if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
 						{
 							// The column is the register's offset from the block's first register.
 							// For example, start 100 and register 103 read column 3 of row 1
@@ -64,7 +64,7 @@ namespace Caldelio
 					if (block[0, 0] == Convert.ToInt64(adress))
 					{
 						//OK, je to v bloku, který chceme číst a nyní najdeme hodnotu registru
-						if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+						if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
 						{
 							this.longvalue = block[1, register - block[0, 1]];
 							this.stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
