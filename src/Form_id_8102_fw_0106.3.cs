@@ -16,7 +16,7 @@ namespace Caldelio
             
             /// <summary>
             /// Reads the register's value, text and error state from the first block in this
-            /// channel whose [0,0] equals the address and whose range [0,1] to [0,1]+[0,2] holds
+            /// channel whose [0,0] equals the address and whose range [0,1] to [0,1]+[0,2]-1 holds
             /// the register. If no block matches, the value stays 0, the text null and the error 0.
             /// </summary>
             public Register(int channel, int adress, int register) {
@@ -25,7 +25,7 @@ namespace Caldelio
                 this.channel = channel;
                 foreach (long[,] field in FormMain.Blocks[this.channel]) {
                     if (field[0, 0] == Convert.ToInt64(adress)) {
-                        if (field[0, 1]<=register && register<=field[0, 2]+field[0, 1]) {
+                        if (field[0, 1]<=register && register<field[0, 2]+field[0, 1]) {
                             // The column is the offset from the block's first register, e.g. start
                             // 100 and register 103 give column 3. Row 1 holds the numbers, row 2
                             // the text, and [0,3] the block's error state.
@@ -48,7 +48,7 @@ namespace Caldelio
                 
                 foreach (long[,] field in FormMain.Blocks[channel]) {
                     if (field[0, 0] == Convert.ToInt64(adress)) {
-                        if (field[0, 1]<=register && register<=field[0, 2]+field[0, 1]) {
+                        if (field[0, 1]<=register && register<field[0, 2]+field[0, 1]) {
                             longvalue = field[1, register - field[0, 1]];
                             stringvalue = Convert.ToString(field[2, register - field[0, 1]]);
                             errorvalue = Convert.ToInt32(field[0, 3]);
