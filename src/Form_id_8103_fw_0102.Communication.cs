@@ -214,8 +214,8 @@ namespace Caldelio
                     if (i[0, 0] == Convert.ToInt64(adress))//address
                     {
                         // Row 0 is the block header: address, first register, span and error
-                        // flags. Both bounds of the range test are inclusive.
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        // flags. The range test excludes its upper bound, first + span.
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             // The column is the offset from the block's first register. For
                             // example, with first register 100, register 105 reads column 5. Row 1
@@ -247,7 +247,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))//address
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
