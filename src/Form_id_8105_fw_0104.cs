@@ -2112,9 +2112,8 @@ namespace Caldelio
                 {
                     if (Data[0, 0] == Convert.ToInt64(adress))
                     {
-                        // Bounds include first + count, one more than a count-long block holds, so
-                        // the upper end relies on the table's row length.
-                        if ((Data[0, 1] <= register) && (register <= (Data[0, 2] + Data[0, 1])))
+                        // Bounds exclude first + count, one more than a count-long block holds.
+                        if ((Data[0, 1] <= register) && (register < (Data[0, 2] + Data[0, 1])))
                         {
                             longvalue = Data[1, register - Data[0, 1]];
                             stringvalue = Convert.ToString(Data[2, register - Data[0, 1]]);
@@ -2138,7 +2137,7 @@ namespace Caldelio
                 {
                     if (Data[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((Data[0, 1] <= register) && (register <= (Data[0, 2] + Data[0, 1])))
+                        if ((Data[0, 1] <= register) && (register < (Data[0, 2] + Data[0, 1])))
                         {
 
                             longvalue = Data[1, register - Data[0, 1]];
