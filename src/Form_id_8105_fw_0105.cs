@@ -3414,9 +3414,9 @@ namespace Caldelio
                 {
                     if (reg[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound includes start + length, one past the last register of a
+                        // The upper bound excludes start + length, one past the last register of a
                         // block that holds length values.
-                        if ((reg[0, 1] <= register) & (register <= (reg[0, 2] + reg[0, 1])))
+                        if ((reg[0, 1] <= register) & (register < (reg[0, 2] + reg[0, 1])))
                         {
                             longvalue = reg[1, register - reg[0, 1]];
                             stringvalue = Convert.ToString(reg[2, register - reg[0, 1]]);
@@ -3436,7 +3436,7 @@ namespace Caldelio
                 {
                     if (reg[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((reg[0, 1] <= register) & (register <= (reg[0, 2] + reg[0, 1])))
+                        if ((reg[0, 1] <= register) & (register < (reg[0, 2] + reg[0, 1])))
                         {
                             longvalue = reg[1, register - reg[0, 1]];
                             stringvalue = Convert.ToString(reg[2, register - reg[0, 1]]);
