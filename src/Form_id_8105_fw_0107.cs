@@ -3093,9 +3093,9 @@ namespace Caldelio
 				this.channel = channel;
 				foreach (long[,] array in FormMain.Blocks[this.channel])
 				{
-					// The upper bound is start + length inclusive, so a register one past the last
-					// index also matches and indexes row 1 at column length.
-					if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= (long)register && (long)register <= array[0, 2] + array[0, 1])
+					// The upper bound start + length is excluded, so a register one past the last
+					// index does not match.
+					if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= (long)register && (long)register < array[0, 2] + array[0, 1])
 					{
 						this.longvalue = array[1, register - (int)array[0, 1]];
 						this.stringvalue = Convert.ToString(array[2, register - (int)array[0, 1]]);
@@ -3115,7 +3115,7 @@ namespace Caldelio
 				this.register = register;
 				foreach (long[,] array in FormMain.Blocks[channel])
 				{
-					if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= (long)register && (long)register <= array[0, 2] + array[0, 1])
+					if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= (long)register && (long)register < array[0, 2] + array[0, 1])
 					{
 						this.longvalue = array[1, register - (int)array[0, 1]];
 						this.stringvalue = Convert.ToString(array[2, register - (int)array[0, 1]]);
