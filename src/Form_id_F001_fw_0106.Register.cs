@@ -40,10 +40,10 @@ namespace Caldelio
                     // are 0, null and 0 after construction.
                     if (longarray[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        // A register matches when it lies from [0,1] to [0,1]+[0,2], with both
-                        // ends included. For example, start 100 with [0,2] = 10 accepts 100 to
-                        // 110, and register 105 reads column 5.
-                        if ((longarray[0, 1] <= register) & (register <= (longarray[0, 2]) + longarray[0, 1]))
+                        // A register matches when it lies from [0,1] up to [0,1]+[0,2], with that
+                        // end excluded. For example, start 100 with [0,2] = 10 accepts 100 to
+                        // 109, and register 105 reads column 5.
+                        if ((longarray[0, 1] <= register) & (register < (longarray[0, 2]) + longarray[0, 1]))
                         {
                             // nastavíme hodnotu registru typ long
                             longvalue = longarray[1, register - longarray[0, 1]];
@@ -76,8 +76,8 @@ namespace Caldelio
                 {
                     if (longarray[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        // Same inclusive range rule as in the constructor.
-                        if ((longarray[0, 1] <= register) & (register <= (longarray[0, 2]) + longarray[0, 1]))
+                        // Same range rule as in the constructor.
+                        if ((longarray[0, 1] <= register) & (register < (longarray[0, 2]) + longarray[0, 1]))
                         {
                             // nastavíme hodnotu registru typ long
                             longvalue = longarray[1, register - longarray[0, 1]];
