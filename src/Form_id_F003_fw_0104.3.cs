@@ -26,7 +26,7 @@ namespace Caldelio
                 foreach(Int64[,] i in FormMain.Blocks[this.channel])
                 {
                     if (i[0,0]==Convert.ToInt64(adress))
-                        if(i[0,1]<=register&register<=i[0,2]+i[0,1])
+                        if(i[0,1]<=register&register<i[0,2]+i[0,1])
                         {
                             longvalue = i[1, register-i[0,1]];
                             stringvalue = Convert.ToString(i[2, register-i[0,1]]);
@@ -44,7 +44,7 @@ namespace Caldelio
                 foreach (Int64[,] i in FormMain.Blocks[channel])
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
-                        if (i[0, 1] <= register &register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register &register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register-i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register-i[0, 1]]);
