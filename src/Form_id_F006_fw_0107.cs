@@ -840,9 +840,9 @@ namespace Caldelio
                 {
                     if (doplneksem[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive, first + length, so a block starting at 1
-                        // with length 14 accepts registers 1 to 15.
-                        if (doplneksem[0, 1] <= register & register <= doplneksem[0, 2] + doplneksem[0, 1])
+                        // The upper bound first + length is excluded, so a block starting at 1
+                        // with length 14 accepts registers 1 to 14.
+                        if (doplneksem[0, 1] <= register & register < doplneksem[0, 2] + doplneksem[0, 1])
                         {
                             longvalue = doplneksem[1, (register - doplneksem[0, 1])];
                             stringvalue = Convert.ToString(doplneksem[2, register - doplneksem[0, 1]]);
@@ -866,7 +866,7 @@ namespace Caldelio
                 {
                     if (doplneksem[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (doplneksem[0, 1] <= register & register <= doplneksem[0, 2] + doplneksem[0, 1])
+                        if (doplneksem[0, 1] <= register & register < doplneksem[0, 2] + doplneksem[0, 1])
                         {
                             longvalue = doplneksem[1, (register - doplneksem[0, 1])];
                             stringvalue = Convert.ToString(doplneksem[2, register - doplneksem[0, 1]]);
