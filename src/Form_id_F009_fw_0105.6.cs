@@ -29,10 +29,10 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        // Accepts first register through first plus the header count, both ends
-                        // included. With first 100 and count 10, registers 100 to 110 match, at
-                        // indexes 0 to 10.
-                        if (block[0, 1] <= register & register <= block[0, 2] + block[0, 1])
+                        // Accepts first register up to first plus the header count, that end
+                        // excluded. With first 100 and count 10, registers 100 to 109 match, at
+                        // indexes 0 to 9.
+                        if (block[0, 1] <= register & register < block[0, 2] + block[0, 1])
                         {
                             // Row 1 holds numeric values and row 2 holds string values, both
                             // indexed from the block's first register.
@@ -57,7 +57,7 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (block[0, 1] <= register & register <= block[0, 2] + block[0, 1])
+                        if (block[0, 1] <= register & register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
