@@ -19,10 +19,10 @@ namespace Caldelio
                 this.register = register;
                 this.channel = channel;
                 // A block matches when row 0 has the address, and the register lies from the start
-                // [0,1] to start plus [0,2], both ends included.
+                // [0,1] up to start plus [0,2], that end excluded.
                 foreach ( long[,] array in FormMain.Blocks[this.channel])
                 {
-                    if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= register && register <= array[0, 2] + array[0, 1])
+                    if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= register && register < array[0, 2] + array[0, 1])
                     {
                         // Rows 1 and 2 are indexed by offset from the block start; start 100 and
                         // register 104 read column 4.
@@ -44,7 +44,7 @@ namespace Caldelio
                 this.register = register;
                 foreach (long[,] array in FormMain.Blocks[channel])
                 {
-                    if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= register && register <= array[0, 2] + array[0, 1])
+                    if (array[0, 0] == Convert.ToInt64(adress) && array[0, 1] <= register && register < array[0, 2] + array[0, 1])
                     {
                         this.longvalue = array[1, register - array[0, 1]];
                         this.stringvalue = Convert.ToString(array[2, register - array[0, 1]]);
