@@ -3492,10 +3492,9 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound includes start + length, one past the last register of a
-                        // block of that length. At that edge the column index equals the length,
-                        // and the row must be wide enough for it.
-                        if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+                        // The upper bound excludes start + length, one past the last register of a
+                        // block of that length.
+                        if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
@@ -3518,7 +3517,7 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+                        if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
