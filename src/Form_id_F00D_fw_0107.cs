@@ -1865,9 +1865,9 @@ namespace Caldelio
                 {
                     if (item[0,0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive: register start+length is also accepted, so
-                        // with start 1 and length 12, register 13 gives index 12.
-                        if ((item[0,1]<=register) & (register<=(item[0,2]+item[0,1])))
+                        // The upper bound is exclusive: register start+length is not accepted, so
+                        // with start 1 and length 12, register 12 gives the last index, 11.
+                        if ((item[0,1]<=register) & (register<(item[0,2]+item[0,1])))
                         {
                             longvalue = item[1, register - item[0,1]];                           
                             stringvalue = Convert.ToString(item[2, register - item[0,1]]);
@@ -1892,7 +1892,7 @@ namespace Caldelio
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((item[0, 1] <= register) & (register <= (item[0, 2] + item[0, 1])))
+                        if ((item[0, 1] <= register) & (register < (item[0, 2] + item[0, 1])))
                         {
                             longvalue = item[1, register - item[0, 1]];
                             stringvalue = Convert.ToString(item[2, register - item[0, 1]]);
