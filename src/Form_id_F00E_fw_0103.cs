@@ -1013,14 +1013,14 @@ namespace Caldelio
                 this.channel = channel;
                 // Each block's header row holds station address [0,0], first register [0,1],
                 // length [0,2] and error flag [0,3]. Row 1 holds the values and row 2 holds their
-                // text, both indexed from the first register. The upper bound includes first plus
+                // text, both indexed from the first register. The upper bound excludes first plus
                 // length. If no block matches, the previous values are kept, which means 0 on a
                 // fresh instance.
                 foreach (long[,] a in FormMain.Blocks[this.channel])
                 {
                     if (a[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (a[0, 1] <= register & register <= (a[0, 2] + a[0, 1]))
+                        if (a[0, 1] <= register & register < (a[0, 2] + a[0, 1]))
                         {
 
                             longvalue = (a[1, register - a[0, 1]]);
@@ -1040,7 +1040,7 @@ namespace Caldelio
                 {
                     if (a[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (a[0, 1] <= register & register <= (a[0, 2] + a[0, 1]))
+                        if (a[0, 1] <= register & register < (a[0, 2] + a[0, 1]))
                         {
 
                             longvalue = (a[1, register - a[0, 1]]);
