@@ -4009,8 +4009,8 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive: start + count passes as well.
-                        if (block[0, 1] <= register & register <= block[0, 2] + block[0, 1])
+                        // The upper bound is exclusive: start + count does not pass.
+                        if (block[0, 1] <= register & register < block[0, 2] + block[0, 1])
                         {
                             this.longvalue = block[1, register - block[0, 1]];
                             this.stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
@@ -4035,7 +4035,7 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (block[0, 1] <= register & register <= block[0, 2] + block[0, 1])
+                        if (block[0, 1] <= register & register < block[0, 2] + block[0, 1])
                         {
                             this.longvalue = block[1, register - block[0, 1]];
                             this.stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
