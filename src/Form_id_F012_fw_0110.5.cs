@@ -27,12 +27,12 @@ namespace Caldelio
         this.channel = channel;
 
         // Row 0 of a block holds address, first register, span and error state, and values sit at
-        // column register minus first register. With first 100 and span 10, registers 100 to 110
+        // column register minus first register. With first 100 and span 10, registers 100 to 109
         // match and 105 reads column 5. The first matching block wins, and with none the fields
         // keep their defaults.
         foreach (long[,] a in FormMain.Blocks[this.channel])
           if (a[0, 0] == Convert.ToInt64(adress))
-            if (a[0, 1] <= register & register <= a[0, 2] + a[0, 1])
+            if (a[0, 1] <= register & register < a[0, 2] + a[0, 1])
             {
               longvalue = a[1, register - a[0, 1]];
               stringvalue = Convert.ToString(a[2, register - a[0, 1]]);
@@ -52,7 +52,7 @@ namespace Caldelio
 
         foreach (long[,] a in FormMain.Blocks[channel])
           if (a[0, 0] == Convert.ToInt64(adress))
-            if (a[0, 1] <= register & register <= a[0, 2] + a[0, 1])
+            if (a[0, 1] <= register & register < a[0, 2] + a[0, 1])
             {
               longvalue = a[1, register - a[0, 1]];
               stringvalue = Convert.ToString(a[2, register - a[0, 1]]);
