@@ -35,7 +35,7 @@ namespace Caldelio
 					{
 						// The offset from [0,1] picks the column in rows 1 and 2. For example,
 						// start 100 and register 105 read column 5.
-						if (array[0, 1] <= register & register <= (array[0, 2] + array[0, 1]))
+						if (array[0, 1] <= register & register < (array[0, 2] + array[0, 1]))
 						{
 							longvalue = array[1, register - array[0, 1]];
 							stringvalue = Convert.ToString(array[2, register - array[0, 1]]);
@@ -54,7 +54,7 @@ namespace Caldelio
 				{
 					if (array[0, 0] == Convert.ToInt64(adress))
 					{
-						if (array[0, 1] <= register & register <= (array[0, 2] + array[0, 1]))
+						if (array[0, 1] <= register & register < (array[0, 2] + array[0, 1]))
 						{
 							longvalue = array[1, register - array[0, 1]];
 							stringvalue = Convert.ToString(array[2, register - array[0, 1]]);
