@@ -34,7 +34,7 @@ namespace Caldelio
                         // Row 0 of a block holds the address, first register, count and error
                         // code. Rows 1 and 2 hold values by offset, so with a first register of
                         // 100, register 103 reads column 3.
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]);
@@ -54,7 +54,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]);
