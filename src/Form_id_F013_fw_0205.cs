@@ -427,10 +427,10 @@ namespace Caldelio
 				{
 					if (Block[0, 0] == Convert.ToInt64(adress))
 					{
-						// A register counts as inside a block when start <= register <= start +
+						// A register counts as inside a block when start <= register < start +
 						// Block[0,2]. Row 0 holds address, start, count and error. Row 1 holds
 						// values and row 2 holds text, indexed by register - start.
-						if (((Int32)Block[0, 1] <= register) & ((Int32)Block[0, 2] + (Int32)Block[0, 1] >= register))
+						if (((Int32)Block[0, 1] <= register) & ((Int32)Block[0, 2] + (Int32)Block[0, 1] > register))
 						{
 							longvalue = (Int64)Block[1, register - (Int32)Block[0, 1]];
 							stringvalue = Convert.ToString(Block[2, register - (Int32)Block[0, 1]]);
@@ -452,7 +452,7 @@ namespace Caldelio
 				{
 					if (Block[0, 0] == Convert.ToInt64(adress))
 					{
-						if (((Int32)Block[0, 1] <= register) & ((Int32)Block[0, 2] + (Int32)Block[0, 1] >= register))
+						if (((Int32)Block[0, 1] <= register) & ((Int32)Block[0, 2] + (Int32)Block[0, 1] > register))
 						{
 							longvalue = (Int64)Block[1, register - (Int32)Block[0, 1]];
 							stringvalue = Convert.ToString(Block[2, register - (Int32)Block[0, 1]]);
