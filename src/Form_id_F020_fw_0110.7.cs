@@ -30,9 +30,9 @@ namespace Caldelio
 				if (table[0, 0] == Convert.ToInt64(adress))
 				{
 				    // Row 0 holds the address, first register, span and error code. The upper
-				    // bound is inclusive, so first 100 with span 10 accepts 100 to 110, which is
-				    // column 0 to 10.
-				    if ((table[0, 1] <= register) & (register <= (table[0, 2] + table[0, 1])))
+				    // bound is exclusive, so first 100 with span 10 accepts 100 to 109, which is
+				    // column 0 to 9.
+				    if ((table[0, 1] <= register) & (register < (table[0, 2] + table[0, 1])))
 				    {
 					longvalue = table[1, register - table[0, 1]];
 					stringvalue = Convert.ToString(table[2, register - table[0, 1]]);
@@ -53,7 +53,7 @@ namespace Caldelio
 			    {
 				if (table[0, 0] == Convert.ToInt64(adress))
 				{
-				    if ((table[0, 1] <= register) & (register <= (table[0, 2] + table[0, 1])))
+				    if ((table[0, 1] <= register) & (register < (table[0, 2] + table[0, 1])))
 				    {
 					longvalue = table[1, register - table[0, 1]];
 					stringvalue = Convert.ToString(table[2, register - table[0, 1]]);
