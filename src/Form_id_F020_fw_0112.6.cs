@@ -41,7 +41,7 @@ namespace Caldelio
 					if (pole[0, 0] == Convert.ToInt64(adress))
 					{
 						//Nalezena správná adresa, hledání vhodného registru, 
-						if (pole[0, 1] <= register & register <= pole[0, 2] + pole[0, 1])
+						if (pole[0, 1] <= register & register < pole[0, 2] + pole[0, 1])
 						{
 							//Čtení první hodnoty
 							longvalue = pole[1, register - pole[0, 1]];
@@ -70,7 +70,7 @@ namespace Caldelio
 					if (pole[0, 0] == Convert.ToInt64(adress))
 					{
 						//Nalezena správná adresa, hledání vhodného registru, 
-						if (pole[0, 1] <= register & register <= pole[0, 2] + pole[0, 1])
+						if (pole[0, 1] <= register & register < pole[0, 2] + pole[0, 1])
 						{
 							//Čtení první hodnoty
 							longvalue = pole[1, register - pole[0, 1]];
