@@ -37,7 +37,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= (i[0, 2] + i[0, 1]))
+                        if (i[0, 1] <= register & register < (i[0, 2] + i[0, 1]))
                         {
                             this.longvalue = i[1, register - i[0, 1]];
                             this.stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
@@ -57,7 +57,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= (i[0, 2] + i[0, 1]))
+                        if (i[0, 1] <= register & register < (i[0, 2] + i[0, 1]))
                         {
                             this.longvalue = i[1, register - i[0, 1]];
                             this.stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
