@@ -57,8 +57,8 @@ namespace Caldelio
                     {
                         // Header row: [0,0] address, [0,1] first register, [0,2] span, [0,3] error
                         // state. Register 105 in a block starting at 100 reads column 5. The check
-                        // accepts registers from start through start plus span, inclusive.
-                        if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+                        // accepts registers from start up to start plus span, exclusive.
+                        if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
@@ -79,7 +79,7 @@ namespace Caldelio
                 {
                     if (block[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (block[0, 1] <= register && register <= block[0, 2] + block[0, 1])
+                        if (block[0, 1] <= register && register < block[0, 2] + block[0, 1])
                         {
                             longvalue = block[1, register - block[0, 1]];
                             stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
