@@ -35,7 +35,7 @@ namespace Caldelio
                     {
                         // Row 0 of a block holds the device address, first register, register
                         // count and error code; the register must fall in that window.
-                        if (i[0, 1] <= register && register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register && register < i[0, 2] + i[0, 1])
                         {
                             // The column is the offset from the first register: a block starting
                             // at 100 gives register 105 from column 5.
@@ -58,7 +58,7 @@ namespace Caldelio
                 {//found on register
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register && register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register && register < i[0, 2] + i[0, 1])
                         {
                             longvalue = i[1, (register - i[0, 1])];
                             stringvalue = Convert.ToString(i[2, (register - i[0, 1])]);
