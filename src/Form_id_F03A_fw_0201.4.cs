@@ -26,13 +26,13 @@ namespace Caldelio
                 this.register = register;
                 this.channel = channel;
                 // Takes the first block on this channel whose row 0 matches the address and whose
-                // range from item[0, 1] to item[0, 1] + item[0, 2], inclusive, holds the register.
+                // range from item[0, 1] to item[0, 1] + item[0, 2], exclusive, holds the register.
                 // If none matches, the values stay 0, null and 0.
                 foreach (long[,] item in FormMain.Blocks[this.channel])
                 {
                     if (item[0, 0] == Convert.ToInt64(adress))
                     {
-                        if ((item[0, 1] <= register) & (register <= item[0, 2] + item[0, 1]))
+                        if ((item[0, 1] <= register) & (register < item[0, 2] + item[0, 1]))
                         {
                             // Column is the offset from the block's first register, e.g. first
                             // register 100 and register 105 give column 5. Row 1 holds the
@@ -56,7 +56,7 @@ namespace Caldelio
                 this.register = register;
                 foreach(long[,] item in FormMain.Blocks[channel]){
                     if (item[0,0]== Convert.ToInt64(adress)){
-                        if ((item[0, 1] <= register) & (register <= item[0, 2] + item[0, 1])){
+                        if ((item[0, 1] <= register) & (register < item[0, 2] + item[0, 1])){
                             this.longvalue = item[1, register - item[0, 1]];
                             this.stringvalue = Convert.ToString(item[2, register - item[0, 1]]);
                             this.errorvalue = Convert.ToInt32(item[0, 3]);
