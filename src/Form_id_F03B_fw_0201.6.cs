@@ -31,7 +31,7 @@ namespace Caldelio
 			{
 				if (blocks[0,0] == Convert.ToInt64(adress))
 				{
-					if ((blocks[0,1] <= register) && (register <= blocks[0,2]+blocks[0,1]))
+					if ((blocks[0,1] <= register) && (register < blocks[0,2]+blocks[0,1]))
 					{
 						// The column is the offset from the block's first register. For example,
 						// first register 100 and register 103 read column 3.
@@ -56,7 +56,7 @@ namespace Caldelio
 			{
 				if (blocks[0,0] == Convert.ToInt64(adress))
 				{
-					if ((blocks[0,1] <= register) && (register <= blocks[0,2]+blocks[0,1]))
+					if ((blocks[0,1] <= register) && (register < blocks[0,2]+blocks[0,1]))
 					{
 						longvalue = blocks[1,register - blocks[0,1]];
 						stringvalue = Convert.ToString(blocks[2,register - blocks[0,1]]);
