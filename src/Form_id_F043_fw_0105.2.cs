@@ -36,7 +36,7 @@ namespace Caldelio
                     {
                         // Row 0 is the block header: address, first register, register count and
                         // error code.
-                        if (i[0,1] <= register & register <= (i[0,2] + i[0,1]))
+                        if (i[0,1] <= register & register < (i[0,2] + i[0,1]))
                         {
                             // The column is the offset from the block's first register. For
                             // example, first register 100 and register 103 read column 3 of rows 1
@@ -64,7 +64,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= (i[0, 2] + i[0, 1]))
+                        if (i[0, 1] <= register & register < (i[0, 2] + i[0, 1]))
                         {
                             longvalue = i[1, register - i[0, 1]];
                             stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
