@@ -52,7 +52,7 @@ namespace Caldelio
                 {
                     if (memory[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if ((memory[0, 1] <= register) & (register <= (memory[0, 2] + memory[0, 1])))
+                        if ((memory[0, 1] <= register) & (register < (memory[0, 2] + memory[0, 1])))
                         {
                             // The column is the offset from the block's first register. For
                             // example, first register 100 and register 105 give column 5.
@@ -79,7 +79,7 @@ namespace Caldelio
                 {
                     if (memory[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if ((memory[0, 1] <= register) & (register <= (memory[0, 2] + memory[0, 1])))
+                        if ((memory[0, 1] <= register) & (register < (memory[0, 2] + memory[0, 1])))
                         {
                             longvalue = memory[1, register - memory[0, 1]];
                             stringvalue = System.Convert.ToString(memory[2, register - memory[0, 1]]);
