@@ -41,12 +41,12 @@ namespace Caldelio
 				
 
 				// Each block holds address, first register, span and error code in row 0, values
-				// in row 1 and text in row 2. The upper bound is inclusive: with first register
-				// 100 and span 10, registers 100 to 110 match and read column register - 100. The
+				// in row 1 and text in row 2. The upper bound is exclusive: with first register
+				// 100 and span 10, registers 100 to 109 match and read column register - 100. The
 				// first matching block wins; with no match the fields keep 0, null and 0.
 				foreach(long[,] i in FormMain.Blocks[this.channel])
 					if(i[0,0] == Convert.ToInt64(adress))
-						if(i[0,1] <= register & register <= i[0,2] + i[0,1])
+						if(i[0,1] <= register & register < i[0,2] + i[0,1])
 						{
 							this.longvalue = i[1, register - i[0,1]];
 							this.stringvalue = Convert.ToString(i[2, register - i[0,1]]);
@@ -65,7 +65,7 @@ namespace Caldelio
 				// here.
 				foreach(long[,] i in FormMain.Blocks[channel])
 					if(i[0,0] == Convert.ToInt64(adress))
-						if(i[0,1] <= register & register <= i[0,2] + i[0,1])
+						if(i[0,1] <= register & register < i[0,2] + i[0,1])
 						{
 							this.longvalue = i[1, register - i[0,1]];
 							this.stringvalue = Convert.ToString(i[2, register - i[0,1]]);
