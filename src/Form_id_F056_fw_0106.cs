@@ -1967,7 +1967,7 @@ namespace Caldelio
         /// <summary>
         /// Read-only snapshot of one register from the shared block cache in FormMain.Blocks; it
         /// never talks to the module itself. A block matches when its row [0,0] equals the station
-        /// address and the register lies between [0,1] and [0,1]+[0,2]; values come from row 1,
+        /// address and the register lies in [0,1] to [0,1]+[0,2] - 1; values come from row 1,
         /// strings from row 2 and the error flag from [0,3]. If no block matches, the fields keep
         /// their previous values, which for a new instance are 0, null and 0.
         /// </summary>
@@ -1989,10 +1989,9 @@ namespace Caldelio
                 {
                     if (listitem[0, 0] == Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive, so for a block starting at 0 with length
-                        // 20, register 20 is accepted and indexes column 20. That column exists
-                        // only if the arrays hold one slot more than the length.
-                        if (listitem[0, 1] <= register && register <= (listitem[0, 2] + listitem[0, 1]))
+                        // The upper bound is exclusive, so for a block starting at 0 with length
+                        // 20, register 20 is not accepted; the last column read is 19.
+                        if (listitem[0, 1] <= register && register < (listitem[0, 2] + listitem[0, 1]))
                         {
                             longvalue = listitem[1, register - listitem[0, 1]];
                             stringvalue = Convert.ToString(listitem[2, register - listitem[0, 1]]);
@@ -2016,7 +2015,7 @@ namespace Caldelio
                 {
                     if (listitem[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (listitem[0, 1] <= register && register <= (listitem[0, 2] + listitem[0, 1]))
+                        if (listitem[0, 1] <= register && register < (listitem[0, 2] + listitem[0, 1]))
                         {
                             longvalue = listitem[1, register - listitem[0, 1]];
                             stringvalue = Convert.ToString(listitem[2, register - listitem[0, 1]]);
