@@ -134,7 +134,7 @@ namespace Caldelio
                 foreach (long[,] dbl in FormMain.Blocks[this.channel])
                 {
                     if (dbl[0, 0] == Convert.ToInt64(adress))
-                        if (dbl[0, 1] <= register & register <= dbl[0, 2] + dbl[0, 1])
+                        if (dbl[0, 1] <= register & register < dbl[0, 2] + dbl[0, 1])
                         {
                             longvalue = dbl[1, register - dbl[0, 1]];
                             stringvalue = Convert.ToString(dbl[2, register - dbl[0, 1]]);
@@ -150,7 +150,7 @@ namespace Caldelio
                 foreach (long[,] dbl in FormMain.Blocks[channel])
                 {
                     if (dbl[0, 0] == Convert.ToInt64(adress))
-                        if (dbl[0, 1] <= register & register <= dbl[0, 2] + dbl[0, 1])
+                        if (dbl[0, 1] <= register & register < dbl[0, 2] + dbl[0, 1])
                         {
                             longvalue = dbl[1, register - dbl[0, 1]];
                             stringvalue = Convert.ToString(dbl[2, register - dbl[0, 1]]);
