@@ -2063,9 +2063,9 @@ namespace Caldelio
                 {
                     if (table[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        // The upper bound is inclusive at first register + count. The column used
+                        // The upper bound first register + count is excluded. The column used
                         // is the register minus the first register.
-                        if (table[0, 1] <= register & register <= (table[0, 2] + table[0, 1]))
+                        if (table[0, 1] <= register & register < (table[0, 2] + table[0, 1]))
                         {
                             this.longvalue = (long)table[1, (register - table[0, 1])];
                             this.stringvalue = System.Convert.ToString(table[2, (register - table[0, 1])]);
@@ -2086,7 +2086,7 @@ namespace Caldelio
                 {
                     if (table[0, 0] == System.Convert.ToInt64(adress))
                     {
-                        if (table[0, 1] <= register & register <= (table[0, 2] + table[0, 1]))
+                        if (table[0, 1] <= register & register < (table[0, 2] + table[0, 1]))
                         {
                             this.longvalue = (long)table[1, (register - table[0, 1])];
                             this.stringvalue = System.Convert.ToString(table[2, (register - table[0, 1])]);
