@@ -58,7 +58,7 @@ namespace Caldelio
                 // minus the first register.
                 foreach (long[,] mBlock in FormMain.Blocks[this.channel])
                     if (mBlock[0, 0] == Convert.ToInt64(adress))
-                        if (mBlock[0, 1] <= register & register <= mBlock[0, 2] + mBlock[0, 1])
+                        if (mBlock[0, 1] <= register & register < mBlock[0, 2] + mBlock[0, 1])
                         {
                             longvalue = mBlock[1, register - mBlock[0, 1]];
                             stringvalue = Convert.ToString(mBlock[2, register - mBlock[0, 1]]);
@@ -74,7 +74,7 @@ namespace Caldelio
                 // missing register shows whatever was read before it.
                 foreach (long[,] mBlock in FormMain.Blocks[channel])
                     if (mBlock[0, 0] == Convert.ToInt64(adress))
-                        if (mBlock[0, 1] <= register & register <= mBlock[0, 2] + mBlock[0, 1])
+                        if (mBlock[0, 1] <= register & register < mBlock[0, 2] + mBlock[0, 1])
                         {
                             longvalue = mBlock[1, register - mBlock[0, 1]];
                             stringvalue = Convert.ToString(mBlock[2, register - mBlock[0, 1]]);
