@@ -37,7 +37,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
                             // The column is the offset from the block's first register, e.g. first
                             // register 100 and register 105 read column 5.
@@ -69,7 +69,7 @@ namespace Caldelio
                 {
                     if (i[0, 0] == Convert.ToInt64(adress))
                     {
-                        if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                        if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
 
                             this.longvalue = i[1, register - i[0, 1]];
