@@ -32,7 +32,7 @@ namespace Caldelio
                         // Row 0 of a block holds the device address, first register, register
                         // count and error code. The register becomes a column offset: with first
                         // register 100, register 105 reads column 5.
-                        if(Bl[0,1] <= register & register <= (Bl[0,2]+Bl[0,1]))
+                        if(Bl[0,1] <= register & register < (Bl[0,2]+Bl[0,1]))
                         {
                             // Row 1 holds the numeric values and row 2 their text form, both at
                             // the same column.
@@ -55,7 +55,7 @@ namespace Caldelio
                     if (Bl[0,0] == Convert.ToInt64(adress))
                     {
                         // If no block matches, the previous values are kept.
-                        if(Bl[0,1] <= register & register <= (Bl[0,2]+Bl[0,1]))
+                        if(Bl[0,1] <= register & register < (Bl[0,2]+Bl[0,1]))
                         {
                             longvalue = Bl[1, register - Bl[0, 1]];
                             stringvalue = Convert.ToString(Bl[2, register - Bl[0, 1]]);
