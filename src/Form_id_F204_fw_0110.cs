@@ -2076,8 +2076,8 @@ namespace Caldelio
 				foreach(long[,] value in FormMain.Blocks[this.channel])
 				{
 					if (value[0, 0] == Convert.ToInt64(adress) ) {
-						// The upper bound start+length is inclusive.
-						if ((value[0, 1] <= register) & (register <= (value[0, 2] + value[0, 1])) ) {
+						// The upper bound start+length is exclusive.
+						if ((value[0, 1] <= register) & (register < (value[0, 2] + value[0, 1])) ) {
 							longvalue = value[1, (register - value[0, 1])];
 							stringvalue = Convert.ToString(value[2, (register - value[0, 1])]);
 							errorvalue = Convert.ToInt32(value[0, 3]);
@@ -2095,7 +2095,7 @@ namespace Caldelio
 				foreach(long[,] value in FormMain.Blocks[channel])
 				{
 					if (value[0, 0] == Convert.ToInt64(adress) ) {
-						if ((value[0, 1] <= register) & (register <= (value[0, 2] + value[0, 1])) ) {
+						if ((value[0, 1] <= register) & (register < (value[0, 2] + value[0, 1])) ) {
 							longvalue = value[1, (register - value[0, 1])];
 							stringvalue = Convert.ToString(value[2, (register - value[0, 1])]);
 							errorvalue = Convert.ToInt32(value[0, 3]);
