@@ -1680,7 +1680,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 				{
 					if (block[0, 0] == Convert.ToInt64(adress))
 					{
-						if (block[0, 1] <= register & register <= block[0, 2] + block[0, 1])
+						if (block[0, 1] <= register & register < block[0, 2] + block[0, 1])
 						{
 							longvalue = block[1, register - block[0, 1]];
 							stringvalue = Convert.ToString(block[2, register - block[0, 1]]);
