@@ -19,7 +19,7 @@ namespace ModulesComunication
             {
                 if (i[0, 0] == Convert.ToInt64(adress))
                 {
-                    if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                    if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                     {
                         // The column is the offset from the block's first register, so register 12
                         // in a block starting at 10 reads column 2.
@@ -42,7 +42,7 @@ namespace ModulesComunication
             {
                 if (i[0, 0] == Convert.ToInt64(adress))
                 {
-                    if (i[0, 1] <= register & register <= i[0, 2] + i[0, 1])
+                    if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                     {
                         longvalue = i[1, register - i[0, 1]];
                         stringvalue = Convert.ToString(i[2, register - i[0, 1]]);
