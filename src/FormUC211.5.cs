@@ -570,7 +570,7 @@ namespace Caldelio
             {
                 if (this.Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    this.SetMaskValue(0L, 0L, 4);
+                    this.SetMaskValue(17L, 0L, 4);
                 }
                 if (this.Cb_SerialPortSettings_Parity.Text == "Even")
                 {

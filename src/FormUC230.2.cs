@@ -825,8 +825,7 @@ namespace Caldelio
                 // designer stops these writes.
                 if (CbSerialPortSettingsParity.Text == "None")
                 {
-                    // The mask passed here is 0x00.
-                    SetMaskValue(0x00, 0x00, 4);
+                    SetMaskValue(0x11, 0x00, 4);
                 }
                 if (CbSerialPortSettingsParity.Text == "Even")
                 {

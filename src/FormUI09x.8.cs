@@ -25,8 +25,7 @@ namespace Caldelio
 
         /// <summary>
         /// Each parity choice writes bits in register 4. Even and Odd pass 0x11 together with 1 or
-        /// 0x10, so both of those bits are touched on every change. "None" passes zero in both
-        /// arguments.
+        /// 0x10, so both of those bits are touched on every change. "None" clears both of them.
         /// </summary>
         private void Cb_Settings_SerialPort_Parity_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -36,7 +35,7 @@ namespace Caldelio
                 // or edited entry, writes nothing.
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    this.SetMaskValue(0L, 0L, 4);
+                    this.SetMaskValue(0x11L, 0L, 4);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {

@@ -1206,10 +1206,10 @@ namespace Caldelio
         {
             if (allowwrite)
             {
-                // For None, both mask arguments are zero.
+                // None clears both parity bits.
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(0x0, 0x0, 4);
+                    SetMaskValue(0x1 + 0x10, 0x0, 4);
 
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")

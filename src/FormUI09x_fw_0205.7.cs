@@ -948,7 +948,7 @@ namespace Caldelio
                 // own mask and value pair.
                 if (this.Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    this.SetMaskValue(0L, 0L, 4);
+                    this.SetMaskValue(0x11L, 0L, 4);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Even")
                 {

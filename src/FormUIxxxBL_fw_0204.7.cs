@@ -59,7 +59,7 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(0x00, 0x00, 4);
+                    SetMaskValue(0x11, 0x00, 4);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {

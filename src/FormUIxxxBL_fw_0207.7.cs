@@ -308,7 +308,7 @@ namespace Caldelio
 
             if (allowwrite == true)
             {
-                if (Cb_Settings_SerialPort_Parity.Text == "None") { SetMaskValue((long)0x0, 0x0, 4); }
+                if (Cb_Settings_SerialPort_Parity.Text == "None") { SetMaskValue((long)0x11, 0x0, 4); }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even") { SetMaskValue((long)0x1, 0x11, 4); }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd") { SetMaskValue((long)0x10, 0x11, 4); }
             }

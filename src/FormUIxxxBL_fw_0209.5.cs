@@ -565,7 +565,7 @@ namespace Caldelio
                 // Text that matches none of the three choices writes nothing.
                 if (this.Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(0x0, 0x0, 4);
+                    SetMaskValue(0x11, 0x0, 4);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Even")
                 {

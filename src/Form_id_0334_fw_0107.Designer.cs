@@ -627,7 +627,7 @@ namespace Caldelio
 				/*None*/
 				if(Cb_SerialPortSettings_Parity.Text == "None")
 				{
-					SetMaskValue(0x0000, 0x0000, 4);
+					SetMaskValue(0x0011, 0x0000, 4);
 				}
 				/*Even*/
 				if(Cb_SerialPortSettings_Parity.Text == "Even")

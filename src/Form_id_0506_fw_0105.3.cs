@@ -720,7 +720,7 @@ namespace Caldelio
         {
             if (allowwrite)
             {
-                if (Cb_SerialPortSettings_Parity.Text == "None") { SetMaskValue(0, 0x00, 4); }
+                if (Cb_SerialPortSettings_Parity.Text == "None") { SetMaskValue(0x11, 0x00, 4); }
                 if (Cb_SerialPortSettings_Parity.Text == "Even") { SetMaskValue(0x11, 0x01, 4); }
                 if (Cb_SerialPortSettings_Parity.Text == "Odd") { SetMaskValue(0x11, 0x10, 4); }
             }

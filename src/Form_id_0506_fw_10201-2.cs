@@ -618,7 +618,7 @@ namespace Caldelio
 				// its write.
 				if (this.Cb_SerialPortSettings_Parity.Text == "None")
 				{
-					this.SetMaskValue(0L, 0L, 4);
+					this.SetMaskValue(17L, 0L, 4);
 				}
 				if (this.Cb_SerialPortSettings_Parity.Text == "Even")
 				{

@@ -716,7 +716,7 @@ namespace Caldelio
         {
             if (allowwrite)
             {
-                if (Cb_SerialPortSettings_Parity.Text == "None") { SetMaskValue(0x0000, 0x0000, 4); }
+                if (Cb_SerialPortSettings_Parity.Text == "None") { SetMaskValue(0x0011, 0x0000, 4); }
                 if (Cb_SerialPortSettings_Parity.Text == "Even") { SetMaskValue(0x0011, 0x0001, 4); }
                 if (Cb_SerialPortSettings_Parity.Text == "Odd") { SetMaskValue(0x0011, 0x0010, 4); }
             }

@@ -599,7 +599,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 if (Cb_SerialPortSettings_Parity.Text == "None")
-                    SetMaskValue(0, 0, 4);
+                    SetMaskValue(17, 0, 4);
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
                     SetMaskValue(17, 1, 4);
                 if (Cb_SerialPortSettings_Parity.Text == "Odd")

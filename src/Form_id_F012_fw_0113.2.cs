@@ -600,7 +600,7 @@ namespace Caldelio
 				// them.
 				if (Cb_SerialPortSettings_Parity.Text == "None")
 				{
-					SetMaskValue(0L, 0L, 4);
+					SetMaskValue(17L, 0L, 4);
 				}
 				if (Cb_SerialPortSettings_Parity.Text == "Even")
 				{

@@ -757,9 +757,7 @@ namespace Caldelio
             {
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    // For None both the mask and the value are zero, so this call names no bits of
-                    // register 4.
-                    SetMaskValue(0, 0, 4);
+                    SetMaskValue((0x10 | 0x01), 0, 4);
                 }
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
                 {

@@ -714,7 +714,7 @@ namespace Caldelio
                 // "Even" and "Odd".
                 if (Cb_SerialPortSettings_Parity.Text == "None")
                 {
-                    SetMaskValue(0, 0, 4);
+                    SetMaskValue(17, 0, 4);
                 }
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
                 {

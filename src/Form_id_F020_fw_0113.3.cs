@@ -617,9 +617,9 @@ namespace Caldelio
             if (allowwrite)
             {
                 // Parity uses bits 0 and 4 of register 4 (mask 17). Even sets bit 0 and Odd sets
-                // bit 4. None passes an empty mask.
+                // bit 4. None clears both.
                 if (Cb_SerialPortSettings_Parity.Text == "None")
-                    this.SetMaskValue(0, 0, 4); //Parity_None
+                    this.SetMaskValue(17, 0, 4); //Parity_None
 
                 if (Cb_SerialPortSettings_Parity.Text == "Even")
                     this.SetMaskValue(17, 1, 4);// Parity Even

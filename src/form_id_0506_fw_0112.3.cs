@@ -801,7 +801,7 @@ namespace Caldelio
 				{
 					//M4
 					//LOW_B1[0x0] 
-					SetMaskValue(00,0, 04);;
+					SetMaskValue(17,0, 04);;
 				}
 				// Even and Odd share the two-bit mask 17 (0x11), so choosing one always clears the
 				// other. Even writes 0x01; Odd writes 0x10.
