@@ -571,7 +571,7 @@ namespace Caldelio
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
         
-            if ((data & 0xFF) == 0x00)
+            if ((data & 0x11) == 0x00)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

@@ -531,14 +531,14 @@ namespace Caldelio
             RuntimeValueAttributes quality3;
 
             Int64 return_val3 = this.m100Variables[0].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //200004 Status
-            // Order matters: the Mark test comes after Even and overrides it, and an all-zero low
-            // byte finally forces None.
+            // Order matters: the Mark test comes after Even and overrides it, and a value with
+            // neither parity bit finally forces None.
             if ((return_val3 & 0x01) > 0)
                 this.CbSerialPortSettingsParity.Text = "Even";
             if ((return_val3 & 0x10) > 0)
                 this.CbSerialPortSettingsParity.Text = "Mark";
 
-            if ((return_val3 & 0xff) == 0)
+            if ((return_val3 & 0x11) == 0)
                 this.CbSerialPortSettingsParity.Text = "None";
 
             // Bit 1 alone decides the stop bits; the two tests are exclusive, so one of the texts

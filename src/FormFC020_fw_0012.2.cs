@@ -495,11 +495,10 @@ namespace Caldelio
             RuntimeValueAttributes Attributes;
             Int64 Nastaveni1 = m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
             // The order of these checks matters. "Mark" overrides "Even" when both bits are set,
-            // and a low byte of zero forces "None". If only other bits in the low byte are set,
-            // the parity text is left unchanged.
+            // and a value with neither parity bit forces "None".
             if ((Nastaveni1 & 0x1) > 0) CbSerialPortSettingsParity.Text = "Even";
             if ((Nastaveni1 & 0x10) > 0) CbSerialPortSettingsParity.Text = "Mark";
-            if ((Nastaveni1 & 0xFF) == 0) CbSerialPortSettingsParity.Text = "None";
+            if ((Nastaveni1 & 0x11) == 0) CbSerialPortSettingsParity.Text = "None";
             if ((Nastaveni1 & 0x2) > 0) CbSerialPortSettingsStopBits.Text = "Two";
             if ((Nastaveni1 & 0x2) == 0) CbSerialPortSettingsStopBits.Text = "One";  
         }

@@ -587,9 +587,8 @@ namespace Caldelio
           RuntimeValueAttributes attributes;
           long serialport = m100Variables[0].GetInt64(ValueSelection.Any,
               out attributes, ValueTransformation.Raw);
-          // These checks run in order, so Mark wins when both 0x1 and 0x10 are set. "None" is
-          // shown only when the whole low byte is zero. A nonzero low byte with neither bit set
-          // leaves the previous parity text unchanged.
+          // These checks run in order, so Mark wins when both 0x1 and 0x10 are set. "None" is shown
+          // when neither parity bit is set.
           if ((serialport & 0x1) > 0)
           {
               CbSerialPortSettingsParity.Text = "Even";
@@ -598,7 +597,7 @@ namespace Caldelio
           {
               CbSerialPortSettingsParity.Text = "Mark";
           }
-          if ((serialport & 0xFF) == 0x0)
+          if ((serialport & 0x11) == 0x0)
           {
               CbSerialPortSettingsParity.Text = "None";
           }

@@ -504,13 +504,13 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
             Int64 valuetemp = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr);
-            // Mark is tested after Even and wins when both bits are set; None needs the whole low
-            // byte to be zero.
+            // Mark is tested after Even and wins when both bits are set; None needs both parity
+            // bits clear.
             if ((valuetemp & 1) > 0)
                 CbSerialPortSettingsParity.Text = "Even";
             if ((valuetemp & 0x0010) > 0)
                 CbSerialPortSettingsParity.Text = "Mark";
-            if ((valuetemp & 0x00ff) == 0)
+            if ((valuetemp & 0x0011) == 0)
                 CbSerialPortSettingsParity.Text = "None";
             if ((valuetemp & 0x0002) > 0)
                 CbSerialPortSettingsStopBits.Text = "Two";

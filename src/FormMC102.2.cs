@@ -626,11 +626,11 @@ namespace Caldelio
 		mDriver.UpdateItem(mStatusItem);
 		RuntimeValueAttributes attributes;
 		long com = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.Transformed);
-		// The parity bits are tested in order. None is set only when the whole low byte is zero,
-		// so a zero byte overrides the two checks above.
+		// The parity bits are tested in order. None is set when neither parity bit is set, so it
+		// overrides the two checks above.
 		if ((com & 1)>0){CbSerialPortSettingsParity.Text="Even";}
 		if ((com & 2)>0){CbSerialPortSettingsParity.Text="Odd";}
-		if ((com & 255)==0){CbSerialPortSettingsParity.Text="None";}
+		if ((com & 3)==0){CbSerialPortSettingsParity.Text="None";}
 
 		// Bit 4 selects two stop bits; otherwise one stop bit is shown.
 		if ((com & 4)>0){CbSerialPortSettingsStopBits.Text="Two";}

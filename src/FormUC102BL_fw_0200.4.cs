@@ -15,8 +15,7 @@ namespace Caldelio
     {
         /// <summary>
         /// Reads register 4. Mark is tested after Even, so Mark wins if both bits are set. "None"
-        /// needs the whole low byte to be zero. Other low-byte bits without either flag leave the
-        /// parity text unchanged. Stop bits depend on 0x0002 alone.
+        /// needs both parity bits clear. Stop bits depend on 0x0002 alone.
         /// </summary>
         private void serialport()
         {
@@ -28,7 +27,7 @@ namespace Caldelio
             long1 = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
             if ((long1 & 0x0001) > 0) { CbSerialPortSettingsParity.Text = "Even"; }
             if ((long1 & 0x0010) > 0) { CbSerialPortSettingsParity.Text = "Mark"; }
-            if ((long1 & 0xFF) == 0) { CbSerialPortSettingsParity.Text = "None"; }
+            if ((long1 & 0x11) == 0) { CbSerialPortSettingsParity.Text = "None"; }
 
             if ((long1 & 0x0002) > 0) { CbSerialPortSettingsStopBits.Text = "Two"; }
             if ((long1 & 0x0002) == 0) { CbSerialPortSettingsStopBits.Text = "One"; }

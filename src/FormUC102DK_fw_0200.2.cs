@@ -492,8 +492,8 @@ namespace Caldelio
 
             Int64 serialport = ((CommunicationVariable)m100Variables[0]).GetInt64(0, out rVA);
 
-            // These checks run in order, so the last match wins. A low byte of zero always shows
-            // None, even after the checks above.
+            // These checks run in order, so the last match wins. A value with neither parity bit
+            // always shows None, even after the checks above.
             if ((serialport & (1)) > 0)
             {
                 CbSerialPortSettingsParity.Text = "Even";
@@ -503,7 +503,7 @@ namespace Caldelio
                 CbSerialPortSettingsParity.Text = "Mark";
             }
             // Paridade None: 0
-            if ((serialport & (0XFF)) == 0)
+            if ((serialport & (0X11)) == 0)
             {
                 CbSerialPortSettingsParity.Text = "None";
             }

@@ -430,10 +430,10 @@ namespace Caldelio
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr1, ValueTransformation.ProductionMask);
             // Parity is checked in order: Odd overrides Even if both bits are set. "None" is shown
-            // only when the whole low byte is zero.
+            // when neither parity bit is set.
             if ((value1 & 0x01) > 0) CbSerialPortSettingsParity.Text = "Even";
             if ((value1 & 0x02) > 0) CbSerialPortSettingsParity.Text = "Odd";
-            if ((value1 & 0xFF) == 0) CbSerialPortSettingsParity.Text = "None";
+            if ((value1 & 0x03) == 0) CbSerialPortSettingsParity.Text = "None";
             // Bit 2 selects the number of stop bits: set means two, clear means one.
             if ((value1 & 0x04) > 0) CbSerialPortSettingsStopBits.Text = "Two";
             if ((value1 & 0x04) == 0) CbSerialPortSettingsStopBits.Text = "One";

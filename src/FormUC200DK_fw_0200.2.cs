@@ -467,9 +467,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
             var seriale = (long) m100Variables[0].GetInt64(0, out attr);
-            // The checks run in order and the last match wins. A low byte of 0 shows None and
-            // overrides both the Even and Mark checks. Any other low byte with neither bit 0 nor
-            // bit 4 set leaves the parity text unchanged.
+            // The checks run in order and the last match wins. A value with neither parity bit
+            // shows None and overrides both the Even and Mark checks.
             if ((seriale & 0x1) > 0)
             {
                 CbSerialPortSettingsParity.Text = "Even";
@@ -478,7 +477,7 @@ namespace Caldelio
             {
                 CbSerialPortSettingsParity.Text = "Mark";
             }
-            if ((seriale & 0xFF) == 0)
+            if ((seriale & 0x11) == 0)
             {
                 CbSerialPortSettingsParity.Text = "None";
             }

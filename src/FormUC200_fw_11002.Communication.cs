@@ -910,8 +910,7 @@ namespace Caldelio
             Int64 temp1 = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
 
             // The parity checks run in order, so if both 0x01 and 0x10 are set the result is Mark.
-            // A low byte of zero always ends as None. Any other low-byte bits leave the previous
-            // text.
+            // A value with neither parity bit always ends as None.
             if ((temp1 & 0x0001) > 0)
             {
                 CbSerialPortSettingsParity.Text = "Even";
@@ -920,7 +919,7 @@ namespace Caldelio
             {
                 CbSerialPortSettingsParity.Text = "Mark";
             }
-            if ((temp1 & 0x00FF) == 0)
+            if ((temp1 & 0x0011) == 0)
             {
                 CbSerialPortSettingsParity.Text = "None";
             }

@@ -732,7 +732,7 @@ namespace Caldelio
             Int64 xx = (Int16)(m100Variables[0] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
 
             // If both even and mark bits are set, mark wins because it is assigned later. None is
-            // chosen only when the whole low byte is zero.
+            // chosen when neither parity bit is set.
             if ((xx & 0x0001) > 0)                                                         // Parity even
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -743,7 +743,7 @@ namespace Caldelio
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
 
-            if ((xx & 0x00FF) == 0x0000)                                                   // Parity none
+            if ((xx & 0x0011) == 0x0000)                                                   // Parity none
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

@@ -361,9 +361,8 @@ namespace Caldelio
             {
                 CbSerialPortSettingsParity.Text = "Mark";
             }
-            // None is shown only when the whole low byte is zero; a value with other low bits set
-            // but neither 0x01 nor 0x10 leaves the previous parity text.
-            if ((value4 & (0x00FF)) == 0)
+            // None is shown when neither parity bit is set.
+            if ((value4 & (0x0011)) == 0)
             {
                 CbSerialPortSettingsParity.Text = "None";
             }

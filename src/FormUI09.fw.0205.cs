@@ -625,10 +625,8 @@ namespace Caldelio
             long value_temp;
             value_temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
-            // The order of these checks decides the result. If bits 0 and 4 are both set, the
-            // later Mark check wins. None is chosen only when the whole low byte is zero. If the
-            // low byte is non-zero but neither bit 0 nor bit 4 is set, the previous parity text
-            // stays.
+            // The order of these checks decides the result. If bits 0 and 4 are both set, the later
+            // Mark check wins. None is chosen when neither parity bit is set.
             if ((value_temp & 0x0001) > 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "Even";
@@ -637,7 +635,7 @@ namespace Caldelio
             {
                 Cb_Settings_SerialPort_Parity.Text = "Mark";
             }
-            if ((value_temp & 0x00ff) == 0)
+            if ((value_temp & 0x0011) == 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "None";
             }

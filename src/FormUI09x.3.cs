@@ -487,13 +487,11 @@ namespace Caldelio
             {
                 Cb_Settings_SerialPort_Parity.Text = "Even";
             }
-            // When the low byte is nonzero but neither bit 0 nor bit 4 is set, the parity text
-            // keeps its previous value.
             if ((statuscode & 0x0010) > 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "Mark";
             }
-            if ((statuscode & 0x00FF) == 0)
+            if ((statuscode & 0x0011) == 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "None";
             }

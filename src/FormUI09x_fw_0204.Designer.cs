@@ -396,7 +396,7 @@ namespace Caldelio
             long serialportsett = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
             if ((serialportsett & 0x0001) > 0) Cb_Settings_SerialPort_Parity.Text = "Even";
             if ((serialportsett & 0x0010) > 0) Cb_Settings_SerialPort_Parity.Text = "Mark";
-            if ((serialportsett & 0x00ff) == 0) Cb_Settings_SerialPort_Parity.Text = "None";
+            if ((serialportsett & 0x0011) == 0) Cb_Settings_SerialPort_Parity.Text = "None";
 
 
             if ((serialportsett & 0x0002) > 0) Cb_Settings_SerialPort__StopBits.Text = "Two";

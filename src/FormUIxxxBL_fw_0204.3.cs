@@ -17,10 +17,10 @@ namespace Caldelio
     long statusvariable = mStatus.GetInt64(ValueSelection.CurrentValue, out attr);
     //parity string
     if ((statusvariable & 1) > 0){Cb_Settings_SerialPort_Parity.Text = "Even";}
-    // Order matters here. Bit 16 (Mark) overrides bit 1 (Even), and a zero low byte then forces
-    // None. If the low byte is nonzero but neither bit is set, the previous text is kept.
+    // Order matters here. Bit 16 (Mark) overrides bit 1 (Even), and a value with neither parity bit
+    // then forces None.
     if ((statusvariable & 16) > 0){Cb_Settings_SerialPort_Parity.Text = "Mark";}
-    if ((statusvariable & 0xFF) == 0){Cb_Settings_SerialPort_Parity.Text = "None";}
+    if ((statusvariable & 0x11) == 0){Cb_Settings_SerialPort_Parity.Text = "None";}
     //stop bits
      if ((statusvariable & 2) > 0){ Cb_Settings_SerialPort__StopBits.Text = "Two"; }
      if ((statusvariable & 2) == 0){ Cb_Settings_SerialPort__StopBits.Text = "One"; }

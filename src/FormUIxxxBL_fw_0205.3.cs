@@ -28,13 +28,14 @@ namespace Caldelio
             RuntimeValueAttributes qualityAttributes;
             Int64 valueInt = mStatus.GetInt64(ValueSelection.Value, out qualityAttributes, ValueTransformation.None);
 
-            // Order matters here. A later match overrides an earlier one, so bit 4 (Mark) wins
-            // over bit 0 (Even), and a zero low byte forces "None" whatever was set above.
+            // Order matters here. A later match overrides an earlier one, so bit 4 (Mark) wins over
+            // bit 0 (Even), and a value with neither parity bit forces "None" whatever was set
+            // above.
             if ((valueInt & 1) > 0)
             { Cb_Settings_SerialPort_Parity.Text = "Even"; }
             if ((valueInt & 16) > 0)
             { Cb_Settings_SerialPort_Parity.Text = "Mark"; }
-            if ((valueInt & 0xff) == 0)
+            if ((valueInt & 0x11) == 0)
             { Cb_Settings_SerialPort_Parity.Text = "None"; }
 
             // Bit 1 selects two stop bits. The two checks are exact complements, so one of the two

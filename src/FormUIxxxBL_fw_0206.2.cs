@@ -28,13 +28,13 @@ namespace Caldelio
             RuntimeValueAttributes myValueAttr;
             Int64 value8 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.ValueReadFromChannel, out myValueAttr, ValueTransformation.ValueUnscaled);
 
-            // The checks run in this order so that a value with both 0x1 and 0x10 set shows
-            // "Mark". "None" is shown only when the whole low byte is zero.
+            // The checks run in this order so that a value with both 0x1 and 0x10 set shows "Mark".
+            // "None" is shown when neither parity bit is set.
             if ((value8 & 0x1) > 0)
                 Cb_Settings_SerialPort_Parity.Text = "Even";
             if ((value8 & 0x10) > 0)
                 Cb_Settings_SerialPort_Parity.Text = "Mark";
-            if ((value8 & 0xFF) == 0)
+            if ((value8 & 0x11) == 0)
                 Cb_Settings_SerialPort_Parity.Text = "None";
             // Stop bits depend only on bit 0x2 and are independent of the parity bits.
             if ((value8 & 0x2) > 0)

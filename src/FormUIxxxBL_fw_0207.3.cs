@@ -121,7 +121,7 @@ namespace Caldelio
             settings = mStatus.GetInt64(ValueSelection.Value, out tempInt32, RawValue);
 
             // The checks run in order, so a later match overwrites an earlier one. For example,
-            // bits 0x11 give "Mark", and "None" is set only when the whole low byte is zero.
+            // bits 0x11 give "Mark", and "None" is set when neither parity bit is set.
             if ((settings & 1) > 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "Even";
@@ -130,7 +130,7 @@ namespace Caldelio
             {
                 Cb_Settings_SerialPort_Parity.Text = "Mark";
             }
-            if ((settings & 0xFF) == 0)
+            if ((settings & 0x11) == 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "None";
             }

@@ -85,9 +85,9 @@ namespace Caldelio
 
             if ((settings & 0x01) > 0) { Cb_Settings_SerialPort_Parity.Text = "Even"; }
             if ((settings & 0x10) > 0) { Cb_Settings_SerialPort_Parity.Text = "Mark"; }
-            // Parity None is chosen only when the whole low byte is zero; it is tested last so it
+            // Parity None is chosen when neither parity bit is set; it is tested last so it
             // overrides the bit checks above.
-            if ((settings & 0xFF) == 0) { Cb_Settings_SerialPort_Parity.Text = "None"; }
+            if ((settings & 0x11) == 0) { Cb_Settings_SerialPort_Parity.Text = "None"; }
 
             if ((settings & 0x02) > 0) { Cb_Settings_SerialPort__StopBits.Text = "Two"; }
             if ((settings & 0x02) == 0) { Cb_Settings_SerialPort__StopBits.Text = "One"; }

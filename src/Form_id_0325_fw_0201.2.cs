@@ -558,7 +558,7 @@ namespace Caldelio
                 ValueSelection.LastKnownValue, out RuntimeValueAttributes attributes01);
 
             // Parity checks run in order, so Mark wins over Even when both bits are set, and None
-            // applies only when the whole low byte is zero.
+            // applies when neither parity bit is set.
             if ((serport & 0x01) > 0)          
             {
                 CbSerialPortSettingsParity.Text = "Even";
@@ -567,7 +567,7 @@ namespace Caldelio
             {
                 CbSerialPortSettingsParity.Text = "Mark";
             }
-            if ((serport & 0xFF) == 0)          
+            if ((serport & 0x11) == 0)          
             {
                 CbSerialPortSettingsParity.Text = "None";
             }

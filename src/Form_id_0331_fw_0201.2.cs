@@ -454,13 +454,12 @@ namespace Caldelio
             // Register 4 holds the serial port settings.
             long regTestV = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
             // Parity is checked in order, so Mark (bit 4) overrides Even (bit 0). "None" is shown
-            // only when the whole low byte is zero. A nonzero low byte without bit 0 or bit 4
-            // leaves the previous text.
+            // when neither parity bit is set.
             if ((regTestV & 1) > 0)
                 CbSerialPortSettingsParity.Text = "Even";
             if ((regTestV & 0x10) > 0)
                 CbSerialPortSettingsParity.Text = "Mark";
-            if ((regTestV & 0xff) == 0)
+            if ((regTestV & 0x11) == 0)
                 CbSerialPortSettingsParity.Text = "None";
 
             // Bit 1 alone selects two or one stop bits.

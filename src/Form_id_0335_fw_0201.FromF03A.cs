@@ -196,8 +196,7 @@ namespace Caldelio
 			Int64 StatusAI12 = ((CommunicationVariable)m100Variables[0]).GetInt64(0, out attr, ValueTransformation.None);
 
 			// The parity checks run in sequence, so Mark (bit 4) overrides Even (bit 0). None is
-			// shown only when the whole low byte is zero. Other nonzero patterns leave the
-			// previous text in place.
+			// shown when neither parity bit is set.
 			if ((StatusAI12 & 0b000000000001) > 0)
 			{
 				CbSerialPortSettingsParity.Text = "Even";
@@ -206,7 +205,7 @@ namespace Caldelio
 			{
 				CbSerialPortSettingsParity.Text = "Mark";
 			}
-			if ((StatusAI12 & 0b000011111111) == 0)
+			if ((StatusAI12 & 0b000000010001) == 0)
 			{
 				CbSerialPortSettingsParity.Text = "None";
 			}

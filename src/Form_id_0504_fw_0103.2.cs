@@ -133,8 +133,7 @@ namespace Caldelio
             RuntimeValueAttributes outputbits;
             Int64 outputt = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out outputbits);
             // The checks run in order and later ones overwrite earlier ones. If bits 1 and 16 are
-            // both set, the result is "Mark". If the whole low byte is 0, the result is "None".
-            // With other low-byte values and neither bit set, the previous text stays.
+            // both set, the result is "Mark". If neither parity bit is set, the result is "None".
             if ((outputt & 1) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -143,7 +142,7 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            if ((outputt & 255) == 0)
+            if ((outputt & 17) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

@@ -307,7 +307,7 @@ namespace Caldelio
             long v = m100Variables[0].GetInt64(ValueSelection.Joined, out runtimeValueAttributes, ValueTransformation.ModbusSignedHighWord);
 
             // The checks run in sequence and later ones win: if both 0x0001 and 0x0010 are set,
-            // "Mark" is shown, and when the whole low byte is zero "None" overrides both.
+            // "Mark" is shown, and when neither parity bit is set "None" overrides both.
             if ((v & 0x0001) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -316,9 +316,7 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            // Any other bit set in the low byte but neither 0x0001 nor 0x0010 leaves the parity
-            // text unchanged from whatever it showed before.
-            if ((v & 0x00FF) == 0)
+            if ((v & 0x0011) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

@@ -749,8 +749,8 @@ namespace Caldelio
 
             RuntimeValueAttributes flags;
             var regValue = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            // The parity checks overwrite one another in order: Even, then Mark, then None only
-            // when the whole low byte is 0. So 0x11 is shown as Mark.
+            // The parity checks overwrite one another in order: Even, then Mark, then None when
+            // neither parity bit is set. So 0x11 is shown as Mark.
             if ((regValue & 0x0001) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -759,7 +759,7 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            if ((regValue & 0x00FF) == 0x0000)
+            if ((regValue & 0x0011) == 0x0000)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

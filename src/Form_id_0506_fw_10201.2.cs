@@ -20,8 +20,7 @@ namespace Caldelio
             RuntimeValueAttributes attributes;
             long l_012 = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.Raw);
             // Even and Mark are tested independently. If both bits are set, the text ends up as
-            // Mark because that test runs second. None is shown only when the whole low byte is
-            // zero.
+            // Mark because that test runs second. None is shown when neither parity bit is set.
             if ((l_012 & 0x0001) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -30,7 +29,7 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            if ((l_012 & 0xff) == 0)
+            if ((l_012 & 0x11) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

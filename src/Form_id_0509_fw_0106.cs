@@ -39,9 +39,7 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            // "None" depends on the whole low byte being zero, so a stop-bit flag in bit 1 alone
-            // still leaves the parity text set by an earlier read of this form.
-            if ((ivalue & 0x00FF) == 0)
+            if ((ivalue & 0x0011) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

@@ -164,10 +164,8 @@ namespace Caldelio {
 			{
 				Cb_SerialPortSettings_Parity.Text = "Mark";
 			}
-			// "None" is assigned only when the whole low byte is zero. If that byte is nonzero but
-			// bits 0 and 4 are both clear (for example 0x0002), the parity text keeps whatever it
-			// held before.
-			if ((read_value & 0x00FF) == 0)
+			// "None" is assigned when neither parity bit is set.
+			if ((read_value & 0x0011) == 0)
 			{
 				Cb_SerialPortSettings_Parity.Text = "None";
 			}

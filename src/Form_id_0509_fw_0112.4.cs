@@ -114,12 +114,11 @@ namespace Caldelio
 			Cb_SerialPortSettings_Baudrate.Text = CbBaudrate.Text;
 			RuntimeValueAttributes tempValueAttributes;
    			Int64 value = m100Variables[0].GetInt64(0,out tempValueAttributes,ValueTransformation.Modicon);
-		   	// These tests run in order and only write to the control. If bits 0 and 4 are both
-		   	// set, Mark wins because it is written last. If the low byte is nonzero but neither
-		   	// bit is set, the parity text keeps its previous value.
+		   	// These tests run in order and only write to the control. If bits 0 and 4 are both set,
+		   	// Mark wins because it is written last.
 		   	if ((value & 0x0001) > 0){Cb_SerialPortSettings_Parity.Text = "Even";}
 			if ((value & 0x0010) > 0){Cb_SerialPortSettings_Parity.Text = "Mark";}
-			if ((value & 0x00FF) == 0){Cb_SerialPortSettings_Parity.Text = "None";}
+			if ((value & 0x0011) == 0){Cb_SerialPortSettings_Parity.Text = "None";}
 			// Bit 1 alone decides the stop bits, so exactly one of the next two lines applies.
 			if ((value & 0x0002) > 0){Cb_SerialPortSettings_StopBits.Text = "Two";}
 			if ((value & 0x0002) == 0){Cb_SerialPortSettings_StopBits.Text = "One";}

@@ -556,11 +556,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr1;
             long longi = ((CommunicationVariable)m100Variables[0]).GetInt64(0, out attr1, FullScale);
-            // Later checks win: if both bits 0 and 4 are set the parity shows Mark, and a low byte
-            // of zero shows None.
+            // Later checks win: if both bits 0 and 4 are set the parity shows Mark, and a value
+            // with neither parity bit shows None.
             if ((longi & 0x0001) > 0) { Cb_SerialPortSettings_Parity.Text = "Even"; }
             if ((longi & 0x0010) > 0) { Cb_SerialPortSettings_Parity.Text = "Mark"; }
-            if ((longi & 0x00FF) == 0) { Cb_SerialPortSettings_Parity.Text = "None"; }
+            if ((longi & 0x0011) == 0) { Cb_SerialPortSettings_Parity.Text = "None"; }
             if ((longi & 0x0002) > 0) { Cb_SerialPortSettings_StopBits.Text = "Two"; }
             if ((longi & 0x0002) == 0) { Cb_SerialPortSettings_StopBits.Text = "One"; }
         }

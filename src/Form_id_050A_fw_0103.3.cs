@@ -216,9 +216,8 @@ namespace Caldelio
 			long locvalue;
 
 			locvalue = m100Variables[0].GetInt64(ValueSelection.ReadValue, out _, ValueTransformation.RawValue);
-			// The order of these checks decides the result. If both bit 0 and bit 4 are set,
-			// "Mark" wins because it is assigned later. If the low byte is nonzero but neither bit
-			// is set, the parity text is left as it was.
+			// The order of these checks decides the result. If both bit 0 and bit 4 are set, "Mark"
+			// wins because it is assigned later.
 			if ((locvalue & 1L) > 0)
 			{
 				Cb_SerialPortSettings_Parity.Text = "Even";
@@ -227,7 +226,7 @@ namespace Caldelio
 			{
 				Cb_SerialPortSettings_Parity.Text = "Mark";
 			}
-			if ((locvalue & 255) == 0)
+			if ((locvalue & 17) == 0)
 			{
 				Cb_SerialPortSettings_Parity.Text = "None";
 			}

@@ -290,8 +290,7 @@ namespace Caldelio
             RuntimeValueAttributes xAttributes;
             Int64 l0 = m100Variables[0].GetInt64(ValueSelection.RawValue, out xAttributes, ValueTransformation.ReadConversion);
             // Order matters. If both 0x01 and 0x10 are set, the later check wins and "Mark" is
-            // shown. "None" is shown only when the whole low byte is zero. If the low byte is
-            // non-zero but neither bit is set, the parity text keeps whatever it showed before.
+            // shown. "None" is shown when neither parity bit is set.
             if ((l0 & 0x01) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
@@ -300,7 +299,7 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            if ((l0 & 0xFF) == 0)
+            if ((l0 & 0x11) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

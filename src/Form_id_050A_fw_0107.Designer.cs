@@ -213,7 +213,7 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            if ((temp & 0x00FF) == 0)
+            if ((temp & 0x0011) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

@@ -1905,9 +1905,8 @@ namespace Caldelio
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
-            // None is shown only when the whole low byte is zero. If the low byte is non-zero but
-            // bits 0 and 4 are clear, the parity text is left as it was.
-            if ((CisloProm1 & 0xFF) == 0)
+            // None is shown when neither parity bit is set.
+            if ((CisloProm1 & 0x11) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }

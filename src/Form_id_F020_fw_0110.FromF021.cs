@@ -2338,7 +2338,7 @@ namespace Caldelio
 				Cb_SerialPortSettings_Parity.Text = "Mark";
 			}
 
-			if ((value & 0x00FF) == 0)
+			if ((value & 0x0011) == 0)
 			{
 				Cb_SerialPortSettings_Parity.Text = "None";
 			}

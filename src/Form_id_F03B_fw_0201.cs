@@ -429,11 +429,10 @@ namespace Caldelio
 
             long comsetserport = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.SelectionNone, out mFloat1, ValueTransformation.TransformationNone);
             // The checks run in order, so when bits 0 and 4 are both set Mark wins, and None is
-            // chosen only when the whole low byte is zero; any other low-byte value keeps the
-            // previous text.
+            // chosen when neither parity bit is set.
             if ((comsetserport & 0x0001) > 0) { CbSerialPortSettingsParity.Text = "Even"; }
             if ((comsetserport & 0x0010) > 0) { CbSerialPortSettingsParity.Text = "Mark"; }
-            if ((comsetserport & 0x00ff) == 0) { CbSerialPortSettingsParity.Text = "None"; }
+            if ((comsetserport & 0x0011) == 0) { CbSerialPortSettingsParity.Text = "None"; }
             if ((comsetserport & 0x0002) > 0) { CbSerialPortSettingsStopBits.Text = "Two"; }
             if ((comsetserport & 0x0002) == 0) { CbSerialPortSettingsStopBits.Text = "One"; }
 

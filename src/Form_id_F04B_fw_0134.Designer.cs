@@ -318,7 +318,7 @@ namespace Caldelio
         CbSerialPortSettingsParity.Text = "Even";
       if ((wdata & 0x0002) > 0)
          CbSerialPortSettingsParity.Text = "Odd";
-      if ((wdata & 0x00FF) == 0)
+      if ((wdata & 0x0003) == 0)
         CbSerialPortSettingsParity.Text = "None";
        if ((wdata & 0x0004) > 0)
         CbSerialPortSettingsStopBits.Text = "Two";

@@ -264,8 +264,7 @@ namespace Caldelio
       RuntimeValueAttributes RVA;
       Int64 tmp = m100Variables[0].GetInt64(ValueSelection.ProcessValue, out RVA, ValueTransformation.NoTransformation);
       // The checks run in order and the last match wins. A byte with both 0x01 and 0x10 set shows
-      // "Mark". If the low byte is nonzero but neither bit is set, the parity text is left as it
-      // was.
+      // "Mark".
       if ((tmp & 0x0001) > 0)
       {
         Cb_SerialPortSettings_Parity.Text = "Even";
@@ -274,9 +273,7 @@ namespace Caldelio
       {
         Cb_SerialPortSettings_Parity.Text = "Mark";
       }
-      // "None" is shown only when the whole low byte is zero, so a set stop-bit flag also prevents
-      // "None" from being shown.
-      if ((tmp & 0x00FF) == 0x0000)
+      if ((tmp & 0x0011) == 0x0000)
       {
         Cb_SerialPortSettings_Parity.Text = "None";
       }

@@ -1619,7 +1619,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 
 			long vyraz2 = (long)m100Variables[1].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
 			// Even is tested before odd, so a register with both parity bits set shows Even.
-			if ((vyraz2 & 0xFF) == 0)
+			if ((vyraz2 & 0x11) == 0)
 			{
 				Cb_SerialPortSettings_Parity.Text = "None";
 			}

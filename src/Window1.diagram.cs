@@ -151,13 +151,12 @@ namespace Caldelio
             Int64 Value = Convert.ToInt64(((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Input, out Attributes, ValueTransformation.TwosComplement));
 
             // Mark (bit 4) is tested after Even (bit 0), so if both bits are set the text ends as
-            // "Mark"; "None" wins only when the whole low byte is zero. Any other low-byte pattern
-            // leaves the previous text in place.
+            // "Mark"; "None" wins when neither parity bit is set.
             if ((Value & 0x1) > 0)
                 Cb_SerialPortSettings_Parity.Text = "Even";
             if ((Value & 0x10) > 0)
                 Cb_SerialPortSettings_Parity.Text = "Mark";
-            if ((Value & 0xFF) == 0)
+            if ((Value & 0x11) == 0)
                 Cb_SerialPortSettings_Parity.Text = "None";
 
             // The two stop-bit tests are exact opposites, so one of the two texts is always

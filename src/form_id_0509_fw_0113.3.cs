@@ -286,10 +286,8 @@ namespace Caldelio
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
 
-            // "None" requires the whole low byte to be zero. A value like 0x02 (two stop bits, no
-            // parity bits) matches none of the parity branches, so the parity box keeps whatever
-            // text it had before.
-            if ((Modevalue & 0xFF) == 0)
+            // "None" requires both parity bits to be clear.
+            if ((Modevalue & 0x11) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
