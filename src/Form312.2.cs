@@ -459,7 +459,7 @@ namespace Caldelio
                 // Accepted addresses are 1 to 255. 0 and anything above 255 restore the value held
                 // when the box was entered. Text that is not a number, or that falls outside the
                 // Int16 range, throws and is restored the same way.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -491,7 +491,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -513,7 +513,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

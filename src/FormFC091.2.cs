@@ -314,7 +314,7 @@ namespace Caldelio
             {
                 // Valid addresses are 1 to 255. Text that does not parse, or does not fit in a
                 // short, throws, and the catch restores the last accepted value.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                 { CbNewAddress.Text = lastvalue; }
                 else
                 {
@@ -341,7 +341,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                     { CbNewAddress.Text = lastvalue; }
                     else
                     {
@@ -365,7 +365,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                 { CbNewAddress.Text = lastvalue; }
                 else
                 {

@@ -471,7 +471,7 @@ namespace Caldelio
                 // Address 0 and anything above 255 are rejected. Text that does not parse, or that
                 // overflows Int16, throws and is caught, and in every rejected case the last
                 // accepted text is put back. Only the low byte, mask 0xFF at index 3, is written.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     this.CbNewAddress.Text = lastvalue;
                 }
@@ -505,7 +505,7 @@ namespace Caldelio
             {         
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         this.CbNewAddress.Text = lastvalue;
                     }
@@ -527,7 +527,7 @@ namespace Caldelio
         {           
              try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         this.CbNewAddress.Text = lastvalue;
                     }

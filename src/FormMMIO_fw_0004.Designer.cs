@@ -291,7 +291,7 @@ namespace Caldelio {
         private void CbNewAdress_SelectedIndexChanged(object sender, System.EventArgs e) {
             try {
                 if ((Convert.ToInt16(CbNewAddress.Text) > 255) 
-                            | (Convert.ToInt16(CbNewAddress.Text) == 0)) {
+                            | (Convert.ToInt16(CbNewAddress.Text) <= 0)) {
                     CbNewAddress.Text = lastvalue;
                 }
                 else {
@@ -313,7 +313,7 @@ namespace Caldelio {
             if (e.KeyCode == Keys.Return) {
                 try {
                     if ((Convert.ToInt16(CbNewAddress.Text) > 255) 
-                                | (Convert.ToInt16(CbNewAddress.Text) == 0)) {
+                                | (Convert.ToInt16(CbNewAddress.Text) <= 0)) {
                         CbNewAddress.Text = lastvalue;
                     }
                     else {
@@ -331,7 +331,7 @@ namespace Caldelio {
         private void CbNewAdress_Leave(object sender, System.EventArgs e) {
             try {
                 if ((Convert.ToInt16(CbNewAddress.Text) > 255) 
-                                | (Convert.ToInt16(CbNewAddress.Text) == 0)) {
+                                | (Convert.ToInt16(CbNewAddress.Text) <= 0)) {
                     CbNewAddress.Text = lastvalue;
                 }
                 else {

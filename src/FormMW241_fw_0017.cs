@@ -2927,7 +2927,7 @@ namespace Caldelio {
 		/// </summary>
 		private void CbNewAddress_SelectedIndexChanged(object sender, EventArgs e) {
 			try {
-				if (System.Convert.ToInt16(this.CbNewAddress.Text) > 255 || System.Convert.ToInt16(this.CbNewAddress.Text) == 0) {
+				if (System.Convert.ToInt16(this.CbNewAddress.Text) > 255 || System.Convert.ToInt16(this.CbNewAddress.Text) <= 0) {
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
 					DialogResult result = MessageBox.Show("Only number <1 - 255>", "Warning", buttons);
 					this.CbNewAddress.Text = System.Convert.ToString(this.realadresamoduluMW240);
@@ -2977,7 +2977,7 @@ namespace Caldelio {
 		/// </summary>
 		private void CbNewAddress_TextChanged(object sender, System.EventArgs e) {
 			try {
-				if (System.Convert.ToInt16(this.CbNewAddress.Text) > 255 || System.Convert.ToInt16(this.CbNewAddress.Text) == 0) {
+				if (System.Convert.ToInt16(this.CbNewAddress.Text) > 255 || System.Convert.ToInt16(this.CbNewAddress.Text) <= 0) {
 					this.CbNewAddress.Text = "1";
 				}
 			} catch (Exception) {

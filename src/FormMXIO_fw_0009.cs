@@ -476,7 +476,7 @@ namespace Caldelio {
                 // Zero and values above 255 can never both be true, so the XOR acts as an OR and
                 // rejects both, restoring the previous text. Text that Int16 cannot parse goes to
                 // the catch and is restored too.
-                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) ^ (System.Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) ^ (System.Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -507,7 +507,7 @@ namespace Caldelio {
             {
                 try
                 {
-                    if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) ^ (System.Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) ^ (System.Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -529,7 +529,7 @@ namespace Caldelio {
         {
             try
             {
-                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) ^ (System.Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) ^ (System.Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -1589,7 +1589,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 0xff || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if (Convert.ToInt16(CbNewAddress.Text) > 0xff || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                         CbNewAddress.Text = lastvalue;
                     else
                     {
@@ -1623,7 +1623,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 0xff || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if (Convert.ToInt16(CbNewAddress.Text) > 0xff || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                         CbNewAddress.Text = lastvalue;
                     else
                     {
@@ -1646,7 +1646,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToInt16(CbNewAddress.Text) > 0xff || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if (Convert.ToInt16(CbNewAddress.Text) > 0xff || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     CbNewAddress.Text = lastvalue;
                 else
                 {

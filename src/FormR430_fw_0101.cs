@@ -820,7 +820,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)==0))
+				if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)<=0))
 				{
 					CbNewAddress.Text=lastvalue;
 				}
@@ -857,7 +857,7 @@ namespace Caldelio
 				
 				try
 				{
-					if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)==0))
+					if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)<=0))
 					{
 						CbNewAddress.Text=lastvalue;
 					}
@@ -880,7 +880,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)==0))
+				if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)<=0))
 				{
 					CbNewAddress.Text=lastvalue;
 				}

@@ -258,7 +258,7 @@ namespace Caldelio
                 
                 try
                 {
-                    if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)==0))
+                    if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)<=0))
                     {
                         CbNewAddress.Text=lastvalue;
                     }
@@ -281,7 +281,7 @@ namespace Caldelio
         {
             try
             {
-                if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)==0))
+                if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)<=0))
                 {
                     CbNewAddress.Text=lastvalue;
                 }
@@ -303,7 +303,7 @@ namespace Caldelio
         {
             try
             {
-                if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)==0))
+                if((Convert.ToInt16(CbNewAddress.Text) > 255)||(Convert.ToInt16(CbNewAddress.Text)<=0))
                 {
                     CbNewAddress.Text=lastvalue;
                 }

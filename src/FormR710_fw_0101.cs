@@ -1214,7 +1214,7 @@ namespace Caldelio
                 // Accepted addresses are 1..255. Text that cannot be parsed or is out of range
                 // brings back the last good value, and only the low byte of register 3 is changed.
                 // The same rule is repeated in the KeyDown and Leave handlers.
-                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) | System.Convert.ToInt16(CbNewAddress.Text) == 0)
+                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) | System.Convert.ToInt16(CbNewAddress.Text) <= 0)
                 { CbNewAddress.Text = lastvalue; }
                 else
                 {
@@ -1238,7 +1238,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) | System.Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) | System.Convert.ToInt16(CbNewAddress.Text) <= 0)
                     { CbNewAddress.Text = lastvalue; }
                     else
                     {
@@ -1255,7 +1255,7 @@ namespace Caldelio
         {
             try
             {
-                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) | System.Convert.ToInt16(CbNewAddress.Text) == 0)
+                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) | System.Convert.ToInt16(CbNewAddress.Text) <= 0)
                 { CbNewAddress.Text = lastvalue; }
                 else
                 {

@@ -813,7 +813,7 @@ namespace Caldelio
             try
             {
                 // A value of 0 or a value above 255 puts the previous text back.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 00)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 00)
                 {
                     CbNewAddress.Text = this.lastvalue;
                 }

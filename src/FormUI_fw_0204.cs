@@ -792,7 +792,7 @@ namespace Caldelio
                 // Only 1–255 is accepted; zero and values above 255 restore the previous text.
                 // Non-numeric text or values outside Int16 make Convert throw, and the catch
                 // restores it too.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -821,7 +821,7 @@ namespace Caldelio
             try
             {
                 // Same check and write as on Leave, so picking from the list writes at once.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

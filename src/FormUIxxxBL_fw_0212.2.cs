@@ -53,7 +53,7 @@ namespace Caldelio
                     // Rejects values above 255 and zero. The two tests can never both be true, so
                     // the XOR acts as an OR. Text that is not a number, or that overflows Int16,
                     // throws and is reverted in the catch.
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -75,7 +75,7 @@ namespace Caldelio
             {
                 // Uses the same check and write as the Return key, so leaving the box also commits
                 // the entry.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -94,7 +94,7 @@ namespace Caldelio
             {
                 // Uses the same check and write again, so picking from the drop-down list commits
                 // at once.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -51,11 +51,11 @@ namespace Caldelio
             {
                 try
                 {
-                    // XOR of the two tests is true when the value is above 255 or exactly 0, since
-                    // both cannot hold at once. Values 1..255 are written, and negative numbers
-                    // pass this check too. Text that does not parse, or that falls outside Int16,
-                    // throws, and the catch restores the last accepted value.
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    // XOR of the two tests is true when the value is above 255 or 0 or less, since
+                    // both cannot hold at once. Only values 1..255 are written. Text that does not
+                    // parse, or that falls outside Int16, throws, and the catch restores the last
+                    // accepted value.
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -80,7 +80,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -102,7 +102,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -42,7 +42,7 @@ namespace Caldelio
         		try{
 	        		// Addresses must be 1 to 255; zero, larger numbers and text that does not
 	        		// parse restore the last accepted value.
-	        		if(Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text)==0){
+	        		if(Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text)<=0){
 	        			CbNewAddress.Text =lastvalue;
 	        		}else{
 	        			ushort value1=(ushort)Convert.ToInt16(CbNewAddress.Text);
@@ -59,7 +59,7 @@ namespace Caldelio
         void CbNewAddress_Leave(object sender, EventArgs e)
         {
         	try{
-	        	if(Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text)==0){
+	        	if(Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text)<=0){
 	        		CbNewAddress.Text =lastvalue;
 	        	}else{
 	        		ushort value1=(ushort)Convert.ToInt16(CbNewAddress.Text);
@@ -73,7 +73,7 @@ namespace Caldelio
         void CbNewAddress_SelectedIndexChanged(object sender, EventArgs e)
         {
         	try{
-	        	if(Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text)==0){
+	        	if(Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text)<=0){
 	        		CbNewAddress.Text =lastvalue;
 	        	}else{
 	        		ushort value1=(ushort)Convert.ToInt16(CbNewAddress.Text);

@@ -47,9 +47,9 @@ namespace Caldelio
                 try
                 {
                     // Both parts of the XOR cannot be true together, so this acts as "above 255 or
-                    // zero". Convert.ToInt16 throws on non-numeric text or values outside the
-                    // short range, and the catch restores the previous address.
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                    // zero or less". Convert.ToInt16 throws on non-numeric text or values outside
+                    // the short range, and the catch restores the previous address.
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -75,7 +75,7 @@ namespace Caldelio
             {
                 // This applies the same address check as on Return, so leaving the box also
                 // commits or rolls back the entry.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -98,7 +98,7 @@ namespace Caldelio
             {
                 // Picking from the list goes through the same check and commit as typing an
                 // address.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255 ) ^ Convert.ToInt16(CbNewAddress.Text)==0)
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255 ) ^ Convert.ToInt16(CbNewAddress.Text)<=0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }

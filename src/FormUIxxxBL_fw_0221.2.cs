@@ -43,7 +43,7 @@ namespace Caldelio
 					// Both tests can't be true at once, so the XOR acts as an OR and rejects 0 and
 					// anything above 255. Text that isn't a number, or is outside the Int16 range,
 					// makes Convert throw, and the catch puts the last accepted value back.
-					if (global::System.Convert.ToInt16(CbNewAddress.Text) > 255 ^ global::System.Convert.ToInt16(CbNewAddress.Text) == 0)
+					if (global::System.Convert.ToInt16(CbNewAddress.Text) > 255 ^ global::System.Convert.ToInt16(CbNewAddress.Text) <= 0)
 					{
 						CbNewAddress.Text = lastvalue;
 					}
@@ -70,7 +70,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (global::System.Convert.ToInt16(CbNewAddress.Text) > 255 ^ global::System.Convert.ToInt16(CbNewAddress.Text) == 0)
+				if (global::System.Convert.ToInt16(CbNewAddress.Text) > 255 ^ global::System.Convert.ToInt16(CbNewAddress.Text) <= 0)
 				{
 					CbNewAddress.Text = lastvalue;
 				}
@@ -94,7 +94,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (global::System.Convert.ToInt16(CbNewAddress.Text) > 255 ^ global::System.Convert.ToInt16(CbNewAddress.Text) == 0)
+				if (global::System.Convert.ToInt16(CbNewAddress.Text) > 255 ^ global::System.Convert.ToInt16(CbNewAddress.Text) <= 0)
 				{
 					CbNewAddress.Text = lastvalue;
 				}

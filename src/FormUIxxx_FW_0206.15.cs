@@ -678,7 +678,7 @@ namespace Caldelio
                 // The accepted range is 1 to 255. Zero or anything above 255 restores the last
                 // accepted text. Text that does not parse as Int16, including empty text, throws
                 // and is ignored without a message.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0) { CbNewAddress.Text = lastvalue; }
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0) { CbNewAddress.Text = lastvalue; }
                 else { UInt16 m = (UInt16)(Convert.ToInt16(CbNewAddress.Text)); SetMaskValue(0x00FF, m, 3); lastvalue = CbNewAddress.Text; }
             }
             catch (Exception) { }

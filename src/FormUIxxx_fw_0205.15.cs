@@ -690,7 +690,7 @@ namespace Caldelio
                 // Accepts 1 to 255. A value of 0 or a value above 255 restores the previous text.
                 // Text that Convert.ToInt16 cannot parse is ignored by the empty catch, and
                 // nothing is written.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -750,7 +750,7 @@ namespace Caldelio
             {
                 // Only 1 to 255 is accepted. Text that is not a number, or is out of Int16 range,
                 // throws and ends in the catch, which restores the previous value.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -777,7 +777,7 @@ namespace Caldelio
             {
                 // Same check and write as on leaving the box, so picking from the list applies the
                 // address at once.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -595,7 +595,7 @@ private void CbNewAddress_Leave(object sender, EventArgs e)
 	{
 		// Only addresses 1 to 255 are accepted. Text that does not parse as Int16 throws, which
 		// shows the error and restores the previous text.
-		if( Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+		if( Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
 		{
 			CbNewAddress.Text = lastvalue;
 		}
@@ -618,7 +618,7 @@ private void CbNewAddress_SelectedIndexChanged(object sender, EventArgs e)
 {
 	try
 	{
-		if( Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+		if( Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
 		{
 			CbNewAddress.Text = lastvalue;
 		}

@@ -395,7 +395,7 @@ namespace Caldelio
                 {
                     // Addresses 1 to 255 are accepted. 0 or anything above 255 quietly restores
                     // the previous value, and text that does not parse as Int16 goes to the catch.
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -429,7 +429,7 @@ namespace Caldelio
                 {
                     // This uses the same 1 to 255 rule as the Leave handler, so picking from the
                     // list and typing give the same result.
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }

@@ -422,7 +422,7 @@ namespace Caldelio
                 // The address is accepted only in 1 to 255. Text that does not parse as Int16
                 // throws and is caught below, which restores the last accepted value, as does an
                 // out-of-range number.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -453,7 +453,7 @@ namespace Caldelio
              try
             {
                 int new_address = Convert.ToInt16(CbNewAddress.Text);
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -477,7 +477,7 @@ namespace Caldelio
                  try
                 {
                     int new_address = Convert.ToInt16(CbNewAddress.Text);
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }

@@ -385,7 +385,7 @@ namespace Caldelio
             // Both conditions cannot be true at once, so the XOR works here like an OR. It rejects
             // 0 and anything above 255. Text that is not a number, or is outside the Int16 range,
             // throws and is handled by the catch, which restores the last accepted value.
-            if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+            if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
             {
                 CbNewAddress.Text = lastvalue;
             }
@@ -411,7 +411,7 @@ namespace Caldelio
             {
                 // Same check as on selection change: 0 and values above 255 are rolled back to the
                 // last accepted value.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)     
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)     
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -432,7 +432,7 @@ namespace Caldelio
                 {
                     // Same check when Return is pressed, so the value is taken without leaving the
                     // field.
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)     
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)     
                     {
                         CbNewAddress.Text = lastvalue;
                     }

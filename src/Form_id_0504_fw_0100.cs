@@ -430,11 +430,10 @@ namespace Caldelio
         {
             try
             {
-                // XOR works as OR here, because a value above 255 cannot also be 0. Addresses 1 to
-                // 255 pass, but negative values also pass, and the ushort cast turns them into
-                // large numbers. Text that does not parse as Int16 throws and is reverted in the
-                // catch.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                // XOR works as OR here, because a value above 255 cannot also be 0 or less. Only
+                // addresses 1 to 255 pass. Text that does not parse as Int16 throws and is reverted
+                // in the catch.
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -462,7 +461,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -485,7 +484,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

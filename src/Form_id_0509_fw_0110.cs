@@ -431,7 +431,7 @@ namespace Caldelio
                 // Only addresses 1..255 are accepted. Text that is out of range or not a number
                 // restores the last accepted value. ToInt16 throws on non-numeric text or values
                 // above 32767, and the catch handles that.
-                if (System.Convert.ToInt16(CbNewAddress.Text) > 255 || System.Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (System.Convert.ToInt16(CbNewAddress.Text) > 255 || System.Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
 
@@ -460,7 +460,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if (System.Convert.ToInt16(CbNewAddress.Text) > 255 || System.Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (System.Convert.ToInt16(CbNewAddress.Text) > 255 || System.Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
 
@@ -484,7 +484,7 @@ namespace Caldelio
             try
             {
 
-                if (System.Convert.ToInt16(CbNewAddress.Text) > 255 || System.Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (System.Convert.ToInt16(CbNewAddress.Text) > 255 || System.Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
 

@@ -1683,7 +1683,7 @@ namespace Caldelio
                 try
                 {
                     if (Convert.ToInt16(CbNewAddress.Text) > 255 ||
-                        Convert.ToInt16(CbNewAddress.Text) == 0)
+                        Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -1720,7 +1720,7 @@ namespace Caldelio
                 try
                 {
                     if (Convert.ToInt16(CbNewAddress.Text) > 255 ||
-                        Convert.ToInt16(CbNewAddress.Text) == 0)
+                        Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -1749,7 +1749,7 @@ namespace Caldelio
             try
             {
                 if (Convert.ToInt16(CbNewAddress.Text) > 255 ||
-                    Convert.ToInt16(CbNewAddress.Text) == 0)
+                    Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -3005,7 +3005,7 @@ namespace Caldelio
                 try
                 {
 
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 0xff) | Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 0xff) | Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -3033,7 +3033,7 @@ namespace Caldelio
                 try
                 {
 
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 0xff) | Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 0xff) | Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -3059,7 +3059,7 @@ namespace Caldelio
             try
             {
 
-                if ((Convert.ToInt16(CbNewAddress.Text) > 0xff) | Convert.ToInt16(CbNewAddress.Text) == 0)
+                if ((Convert.ToInt16(CbNewAddress.Text) > 0xff) | Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }

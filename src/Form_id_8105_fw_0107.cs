@@ -1549,7 +1549,7 @@ namespace Caldelio
 		/// <summary>
 		/// Accepts addresses from 1 to 255 and writes them into the low byte of register 3, keeping
 		/// the baud-rate byte. Text that is non-numeric or outside Int16 throws and restores
-		/// lastvalue. Negative numbers pass the check and are cast to ushort.
+		/// lastvalue. Zero or less restores lastvalue too.
 		/// </summary>
 		private void CbNewAddress_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -1557,7 +1557,7 @@ namespace Caldelio
 			{
 				try
 				{
-					if (Convert.ToInt16(this.CbNewAddress.Text) > 255 == true | Convert.ToInt16(this.CbNewAddress.Text) == 0)
+					if (Convert.ToInt16(this.CbNewAddress.Text) > 255 == true | Convert.ToInt16(this.CbNewAddress.Text) <= 0)
 					{
 						this.CbNewAddress.Text = this.lastvalue;
 					}
@@ -1589,7 +1589,7 @@ namespace Caldelio
 			{
 				try
 				{
-					if (Convert.ToInt16(this.CbNewAddress.Text) > 255 == true | Convert.ToInt16(this.CbNewAddress.Text) == 0)
+					if (Convert.ToInt16(this.CbNewAddress.Text) > 255 == true | Convert.ToInt16(this.CbNewAddress.Text) <= 0)
 					{
 						this.CbNewAddress.Text = this.lastvalue;
 					}
@@ -1615,7 +1615,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToInt16(this.CbNewAddress.Text) > 255 == true | Convert.ToInt16(this.CbNewAddress.Text) == 0)
+				if (Convert.ToInt16(this.CbNewAddress.Text) > 255 == true | Convert.ToInt16(this.CbNewAddress.Text) <= 0)
 				{
 					this.CbNewAddress.Text = this.lastvalue;
 				}

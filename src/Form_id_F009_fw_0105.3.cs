@@ -493,7 +493,7 @@ namespace Caldelio
                 // Valid addresses are 1 to 255. A value of 0 or above 255 restores lastvalue. Text
                 // that is not a number, or that does not fit Int16, throws, and the catch also
                 // restores lastvalue.
-                if ((Convert.ToInt16(CbNewAddress.Text) > (255)) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > (255)) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -527,7 +527,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > (255)) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > (255)) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -549,7 +549,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > (255)) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > (255)) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -1685,7 +1685,7 @@ namespace Caldelio
                 {
                     // Rejects 0 and values above 255. Both cannot be true at once, so the XOR acts
                     // as an OR. Text outside the Int16 range throws and is restored in the catch.
-                    if ((Convert.ToInt16(CbNewAddress.Text)>255)^(Convert.ToInt16(CbNewAddress.Text)==0))
+                    if ((Convert.ToInt16(CbNewAddress.Text)>255)^(Convert.ToInt16(CbNewAddress.Text)<=0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -1720,7 +1720,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -1741,7 +1741,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -690,7 +690,7 @@ namespace Caldelio
                 // Only 1 to 255 is accepted. Zero, out-of-range values and text that cannot be
                 // parsed restore the value from before editing. The new address goes into the low
                 // byte of register 1003, and the high byte is kept.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     // Setting Text can raise this event again, but lastvalue was a valid address,
                     // so the second pass only writes it again.
@@ -720,7 +720,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -742,7 +742,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 | Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }

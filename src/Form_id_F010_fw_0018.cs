@@ -1670,7 +1670,7 @@ namespace Caldelio
                 // Accepts 1..255 only: values above 255 or equal to 0 are rejected and the box
                 // reverts to the address the form was opened with. Text that Convert.ToInt16
                 // cannot parse lands in the catch and reverts the same way.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     var result1 = MessageBox.Show("Only number <1 - 255>", "Warning", MessageBoxButtons.OK);
                     CbNewAddress.Text = Convert.ToString(realadresamoduluMW240);
@@ -1709,7 +1709,7 @@ namespace Caldelio
                 // This guard runs on every keystroke, so an out-of-range or unparsable entry is
                 // replaced by "1" at once, while the selection handler reverts to the current
                 // address instead.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = "1";
                 }

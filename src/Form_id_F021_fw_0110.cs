@@ -506,7 +506,7 @@ namespace Caldelio
                 // Addresses are accepted only in 1..255; 0 and larger values restore the previous
                 // text. Non-numeric or out-of-Int16 input throws and is also reverted by the
                 // catch.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -528,7 +528,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -547,7 +547,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -195,7 +195,7 @@ namespace Caldelio
             {
                 // Only addresses from 1 to 255 are accepted, and 0 is rejected. Any value outside
                 // that range puts back the text that was there when the box was entered.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0) { CbNewAddress.Text = lastvalue; }
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0) { CbNewAddress.Text = lastvalue; }
                 else
                 {
                     UInt16 u = (UInt16)Convert.ToInt16(CbNewAddress.Text);
@@ -230,7 +230,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0) { CbNewAddress.Text = lastvalue; }
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0) { CbNewAddress.Text = lastvalue; }
                     else
                     {
                         UInt16 u = (UInt16)Convert.ToInt16(CbNewAddress.Text);
@@ -255,7 +255,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0) { CbNewAddress.Text = lastvalue; }
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0) { CbNewAddress.Text = lastvalue; }
                 else
                 {
                     UInt16 u = (UInt16)Convert.ToInt16(CbNewAddress.Text);

@@ -615,7 +615,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -644,7 +644,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -665,7 +665,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -785,7 +785,7 @@ namespace Caldelio
                 // The two tests cannot both be true, so the exclusive-or acts as an or and rejects
                 // 0 and anything above 255. Non-numeric text, or text outside the Int16 range,
                 // throws and restores lastvalue.
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -1304,7 +1304,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -1328,7 +1328,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) == 0)
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 ^ Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }

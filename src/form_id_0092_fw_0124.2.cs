@@ -522,7 +522,7 @@ namespace Caldelio
         {
           // Only 1..255 is accepted. Text that is not a number, or is outside the Int16 range,
           // makes Convert throw, and the catch restores the last good value.
-          if ((Convert.ToInt16(this.CbNewAddress.Text) > 255) | (Convert.ToInt16(this.CbNewAddress.Text) == 0))
+          if ((Convert.ToInt16(this.CbNewAddress.Text) > 255) | (Convert.ToInt16(this.CbNewAddress.Text) <= 0))
           {
             this.CbNewAddress.Text = this.lastvalue;
           }
@@ -555,7 +555,7 @@ namespace Caldelio
         {
           // This applies the same 1..255 rule as on leaving the box. The new value goes into the
           // low byte of register 3 and leaves the baud rate byte alone.
-          if ((Convert.ToInt16(this.CbNewAddress.Text) > 255) | (Convert.ToInt16(this.CbNewAddress.Text) == 0))
+          if ((Convert.ToInt16(this.CbNewAddress.Text) > 255) | (Convert.ToInt16(this.CbNewAddress.Text) <= 0))
           {
             this.CbNewAddress.Text = this.lastvalue;
           }

@@ -44,6 +44,9 @@ namespace Caldelio.Tests
                 address.Text = "300";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
+                address.Text = "-1";
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
+                Assert.NotEqual("-1", address.Text);
                 address.Text = "12";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
