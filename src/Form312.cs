@@ -244,8 +244,11 @@ namespace Caldelio
                 // for masks below bit 63.
                 if ((longvalue & mask) > 0) { longvalue &= ~mask; }
                 else { longvalue |= mask; }
-                mStatus.SetInt64Value(ValueSelection.CommandValue, longvalue, attributes);                
-                mDriver.WriteItem(mStatusItem); 
+                if ((attributes.Quality & RuntimeValueQuality.ConfigurationError) != RuntimeValueQuality.ConfigurationError)
+                {
+                    mStatus.SetInt64Value(ValueSelection.CommandValue, longvalue, attributes);                
+                    mDriver.WriteItem(mStatusItem); 
+                }
             }
         }
 

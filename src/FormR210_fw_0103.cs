@@ -99,8 +99,11 @@ namespace Caldelio
             {
                 statussum |= mask;
             }
-            mStatus.SetInt64Value(ValueSelection.Write, statussum, attributes);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & RuntimeValueQuality.Error) != RuntimeValueQuality.Error)
+            {
+                mStatus.SetInt64Value(ValueSelection.Write, statussum, attributes);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
         #endregion

@@ -384,8 +384,11 @@ namespace Caldelio
             else
                 value |= mask;
 
-            mStatus.SetInt64Value(ValueSelection.WriteValue, value, attributes, ValueTransformation.Raw);;
-            mDriver.WriteItem(mStatusItem);
+            if (((int)attributes.Quality & 2) != 2)
+            {
+                mStatus.SetInt64Value(ValueSelection.WriteValue, value, attributes, ValueTransformation.Raw);;
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
 

@@ -237,8 +237,11 @@ namespace Caldelio
             {
                 Value |= mask;
             }
-            mStatus.SetInt64Value(ValueSelection.RequestedValue, Value, attributes);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) != RuntimeValueQuality.Bad)
+            {
+                mStatus.SetInt64Value(ValueSelection.RequestedValue, Value, attributes);
+                mDriver.WriteItem(mStatusItem);
+            }
             // Exit is not reached if any call above throws, because there is no finally block.
             Monitor.Exit(this);
         }

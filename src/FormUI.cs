@@ -211,8 +211,11 @@ namespace Caldelio
                 value |= mask;
             }
 
-            this.mStatus.SetInt64Value(ValueSelection.ModifiedValue, value, valueAttributes, ValueTransformation.User);
-            this.mDriver.WriteItem(this.mStatusItem);
+            if ((valueAttributes.Quality & ValueQuality.Bad) != ValueQuality.Bad)
+            {
+                this.mStatus.SetInt64Value(ValueSelection.ModifiedValue, value, valueAttributes, ValueTransformation.User);
+                this.mDriver.WriteItem(this.mStatusItem);
+            }
             Monitor.Exit(this);
         }
 

@@ -189,8 +189,11 @@ namespace Caldelio
                 relayvalue = relayvalue | mask;
             }
 
-            mStatus.SetInt64Value(ValueSelection.ClientValue, relayvalue, relayattributes, ValueTransformation.PostIOServer);
-            mDriver.WriteItem(mStatusItem);
+            if ((relayattributes.Quality & RuntimeValueQuality.Bad) != RuntimeValueQuality.Bad)
+            {
+                mStatus.SetInt64Value(ValueSelection.ClientValue, relayvalue, relayattributes, ValueTransformation.PostIOServer);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
 

@@ -166,8 +166,11 @@ namespace Caldelio
             // cleared; otherwise all mask bits are set.
             if ((value & mask) > 0) { value &= ~mask; }
             else value |= mask;
-            mStatus.SetInt64Value(ValueSelection.UserWrite, value, attributes, ValueTransformation.User);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & ValueQuality.Offline) != ValueQuality.Offline)
+            {
+                mStatus.SetInt64Value(ValueSelection.UserWrite, value, attributes, ValueTransformation.User);
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
         private void SetValue(long hodnota, int registr)

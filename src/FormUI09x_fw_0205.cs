@@ -188,8 +188,11 @@ namespace Caldelio
             { value &= (~mask); }
             else
             { value = value | mask; } 
-            mStatus.SetInt64Value(ValueSelection.EdittedValue, value, valueattributes, ValueTransformation.Scaled); 
-            mDriver.WriteItem(mStatusItem); 
+            if ((Convert.ToInt64(valueattributes.Quality) & 2) != 2)
+            {
+                mStatus.SetInt64Value(ValueSelection.EdittedValue, value, valueattributes, ValueTransformation.Scaled); 
+                mDriver.WriteItem(mStatusItem); 
+            }
             System.Threading.Monitor.Exit(this);
         }
         private void SetValue(long hodnota, int registr)

@@ -203,8 +203,11 @@ namespace Caldelio
             {
                 ldat = ldat | mask;
             }
-            mStatus.SetInt64Value(ValueSelection.WriteValue, ldat, attributes, ValueTransformation.ApplyNumericalRescale);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & ValueQuality.Bad) != ValueQuality.Bad)
+            {
+                mStatus.SetInt64Value(ValueSelection.WriteValue, ldat, attributes, ValueTransformation.ApplyNumericalRescale);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
 

@@ -164,8 +164,11 @@ namespace Caldelio
             {
                 relayvalue = relayvalue | mask;
             }
-            mStatus.SetInt64Value(ValueSelection.NewValue, relayvalue, relayattributes, ValueTransformation.None);
-            mDriver.WriteItem(mStatusItem);
+            if ((relayattributes.Quality & RuntimeValueQuality.CommunicationError) != RuntimeValueQuality.CommunicationError)
+            {
+                mStatus.SetInt64Value(ValueSelection.NewValue, relayvalue, relayattributes, ValueTransformation.None);
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
 

@@ -195,8 +195,11 @@ namespace Caldelio
             {
                 value |= mask;
             }
-            this.mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Output, value, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
-            this.mDriver.WriteItem(this.mStatusItem);
+            if ((((int)(this.attributes.Quality)) & (1 << 1)) != (1 << 1))
+            {
+                this.mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Output, value, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+                this.mDriver.WriteItem(this.mStatusItem);
+            }
 
             Monitor.Exit(this);
         }

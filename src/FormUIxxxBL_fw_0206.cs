@@ -166,8 +166,8 @@ namespace Caldelio
         }
         /// <summary>
         /// Toggles the bits in mask in the relay register: if any of them is set they are all
-        /// cleared, otherwise they are all set. The read quality is not checked here, unlike
-        /// SetMaskValue.
+        /// cleared, otherwise they are all set. As in SetMaskValue, nothing is written after a
+        /// failed read.
         /// </summary>
         private void SetRelayValue(long mask)
         {
@@ -186,8 +186,11 @@ namespace Caldelio
             {
                 hodnota |= mask;
             }
-            mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.WriteValue, hodnota, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Decimal);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad) != ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad)
+            {
+                mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.WriteValue, hodnota, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Decimal);
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
         /// <summary>

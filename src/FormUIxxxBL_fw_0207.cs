@@ -174,8 +174,11 @@ namespace Caldelio
 				value |= mask;
 			}
 
-			mStatus.SetInt64Value(ValueSelection.WriteValue, value, valueAttributes, ValueTransformation.Raw);
-			mDriver.WriteItem(mStatusItem);
+			if ((valueAttributes.Quality & RuntimeQualities.Bad) != RuntimeQualities.Bad)
+			{
+				mStatus.SetInt64Value(ValueSelection.WriteValue, value, valueAttributes, ValueTransformation.Raw);
+				mDriver.WriteItem(mStatusItem);
+			}
 			// Exit is not in a finally block, so an exception after Enter leaves the lock held.
 			System.Threading.Monitor.Exit(this);
 		}

@@ -175,8 +175,11 @@ namespace Caldelio
 			{
 				longvalue |= mask;
 			}
-			mStatus.SetInt64Value(ValueSelection.UnprocessedValue, longvalue, attributes);
-			mDriver.WriteItem(mStatusItem);
+			if ((attributes.Quality & ValueQuality.Bad) == 0U)
+			{
+				mStatus.SetInt64Value(ValueSelection.UnprocessedValue, longvalue, attributes);
+				mDriver.WriteItem(mStatusItem);
+			}
 			Monitor.Exit(this);
 		}
 

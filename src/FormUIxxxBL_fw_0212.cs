@@ -243,8 +243,11 @@ namespace Caldelio
             long longvalue = mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.None);
             if ((longvalue & mask) > 0) { longvalue &= ~mask; }
             else { longvalue |= mask; }
-            mStatus.SetInt64Value(ValueSelection.WriteValue, longvalue, attributes, ValueTransformation.None);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & RuntimeDataQuality.BadValue) != RuntimeDataQuality.BadValue)
+            {
+                mStatus.SetInt64Value(ValueSelection.WriteValue, longvalue, attributes, ValueTransformation.None);
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
 

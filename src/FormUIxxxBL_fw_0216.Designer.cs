@@ -203,8 +203,11 @@ namespace Caldelio
                 tempvalue &= ~mask;
                 else
                 tempvalue |= mask;
-            mStatus.SetInt64Value((ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection)1, tempvalue, attributesw);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributesw.Quality & (ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueQualityFlags.BadQuality)) != (ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueQualityFlags.BadQuality))
+            {
+                mStatus.SetInt64Value((ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection)1, tempvalue, attributesw);
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
         private void SetValue(Int64 hodnota, int registr)

@@ -183,8 +183,11 @@ namespace Caldelio
             {
                 relayvalue |= mask;
             }
-            mStatus.SetInt64Value(ValueSelection.OutputValue, relayvalue, relayattributes);
-            mDriver.WriteItem(mStatusItem);
+            if ((relayattributes.Quality & ValueQuality.FatalError) != ValueQuality.FatalError)
+            {
+                mStatus.SetInt64Value(ValueSelection.OutputValue, relayvalue, relayattributes);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
         private void SetValue(Int64 hodnota, int registr)

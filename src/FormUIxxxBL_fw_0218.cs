@@ -203,8 +203,11 @@ namespace Caldelio
             {
                 value |= mask;
             }
-            this.mStatus.SetInt64Value(ValueSelection.ToDevice, value, attributes, ValueTransformation.Raw);
-            this.mDriver.WriteItem(this.mStatusItem);
+            if ((((int)this.attributes.Quality) & 2) != 2)
+            {
+                this.mStatus.SetInt64Value(ValueSelection.ToDevice, value, attributes, ValueTransformation.Raw);
+                this.mDriver.WriteItem(this.mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
         

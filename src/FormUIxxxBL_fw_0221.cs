@@ -303,8 +303,11 @@ namespace Caldelio
             {
                 num |= mask;
             }
-            mStatus.SetInt64Value(ValueSelection.Actual, num, attributes, ValueTransformation.ComDivBy1000);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) != RuntimeValueQuality.Bad)
+            {
+                mStatus.SetInt64Value(ValueSelection.Actual, num, attributes, ValueTransformation.ComDivBy1000);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
 

@@ -191,8 +191,11 @@ namespace Caldelio
             {
                 longvalue |= mask;
             }
-            mStatus.SetInt64Value(ValueSelection.Value, longvalue, attributes);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & QualityCodes.OPCBad) != QualityCodes.OPCBad)
+            {
+                mStatus.SetInt64Value(ValueSelection.Value, longvalue, attributes);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
 

@@ -171,8 +171,11 @@ private void SetRelayValue(long mask)
 	value = value | mask;
 	}
 
-	mStatus.SetInt64Value(ValueSelection.Cache, value, valueattributes, ValueTransformation.None);
-	mDriver.WriteItem(this.mStatusItem);
+	if ((valueattributes.Quality&RuntimeValueQuality.HardwareReadWriteError)!=RuntimeValueQuality.HardwareReadWriteError)
+	{
+		mStatus.SetInt64Value(ValueSelection.Cache, value, valueattributes, ValueTransformation.None);
+		mDriver.WriteItem(this.mStatusItem);
+	}
 
 	System.Threading.Monitor.Exit(this);
 }

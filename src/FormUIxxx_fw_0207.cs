@@ -181,8 +181,11 @@ namespace Caldelio
 			if ((value0 & mask) > 0) { value0 &= ~mask; }
 			else { value0 |= mask; }
 			
-			mStatus.SetInt64Value(1, value0, attributes0, 2);
-			mDriver.WriteItem(mStatusItem);
+			if ((attributes0.Quality & ValueQuality.Bad) != ValueQuality.Bad)
+			{
+				mStatus.SetInt64Value(1, value0, attributes0, 2);
+				mDriver.WriteItem(mStatusItem);
+			}
 
             System.Threading.Monitor.Exit(this);
 		}

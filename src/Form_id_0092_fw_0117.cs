@@ -554,8 +554,11 @@ namespace Caldelio
 				num |= mask;
 			}
 			// The attributes from the read are passed back unchanged with the new value.
-			this.mStatus.SetInt64Value(ValueSelection.OriginalValue, num, runtimeValueAttributes, ValueTransformation.RuntimeToDevice);
-			this.mDriver.WriteItem(this.mStatusItem);
+			if ((runtimeValueAttributes.Quality & Quality.TimeOut) != Quality.TimeOut)
+			{
+				this.mStatus.SetInt64Value(ValueSelection.OriginalValue, num, runtimeValueAttributes, ValueTransformation.RuntimeToDevice);
+				this.mDriver.WriteItem(this.mStatusItem);
+			}
 			Monitor.Exit(this);
 		}
 

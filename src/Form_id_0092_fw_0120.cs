@@ -535,8 +535,11 @@ namespace Caldelio
             // ends cleared.
             if ((value & mask) > 0) value &= ~mask;
             else value |= mask;
-            mStatus.SetInt64Value(ValueSelection.Write, value, relayAttributes);
-            mDriver.WriteItem(mStatusItem);
+            if ((relayAttributes.Quality & DataQualities.Invalid) != DataQualities.Invalid)
+            {
+                mStatus.SetInt64Value(ValueSelection.Write, value, relayAttributes);
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
     }

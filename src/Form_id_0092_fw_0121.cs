@@ -525,8 +525,11 @@ namespace Caldelio
             {
                 relayValue |= mask; //Zapnuti bitu
             }
-            mStatus.SetInt64Value(ValueSelection.Write, relayValue, relayAttributes, ValueTransformation.Raw);
-            mDriver.WriteItem(mStatusItem);
+            if ((relayAttributes.Quality & RuntimeDataQuality.Bad) != RuntimeDataQuality.Bad)
+            {
+                mStatus.SetInt64Value(ValueSelection.Write, relayValue, relayAttributes, ValueTransformation.Raw);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
 

@@ -548,9 +548,12 @@ namespace Caldelio
 
             // The toggled value is written back as one whole register, so every bit outside mask
             // keeps the value just read.
-            mStatus.SetInt64Value(ValueSelection.EngineeringValue, longvalue, attributes, ValueTransformation.Display);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) != RuntimeValueQuality.Bad)
+            {
+                mStatus.SetInt64Value(ValueSelection.EngineeringValue, longvalue, attributes, ValueTransformation.Display);
 
-            mDriver.WriteItem(mStatusItem);
+                mDriver.WriteItem(mStatusItem);
+            }
 
 
             System.Threading.Monitor.Exit(this);

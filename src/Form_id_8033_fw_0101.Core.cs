@@ -1181,8 +1181,11 @@ namespace Caldelio
                 {
                     value |= mask;
                 }
-                mStatus.SetInt64Value(ValueSelection.New, value, attributes, ValueTransformation.None);
-                mDriver.WriteItem(mStatusItem);
+                if ((attributes.Quality & ValueQuality.TimedOut) != ValueQuality.TimedOut)
+                {
+                    mStatus.SetInt64Value(ValueSelection.New, value, attributes, ValueTransformation.None);
+                    mDriver.WriteItem(mStatusItem);
+                }
             }
         }
         /// <summary>

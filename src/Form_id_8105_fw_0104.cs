@@ -216,7 +216,7 @@ namespace Caldelio
 
             mDriver.UpdateItem(mStatusItem);
 
-            // Unlike SetMaskValue, the quality of this read is not checked before the write below.
+            // As in SetMaskValue, the quality of this read is checked before the write below.
             long temp = mStatus.GetInt64(ValueSelection.NonConvertedValue, out attributes, ValueTransformation.UseScalingIfAvailable);
 
             if ((temp & mask) > 0)
@@ -228,8 +228,11 @@ namespace Caldelio
                 temp = temp | mask;
             }
 
-            mStatus.SetInt64Value(ValueSelection.ScadaValue, temp, attributes, ValueTransformation.UseScalingIfAvailable);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & ValueQuality.CommunicationFailure) != ValueQuality.CommunicationFailure)
+            {
+                mStatus.SetInt64Value(ValueSelection.ScadaValue, temp, attributes, ValueTransformation.UseScalingIfAvailable);
+                mDriver.WriteItem(mStatusItem);
+            }
 
             Monitor.Exit(this);
         }

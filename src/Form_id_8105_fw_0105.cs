@@ -1665,8 +1665,11 @@ namespace Caldelio
             {
                 valuedo |= mask;
             }
-            mStatus.SetInt64Value(ValueSelection.ComputedValue, valuedo, attributes);
-            mDriver.WriteItem(mStatusItem);
+            if (((int)attributes.Quality & 2) != 2)
+            {
+                mStatus.SetInt64Value(ValueSelection.ComputedValue, valuedo, attributes);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
         private void CreateAndOpenChannelAndDriver()

@@ -197,8 +197,6 @@ namespace Caldelio
 			this.CreateAndRegisterVariables(4);
 			this.mDriver.UpdateItem(this.mStatusItem);
 			long num = this.mStatus.GetInt64(ValueSelection.Read, out this.attributes, ValueTransformation.Raw);
-			// The read quality is not checked here, so a failed read toggles from whatever value
-			// the variable holds.
 			if ((num & mask) > 0L)
 			{
 				num &= ~mask;
@@ -207,8 +205,11 @@ namespace Caldelio
 			{
 				num |= mask;
 			}
-			this.mStatus.SetInt64Value(ValueSelection.Write, num, this.attributes, ValueTransformation.Raw);
-			this.mDriver.WriteItem(this.mStatusItem);
+			if ((this.attributes.Quality & Quality.Bad) != Quality.Bad)
+			{
+				this.mStatus.SetInt64Value(ValueSelection.Write, num, this.attributes, ValueTransformation.Raw);
+				this.mDriver.WriteItem(this.mStatusItem);
+			}
 			System.Threading.Monitor.Exit(this);
 		}
 

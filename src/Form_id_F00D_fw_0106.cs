@@ -112,8 +112,11 @@ namespace Caldelio
                 statusregister |= mask;
 
             // zapis registru
-            mStatus.SetInt64Value(ValueSelection.WriteValue, statusregister, attributes, ValueTransformation.Raw);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & RuntimeValueQualities.Bad) != RuntimeValueQualities.Bad)
+            {
+                mStatus.SetInt64Value(ValueSelection.WriteValue, statusregister, attributes, ValueTransformation.Raw);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
 

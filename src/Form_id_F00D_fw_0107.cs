@@ -126,8 +126,11 @@ namespace Caldelio
             {
                 value = value | mask;
             }
-            mStatus.SetInt64Value(ValueSelection.Value, value, attributes, ValueTransformation.User);
-            mDriver.WriteItem(this.mStatusItem);                                // Zapsat novou hodnotu do pristroje
+            if ((attributes.Quality & ValueQuality.Bad) != ValueQuality.Bad)
+            {
+                mStatus.SetInt64Value(ValueSelection.Value, value, attributes, ValueTransformation.User);
+                mDriver.WriteItem(this.mStatusItem);                                // Zapsat novou hodnotu do pristroje
+            }
             // Not in a finally block: if the read or write throws, the lock stays held by this
             // thread.
             Monitor.Exit(this);
