@@ -735,10 +735,11 @@ namespace Caldelio
 		    if (DateTime.Now.DayOfWeek.ToString()=="Saturday"){den=6;}
 		    if (DateTime.Now.DayOfWeek.ToString()=="Sunday"){den=7;}
 
-		    // Minutes and seconds are packed as four BCD digits, with the seconds ones digit
-		    // increased by one. At 12:34:56 this gives (3<<12)+(4<<8)+(5<<4)+(6+1) = 0x3457, which
+		    // Minutes and seconds are packed as four BCD digits, taken one second ahead. At
+		    // 12:34:56 this gives 0x3457, which
 		    // is written whole to register 31.
-		    long permitation =(DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + ((DateTime.Now.Second % 10)+1);
+		    DateTime next = DateTime.Now.AddSeconds(1);
+		    long permitation =(next.Minute / 10 << 12) + (next.Minute % 10 << 8) + (next.Second / 10 << 4) + (next.Second % 10);
 		    SetMaskValue(65535,(ushort)permitation,31);
 		    Thread.Sleep(300);
 		    // The day number (Monday=1 … Sunday=7) goes in the high byte and the BCD hour in the
@@ -752,7 +753,8 @@ namespace Caldelio
 		    // This is the same packing as the PC-time branch, but the digits come from the text
 		    // boxes. Non-numeric text throws from Convert.ToInt16, and nothing in this method
 		    // catches it.
-		    long permitation=(Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10)+1);
+		    TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+		    long permitation=(entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 		    SetMaskValue(1,1,2);
 		    SetMaskValue(65535,(ushort)permitation,31);
 		    Thread.Sleep(300);

@@ -787,11 +787,10 @@ namespace Caldelio
 				{
 					den = 7;
 				}
-				// Minutes and seconds are packed as MM:SS with 1 added to the seconds digit. For
-				// example, 37 min 45 s gives (3<<12)+(7<<8)+(4<<4)+(5+1) = 0x3746. DateTime.Now is
-				// read afresh for each field, so a second or minute rollover between reads can mix
-				// two moments.
-				long val = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + (DateTime.Now.Second % 10 + 1);
+				// Minutes and seconds are packed as MM:SS, taken one second ahead. For
+				// example, 37 min 45 s gives 0x3746.
+				DateTime next = DateTime.Now.AddSeconds(1);
+				long val = (next.Minute / 10 << 12) + (next.Minute % 10 << 8) + (next.Second / 10 << 4) + (next.Second % 10);
 				SetMaskValue(1L, 1L, 2);
 				SetMaskValue(65535L, val, 48);
 				// Each sleep blocks the UI thread for its duration: 300 ms per word in this branch
@@ -822,7 +821,8 @@ namespace Caldelio
 			{
 				// Non-numeric or empty boxes make Convert.ToInt16 throw here. Nothing in this
 				// method catches it, and the button and timer would then stay disabled.
-				long val = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				long val = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 				SetMaskValue(1L, 1L, 2);
 				SetMaskValue(65535L, val, 48);
 				System.Threading.Thread.Sleep(300);

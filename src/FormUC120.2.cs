@@ -38,7 +38,8 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
 
                 //minuty, sekundy
-                long timesync_A = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + (DateTime.Now.Second % 10 + 1);
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long timesync_A = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 // Each clock register write is preceded by setting bit 0 of register 0x2, and each
                 // pair is followed by a pause before the next pair. Keep this pairing and order
                 // for every clock register.
@@ -70,7 +71,8 @@ namespace Caldelio
             else
             {
                 //minuty, sekundy
-                long timesync_A = (((Convert.ToInt16(TbSynchronizeMinute.Text)) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + (((Convert.ToInt16(TbSynchronizeSeconds.Text)) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long timesync_A = (((entered.Minutes) / 10) << 12) + ((entered.Minutes % 10) << 8) + (((entered.Seconds) / 10) << 4) + ((entered.Seconds % 10));
                 SetMaskValue(0x0001, 0x0001, 0x2);
                 SetMaskValue(0xFFFF, (ushort)timesync_A, 0x30);
                 Thread.Sleep(300);

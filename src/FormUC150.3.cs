@@ -56,12 +56,13 @@ namespace Caldelio
                     den = 7;
                 }
                 // Minutes are packed as two BCD digits in the high byte and seconds as two BCD
-                // digits in the low byte. For 37 min 45 s the digits give 0x3745 before the +1 is
-                // added.
-                long temp = ((System.DateTime.Now.Minute / 10) << 12)
-                 + ((System.DateTime.Now.Minute % 10) << 8)
-                 + ((System.DateTime.Now.Second / 10) << 4)
-                 + ((System.DateTime.Now.Second % 10) + 1);
+                // digits in the low byte, taken one second ahead. For 37 min 45 s this gives
+                // 0x3746.
+                System.DateTime next = System.DateTime.Now.AddSeconds(1);
+                long temp = ((next.Minute / 10) << 12)
+                 + ((next.Minute % 10) << 8)
+                 + ((next.Second / 10) << 4)
+                 + (next.Second % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, (ushort)temp, 48);
                 System.Threading.Thread.Sleep(300);
@@ -88,10 +89,11 @@ namespace Caldelio
             {
                 // This is the same minute/second packing as the PC branch, taken from the text
                 // boxes. Convert.ToInt16 throws on empty or non-numeric text.
-                long temp = (((System.Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12)
-                 + ((System.Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8)
-                 + ((System.Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4)
-                 + ((System.Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1));
+                TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long temp = (((entered.Minutes / 10) << 12)
+                 + ((entered.Minutes % 10) << 8)
+                 + ((entered.Seconds / 10) << 4)
+                 + (entered.Seconds % 10));
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, (ushort)temp, 48);
                 System.Threading.Thread.Sleep(300);

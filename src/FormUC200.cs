@@ -686,9 +686,10 @@ namespace Caldelio
                     den = 7;
                 }
                 // Minutes and seconds are packed as BCD digits, minute tens to seconds units from
-                // the high nibble down. The seconds units digit is sent plus one, so 37:45 becomes
+                // the high nibble down, taken one second ahead, so 37:45 becomes
                 // 0x3746.
-                long Value = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + (DateTime.Now.Second % 10 + 1);
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long Value = (ahead.Minute / 10 << 12) + (ahead.Minute % 10 << 8) + (ahead.Second / 10 << 4) + (ahead.Second % 10);
                 // Bit 0 of register 2 is set before every clock register write, and each write is
                 // followed by a pause.
                 this.SetMaskValue(1L, 1L, 2);
@@ -716,10 +717,11 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(300);
             } else
             {
-                // The same minute/second layout is built from the text boxes, again with one added
-                // to the seconds units digit. Non-numeric text throws from Convert.ToInt16.
+                // The same minute/second layout is built from the text boxes, again one second
+                // ahead. Non-numeric text throws from Convert.ToInt16.
                 // Nothing here checks the range, so values of 100 or more overflow the nibbles.
-                long Value = (long)((int)(Convert.ToInt16(this.TbSynchronizeMinute.Text) / 10 << 12) + (int)(Convert.ToInt16(this.TbSynchronizeMinute.Text) % 10 << 8) + (int)((Convert.ToInt16(this.TbSynchronizeSeconds.Text) / 10 << 4) + (Convert.ToInt16(this.TbSynchronizeSeconds.Text) % 10 + 1)));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(this.TbSynchronizeMinute.Text), Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
+                long Value = (long)((int)(entered.Minutes / 10 << 12) + (int)(entered.Minutes % 10 << 8) + (int)((entered.Seconds / 10 << 4) + (entered.Seconds % 10)));
                 this.SetMaskValue(1L, 1L, 2);
                 this.SetMaskValue(65535L, Value, 48);
                 System.Threading.Thread.Sleep(300);

@@ -845,9 +845,10 @@ namespace Caldelio
 				{
 					den = 7;
 				}
-				// Builds BCD minutes in the high byte and BCD seconds plus one in the low byte.
-				// For example, 37 minutes and 5 seconds give 0x3706.
-				Int64 value = (((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + ((System.DateTime.Now.Second % 10) + 1));
+				// Builds BCD minutes in the high byte and BCD seconds in the low byte, one second
+				// ahead. For example, 37 minutes and 5 seconds give 0x3706.
+				System.DateTime next = System.DateTime.Now.AddSeconds(1);
+				Int64 value = (((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10));
 				// Bit 0 of register 2 is set before each clock register write.
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(0xFFFF, value, 48);
@@ -876,9 +877,10 @@ namespace Caldelio
 			}
 			else
 			{
-				// Uses the same packing as the PC path, including the +1 on the seconds.
+				// Uses the same packing as the PC path, including the added second.
 				// Unparsable text throws out of this method, because there is no catch here.
-				Int64 value = (((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1));
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				Int64 value = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(0xFFFF, value, 48);
 				Thread.Sleep(300);

@@ -693,10 +693,10 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Friday") { den = 5; }
                 else if (DateTime.Now.DayOfWeek.ToString() == "Saturday") { den = 6; }
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") { den = 7; }
-                // BCD minutes in the high byte and BCD seconds in the low byte, with 1 added to
-                // the seconds units digit. For example, 37:45 gives 0x3000 + 0x0700 + 0x40 + 6 =
-                // 0x3746.
-                long value = (((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1));
+                // BCD minutes in the high byte and BCD seconds in the low byte, one second ahead.
+                // For example, 37:45 gives 0x3746.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long value = (((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10));
                 SetMaskValue(0x01, 0x01, 2);
                 SetMaskValue(0xffff, value, 48);
                 // Waits 300 ms so each register write has time before the next flag and value pair
@@ -732,7 +732,8 @@ namespace Caldelio
                 // Manual branch. It uses the same encodings as the PC branch, but the fields come
                 // from text boxes. Convert.ToInt16 throws on text that is not a number, and
                 // TimeSynchronize itself has no catch.
-                long value = (((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long value = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
                 SetMaskValue(0x01, 0x01, 2);
                 SetMaskValue(0xffff, value, 48);
                 Thread.Sleep(300);

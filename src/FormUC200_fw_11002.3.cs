@@ -658,9 +658,10 @@ namespace Caldelio
                 {
                     den = 7;
                 }
-                // Minutes and seconds go into register 48 as four BCD nibbles, and 1 is added to
-                // the seconds term. For 37 min 45 s: (3<<12)+(7<<8)+(4<<4)+5+1 = 0x3746 = 14150.
-                Int64 toSet = (System.DateTime.Now.Minute / 10 << 12) + (System.DateTime.Now.Minute % 10 << 8) + ((System.DateTime.Now.Second / 10 << 4)) + ((System.DateTime.Now.Second % 10) + 1);
+                // Minutes and seconds go into register 48 as four BCD nibbles, one second ahead.
+                // For 37 min 45 s: 0x3746 = 14150.
+                System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+                Int64 toSet = (ahead.Minute / 10 << 12) + (ahead.Minute % 10 << 8) + ((ahead.Second / 10 << 4)) + (ahead.Second % 10);
                 // Bit 0 of register 2 is set before every clock register write in this method.
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, toSet, 48);
@@ -697,9 +698,10 @@ namespace Caldelio
             }
             else
             {
-                // Same layout as the PC branch, including the +1 on the seconds digit. Every
+                // Same layout as the PC branch, including the added second. Every
                 // Convert.ToInt16 here throws on empty or non-numeric text, and there is no catch.
-                Int64 toSet = ((System.Convert.ToInt16(this.TbSynchronizeMinute.Text) / 10 << 12) + (System.Convert.ToInt16(this.TbSynchronizeMinute.Text) % 10 << 8) + ((System.Convert.ToInt16(this.TbSynchronizeSeconds.Text) / 10 << 4)) + ((System.Convert.ToInt16(this.TbSynchronizeSeconds.Text) % 10) + 1));
+                TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(this.TbSynchronizeMinute.Text), System.Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
+                Int64 toSet = ((entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + ((entered.Seconds / 10 << 4)) + (entered.Seconds % 10));
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, toSet, 48);
                 

@@ -439,9 +439,9 @@ namespace Caldelio
 					den = 0x0007;
 
 				// Packs minutes and seconds as BCD nibbles, minute tens in bits 12-15 down to
-				// second units in bits 0-3. The seconds units digit gets +1 added, so 12:34 gives
-				// 0x3435, and a units digit of 9 carries into the tens nibble (59 becomes 0x5A).
-				int minsec = ((DateTime.Now.Minute / 0x0A) << 12) + ((DateTime.Now.Minute % 0x0A) << 8) + ((DateTime.Now.Second / 0x0A) << 4) + ((DateTime.Now.Second % 0x0A) + 1);
+				// second units in bits 0-3, taken one second ahead, so 12:34 gives 0x3435.
+				DateTime next = DateTime.Now.AddSeconds(1);
+				int minsec = ((next.Minute / 0x0A) << 12) + ((next.Minute % 0x0A) << 8) + ((next.Second / 0x0A) << 4) + (next.Second % 0x0A);
 
 				//unlock writing to real time
 				SetMaskValue(0x0001, 0x0001, 2);
@@ -485,10 +485,11 @@ namespace Caldelio
 			}
 			else
 			{
-				// Same BCD packing as the PC-time branch, including the +1 on the seconds units
-				// digit. Convert.ToInt16 throws FormatException on an empty or non-numeric box,
+				// Same BCD packing as the PC-time branch, including the added second.
+				// Convert.ToInt16 throws FormatException on an empty or non-numeric box,
 				// which leaves BtSynchronize and ReadingTimer disabled.
-				int minsec = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 0x0A) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 0x0A) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 0x0A) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 0x0A) + 1);
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				int minsec = ((entered.Minutes / 0x0A) << 12) + ((entered.Minutes % 0x0A) << 8) + ((entered.Seconds / 0x0A) << 4) + (entered.Seconds % 0x0A);
 				//unlock writing to real time
 				SetMaskValue(0x0001, 0x0001, 2);
 				//set minute and second

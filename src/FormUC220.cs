@@ -35,9 +35,10 @@ namespace Caldelio
                 else if (System.DateTime.Now.DayOfWeek.ToString() == "Sunday") { den = 7; }
 
                 // Packs minutes and seconds as one decimal digit per 4-bit nibble, minute tens in
-                // the top nibble, and adds 1 to the seconds units digit. Example: 37 min 45 s
-                // gives (3<<12)+(7<<8)+(4<<4)+(5+1) = 0x3746.
-                Int64 a = (System.DateTime.Now.Minute / 10 << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + ((System.DateTime.Now.Second % 10) + 1);
+                // the top nibble, one second ahead. Example: 37 min 45 s
+                // gives 0x3746.
+                System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+                Int64 a = (ahead.Minute / 10 << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
 
                 // This call is repeated before every field write in both branches, so each
                 // register write is preceded by it.
@@ -88,9 +89,10 @@ namespace Caldelio
             }
             else
             {
-                // Uses the same packing as the PC branch, including the +1 on the seconds units
-                // digit. Convert.ToInt16 throws on empty or non-numeric text.
-                Int64 a = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                // Uses the same packing as the PC branch, including the added second.
+                // Convert.ToInt16 throws on empty or non-numeric text.
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 a = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
 
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, (UInt16)(a), 48);// mins & sec

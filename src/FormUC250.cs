@@ -39,9 +39,10 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") { den = 7; }
 
                 // Packs minutes and seconds as BCD, one decimal digit per nibble: minute tens,
-                // minute units, second tens, then second units plus 1. For example, 37:45 becomes
+                // minute units, second tens, second units, one second ahead. For example, 37:45 becomes
                 // 0x3746.
-                long pomuc = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + (DateTime.Now.Second % 10 + 1);
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long pomuc = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
                 // Sets bit 0 of register 2 before each clock register write. Every register in the
                 // sequence repeats this step.
                 SetMaskValue(1, 1, 2);
@@ -79,7 +80,8 @@ namespace Caldelio
             {
                 // Manual entry uses the same register layout as PC time, read from the text boxes.
                 // Non-numeric text throws before any write of this branch.
-                long pomuc = (Convert.ToInt16(TbSynchronizeSeconds.Text.ToString()) / 10 << 12) + ((Convert.ToInt16(TbSynchronizeSeconds.Text)) % 10 << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text.ToString()) / 10 << 4)) + ((Convert.ToInt16(TbSynchronizeSeconds.Text)) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeSeconds.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long pomuc = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, (ushort)pomuc, 48);
                 System.Threading.Thread.Sleep(300);

@@ -218,7 +218,8 @@ namespace Caldelio
                 // Minutes and seconds are packed as BCD digits, one nibble each: minute tens,
                 // minute units, second tens, second units. For example, minute 37 gives 0x37 in
                 // the high byte.
-                long i = (((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1));
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long i = (((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10));
                 // Bit 0 of register 2 is set before every clock register write. Registers are
                 // written in the order 48, 49, 51, 50, with pauses between them.
                 SetMaskValue(0x0001, 0x0001, 2);
@@ -245,7 +246,8 @@ namespace Caldelio
             }
             else
             {
-                long i = (((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long i = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xffff, (ushort)i, 48);
                 Thread.Sleep(300);

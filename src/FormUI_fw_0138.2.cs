@@ -388,10 +388,10 @@ namespace Caldelio
                     den = 7;
                 }
 
-                // Seconds are written one higher than the PC value, for example 12:34 becomes
-                // 0x3435. If the PC second is 59, the low nibble becomes 10, which is not a valid
-                // BCD digit and carries into the tens nibble.
-                long clock = (((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + (DateTime.Now.Second % 10 + 1));
+                // The time is written one second ahead of the PC clock, for example 12:34 becomes
+                // 0x3435.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long clock = (((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10));
                 // Write-enable is set again before every clock register. Each register write is
                 // followed by a pause before the next one.
                 SetMaskValue(0x0001, 0x0001, 2); // Enable Write  
@@ -452,9 +452,10 @@ namespace Caldelio
                     den = 7;
                 }
 
-                // Manual entry uses the same +1 on seconds as PC mode. Non-numeric text throws a
+                // Manual entry adds the same second as PC mode. Non-numeric text throws a
                 // FormatException out of this method.
-                long clock = (((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long clock = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
                 SetMaskValue(0x0001, 0x0001, 2); // Enable Write  
                 SetMaskValue(0xffff, clock, 76); // SetMinutes & SetSeconds (0x0000 - 0x5959)
                 Thread.Sleep(300);

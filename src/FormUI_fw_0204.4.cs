@@ -247,8 +247,8 @@ namespace Caldelio
             //RTC
             reg.Update(channel, realadresamoduluUI, rtcsekundy + 1);
             // The seconds register holds BCD: low nibble is units and the next nibble is tens.
-            // 0x3457 decodes to 57 seconds and 34 minutes, so the +1 added on write is not undone
-            // here.
+            // 0x3457 decodes to 57 seconds and 34 minutes, so the second added on write is not
+            // undone here.
             double sekundy = ((reg.LongValue & 0x000F) + (((reg.LongValue & 0x00F0) >> 4) * 10));
             if (sekundy < 10)
             { cassec = "0" + Convert.ToString(sekundy); }
@@ -342,9 +342,9 @@ namespace Caldelio
 
                 // Packs minutes and seconds as BCD digits, minute tens in bits 12-15, minute units
                 // in bits 8-11, second tens in bits 4-7, second units in bits 0-3. For 12:34:56
-                // the result is 0x3457, because 1 is added to the second units digit. If the units
-                // are 9 the sum carries into the tens nibble.
-                int s = ((((DateTime.Now.Minute) / 10) << 12) + ((DateTime.Now.Minute) % 10 << 8) + ((DateTime.Now.Second / 10) << 4) + (((DateTime.Now.Second) % 10) + 1));
+                // the result is 0x3457, because the time is taken one second ahead.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                int s = ((((ahead.Minute) / 10) << 12) + ((ahead.Minute) % 10 << 8) + ((ahead.Second / 10) << 4) + ((ahead.Second) % 10));
                 // Sets bit 0 of register 2 before every clock write. Each of the four clock
                 // registers is written in this same order: set the bit, write the value, then
                 // pause.
@@ -386,9 +386,10 @@ namespace Caldelio
                 else if (CbSynchronizeDay.Text == "Saturday") { den = 6; }
                 else if (CbSynchronizeDay.Text == "Sunday") { den = 7; }
 
-                // Same BCD layout and +1 on the seconds digit as the PC-time branch.
+                // Same BCD layout and added second as the PC-time branch.
                 // Convert.ToInt16 throws on non-numeric text, and nothing here catches it.
-                int s = ((((Convert.ToInt16(TbSynchronizeMinute.Text)) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text)) % 10 << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + (((Convert.ToInt16(TbSynchronizeSeconds.Text)) % 10) + 1));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                int s = ((((entered.Minutes) / 10) << 12) + ((entered.Minutes) % 10 << 8) + ((entered.Seconds / 10) << 4) + ((entered.Seconds) % 10));
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xffff, (long)s, 76);
                 System.Threading.Thread.Sleep(300);

@@ -536,11 +536,10 @@ namespace Caldelio
 
                 // Packs minutes and seconds as BCD: minute tens in bits 12-15, minute units in
                 // bits 8-11, second tens in bits 4-7, second units in bits 0-3. At 37 min 42 s
-                // this gives 0x3742, plus one, so 0x3743. The added 1 goes into the seconds units
-                // nibble and is not carried, so a seconds value ending in 9 gives 0xA in that
-                // nibble.
-                long vvalue = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) 
-                    + ((((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10)) + (1)));
+                // this gives 0x3743, as the time is taken one second ahead.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long vvalue = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) 
+                    + ((((ahead.Second / 10) << 4) + ((ahead.Second % 10))));
                 // Before each clock word, bit 0 of register 2 is set. Each word then goes to its
                 // own register, 76 to 79, as a full 16-bit write, with a pause before the next
                 // pair of writes.
@@ -605,11 +604,12 @@ namespace Caldelio
                 {
                     den = 7;
                 }
-                // Same layout as the PC branch, including the extra 1 in the seconds nibble. The
-                // entries are not range-checked, so a minute of 75 or an hour of 30 is encoded as
+                // Same layout as the PC branch, including the added second. The
+                // entries are not range-checked, so an hour of 30 is encoded as
                 // given. Non-numeric text throws and is not caught.
-                long vvalue = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) 
-                    + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + (1));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long vvalue = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) 
+                    + ((entered.Seconds / 10) << 4) + ((entered.Seconds % 10));
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, vvalue, 76);
                 System.Threading.Thread.Sleep(300);

@@ -560,12 +560,13 @@ namespace Caldelio {
                     }
                 }
                 // Minutes and seconds are packed as BCD, one decimal digit per nibble: minute
-                // tens, minute ones, second tens, second ones. The seconds ones digit is sent with
-                // 1 added. Example: 12:37:05 gives 0x3000 + 0x0700 + 0x0000 + 6 = 0x3706.
-                long bitvalue = (System.DateTime.Now.Minute / 10 << 12)
-                    + (System.DateTime.Now.Minute % 10 << 8)
-                    + (System.DateTime.Now.Second / 10 << 4)
-                    + ((System.DateTime.Now.Second % 10) + 1);
+                // tens, minute ones, second tens, second ones, one second ahead.
+                // Example: 12:37:05 gives 0x3706.
+                System.DateTime next = System.DateTime.Now.AddSeconds(1);
+                long bitvalue = (next.Minute / 10 << 12)
+                    + (next.Minute % 10 << 8)
+                    + (next.Second / 10 << 4)
+                    + (next.Second % 10);
                 // Sets bit 0 of register 2 before each clock word, and the whole word is written
                 // with mask 0xFFFF.
                 SetMaskValue(0x0001, 0x0001, 2);
@@ -650,10 +651,11 @@ namespace Caldelio {
 
                 // The same layout as the PC path, built from the text boxes. Convert.ToInt16
                 // throws on non-numeric text, and nothing in this method catches it.
-                long bitvalue = (System.Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12)
-                    + (System.Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8)
-                    + (System.Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4)
-                    + (System.Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long bitvalue = (entered.Minutes / 10 << 12)
+                    + (entered.Minutes % 10 << 8)
+                    + (entered.Seconds / 10 << 4)
+                    + (entered.Seconds % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, bitvalue, 76);
                 System.Threading.Thread.Sleep(300);

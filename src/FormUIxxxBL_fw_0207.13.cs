@@ -925,11 +925,12 @@ namespace Caldelio
             long value16;
 
             // Minutes and seconds are packed one decimal digit per nibble. For example, 37 minutes
-            // and 42 seconds gives 0x3742, and the +1 on the seconds units digit makes it 0x3743.
-            value16 = ((int)(DateTime.Now.Minute / 10)) << 12;
-            value16 += ((int)(System.DateTime.Now.Minute % 10) << 8);
-            value16 += (((int)(System.DateTime.Now.Second / 10)) << 4);
-            value16 += ((int)((System.DateTime.Now.Second % 10) + 1));
+            // and 42 seconds gives 0x3743, as the time is taken one second ahead.
+            System.DateTime next = System.DateTime.Now.AddSeconds(1);
+            value16 = ((int)(next.Minute / 10)) << 12;
+            value16 += ((int)(next.Minute % 10) << 8);
+            value16 += (((int)(next.Second / 10)) << 4);
+            value16 += ((int)(next.Second % 10));
 
             // Bit 0 of register 2 is set before every clock register write. The writes go to
             // registers 76, 77, 78 and 79 in that order, with a pause after each one.
@@ -1004,12 +1005,13 @@ namespace Caldelio
 
         long value16;
 
-            // Typed values use the same packing as the PC path, including the +1 on the seconds
-            // units digit. Convert.ToInt16 throws on text that is not numeric.
-            value16 = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12);
-            value16 += ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8);
-            value16 += ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4);
-            value16 += ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+            // Typed values use the same packing as the PC path, including the added second.
+            // Convert.ToInt16 throws on text that is not numeric.
+            System.TimeSpan entered = new System.TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+            value16 = ((entered.Minutes / 10) << 12);
+            value16 += ((entered.Minutes % 10) << 8);
+            value16 += ((entered.Seconds / 10) << 4);
+            value16 += (entered.Seconds % 10);
 
             SetMaskValue(0x0001, 0x0001, 2);
             SetMaskValue(0xffff, value16, 76);

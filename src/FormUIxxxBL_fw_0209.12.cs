@@ -46,9 +46,10 @@ namespace Caldelio
 				{
 					this.den = 7;
 				}
-				// Minutes and seconds go in as packed decimal digits, one per nibble, and the
-				// seconds ones digit gets 1 added. For 12 min 34 s this gives 0x1235.
-				long val = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + (DateTime.Now.Second % 10 + 1);
+				// Minutes and seconds go in as packed decimal digits, one per nibble, one second
+				// ahead. For 12 min 34 s this gives 0x1235.
+				DateTime next = DateTime.Now.AddSeconds(1);
+				long val = (next.Minute / 10 << 12) + (next.Minute % 10 << 8) + (next.Second / 10 << 4) + (next.Second % 10);
 				// Bit 0 of register 2 is set before each time register write.
 				this.SetMaskValue(1L, 1L, 2);
 				this.SetMaskValue(65535L, val, 76);
@@ -104,7 +105,8 @@ namespace Caldelio
 				{
 					this.den = 7;
 				}
-				long val2 = (Convert.ToInt16(this.TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(this.TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(this.TbSynchronizeSeconds.Text) / 10 << 4) + (Convert.ToInt16(this.TbSynchronizeSeconds.Text) % 10 + 1);
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(this.TbSynchronizeMinute.Text), Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
+				long val2 = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 				this.SetMaskValue(1L, 1L, 2);
 				this.SetMaskValue(65535L, val2, 76);
 				Thread.Sleep(300);

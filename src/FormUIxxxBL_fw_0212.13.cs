@@ -824,12 +824,11 @@ namespace Caldelio
                 {
                     den = 7;
                 }
-                // Minutes are in the high byte and seconds in the low byte, and 1 is added to the
-                // seconds units. For example, 37:45 gives 0x3745 + 1 = 0x3746. DateTime.Now is
-                // read again for each field, so a second boundary between reads can mix two
-                // moments.
-                Int64 j = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) +
-                          ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+                // Minutes are in the high byte and seconds in the low byte, one second ahead.
+                // For example, 37:45 gives 0x3746.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                Int64 j = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) +
+                          ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, j, 76);
                 // The pauses space out the register writes.
@@ -888,10 +887,11 @@ namespace Caldelio
                 }
                 // Uses the same layout as the PC branch, built from the entered fields.
                 // Convert.ToInt16 throws if a field is empty or not a number.
-                Int64 j = ((System.Convert.ToInt16(TbSynchronizeMinute.Text)/10) << 12) +
-                          ((System.Convert.ToInt16(TbSynchronizeMinute.Text)%10) << 8) +
-                          ((System.Convert.ToInt16(TbSynchronizeSeconds.Text)/10) << 4) +
-                          ((System.Convert.ToInt16(TbSynchronizeSeconds.Text)%10) + 1);
+                TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 j = ((entered.Minutes/10) << 12) +
+                          ((entered.Minutes%10) << 8) +
+                          ((entered.Seconds/10) << 4) +
+                          (entered.Seconds%10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, j, 76);
                 System.Threading.Thread.Sleep(300);

@@ -190,9 +190,10 @@ namespace Caldelio
                 }
 
                 // Minutes and seconds are packed as BCD, one decimal digit per nibble: minute tens
-                // in bits 12-15, minute units in 8-11, second tens in 4-7 and second units plus
-                // one in 0-3. For 37:45 the word is 0x3746.
-                long xxx = ((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + ((System.DateTime.Now.Second % 10) + 1);
+                // in bits 12-15, minute units in 8-11, second tens in 4-7 and second units in
+                // 0-3, one second ahead. For 37:45 the word is 0x3746.
+                System.DateTime next = System.DateTime.Now.AddSeconds(1);
+                long xxx = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
                 // Every time word is preceded by setting mask 1 to 1 in register 2. Keep this pair
                 // together and in this order for registers 76 to 79.
                 SetMaskValue(1, 1, 2);
@@ -257,7 +258,8 @@ namespace Caldelio
 
                 // Convert.ToInt16 throws on empty or non-numeric text, and nothing here catches
                 // it.
-                long xxx = ((System.Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((System.Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((System.Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((System.Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long xxx = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, xxx, 76);
                 System.Threading.Thread.Sleep(300);

@@ -146,13 +146,13 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
 
                 // Packs minutes and seconds as BCD nibbles into register 76: minute tens, minute
-                // units, second tens, second units. For example, 37:45 gives 0x3745, plus one, so
-                // 0x3746. The +1 lands only in the lowest nibble, so seconds ending in 9 carry
-                // into the tens nibble, 59 giving 0x..5A.
-                long hodnota = DateTime.Now.Minute / 10 << 12;
-                hodnota = hodnota + (DateTime.Now.Minute % 10 << 8);
-                hodnota = hodnota + (DateTime.Now.Second / 10 << 4);
-                hodnota = hodnota + (DateTime.Now.Second % 10 + 1);
+                // units, second tens, second units, one second ahead. For example, 37:45 gives
+                // 0x3746.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long hodnota = ahead.Minute / 10 << 12;
+                hodnota = hodnota + (ahead.Minute % 10 << 8);
+                hodnota = hodnota + (ahead.Second / 10 << 4);
+                hodnota = hodnota + (ahead.Second % 10);
                 // Every clock register write is preceded by setting bit 0 of register 2. The pair
                 // is repeated for each of registers 76 to 79.
                 SetMaskValue(0x0001, 0x0001, 0x0002);
@@ -201,10 +201,11 @@ namespace Caldelio
                 // Manually entered fields are not range-checked. Convert.ToInt16 throws on empty
                 // or non-numeric text, and nothing here catches it, so the button and timer stay
                 // disabled.
-                long hodnota = Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12;
-                hodnota = hodnota + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8);
-                hodnota = hodnota + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4);
-                hodnota = hodnota + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long hodnota = entered.Minutes / 10 << 12;
+                hodnota = hodnota + (entered.Minutes % 10 << 8);
+                hodnota = hodnota + (entered.Seconds / 10 << 4);
+                hodnota = hodnota + (entered.Seconds % 10);
                 SetMaskValue(0x0001, 0x0001, 0x0002);
                 SetMaskValue(0xFFFF, hodnota, 76);
                 Thread.Sleep(300);

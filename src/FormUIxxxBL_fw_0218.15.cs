@@ -130,8 +130,9 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
 
             // Packs minutes and seconds as BCD in one word, digit by digit: minute tens in bits
             // 12-15, minute units 8-11, second tens 4-7, second units 0-3. For 37:45 that gives
-            // 0x3745, and the trailing +1 makes it 0x3746.
-            long ttime = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + DateTime.Now.Second % 10 + 1;
+            // 0x3745, and the added second makes it 0x3746.
+            DateTime next = DateTime.Now.AddSeconds(1);
+            long ttime = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + next.Second % 10;
             // Every register write here is preceded by writing 1 to bit 0 of register 2, keeping
             // the order 76, 77, 78, 79.
             SetMaskValue(1, 1, 2);
@@ -176,8 +177,9 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
 
             // This uses the same BCD layout as the PC-time path. Each field must be 0-99 to fit
             // two digits, and any non-numeric entry throws out of this method.
-            long ttime = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) +
-                     ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1;
+            TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+            long ttime = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) +
+                     ((entered.Seconds / 10) << 4) + entered.Seconds % 10;
             SetMaskValue(1, 1, 2);
             SetMaskValue(65535, ttime, 76);
             Thread.Sleep(300);

@@ -521,9 +521,10 @@ namespace Caldelio
                     }
 
 
-                    // The minute and second are packed as four BCD nibbles, and 1 is added to the
-                    // seconds units nibble. Example: 12:32:45 becomes 0x3246.
-                    long sekundy = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+                    // The minute and second are packed as four BCD nibbles, one second ahead.
+                    // Example: 12:32:45 becomes 0x3246.
+                    DateTime ahead = DateTime.Now.AddSeconds(1);
+                    long sekundy = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                     // Bit 0 of register 2 is set before each clock word is written, and this is
                     // repeated for all four writes.
                     SetMaskValue(1, 1, 2);
@@ -606,7 +607,8 @@ namespace Caldelio
 
                     // Convert.ToInt16 throws FormatException on empty or non-numeric text, and
                     // nothing here catches it.
-                    long sekundy = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                    TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                    long sekundy = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                     SetMaskValue(1, 1, 2);
                     SetMaskValue(0xFFFF, sekundy, 76);
                

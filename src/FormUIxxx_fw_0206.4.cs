@@ -429,9 +429,10 @@ namespace Caldelio
 				else if (System.DateTime.Now.DayOfWeek.ToString() == "Saturday") { den = 6; }
 				else if (System.DateTime.Now.DayOfWeek.ToString() == "Sunday") { den = 7; }
 				#endregion
-             // Minutes and seconds are packed as four BCD nibbles into one word, with 1 added to
-             // the seconds nibble. For example, 12:34 gives 0x1234 + 1 = 0x1235.
-             Int64 value = ((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + ((System.DateTime.Now.Second % 10)+1);
+             // Minutes and seconds are packed as four BCD nibbles into one word, one second
+             // ahead. For example, 12:34 gives 0x1235.
+             System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+             Int64 value = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                     // Before each clock register write, bit 0 of register 2 is set first; the
                     // Czech notes on the later calls describe this as writing to RAM and unlocking
                     // writing. The clock words then go to 76..79 in order.
@@ -475,7 +476,8 @@ namespace Caldelio
 				#endregion
                 // The manual path packs the typed fields exactly like the PC path. A non-numeric
                 // field makes Convert.ToInt16 throw.
-                Int64 value = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10)+1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 value = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
                     SetMaskValue(0x0001, 0x0001, 2);
                     SetMaskValue(0xffff, value, 76);
                 System.Threading.Thread.Sleep(300);

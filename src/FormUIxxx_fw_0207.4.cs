@@ -437,12 +437,13 @@ namespace Caldelio
 
 
                 // Packs minutes in the high byte and seconds in the low byte as BCD, matching the
-                // layout decoded on read; the trailing +1 is added to the seconds digit before
-                // writing. Example: 12:34:56 gives 0x3456 + 1 = 0x3457.
-                Int64 value = ((System.DateTime.Now.Minute / 10) << 12) +
-                    ((System.DateTime.Now.Minute % 10) << 8) +
-                    ((System.DateTime.Now.Second / 10) << 4) +
-                    ((System.DateTime.Now.Second % 10) + 1);
+                // layout decoded on read, taken one second ahead. Example: 12:34:56 gives
+                // 0x3457.
+                System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+                Int64 value = ((ahead.Minute / 10) << 12) +
+                    ((ahead.Minute % 10) << 8) +
+                    ((ahead.Second / 10) << 4) +
+                    (ahead.Second % 10);
                 // Each clock write is preceded by the masked write of 1 to register 2, and the
                 // pair repeats for every register; keep the pair together and in this order.
                 SetMaskValue(0x1, 0x1, 2);//masked zapis//Zadavam spravny kod
@@ -515,8 +516,9 @@ namespace Caldelio
                 // Manual path: Convert.ToInt16 throws on empty or non-numeric text box contents,
                 // and no range check is done, so a value such as 75 minutes is written as invalid
                 // BCD.
-                Int64 value = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) +
-                    ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1;
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 value = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) +
+                    ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0x1, 0x1, 2);//masked zapis//Zadavam spravny kod
                 SetMaskValue(0xFFFF, value, 76);
                 System.Threading.Thread.Sleep(300);

@@ -38,9 +38,10 @@ namespace Caldelio
                     den = 7;
 
                 // Minute and second become four digits. For example, 37:05 packs to 0x3705, and
-                // the +1 makes it 0x3706.
-                long wbvalue = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) +
-                               (DateTime.Now.Second / 10 << 4) + (DateTime.Now.Second % 10 + 1);
+                // the added second makes it 0x3706.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long wbvalue = (next.Minute / 10 << 12) + (next.Minute % 10 << 8) +
+                               (next.Second / 10 << 4) + (next.Second % 10);
                 SetMaskValue(1, 1, 2);
                 Thread.Sleep(500);
                 SetMaskValue(65535, wbvalue, 48);
@@ -75,11 +76,12 @@ namespace Caldelio
             else
             {
                 // The typed minute and second are packed the same way as the PC time, with the
-                // same +1 on the seconds digit.
-                long wbvalue = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) +
-                               (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) +
-                               (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) +
-                               (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                // same added second.
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long wbvalue = (entered.Minutes / 10 << 12) +
+                               (entered.Minutes % 10 << 8) +
+                               (entered.Seconds / 10 << 4) +
+                               (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 Thread.Sleep(500);
                 SetMaskValue(65535, wbvalue, 48);

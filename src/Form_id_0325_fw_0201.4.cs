@@ -691,12 +691,13 @@ namespace Caldelio
 				else if(System.DateTime.Now.DayOfWeek.ToString() == "Sunday"){den = 7;}
 					   
 				// Minute tens go in bits 12-15, minute units in bits 8-11, second tens in bits
-				// 4-7, and second units plus one in bits 0-3. For 37 minutes 45 seconds this gives
-				// 0x3000 + 0x700 + 0x40 + 6 = 0x3746.
-				long val = (System.DateTime.Now.Minute/10 <<12) 
-						 + (((System.DateTime.Now.Minute) % 10) <<8) 
-						 + (System.DateTime.Now.Second/10 <<4) 
-						 + ((System.DateTime.Now.Second) % 10 + 1);
+				// 4-7, and second units in bits 0-3, one second ahead. For 37 minutes 45 seconds
+				// this gives 0x3746.
+				System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+				long val = (ahead.Minute/10 <<12) 
+						 + (((ahead.Minute) % 10) <<8) 
+						 + (ahead.Second/10 <<4) 
+						 + ((ahead.Second) % 10);
 				// Bit 1 of register 2 is set before each clock register write.
 				this.SetMaskValue(1,1,2);
 			    this.SetMaskValue(0xFFFF,val,48);
@@ -730,12 +731,13 @@ namespace Caldelio
 			    System.Threading.Thread.Sleep(300);
 			}else
 			{
-				// In manual entry every field is parsed as Int16 from its text box. Seconds carry
-				// the same +1 on the units nibble as in the PC branch.
-				long val = (System.Convert.ToInt16(this.TbSynchronizeMinute.Text)/10 <<12) 
-						 + (((System.Convert.ToInt16(this.TbSynchronizeMinute.Text)) % 10) <<8) 
-						 + (System.Convert.ToInt16(this.TbSynchronizeSeconds.Text)/10 <<4) 
-						 + ((System.Convert.ToInt16(this.TbSynchronizeSeconds.Text)) % 10 + 1);
+				// In manual entry every field is parsed as Int16 from its text box, with the same
+				// added second as in the PC branch.
+				TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(this.TbSynchronizeMinute.Text), System.Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
+				long val = (entered.Minutes/10 <<12) 
+						 + (((entered.Minutes) % 10) <<8) 
+						 + (entered.Seconds/10 <<4) 
+						 + ((entered.Seconds) % 10);
 				this.SetMaskValue(1,1,2);
 			    this.SetMaskValue(0xFFFF,val,48);
 			    System.Threading.Thread.Sleep(300);

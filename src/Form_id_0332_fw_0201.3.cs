@@ -919,8 +919,9 @@ namespace Caldelio
                 else if (System.DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
 
                 // Packs the minute tens, minute units, second tens and second units into four
-                // nibbles, then adds 1 to the low nibble. For example, 37:45 gives 0x3746.
-                Int64 data = (System.DateTime.Now.Minute / 10 << 12) + (System.DateTime.Now.Minute % 10 << 8) + (System.DateTime.Now.Second / 10 << 4) + (System.DateTime.Now.Second % 10 + 1);
+                // nibbles, one second ahead. For example, 37:45 gives 0x3746.
+                System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+                Int64 data = (ahead.Minute / 10 << 12) + (ahead.Minute % 10 << 8) + (ahead.Second / 10 << 4) + (ahead.Second % 10);
 
                 // Bit 0 of register 2 is set before each clock register write.
                 SetMaskValue(1, 1, 2);
@@ -952,10 +953,11 @@ namespace Caldelio
             }
             else
             {
-                // The manual entry uses the same packing as the PC branch, including the +1 on the
-                // seconds units nibble. Text that cannot be parsed throws out of this method
+                // The manual entry uses the same packing as the PC branch, including the added
+                // second. Text that cannot be parsed throws out of this method
                 // before the button and timer are re-enabled.
-                Int64 data = (System.Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (System.Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (System.Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + (System.Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 data = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, data, 48);

@@ -30,9 +30,10 @@ namespace Caldelio
                 else if (System.DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
 
                 // Minutes go in the high byte and seconds in the low byte, one BCD digit per
-                // nibble, with one added to the seconds units digit. For 12:37:05 this gives
-                // (3<<12)+(7<<8)+(0<<4)+(5+1) = 0x3706.
-                long valueh = ((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + ((System.DateTime.Now.Second % 10) + 1);
+                // nibble, one second ahead. For 12:37:05 this gives
+                // 0x3706.
+                System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+                long valueh = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 // Every register write in this method is preceded by setting bit 0 of register 2.
                 // The 300 ms sleeps space the writes on the bus.
                 SetMaskValue(0x0001, 1, 2);
@@ -62,7 +63,8 @@ namespace Caldelio
             {
                 // Uses the same packing as the PC path, read from the text boxes. Non-numeric text
                 // makes Convert.ToInt16 throw out of this method before anything is re-enabled.
-                long valuet = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long valuet = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0x0001, 1, 2);
                 SetMaskValue(0xFFFF, (ushort)valuet, 48);
                 System.Threading.Thread.Sleep(300);

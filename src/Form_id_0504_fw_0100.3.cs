@@ -229,13 +229,14 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Saturday") den = 6;
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
 
-                // Minutes and seconds go out as BCD, one decimal digit per nibble, and one is
-                // added to the seconds units digit. For 12:37:45 this gives
-                // (3<<12)+(7<<8)+(4<<4)+5+1 = 0x3746.
-                Int64 buffer = (((DateTime.Now.Minute) / 10) << 12)
-                + (((DateTime.Now.Minute) % 10) << 8)
-                + (((DateTime.Now.Second) / 10) << 4)
-                + (((DateTime.Now.Second) % 10) + 1);
+                // Minutes and seconds go out as BCD, one decimal digit per nibble, one second
+                // ahead. For 12:37:45 this gives
+                // 0x3746.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                Int64 buffer = (((ahead.Minute) / 10) << 12)
+                + (((ahead.Minute) % 10) << 8)
+                + (((ahead.Second) / 10) << 4)
+                + ((ahead.Second) % 10);
 
                 // Each clock register write is preceded by setting bit 0 of register 2, so the
                 // device sees that flag before every one of the four clock words.
@@ -277,10 +278,11 @@ namespace Caldelio
             {
                 // With manual entry the registers go out in the order 48, 49, 50, 51, and each
                 // pause is 500 ms instead of 300 ms.
-                Int64 buffer = (((Convert.ToInt16(TbSynchronizeMinute.Text)) / 10) << 12)
-                + (((Convert.ToInt16(TbSynchronizeMinute.Text)) % 10) << 8)
-                + (((Convert.ToInt16(TbSynchronizeSeconds.Text)) / 10) << 4)
-                + (((Convert.ToInt16(TbSynchronizeSeconds.Text)) % 10) + 1); 
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 buffer = (((entered.Minutes) / 10) << 12)
+                + (((entered.Minutes) % 10) << 8)
+                + (((entered.Seconds) / 10) << 4)
+                + ((entered.Seconds) % 10); 
 
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, buffer, 48);

@@ -182,8 +182,9 @@ namespace Caldelio {
                 }  
                 // Minutes and seconds go into one word as BCD digits: minute tens in bits 12-15,
                 // minute units in 8-11, second tens in 4-7 and second units in 0-3. For example,
-                // 37:42 packs the digits as 0x3742 before the units adjustment on the last term.
-                long buf = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+                // 37:42 packs as 0x3743, as the time is taken one second ahead.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long buf = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 // Every clock register write below is preceded by setting bit 0 of register 2. The
                 // pair must stay together and in this order for each of registers 48 to 51.
                 SetMaskValue(1, 1, 2);
@@ -214,7 +215,8 @@ namespace Caldelio {
                 // Manual entry uses the same BCD layout as the PC-time branch, but the text boxes
                 // must hold plain integers. Any parse failure throws before the remaining
                 // registers are written, leaving the clock partly updated.
-                long buf = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long buf = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, buf, 48);
                 System.Threading.Thread.Sleep(300);

@@ -395,9 +395,10 @@ namespace Caldelio
                     den = 6;
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday")
                     den = 7;
-                // Minutes and seconds are written as four BCD digits, and the code adds one to the
-                // seconds ones digit. For example, 37:45 gives 0x3746.
-                Int64 y = (((Convert.ToInt16(DateTime.Now.Minute)) / 10) << 12) + ((Convert.ToInt16(DateTime.Now.Minute) % 10) << 8) + ((Convert.ToInt16(DateTime.Now.Second) / 10) << 4) + ((Convert.ToInt16(DateTime.Now.Second) % 10) + 1);
+                // Minutes and seconds are written as four BCD digits, one second ahead. For
+                // example, 37:45 gives 0x3746.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                Int64 y = (((Convert.ToInt16(next.Minute)) / 10) << 12) + ((Convert.ToInt16(next.Minute) % 10) << 8) + ((Convert.ToInt16(next.Second) / 10) << 4) + ((Convert.ToInt16(next.Second) % 10));
                 // Before each clock register write, bit 0 of register 2 is set. The sleeps then
                 // space out the successive writes.
                 SetMaskValue(1, 1, 2);
@@ -428,7 +429,8 @@ namespace Caldelio
             {
                 // In manual mode the typed values are converted with no range check. The order of
                 // the writes differs from the PC branch, and the pauses here are 500 ms.
-                Int64 y = (((Convert.ToInt16(TbSynchronizeMinute.Text)) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 y = (((entered.Minutes) / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, y, 48);//TimeWrite
                 System.Threading.Thread.Sleep(300);

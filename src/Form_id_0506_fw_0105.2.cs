@@ -976,9 +976,10 @@ namespace Caldelio
 				}
 
 				// The clock registers take BCD: minute tens, minute units, second tens, second
-				// units in four nibbles. One is added to the seconds units digit, so 37 min 45 s
-				// gives 0x3746, and 9 seconds units gives nibble 0xA.
-				Int64 n1 = ((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + ((System.DateTime.Now.Second % 10) + 1);
+				// units in four nibbles, one second ahead, so 37 min 45 s
+				// gives 0x3746.
+				System.DateTime next = System.DateTime.Now.AddSeconds(1);
+				Int64 n1 = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
 
 				SetMaskValue(1, 1, 2);
 				// Every clock write is preceded by setting bit 0 of register 2. The pauses space
@@ -1020,10 +1021,11 @@ namespace Caldelio
 			else
 			{
 
-				// Same layout as in the PC branch, taken from the text boxes, with the same one
-				// added to the seconds units digit. Any box with non-numeric text throws before
+				// Same layout as in the PC branch, taken from the text boxes, with the same
+				// added second. Any box with non-numeric text throws before
 				// anything is written.
-				Int64 n1 = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + (((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1));
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				Int64 n1 = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + (((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
 
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(0xFFFF, n1, 48);

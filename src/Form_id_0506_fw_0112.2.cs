@@ -627,10 +627,10 @@ void TimeSynchronize()
         else if (DateTime.Now.DayOfWeek.ToString()=="Saturday") den=6;
         else if (DateTime.Now.DayOfWeek.ToString()=="Sunday") den=7;
         // Packs minutes and seconds as BCD nibbles: minute tens in bits 12-15, minute units in
-        // 8-11, second tens in 4-7, second units in 0-3. Example: 12:34 gives 0x1234. One is added
-        // to the seconds units digit, so 34 seconds is sent as 0x1235. A units digit of 9 becomes
-        // 10 and carries into the tens nibble.
-        int data= ((DateTime.Now.Minute/10)<<12)+((DateTime.Now.Minute%10)<<8)+((DateTime.Now.Second/10)<<4)+((DateTime.Now.Second%10)+1);
+        // 8-11, second tens in 4-7, second units in 0-3. Example: 12:34 gives 0x1234. The time is
+        // taken one second ahead, so 34 seconds is sent as 0x1235.
+        DateTime ahead = DateTime.Now.AddSeconds(1);
+        int data= ((ahead.Minute/10)<<12)+((ahead.Minute%10)<<8)+((ahead.Second/10)<<4)+(ahead.Second%10);
         // Each register write is preceded by a masked write of bit 0 to register 2. Then a full
         // 16-bit write goes to the time register. The pause leaves time between writes before the
         // next register is sent.
@@ -654,9 +654,10 @@ void TimeSynchronize()
         }
     else
         {
-        // Same layout as the PC-time branch, including the +1 on the seconds units digit. Entered
-        // values are not range-checked, so a minute of 75 is sent as-is as 0x75xx.
-        int data= ((Convert.ToInt16(TbSynchronizeMinute.Text)/10)<<12)+((Convert.ToInt16(TbSynchronizeMinute.Text)%10)<<8)+((Convert.ToInt16(TbSynchronizeSeconds.Text)/10)<<4)+((Convert.ToInt16(TbSynchronizeSeconds.Text)%10)+1);
+        // Same layout as the PC-time branch, including the added second. Entered
+        // values are not range-checked.
+        TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+        int data= ((entered.Minutes/10)<<12)+((entered.Minutes%10)<<8)+((entered.Seconds/10)<<4)+(entered.Seconds%10);
         SetMaskValue(0x0001,0x0001,2);SetMaskValue(0xffff,data,48);System.Threading.Thread.Sleep(300);
         if (CbSynchronizeDay.Text=="Monday") den=1;
          else if (CbSynchronizeDay.Text=="Tuesday") den=2;

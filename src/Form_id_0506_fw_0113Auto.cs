@@ -813,10 +813,10 @@ this.Refresh();
         }
         {
             // Packs minutes and seconds as BCD digits: minute tens in bits 12-15, minute units in
-            // 8-11, second tens in 4-7, second units plus one in 0-3. For 37 min 42 s the value is
-            // (3<<12)+(7<<8)+(4<<4)+3 = 0x3743. The +1 is added to the units digit only, so 59
-            // seconds gives a low nibble of 10, outside BCD.
-            Int64 munmum = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+            // 8-11, second tens in 4-7, second units in 0-3, one second ahead. For 37 min 42 s the
+            // value is 0x3743.
+            DateTime next = DateTime.Now.AddSeconds(1);
+            Int64 munmum = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
             // Each register write is preceded by setting bit 0 of register 2, and then a pause
             // follows it. The same pairing is kept for all four clock registers.
             SetMaskValue(1, 0x1, 2);
@@ -857,10 +857,11 @@ this.Refresh();
     else
     {
         {
-            // Same BCD layout as the PC-time branch, with the +1 on the second units digit.
+            // Same BCD layout as the PC-time branch, with the added second.
             // Convert.ToInt16 throws on empty or non-numeric text, which aborts the method with
             // the button and the reading timer still disabled.
-            Int64 munmum = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+            TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+            Int64 munmum = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
             SetMaskValue(1, 0x1, 2);
             SetMaskValue(65535, munmum, 48);
             System.Threading.Thread.Sleep(300);

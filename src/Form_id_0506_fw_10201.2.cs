@@ -896,10 +896,10 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Saturday") den = 6;
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
                 long c;
-                // Minute and second are packed as BCD nibbles with one added to the units of
-                // seconds. For 25:37 this gives 0x2000 + 0x500 + 0x30 + 8 = 0x2538. A units digit
-                // of 9 becomes 0xA and stays inside its own nibble.
-                c = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+                // Minute and second are packed as BCD nibbles, one second ahead. For 25:37 this
+                // gives 0x2538.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                c = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
                 // Every clock register write is preceded by the same SetMaskValue(1, 1, 2) call.
                 // The 300 ms pause after each write spaces the bus traffic.
                 SetMaskValue(1, 1, 2);
@@ -930,8 +930,9 @@ namespace Caldelio
                 long c;
                 // Non-numeric or empty text makes Convert.ToInt16 throw before the button and
                 // timer are re-enabled. The values are packed the same way as the PC-time branch,
-                // including the +1 on the seconds units.
-                c = ((Convert.ToInt16(TbSynchronizeMinute.Text)) / 10 << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text)) % 10 << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text)) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text)) % 10 + 1);
+                // including the added second.
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                c = ((entered.Minutes) / 10 << 12) + ((entered.Minutes) % 10 << 8) + ((entered.Seconds) / 10 << 4) + ((entered.Seconds) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, c, 48);
                 Thread.Sleep(300);

@@ -55,9 +55,10 @@ namespace Caldelio
                 }
 
                 // Minutes and seconds are packed as BCD, one decimal digit per nibble: minute
-                // tens, minute units, second tens, then second units plus one. At 37:45 this gives
+                // tens, minute units, second tens, second units, one second ahead. At 37:45 this gives
                 // 0x3746.
-                long SendValue_Minute = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + (DateTime.Now.Second %10 +1);
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long SendValue_Minute = (ahead.Minute / 10 << 12) + (ahead.Minute % 10 << 8) + (ahead.Second / 10 << 4) + (ahead.Second %10);
                 // Each clock register write is preceded by this write of 1 to bit 0 of register 2.
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, SendValue_Minute, 48);
@@ -90,7 +91,8 @@ namespace Caldelio
             {
                 // Same packing as for the PC clock, but the digits come from the text fields.
                 // Convert.ToInt16 throws on text that is not a number.
-                long SendValue_Minute = (Convert.ToInt16(TbSynchronizeMinute.Text)/10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) %10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text)/10 << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long SendValue_Minute = (entered.Minutes/10 << 12) + (entered.Minutes %10 << 8) + (entered.Seconds/10 << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, SendValue_Minute, 48);
                 Thread.Sleep(300);

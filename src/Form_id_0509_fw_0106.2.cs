@@ -54,11 +54,12 @@ namespace Caldelio
                 }
 
                 // Minutes and seconds go in packed decimal, one digit per nibble: minute 37,
-                // second 05 gives digits 0x3705 before the final addition.
-                long e = ((DateTime.Now.Minute / 10) << 12) +
-                         ((DateTime.Now.Minute % 10) << 8) +
-                         ((DateTime.Now.Second / 10) << 4) +
-                         ((DateTime.Now.Second % 10) + 1);
+                // second 05 gives 0x3706, as the time is taken one second ahead.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long e = ((ahead.Minute / 10) << 12) +
+                         ((ahead.Minute % 10) << 8) +
+                         ((ahead.Second / 10) << 4) +
+                         (ahead.Second % 10);
                 // Each register write below follows a write of bit 0 in index 2. The pair is
                 // repeated for every field, so keep the two together and in this order.
                 SetMaskValue(0x00000001, 0x00000001, 2);
@@ -100,10 +101,11 @@ namespace Caldelio
                 long xx;
                 // Convert.ToInt16 throws on empty or non-numeric text, and nothing here catches
                 // it. Values are not range-checked before packing.
-                xx = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) +
-                         ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) +
-                         ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) +
-                         ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                xx = ((entered.Minutes / 10) << 12) +
+                         ((entered.Minutes % 10) << 8) +
+                         ((entered.Seconds / 10) << 4) +
+                         (entered.Seconds % 10);
                 SetMaskValue(0x00000001, 0x00000001, 2);
                 SetMaskValue(0x0000FFFF, xx, 48);
                 Thread.Sleep(300);

@@ -41,10 +41,11 @@ namespace Caldelio
                 { den = 7; }
 
                 // Minutes and seconds are packed as four BCD digits, minute tens in bits 12-15
-                // down to second units in bits 0-3. The +1 applies to the seconds units digit
-                // only. Example: 12:37:45 gives 0x3745 + 1 = 0x3746.
-                Int64 input = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) +
-                              (DateTime.Now.Second / 10 << 4) + (DateTime.Now.Second % 10 + 1);
+                // down to second units in bits 0-3, one second ahead. Example: 12:37:45 gives
+                // 0x3746.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                Int64 input = (ahead.Minute / 10 << 12) + (ahead.Minute % 10 << 8) +
+                              (ahead.Second / 10 << 4) + (ahead.Second % 10);
                 // Every clock register write is preceded by the same 1/1 write to index 2, in both
                 // branches and for every field, so keep each pair together and in this order.
                 SetMaskValue(1, 1, 2);
@@ -78,11 +79,12 @@ namespace Caldelio
             }
             else
             {
-                // Manual entry uses the same BCD layout as the PC-time branch, including the +1 on
-                // the seconds units digit. Convert.ToInt16 throws on empty or non-numeric text,
+                // Manual entry uses the same BCD layout as the PC-time branch, including the added
+                // second. Convert.ToInt16 throws on empty or non-numeric text,
                 // and nothing here catches it.
-                Int64 input = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) +
-                     ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 input = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) +
+                     ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, input, 48);
                 System.Threading.Thread.Sleep(300);

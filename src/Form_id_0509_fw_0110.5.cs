@@ -347,9 +347,10 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Saturday") den = 6;
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") den = 7;
                 // Minutes and seconds are packed as BCD digits, minute tens in the top nibble down
-                // to seconds units in the lowest, with 1 added to the seconds units. For example,
-                // 37:42 gives 0x3000 + 0x0700 + 0x40 + 3 = 0x3743.
-                long get = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+                // to seconds units in the lowest, one second ahead. For example,
+                // 37:42 gives 0x3743.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long get = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 // Bit 0 of register 2 is set before each clock register write, and every write
                 // below repeats this pair in the same order.
                 SetMaskValue(0x0001, 0x0001, 2);
@@ -380,7 +381,8 @@ namespace Caldelio
             {
                 // This uses the same BCD layout as the PC-time branch, read from the text boxes.
                 // Each box must hold an integer that Convert.ToInt16 accepts.
-                long get = (((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long get = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, get, 48);
                 Thread.Sleep(300);

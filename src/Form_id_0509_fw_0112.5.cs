@@ -565,12 +565,13 @@ CreateAndRegisterVariables100( 147, 1);
                 { den = 7; }
 
                 //Minutes and seconds
-                Int64 time = ((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + (System.DateTime.Now.Second % 10) + 1;
+                System.DateTime ahead = System.DateTime.Now.AddSeconds(1);
+                Int64 time = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 // Bit 0 of register 2 is set again before every clock register write. Each pair is
                 // followed by a pause before the next one.
                 SetMaskValue(0x0001, 1, 2);
-                // For example, minute 37 and second 45 pack as 0x3745. One is added to the packed
-                // value before it is written.
+                // For example, minute 37 and second 45 pack as 0x3746, as the time is taken one
+                // second ahead.
                 SetMaskValue(0xFFFF, time, 48);
                 System.Threading.Thread.Sleep(300);
                 //8bit DayOfWeek + 8bit Hours
@@ -595,7 +596,8 @@ CreateAndRegisterVariables100( 147, 1);
             else
             {
                 //Minutes and seconds
-                Int64 time = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1;
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 time = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0x0001, 1, 2);
                 SetMaskValue(0xFFFF, time, 48);
                 System.Threading.Thread.Sleep(300);

@@ -532,7 +532,8 @@ namespace Caldelio
 					den = 7;
 				}
 				//Time
-				Int64 result = ( DateTime.Now.Minute / 10 ) << 12 | ( DateTime.Now.Minute % 10 ) << 8 | ( DateTime.Now.Second / 10 ) << 4 | ( ( DateTime.Now.Second % 10 ) + 1 );
+				DateTime ahead = DateTime.Now.AddSeconds(1);
+				Int64 result = ( ahead.Minute / 10 ) << 12 | ( ahead.Minute % 10 ) << 8 | ( ahead.Second / 10 ) << 4 | ( ahead.Second % 10 );
 				// Each register write is preceded by this write to register 2.
 				SetMaskValue( 1, 1, 2 );
 				SetMaskValue( 0xFFFF, result, 48 );
@@ -563,7 +564,8 @@ namespace Caldelio
 				Int64 result;
 				// Same encoding as the PC branch, but from the text boxes. Convert.ToInt16 throws
 				// a FormatException on empty or non-numeric text.
-				result = ( ( Convert.ToInt16( TbSynchronizeMinute.Text ) / 10 ) << 12 ) + ( ( Convert.ToInt16( TbSynchronizeMinute.Text ) % 10 ) << 8 ) + ( ( Convert.ToInt16( TbSynchronizeSeconds.Text ) / 10 ) << 4 ) + ( ( Convert.ToInt16( TbSynchronizeSeconds.Text ) % 10 ) + 1 );
+				TimeSpan entered = new TimeSpan( 0, Convert.ToInt16( TbSynchronizeMinute.Text ), Convert.ToInt16( TbSynchronizeSeconds.Text ) + 1 );
+				result = ( ( entered.Minutes / 10 ) << 12 ) + ( ( entered.Minutes % 10 ) << 8 ) + ( ( entered.Seconds / 10 ) << 4 ) + ( entered.Seconds % 10 );
 				SetMaskValue( 1, 1, 2 );
 				SetMaskValue( 0xFFFF, result, 48 );
 				System.Threading.Thread.Sleep( 300 );

@@ -55,8 +55,9 @@ namespace Caldelio
                     den = 7;
                 }
                 // Each decimal digit takes one nibble: minute tens, minute units, second tens,
-                // then second units plus one. For 14:37:05 this gives 0x3700 + 0x06 = 0x3706.
-                data = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + (DateTime.Now.Second % 10 + 1);
+                // then second units, one second ahead. For 14:37:05 this gives 0x3706.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                data = (next.Minute / 10 << 12) + (next.Minute % 10 << 8) + (next.Second / 10 << 4) + (next.Second % 10);
                 // Bit 0 of register 2 is set before every clock register write, in both branches.
                 SetMaskValue(1, 1, 2);
                 // The mask 65535 replaces the whole register.
@@ -88,7 +89,8 @@ namespace Caldelio
             {
                 // Same packing as the PC branch, but taken from the text boxes. Convert.ToInt16
                 // throws on text that is not an integer.
-                data = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                data = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, data, 48);
                 Thread.Sleep(300);

@@ -367,9 +367,9 @@ namespace Caldelio
 
                     // Minutes and seconds are packed as BCD nibbles: minute tens in bits 12-15,
                     // minute units in bits 8-11, second tens in bits 4-7, second units in bits
-                    // 0-3. For 14:37 this gives 0x1437 before the +1 on the seconds, so 0x1438 is
-                    // sent.
-                    long i_r = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + (DateTime.Now.Second % 10 + 1);
+                    // 0-3, one second ahead. For 14:37 this gives 0x1438.
+                    DateTime sendTime = DateTime.Now.AddSeconds(1);
+                    long i_r = (sendTime.Minute / 10 << 12) + (sendTime.Minute % 10 << 8) + (sendTime.Second / 10 << 4) + (sendTime.Second % 10);
                     // Bit 0 of register 2 is set before each clock register write, and the pair is
                     // repeated for every register. Keep each SetMaskValue(1, 1, 2) directly ahead
                     // of its clock write.
@@ -409,9 +409,10 @@ namespace Caldelio
                 else
                 {
                     // This is the same packing as the PC-time branch but taken from the text
-                    // boxes, again with +1 added to the seconds units. Values above 99 spill out
+                    // boxes, again one second ahead. Values above 99 spill out
                     // of their nibbles into neighbouring fields.
-                    long i_r = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                    TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                    long i_r = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
                     SetMaskValue(1, 1, 2);
                     SetMaskValue(65535, i_r, 48);
                     System.Threading.Thread.Sleep(300);

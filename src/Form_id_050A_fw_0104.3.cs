@@ -429,9 +429,9 @@ public partial class Form_id_050A_fw_0104 : Form
 		den = 7;
 	    }
 	    // Minutes and seconds are packed as BCD nibbles, tens then units: 12:34:56 gives 0x3457
-	    // for register 48. The seconds units are sent one higher than the PC clock, so 59 seconds
-	    // ends up as units 10.
-	    mask = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + (DateTime.Now.Second % 10 + 1);
+	    // for register 48, as the time is taken one second ahead of the PC clock.
+	    DateTime ahead = DateTime.Now.AddSeconds(1);
+	    mask = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
 	    // Each register write is preceded by setting bit 0 of register 2, and the four time
 	    // registers are written in sequence with a pause after each. Reordering or removing the
 	    // pauses changes what the controller receives between writes.
@@ -460,10 +460,11 @@ public partial class Form_id_050A_fw_0104 : Form
 	}
 	else
 	{
-	    // Manual entry uses the same BCD layout as the PC branch, including the +1 on seconds
-	    // units. Values are not range-checked here, so minute 75 would be packed as 0x75xx.
-	    mask = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) +
-		   (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+	    // Manual entry uses the same BCD layout as the PC branch, including the added second.
+	    // Values are not range-checked here.
+	    TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+	    mask = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) +
+		   (entered.Seconds % 10);
 	    SetMaskValue(1L, 1L, 2);
 	    SetMaskValue(65535L, mask, 48);
 	    System.Threading.Thread.Sleep(300);

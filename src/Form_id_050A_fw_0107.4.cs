@@ -499,9 +499,10 @@ namespace Caldelio
                 #endregion
 
                 // Minutes and seconds are packed as BCD, one decimal digit per nibble: 47 min 09 s
-                // gives 0x4709 before the final +1.
-                long hodnota = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) +
-                                  ((DateTime.Now.Second / 10) << 4) + (DateTime.Now.Second % 10) + 1;
+                // gives 0x4710, as the time is taken one second ahead.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long hodnota = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) +
+                                  ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 // Every field write below is preceded by setting bit 0x0001 in register 0x02, so
                 // keep that pairing when adding or reordering writes.
                 SetMaskValue(0x0001, 0x0001, 0x02);
@@ -534,10 +535,11 @@ namespace Caldelio
             {
                 // Same minute/second BCD layout as the PC branch, taken from the text boxes.
                 // Convert.ToInt16 throws on empty or non-numeric text.
-                long hodnota = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) +
-                    ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) +
-                    ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) +
-                    (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1;
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long hodnota = ((entered.Minutes / 10) << 12) +
+                    ((entered.Minutes % 10) << 8) +
+                    ((entered.Seconds / 10) << 4) +
+                    (entered.Seconds % 10);
                 SetMaskValue(0x0001, 0x0001, 0x02);
                 SetMaskValue(0xFFFF, hodnota, 0x30);
                 System.Threading.Thread.Sleep(300);

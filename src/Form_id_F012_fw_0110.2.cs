@@ -759,11 +759,11 @@ namespace Caldelio
                 { den = 6; }
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday")
                 { den = 7; }
-                // Minute and second are packed as BCD digits, with one added to the seconds ones
-                // digit. For 12:34 this gives 0x1235: minute tens in bits 12-15, minute ones in
-                // 8-11, second tens in 4-7, second ones plus one in 0-3. A seconds ones digit of 9
-                // gives 10, which carries into the second tens nibble: 59 becomes 0x005A.
-                long vsetko = (((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1));
+                // Minute and second are packed as BCD digits, one second ahead. For 12:34 this
+                // gives 0x1235: minute tens in bits 12-15, minute ones in
+                // 8-11, second tens in 4-7, second ones in 0-3.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long vsetko = (((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10));
 
                 // Bit 0 of register 2 is set before every clock register write, in both branches.
                 // Keep this pairing if a write is added or reordered.
@@ -799,10 +799,11 @@ namespace Caldelio
             }
             else
             {
-                // Same BCD packing and seconds offset as the PC branch, taken from the text boxes.
+                // Same BCD packing and added second as the PC branch, taken from the text boxes.
                 // Convert.ToInt16 throws on empty or non-numeric text. It then leaves the button
                 // and ReadingTimer disabled, because the re-enable lines below are never reached.
-                long vsetko = (((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1));
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long vsetko = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
 
                 SetMaskValue(0x1, 0x1, 2);
                 SetMaskValue(0xffff, vsetko, 48);

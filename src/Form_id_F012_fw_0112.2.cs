@@ -841,9 +841,9 @@ namespace Caldelio
                 }
 
                 // Register 48 holds minutes and seconds as digits. For example, at 12:37:42 it
-                // gets (3<<12)+(7<<8)+(4<<4)+(2+1) = 0x3743, because one is added to the last
-                // seconds digit.
-                Int64 wrdata = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+                // gets 0x3743, because the time is taken one second ahead.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                Int64 wrdata = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
                 // Bit 0 of register 2 is set to 1 before every clock register write, not only
                 // once.
                 SetMaskValue(0b0000000000000001, 1, 2);
@@ -876,10 +876,11 @@ namespace Caldelio
             }
             else
             {
-                // Manual entry uses the same layout as the PC branch, including the +1 on the last
-                // seconds digit. Any empty or non-numeric field throws, leaving the button and
+                // Manual entry uses the same layout as the PC branch, including the added
+                // second. Any empty or non-numeric field throws, leaving the button and
                 // timer disabled.
-                Int64 wrdata = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 wrdata = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0b0000000000000001, 1, 2);
                 SetMaskValue(0xffff, wrdata, 48);
                 Thread.Sleep(300);

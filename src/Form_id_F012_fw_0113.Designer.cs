@@ -409,8 +409,9 @@ namespace Caldelio
                 else if (System.DateTime.Now.DayOfWeek.ToString()=="Sunday")
                 {den = 7;}
 
-                Int64 input = ((System.DateTime.Now.Minute/10)<<12) + ((System.DateTime.Now.Minute%10)<<8)
-                    +((System.DateTime.Now.Second/10)<<4) + (System.DateTime.Now.Second%10 +1);
+                System.DateTime next = System.DateTime.Now.AddSeconds(1);
+                Int64 input = ((next.Minute/10)<<12) + ((next.Minute%10)<<8)
+                    +((next.Second/10)<<4) + (next.Second%10);
                 SetMaskValue(0X0001, 0X0001, 2);
                 SetMaskValue(0XFFFF, input, 48);
 
@@ -434,8 +435,9 @@ namespace Caldelio
             }
             else
             {
-                Int64 input = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8)
-                   + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 input = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8)
+                   + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0X0001, 0X0001, 2);
                 SetMaskValue(0XFFFF, input, 48);
 

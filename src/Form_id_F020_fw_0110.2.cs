@@ -870,9 +870,10 @@ namespace Caldelio
                                             den = 7;
 
                 // Packs minutes and seconds as BCD digits: minute tens in bits 12-15, minute units
-                // in 8-11, second tens in 4-7, second units plus one in 0-3. For example, 12:34
+                // in 8-11, second tens in 4-7, second units in 0-3, one second ahead. For example, 12:34
                 // gives 0x1235.
-                Int64 tempval = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + ((DateTime.Now.Second % 10) + 1);
+                DateTime next = DateTime.Now.AddSeconds(1);
+                Int64 tempval = (next.Minute / 10 << 12) + (next.Minute % 10 << 8) + (next.Second / 10 << 4) + (next.Second % 10);
                 SetMaskValue(1, 1, 0x02);
                 // Each clock register write is preceded by the same SetMaskValue(1, 1, 0x02) call.
                 // The 300 ms pauses space the writes out on the bus.
@@ -906,7 +907,8 @@ namespace Caldelio
                 // Same packing as the PC branch, built from the entered minute and seconds.
                 // Convert.ToInt16 throws on empty or non-numeric text, and the controls then stay
                 // disabled.
-                Int64 tempval = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 tempval = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 0x02);
                 SetMaskValue(65535, tempval, 48);
                 Thread.Sleep(300);

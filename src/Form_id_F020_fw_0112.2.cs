@@ -939,8 +939,9 @@ namespace Caldelio
         }
 
         //write data to register 48
-        Int64 value = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) +
-          ((DateTime.Now.Second % 10) + 1);
+        DateTime next = DateTime.Now.AddSeconds(1);
+        Int64 value = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) +
+          (next.Second % 10);
         // Each register write is preceded by this call, which the device comment marks as
         // switching to write state; keep the pair together and in this order for every register.
         SetMaskValue(1, 1, 0x2);//change state to write
@@ -971,8 +972,9 @@ namespace Caldelio
       else
       {
         //write data to register 48
-        Int64 value = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) +
-          ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+        TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+        Int64 value = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) +
+          (entered.Seconds % 10);
         SetMaskValue(1, 1, 0x2);//change state to write
         SetMaskValue(0xffff, value, 48);
         Thread.Sleep(300);

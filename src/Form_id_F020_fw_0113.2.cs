@@ -849,10 +849,11 @@ namespace Caldelio
 					den = 7;
 				}
 
-				// Minutes and seconds are packed as four BCD digits into register 48, with the
-				// seconds ones digit sent one higher than the PC value. For example, 37:45 gives
+				// Minutes and seconds are packed as four BCD digits into register 48, one second
+				// ahead of the PC clock. For example, 37:45 gives
 				// 0x3746.
-				long e = ((System.DateTime.Now.Minute/10)<<12) + (System.DateTime.Now.Minute%10<<8)+ ((System.DateTime.Now.Second/10)<<4) + (System.DateTime.Now.Second%10+1);
+				System.DateTime next = System.DateTime.Now.AddSeconds(1);
+				long e = ((next.Minute/10)<<12) + (next.Minute%10<<8)+ ((next.Second/10)<<4) + (next.Second%10);
 			
 				// This mask write on register 2 precedes every clock register write in both
 				// branches.
@@ -883,7 +884,8 @@ namespace Caldelio
 			{
 				// Manual path: same packing as the PC-time path, using the text boxes. Every field
 				// must parse as Int16, or Convert throws.
-				long e = ((System.Convert.ToInt16(TbSynchronizeMinute.Text)/10)<<12) + (System.Convert.ToInt16(TbSynchronizeMinute.Text)%10<<8)+ ((System.Convert.ToInt16(TbSynchronizeSeconds.Text)/10)<<4) + (System.Convert.ToInt16(TbSynchronizeSeconds.Text)%10+1);
+				TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				long e = ((entered.Minutes/10)<<12) + (entered.Minutes%10<<8)+ ((entered.Seconds/10)<<4) + (entered.Seconds%10);
 
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(65535,e ,48);

@@ -570,9 +570,10 @@ namespace Caldelio
 					den = 7;
 				}
 				// Minutes and seconds are packed as BCD digits, one per nibble: minute tens,
-				// minute units, second tens, then second units plus one. At 37:45 this gives
-				// (3<<12)+(7<<8)+(4<<4)+6 = 0x3746.
-				Int64 b = (DateTime.Now.Minute / 10 << 12) + (DateTime.Now.Minute % 10 << 8) + (DateTime.Now.Second / 10 << 4) + ((DateTime.Now.Second % 10) + 1);
+				// minute units, second tens, second units, one second ahead. At 37:45 this gives
+				// 0x3746.
+				DateTime ahead = DateTime.Now.AddSeconds(1);
+				Int64 b = (ahead.Minute / 10 << 12) + (ahead.Minute % 10 << 8) + (ahead.Second / 10 << 4) + (ahead.Second % 10);
 				// Every time-register write below is preceded by setting bit 0 of register 2. Keep
 				// the pair together and in this order.
 				SetMaskValue(1, 1, 2);
@@ -605,7 +606,8 @@ namespace Caldelio
 			{
 				// Same packing as the PC-time branch, but from the text boxes. Every field must
 				// parse as Int16, or an exception leaves the button and the timer disabled.
-				Int64 d = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) +1);
+				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				Int64 d = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, d, 48);
 				Thread.Sleep(300);

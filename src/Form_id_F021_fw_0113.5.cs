@@ -574,10 +574,10 @@ namespace Caldelio
                 }
 
                 // Minutes and seconds are packed as BCD digits: minute tens, minute units, second
-                // tens, second units. One is added to the seconds units digit. For example, 37:25
-                // gives 0x3726. At 59 seconds the units digit becomes 10, which is written into
-                // the low nibble as 0xA.
-                Int64 ty1 = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + (DateTime.Now.Second % 10 + 1);
+                // tens, second units, one second ahead. For example, 37:25
+                // gives 0x3726.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                Int64 ty1 = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 // The mask-1 value-1 write to register 2 comes before every clock register write.
                 // Each clock write in both branches repeats this pairing.
                 SetMaskValue(1, 1, 2);
@@ -610,10 +610,11 @@ namespace Caldelio
             }
             else
             {
-                // This uses the same BCD layout and +1 on the seconds units as the PC branch,
+                // This uses the same BCD layout and added second as the PC branch,
                 // built from the text boxes. Any non-numeric box throws before the remaining
                 // writes and before the controls are re-enabled.
-                Int64 ty1 = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 ty1 = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, ty1, 48);
                 Thread.Sleep(300);

@@ -582,9 +582,10 @@ namespace Caldelio
           this.den = 6;
         else if (Convert.ToString(DateTime.Now.DayOfWeek) == "Sunday")
           this.den = 7;
-        // The word is minutes then seconds, one BCD digit per nibble, and the seconds units digit
-        // is raised by one. Example: 37:45 gives 0x3746.
-        long num1 = (long) (DateTime.Now.Minute / 10 << 12) + (long) (DateTime.Now.Minute % 10 << 8) + (long) (DateTime.Now.Second / 10 << 4) + (long) (DateTime.Now.Second % 10 + 1);
+        // The word is minutes then seconds, one BCD digit per nibble, one second ahead.
+        // Example: 37:45 gives 0x3746.
+        DateTime ahead = DateTime.Now.AddSeconds(1);
+        long num1 = (long) (ahead.Minute / 10 << 12) + (long) (ahead.Minute % 10 << 8) + (long) (ahead.Second / 10 << 4) + (long) (ahead.Second % 10);
         this.SetMaskValue(1L, 1L, 2);
         this.SetMaskValue((long) ushort.MaxValue, num1, 48);
         Thread.Sleep(300);
@@ -611,7 +612,8 @@ namespace Caldelio
       {
         // Same layout as the PC branch, taken from the text boxes. Convert.ToInt16 throws on
         // non-numeric text.
-        long num1 = (long) (Convert.ToInt16(this.TbSynchronizeMinute.Text) / 10 << 12) + (long) (Convert.ToInt16(this.TbSynchronizeMinute.Text) % 10 << 8) + (long) (Convert.ToInt16(this.TbSynchronizeSeconds.Text) / 10 << 4) + (long) (Convert.ToInt16(this.TbSynchronizeSeconds.Text) % 10 + 1);
+        TimeSpan entered = new TimeSpan(0, Convert.ToInt16(this.TbSynchronizeMinute.Text), Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
+        long num1 = (long) (entered.Minutes / 10 << 12) + (long) (entered.Minutes % 10 << 8) + (long) (entered.Seconds / 10 << 4) + (long) (entered.Seconds % 10);
         this.SetMaskValue(1L, 1L, 2);
         this.SetMaskValue((long) ushort.MaxValue, num1, 48);
         Thread.Sleep(300);

@@ -708,7 +708,8 @@ namespace Caldelio
                     den = 7;
                 }
                 //Registers minutes and seconds
-                long value = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1);
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long value = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, value, 48);
                 // The pause gives the device time between consecutive register writes.
@@ -732,7 +733,8 @@ namespace Caldelio
             else
             {
                 //Registers minutes and seconds
-                long value = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long value = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, value, 48);
                 Thread.Sleep(300);

@@ -36,13 +36,14 @@ namespace Caldelio
                 else if (DateTime.Now.DayOfWeek.ToString() == "Friday") { den = 5; }
                 else if (DateTime.Now.DayOfWeek.ToString() == "Saturday") { den = 6; }
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") { den = 7; }
-                // The time goes out as packed BCD, one decimal digit per nibble, and the low
-                // nibble is the seconds units plus one. For 14:37:42 the register gets
-                // (3<<12)+(7<<8)+(4<<4)+(2+1) = 0x3743.
-                long writeValue = ((DateTime.Now.Minute / 10) << 12) +
-                            ((DateTime.Now.Minute % 10) << 8) +
-                            ((DateTime.Now.Second / 10) << 4) +
-                            ((DateTime.Now.Second % 10) + 1);
+                // The time goes out as packed BCD, one decimal digit per nibble, one second
+                // ahead. For 14:37:42 the register gets
+                // 0x3743.
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long writeValue = ((next.Minute / 10) << 12) +
+                            ((next.Minute % 10) << 8) +
+                            ((next.Second / 10) << 4) +
+                            (next.Second % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, (ushort)writeValue, 48);
                 Thread.Sleep(300);
@@ -77,10 +78,11 @@ namespace Caldelio
                 // In the manual branch every field is parsed from its text box with
                 // Convert.ToInt16. Text that is not a number throws before or between the register
                 // writes.
-                long writeValue = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) +
-                    ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) +
-                    ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) +
-                    ((Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long writeValue = ((entered.Minutes / 10) << 12) +
+                    ((entered.Minutes % 10) << 8) +
+                    ((entered.Seconds / 10) << 4) +
+                    (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, (ushort)writeValue, 48);
                 Thread.Sleep(300);

@@ -54,10 +54,10 @@ namespace Caldelio
                 }
 
                 // Each clock word is packed as BCD, one decimal digit per nibble. For 14:37 this
-                // gives 0x1400 + 0x30 + (7 + 1) = 0x1438, because the seconds ones digit is
-                // written one higher than the PC value.
-                long sync = (DateTime.Now.Minute/10 << 12) + (DateTime.Now.Minute%10 << 8) +
-                           (DateTime.Now.Second/10 << 4) + (DateTime.Now.Second%10 + 1);
+                // gives 0x1438, because the time is written one second ahead of the PC clock.
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long sync = (ahead.Minute/10 << 12) + (ahead.Minute%10 << 8) +
+                           (ahead.Second/10 << 4) + (ahead.Second%10);
                 // Bit 0 of register 2 is set before every clock word is written, and the same step
                 // is repeated before each of the four words.
                 SetMaskValue(1, 1, 2);
@@ -94,13 +94,14 @@ namespace Caldelio
 
             else
             {
-                // Manual entry uses the same BCD layout as the PC branch, including the +1 on the
-                // seconds ones digit. Every field must be numeric, or Convert.ToInt16 throws
+                // Manual entry uses the same BCD layout as the PC branch, including the added
+                // second. Every field must be numeric, or Convert.ToInt16 throws
                 // part-way through the sequence.
-                long cas = (Convert.ToInt16(TbSynchronizeMinute.Text)/10 << 12) +
-                           (Convert.ToInt16(TbSynchronizeMinute.Text)%10 << 8) +
-                           (Convert.ToInt16(TbSynchronizeSeconds.Text)/10 << 4) +
-                           (Convert.ToInt16(TbSynchronizeSeconds.Text)%10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long cas = (entered.Minutes/10 << 12) +
+                           (entered.Minutes%10 << 8) +
+                           (entered.Seconds/10 << 4) +
+                           (entered.Seconds%10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, (ushort) cas, 48);
                 Thread.Sleep(300);

@@ -476,9 +476,10 @@ namespace Caldelio
                 }
 
                 // Minute and second are packed as four digits: minute tens, minute units, second
-                // tens and second units plus one. At 14:37:05 this gives 0x3700 + 0x05 + 1 =
+                // tens and second units, one second ahead. At 14:37:05 this gives
                 // 0x3706.
-                long prgTime = (((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((DateTime.Now.Second % 10) + 1));
+                DateTime ahead = DateTime.Now.AddSeconds(1);
+                long prgTime = (((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) + ((ahead.Second / 10) << 4) + (ahead.Second % 10));
                 // Bit 0 of register 2 is set before every clock word. Keep each pair together and
                 // in this order.
                 this.SetMaskValue(0x0001, 0x0001, 2);
@@ -511,7 +512,8 @@ namespace Caldelio
             {
 
                 // scheduler - clock set
-                long prgTime = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long prgTime = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 this.SetMaskValue(0x0001, 0x0001, 2);
                 this.SetMaskValue(0xFFFF, prgTime, 48);
                 System.Threading.Thread.Sleep(300);

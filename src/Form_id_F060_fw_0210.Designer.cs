@@ -67,7 +67,8 @@ namespace Caldelio {
                 else if (DateTime.Now.DayOfWeek.ToString() == "Sunday") {
                     den = 7;
                 }
-                Int64 cas = DateTime.Now.Minute / 10 << 12 | DateTime.Now.Minute % 10 << 8 | DateTime.Now.Second / 10 << 4 | (DateTime.Now.Second % 10 + 1);
+                DateTime next = DateTime.Now.AddSeconds(1);
+                Int64 cas = next.Minute / 10 << 12 | next.Minute % 10 << 8 | next.Second / 10 << 4 | (next.Second % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, (UInt16)cas, 48);
                 System.Threading.Thread.Sleep(300);
@@ -90,7 +91,8 @@ namespace Caldelio {
                 System.Threading.Thread.Sleep(300);
             }
             else {
-                Int64 cas = (Convert.ToInt16(TbSynchronizeMinute.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMinute.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeSeconds.Text) / 10 << 4) + (Convert.ToInt16(TbSynchronizeSeconds.Text) % 10 + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 cas = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, (UInt16)cas, 48);
                 System.Threading.Thread.Sleep(300);
