@@ -802,9 +802,9 @@ namespace Caldelio
 				SetMaskValue(1L, 1L, 2);
 				SetMaskValue(65535L, val, 49);
 				System.Threading.Thread.Sleep(300);
-				// Even in the PC-time branch, the year is taken from the year box, not from the PC
-				// clock. It is stored as two BCD digits after 2000, so 2024 gives 0x24.
-				val = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+				// In the PC-time branch the year is taken from the PC clock. It is stored as two
+				// BCD digits after 2000, so 2024 gives 0x24.
+				val = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
 				SetMaskValue(1L, 1L, 2);
 				SetMaskValue(65535L, val, 51);
 				System.Threading.Thread.Sleep(300);

@@ -701,9 +701,9 @@ namespace Caldelio
                 this.SetMaskValue(1L, 1L, 2);
                 this.SetMaskValue(65535L, Value, 49);
                 System.Threading.Thread.Sleep(300);
-                // The year comes from TbSynchronizeYear even in the PC-clock branch. It is sent as
-                // the two BCD digits of year minus 2000 and throws if the text is not a number.
-                Value = (long)((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) / 10 << 4) + (long)((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10);
+                // The year comes from the PC clock in the PC-clock branch. It is sent as
+                // the two BCD digits of year minus 2000.
+                Value = (long)((DateTime.Now.Year - 2000) / 10 << 4) + (long)((DateTime.Now.Year - 2000) % 10);
                 this.SetMaskValue(1L, 1L, 2);
                 // This branch writes register 51 before register 50. The manual branch writes 50
                 // first.

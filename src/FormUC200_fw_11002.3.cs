@@ -678,11 +678,10 @@ namespace Caldelio
                 
                 Thread.Sleep(300);
 
-                // The year is always taken from TbSynchronizeYear, even in the PC-time branch. It
+                // In the PC-time branch the year is taken from the PC clock. It
                 // is stored as two BCD digits of (year - 2000). If that difference is 31: (3<<4)+1
-                // = 0x31 = 49. Non-numeric text makes Convert.ToInt16 throw, and this method has
-                // no catch.
-                toSet = (((System.Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((System.Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10);
+                // = 0x31 = 49.
+                toSet = (((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, toSet, 51);
                 

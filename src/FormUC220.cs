@@ -62,9 +62,9 @@ namespace Caldelio
                 Thread.Sleep(300);
 
 
-                // The year is taken from TbSynchronizeYear even in the PC branch. It is stored as
+                // In the PC branch the year is taken from the PC clock. It is stored as
                 // an offset from 2000 in two decimal nibbles, so 2031 gives (3<<4)+1 = 0x31.
-                a = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10); /// year
+                a = ((DateTime.Now.Year - 2000) / 10 << 4) + ((DateTime.Now.Year - 2000) % 10); /// year
 
                 SetMaskValue(1, 1, 2);
                 // The PC branch writes register 51 (year) before 50 (month and day), while the

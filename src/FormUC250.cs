@@ -59,10 +59,9 @@ namespace Caldelio
                 SetMaskValue(65535, (ushort)pomuc, 49);
                 System.Threading.Thread.Sleep(300);
 
-                // The year always comes from the text box, even when PC time is selected. It is
-                // stored as two BCD digits of the year minus 2000, so 2024 becomes 0x24. A
-                // non-numeric entry throws here, and the button and timer stay disabled.
-                pomuc = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                // In PC-time mode the year comes from the PC clock. It is
+                // stored as two BCD digits of the year minus 2000, so 2024 becomes 0x24.
+                pomuc = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, (ushort)pomuc, 51);
                 System.Threading.Thread.Sleep(300);
