@@ -722,6 +722,8 @@ namespace Caldelio
 		ReadingTimer.Enabled = false;		
 		// The form is repainted so the disabled button shows before the blocking sleeps below.
 		Refresh();
+		try
+		{
 
 
 
@@ -765,8 +767,12 @@ namespace Caldelio
 		    Thread.Sleep(500);
 		}
 
-		BtSynchronize.Enabled = true;
-		ReadingTimer.Enabled = true;
+		}
+		finally
+		{
+			BtSynchronize.Enabled = true;
+			ReadingTimer.Enabled = true;
+		}
 	}
 	//Rb_SetMode########################
 	void RbPresenceModeHotelSetModeComfort_CheckedChanged(object sender, EventArgs e)

@@ -755,6 +755,8 @@ namespace Caldelio
 			BtSynchronize.Enabled = false;
 			ReadingTimer.Enabled = false;
 			Refresh();
+			try
+			{
 			if (ChbSynchronizePCTime.Checked)
 			{
 				// DayOfWeek.ToString gives the English enum name whatever the culture, so these
@@ -820,7 +822,7 @@ namespace Caldelio
 			else
 			{
 				// Non-numeric or empty boxes make Convert.ToInt16 throw here. Nothing in this
-				// method catches it, and the button and timer would then stay disabled.
+				// method catches it.
 				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
 				long val = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 				SetMaskValue(1L, 1L, 2);
@@ -867,10 +869,13 @@ namespace Caldelio
 				SetMaskValue(65535L, val, 51);
 				System.Threading.Thread.Sleep(500);
 			}
-			// The button and timer are turned back on only when every write above has returned
-			// without an exception.
-			BtSynchronize.Enabled = true;
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				// The button and timer are turned back on also when a write above throws.
+				BtSynchronize.Enabled = true;
+				ReadingTimer.Enabled = true;
+			}
 		}
 	}
 }

@@ -24,6 +24,8 @@ namespace Caldelio
             // The form is repainted now because the sleeps below block the UI thread until the
             // method returns.
             this.Refresh();
+            try
+            {
 
             if (Chb_RTC_SynchronizePCTime.Checked == true)
             {
@@ -108,9 +110,13 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
 
-            // Polling resumes only after the last write and its pause.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // Polling resumes after the last write and its pause, also when a step throws.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         //---------------------------------------------------------------------------

@@ -22,6 +22,8 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             // Refresh repaints now so the disabled button shows before the blocking sleeps start.
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked == true)
             {
                 // DayOfWeek.ToString() returns the English enum name in every culture, so these
@@ -149,10 +151,13 @@ namespace Caldelio
                 SetMaskValue(65535, (ushort)temp, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            // Re-enables what was disabled at the start, so polling resumes only after all four
-            // clock registers are written.
-            this.BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // Re-enables what was disabled at the start, also when a write above throws.
+                this.BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
         /// <summary>
         /// Sorts seven blocks of SCHEDULE, one per day, each holding six entries stored as (key,

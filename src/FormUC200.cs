@@ -653,6 +653,8 @@ namespace Caldelio
             // Repaints before the Sleep calls block the UI thread, so the disabled button is
             // actually shown.
             this.Refresh();
+            try
+            {
             if (this.ChbSynchronizePCTime.Checked)
             {
                 // Weekdays are numbered 1 = Monday to 7 = Sunday. DayOfWeek's own numbering puts
@@ -772,8 +774,12 @@ namespace Caldelio
                 this.SetMaskValue(65535L, Value, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            this.BtSynchronize.Enabled = true;
-            this.ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                this.BtSynchronize.Enabled = true;
+                this.ReadingTimer.Enabled = true;
+            }
         }
 
         //Setting Schedule

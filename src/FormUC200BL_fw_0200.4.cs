@@ -813,6 +813,8 @@ namespace Caldelio
 			ReadingTimer.Enabled = false;
 			// Repaints now so the disabled button shows before the sleeps block the message loop.
 			Refresh();
+			try
+			{
 			if (ChbSynchronizePCTime.Checked)
 			{
 				// Maps the day to 1 for Monday through 7 for Sunday. If nothing matches, den keeps
@@ -933,10 +935,13 @@ namespace Caldelio
 				Thread.Sleep(500);
 			}
 			
-			// Re-enables the button and periodic reading only if every step above finished without
-			// an exception.
-			BtSynchronize.Enabled = true;
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				// Re-enables the button and periodic reading, also when a step above throws.
+				BtSynchronize.Enabled = true;
+				ReadingTimer.Enabled = true;
+			}
 		}
 	}
 }

@@ -682,6 +682,8 @@ namespace Caldelio
             // Repaints the form now, so the disabled button shows before the sleeps below block
             // the UI thread for more than a second.
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked == true)
             {
                 // Maps the day of the week to 1 (Monday) through 7 (Sunday). If no name matches,
@@ -762,9 +764,13 @@ namespace Caldelio
                 SetMaskValue(0xffff, value, 51);
                 Thread.Sleep(500);
             }
-            // Turns polling and the button back on only after all four words have been written.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // Turns polling and the button back on after the four words, also when a write throws.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         #endregion

@@ -622,6 +622,8 @@ namespace Caldelio
             // Repaints now, so the disabled button shows before the UI thread blocks in the
             // Thread.Sleep calls below.
             this.Refresh();
+            try
+            {
 
             // The PC branch writes registers 48, 49, 51, 50 in that order. The manual branch
             // writes 48, 49, 50, 51. Each write is preceded by setting bit 0 of register 2 and
@@ -754,9 +756,13 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
             
-            // These lines are reached only when no conversion above has thrown.
-            this.BtSynchronize.Enabled = true;
-            this.ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // These lines run also when a conversion above has thrown.
+                this.BtSynchronize.Enabled = true;
+                this.ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>

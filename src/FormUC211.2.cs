@@ -415,6 +415,8 @@ namespace Caldelio
 			BtSynchronize.Enabled = false;
 			ReadingTimer.Enabled = false;
 			this.Refresh();
+			try
+			{
 
 			// Each clock register write is preceded by setting bit 0 of register 2. Every pair is
 			// written separately, and a pause follows each one.
@@ -486,8 +488,7 @@ namespace Caldelio
 			else
 			{
 				// Same BCD packing as the PC-time branch, including the added second.
-				// Convert.ToInt16 throws FormatException on an empty or non-numeric box,
-				// which leaves BtSynchronize and ReadingTimer disabled.
+				// Convert.ToInt16 throws FormatException on an empty or non-numeric box.
 				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
 				int minsec = ((entered.Minutes / 0x0A) << 12) + ((entered.Minutes % 0x0A) << 8) + ((entered.Seconds / 0x0A) << 4) + (entered.Seconds % 0x0A);
 				//unlock writing to real time
@@ -539,8 +540,12 @@ namespace Caldelio
 				System.Threading.Thread.Sleep(500); // for correct writing to device
 			}
 
-			BtSynchronize.Enabled = true;
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				BtSynchronize.Enabled = true;
+				ReadingTimer.Enabled = true;
+			}
 		}
 		/// <summary>
 		/// This bubble-sorts seven blocks of register pairs in SCHEDULE, starting at 0x36, 0x42,

@@ -22,6 +22,8 @@ namespace Caldelio
             // The Thread.Sleep calls below block the UI thread, so the form is repainted now to
             // show the disabled button.
             this.Refresh();
+            try
+            {
 
             if (Chb_RTC_SynchronizePCTime.Checked)
             {
@@ -142,8 +144,12 @@ namespace Caldelio
                 Thread.Sleep(500);
 
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         // schedule sorting-----------------------------------

@@ -23,6 +23,8 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             // Repaints now so the disabled button shows before the blocking sleeps start.
             Refresh();
+            try
+            {
 
 
             if (ChbSynchronizePCTime.Checked)
@@ -114,10 +116,13 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
 
-            // Re-enabled only when every write succeeded. An exception above leaves both the
-            // button and the polling timer off.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // Re-enabled also when a write above throws.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
         #endregion
 

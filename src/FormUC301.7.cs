@@ -203,6 +203,8 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             // Repainting here shows the disabled button before the blocking sleeps start.
             Refresh();
+            try
+            {
             if (this.ChbSynchronizePCTime.Checked)
             {
                 // den is matched against English day names. If nothing matches, it keeps its
@@ -273,8 +275,12 @@ namespace Caldelio
                 SetMaskValue(0xffff, (ushort)i, 51);
                 Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         protected override void Dispose(bool disposing)

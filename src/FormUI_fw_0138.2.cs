@@ -349,13 +349,15 @@ namespace Caldelio
 
         /// <summary>
         /// Polling is stopped while the clock registers are written so that timer reads do not
-        /// interleave with the writes. Polling is only re-enabled if no conversion throws.
+        /// interleave with the writes. Polling is re-enabled also when a conversion throws.
         /// </summary>
         private void TimeSynchronize()
         {
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked)
             {
@@ -475,8 +477,12 @@ namespace Caldelio
                 SetMaskValue(0xffff, clock, 79); // SetYear                    
                 Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         private void pictureBox2_Click(object sender, EventArgs e)

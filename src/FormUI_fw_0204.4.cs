@@ -327,6 +327,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             this.ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked == true)
             {
@@ -406,10 +408,13 @@ namespace Caldelio
                 SetMaskValue(0xffff, (long)s, 79);
                 System.Threading.Thread.Sleep(500);
             }
-            // Re-enables the button and polling only on the normal path. An exception above leaves
-            // both disabled.
-            BtSynchronize.Enabled = true;
-            this.ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // Re-enables the button and polling, also when a step above throws.
+                BtSynchronize.Enabled = true;
+                this.ReadingTimer.Enabled = true;
+            }
         }
 
         //-------------click--------------

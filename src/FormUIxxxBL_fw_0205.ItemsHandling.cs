@@ -495,11 +495,13 @@ namespace Caldelio
         private void TimeSynchronize()
         {
             // Disables the button and the reading timer, then repaints so the change shows before
-            // the blocking sleeps. If anything below throws, the last two lines are not reached,
-            // and the button and timer stay disabled.
+            // the blocking sleeps. If anything below throws, the finally block still turns the
+            // button and timer back on.
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked)
             {
@@ -631,8 +633,12 @@ namespace Caldelio
                 SetMaskValue(0xffff, vvalue, 79);
                 System.Threading.Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>

@@ -501,13 +501,15 @@ namespace Caldelio {
         private void TimeSynchronize()
         {
             // The button and the reading timer are switched off first so that the periodic read
-            // cannot run between the clock writes. They are switched back on only at the end of
-            // the method.
+            // cannot run between the clock writes. They are switched back on at the end of
+            // the method, also after an exception.
             BtSynchronize.Enabled = false;
             this.ReadingTimer.Enabled = false;
             // Repaints now, so the disabled button shows before the Sleep calls below block the UI
             // thread.
             this.Refresh();
+            try
+            {
             // The year is always taken from TbSynchronizeYear, even when the PC time is used.
             if (ChbSynchronizePCTime.Checked == true)
             {
@@ -678,8 +680,12 @@ namespace Caldelio {
                 SetMaskValue(0xFFFF, bitvalue, 79);
                 System.Threading.Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            this.ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                this.ReadingTimer.Enabled = true;
+            }
         }
 
 

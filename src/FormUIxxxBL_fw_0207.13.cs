@@ -889,6 +889,8 @@ namespace Caldelio
         // Refresh repaints the disabled button before the blocking sleeps below, which run on the
         // UI thread.
         this.Refresh();
+        try
+        {
         if (this.ChbSynchronizePCTime.Checked)
         {
             // The weekday is coded 1 for Monday through 7 for Sunday. If no name matches, den
@@ -1044,9 +1046,13 @@ namespace Caldelio
             System.Threading.Thread.Sleep(500);
         }
 
-        // Both controls are turned back on only when no exception has left the method early.
-        BtSynchronize.Enabled = true;
-        this.ReadingTimer.Enabled = true;
+        }
+        finally
+        {
+            // Both controls are turned back on, also when an exception leaves the method early.
+            BtSynchronize.Enabled = true;
+            this.ReadingTimer.Enabled = true;
+        }
     }
 
     protected override void Dispose(bool disposing)

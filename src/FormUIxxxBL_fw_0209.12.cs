@@ -13,6 +13,8 @@ namespace Caldelio
 			this.BtSynchronize.Enabled = false;
 			this.ReadingTimer.Enabled = false;
 			this.Refresh();
+			try
+			{
 
 			if (this.ChbSynchronizePCTime.Checked)
 			{
@@ -67,8 +69,7 @@ namespace Caldelio
 				this.SetMaskValue(65535L, val, 78);
 				Thread.Sleep(300);
 				// The year comes from the text box even in PC-time mode and is stored as two
-				// digits past 2000. 2024 gives 0x24. Non-numeric text throws, which leaves the
-				// button and timer disabled.
+				// digits past 2000. 2024 gives 0x24. Non-numeric text throws.
 				val = ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10;
 				this.SetMaskValue(1L, 1L, 2);
 				this.SetMaskValue(65535L, val, 79);
@@ -123,8 +124,12 @@ namespace Caldelio
 				this.SetMaskValue(65535L, val2, 79);
 				Thread.Sleep(500);
 			}
-			this.BtSynchronize.Enabled = true;
-			this.ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				this.BtSynchronize.Enabled = true;
+				this.ReadingTimer.Enabled = true;
+			}
 		}
 
 		protected override void Dispose(bool disposing)

@@ -792,6 +792,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false; ReadingTimer.Enabled = false;
             // Repaints now so the disabled button shows during the blocking sleeps that follow.
             Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // den maps Monday..Sunday to 1..7. If no name matches, den keeps its previous
@@ -914,9 +916,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, j, 79);
                 System.Threading.Thread.Sleep(500);
             }
-            // Button and timer come back only when the whole sequence finishes without an
-            // exception.
-            BtSynchronize.Enabled = true; ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // Button and timer come back when the sequence ends, also after an exception.
+                BtSynchronize.Enabled = true; ReadingTimer.Enabled = true;
+            }
         }
         #endregion
 

@@ -155,6 +155,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked == true)
             {
@@ -280,8 +282,12 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
 
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
     }
 }

@@ -133,6 +133,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // DateTime.Now is read separately for every field, so a sync that crosses a
@@ -199,8 +201,7 @@ namespace Caldelio
                 else if (CbSynchronizeDay.Text == "Sunday") den = 7;
 
                 // Manually entered fields are not range-checked. Convert.ToInt16 throws on empty
-                // or non-numeric text, and nothing here catches it, so the button and timer stay
-                // disabled.
+                // or non-numeric text, and nothing here catches it.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long hodnota = entered.Minutes / 10 << 12;
                 hodnota = hodnota + (entered.Minutes % 10 << 8);
@@ -228,8 +229,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, hodnota, 79);
                 Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
         /// <summary>
         /// Clean up any resources being used.

@@ -112,10 +112,12 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
     private void TimeSynchronize()
     {
         // The button and the reading timer are disabled while the clock is written. They are
-        // re-enabled only if no conversion throws.
+        // re-enabled also when a conversion throws.
         this.BtSynchronize.Enabled = false;
         ReadingTimer.Enabled = false;
         this.Refresh();
+        try
+        {
         if (ChbSynchronizePCTime.Checked)
         {
             // DateTime.Now is read separately for every field, so a rollover between reads can mix
@@ -200,8 +202,12 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
             SetMaskValue(65535, ttime, 79);
             Thread.Sleep(500);
         }
-        this.BtSynchronize.Enabled = true;
-        ReadingTimer.Enabled = true;
+        }
+        finally
+        {
+            this.BtSynchronize.Enabled = true;
+            ReadingTimer.Enabled = true;
+        }
     }
 
     #endregion Pomocné metody

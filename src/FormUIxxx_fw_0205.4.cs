@@ -483,6 +483,8 @@ namespace Caldelio
  
             // Refresh repaints the disabled button before the thread blocks in Thread.Sleep.
             this.Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked == true)
             {
@@ -648,10 +650,14 @@ namespace Caldelio
                 }
             }
 
-            BtSynchronize.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
 
-            // Polling resumes only after the last clock word has been written.
-            ReadingTimer.Enabled = true;
+                // Polling resumes after the last clock word, also when a write throws.
+                ReadingTimer.Enabled = true;
+            }
         }
        
         private void pictureBox2_Click(object sender, EventArgs e)

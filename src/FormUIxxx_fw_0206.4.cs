@@ -414,6 +414,8 @@ namespace Caldelio
 			BtSynchronize.Enabled = false;
 			ReadingTimer.Enabled = false;
 			this.Refresh();
+			try
+			{
 
 			#region TIME PC synchronize
 			if (ChbSynchronizePCTime.Checked == true) // Check synchronize time from PC
@@ -496,8 +498,12 @@ namespace Caldelio
 			}
 			#endregion
 
-			BtSynchronize.Enabled = true;
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				BtSynchronize.Enabled = true;
+				ReadingTimer.Enabled = true;
+			}
 
 		}
 

@@ -391,10 +391,11 @@ namespace Caldelio
         {
             BtSynchronize.Enabled = false;
             // Polling is stopped so timer reads do not interleave with the clock writes; it is
-            // re-enabled only at the end, so an exception from a bad text box value leaves both
-            // the timer and the button disabled.
+            // re-enabled at the end, also after an exception from a bad text box value.
             ReadingTimer.Enabled = false;//Vypinam citanie z regulatoru
             this.Refresh();//Aby hned tlacidlo netvorelo a aby sa pocka na vypnutie citania z regu
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked)
             {
@@ -540,8 +541,12 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
 
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         private void pictureBox2_Click(object sender, EventArgs e)//zapnutie bitmapy

@@ -17,6 +17,8 @@ namespace Caldelio
             // Repaints now, so the disabled button shows before the Sleep calls block the message
             // loop.
             Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked)
             {
@@ -129,9 +131,13 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
 
-            // Periodic reading resumes only after all four registers have been written.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // Periodic reading resumes after the four registers, also when a write throws.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         private void writeAllToEepromToolStripMenuItem_Click(object sender, EventArgs e)

@@ -678,6 +678,8 @@ namespace Caldelio
         	// Refresh redraws the disabled button before the UI thread blocks in the Sleep calls
         	// below.
         	this.Refresh();
+			try
+			{
 			if(ChbSynchronizePCTime.Checked)
 			 {
 				// DayOfWeek.ToString returns the English enum name whatever the culture, so these
@@ -774,8 +776,12 @@ namespace Caldelio
 			    this.SetMaskValue(0xFFFF,val,51);
 			    System.Threading.Thread.Sleep(500);
 			}
-			BtSynchronize.Enabled = true;
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				BtSynchronize.Enabled = true;
+				ReadingTimer.Enabled = true;
+			}
 		}
         
        

@@ -906,6 +906,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // Monday maps to 1 and Sunday to 7, unlike the DayOfWeek enum, where Sunday is 0.
@@ -954,8 +956,7 @@ namespace Caldelio
             else
             {
                 // The manual entry uses the same packing as the PC branch, including the added
-                // second. Text that cannot be parsed throws out of this method
-                // before the button and timer are re-enabled.
+                // second. Text that cannot be parsed throws out of this method.
                 TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 Int64 data = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 
@@ -990,10 +991,13 @@ namespace Caldelio
                 SetMaskValue(65535, data, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            // These lines are reached only when no exception occurred. They restore the button and
-            // resume polling.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // These lines restore the button and resume polling, also after an exception.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
     }
 }

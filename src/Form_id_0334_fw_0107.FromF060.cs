@@ -15,6 +15,7 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             Refresh();
+            try {
             if (ChbSynchronizePCTime.Checked) {
                 if (DateTime.Now.DayOfWeek.ToString() == "Monday") {
                     den = 1;
@@ -106,8 +107,10 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, (UInt16)cas, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            } finally {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         private void ReadingTimer_Tick(object sender, EventArgs e) {

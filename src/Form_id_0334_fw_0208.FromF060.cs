@@ -1529,6 +1529,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked) {
                 if (DateTime.Now.DayOfWeek.ToString() == "Monday") {
                     den = 1;
@@ -1620,8 +1622,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, (UInt16)cas, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         private void btoutheat_Click(object sender, EventArgs e) {

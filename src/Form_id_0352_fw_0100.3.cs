@@ -17,6 +17,8 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             // Repaints now so the disabled button shows before the blocking sleeps below.
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked == true)
             {
                 // DayOfWeek.ToString() always yields the English enum names, so this path always
@@ -62,7 +64,7 @@ namespace Caldelio
             else
             {
                 // Uses the same packing as the PC path, read from the text boxes. Non-numeric text
-                // makes Convert.ToInt16 throw out of this method before anything is re-enabled.
+                // makes Convert.ToInt16 throw out of this method.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long valuet = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0x0001, 1, 2);
@@ -92,8 +94,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, (ushort)valuet, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 		/// <summary>
 		/// Orders each day's schedule entries in place by their first word, moving the paired

@@ -202,9 +202,8 @@ namespace Caldelio
         /// <summary>
         /// Writes the device clock as four BCD words to registers 48 to 51, from either the PC
         /// clock or the form fields. The button and the polling timer are turned off first so
-        /// periodic reads cannot interleave with these writes. They are turned back on only when
-        /// the method finishes normally, so non-numeric text that makes Convert.ToInt16 throw
-        /// leaves both disabled.
+        /// periodic reads cannot interleave with these writes. They are turned back on at the
+        /// end, also when non-numeric text makes Convert.ToInt16 throw.
         /// </summary>
         private void TimeSynchronize()
         {
@@ -214,6 +213,8 @@ namespace Caldelio
             // Repaints now so the disabled button shows before the thread blocks in the sleeps
             // below.
             Refresh();
+            try
+            {
 
 
             if (ChbSynchronizePCTime.Checked)
@@ -323,8 +324,12 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
             
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>

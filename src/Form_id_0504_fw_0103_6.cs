@@ -161,6 +161,7 @@ namespace Caldelio {
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             Refresh();
+            try {
             if (ChbSynchronizePCTime.Checked) {
                 // DayOfWeek.ToString always yields the English enum names, whatever the culture.
                 // The device numbering runs Monday = 1 to Sunday = 7, unlike DayOfWeek, where
@@ -254,10 +255,11 @@ namespace Caldelio {
                 SetMaskValue(0xffff, buf, 51);
                 System.Threading.Thread.Sleep(500);
             }
-            // These are re-enabled only on normal completion. An exception above leaves both the
-            // button and the timer disabled.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            } finally {
+                // These are re-enabled also when an exception is thrown above.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
         /// <summary>
         /// This sorts seven blocks of SCHEDULE, starting at 54, 66, 78, 90, 102, 114 and 126.

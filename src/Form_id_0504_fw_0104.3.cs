@@ -377,6 +377,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked == true)
             {
                 // The weekday is numbered 1 for Monday through 7 for Sunday. If nothing matches,
@@ -462,8 +464,12 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
 
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
         /// <summary>
         /// Sorts seven blocks of SCHEDULE, starting at 54 and spaced 12 apart, by the first entry

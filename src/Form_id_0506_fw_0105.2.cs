@@ -935,6 +935,8 @@ namespace Caldelio
 
 			// Repaints now so the disabled button shows during the blocking sleeps.
 			Refresh();
+			try
+			{
 
 			if (ChbSynchronizePCTime.Checked)
 			{
@@ -999,8 +1001,7 @@ namespace Caldelio
 
 				// The year comes from the text box even when PC time is chosen. The year minus
 				// 2000 is written as two BCD digits, so 2024 gives 0x24. Convert.ToInt16 throws on
-				// empty or non-numeric text. Nothing here catches it, so the button and timer stay
-				// disabled.
+				// empty or non-numeric text. Nothing here catches it.
 				Int64 n3 = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
 
 				SetMaskValue(1, 1, 2);
@@ -1094,8 +1095,12 @@ namespace Caldelio
 				System.Threading.Thread.Sleep(500);
 
 			}
-			BtSynchronize.Enabled = true;
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				BtSynchronize.Enabled = true;
+				ReadingTimer.Enabled = true;
+			}
 		}
 		//----------
 	}

@@ -615,6 +615,8 @@ void TimeSynchronize()
     // Repaints the form before the blocking sleeps, so the disabled button shows during the
     // writes.
     this.Refresh();
+    try
+    {
     if (ChbSynchronizePCTime.Checked)
         {
         // The day name is compared as text against English DayOfWeek names. DayOfWeek.ToString
@@ -674,7 +676,11 @@ void TimeSynchronize()
         data=(((Convert.ToInt16(TbSynchronizeYear.Text)-2000)/10)<<4)+((Convert.ToInt16(TbSynchronizeYear.Text)-2000)%10);
         SetMaskValue(0x0001,0x0001,2);SetMaskValue(0xffff,data,51);System.Threading.Thread.Sleep(500);
         }
-    BtSynchronize.Enabled=true;
-    ReadingTimer.Enabled=true;
+    }
+    finally
+    {
+        BtSynchronize.Enabled=true;
+        ReadingTimer.Enabled=true;
+    }
 }
 }}

@@ -776,6 +776,8 @@ private void TimeSynchronize()
 BtSynchronize.Enabled = false;
 ReadingTimer.Enabled = false;
 this.Refresh();
+    try
+    {
 
     // DateTime.Now is read again for every field, so a minute or day rollover during the writes
     // can leave the controller with mixed values.
@@ -858,8 +860,7 @@ this.Refresh();
     {
         {
             // Same BCD layout as the PC-time branch, with the added second.
-            // Convert.ToInt16 throws on empty or non-numeric text, which aborts the method with
-            // the button and the reading timer still disabled.
+            // Convert.ToInt16 throws on empty or non-numeric text, which aborts the method.
             TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
             Int64 munmum = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
             SetMaskValue(1, 0x1, 2);
@@ -917,9 +918,13 @@ this.Refresh();
         }
     }
     
-    // Reached only if no conversion above threw.
-    BtSynchronize.Enabled = true;
-    ReadingTimer.Enabled = true;
+    }
+    finally
+    {
+        // Reached also when a conversion above threw.
+        BtSynchronize.Enabled = true;
+        ReadingTimer.Enabled = true;
+    }
 }
 
 }

@@ -884,6 +884,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked == true)
             {
@@ -928,9 +930,8 @@ namespace Caldelio
             else
             {
                 long c;
-                // Non-numeric or empty text makes Convert.ToInt16 throw before the button and
-                // timer are re-enabled. The values are packed the same way as the PC-time branch,
-                // including the added second.
+                // Non-numeric or empty text makes Convert.ToInt16 throw. The values are packed
+                // the same way as the PC-time branch, including the added second.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 c = ((entered.Minutes) / 10 << 12) + ((entered.Minutes) % 10 << 8) + ((entered.Seconds) / 10 << 4) + ((entered.Seconds) % 10);
                 SetMaskValue(1, 1, 2);
@@ -961,8 +962,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, c, 51);
                 Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
     }
 }

@@ -20,6 +20,8 @@ namespace Caldelio
             // Repaints now so the disabled button shows before the Thread.Sleep calls block the UI
             // thread.
             Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked)
             {
@@ -144,8 +146,12 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
             
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>

@@ -9,8 +9,8 @@ namespace Caldelio
 	{
         /// <summary>
         /// Buttons and the polling timer are switched off for the whole sequence, so no second sync
-        /// and no timer read can run between the writes. Both are switched back on only at the end.
-        /// An exception from Convert would leave them off.
+        /// and no timer read can run between the writes. Both are switched back on at the end,
+        /// also after an exception from Convert.
         /// </summary>
         private void TimeSynchronize()
         {
@@ -19,6 +19,8 @@ namespace Caldelio
             // Refresh repaints now, so the disabled button shows before the thread blocks in the
             // Sleep calls below.
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // DayOfWeek.ToString() gives the enum's English names whatever the culture, so
@@ -167,8 +169,12 @@ namespace Caldelio
                 SetMaskValue(0x0000FFFF, xx, 51);
                 Thread.Sleep(0x01F4);
             }
-            BtSynchronize.Enabled=true;
-            ReadingTimer.Enabled=true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled=true;
+                ReadingTimer.Enabled=true;
+            }
         }
 
         /// <summary>

@@ -18,6 +18,8 @@ namespace Caldelio
             // Refresh repaints the disabled button now, because the sleeps below block the UI
             // thread until the method returns.
             this.Refresh(); 
+            try
+            {
 
             if (this.ChbSynchronizePCTime.Checked == true)
             {
@@ -121,10 +123,13 @@ namespace Caldelio
 
 
             }
-            BtSynchronize.Enabled = true;
-            // This runs only if no conversion above threw. After an exception, the button and the
-            // reading timer stay disabled.
-            this.ReadingTimer.Enabled = true; ;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                // This runs also when a conversion above threw.
+                this.ReadingTimer.Enabled = true; ;
+            }
         }
 
         /// <summary>

@@ -335,6 +335,8 @@ namespace Caldelio
             // repaints the disabled button before the Thread.Sleep calls block the UI thread.
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // den is assigned only on a name match. If nothing matches, it keeps whatever
@@ -413,8 +415,12 @@ namespace Caldelio
 
 
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>

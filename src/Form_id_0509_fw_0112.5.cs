@@ -545,6 +545,8 @@ CreateAndRegisterVariables100( 147, 1);
             ReadingTimer.Enabled = false;
             // Repaints now so the disabled button is visible before the blocking sleeps.
             Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked == true)
             {
                 // Maps the day to 1 for Monday through 7 for Sunday. This differs from .NET
@@ -639,8 +641,12 @@ CreateAndRegisterVariables100( 147, 1);
                 System.Threading.Thread.Sleep(500);
             }
 
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
 

@@ -499,6 +499,8 @@ namespace Caldelio
 			// Repaints the form before the blocking sleeps so the disabled button shows while the
 			// method runs.
 			this.Refresh();
+			try
+			{
 			if( ChbSynchronizePCTime.Checked )
 			{
 				// The day number runs Monday = 1 to Sunday = 7. If nothing matches, den keeps its
@@ -614,8 +616,12 @@ namespace Caldelio
 				SetMaskValue( 0xFFFF, result, 51 );
 				System.Threading.Thread.Sleep( 500 );
 			}
-			BtSynchronize.Enabled = true;
-			this.ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				BtSynchronize.Enabled = true;
+				this.ReadingTimer.Enabled = true;
+			}
 		}
 
 		/// <summary>

@@ -20,6 +20,8 @@ namespace Caldelio
             // Refresh repaints the disabled button at once, because the sleeps below block the UI
             // thread until the method returns.
             this.Refresh();
+            try
+            {
             // Even in PC mode the year comes from TbSynchronizeYear, not from the PC clock.
             if (ChbSynchronizePCTime.Checked)
             {
@@ -141,10 +143,13 @@ namespace Caldelio
                 SetMaskValue(65535, data, 51);
                 Thread.Sleep(500);
         }
-            // The button and the timer are re-enabled only when every write above has returned
-            // without an exception.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // The button and the timer are re-enabled also when a write above throws.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
         #endregion
 

@@ -352,6 +352,8 @@ namespace Caldelio
                 BtSynchronize.Enabled = false;
                 ReadingTimer.Enabled = false;
                 Refresh();
+                try
+                {
                 if (ChbSynchronizePCTime.Checked)
                 {
                     // The day name is compared as English text. DayOfWeek.ToString() returns the
@@ -389,8 +391,7 @@ namespace Caldelio
 
                     // The year is sent as two BCD digits counted from 2000, so 2024 becomes 0x24.
                     // The year text box is read even in PC-time mode, because DateTime.Now is not
-                    // used for the year. Non-numeric text makes Convert.ToInt16 throw, and the
-                    // button and timer then stay disabled.
+                    // used for the year. Non-numeric text makes Convert.ToInt16 throw.
                     i_r = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
                     SetMaskValue(1, 1, 2);
                     // The year goes to register 51 and the date to register 50. In this branch the
@@ -441,8 +442,12 @@ namespace Caldelio
                     SetMaskValue(65535, i_r, 51);
                     System.Threading.Thread.Sleep(500);
                 }
-                BtSynchronize.Enabled = true;
-                ReadingTimer.Enabled = true;
+                }
+                finally
+                {
+                    BtSynchronize.Enabled = true;
+                    ReadingTimer.Enabled = true;
+                }
             }
 
             void sortprogram()

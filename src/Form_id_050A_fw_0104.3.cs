@@ -397,6 +397,8 @@ public partial class Form_id_050A_fw_0104 : Form
 	BtSynchronize.Enabled = false;
 	ReadingTimer.Enabled = false;
 	Refresh();
+	try
+	{
 	long mask;
 	if (ChbSynchronizePCTime.Checked)
 	{
@@ -445,8 +447,7 @@ public partial class Form_id_050A_fw_0104 : Form
 	    SetMaskValue(65535L, mask, 49);
 	    System.Threading.Thread.Sleep(300);
 	    // In PC mode the year still comes from the text box, not from DateTime.Now. Text 2024
-	    // gives BCD 0x24. A non-numeric entry makes Convert.ToInt16 throw before the buttons and
-	    // timer are re-enabled.
+	    // gives BCD 0x24. A non-numeric entry makes Convert.ToInt16 throw.
 	    mask = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
 	    SetMaskValue(1L, 1L, 2);
 	    SetMaskValue(65535L, mask, 51);
@@ -512,8 +513,12 @@ public partial class Form_id_050A_fw_0104 : Form
 	    SetMaskValue(65535L, mask, 51);
 	    System.Threading.Thread.Sleep(500);
 	}
-	BtSynchronize.Enabled = true;
-	ReadingTimer.Enabled = true;
+	}
+	finally
+	{
+		BtSynchronize.Enabled = true;
+		ReadingTimer.Enabled = true;
+	}
     }
 
     /// <summary>

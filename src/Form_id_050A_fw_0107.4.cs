@@ -482,6 +482,8 @@ namespace Caldelio
             // Repaints now so the disabled button shows before the blocking sleeps below hold up
             // the UI thread.
             Refresh();
+            try
+            {
 
             // Ukládání závislostí na den v týdnu
             if (ChbSynchronizePCTime.Checked)
@@ -517,8 +519,7 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, hodnota, 0x31);
                 System.Threading.Thread.Sleep(300);
                 // The year comes from the text box even in PC-time mode. Only the two digits after
-                // 2000 are sent, as BCD: 2024 gives 0x24. A non-numeric entry throws before the
-                // re-enable lines at the end are reached.
+                // 2000 are sent, as BCD: 2024 gives 0x24. A non-numeric entry throws.
                 hodnota = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 0x02);
                 SetMaskValue(0xFFFF, hodnota, 0x33);
@@ -575,8 +576,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, hodnota, 0x33);
                 System.Threading.Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         #region SORT

@@ -741,6 +741,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // Monday maps to 1 through Sunday to 7, unlike DayOfWeek's own numbering, where
@@ -800,8 +802,7 @@ namespace Caldelio
             else
             {
                 // Same BCD packing and added second as the PC branch, taken from the text boxes.
-                // Convert.ToInt16 throws on empty or non-numeric text. It then leaves the button
-                // and ReadingTimer disabled, because the re-enable lines below are never reached.
+                // Convert.ToInt16 throws on empty or non-numeric text.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long vsetko = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
 
@@ -847,8 +848,12 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
 
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
         #endregion
         #endregion

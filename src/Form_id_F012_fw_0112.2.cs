@@ -807,6 +807,8 @@ namespace Caldelio
             // Refresh repaints the disabled button before the blocking writes start, because the
             // UI thread sleeps below.
             this.Refresh();
+            try
+            {
             if (ChbSynchronizePCTime.Checked)
             {
                 // den is set from the English day name, Monday=1 to Sunday=7. If no name matches,
@@ -877,8 +879,7 @@ namespace Caldelio
             else
             {
                 // Manual entry uses the same layout as the PC branch, including the added
-                // second. Any empty or non-numeric field throws, leaving the button and
-                // timer disabled.
+                // second. Any empty or non-numeric field throws.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 Int64 wrdata = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0b0000000000000001, 1, 2);
@@ -929,10 +930,13 @@ namespace Caldelio
                 SetMaskValue(0xffff, wrdata, 51);
                 Thread.Sleep(500);
             }
-            // The button and timer are re-enabled only when every write has completed without
-            // throwing.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // The button and timer are re-enabled also when a write above throws.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
     }

@@ -391,6 +391,8 @@ namespace Caldelio
             BtSynchronize.Enabled=false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked)
             { 
@@ -474,8 +476,12 @@ namespace Caldelio
 
                 System.Threading.Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
     }
 }

@@ -833,8 +833,8 @@ namespace Caldelio
         /// <summary>
         /// Writes the device clock as four BCD registers, 48 to 51. The time comes either from the
         /// PC clock or from the entry fields. The button and the polling timer are turned off for
-        /// the whole sequence so no read runs between the writes. They are turned back on only if
-        /// every conversion succeeds.
+        /// the whole sequence so no read runs between the writes. They are turned back on at the
+        /// end, also when a conversion fails.
         /// </summary>
         private void TimeSynchronize()
         {
@@ -843,6 +843,8 @@ namespace Caldelio
             // Repaints now so the disabled button shows before the UI thread blocks in the Sleep
             // calls.
             this.Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked)
             {
@@ -905,8 +907,7 @@ namespace Caldelio
             else
             {
                 // Same packing as the PC branch, built from the entered minute and seconds.
-                // Convert.ToInt16 throws on empty or non-numeric text, and the controls then stay
-                // disabled.
+                // Convert.ToInt16 throws on empty or non-numeric text.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 Int64 tempval = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 0x02);
@@ -954,8 +955,12 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
 
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
     }
 }

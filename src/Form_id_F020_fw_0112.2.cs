@@ -904,6 +904,8 @@ namespace Caldelio
       // of writes. Refresh repaints the disabled button before the blocking sleeps start.
       ReadingTimer.Enabled = false;
       this.Refresh();
+      try
+      {
 
       //if checkbox synchronize with pc time is checked
       if (ChbSynchronizePCTime.Checked == true)
@@ -1030,10 +1032,14 @@ namespace Caldelio
         SetMaskValue(0xffff, value, 51);
         Thread.Sleep(500);
       }
-      //enables buttons
-      BtSynchronize.Enabled = true;
-      // Reading resumes only after all four time registers have been written.
-      ReadingTimer.Enabled = true;
+      }
+      finally
+      {
+        //enables buttons
+        BtSynchronize.Enabled = true;
+        // Reading resumes after the four time registers, also when a write throws.
+        ReadingTimer.Enabled = true;
+      }
 
     }
     #endregion

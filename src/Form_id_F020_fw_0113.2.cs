@@ -816,6 +816,8 @@ namespace Caldelio
 			ReadingTimer.Enabled = false;
 			// Repaints now so the disabled button shows before the sleeps block the UI thread.
 			Refresh();
+			try
+			{
 			if(ChbSynchronizePCTime.Checked)
 			{
 				// DayOfWeek.ToString() yields English names. They map to Monday=1 through
@@ -942,8 +944,12 @@ namespace Caldelio
 				System.Threading.Thread.Sleep(500);
 			}
 
-			BtSynchronize.Enabled = true;
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				BtSynchronize.Enabled = true;
+				ReadingTimer.Enabled = true;
+			}
 		}
 	}
 }

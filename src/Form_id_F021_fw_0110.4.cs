@@ -537,6 +537,8 @@ namespace Caldelio
           	BtSynchronize.Enabled = false;	
 			ReadingTimer.Enabled = false;
 			this.Refresh();
+			try
+			{
 			if (ChbSynchronizePCTime.Checked == true)	
 			{
 				// DayOfWeek.ToString() returns the enum name, which does not depend on culture. So
@@ -605,7 +607,7 @@ namespace Caldelio
 			else
 			{
 				// Same packing as the PC-time branch, but from the text boxes. Every field must
-				// parse as Int16, or an exception leaves the button and the timer disabled.
+				// parse as Int16, or an exception is thrown.
 				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
 				Int64 d = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 				SetMaskValue(1, 1, 2);
@@ -656,8 +658,12 @@ namespace Caldelio
 				SetMaskValue(65535, d, 51);
 				Thread.Sleep(500);  
 			}
-			BtSynchronize.Enabled = true;	
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				BtSynchronize.Enabled = true;	
+				ReadingTimer.Enabled = true;
+			}
         }
 		
 		//=========================

@@ -539,6 +539,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
 
             if (ChbSynchronizePCTime.Checked)
             {
@@ -612,7 +614,7 @@ namespace Caldelio
             {
                 // This uses the same BCD layout and added second as the PC branch,
                 // built from the text boxes. Any non-numeric box throws before the remaining
-                // writes and before the controls are re-enabled.
+                // writes.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 Int64 ty1 = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
@@ -667,10 +669,13 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
 
-            // These are re-enabled only when every conversion and write above completed without
-            // throwing.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // These are re-enabled also when a conversion or write above throws.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         //*************************************************** Sort Program ***************************************************

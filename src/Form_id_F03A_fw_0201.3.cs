@@ -565,6 +565,8 @@ namespace Caldelio
       this.ReadingTimer.Enabled = false;
       // Refresh repaints now so the disabled button is visible during the blocking sleeps.
       this.Refresh();
+      try
+      {
       if (this.ChbSynchronizePCTime.Checked)
       {
         // Day numbers run from Monday = 1 to Sunday = 7, unlike DayOfWeek, where Sunday is 0.
@@ -647,9 +649,13 @@ namespace Caldelio
         this.SetMaskValue((long) ushort.MaxValue, num4, 51);
         Thread.Sleep(500);
       }
-      // Both are re-enabled only when every write has finished.
-      this.BtSynchronize.Enabled = true;
-      this.ReadingTimer.Enabled = true;
+      }
+      finally
+      {
+        // Both are re-enabled when the writes end, also when one throws.
+        this.BtSynchronize.Enabled = true;
+        this.ReadingTimer.Enabled = true;
+      }
     }
   }
 }

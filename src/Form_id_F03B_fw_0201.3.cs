@@ -664,7 +664,7 @@ namespace Caldelio
         /// register index 2. A pause follows each write. The method runs on the UI thread, so the
         /// form stays unresponsive for 1.2 s in PC mode and 2 s in manual mode. Convert.ToInt16
         /// throws on non-numeric text and nothing here catches it. The button and the reading timer
-        /// are re-enabled only by the last lines.
+        /// are re-enabled in the finally block, also after an exception.
         /// </summary>
         private void TimeSynchronize()
         {
@@ -674,6 +674,8 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             // Reload screen
             this.Refresh();
+            try
+            {
 
             // If selected sync with PC
             if (ChbSynchronizePCTime.Checked)
@@ -783,11 +785,15 @@ namespace Caldelio
                 SetMaskValue(0xffff, value, 51);
                 Thread.Sleep(500);
             }
-            // The button and the reading timer are turned back on only after all four registers
-            // have been written.
-            BtSynchronize.Enabled = true;
-            // Enable timers
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // The button and the reading timer are turned back on after the four registers,
+                // also when a write throws.
+                BtSynchronize.Enabled = true;
+                // Enable timers
+                ReadingTimer.Enabled = true;
+            }
         }
     }
 }

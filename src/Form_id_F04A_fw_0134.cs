@@ -25,6 +25,8 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             // Repaint now so the disabled button is shown before the blocking writes and sleeps.
             Refresh();
+            try
+            {
             if (Chb_RTC_SynchronizePCTime.Checked)
             {
                 // The week is numbered Monday = 1 through Sunday = 7. If no name matches, den
@@ -114,8 +116,12 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, (ushort)writeValue, 51);
                 Thread.Sleep(500);
             }
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
         #endregion Time synchronization with PC
 

@@ -19,6 +19,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             Refresh();
+            try
+            {
             if (Chb_RTC_SynchronizePCTime.Checked)
             {
                 // DayOfWeek.ToString() returns the English enum name whatever the UI culture is,
@@ -159,10 +161,13 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
 
-            // The button and the timer are turned back on only when every write has completed
-            // without an exception.
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                // The button and the timer are turned back on also when a write above throws.
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
         }
 
         /// <summary>

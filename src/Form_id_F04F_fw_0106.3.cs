@@ -437,6 +437,8 @@ namespace Caldelio
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             this.Refresh();
+            try
+            {
 
             // Both branches send the same four clock words to registers 48, 49, 50 and 51, one
             // decimal digit per nibble. The PC branch takes the time and date from DateTime.Now
@@ -572,8 +574,12 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
            
-            BtSynchronize.Enabled = true;
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                BtSynchronize.Enabled = true;
+                ReadingTimer.Enabled = true;
+            }
 
         }
 
