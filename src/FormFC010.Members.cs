@@ -923,6 +923,7 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;
@@ -1616,6 +1617,7 @@ namespace Caldelio
             allowwrite = false;
         
             presencemode();
+            allowwrite = false;
             allowedmodes();
         
             allowwrite = true;

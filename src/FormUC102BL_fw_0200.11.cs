@@ -208,6 +208,7 @@ namespace Caldelio
 			if(tabControl1.SelectedIndex == 0)
 			{
 				presencemode();
+				allowwrite = false;
 				allowedmodes();
 				setmodes();
 			}

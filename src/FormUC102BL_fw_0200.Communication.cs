@@ -516,6 +516,7 @@ namespace Caldelio
             // the controller.
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

@@ -45,6 +45,7 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 0)
             {
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

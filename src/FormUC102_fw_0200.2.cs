@@ -209,6 +209,7 @@ namespace Caldelio
                 // The order here matters: presencemode, then allowedmodes, then setmodes. This is
                 // the same pair that tabControl2 reloads one at a time.
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

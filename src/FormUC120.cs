@@ -752,6 +752,7 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -190,6 +190,7 @@ namespace Caldelio
 			if (this.tabControl1.SelectedIndex == 0)
 			{
 				this.presencemode();
+				this.allowwrite = false;
 				this.allowedmodes();
 				this.setmodes();
 			}

@@ -268,6 +268,7 @@ namespace Caldelio
          {
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();
             setmodes();
             allowwrite = true;

@@ -311,6 +311,7 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
+				allowwrite = false;
 				allowedmodes();
 				allowwrite = true;
 			}

@@ -429,6 +429,7 @@ namespace Caldelio
             // the controller.
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

@@ -354,6 +354,7 @@ namespace Caldelio
             // the controller.
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

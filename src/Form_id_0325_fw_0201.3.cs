@@ -180,6 +180,7 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 0 /* Function */)
             {
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

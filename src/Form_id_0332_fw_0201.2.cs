@@ -129,6 +129,7 @@ namespace Caldelio
             if (this.tabControl1.SelectedIndex == 0)
             {
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
 

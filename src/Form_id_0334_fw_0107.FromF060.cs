@@ -304,6 +304,7 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 allowwrite = true;
             }

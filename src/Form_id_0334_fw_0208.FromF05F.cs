@@ -700,6 +700,7 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 allowwrite = true;
             }

@@ -662,6 +662,7 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
+				allowwrite = false;
 				allowedmodes();			
 				allowwrite = true;
 			}

@@ -126,6 +126,7 @@ namespace Caldelio {
       if (tabControl1.SelectedIndex == 4) outputs();
       if (tabControl1.SelectedIndex == 0) {
         presencemode();
+        allowwrite = false;
         allowedmodes();
         setmodes();
       }

@@ -511,6 +511,7 @@ namespace Caldelio
 			// the controller.
 			allowwrite = false;
 			presencemode();
+			allowwrite = false;
 			allowedmodes();
 			allowwrite = true;
 		}

@@ -458,6 +458,7 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
+				allowwrite = false;
 				allowedmodes();
 				allowwrite = true;
 			}

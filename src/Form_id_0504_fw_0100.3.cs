@@ -86,6 +86,7 @@ namespace Caldelio
                 allowwrite = false;
 
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -332,6 +332,7 @@ namespace Caldelio
             // method directly still blocks writes while loading.
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

@@ -75,6 +75,7 @@ namespace Caldelio {
             if (tabControl1.SelectedIndex == 0) {
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -266,6 +266,7 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

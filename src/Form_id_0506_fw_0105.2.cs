@@ -820,6 +820,7 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
+				allowwrite = false;
 				allowedmodes();
 				setmodes();
 				allowwrite = true;

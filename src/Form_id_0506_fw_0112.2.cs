@@ -539,6 +539,7 @@ private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
 if(tabControl1.SelectedIndex==0){
 allowwrite = false;
 presencemode();
+allowwrite = false;
 allowedmodes();
 setmodes();
 allowwrite = true;

@@ -346,6 +346,7 @@ namespace Caldelio
             // after it run with writing already allowed.
             allowwrite = false;       
             presencemode();
+            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

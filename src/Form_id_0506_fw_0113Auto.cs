@@ -687,6 +687,7 @@ if (tabControl1.SelectedIndex == 0)
 {
     allowwrite = false; 
  presencemode();
+ allowwrite = false;
 allowedmodes();
  setmodes();
             allowwrite = true; 

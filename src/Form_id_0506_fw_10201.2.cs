@@ -776,9 +776,10 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 0)
             {
                 allowwrite = false;
-                // presencemode already sets allowwrite to true when it ends, so allowedmodes and
-                // setmodes run with the flag set.
+                // presencemode sets allowwrite to true when it ends, so it is cleared again before
+                // allowedmodes and setmodes run.
                 presencemode();
+                allowwrite = false;
                 allowedmodes();  
                 setmodes();
                 allowwrite = true;

@@ -1392,6 +1392,7 @@ namespace Caldelio
             // after it run with writing already allowed.
             allowwrite = false;       
             presencemode();
+            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

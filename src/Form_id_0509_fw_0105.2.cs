@@ -1038,6 +1038,7 @@ namespace Caldelio {
         allowwrite = false;
 
         presencemode();
+        allowwrite = false;
         allowedmodes();
         setmodes();
 

@@ -339,6 +339,7 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();          
             allowwrite = true;
         }

@@ -935,6 +935,7 @@ namespace Caldelio
                 // presencemode runs before the two mode readers, so the group box enabling is in
                 // place before their controls are filled.
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
 

@@ -438,6 +438,7 @@ namespace Caldelio
                 // Presence mode runs before the mode lists, so the group boxes are enabled or
                 // disabled before their contents are filled.
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -328,6 +328,7 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();          
             allowwrite = true;
         }

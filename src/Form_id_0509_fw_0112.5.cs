@@ -400,6 +400,7 @@ CreateAndRegisterVariables100( 147, 1);
                 allowwrite = false;
 
                 presencemode();
+                allowwrite = false;
 
                 allowedmodes();
                 

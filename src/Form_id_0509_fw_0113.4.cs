@@ -392,6 +392,7 @@ namespace Caldelio
 				// handlers do not write the values just read back to the device.
 				allowwrite = false;
 				presencemode();
+				allowwrite = false;
 				allowedmodes();
 				setmodes();
 				allowwrite = true;

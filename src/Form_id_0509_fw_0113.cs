@@ -322,6 +322,7 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

@@ -390,6 +390,7 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 // setmodes runs after allowedmodes. Both read register 45 and then register 22 is
                 // read, so the checked state comes from the current mode.

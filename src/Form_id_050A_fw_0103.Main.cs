@@ -347,6 +347,7 @@ namespace Caldelio
 			allowwrite=false;
 			
 			presencemode();
+			allowwrite = false;
 			allowedmodes();
 			
 			allowwrite=true;

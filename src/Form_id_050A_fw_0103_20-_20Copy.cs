@@ -244,6 +244,7 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

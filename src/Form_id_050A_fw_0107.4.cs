@@ -355,6 +355,7 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -362,6 +362,7 @@ namespace Caldelio
 			allowwrite=false;
 			
 			presencemode();
+			allowwrite = false;
 			allowedmodes();
 			
 			readsunblind();

@@ -704,11 +704,11 @@ namespace Caldelio
 		{
 			if (tabControl1.SelectedIndex == 0)
 			{
-				// presencemode sets allowwrite to true itself before allowedmodes and setmodes
-				// run, so those two fill their controls with writing allowed again. The flag is
-				// cleared only for presencemode.
+				// presencemode sets allowwrite to true itself, so it is cleared again before
+				// allowedmodes and setmodes fill their controls.
 				allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
 				allowwrite = true;

@@ -2777,6 +2777,7 @@ namespace Caldelio
             allowwrite = false;
 
             presencemode();
+            allowwrite = false;
             allowedmodes();
 
             allowwrite = true;

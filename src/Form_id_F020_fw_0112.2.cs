@@ -780,6 +780,7 @@ namespace Caldelio
       {
         allowwrite = false;
         presencemode();
+        allowwrite = false;
 
         allowedmodes();
 

@@ -1290,6 +1290,7 @@ namespace Caldelio
             allowwrite = false;
 
             presencemode();
+            allowwrite = false;
             allowedmodes();
 
             allowwrite = true;

@@ -711,6 +711,7 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
+				allowwrite = false;
 				allowedmodes();
 				setmodes();
 				allowwrite = true;

@@ -1372,6 +1372,7 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

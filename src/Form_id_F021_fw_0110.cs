@@ -401,6 +401,7 @@ namespace Caldelio
             allowwrite = false;
 
             presencemode();
+            allowwrite = false;
             allowedmodes();
 
             allowwrite = true;

@@ -410,6 +410,7 @@ namespace Caldelio
                 // back. It is restored afterwards.
                 allowwrite = false;
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

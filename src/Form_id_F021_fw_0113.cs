@@ -400,6 +400,7 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
+            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

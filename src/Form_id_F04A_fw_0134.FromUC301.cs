@@ -513,6 +513,7 @@ namespace Caldelio
 			// the controller.
 			allowwrite = false;
 			presencemode();
+			allowwrite = false;
 			allowedmodes();
 			allowwrite = true;
 		}
@@ -541,6 +542,7 @@ namespace Caldelio
       {
         allowwrite = false;
         presencemode();
+        allowwrite = false;
         // The three loaders run in this order while allowwrite stays false.
         allowedmodes();
         setmodes();

@@ -692,6 +692,7 @@ namespace Caldelio
       {
         allowwrite = false;
         presencemode();
+        allowwrite = false;
       	allowedmodes();
       	setmodes();
       	allowwrite = true;

@@ -320,6 +320,7 @@ namespace Caldelio
                 allowwrite = false;
 
                 presencemode();
+                allowwrite = false;
                 allowedmodes();
                 setmodes();
 

@@ -1074,6 +1074,7 @@ namespace Caldelio
             allowwrite = false;
 
             presencemode();
+            allowwrite = false;
             allowedmodes();
 
             allowwrite = true;

@@ -230,6 +230,7 @@ namespace Caldelio
             {
 				// Tab 0 needs three reads, done in the order shown.
 				presencemode();
+				allowwrite = false;
                 allowedmodes();
                 setmodes();
             }
