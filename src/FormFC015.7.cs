@@ -25,9 +25,9 @@ namespace Caldelio
 				{
 					try
 					{
-						// Dots are turned into commas before parsing, so this expects a culture
-						// whose decimal separator is a comma; "12.5" becomes "12,5".
-						double temp = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+						// Commas are turned into dots and the text is parsed invariantly, so "12,5" and
+						// "12.5" both give 12.5 whatever the culture.
+						double temp = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 						// The lower bound -0.01 lets 0 through but turns away any negative entry.
 						// For example, 5000 passes and 5000.1 fails.
 						if (temp <= 5000 && temp > -0.01)
@@ -88,7 +88,7 @@ namespace Caldelio
 			{
 				try
 				{
-					double temp = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+					double temp = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 					if (temp <= 5000 && temp > -0.01)
 					{
 						Monitor.Enter(this);
@@ -144,7 +144,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Enter) //check if "Enter" key is pressed
 				{
-					// Unlike the setpoint, this text is parsed without swapping '.' for ',', so it
+					// Unlike the setpoint, this text is parsed without swapping ',' for '.', so it
 					// follows the current culture only.
 					if (Convert.ToDouble(TbTimedelayswitch.Text) <= 255 & Convert.ToDouble(TbTimedelayswitch.Text) >= 0)
 					{

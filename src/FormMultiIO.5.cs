@@ -163,7 +163,7 @@ namespace Caldelio
             {
                 try
                 {
-                    double value = Convert.ToDouble(combobox.Text.Replace(".", ","));
+                    double value = Convert.ToDouble(combobox.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     if (value >= 0d && value <= 10d)
                     {
                         Monitor.Enter(this);

@@ -263,9 +263,9 @@ namespace Caldelio
                 {
                     try
                     {
-                        // A dot is turned into a comma, and the text is then parsed with the
-                        // current culture rather than the invariant one.
-                        double testv = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));
+                        // A comma is turned into a dot, and the text is then parsed with the
+                        // invariant culture.
+                        double testv = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         // Accepts -0.01 < v <= 5000.
                         if ((testv <= 5000.0) ^ (testv <= -0.01))
                         {
@@ -309,7 +309,7 @@ namespace Caldelio
             {
                 try
                 {
-                    double testv = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));
+                    double testv = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     if ((testv <= 5000.0) ^ (testv <= -0.01))
                     {
                         Monitor.Enter(this);
@@ -357,9 +357,9 @@ namespace Caldelio
                 {
                     try
                     {
-                        // Parsed the same way as the P-band: a dot becomes a comma, then the
-                        // current culture is used.
-                        double testv = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+                        // Parsed the same way as the P-band: a comma becomes a dot, then the
+                        // invariant culture is used.
+                        double testv = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         if ((testv <= 5000.0) ^ (testv <= -0.01))
                         {
                             Monitor.Enter(this);
@@ -492,7 +492,7 @@ namespace Caldelio
             {
                 try
                 {
-                    double testv = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+                    double testv = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     if ((testv <= 5000.0) ^ (testv <= -0.01))
                     {
                         Monitor.Enter(this);

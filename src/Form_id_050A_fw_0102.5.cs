@@ -100,15 +100,15 @@ private void TbVAVminimum_Enter(object sender, EventArgs e)
                 {
                     try
                     {
-                        // Here dots are turned into commas and parsed with the current culture, so
-                        // the decimal separator accepted depends on the machine's regional
+                        // Here commas are turned into dots and parsed invariantly, so "2,5" and "2.5"
+                        // both give 2.5 whatever the regional
                         // settings.
-                        if (Convert.ToDouble(TbAQPband.Text.Replace(".", ",")) <= 5000 & Convert.ToDouble(TbAQPband.Text.Replace(".", ",")) > -0.01)
+                        if (Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 5000 & Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture) > -0.01)
                         {
                             System.Threading.Monitor.Enter(this);
                             // Written unscaled; Convert.ToInt64 rounds a fraction to the nearest
                             // whole number before the 0-5000 value goes to register 138.
-                            ushort wvalue = (ushort)Convert.ToInt64((Convert.ToDouble(TbAQPband.Text.Replace(".", ","))));
+                            ushort wvalue = (ushort)Convert.ToInt64((Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture)));
                             SetMaskValue(0xffff, wvalue, 138);
                             lastvalue = TbAQPband.Text;
                             System.Threading.Monitor.Exit(this);
@@ -132,10 +132,10 @@ private void TbAQPband_Leave(object sender, EventArgs e)
             if(allowwrite)
             {
                 try{
-                        if (Convert.ToDouble(TbAQPband.Text.Replace(".", ",")) <= 5000 & Convert.ToDouble(TbAQPband.Text.Replace(".", ",")) > -0.01)
+                        if (Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 5000 & Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture) > -0.01)
                         {
                             System.Threading.Monitor.Enter(this);
-                            ushort wvalue = (ushort)Convert.ToInt64((Convert.ToDouble(TbAQPband.Text.Replace(".", ","))));
+                            ushort wvalue = (ushort)Convert.ToInt64((Convert.ToDouble(TbAQPband.Text.Replace(",", "."), CultureInfo.InvariantCulture)));
                             SetMaskValue(0xffff, wvalue, 138);
                             lastvalue = TbAQPband.Text;
                             System.Threading.Monitor.Exit(this);
@@ -167,12 +167,12 @@ private void TbAQsetpoint_Enter(object sender, EventArgs e)
                 {
                     try
                     {
-                        // Same 0-5000 rule and culture-dependent parsing as the band, written
+                        // Same 0-5000 rule and invariant parsing as the band, written
                         // unscaled to register 139.
-                        if (Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ",")) <= 5000 & Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ",")) > -0.01)
+                        if (Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 5000 & Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture) > -0.01)
                         {
                             System.Threading.Monitor.Enter(this);
-                            ushort wvalue = (ushort)Convert.ToInt64((Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","))));
+                            ushort wvalue = (ushort)Convert.ToInt64((Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture)));
                             SetMaskValue(0xffff, wvalue, 139);
                             lastvalue = TbAQsetpoint.Text;
                             System.Threading.Monitor.Exit(this);
@@ -278,10 +278,10 @@ private void TbAQsetpoint_Leave(object sender, EventArgs e)
             {
                 try
                 {
-                    if (Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ",")) <= 5000 & Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ",")) > -0.01)
+                    if (Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 5000 & Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture) > -0.01)
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushort wvalue = (ushort)Convert.ToInt64((Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","))));
+                        ushort wvalue = (ushort)Convert.ToInt64((Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), CultureInfo.InvariantCulture)));
                         SetMaskValue(0xffff, wvalue, 139);
                         lastvalue = TbAQsetpoint.Text;
                         System.Threading.Monitor.Exit(this);

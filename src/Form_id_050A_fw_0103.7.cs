@@ -630,9 +630,9 @@ namespace Caldelio
                 if (allowwrite)
                     try
                     {
-                        // Points are turned into commas and parsed with the current culture, so
-                        // the accepted decimal input depends on the machine's culture settings.
-                        double vv = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));
+                        // Commas are turned into points and parsed invariantly, so the accepted
+                        // decimal input does not depend on the machine's culture settings.
+                        double vv = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                         // Accepts values above -0.01 and up to 5000, written unscaled. 5000 fits
                         // in the 16-bit register.
@@ -677,7 +677,7 @@ namespace Caldelio
             if (allowwrite)
                 try
                 {
-                    double vv = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));
+                    double vv = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                     if (vv <= 5000 ^ vv <= -0.01)
                     {
@@ -726,7 +726,7 @@ namespace Caldelio
                     {
                         // Same parse and range as the band box, but the value goes to register
                         // 139.
-                        double vv = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+                        double vv = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                         if (vv <= 5000 ^ vv <= -0.01)
                         {
@@ -853,7 +853,7 @@ namespace Caldelio
             if (allowwrite)
                 try
                 {
-                    double vv = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+                    double vv = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                     if (vv <= 5000 ^ vv <= -0.01)
                     {

@@ -525,10 +525,10 @@ namespace Caldelio
             {
                 try
                 {
-                    // Periods are turned into commas and the text is parsed with the current
+                    // Commas are turned into periods and the text is parsed with the invariant
                     // culture. Accepted values are 0 to 5000 after rounding, which fits in a
                     // ushort.
-                    double num = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));
+                    double num = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     if (num <= 5000 && num > -0.01)
                     {
                         Monitor.Enter(this);
@@ -559,7 +559,7 @@ namespace Caldelio
             {
                 try
                 {
-                    double num = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));
+                    double num = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     if (num <= 5000 && num > -0.01)
                     {
                         Monitor.Enter(this);
@@ -595,7 +595,7 @@ namespace Caldelio
                 {
                     // The setpoint goes to register 139 under the same rules as the band in
                     // register 138.
-                    double num = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+                    double num = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     if (num <= 5000 && num > -0.01)
                     {
                         Monitor.Enter(this);
@@ -698,7 +698,7 @@ namespace Caldelio
             {
                 try
                 {
-                    double num = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+                    double num = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     if (num <= 5000 && num > -0.01)
                     {
                         Monitor.Enter(this);

@@ -1080,9 +1080,9 @@ namespace Caldelio
 				try
 				{
 					double combvalue;
-					// A dot is replaced so "2.5" and "2,5" read the same where the comma is the
-					// decimal separator. Any other text throws and is handled by the catch below.
-					combvalue = Convert.ToDouble(combobox.Text.Replace(".", ","));
+					// A comma is replaced and the text parsed invariantly, so "2.5" and "2,5" read the
+					// same whatever the culture. Any other text throws and is handled by the catch below.
+					combvalue = Convert.ToDouble(combobox.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 					if (combvalue >= 0 && combvalue <= 10)
 					{
 						System.Threading.Monitor.Enter(this);

@@ -466,10 +466,10 @@ namespace Caldelio
             {
             try
             {
-                // Dots are turned into commas and the text is parsed with the current culture. The
-                // accepted spelling of a decimal therefore depends on the machine's regional
+                // Commas are turned into dots and the text is parsed with the invariant culture. The
+                // accepted spelling of a decimal therefore does not depend on the machine's regional
                 // settings.
-                double write = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));            
+                double write = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);            
                 // Accepts -0.01 < value <= 5000.
                 if ((write <= 5000) ^ (write <= -0.01))
                 {
@@ -508,7 +508,7 @@ namespace Caldelio
             if (allowwrite)
             try
             {
-                double write = Convert.ToDouble(TbAQPband.Text.Replace(".", ","));
+                double write = Convert.ToDouble(TbAQPband.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 if ((write <= 5000) ^ (write <= -0.01))
                 {
                     ushort write100;
@@ -552,7 +552,7 @@ namespace Caldelio
             {
             try
             {
-                double write = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+                double write = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 if ((write <= 5000) ^ (write <= -0.01))
                 {
                     ushort write100;
@@ -589,7 +589,7 @@ namespace Caldelio
             if (allowwrite)
             try
             {
-                double write = Convert.ToDouble(TbAQsetpoint.Text.Replace(".", ","));
+                double write = Convert.ToDouble(TbAQsetpoint.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 if ((write <= 5000) ^ (write <= -0.01))
                 {
                     ushort write100;

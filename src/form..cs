@@ -16,10 +16,10 @@ namespace Caldelio
 			{
 				try
 				{
-					// Points are turned into commas so a value typed with a point still parses
-					// when the current culture uses a comma as its decimal separator. Text that
+					// Commas are turned into points and the text is parsed invariantly, so "2.5" and
+					// "2,5" both parse whatever the culture. Text that
 					// does not parse throws and goes to the catch below.
-					double tempValue = Convert.ToDouble(combobox.Text.Replace(".", ","));
+					double tempValue = Convert.ToDouble(combobox.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
 					// Both ends are inclusive, so 0 and 10 are accepted.
 					if(tempValue <= 10 && tempValue >= 0) // to je 10 V analogni vystup
