@@ -117,6 +117,23 @@ namespace Caldelio.Tests
                 Assert.IsType<Form_id_0509_fw_0112>(w.Form);
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("firmware"));
             }
+            // The allowed modes read at opening (register 45) are not written back. Manual
+            // synchronization: second 59 plus one carries into the minute (34:59 gives 0x3500);
+            // a bad hour stops the sync but leaves the button and the reading enabled.
+            using (ModuleWindow w = new ModuleWindow("5:0509:0070", "5:45=0x0003"))
+            {
+                w.Read();
+                Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
+                Assert.False(w.Device.Logged("write 45..45"));
+                w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
+                w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
+                w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
+                w.Get<TextBox>("TbSynchronizeHour").Text = "x";
+                Assert.ThrowsAny<Exception>(() => w.Raise("BtSynchronize", "Click", EventArgs.Empty));
+                Assert.True(w.Device.Logged("write 48..48 = 0x3500"));
+                Assert.True(w.Get<Button>("BtSynchronize").Enabled);
+                Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
+            }
         }
 
         [Fact]
