@@ -294,9 +294,7 @@ namespace Caldelio
                 }
                 if (block == null)
                 {
-                    // One column more than the length: the Register classes also look up the
-                    // register just after the block.
-                    block = new Int64[3, Math.Max(count + 1, 4)];
+                    block = new Int64[3, Math.Max((int)count, 4)];
                     block[0, 0] = station;
                     block[0, 1] = register;
                     block[0, 2] = count;
