@@ -201,17 +201,25 @@ namespace Caldelio.Tests
                 w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
                 w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
                 Assert.Equal(1, w.Device.Count("write 45..45"));
-                // Typed time: the seconds are written as typed, in BCD.
+                // Typed time: taken one second ahead and carried into the minute, in BCD.
                 w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
-                w.Get<TextBox>("TbSynchronizeSeconds").Text = "09";
+                w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
                 w.Get<TextBox>("TbSynchronizeHour").Text = "12";
                 w.Get<ComboBox>("CbSynchronizeDay").Text = "Monday";
                 w.Get<TextBox>("TbSynchronizeDaynumber").Text = "7";
                 w.Get<TextBox>("TbSynchronizeMonth").Text = "3";
                 w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
                 w.Raise("BtSynchronize", "Click", EventArgs.Empty);
-                Assert.True(Logged(w, "write 48..48 = 0x3409"));
+                Assert.True(Logged(w, "write 48..48 = 0x3500"));
             });
+            // Two stop bits and no parity (register 4 = 0x0002) show parity "None".
+            using (ModuleWindow w = new ModuleWindow("5:0500:0013", "5:4=0x0002"))
+            {
+                w.Read();
+                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
+                Assert.Equal("None", w.Get<ComboBox>("Cb_SerialPortSettings_Parity").Text);
+                Assert.Equal("Two", w.Get<ComboBox>("Cb_SerialPortSettings_StopBits").Text);
+            }
         }
 
         [Fact]
@@ -231,16 +239,16 @@ namespace Caldelio.Tests
                 w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
                 w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
                 Assert.Equal(1, w.Device.Count("write 45..45"));
-                // Typed time: the seconds are written as typed, in BCD.
+                // Typed time: taken one second ahead and carried into the minute, in BCD.
                 w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
-                w.Get<TextBox>("TbSynchronizeSeconds").Text = "09";
+                w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
                 w.Get<TextBox>("TbSynchronizeHour").Text = "12";
                 w.Get<ComboBox>("CbSynchronizeDay").Text = "Monday";
                 w.Get<TextBox>("TbSynchronizeDaynumber").Text = "7";
                 w.Get<TextBox>("TbSynchronizeMonth").Text = "3";
                 w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
                 w.Raise("BtSynchronize", "Click", EventArgs.Empty);
-                Assert.True(Logged(w, "write 48..48 = 0x3409"));
+                Assert.True(Logged(w, "write 48..48 = 0x3500"));
             });
         }
 
