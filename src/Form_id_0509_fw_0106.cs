@@ -908,9 +908,8 @@ namespace Caldelio
 
          
 
-            // This method only sets allowwrite to true and never clears it. The backlight tab
-            // calls it without the false guard, so setting the combo boxes and text boxes here can
-            // trigger their write handlers.
+            // This method only sets allowwrite to true and never clears it; the backlight tab
+            // clears it before the call, so setting the combo boxes here writes nothing.
             allowwrite = true;
         }
 
@@ -1019,6 +1018,7 @@ namespace Caldelio
 
             if (tabControl1.SelectedIndex == 10)//backlight
             {
+                allowwrite = false;
                 readBacklight();
             }
         }

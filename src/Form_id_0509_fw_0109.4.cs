@@ -417,8 +417,8 @@ namespace Caldelio
             Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", dx);
             dx = Convert.ToDouble((x & 65280) >> 8);
             Tb_Backlight_KNOBAfterglow.Text =string.Format("{0:F0}", dx);
-            // This method turns writing back on but never turns it off. Its tab case therefore
-            // calls it without the surrounding guard.
+            // This method turns writing back on but never turns it off; its tab case turns it off
+            // before the call.
             allowwrite = true;
         }
         #endregion
@@ -501,6 +501,7 @@ namespace Caldelio
             }
             if (tabControl1.SelectedIndex == 10) 
             {
+                allowwrite = false;
                 readBacklight();
             }
         }

@@ -287,6 +287,7 @@ namespace Caldelio
             }
             if (tabControl1.SelectedIndex == 10)
             {
+                allowwrite = false;
                 readBacklight();
 
             }

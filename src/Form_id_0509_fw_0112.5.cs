@@ -483,6 +483,7 @@ CreateAndRegisterVariables100( 147, 1);
 
             if (tabControl1.SelectedIndex == 10)
             {
+                allowwrite = false;
                 readBacklight();
             }
         }

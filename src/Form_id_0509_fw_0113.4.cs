@@ -405,7 +405,7 @@ namespace Caldelio
 			}
 			if( tabControl1.SelectedIndex == 2 )
 			{
-                // Tab 2 and tab 10 run their readers without changing allowwrite here.
+                // Tab 2 runs its reader without changing allowwrite here.
                 temperature();
 			}
 			if( tabControl1.SelectedIndex == 3 )
@@ -452,6 +452,7 @@ namespace Caldelio
 			}
 			if( tabControl1.SelectedIndex == 10 )
 			{
+				allowwrite = false;
 				readBacklight();
 			}
 		}

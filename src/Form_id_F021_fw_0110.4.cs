@@ -479,7 +479,8 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 10)
             {
                 // readBacklight sets allowwrite to true itself at its end and does not clear it
-                // first.
+                // first, so it is cleared here.
+                allowwrite = false;
                 readBacklight();
             }
 			

@@ -481,8 +481,9 @@ namespace Caldelio
 
             if (tabControl1.SelectedIndex == 10) //backlight settings                                  72    
             {
-                // The backlight tab is loaded without clearing allowwrite first. readBacklight
-                // sets it to true at its end.
+                // allowwrite is cleared while the backlight tab is loaded. readBacklight sets it to
+                // true at its end.
+                allowwrite = false;
                 readBacklight();
             }
         }

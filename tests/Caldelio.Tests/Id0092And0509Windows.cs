@@ -84,10 +84,30 @@ namespace Caldelio.Tests
             }
         }
 
+        // Selecting the backlight page fills it from register 142 and writes nothing back; an
+        // afterglow setting chosen on it afterwards is written.
+        static void BacklightPageWritesNothing(string station, string write)
+        {
+            using (ModuleWindow w = new ModuleWindow(station, "5:142=5"))
+            {
+                w.Read();
+                ComboBox afterglow = w.Get<ComboBox>("Cb_Backlight_Afterglow");
+                Control page = afterglow;
+                while (!(page is TabPage))
+                    page = page.Parent;
+                w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)page;
+                Assert.Equal(1, w.Get<ComboBox>("Cb_Backlight_Knob").SelectedIndex);
+                Assert.False(w.Device.Logged("write 14"));
+                afterglow.SelectedIndex = 1;
+                Assert.True(Written(w, write));
+            }
+        }
+
         [Fact]
         public void Form_id_0509_fw_0109_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:0509:006D", 2, "21.50");
+            BacklightPageWritesNothing("5:0509:006D", "write 147..147 = 0x0008");
             // Register 25 shows residential presence and absolute correction side by side on the
             // settings-states page; choosing hotel writes bit 0 alone and leaves the correction.
             using (ModuleWindow w = new ModuleWindow("5:0509:006D", "5:25=0x0003"))
@@ -105,12 +125,14 @@ namespace Caldelio.Tests
         public void Form_id_0509_fw_0110_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:0509:006E", 2, "21.50");
+            BacklightPageWritesNothing("5:0509:006E", "write 142..142 = 0x000D");
         }
 
         [Fact]
         public void Form_id_0509_fw_0112_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:0509:0070", 2, "21.50");
+            BacklightPageWritesNothing("5:0509:0070", "write 142..142 = 0x000D");
             // Firmware 112 (0x70) opens this window, with no firmware warning.
             using (ModuleWindow w = new ModuleWindow("5:0509:0070"))
             {
@@ -140,6 +162,7 @@ namespace Caldelio.Tests
         public void Form_id_0509_fw_0113_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:0509:0071", 2, "21.50");
+            BacklightPageWritesNothing("5:0509:0071", "write 142..142 = 0x000D");
         }
 
         [Fact]
@@ -157,6 +180,7 @@ namespace Caldelio.Tests
         public void Form_id_0509_fw_0106_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:0509:006A", 2, "21.50");
+            BacklightPageWritesNothing("5:0509:006A", "write 147..147 = 0x0008");
         }
 
         [Fact]
