@@ -81,7 +81,7 @@ namespace Caldelio
                         {
                             // An empty name in the FieldindexX column means this variant has no
                             // dedicated form. The module opens in FormDefaultModule with one fixed
-                            // block row, 3 and 1.
+                            // block row, 2 and 2.
                             if (String.IsNullOrEmpty(FormMain.MODULENAME[position, index]))
                             {
                                 FormDefaultModule m01 = new FormDefaultModule(this);
@@ -89,7 +89,7 @@ namespace Caldelio
                                 m01.Show();
 
                                 //Open module to working window
-                                DgFormBlocks.Rows.Add(adress, 3, 1, adress);
+                                DgFormBlocks.Rows.Add(adress, 2, 2, adress);
                                 BtConnect_Click(sender, e);
                                 ReadingTimer.Enabled = true;
 
@@ -377,7 +377,7 @@ namespace Caldelio
                             FormDefaultModule m02 = new FormDefaultModule(this);
 
                             //Open module to working window
-                            DgFormBlocks.Rows.Add(adress, 3, 1, adress);
+                            DgFormBlocks.Rows.Add(adress, 2, 2, adress);
                             BtConnect_Click(sender, e);
                             ReadingTimer.Enabled = true;
 
