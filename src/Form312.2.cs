@@ -286,6 +286,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Form312.Register Register = new Form312.Register(channel, realadresamodulu312, 3);
+            Form312.Register init = new Form312.Register(channel, realadresamodulu312, 2);
             Form312.Popis popis = new Form312.Popis();
 
             //error 
@@ -300,7 +301,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             //initializing
-            if ((Register.LongValue & 0x100) == 0) toolStripStatusINIT.Visible = false;
+            if ((init.LongValue & 0x100) == 0) toolStripStatusINIT.Visible = false;
             else toolStripStatusINIT.Visible = true;
             //main reading register for the status
             Register.Update(channel, realadresamodulu312, 5);

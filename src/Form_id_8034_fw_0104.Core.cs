@@ -304,12 +304,13 @@ namespace Caldelio
         #region timery
 
         /// <summary>
-        /// Each tick reads register 3 for the connection and EEPROM-init state, then register 5 for
-        /// the eight relay outputs.
+        /// Each tick reads register 3 for the connection state and register 2 for the EEPROM-init
+        /// state, then register 5 for the eight relay outputs.
         /// </summary>
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register ReadingRegister = new Register(channel, realadresamodulu312, 3);
+            Register init = new Register(channel, realadresamodulu312, 2);
             Popis form_popis = new Popis();
 
             // indikace statusu modulu
@@ -326,7 +327,7 @@ namespace Caldelio
             }
 
             // indikace inicializace eeprom
-            if ((ReadingRegister.LongValue & 0x0100) == 0) toolStripStatusINIT.Visible = false;
+            if ((init.LongValue & 0x0100) == 0) toolStripStatusINIT.Visible = false;
             else toolStripStatusINIT.Visible = true;
 
             //STAV
