@@ -43,6 +43,7 @@ namespace Caldelio
             // ==========
 
             Register Rd16 = new Register(channel, realadresamoduluFC010, 3);
+            Register init = new Register(channel, realadresamoduluFC010, 2);
             Popis newPopis = new Popis();
 
             if (Rd16.ErrorValue == 1)
@@ -56,9 +57,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 8 of register 3 shows the INIT indicator and bit 15 shows the commissioning
+            // Register 2 bit 8 shows the INIT indicator and register 3 bit 15 the commissioning
             // indicator.
-            if ((Rd16.LongValue & 256) == 0)
+            if ((init.LongValue & 256) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

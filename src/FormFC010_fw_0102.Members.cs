@@ -153,6 +153,7 @@ namespace Caldelio
         {
         
             Register Rd16 = new Register(channel, realadresamoduluFC010, 3);
+            Register init = new Register(channel, realadresamoduluFC010, 2);
             Popis newPopis = new Popis();
         
             if (Rd16.ErrorValue == 1)
@@ -166,7 +167,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
         
-            if ((Rd16.LongValue & 256) == 0)
+            if ((init.LongValue & 256) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

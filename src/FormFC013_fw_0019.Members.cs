@@ -150,6 +150,7 @@ namespace Caldelio
         {
             #region Status
             Register Status = new Register(this.channel, this.realadresamoduluFC013, 3);
+            Register init = new Register(this.channel, this.realadresamoduluFC013, 2);
             Popis popisestavka = new Popis();
         
             if (Status.ErrorValue == 1)
@@ -163,7 +164,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
         
-            if ((Status.LongValue & Convert.ToInt64(256)) == 0)
+            if ((init.LongValue & Convert.ToInt64(256)) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

@@ -45,6 +45,7 @@ namespace Caldelio
 
             /*  Načtení adres RTC    */
             Register RTCReadAdresses = new Register(channel, realadresamoduluFC013, 3);
+            Register init = new Register(channel, realadresamoduluFC013, 2);
             
             /*  Poměr počtu bodů v 1 adrese  */
             Popis pomerbodypocetadres = new Popis();
@@ -64,7 +65,7 @@ namespace Caldelio
             }
 
             /*   Řízení:  Init  */
-            if ((RTCReadAdresses.LongValue & 256) == 0)
+            if ((init.LongValue & 256) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

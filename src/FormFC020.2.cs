@@ -31,6 +31,7 @@ namespace Caldelio
         {
 
             Register stav = new Register(channel, realadresamoduluFC020, 3);
+            Register init = new Register(channel, realadresamoduluFC020, 2);
             FormFC020.Popis m = new FormFC020.Popis();
             if (stav.ErrorValue == 1)
             {
@@ -42,7 +43,7 @@ namespace Caldelio
                 this.toolStripStatusSTATUS.BackColor = Color.Transparent;
                 this.toolStripStatusSTATUS.Text = "Connected...";
             }
-            if ((stav.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 this.toolStripStatusINIT.Visible = false;
             }

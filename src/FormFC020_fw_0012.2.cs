@@ -50,6 +50,7 @@ namespace Caldelio
             // Each tick performs many blocking single-register reads on the UI thread, so a slow
             // or disconnected line stalls the form for the whole cycle.
             Register RegisterValue = new Register(channel, realadresamoduluFC020, 3);
+            Register init = new Register(channel, realadresamoduluFC020, 2);
             Popis tPopis = new Popis();
             if (RegisterValue.ErrorValue==1)
             {
@@ -61,9 +62,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            // Bit 0x100 of register 3 switches the INIT indicator. The value is used even when
+            // Bit 0x100 of register 2 switches the INIT indicator. The value is used even when
             // ErrorValue reports a failed read.
-            if ((RegisterValue.LongValue & 0x100) == 0) toolStripStatusINIT.Visible = false;
+            if ((init.LongValue & 0x100) == 0) toolStripStatusINIT.Visible = false;
             else toolStripStatusINIT.Visible = true;
 
                 // Register 7 is a bit map. Bits 0 to 6 are the outputs, bits 8 to 11 are DI1 to

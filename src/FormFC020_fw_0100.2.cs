@@ -39,6 +39,7 @@ namespace Caldelio
       private void timer1_Tick(object sender, System.EventArgs e)
       {
           Register statusR = new Register(channel, realadresamoduluFC020, 0x0003);
+          Register initRegister = new Register(channel, realadresamoduluFC020, 2);
           Popis popisR = new Popis();
 
           if(statusR.ErrorValue == 1)
@@ -51,9 +52,9 @@ namespace Caldelio
             toolStripStatusSTATUS.BackColor = System.Drawing.Color.Transparent;
             toolStripStatusSTATUS.Text = "Connected...";
           }
-          // Bit 8 of register 3 drives the init indicator. ErrorValue is checked on the first read
+          // Bit 8 of register 2 drives the init indicator. ErrorValue is checked on the first read
           // only, so later reads in this tick are not checked for errors.
-          if((statusR.LongValue & 256) == 0)
+          if((initRegister.LongValue & 256) == 0)
           {
               toolStripStatusINIT.Visible = false;
           }

@@ -38,9 +38,10 @@ namespace Caldelio
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Register 3 is read first; its ErrorValue drives the link state and bit 8 (256) the
-            // INIT indicator.
+            // Register 3 is read first; its ErrorValue drives the link state, and bit 8 (256) of
+            // register 2 the INIT indicator.
             Register frmRegister = new Register(channel, realadresamoduluFC020, (int)3);
+            Register init = new Register(channel, realadresamoduluFC020, 2);
             Popis formPopis = new Popis();
             if (frmRegister.ErrorValue == 1)
             {
@@ -53,7 +54,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
 
             }
-            if ((frmRegister.LongValue & 256) == 0)
+            if ((init.LongValue & 256) == 0)
                 toolStripStatusINIT.Visible = false;
             else toolStripStatusINIT.Visible = true;
             // Register 7 holds outputs in bits 0..6 and inputs in bits 8..13; bit 7 is not shown.

@@ -39,13 +39,14 @@ namespace Caldelio
             // Polled values are written to popisy by index. The index order here (0..12) must stay
             // the same as whatever reads them.
             Register BinaryInputs = new Register(channel, realadresamoduluFC010, 3);
+            Register init = new Register(channel, realadresamoduluFC010, 2);
             Popis popisy = new Popis();
 
             if (BinaryInputs.ErrorValue == 1) { toolStripStatusSTATUS.BackColor = Color.Red; toolStripStatusSTATUS.Text = "Disconnected!"; }
             else {toolStripStatusSTATUS.BackColor = Color.Transparent; toolStripStatusSTATUS.Text = "Connected..."; }
 
             //Inicializace EEPROM
-            if ((BinaryInputs.LongValue & 0x100) == 0x000) { toolStripStatusINIT.Visible = false; }
+            if ((init.LongValue & 0x100) == 0x000) { toolStripStatusINIT.Visible = false; }
             else { toolStripStatusINIT.Visible = true; }
 
             //Příznak uvádění do provozu

@@ -141,6 +141,7 @@ namespace Caldelio
         {
         
             Register Rd16 = new Register(channel, realadresamoduluFC015, 3);
+            Register init = new Register(channel, realadresamoduluFC015, 2);
             Popis newPopis = new Popis();
         
             if (Rd16.ErrorValue == 1)
@@ -154,7 +155,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
         
-            if ((Rd16.LongValue & 256) == 0)
+            if ((init.LongValue & 256) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }
