@@ -44,6 +44,7 @@ namespace Caldelio
         {
             // 504.01
             Register mR8 = new Register(channel, realadresamodulu, 3);
+            Register init = new Register(channel, realadresamodulu, 2);
             Popis p = new Popis();
 
             // ErrorValue 1 marks a failed read; the rest of the tick still runs and shows whatever
@@ -60,8 +61,8 @@ namespace Caldelio
             }
 
             #region INIT (registr 3, bit 8)
-            // Bit 8 of register 3 shows the INIT flag and bit 15 below the COMMISSIONING flag.
-            if ((mR8.LongValue & 256) == 0)
+            // Register 2 bit 8 shows INIT and register 3 bit 15 below the COMMISSIONING flag.
+            if ((init.LongValue & 256) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

@@ -81,6 +81,7 @@ namespace Caldelio
         {
             //read status bits
             var sreadstatus = new Register(channel, realadresamodulu, 3);
+            var init = new Register(channel, realadresamodulu, 2);
             var d = new Popis();
             if(sreadstatus.ErrorValue == 1) // 1-disconnected
             {
@@ -92,7 +93,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            if((sreadstatus.LongValue & 0x0100) == 0)
+            if((init.LongValue & 0x0100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

@@ -797,6 +797,7 @@ namespace Caldelio
         {
             //read status bits
             var sreadstatus = new Register(channel, realadresamoduluFC010, 3);
+            var init = new Register(channel, realadresamoduluFC010, 2);
             var d = new Popis();
             if(sreadstatus.ErrorValue == 1) // 1-disconnected
             {
@@ -808,7 +809,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            if((sreadstatus.LongValue & 0x0100) == 0)
+            if((init.LongValue & 0x0100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

@@ -597,6 +597,7 @@ namespace Caldelio
             // Update overwrites register.LongValue, so every bit test below applies to the
             // register read most recently before it.
             Form_id_0509_fw_0105.Register register = new Form_id_0509_fw_0105.Register(channel, realadresamoduluFC010, 3);
+            Form_id_0509_fw_0105.Register init = new Form_id_0509_fw_0105.Register(channel, realadresamoduluFC010, 2);
             Form_id_0509_fw_0105.Popis popis = new Form_id_0509_fw_0105.Popis();
             // An ErrorValue of 1 on the status read turns the status bar red. The remaining reads
             // still run on the same tick.
@@ -611,9 +612,9 @@ namespace Caldelio
                 this.toolStripStatusSTATUS.BackColor = Color.Transparent;
                 this.toolStripStatusSTATUS.Text = "Connected...";
             }
-            // In register 3, bit 0x100 shows the initialization indicator and bit 0x8000 shows the
+            // Register 2 bit 0x100 shows the initialization indicator, register 3 bit 0x8000 the
             // commissioning indicator.
-            bool flag2 = (register.LongValue & 256L) == 0L;
+            bool flag2 = (init.LongValue & 256L) == 0L;
             if (flag2)
             {
                 this.toolStripStatusINIT.Visible = false;

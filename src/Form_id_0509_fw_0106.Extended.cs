@@ -38,6 +38,7 @@ namespace Caldelio
         {
             //Update Status and Init
             Register state010 = new Register(channel, realadresamoduluFC010, 3);
+            Register init = new Register(channel, realadresamoduluFC010, 2);
             Popis connstate = new Popis();
 
             // An ErrorValue of 1 marks the line as disconnected. The rest of the tick still runs
@@ -53,8 +54,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 8 of register 3 shows the INIT marker and bit 15 shows COMMISSIONING.
-            if ((state010.LongValue & 0x0100) == 0) toolStripStatusINIT.Visible = false;
+            // Bit 8 of register 2 shows the INIT marker and bit 15 of register 3 COMMISSIONING.
+            if ((init.LongValue & 0x0100) == 0) toolStripStatusINIT.Visible = false;
             else toolStripStatusINIT.Visible = true;
 
             if ((state010.LongValue & 0x8000) > 0) toolStripStatusCOMMISSIONING.Visible = true;

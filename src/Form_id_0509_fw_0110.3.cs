@@ -38,8 +38,9 @@ namespace Caldelio
         }
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
-            // In register 3, bit 8 shows the INIT flag and bit 15 shows the COMMISSIONING flag.
+            // Register 2 bit 8 shows the INIT flag and register 3 bit 15 the COMMISSIONING flag.
             Register LW = new Register(channel, realadresamoduluFC010, 3);
+            Register init = new Register(channel, realadresamoduluFC010, 2);
             Popis pop = new Popis();
             if (LW.ErrorValue == 1)
             {
@@ -51,7 +52,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            if ((LW.LongValue & 256) == 0)
+            if ((init.LongValue & 256) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

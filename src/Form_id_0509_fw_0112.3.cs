@@ -47,6 +47,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register reg = new Register(this.channel, this.realadresamoduluFC010, 3);
+            Register init = new Register(this.channel, this.realadresamoduluFC010, 2);
             Popis p = new Popis();
 
             // ErrorValue 1 marks a failed read. The other fields are still decoded afterwards from
@@ -62,9 +63,9 @@ namespace Caldelio
                 this.toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Register 3 bit 8 drives the INIT indicator and bit 15 drives the COMMISSIONING
+            // Register 2 bit 8 drives the INIT indicator and register 3 bit 15 the COMMISSIONING
             // indicator.
-            if ((reg.LongValue & 0x0100) == 0)
+            if ((init.LongValue & 0x0100) == 0)
             {
                 this.toolStripStatusINIT.Visible = false;
             }

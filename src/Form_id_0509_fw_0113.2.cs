@@ -38,6 +38,7 @@ namespace Caldelio
             // This runs on every timer tick. All values are read one register at a time, using the
             // same Register object that each Update call refills.
             Register reg = new Register(channel, realadresamoduluFC010, 3);
+            Register init = new Register(channel, realadresamoduluFC010, 2);
             //read statusbits
             Popis pop = new Popis();
             //read status error
@@ -52,7 +53,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             //read initialization and commissioning
-            if ((reg.LongValue & Convert.ToInt64(256)) == 0)
+            if ((init.LongValue & Convert.ToInt64(256)) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

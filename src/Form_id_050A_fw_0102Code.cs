@@ -47,9 +47,10 @@ namespace Caldelio
         /* ##################### TIMER FOR READING ######################### */
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
-            // Register 3 holds status flags: bit 8 shows the initialization indicator and bit 15
+            // Register 2 bit 8 shows the initialization indicator and register 3 bit 15
             // the commissioning indicator.
             Register tempreg = new Register(channel, realadresamoduluFC015, 3);
+            Register init = new Register(channel, realadresamoduluFC015, 2);
             Popis Popis = new Popis();
 
             if (tempreg.ErrorValue == 1)
@@ -63,7 +64,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            if ((tempreg.LongValue & 0x0100) == 0) { toolStripStatusINIT.Visible = false; }
+            if ((init.LongValue & 0x0100) == 0) { toolStripStatusINIT.Visible = false; }
             else { toolStripStatusINIT.Visible = true; }
 
             if ((tempreg.LongValue & 0x8000) > 0) { toolStripStatusCOMMISSIONING.Visible = true; }

@@ -37,6 +37,7 @@ namespace Caldelio
       // One Register object is reused for the whole tick; each Update replaces its value, so every
       // read must be decoded before the next Update.
       Register m0 = new Register(channel, realadresamodulu, 3);
+      Register init = new Register(channel, realadresamodulu, 2);
       Popis p = new Popis();
       // ErrorValue 1 from the first read is taken as a lost connection; the reads that follow
       // still run and show whatever values they return.
@@ -54,7 +55,7 @@ namespace Caldelio
 
       #region Read digital inputs: [00] = DO Energy & [01] = DO Econ
       //DI1
-      if ((m0.LongValue & 0x0100) == 0)
+      if ((init.LongValue & 0x0100) == 0)
       {
         this.toolStripStatusINIT.Visible = false;
       }

@@ -34,6 +34,7 @@ namespace Caldelio
             // One Register object is reused for every read in this tick. Each Update replaces
             // LongValue, so every decoded block must follow directly after its own Update.
             Register UnitStatus = new Register(channel, realadresamodulu, 3);
+            Register init = new Register(channel, realadresamodulu, 2);
             Popis popis = new Popis();
             // ErrorValue 1 is treated as lost communication. The reads below still run and show
             // whatever LongValue then holds.
@@ -49,7 +50,7 @@ namespace Caldelio
             }
 
             // ************************* STATUS REGISTER *******************************
-            if ((UnitStatus.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }
