@@ -801,6 +801,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register main = new Register((int)channel, realadresamoduluFC010, 3);
+            Register init = new Register((int)channel, realadresamoduluFC010, 2);
             Popis metoda = new Popis();
             
             // An ErrorValue of 1 on the first read marks the controller as unreachable for the
@@ -818,9 +819,9 @@ namespace Caldelio
             }
            
 
-            // In register 3, bit 8 (0x0100) drives the INIT indicator and bit 15 (0x8000) drives
+            // Register 2 bit 8 (0x0100) drives the INIT indicator and register 3 bit 15 (0x8000)
             // the COMMISSIONING indicator.
-            if ((main.LongValue & 0x0100) == 0)
+            if ((init.LongValue & 0x0100) == 0)
             {
                 this.toolStripStatusINIT.Visible = false;
             }

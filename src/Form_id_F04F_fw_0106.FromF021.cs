@@ -367,6 +367,7 @@ namespace Caldelio
             // Constructing the register performs the first read (register 3). ErrorValue 1 is
             // treated as a lost connection.
             Register fc04 = new Register(channel, realadresamodulu, 3);
+            Register initRegister = new Register(channel, realadresamodulu, 2);
             Popis update = new Popis();
 
             if (fc04.ErrorValue == 1)
@@ -380,9 +381,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Register 3 carries status flags: 0x0100 shows the init indicator and 0x8000 the
+            // 0x0100 of register 2 shows the init indicator and 0x8000 of register 3 the
             // commissioning indicator.
-            if ((fc04.LongValue & 0x0100) == 0)
+            if ((initRegister.LongValue & 0x0100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }
