@@ -947,9 +947,10 @@ namespace Caldelio
 
         private void ReadingTimer_Tick(object sender, System.EventArgs e)
         {
-            // The tick starts by reading register 3 for link state and the INIT flag. Its
-            // ErrorValue of 1 is the only signal shown for a disconnected module.
+            // The tick starts by reading register 3 for link state and register 2 for the INIT
+            // flag. Its ErrorValue of 1 is the only signal shown for a disconnected module.
             Register register  = new Register(channel, realadresamodulu500,3);
+            Register init = new Register(channel, realadresamodulu500,2);
             Popis popis = new Popis();
 
             if (register.ErrorValue ==1)
@@ -963,8 +964,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
          
-            // Bit 0x100 of register 3 decides whether the INIT indicator is shown.
-            if ((register.LongValue & 0x00000100) == 0x00000000)
+            // Bit 0x100 of register 2 decides whether the INIT indicator is shown.
+            if ((init.LongValue & 0x00000100) == 0x00000000)
             {
                 toolStripStatusINIT.Visible = false;
             }
