@@ -357,10 +357,11 @@ namespace Caldelio
 	//Private void ReadingTimer_Tick(object sender, EventArgs e)
 	void ReadingTimer_Tick(object sender, EventArgs e)
 	{
-	// Register 3 is the main status. Bit 256 shows the INIT flag, bit 32768 commissioning, and
+	// Register 3 is the main status: bit 32768 shows commissioning (INIT: register 2 bit 256), and
 	// error value 1 means no answer. comstatus is the same object and is reused for every later
 	// register.
 	Register bsstatus= new Register(channel,realadresamoduluUC101,3);
+	Register init = new Register(channel,realadresamoduluUC101,2);
 	Register comstatus = bsstatus;
 	Popis mypopis=new Popis();
 
@@ -375,7 +376,7 @@ namespace Caldelio
 	    toolStripStatusSTATUS.Text = "Connected...";
 	}
 	//TSStatus-hlavni status##########################################
-	if ((bsstatus.LongValue & 256)==0)
+	if ((init.LongValue & 256)==0)
 	    {toolStripStatusINIT.Visible = false;}
 	else
 	    {toolStripStatusINIT.Visible = true;}

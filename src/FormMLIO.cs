@@ -703,6 +703,7 @@ namespace Caldelio
         {
             //načtení universálního registru uložených hodnot - pokud není načten uloženy registr;
             Register TempRegister = new Register(channel, realadresamoduluMiniIO, 3);
+            Register init = new Register(channel, realadresamoduluMiniIO, 2);
 
             //updatovaní stavu zda je na prislusnem kanalu a adrese zarizeni online
             Popis pop = new Popis();
@@ -719,7 +720,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             //status Initialization
-            if ((TempRegister.LongValue & 0x100) == 0x00)
+            if ((init.LongValue & 0x100) == 0x00)
             { toolStripStatusINIT.Visible = false; }
             else
             { toolStripStatusINIT.Visible = true; }

@@ -415,6 +415,7 @@ namespace Caldelio {
 
         private void ReadingTimer_Tick(object sender, System.EventArgs e) {
             Register registerArray = new Register(channel, realadresamoduluMiniIO, 3);
+            Register init = new Register(channel, realadresamoduluMiniIO, 2);
             Popis popisArray = new Popis();
             if ((registerArray.ErrorValue) == 1) {
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Red;
@@ -424,7 +425,7 @@ namespace Caldelio {
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            if (((registerArray.LongValue) & 256) == 0) {
+            if (((init.LongValue) & 256) == 0) {
                 this.toolStripStatusINIT.Visible = false;
             }
             else {

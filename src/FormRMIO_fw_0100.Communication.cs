@@ -67,6 +67,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register read1 = new Register(channel, realadresamodulu, 3);
+            Register initRegister = new Register(channel, realadresamodulu, 2);
             Popis Popis = new Popis();
 
             // An error value of 1 from the first read of register 3 is the only thing that marks
@@ -81,8 +82,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            // Bit 0x100 of register 3 shows or hides the init indicator.
-            if ((read1.LongValue & 0x100) == 0) toolStripStatusINIT.Visible = false;
+            // Bit 0x100 of register 2 shows or hides the init indicator.
+            if ((initRegister.LongValue & 0x100) == 0) toolStripStatusINIT.Visible = false;
             else toolStripStatusINIT.Visible = true;
 
             // Register 12 is read twice on each tick. Bits 0-3 are the physical inputs here, and

@@ -469,13 +469,14 @@ namespace Caldelio
 
             }
         /// <summary>
-        /// Timer tick. It updates the connection and INIT status from register 3, then reads
+        /// Timer tick. It shows the link state from register 3 and INIT from register 2, then reads
         /// registers 7 to 14 as AI1 to AI8. Each value is scaled by the range chosen in that
         /// channel's combo box, and the status bar shows uptime and the EEPROM write count.
         /// </summary>
         private void tm_Tick_Tick(object sender, EventArgs e)
             {
                 Register CC = new Register(channel, readadresamodulu, 03);
+                Register init = new Register(channel, readadresamodulu, 2);
                 Popis popove = new Popis();
 
 
@@ -491,8 +492,8 @@ namespace Caldelio
                     toolStripStatusSTATUS.BackColor = Color.Transparent;
                     toolStripStatusSTATUS.Text = "Connected...";
                 }
-                // Bit 0x0100 of register 3 controls whether the INIT indicator is shown.
-                if ((CC.LongValue & 0x0100) == 0)
+                // Bit 0x0100 of register 2 controls whether the INIT indicator is shown.
+                if ((init.LongValue & 0x0100) == 0)
                 {
                     toolStripStatusINIT.Visible = false;
                 }

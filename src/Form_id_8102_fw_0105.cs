@@ -688,6 +688,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register newregister = new Register(channel, realadresamodulu, 3);
+            Register init = new Register(channel, realadresamodulu, 2);
             Popis newpopis = new Popis();
             // ErrorValue 1 marks a failed read. The reads below still run and show whatever values
             // the register holds.
@@ -702,8 +703,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 8 of register 3 shows the INIT status indicator.
-            if ((newregister.LongValue & 0x100) == 0)
+            // Bit 8 of register 2 shows the INIT status indicator.
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

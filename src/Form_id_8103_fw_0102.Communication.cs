@@ -58,6 +58,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register r = new Register(channel, realadresamodulu, 3); //stavova registr
+            Register init = new Register(channel, realadresamodulu, 2);
             Popis ClosePopis = new Popis();
 
             // An ErrorValue of 1 on the status register read marks the connection as lost.
@@ -72,8 +73,8 @@ namespace Caldelio
                 this.toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 0x100 of register 3 as read by Register controls the INIT indicator.
-            if ((r.LongValue & 0x100) == 0x00)
+            // Bit 0x100 of register 2 as read by Register controls the INIT indicator.
+            if ((init.LongValue & 0x100) == 0x00)
             {
                 toolStripStatusINIT.Visible = false;
             }
