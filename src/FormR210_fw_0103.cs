@@ -616,6 +616,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register register = new Register(channel, realadresamodulu, 3);
+            Register init = new Register(channel, realadresamodulu, 2);
             Popis popis = new Popis();
 
             if (register.ErrorValue == 1)
@@ -629,8 +630,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 0x100 of register 3 in the cache shows the INIT label.
-            if ((register.LongValue & 0x100) == 0)
+            // Bit 0x100 of register 2 in the cache shows the INIT label.
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

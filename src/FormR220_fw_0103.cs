@@ -960,12 +960,13 @@ namespace Caldelio
 
         /// <summary>
         /// Drawn from the shared FormMain.Blocks cache, not from the module directly, so a tick
-        /// sends no Modbus request. Register 3: connection and INIT flags. Register 5: relay bits.
-        /// Registers 9 and 10: uptime. Register 11: EEPROM write count.
+        /// sends no Modbus request. Register 3: connection flag. Register 2: INIT flag.
+        /// Register 5: relay bits. Registers 9 and 10: uptime. Register 11: EEPROM write count.
         /// </summary>
         private void ReadingTimer_Tick(object sender, System.EventArgs e)
         {
             Register shared = new Register(channel,realadresamodulu,3);
+            Register init = new Register(channel,realadresamodulu,2);
             Popis clspopis = new Popis();
 
             // ErrorValue is the block's error flag; 1 means the last poll of this station failed.
@@ -980,7 +981,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            if ((shared.LongValue & 0x0100) == 0)
+            if ((init.LongValue & 0x0100) == 0)
                 toolStripStatusINIT.Visible = false;
             else
                 toolStripStatusINIT.Visible = true;

@@ -1035,6 +1035,7 @@ namespace Caldelio
             // Values here come from the shared cache FormMain.Blocks for this channel and address,
             // not from a direct Modbus read. ErrorValue 1 means the block is marked as failed.
             Register status = new Register(channel, realadresamodulu, 3);
+            Register init = new Register(channel, realadresamodulu, 2);
 
             if (status.ErrorValue == 1)
             {
@@ -1047,7 +1048,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             // Bit 0x0100 is the INIT flag, the same bit readaddress shows as "(INIT)".
-            if ((status.LongValue & 0x0100) == 0)
+            if ((init.LongValue & 0x0100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

@@ -2406,8 +2406,9 @@ namespace Caldelio
         /// </summary>
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
-            // Register 3 bit 0x100 is the INIT flag, the same bit readaddress checks.
+            // Register 2 bit 0x100 is the INIT flag, the same bit readaddress checks.
             Register register = new Register(channel, realadresamodulu, 3);
+            Register init = new Register(channel, realadresamodulu, 2);
             Popis popis = new Popis();
             if (register.ErrorValue == 1)
             {
@@ -2419,7 +2420,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            if ((register.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

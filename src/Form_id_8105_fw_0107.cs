@@ -931,12 +931,13 @@ namespace Caldelio
 
 		/// <summary>
 		/// Each tick reads cached values from FormMain.Blocks rather than from the bus. A block
-		/// whose error flag is 1 shows Disconnected. Bit 8 (256) of register 3 shows the INIT
+		/// whose error flag is 1 shows Disconnected. Bit 8 (256) of register 2 shows the INIT
 		/// label.
 		/// </summary>
 		private void ReadingTimer_Tick(object sender, EventArgs e)
 		{
 			Form_id_8105_fw_0107.Register register = new Form_id_8105_fw_0107.Register(this.channel, this.realadresamodulu, 3);
+			Form_id_8105_fw_0107.Register init = new Form_id_8105_fw_0107.Register(this.channel, this.realadresamodulu, 2);
 			Form_id_8105_fw_0107.Popis popis = new Form_id_8105_fw_0107.Popis();
 			if (register.ErrorValue == 1)
 			{
@@ -948,7 +949,7 @@ namespace Caldelio
 				this.toolStripStatusSTATUS.BackColor = Color.Transparent;
 				this.toolStripStatusSTATUS.Text = "Connected...";
 			}
-			if ((register.LongValue & 256L) == 0L)
+			if ((init.LongValue & 256L) == 0L)
 			{
 				this.toolStripStatusINIT.Visible = false;
 			}
