@@ -1348,8 +1348,9 @@ namespace Caldelio
         {
             // Register values are not read from the device here. They come from the shared block
             // cache in FormMain.Blocks for this channel, so this view is only as fresh as that
-            // cache. Register 3 gives the connection error flag and the status bits.
+            // cache. Register 3 gives the connection error flag, register 2 the INIT bit.
             Register registr = new Register(channel, realadresamodulu710, 3);   //adresa, registr
+            Register init = new Register(channel, realadresamodulu710, 2);
             Popis popis = new Popis();
 
             // ErrorValue is the per-block error flag from block[0,3]. If the register is not found
@@ -1367,7 +1368,7 @@ namespace Caldelio
 
             //stavy
 
-            if ((registr.LongValue & 0x0100) == 0) toolStripStatusINIT.Visible = false;
+            if ((init.LongValue & 0x0100) == 0) toolStripStatusINIT.Visible = false;
             else toolStripStatusINIT.Visible = true;
 
 

@@ -603,6 +603,7 @@ namespace Caldelio
         {
             // serial connection icon
             Register status = new Register( channel, realadresamodulu710, 3);
+            Register initRegister = new Register( channel, realadresamodulu710, 2);
             Popis popis = new Popis();
             if (status.ErrorValue == 1)
             {
@@ -616,7 +617,7 @@ namespace Caldelio
             }
 
             // eeprom init incompleted
-            if ((status.LongValue & 0x100) == 0)
+            if ((initRegister.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

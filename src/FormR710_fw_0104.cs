@@ -580,6 +580,7 @@ namespace Caldelio
             // for this channel and address. No Modbus traffic happens on a tick. If no block
             // covers a register, LongValue keeps the previous register's value.
             Register tmpRegister = new Register(channel, realadresamodulu710, 3);
+            Register init = new Register(channel, realadresamodulu710, 2);
             Popis tmpPopis = new Popis();
 
             if (tmpRegister.ErrorValue == 1)
@@ -593,9 +594,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = ("Connected...");
             }
 
-            // Bit 0x100 of register 3 drives the INIT indicator. readaddress tests the same bit on
-            // register 2 for its "(INIT)" suffix.
-            if ((tmpRegister.LongValue & 0x100) == 0)
+            // Bit 0x100 of register 2 drives the INIT indicator, the bit that readaddress tests
+            // for its "(INIT)" suffix.
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }
