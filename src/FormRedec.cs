@@ -787,12 +787,13 @@ namespace Caldelio
 
         /// <summary>
         /// Refreshes status from the cached blocks, not from the line: register 3 gives the
-        /// connection and INIT state, register 5 the relays, register 9 the manual flags, 10 and 11
-        /// the uptime, and 12 and 13 the EEPROM counters.
+        /// connection state, register 2 the INIT state, register 5 the relays, register 9 the
+        /// manual flags, 10 and 11 the uptime, and 12 and 13 the EEPROM counters.
         /// </summary>
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register reg = new Register(channel, realadresamodulu315, 3);
+            Register init = new Register(channel, realadresamodulu315, 2);
             Popis editpopis = new Popis();
             // An error flag of 1 in the block marks the module as disconnected. Any other value
             // counts as connected.
@@ -806,7 +807,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            if((reg.LongValue & 0x100) == 0)
+            if((init.LongValue & 0x100) == 0)
             {
                 this.toolStripStatusINIT.Visible = false;
             }
