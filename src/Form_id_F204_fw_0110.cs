@@ -685,6 +685,7 @@ namespace Caldelio
 		void ReadingTimer_Tick(object sender, EventArgs e)
 		{
 			Form_id_F204_fw_0110.Register status = new Form_id_F204_fw_0110.Register(channel, realadresamodulu100, 3);
+			Form_id_F204_fw_0110.Register init = new Form_id_F204_fw_0110.Register(channel, realadresamodulu100, 2);
 			Form_id_F204_fw_0110.Popis frmpopis = new Form_id_F204_fw_0110.Popis();
 			if (status.ErrorValue == 1) {
 				toolStripStatusSTATUS.BackColor = System.Drawing.Color.Red;
@@ -694,7 +695,7 @@ namespace Caldelio
 				toolStripStatusSTATUS.Text = "Connected...";
 			}
 			
-			if ((status.LongValue & 0x0100) == 0) {
+			if ((init.LongValue & 0x0100) == 0) {
 				toolStripStatusINIT.Visible = false;
 			} else {
 				toolStripStatusINIT.Visible = true;

@@ -870,6 +870,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
             // Values come from the cached blocks in FormMain.Blocks, not from a new device
             // request.
             Register register = new Register(channel,realadresamodulu100,3);
+            Register init = new Register(channel,realadresamodulu100,2);
 			Popis popis = new Popis();
 			if (register.ErrorValue == 1)
 			{
@@ -889,7 +890,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 			}
 
 			//Change Color
-			if ((register.LongValue & 0x0100) == 0)
+			if ((init.LongValue & 0x0100) == 0)
 			{
 				toolStripStatusINIT.Visible = false;
 			}
