@@ -1043,8 +1043,9 @@ namespace Caldelio
         private void tmTick_Tick(object sender, EventArgs e)
         {
             // Live values come from the shared block cache in FormMain.Blocks, not from a new
-            // Modbus read. Register 3 is used here for the connection error flag and the INIT bit.
+            // Modbus read. Register 3 gives the connection error flag, register 2 the INIT bit.
             var reg = new Register(channel, realadresamoduluMW240, 3);
+            var init = new Register(channel, realadresamoduluMW240, 2);
             var popis = new Popis();
             if (reg.ErrorValue == 1)
             {
@@ -1060,7 +1061,7 @@ namespace Caldelio
             }
 
 
-            if ((reg.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }
