@@ -1534,6 +1534,7 @@ namespace Caldelio
             // Values come from the shared FormMain.Blocks cache, not from a direct Modbus read.
             // ErrorValue 1 there means the block for this address is failing.
             Register reg = new Register(channel, readadresamodulu560, 3);
+            Register init = new Register(channel, readadresamodulu560, 2);
             Popis pop = new Popis();
             if (reg.ErrorValue == 1)
             {
@@ -1545,9 +1546,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            // Bit 0x100 of register 3 shows the Init indicator, the same flag that readaddress
-            // reads in register 2.
-            toolStripStatusINIT.Visible = (reg.LongValue & 0x100) != 0;
+            // Bit 0x100 of register 2 shows the Init indicator, the same flag that readaddress
+            // reads.
+            toolStripStatusINIT.Visible = (init.LongValue & 0x100) != 0;
 
             lock (this)
             {

@@ -1565,12 +1565,13 @@ namespace Caldelio
         /// <summary>
         /// Timer handler that refreshes the live view from the shared block cache. It never queries
         /// the module directly, so the values are only as fresh as whatever fills FormMain.Blocks.
-        /// Register 3 supplies both the connection error flag and the init bit 0x100, and registers
+        /// Register 3 gives the link error flag, register 2 the init bit 0x100, and registers
         /// 7 to 14 hold AI1 to AI8.
         /// </summary>
         private void tm_Tick_Tick(object sender, EventArgs e)
         {
             Register register = new Register(channel, readadresamodulu560, 3);
+            Register init = new Register(channel, readadresamodulu560, 2);
             Popis popis = new Popis();
             if (register.ErrorValue == 1)
             {
@@ -1583,7 +1584,7 @@ namespace Caldelio
                 this.toolStripStatusSTATUS.Text = "Connected...";
             }
             //Test for Init request
-            if ((register.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 this.toolStripStatusINIT.Visible = false;
             }
