@@ -63,13 +63,14 @@ namespace Caldelio
         }
         /// <summary>
         /// Runs on every poll. Register 3 gives link state through ErrorValue and also carries
-        /// flags: 0x0100 shows INIT and 0x8000 shows commissioning. The one Register object is
+        /// flags: 0x8000 shows commissioning, register 2's 0x0100 INIT. The one Register object is
         /// re-pointed with Update for every later address. pop.Update publishes values under
         /// indexes 0 to 8.
         /// </summary>
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register ch2 = new Register(channel, realadresamoduluUC200, 3);
+            Register init = new Register(channel, realadresamoduluUC200, 2);
             Popis pop = new Popis();
             if (ch2.ErrorValue == 1)
             {
@@ -83,7 +84,7 @@ namespace Caldelio
 
             }
             //INIT
-            if ((ch2.LongValue & 0x0100) == 0)
+            if ((init.LongValue & 0x0100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

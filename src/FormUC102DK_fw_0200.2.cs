@@ -54,6 +54,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register newregister = new Register(channel, realadresamoduluUC200, 3);
+            Register init = new Register(channel, realadresamoduluUC200, 2);
             Popis newpopis = new Popis();
 
             /// Info o stave MBdefect
@@ -68,7 +69,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             /// Info o inicializácii
-            if ((newregister.LongValue & (uint)(1 << 8)) == 0)
+            if ((init.LongValue & (uint)(1 << 8)) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

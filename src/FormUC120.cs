@@ -79,6 +79,7 @@ namespace Caldelio
             // One Register object is reused for every read. Each Update overwrites LongValue, so
             // each value must be decoded before the next Update call.
             Register status = new Register(channel, realadresamoduluUC120, 3);
+            Register init = new Register(channel, realadresamoduluUC120, 2);
             Popis pic0 = new Popis();
 
             // An ErrorValue of 1 marks a failed read. The rest of the tick still runs and decodes
@@ -93,9 +94,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            // Bit 8 (0x100) of status register 3 drives the INIT indicator, and bit 15 (0x8000)
-            // drives the COMMISSIONING indicator.
-            if ((status.LongValue & 256) == 0)
+            // Bit 8 (0x100) of register 2 drives the INIT indicator, and bit 15 (0x8000) of
+            // status register 3 drives the COMMISSIONING indicator.
+            if ((init.LongValue & 256) == 0)
                 toolStripStatusINIT.Visible = false;
             else
                 toolStripStatusINIT.Visible = true;

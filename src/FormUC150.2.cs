@@ -56,9 +56,10 @@ namespace Caldelio
        
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
-            // Register 3 is the status word; bit 0x100 marks an initialized device and bit 0x8000
-            // commissioning mode.
+            // Register 3 is the status word; bit 0x8000 marks commissioning mode. Bit 0x100 of
+            // register 2 marks an initialized device.
             Register UC150_Module = new Register(channel, realadresamodulu, 3);
+            Register init = new Register(channel, realadresamodulu, 2);
             // Each poll updates popup fields by index: 0 heater, 1 and 2 PID heat/cool, 3 and 4
             // temperatures, 5 uptime, 6 and 7 heat/cool request.
             FormUC150.Popis popup = new FormUC150.Popis();
@@ -74,7 +75,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             // INIT
-            if ((UC150_Module.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {//0 = not initialized
                 toolStripStatusINIT.Visible = false;
             }

@@ -61,9 +61,10 @@ namespace Caldelio
 
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
-            // Register 3 is the status word. ErrorValue 1 means the read failed. Bit 0x100 shows
-            // the init flag and bit 0x8000 shows the commissioning flag.
+            // Register 3 is the status word. ErrorValue 1 means the read failed. Bit 0x100 of
+            // register 2 shows the init flag and bit 0x8000 the commissioning flag.
             Register register = new Register(channel, realadresamoduluUC200, 3);
+            Register initRegister = new Register(channel, realadresamoduluUC200, 2);
             Popis popis = new Popis();
 
             if (register.ErrorValue == 1)
@@ -79,8 +80,8 @@ namespace Caldelio
 
             }
 
-            // The init indicator shows while bit 8 of the status word is set.
-            if ((register.LongValue & 0x100) == 0)
+            // The init indicator shows while bit 8 of register 2 is set.
+            if ((initRegister.LongValue & 0x100) == 0)
             { toolStripStatusINIT.Visible = false; } else { toolStripStatusINIT.Visible = true; }
 
             if ((register.LongValue & 0x8000) > 0)

@@ -48,6 +48,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             var register = new Register(channel, realadresamoduluUC200, 3);
+            var init = new Register(channel, realadresamoduluUC200, 2);
             var file = new Popis();
             // ErrorValue 1 from the first read marks the device as unreachable, yet the later
             // reads still run on every tick.
@@ -61,9 +62,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            // In status register 3, bit 8 shows the INIT flag and bit 15 shows the commissioning
+            // Bit 8 of register 2 shows the INIT flag and bit 15 of register 3 the commissioning
             // flag.
-            if ((register.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

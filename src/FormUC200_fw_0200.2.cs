@@ -70,6 +70,7 @@ namespace Caldelio
             // One Register object is re-pointed with Update for each address. Every read runs on
             // the UI thread within this tick, so a slow line delays the form.
             Register aktualizacia = new Register(channel, realadresamoduluUC200, 3);
+            Register init = new Register(channel, realadresamoduluUC200, 2);
             Popis lb_popis = new Popis();
             
             //Kontrola spojenia s modulom
@@ -84,7 +85,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             //Initialbyt
-            if ((aktualizacia.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

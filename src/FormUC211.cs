@@ -57,9 +57,10 @@ namespace Caldelio
         // STICK TIMER
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
-            // Register 3 serves twice: ErrorValue tells whether the module answered, and its bits
-            // hold the init (256) and commissioning (32768) flags.
+            // Register 3 serves twice: ErrorValue tells whether the module answered, and bit 32768
+            // is the commissioning flag. The init flag (256) is in register 2.
             Register reg = new Register(channel, realadresamoduluUC211, 3);
+            Register initRegister = new Register(channel, realadresamoduluUC211, 2);
             Popis Pop1 = new Popis();
 
 
@@ -77,7 +78,7 @@ namespace Caldelio
             }
 
             // Initzializing actived/deactived
-            if ((reg.LongValue & 256) == 0)
+            if ((initRegister.LongValue & 256) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

@@ -59,6 +59,7 @@ namespace Caldelio
         {
             //Read main form values
             Register reg = new Register(channel, realadresamoduluUC230, 3);
+            Register init = new Register(channel, realadresamoduluUC230, 2);
             Popis popis = new Popis();
             if (reg.ErrorValue == 1)//Error
             {
@@ -69,9 +70,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent; toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 8 of register 3 drives the INIT indicator, and bit 15 drives the COMMISSIONING
+            // Register 2 bit 8 drives the INIT indicator, register 3 bit 15 the COMMISSIONING
             // one.
-            if ((reg.LongValue & 0x0100) == 0)//UC230_INIT
+            if ((init.LongValue & 0x0100) == 0)//UC230_INIT
             {
                 toolStripStatusINIT.Visible = false;
             }

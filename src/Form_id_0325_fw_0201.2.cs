@@ -70,6 +70,7 @@ namespace Caldelio
             // Polls the controller each tick, updates the status strip and live fields, and
             // mirrors values into the Popis list by index for the register file.
             Register registername = new Register(channel, realadresamoduluUC200, 3);
+            Register init = new Register(channel, realadresamoduluUC200, 2);
             Popis registers = new Popis();
 
             // ErrorValue 1 marks a failed read; the fields below are still updated from whatever
@@ -85,9 +86,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 8 of register 3 drives the INIT indicator and bit 15 drives COMMISSIONING; the
+            // Register 2 bit 8 drives the INIT indicator and register 3 bit 15 COMMISSIONING; the
             // two are tested separately, so both can show at once.
-            if ((registername.LongValue & 0x0100) == 0)
+            if ((init.LongValue & 0x0100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

@@ -68,11 +68,12 @@ namespace Caldelio
 
         /// <summary>
         /// Each tick polls the controller once. Register 3 comes first because its ErrorValue sets
-        /// the connection indicator and its flags drive the status bar.
+        /// the connection indicator and its COMMISSIONING flag; INIT comes from register 2.
         /// </summary>
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             Register reg = new Register(channel, realadresamoduluUC200, 3);
+            Register init = new Register(channel, realadresamoduluUC200, 2);
             Popis reg1 = new Popis();
             if (reg.ErrorValue == 1)
             {
@@ -84,9 +85,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            // Bit 8 of register 3 shows the INIT indicator and bit 15 (0x8000) shows
+            // Bit 8 of register 2 shows the INIT indicator and bit 15 (0x8000) of register 3 shows
             // COMMISSIONING.
-            if ((reg.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

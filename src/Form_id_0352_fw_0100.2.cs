@@ -75,6 +75,7 @@ namespace Caldelio
         {
             //---Comm state
             Register regcommstate = new Register(channel, realadresamodulu, 3);
+            Register init = new Register(channel, realadresamodulu, 2);
             Popis popis = new Popis();
 
             // ErrorValue 1 on the status read is what marks the module as unreachable; every other
@@ -90,7 +91,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             //--initialization
-            if ((regcommstate.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

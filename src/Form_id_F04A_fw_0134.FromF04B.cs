@@ -13,6 +13,7 @@ namespace Caldelio
 		private void ReadingTimer_Tick(object sender, System.EventArgs e)
 		{
 			Register reg = new Register(channel, realadresamoduluUC220, 3);
+			Register init = new Register(channel, realadresamoduluUC220, 2);
 			Popis op = new Popis();
 
 			if (reg.ErrorValue == 1)
@@ -27,7 +28,7 @@ namespace Caldelio
 				toolStripStatusSTATUS.Text = "Connected...";
 			}
 			// status
-			if ((reg.LongValue & 0x100) == 0)
+			if ((init.LongValue & 0x100) == 0)
 			{
 				toolStripStatusINIT.Visible = false;
 			}
