@@ -888,6 +888,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e) {
 
             Register reg60e = new Register(channel, realadresamoduluUC300, 3);
+            Register init = new Register(channel, realadresamoduluUC300, 2);
             Popis pop = new Popis();
 
             if (reg60e.ErrorValue == 1) {
@@ -898,7 +899,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            if ((reg60e.LongValue & 0x0100) == 0) {
+            if ((init.LongValue & 0x0100) == 0) {
                 toolStripStatusINIT.Visible = false;
             }
             else {
