@@ -33,6 +33,7 @@ namespace Caldelio
             // Address 3 is the status word. Its error flag drives the connection label, and its
             // bits 8, 11 and 12 drive the two status pictures below.
             r.Update(channel,realadresamoduluUI,3);
+            Register init = new Register(channel,realadresamoduluUI,2);
 
             if ((int)r.ErrorValue == 1)
             {
@@ -48,9 +49,9 @@ namespace Caldelio
 
 
 
-            // Bit 8 (0x0100) of the status word alone decides whether the initialisation picture
+            // Bit 8 (0x0100) of register 2 alone decides whether the initialisation picture
             // is shown.
-            if ((r.LongValue & 0x0100) == 0)
+            if ((init.LongValue & 0x0100) == 0)
             {
                 PictureInit.Visible = false;
             }

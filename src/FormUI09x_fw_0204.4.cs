@@ -188,6 +188,7 @@ namespace Caldelio
             // Register 3 is the status word. ErrorValue 1 after the read is what marks the line as
             // disconnected.
             register.Update(this.channel, this.realadresamoduluUI, 3);
+            Register initRegister = new Register(this.channel, this.realadresamoduluUI, 2);
             if (register.ErrorValue == 1L)
             {
                 this.toolStripStatusSTATUS.BackColor = Color.Red;
@@ -198,8 +199,8 @@ namespace Caldelio
                 this.toolStripStatusSTATUS.BackColor = Color.Transparent;
                 this.toolStripStatusSTATUS.Text = "Connected...";
             }
-            // Status bit 0x100 drives the init indicator.
-            if ((register.LongValue & 0x100L) == 0L)
+            // Bit 0x100 of register 2 drives the init indicator.
+            if ((initRegister.LongValue & 0x100L) == 0L)
             {
                 this.PictureInit.Visible = false;
             }

@@ -154,6 +154,7 @@ namespace Caldelio
             // writes.
             Monitor.Enter(this);
             modbusRegisterValue.Update(this.channel, this.realadresamoduluUI, 3);
+            Register initRegister = new Register(this.channel, this.realadresamoduluUI, 2);
             if (modbusRegisterValue.ErrorValue == 1)
             {
                 this.toolStripStatusSTATUS.BackColor = Color.Red;
@@ -164,8 +165,8 @@ namespace Caldelio
                 this.toolStripStatusSTATUS.BackColor = Color.Transparent;
                 this.toolStripStatusSTATUS.Text = "Connected...";
             }
-            // In the status register (address 3), bit 0x100 shows the init picture.
-            if ((modbusRegisterValue.LongValue & 0x100L) == 0L)
+            // Bit 0x100 of register 2 shows the init picture.
+            if ((initRegister.LongValue & 0x100L) == 0L)
             {
                 this.PictureInit.Visible = false;
             }

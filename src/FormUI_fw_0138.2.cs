@@ -79,6 +79,7 @@ namespace Caldelio
             // Register 3 is the status word. ErrorValue of 1 marks a failed read and shows
             // Disconnected.
             ad.Update(channel, realadresamoduluUI, 3);
+            Register initRegister = new Register(channel, realadresamoduluUI, 2);
             if (ad.ErrorValue == 1)
             {
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Red;
@@ -91,9 +92,9 @@ namespace Caldelio
             }
 
 
-            // Bit 8 of the status word drives the init indicator. Bits 11 and 12 drive the
+            // Bit 8 of register 2 drives the init indicator. Bits 11 and 12 of register 3 drive the
             // write-lock indicator, which shows if either bit is set.
-            if ((ad.LongValue & 0x0100) == 0)
+            if ((initRegister.LongValue & 0x0100) == 0)
             {
                 PictureInit.Visible = false;
             }

@@ -91,9 +91,10 @@ namespace Caldelio
             Popis p = new Popis();
             // Takes the form's lock for the whole tick. No matching Exit is shown in this method.
             Monitor.Enter(this);
-            // Register 3 is a status word. Bit 0x100 shows the init picture, and bit 0x800 or
+            // Register 3 is a status word. Bit 0x100 of register 2 shows the init picture; bit 0x800 or
             // 0x1000 shows the write-lock picture.
             reg.Update(channel, realadresamoduluUI, 3);
+            Register initRegister = new Register(channel, realadresamoduluUI, 2);
 
             if (reg.ErrorValue == 1)
             {
@@ -106,7 +107,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            if ((reg.LongValue & 0x100) == 0)
+            if ((initRegister.LongValue & 0x100) == 0)
             {
                 PictureInit.Visible = false;
             }

@@ -195,6 +195,7 @@ namespace Caldelio
             // Register 3 holds the status bits tested below. ErrorValue 1 is taken as a lost
             // connection.
             VV.Update(channel, realadresamoduluUI, 3);
+            Register initRegister = new Register(channel, realadresamoduluUI, 2);
             if (VV.ErrorValue == 1)
             {
                toolStripStatusSTATUS.BackColor = System.Drawing.Color.Red;
@@ -206,8 +207,8 @@ namespace Caldelio
                toolStripStatusSTATUS.Text = "Connected...";
             }
   
-    // Bit 0x0100 of register 3 drives the init indicator.
-    if ((VV.LongValue & 0x0100) == 0)
+    // Bit 0x0100 of register 2 drives the init indicator.
+    if ((initRegister.LongValue & 0x0100) == 0)
     {
       PictureInit.Visible = false;
     } 

@@ -209,6 +209,7 @@ namespace Caldelio
             // Bit 8 of the status word shows the EEPROM initialisation flag. Bit 11 or bit 12
             // shows the write lock picture.
             reg.Update(channel, realadresamoduluUI, 0x0003); //cteni statusu modulu
+            Register init = new Register(channel, realadresamoduluUI, 2);
                 // ErrorValue 1 marks a failed read. The decoding below still runs on whatever
                 // LongValue holds.
                 if (reg.ErrorValue == 1)
@@ -222,7 +223,7 @@ namespace Caldelio
                     toolStripStatusSTATUS.Text = "Connected...";
                 }
 
-                if ((reg.LongValue & 0x0100) == 0x0000) // priznak iniciace eprom
+                if ((init.LongValue & 0x0100) == 0x0000) // priznak iniciace eprom
                 { PictureInit.Visible = false; }
                 else { PictureInit.Visible = true; }
 

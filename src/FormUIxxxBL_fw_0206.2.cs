@@ -203,6 +203,7 @@ namespace Caldelio
             // around their writes.
             System.Threading.Monitor.Enter(this);
             registr.Update(channel, realadresamoduluUI, 3);
+            Register initRegister = new Register(channel, realadresamoduluUI, 2);
 
             // ErrorValue 1 from the status read at address 3 marks the unit as unreachable.
             if (registr.ErrorValue == 1)
@@ -216,8 +217,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 0x100 of the status controls the init indicator.
-            if ((registr.LongValue & 0x100) == 0)
+            // Bit 0x100 of register 2 controls the init indicator.
+            if ((initRegister.LongValue & 0x100) == 0)
                 PictureInit.Visible = false;
             else
                 PictureInit.Visible = true;

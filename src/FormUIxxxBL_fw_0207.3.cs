@@ -310,6 +310,7 @@ namespace Caldelio
             System.Threading.Monitor.Enter(this);
             //*Modbus check             
             register.Update(channel, realadresamoduluUI, 3);
+            Register initRegister = new Register(channel, realadresamoduluUI, 2);
             // Only ErrorValue 1 counts as disconnected. Readings below are still decoded from
             // whatever the register holds.
             if (register.ErrorValue == 1)
@@ -325,9 +326,9 @@ namespace Caldelio
             //status picture Management
             //initialisation
             int bits;
-            // Bit 0x100 of register 3 shows the init picture. Either of bits 0x800 or 0x1000 shows
-            // the write-lock picture.
-            bits = (int)register.LongValue & 0x100;
+            // Bit 0x100 of register 2 shows the init picture. Either of bits 0x800 or 0x1000 of
+            // register 3 shows the write-lock picture.
+            bits = (int)initRegister.LongValue & 0x100;
             if (bits != 256)
             {
                 PictureInit.Visible = false;

@@ -265,12 +265,13 @@ namespace Caldelio
             // this.
             System.Threading.Monitor.Enter(this);
             sluzba.Update(channel, realadresamoduluUI, 3);//STATUS
+            Register initRegister = new Register(channel, realadresamoduluUI, 2);
             if (sluzba.ErrorValue == 1) { toolStripStatusSTATUS.BackColor = Color.Red; toolStripStatusSTATUS.Text = "Disconnected!"; }
             else { toolStripStatusSTATUS.BackColor = Color.Transparent; toolStripStatusSTATUS.Text = "Connected..."; }
 
-            // Bit 0x0100 of the status register shows the EEPROM init indicator; 0x0800 or 0x1000
-            // shows the write-lock indicator.
-            if ((sluzba.LongValue & 0x0100) == 0) { PictureInit.Visible = false; } else { PictureInit.Visible = true; }//eeprom INIT
+            // Bit 0x0100 of register 2 shows the EEPROM init indicator; 0x0800 or 0x1000
+            // of register 3 shows the write-lock indicator.
+            if ((initRegister.LongValue & 0x0100) == 0) { PictureInit.Visible = false; } else { PictureInit.Visible = true; }//eeprom INIT
             if (((sluzba.LongValue & 0x0800) == 0) & ((sluzba.LongValue & 0x1000) == 0)) { PictureWriteLock.Visible = false; } else { PictureWriteLock.Visible = true; }//zapis do EEPROMa
 
             sluzba.Update(channel, realadresamoduluUI, 1000);//uptime

@@ -316,8 +316,9 @@ namespace Caldelio
 
             #region PRIPOJENIE
             // Register 3 is read first. ErrorValue 1 marks a failed read and drives the connection
-            // indicator. The bits tested below also come from this read.
+            // indicator. The write-lock bits below also come from this read.
             read.Update(channel, realadresamoduluUI, 3);
+            Register init = new Register(channel, realadresamoduluUI, 2);
             if (read.ErrorValue == 1)
             {
                 toolStripStatusSTATUS.BackColor = Color.Red;
@@ -332,7 +333,7 @@ namespace Caldelio
             //************************************************************
             #region INIC
             /// zobrazenie INIC a zero
-            if ((read.LongValue & 0x0100) == 0) //nepodpateý bud.regist 3
+            if ((init.LongValue & 0x0100) == 0) //nepodpateý bud.regist 3
             {
                 this.PictureInit.Visible = false;
             }

@@ -473,6 +473,7 @@ namespace Caldelio
             #region zbardit status connection, setInit and write protected
             System.Threading.Monitor.Enter(this);
             reg.Update(channel, realadresamoduluUI, 3);
+            Register initRegister = new Register(channel, realadresamoduluUI, 2);
 
             if (reg.ErrorValue == 1)
             {
@@ -485,8 +486,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 0x100 of status register 3 shows the init picture.
-            if ((reg.LongValue & 0x100) == 0)
+            // Bit 0x100 of register 2 shows the init picture.
+            if ((initRegister.LongValue & 0x100) == 0)
             {
                 this.PictureInit.Visible = false;
             }

@@ -512,9 +512,10 @@ namespace Caldelio
             
             System.Threading.Monitor.Enter(this);
             // Register 3 carries the controller status word: the link error flag comes from this
-            // read, and bits 0x0100, 0x0800 and 0x1000 drive the init and write-lock pictures
-            // below.
+            // read, and bits 0x0800 and 0x1000 drive the write-lock picture; the init picture comes
+            // from bit 0x0100 of register 2.
             r.Update(channel, realadresamoduluUI, 3);//STAV-controler
+            Register initRegister = new Register(channel, realadresamoduluUI, 2);
             if (r.ErrorValue == 1)
             {
                 toolStripStatusSTATUS.BackColor = Color.Red;
@@ -526,7 +527,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            if ((r.LongValue & 0x0100) == 0)
+            if ((initRegister.LongValue & 0x0100) == 0)
             {
                 PictureInit.Visible = false;
             }

@@ -491,9 +491,10 @@ namespace Caldelio
             text = new Popis();
 
             Monitor.Enter(this);
-            // Register 3 is the status word: 0x100 drives the init picture, and 0x800 or 0x1000
-            // drives the write-lock picture.
+            // Register 3 is the status word: 0x800 or 0x1000 drives the write-lock picture. Bit
+            // 0x100 of register 2 drives the init picture.
             registr.Update(channel, realadresamoduluUI, 3);
+            Register initRegister = new Register(channel, realadresamoduluUI, 2);
 
             if (registr.ErrorValue == 1)
             {
@@ -506,7 +507,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = ("Connected...");
             }
 
-            if ((registr.LongValue & 0x100) == 0)
+            if ((initRegister.LongValue & 0x100) == 0)
             {
                 PictureInit.Visible = false;
             }

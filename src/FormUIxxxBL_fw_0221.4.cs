@@ -25,6 +25,7 @@ public partial class FormUIxxxBL_fw_0221: Form
             Monitor.Enter(this);
 
             register.Update(channel, realadresamoduluUI, 0x3);
+            Register init = new Register(channel, realadresamoduluUI, 2);
             // ErrorValue 1 is treated as a failed read; the later reads still run, so the fields
             // may show stale or zero data while disconnected.
             if (register.ErrorValue == 1)
@@ -38,8 +39,8 @@ public partial class FormUIxxxBL_fw_0221: Form
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             
-            // Bit 0x100 of the status register marks the unit as initialized.
-            if ((register.LongValue & 0x100) == 0x00) // initialized bit 
+            // Bit 0x100 of register 2 marks the unit as initialized.
+            if ((init.LongValue & 0x100) == 0x00) // initialized bit 
             {
                 PictureInit.Visible = false;
             }

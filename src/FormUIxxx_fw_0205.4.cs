@@ -117,6 +117,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // registr se nacte
                     r.Update(channel, realadresamoduluUI, 3);
+                    Register initRegister = new Register(channel, realadresamoduluUI, 2);
                     // v pripade, ze modul odpovi na dany pozadavek, tak je error value rovna 0 a 
                     // v pripade, ze pozadavek nebyl zodpovezen, je 1
                     if (r.ErrorValue == 1)
@@ -132,8 +133,8 @@ namespace Caldelio
 
                     }
 
-                    // Status bit 0x0100 drives the init indicator.
-                    if ((r.LongValue & 0x0100) == 0)
+                    // Bit 0x0100 of register 2 drives the init indicator.
+                    if ((initRegister.LongValue & 0x0100) == 0)
                     {
                         PictureInit.Visible = false;
                     }

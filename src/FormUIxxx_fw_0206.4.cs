@@ -109,6 +109,7 @@ namespace Caldelio
 			// rychly dotaz
 
 			Registr.Update(channel, realadresamoduluUI, 3);
+			Register init = new Register(channel, realadresamoduluUI, 2);
 
 			// ErrorValue 1 from the quick read of register 3 decides the connection label. The
 			// remaining reads below still run either way.
@@ -123,7 +124,7 @@ namespace Caldelio
 				toolStripStatusSTATUS.Text = "Connected...";
 			}
 
-			if ((Registr.LongValue & 0x0100) == 0)
+			if ((init.LongValue & 0x0100) == 0)
 			{
 				PictureInit.Visible = false;
 			}

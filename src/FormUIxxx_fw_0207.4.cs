@@ -87,6 +87,7 @@ namespace Caldelio
             Monitor.Enter(this);
 
             regRegister.Update(channel, realadresamoduluUI, 3);
+            Register init = new Register(channel, realadresamoduluUI, 2);
 
             if (regRegister.ErrorValue == 1)
             {
@@ -100,7 +101,7 @@ namespace Caldelio
             }
 
 
-            if ((regRegister.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 PictureInit.Visible = false;
             }

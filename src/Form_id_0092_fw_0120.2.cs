@@ -543,8 +543,8 @@ namespace Caldelio
         }
  
         /// <summary>
-        /// Polls register 3 of the module on each tick. Its bits drive the status bar, the init
-        /// picture and which settings radio buttons are shown.
+        /// Polls register 3 of the module on each tick. Its bits drive the status bar and which
+        /// settings radio buttons are shown; bit 0x100 of register 2 drives the init picture.
         /// </summary>
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
@@ -553,7 +553,8 @@ namespace Caldelio
             Popis popis = new Popis();
             Monitor.Enter(this);
 
-            register.Update(channel, realadresamodulu, 3);//stavy - init
+            register.Update(channel, realadresamodulu, 3);//stavy
+            Register initRegister = new Register(channel, realadresamodulu, 2);
 
             // An error value of 1 means the last read failed, so the status bar shows
             // Disconnected.
@@ -562,7 +563,7 @@ namespace Caldelio
 
             
                 //nastavení modulu
-            if ((register.LongValue & 256) == 0) { PictureInit.Visible = false; }
+            if ((initRegister.LongValue & 256) == 0) { PictureInit.Visible = false; }
             else { PictureInit.Visible = true; }
             
             if ((register.LongValue & 1024) == 0)  { RbSettingsHTTPFTPdisable.Hide(); }

@@ -525,6 +525,7 @@ namespace Caldelio
             // reentrant, so later ticks on the UI thread still enter.
             System.Threading.Monitor.Enter(this);
             status.Update(channel, realadresamodulu, 3);
+            Register init = new Register(channel, realadresamodulu, 2);
             if (status.ErrorValue == 1)
             {
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Red;
@@ -535,7 +536,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Transparent;
                 toolStripStatusSTATUS.Text = "Connected...";
             }
-            if ((status.LongValue & 0x100) == 0)
+            if ((init.LongValue & 0x100) == 0)
             {
                 PictureInit.Visible = false;
             }

@@ -649,6 +649,7 @@ namespace Caldelio
       // ##### update INPUTS, parameters, PID from modules ######
       // ########################################################
       frmRegisterRegister.Update(this.channel, this.realadresamodulu, 3);
+      Register init = new Register(this.channel, this.realadresamodulu, 2);
 
       // #### connected or disconnected to modul #### 
       if (frmRegisterRegister.ErrorValue == 1)
@@ -664,7 +665,7 @@ namespace Caldelio
       }
 
       // INIT
-      if ((frmRegisterRegister.LongValue & 0x0100) == 0)
+      if ((init.LongValue & 0x0100) == 0)
       {
         this.PictureInit.Visible = false;
       }
