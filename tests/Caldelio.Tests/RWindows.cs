@@ -55,6 +55,13 @@ namespace Caldelio.Tests
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
+            // Register 2 = 0x0100 (INIT) at baud code 14 (19200, bit 0x100 of register 3 clear):
+            // the poll covers register 2, so INIT shows.
+            using (ModuleWindow w = new ModuleWindow("5:0031:0001", "5:2=0x0100", "5:3=0x0E05"))
+            {
+                w.Read();
+                Assert.True(w.Get<ToolStripStatusLabel>("toolStripStatusINIT").Visible);
+            }
         }
 
         [Fact]
