@@ -32,13 +32,14 @@ namespace Caldelio
 		}
 
 		/// <summary>
-		/// This handler polls the controller on each tick. Register 3 is the status word: bit 8
-		/// shows the INIT flag and bit 15 the COMMISSIONING flag. ErrorValue equal to 1 marks the
+		/// This handler polls the controller on each tick. Bit 8 of register 2 shows the INIT flag
+		/// and bit 15 of register 3 the COMMISSIONING flag. ErrorValue equal to 1 marks the
 		/// link as down.
 		/// </summary>
 		private void ReadingTimer_Tick(object sender, EventArgs e)
 		{
 			Register register = new Register(channel, realadresamoduluFA010, 3);
+			Register init = new Register(channel, realadresamoduluFA010, 2);
 			Popis popis = new Popis();
 			if (register.ErrorValue == 1)
 			{
@@ -50,7 +51,7 @@ namespace Caldelio
 				toolStripStatusSTATUS.BackColor = Color.Transparent;
 				toolStripStatusSTATUS.Text = "Connected...";
 			}
-			if ((register.LongValue & 256L) == 0L)
+			if ((init.LongValue & 256L) == 0L)
 			{
 				toolStripStatusINIT.Visible = false;
 			}

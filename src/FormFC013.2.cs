@@ -41,6 +41,7 @@ namespace Caldelio
             // Register 3 is read first each tick, and its ErrorValue decides the connection label;
             // every later read reuses this same Register object through Update.
             Register Status = new Register(this.channel, this.realadresamoduluFC013, 3);
+            Register init = new Register(this.channel, this.realadresamoduluFC013, 2);
             Popis popisestavka = new Popis();
 
             if (Status.ErrorValue == 1)
@@ -54,9 +55,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 8 (value 256) of register 3 shows the INIT indicator, and bit 15 (value 32768)
-            // shows the commissioning indicator.
-            if ((Status.LongValue & Convert.ToInt64(256)) == 0)
+            // Bit 8 (value 256) of register 2 shows the INIT indicator, and bit 15 (value 32768)
+            // of register 3 shows the commissioning indicator.
+            if ((init.LongValue & Convert.ToInt64(256)) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }

@@ -19,6 +19,7 @@ namespace Caldelio
             // The first read is register 3, the status word; an ErrorValue of 1 is taken as a lost
             // link and shown in red.
             Register reg = new Register(channel, realadresamoduluFC091, 3);
+            Register init = new Register(channel, realadresamoduluFC091, 2);
             Popis popis = new Popis();
 
             if (reg.ErrorValue == 1)
@@ -32,9 +33,9 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            // Bit 0x0100 of the status word shows the INIT indicator and bit 0x8000 shows the
-            // commissioning indicator; the other bits are not shown here.
-            if ((reg.LongValue & 0x0100) == 0)
+            // Bit 0x0100 of register 2 shows the INIT indicator and bit 0x8000 of the status word
+            // shows the commissioning indicator; the other bits are not shown here.
+            if ((init.LongValue & 0x0100) == 0)
             {
                 toolStripStatusINIT.Visible = false;
             }
