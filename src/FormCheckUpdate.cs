@@ -14,9 +14,7 @@ namespace Caldelio
     {
         string[] files = new string[100];
         string line;
-        int programversion;
         Version programver;
-        int i;
         bool beta;        
 
         FtpWebRequest reqFTP;
@@ -42,7 +40,6 @@ namespace Caldelio
 
             Assembly asm = Assembly.GetExecutingAssembly();
             AssemblyName name = asm.GetName();            
-            string version = Convert.ToString(name.Version);
             programver = name.Version;
             beta = Beta;            
         }
@@ -66,7 +63,6 @@ namespace Caldelio
                 reader = new StreamReader(response.GetResponseStream());                
 
                 line = reader.ReadLine();
-                i = 0;
                 Version newest = beta ? programver : new Version(programver.Major, programver.Minor, programver.Build);
                 while (line != null)
                 {
@@ -100,7 +96,6 @@ namespace Caldelio
                         catch { }
                     }
                     line = reader.ReadLine();
-                    i++;
                 }
 
                 if (files[99] != null && files[99].Contains("Caldelio"))
