@@ -481,14 +481,10 @@ namespace Caldelio
                 return;
             }
             this.ReadingTimer.Enabled = false;
-            try
-            {
             // Sets bit 0x0001 of register 2 before the address and baudrate are written, keeping
             // its other bits.
             this.SetMaskValue(0x0001, 0x0001, 0X0002);
             System.Threading.Monitor.Enter(this);
-            try
-            {
             this.CreateAndRegisterVariables(3);
             this.mDriver.UpdateItem(this.mStatusItem);
 
@@ -502,20 +498,12 @@ namespace Caldelio
 
             mStatus.SetInt64Value(ValueSelection.Output, registry, recordAttr);
             this.mDriver.WriteItem(this.mStatusItem);
-            }
-            finally
-            {
             System.Threading.Monitor.Exit(this);
-            }
             string message = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
             string caption = "Writing to EEPROM finished";
             MessageBoxButtons buttons = MessageBoxButtons.OK;
             DialogResult result = MessageBox.Show(message, caption, buttons);
-            }
-            finally
-            {
             this.ReadingTimer.Enabled = true;
-            }
         }
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {

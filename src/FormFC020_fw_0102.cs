@@ -538,14 +538,10 @@ namespace Caldelio
             // Polling is paused so timer reads do not change mStatus between the mode write and
             // the address write.
             ReadingTimer.Enabled = false;
-            try
-            {
             // set mode
             SetMaskValue(0x1, 0x1, 2);
 
             System.Threading.Monitor.Enter(this);
-            try
-            {
 
             CreateAndRegisterVariables(3);
 
@@ -559,20 +555,12 @@ namespace Caldelio
              val  = (br<<8) + newaddress;
              mStatus.SetInt64Value(ValueSelection.WritableCurrentValue, val, atr);
              mDriver.WriteItem(mStatusItem);
-            }
-            finally
-            {
             System.Threading.Monitor.Exit(this);
-            }
 
 
 
             var result = MessageBox.Show(@"Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.", @"Writing to EEPROM finished", MessageBoxButtons.OK);
-            }
-            finally
-            {
             ReadingTimer.Enabled = true;
-            }
         }
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
