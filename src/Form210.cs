@@ -1271,8 +1271,8 @@ namespace Caldelio
         /// <summary>
         /// Only 1..255 is written, and only into the low byte of register 3, so the baud code in
         /// the high byte is kept. The XOR works as an OR here, because a value can't be both above
-        /// 255 and zero or below. Non-numeric text makes Convert throw, and the catch restores the
-        /// previous text.
+        /// 255 and zero. Non-numeric text makes Convert throw, and the catch restores the previous
+        /// text.
         /// </summary>
         private void CbNewAddress_SelectedIndexChanged(object sender, EventArgs e)
         {
