@@ -31,7 +31,7 @@ namespace Caldelio
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else

@@ -527,8 +527,8 @@ namespace Caldelio
                 {
                     lock (this)
                     {
-                        TbRFSetting_WmbusKey_Send();
-                        lastvalue = Tb_RFSettings_WmbusKey.Text;
+                    TbRFSetting_WmbusKey_Send();
+                    lastvalue = Tb_RFSettings_WmbusKey.Text;
                     }
                 }
             }
@@ -546,8 +546,8 @@ namespace Caldelio
             {
                 lock (this)
                 {
-                    TbRFSetting_WmbusKey_Send();
-                    lastvalue = Tb_RFSettings_WmbusKey.Text;
+                TbRFSetting_WmbusKey_Send();
+                lastvalue = Tb_RFSettings_WmbusKey.Text;
                 }
             }
             catch (Exception except)

@@ -24,18 +24,18 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            // The register holds hundredths of a degree, so 12.34 becomes 1234.
-                            // Convert.ToInt64 rounds half to even, so 0.125 * 100 = 12.5 becomes 12.
-                            Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.00);
-                            // This writes the whole 16-bit register 19, so no other field shares it.
-                            SetMaskValue(0xFFFF, val, 19 + FA_MB_OFFSET);
-                            // lastvalue is remembered only after a successful write, so a later
-                            // rejection restores the last value the device accepted.
-                            lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                        // The register holds hundredths of a degree, so 12.34 becomes 1234.
+                        // Convert.ToInt64 rounds half to even, so 0.125 * 100 = 12.5 becomes 12.
+                        Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.00);
+                        // This writes the whole 16-bit register 19, so no other field shares it.
+                        SetMaskValue(0xFFFF, val, 19 + FA_MB_OFFSET);
+                        // lastvalue is remembered only after a successful write, so a later
+                        // rejection restores the last value the device accepted.
+                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -74,13 +74,13 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.00);
-                        SetMaskValue(0xFFFF, val, 19 + FA_MB_OFFSET);
-                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                    Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.00);
+                    SetMaskValue(0xFFFF, val, 19 + FA_MB_OFFSET);
+                    lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                     }
                     finally
                     {
-                        System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Exit(this);
                     }
                 }
                 else
@@ -125,15 +125,15 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            // The sign is flipped so the register stores the size of the correction.
-                            // For example, -5.5 becomes 550.
-                            Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100.00);
-                            SetMaskValue(0xFFFF, val, 32 + FA_MB_OFFSET);
-                            valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+                        // The sign is flipped so the register stores the size of the correction.
+                        // For example, -5.5 becomes 550.
+                        Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100.00);
+                        SetMaskValue(0xFFFF, val, 32 + FA_MB_OFFSET);
+                        valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -210,15 +210,15 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            // The positive correction is stored unchanged in hundredths. For example,
-                            // 3.25 becomes 325 in register 33.
-                            Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.00);
-                            SetMaskValue(0xFFFF, val, 33 + FA_MB_OFFSET);
-                            valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                        // The positive correction is stored unchanged in hundredths. For example,
+                        // 3.25 becomes 325 in register 33.
+                        Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.00);
+                        SetMaskValue(0xFFFF, val, 33 + FA_MB_OFFSET);
+                        valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -295,13 +295,13 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.00);
-                            SetMaskValue(0xFFFF, val, 34 + FA_MB_OFFSET);
-                            lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+                        Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.00);
+                        SetMaskValue(0xFFFF, val, 34 + FA_MB_OFFSET);
+                        lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -375,13 +375,13 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100.00);
-                            SetMaskValue(0xFFFF, val, 35 + FA_MB_OFFSET);
-                            lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
+                        Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100.00);
+                        SetMaskValue(0xFFFF, val, 35 + FA_MB_OFFSET);
+                        lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -516,15 +516,15 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        UInt16 val = (UInt16)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
-                        // Only the low byte is masked, so the cool level in the high byte of register
-                        // 10 is kept.
-                        SetMaskValue(0xFF, val, 10 + FA_MB_OFFSET);
-                        lastvalue = Cb_Outputs_ManualOverHeat_Value.Text;
+                    UInt16 val = (UInt16)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
+                    // Only the low byte is masked, so the cool level in the high byte of register
+                    // 10 is kept.
+                    SetMaskValue(0xFF, val, 10 + FA_MB_OFFSET);
+                    lastvalue = Cb_Outputs_ManualOverHeat_Value.Text;
                     }
                     finally
                     {
-                        System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Exit(this);
                     }
                 }
                 else 
@@ -551,15 +551,15 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        // Shifting left by 8 moves the percentage into the high byte. For example, 100
-                        // becomes 0x6400, and 60 becomes 0x3C00.
-                        UInt16 val = (UInt16)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text))<<8);
-                        SetMaskValue(0xFF00, val, 10 + FA_MB_OFFSET);
-                        lastvalue = Cb_Outputs_ManualOverCool_Value.Text;
+                    // Shifting left by 8 moves the percentage into the high byte. For example, 100
+                    // becomes 0x6400, and 60 becomes 0x3C00.
+                    UInt16 val = (UInt16)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text))<<8);
+                    SetMaskValue(0xFF00, val, 10 + FA_MB_OFFSET);
+                    lastvalue = Cb_Outputs_ManualOverCool_Value.Text;
                     }
                     finally
                     {
-                        System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Exit(this);
                     }
                 }
                 else 
@@ -607,15 +607,15 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            // Because the range check runs first, the value is at most 100 and fits
-                            // the byte mask.
-                            UInt16 val = (UInt16)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
-                            SetMaskValue(0xFF, val, 10 + FA_MB_OFFSET);
-                            lastvalue = Cb_Outputs_ManualOverHeat_Value.Text;
+                        // Because the range check runs first, the value is at most 100 and fits
+                        // the byte mask.
+                        UInt16 val = (UInt16)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
+                        SetMaskValue(0xFF, val, 10 + FA_MB_OFFSET);
+                        lastvalue = Cb_Outputs_ManualOverHeat_Value.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -689,13 +689,13 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            UInt16 val = (UInt16)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text))<<8);
-                            SetMaskValue(0xFF00, val, 10 + FA_MB_OFFSET);
-                            lastvalue = Cb_Outputs_ManualOverCool_Value.Text;
+                        UInt16 val = (UInt16)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text))<<8);
+                        SetMaskValue(0xFF00, val, 10 + FA_MB_OFFSET);
+                        lastvalue = Cb_Outputs_ManualOverCool_Value.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else

@@ -201,7 +201,7 @@ namespace Caldelio
                         }
                         finally
                         {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else
@@ -241,7 +241,7 @@ namespace Caldelio
                     }
                     finally
                     {
-                        Monitor.Exit(this);
+                    Monitor.Exit(this);
                     }
                 }
                 else
@@ -282,7 +282,7 @@ namespace Caldelio
                         }
                         finally
                         {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else
@@ -317,7 +317,7 @@ namespace Caldelio
                     }
                     finally
                     {
-                        Monitor.Exit(this);
+                    Monitor.Exit(this);
                     }
                 }
                 else

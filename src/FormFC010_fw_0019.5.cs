@@ -1029,8 +1029,8 @@ namespace Caldelio
             }
             finally
             {
-                BtSynchronize.Enabled = true;
-                ReadingTimer.Enabled = true;
+            BtSynchronize.Enabled = true;
+            ReadingTimer.Enabled = true;
             }
         }
     }   

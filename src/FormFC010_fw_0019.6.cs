@@ -758,7 +758,7 @@ namespace Caldelio
                         }
                         finally
                         {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else
@@ -859,7 +859,7 @@ namespace Caldelio
                         }
                         finally
                         {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else

@@ -576,17 +576,17 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // The text is parsed as an integer string here, not as a double. Something
-                            // like "3,5" passes the range test above, then throws a format exception,
-                            // and the catch block shows the message and reverts.
-                            ushort num = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
-                            // High byte of register 28 only. The low byte is not changed.
-                            SetMaskValue(65280L, num, 28);
-                            lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        // The text is parsed as an integer string here, not as a double. Something
+                        // like "3,5" passes the range test above, then throws a format exception,
+                        // and the catch block shows the message and reverts.
+                        ushort num = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                        // High byte of register 28 only. The low byte is not changed.
+                        SetMaskValue(65280L, num, 28);
+                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
                         }
                         finally
                         {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else
@@ -618,15 +618,15 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        // The integer parse of the raw text means a fractional entry passes the range
-                        // check but is rejected here through the catch block.
-                        ushort num = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
-                        SetMaskValue(65280L, num, 28);
-                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    // The integer parse of the raw text means a fractional entry passes the range
+                    // check but is rejected here through the catch block.
+                    ushort num = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                    SetMaskValue(65280L, num, 28);
+                    lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
                     }
                     finally
                     {
-                        Monitor.Exit(this);
+                    Monitor.Exit(this);
                     }
                 }
                 else

@@ -1168,8 +1168,8 @@ namespace Caldelio
             finally
             {
                 // Turns polling and the button back on, also when a conversion above fails.
-                BtSynchronize.Enabled = true;
-                ReadingTimer.Enabled = true;
+            BtSynchronize.Enabled = true;
+            ReadingTimer.Enabled = true;
             }
         }
         #endregion

@@ -41,7 +41,7 @@ namespace Caldelio
 						}
 						finally
 						{
-							Monitor.Exit((object)this);
+						Monitor.Exit((object)this);
 						}
 					}
 					else

@@ -133,7 +133,7 @@ namespace Caldelio
             }
             finally
             {
-                Monitor.Exit((object)this);
+            Monitor.Exit((object)this);
             }
             // These FormTimeprogram members are set through the type name, so they are static and
             // shared by every FormTimeprogram. All of them are assigned before the form is created

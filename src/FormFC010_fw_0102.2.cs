@@ -815,8 +815,8 @@ namespace Caldelio
             finally
             {
                 // Both are enabled again, also when a conversion above fails.
-                BtSynchronize.Enabled = true;
-                ReadingTimer.Enabled = true;
+            BtSynchronize.Enabled = true;
+            ReadingTimer.Enabled = true;
             }
         }
 

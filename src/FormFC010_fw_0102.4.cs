@@ -40,7 +40,7 @@ namespace Caldelio
                         }
                         finally
                         {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else
@@ -88,7 +88,7 @@ namespace Caldelio
                     }
                     finally
                     {
-                        Monitor.Exit(this);
+                    Monitor.Exit(this);
                     }
                 }
                 else
@@ -586,7 +586,7 @@ namespace Caldelio
                         }
                         finally
                         {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else

@@ -531,17 +531,17 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // Convert.ToInt64(string) accepts only whole-number text. An entry such as
-                            // 2,5 passes the range check but throws here. It then goes to the catch
-                            // and is restored. The count is placed in the high byte of register 0x1c.
-                            // For 4: 4 << 8 = 0x0400.
-                            ushort temp = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
-                            SetMaskValue(0x0000FF00, temp, 0x1c);
-                            lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        // Convert.ToInt64(string) accepts only whole-number text. An entry such as
+                        // 2,5 passes the range check but throws here. It then goes to the catch
+                        // and is restored. The count is placed in the high byte of register 0x1c.
+                        // For 4: 4 << 8 = 0x0400.
+                        ushort temp = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                        SetMaskValue(0x0000FF00, temp, 0x1c);
+                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
                         }
                         finally
                         {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else
@@ -566,15 +566,15 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        // Whole-number text is required here as well. A fractional entry passes the
-                        // range check, throws at this parse, and the previous value is restored.
-                        ushort temp = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
-                        SetMaskValue(0x0000FF00, temp, 0x1c);
-                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    // Whole-number text is required here as well. A fractional entry passes the
+                    // range check, throws at this parse, and the previous value is restored.
+                    ushort temp = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                    SetMaskValue(0x0000FF00, temp, 0x1c);
+                    lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
                     }
                     finally
                     {
-                        Monitor.Exit(this);
+                    Monitor.Exit(this);
                     }
                 }
                 else

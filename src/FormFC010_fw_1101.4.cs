@@ -38,7 +38,7 @@ namespace Caldelio
                     }
                     finally
                     {
-                        Monitor.Exit(this);
+                    Monitor.Exit(this);
                     }
                 }
                 else

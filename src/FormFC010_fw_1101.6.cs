@@ -29,18 +29,18 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						// The delay goes into the high byte of register 37. For example, 30 << 8 =
-						// 7680 (0x1E00), and mask 0xFF00 leaves the low byte as it was.
-						// Convert.ToInt64 rounds a fractional entry, so 12.5 becomes 12 (round to
-						// even).
-						var writeValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text)) << 8);
-						SetMaskValue(0xFF00, writeValue, 37);
-						// The accepted text becomes the restore point for the next invalid entry.
-						lastvalue = Tb_ControllerSettings_PresenceOffDelay.Text;
+					// The delay goes into the high byte of register 37. For example, 30 << 8 =
+					// 7680 (0x1E00), and mask 0xFF00 leaves the low byte as it was.
+					// Convert.ToInt64 rounds a fractional entry, so 12.5 becomes 12 (round to
+					// even).
+					var writeValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text)) << 8);
+					SetMaskValue(0xFF00, writeValue, 37);
+					// The accepted text becomes the restore point for the next invalid entry.
+					lastvalue = Tb_ControllerSettings_PresenceOffDelay.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else // v opačném případě hlášku o zadání hodnoty mimo stanovený rozsah, návrat k poslední hodnotě
@@ -137,16 +137,16 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							// The temperature is stored in hundredths of a degree over the full 16
-							// bits of register 29. For example, 21.5 becomes 2150 and -5.25 becomes
-							// -525. The negative result is passed to SetMaskValue as a long.
-							var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) * 100);
-							SetMaskValue(0xFFFF, writeValue, 29);
-							lastvalue = Tb_Temperature_LimitationHeatTemp.Text;
+						// The temperature is stored in hundredths of a degree over the full 16
+						// bits of register 29. For example, 21.5 becomes 2150 and -5.25 becomes
+						// -525. The negative result is passed to SetMaskValue as a long.
+						var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) * 100);
+						SetMaskValue(0xFFFF, writeValue, 29);
+						lastvalue = Tb_Temperature_LimitationHeatTemp.Text;
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else
@@ -192,13 +192,13 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) * 100);
-						SetMaskValue(0xFFFF, writeValue, 29);
-						lastvalue = Tb_Temperature_LimitationHeatTemp.Text;
+					var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationHeatTemp.Text) * 100);
+					SetMaskValue(0xFFFF, writeValue, 29);
+					lastvalue = Tb_Temperature_LimitationHeatTemp.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else
@@ -244,15 +244,15 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) * 100);
-							// Register 39 holds the cooling limit in hundredths. For example, 26
-							// becomes 2600.
-							SetMaskValue(0xFFFF, writeValue, 39);
-							lastvalue = Tb_Temperature_LimitationCoolTemp.Text;
+						var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) * 100);
+						// Register 39 holds the cooling limit in hundredths. For example, 26
+						// becomes 2600.
+						SetMaskValue(0xFFFF, writeValue, 39);
+						lastvalue = Tb_Temperature_LimitationCoolTemp.Text;
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else
@@ -292,13 +292,13 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) * 100);
-						SetMaskValue(0xFFFF, writeValue, 39);
-						lastvalue = Tb_Temperature_LimitationCoolTemp.Text;
+					var writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_LimitationCoolTemp.Text) * 100);
+					SetMaskValue(0xFFFF, writeValue, 39);
+					lastvalue = Tb_Temperature_LimitationCoolTemp.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else

@@ -841,8 +841,8 @@ namespace Caldelio
 			}
 			finally
 			{
-				BtSynchronize.Enabled=true;
-				ReadingTimer.Enabled=true;
+			BtSynchronize.Enabled=true;
+			ReadingTimer.Enabled=true;
 			}
 
 		}

@@ -584,7 +584,7 @@ namespace Caldelio
             }
             finally
             {
-                ReadingTimer.Enabled = true;
+            ReadingTimer.Enabled = true;
             }
         }
 

@@ -656,17 +656,17 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // The slave count is sent unscaled in the high byte. For example, 4 << 8 =
-                            // 0x0400.
-                            ushort value = (ushort)(((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text))) << 8);
-                            // The register number here is the decimal value 28, which is 0x1C, unlike
-                            // the hex register numbers used by the other fields.
-                            SetMaskValue(0xFF00, value, 28);
-                            lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        // The slave count is sent unscaled in the high byte. For example, 4 << 8 =
+                        // 0x0400.
+                        ushort value = (ushort)(((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text))) << 8);
+                        // The register number here is the decimal value 28, which is 0x1C, unlike
+                        // the hex register numbers used by the other fields.
+                        SetMaskValue(0xFF00, value, 28);
+                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
                         }
                         finally
                         {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else
@@ -703,15 +703,15 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        // Integer parsing makes fractional text throw here as well, so it is rejected
-                        // by the catch block.
-                        ushort value = (ushort)(((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text))) << 8);
-                        SetMaskValue(0xFF00, value, 28);
-                        lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    // Integer parsing makes fractional text throw here as well, so it is rejected
+                    // by the catch block.
+                    ushort value = (ushort)(((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text))) << 8);
+                    SetMaskValue(0xFF00, value, 28);
+                    lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
                     }
                     finally
                     {
-                        Monitor.Exit(this);
+                    Monitor.Exit(this);
                     }
                 }
                 else

@@ -43,7 +43,7 @@ namespace Caldelio
                     }
                     finally
                     {
-                        Monitor.Exit(this);
+                    Monitor.Exit(this);
                     }
                 }
                 else

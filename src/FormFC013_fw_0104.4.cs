@@ -55,13 +55,13 @@ namespace Caldelio
 				// together.
 				lock (this)
 				{
-					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
-					// The 65535 mask keeps the low 16 bits. The third argument picks which device
-					// value is written, and each box uses its own number.
-					SetMaskValue(65535L, temperature_SetpointCirc, 14);
-					// lastvalue is updated only after a successful write, so later bad input reverts
-					// to the last value that was accepted.
-					lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
+				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+				// The 65535 mask keeps the low 16 bits. The third argument picks which device
+				// value is written, and each box uses its own number.
+				SetMaskValue(65535L, temperature_SetpointCirc, 14);
+				// lastvalue is updated only after a successful write, so later bad input reverts
+				// to the last value that was accepted.
+				lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
 				}
 			}
 			catch (Exception)
@@ -99,11 +99,11 @@ namespace Caldelio
 					{
 						lock (this)
 						{
-							long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
-							// Night heating uses target 15. The KeyDown and Leave handlers must use
-							// the same number.
-							SetMaskValue(65535L, temperature_SetpointCirc, 15);
-							lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
+						long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+						// Night heating uses target 15. The KeyDown and Leave handlers must use
+						// the same number.
+						SetMaskValue(65535L, temperature_SetpointCirc, 15);
+						lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
 						}
 						return;
 					}
@@ -134,9 +134,9 @@ namespace Caldelio
 				}
 				lock (this)
 				{
-					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
-					SetMaskValue(65535L, temperature_SetpointCirc, 15);
-					lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
+				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+				SetMaskValue(65535L, temperature_SetpointCirc, 15);
+				lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
 				}
 			}
 			catch (Exception)
@@ -198,9 +198,9 @@ namespace Caldelio
 				}
 				lock (this)
 				{
-					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
-					SetMaskValue(65535L, temperature_SetpointCirc, 16);
-					lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
+				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+				SetMaskValue(65535L, temperature_SetpointCirc, 16);
+				lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
 				}
 			}
 			catch (Exception)
@@ -261,9 +261,9 @@ namespace Caldelio
 				}
 				lock (this)
 				{
-					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
-					SetMaskValue(65535L, temperature_SetpointCirc, 17);
-					lastvalue = this.Tb_Temperature_SetDayCoolingTemp.Text;
+				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
+				SetMaskValue(65535L, temperature_SetpointCirc, 17);
+				lastvalue = this.Tb_Temperature_SetDayCoolingTemp.Text;
 				}
 			}
 			catch (Exception)
@@ -326,9 +326,9 @@ namespace Caldelio
 				}
 				lock (this)
 				{
-					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
-					SetMaskValue(65535L, temperature_SetpointCirc, 18);
-					lastvalue = this.Tb_Temperature_SetNightCoolingTemp.Text;
+				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
+				SetMaskValue(65535L, temperature_SetpointCirc, 18);
+				lastvalue = this.Tb_Temperature_SetNightCoolingTemp.Text;
 				}
 			}
 			catch (Exception)
@@ -390,9 +390,9 @@ namespace Caldelio
 				}
 				lock (this)
 				{
-					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
-					SetMaskValue(65535L, temperature_SetpointCirc, 19);
-					lastvalue = this.Tb_Temperature_SetDepressionCoolingTemp.Text;
+				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
+				SetMaskValue(65535L, temperature_SetpointCirc, 19);
+				lastvalue = this.Tb_Temperature_SetDepressionCoolingTemp.Text;
 				}
 			}
 			catch (Exception)
@@ -422,12 +422,12 @@ namespace Caldelio
 					{
 						lock (this)
 						{
-							// Multiplying by -100 flips the sign, so the stored number is never
-							// negative. For example, -1.5 is sent as 150, and 0 is sent as 0.
-							long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * (0.0 - 100.0));
-							// The min relative correction uses target 32.
-							SetMaskValue(65535L, temperature_SetpointCirc, 32);
-							this.valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
+						// Multiplying by -100 flips the sign, so the stored number is never
+						// negative. For example, -1.5 is sent as 150, and 0 is sent as 0.
+						long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * (0.0 - 100.0));
+						// The min relative correction uses target 32.
+						SetMaskValue(65535L, temperature_SetpointCirc, 32);
+						this.valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
 						}
 						return;
 					}
@@ -455,11 +455,11 @@ namespace Caldelio
 				}
 				lock (this)
 				{
-					// The same sign flip as on Return is needed here. Otherwise Return and Leave would
-					// send different numbers for one entry.
-					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * (0.0 - 100.0));
-					SetMaskValue(65535L, temperature_SetpointCirc, 32);
-					valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
+				// The same sign flip as on Return is needed here. Otherwise Return and Leave would
+				// send different numbers for one entry.
+				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * (0.0 - 100.0));
+				SetMaskValue(65535L, temperature_SetpointCirc, 32);
+				valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
 				}
 			}
 			catch (Exception)
@@ -522,9 +522,9 @@ namespace Caldelio
 				}
 				lock (this)
 				{
-					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
-					SetMaskValue(65535L, temperature_SetpointCirc, 33);
-					valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
+				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
+				SetMaskValue(65535L, temperature_SetpointCirc, 33);
+				valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
 				}
 			}
 			catch (Exception)
@@ -586,10 +586,10 @@ namespace Caldelio
 				}
 				lock (this)
 				{
-					long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
-					SetMaskValue(65535L, temperature_SetpointCirc, 34);
+				long temperature_SetpointCirc = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
+				SetMaskValue(65535L, temperature_SetpointCirc, 34);
 				
-					lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
+				lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
 				}
 			}
 			catch (Exception)

@@ -1041,16 +1041,16 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            // Seconds to tenths. For example 1.5 gives 15. Convert.ToInt64 rounds to
-                            // the nearest whole number, so 1.55 gives 16 rather than 15.
-                            ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)) * 10));
-                            // Show time uses the low byte of register 41 (mask 255).
-                            SetMaskValue((long)255, (long)val, 41);
-                            lastvalue = Tb_ControllerSettings_ShowTime.Text;
+                        // Seconds to tenths. For example 1.5 gives 15. Convert.ToInt64 rounds to
+                        // the nearest whole number, so 1.55 gives 16 rather than 15.
+                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)) * 10));
+                        // Show time uses the low byte of register 41 (mask 255).
+                        SetMaskValue((long)255, (long)val, 41);
+                        lastvalue = Tb_ControllerSettings_ShowTime.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -1093,13 +1093,13 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)) * 10));
-                        SetMaskValue((long)255, (long)val, 41);
-                        lastvalue = Tb_ControllerSettings_ShowTime.Text;
+                    ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)) * 10));
+                    SetMaskValue((long)255, (long)val, 41);
+                    lastvalue = Tb_ControllerSettings_ShowTime.Text;
                     }
                     finally
                     {
-                        System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Exit(this);
                     }
                 }
                 else
@@ -1141,16 +1141,16 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)) * 10));
-                            // Long push time uses the low byte of register 43. Super long push time
-                            // shares the same register in its high byte, so the two masks must not
-                            // overlap.
-                            SetMaskValue((long)255, (long)val, 43);
-                            lastvalue = Tb_ControllerSettings_LongPushTime.Text;
+                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)) * 10));
+                        // Long push time uses the low byte of register 43. Super long push time
+                        // shares the same register in its high byte, so the two masks must not
+                        // overlap.
+                        SetMaskValue((long)255, (long)val, 43);
+                        lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -1187,13 +1187,13 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)) * 10));
-                        SetMaskValue((long)255, (long)val, 43);
-                        lastvalue = Tb_ControllerSettings_LongPushTime.Text;
+                    ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)) * 10));
+                    SetMaskValue((long)255, (long)val, 43);
+                    lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                     }
                     finally
                     {
-                        System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Exit(this);
                     }
                 }
                 else
@@ -1235,16 +1235,16 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            // Shifted into the high byte of register 43. For example 2.0 s gives 20,
-                            // and 20 << 8 = 5120 (0x1400) under mask 0xFF00. 25.5 gives 0xFF00, which
-                            // still fits the ushort.
-                            ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)) * 10) << 8);
-                            SetMaskValue((long)0xFF00, (long)val, 43);
-                            lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
+                        // Shifted into the high byte of register 43. For example 2.0 s gives 20,
+                        // and 20 << 8 = 5120 (0x1400) under mask 0xFF00. 25.5 gives 0xFF00, which
+                        // still fits the ushort.
+                        ushort val = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)) * 10) << 8);
+                        SetMaskValue((long)0xFF00, (long)val, 43);
+                        lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else

@@ -32,21 +32,21 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							// Values are scaled to hundredths before the write, so 21.5 becomes 2150
-							// and -3.25 becomes -325. Convert.ToInt64 rounds a fractional product to
-							// the nearest integer instead of truncating it.
-							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
-							// The third argument, 14, is also used by the Leave handler for this box.
-							// Both handlers must pass the same value so they write to the same target.
-							SetMaskValue(65535, nvaltoadd ,14);
-							// Only text that passed the range check is stored here. A later rejection
-							// therefore falls back to the last value that was sent, not to the
-							// rejected input.
-							lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+						// Values are scaled to hundredths before the write, so 21.5 becomes 2150
+						// and -3.25 becomes -325. Convert.ToInt64 rounds a fractional product to
+						// the nearest integer instead of truncating it.
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
+						// The third argument, 14, is also used by the Leave handler for this box.
+						// Both handlers must pass the same value so they write to the same target.
+						SetMaskValue(65535, nvaltoadd ,14);
+						// Only text that passed the range check is stored here. A later rejection
+						// therefore falls back to the last value that was sent, not to the
+						// rejected input.
+						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else
@@ -90,13 +90,13 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
-						SetMaskValue(65535, nvaltoadd ,14);
-						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
+					SetMaskValue(65535, nvaltoadd ,14);
+					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else
@@ -140,14 +140,14 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
-							// The third argument, 15, is shared with the Leave handler of this box.
-							SetMaskValue(65535, nvaltoadd ,15);
-							lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
+						// The third argument, 15, is shared with the Leave handler of this box.
+						SetMaskValue(65535, nvaltoadd ,15);
+						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else
@@ -182,13 +182,13 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
-						SetMaskValue(65535, nvaltoadd ,15);
-						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
+					SetMaskValue(65535, nvaltoadd ,15);
+					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else
@@ -228,14 +228,14 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
-							// The third argument, 16, is shared with the Leave handler of this box.
-							SetMaskValue(65535, nvaltoadd ,16);
-							lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
+						// The third argument, 16, is shared with the Leave handler of this box.
+						SetMaskValue(65535, nvaltoadd ,16);
+					    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else
@@ -270,13 +270,13 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
-						SetMaskValue(65535, nvaltoadd ,16);
-						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
+					SetMaskValue(65535, nvaltoadd ,16);
+					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else
@@ -316,14 +316,14 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
-							// The third argument, 17, is shared with the Leave handler of this box.
-							SetMaskValue(65535, nvaltoadd ,17);
-							lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
+						// The third argument, 17, is shared with the Leave handler of this box.
+						SetMaskValue(65535, nvaltoadd ,17);
+						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else
@@ -358,13 +358,13 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
-						SetMaskValue(65535, nvaltoadd ,17);
-						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
+					SetMaskValue(65535, nvaltoadd ,17);
+					lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else
@@ -404,14 +404,14 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
-							// The third argument, 18, is shared with the Leave handler of this box.
-							SetMaskValue(65535, nvaltoadd ,18);
-							lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
+						// The third argument, 18, is shared with the Leave handler of this box.
+						SetMaskValue(65535, nvaltoadd ,18);
+						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else
@@ -446,13 +446,13 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
-						SetMaskValue(65535, nvaltoadd ,18);
-						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
+					SetMaskValue(65535, nvaltoadd ,18);
+					lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else
@@ -574,19 +574,19 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							// The scale is -100, so the accepted non-positive input goes out as a
-							// non-negative number. For example, -3.5 is sent as 350 and 0 is sent as
-							// 0.
-							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)*-100);
-							// The third argument, 32, is shared with the Leave handler of this box.
-							SetMaskValue(65535, nvaltoadd ,32);
-							// The remembered value is updated only after a successful write, so a
-							// later rejection restores this text.
-							valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+						// The scale is -100, so the accepted non-positive input goes out as a
+						// non-negative number. For example, -3.5 is sent as 350 and 0 is sent as
+						// 0.
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)*-100);
+						// The third argument, 32, is shared with the Leave handler of this box.
+						SetMaskValue(65535, nvaltoadd ,32);
+						// The remembered value is updated only after a successful write, so a
+						// later rejection restores this text.
+						valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else
@@ -620,16 +620,16 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						// This uses the same sign-flipping scale as the KeyDown handler. The two must
-						// stay identical, or the same text would be sent as different numbers
-						// depending on how it was committed.
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)*-100);
-						SetMaskValue(65535, nvaltoadd ,32);
-						valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+					// This uses the same sign-flipping scale as the KeyDown handler. The two must
+					// stay identical, or the same text would be sent as different numbers
+					// depending on how it was committed.
+					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)*-100);
+					SetMaskValue(65535, nvaltoadd ,32);
+					valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else
@@ -757,14 +757,14 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100);
-							// The third argument, 34, is shared with the Leave handler of this box.
-							SetMaskValue(65535, nvaltoadd ,34);
-							lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100);
+						// The third argument, 34, is shared with the Leave handler of this box.
+						SetMaskValue(65535, nvaltoadd ,34);
+						lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
 						}
 						finally
 						{
-							Monitor.Exit(this);
+						Monitor.Exit(this);
 						}
 					}
 					else
@@ -798,13 +798,13 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-						long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100);
-						SetMaskValue(65535, nvaltoadd ,34);
-						lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+					long nvaltoadd = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100);
+					SetMaskValue(65535, nvaltoadd ,34);
+					lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
 					}
 					finally
 					{
-						Monitor.Exit(this);
+					Monitor.Exit(this);
 					}
 				}
 				else

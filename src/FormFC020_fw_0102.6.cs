@@ -123,8 +123,8 @@ namespace Caldelio
             }
             finally
             {
-                BtSynchronize.Enabled = true;
-                ReadingTimer.Enabled = true;
+            BtSynchronize.Enabled = true;
+            ReadingTimer.Enabled = true;
             }
 
         }

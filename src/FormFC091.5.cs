@@ -31,7 +31,7 @@ namespace Caldelio
                     }
                     finally
                     {
-                        System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Exit(this);
                     }
                 }
                 else

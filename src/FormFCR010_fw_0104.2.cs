@@ -1055,8 +1055,8 @@ namespace Caldelio
             finally
             {
                 // These are re-enabled when the sequence ends, whether or not it completed.
-                BtSynchronize.Enabled = true;
-                ReadingTimer.Enabled = true;
+            BtSynchronize.Enabled = true;
+            ReadingTimer.Enabled = true;
             }
         }
 

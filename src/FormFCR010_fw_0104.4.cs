@@ -24,23 +24,23 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            // The entered degrees are scaled to hundredths before writing. For
-                            // example, 21.5 becomes 2150 and -5.25 becomes -525. Convert.ToInt64
-                            // rounds to the nearest integer and sends exact halves to the even
-                            // neighbour, so 0.125 gives 12. Products like 0.29 * 100, which come out
-                            // as 28.999999999999996, still round to 29.
-                            Int64 valuesettemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
-                            // All sixteen bits are written through the 0xFFFF mask. The register is
-                            // chosen by the parameters_address member, narrowed to a byte.
-                            SetMaskValue(0xFFFF, valuesettemp, (byte)parameters_address.Settemp);
-                            // The restore value is updated only after the write succeeds. If a later
-                            // entry is rejected, the box goes back to the last value that was sent,
-                            // not the value it held when it first received focus.
-                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        // The entered degrees are scaled to hundredths before writing. For
+                        // example, 21.5 becomes 2150 and -5.25 becomes -525. Convert.ToInt64
+                        // rounds to the nearest integer and sends exact halves to the even
+                        // neighbour, so 0.125 gives 12. Products like 0.29 * 100, which come out
+                        // as 28.999999999999996, still round to 29.
+                        Int64 valuesettemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+                        // All sixteen bits are written through the 0xFFFF mask. The register is
+                        // chosen by the parameters_address member, narrowed to a byte.
+                        SetMaskValue(0xFFFF, valuesettemp, (byte)parameters_address.Settemp);
+                        // The restore value is updated only after the write succeeds. If a later
+                        // entry is rejected, the box goes back to the last value that was sent,
+                        // not the value it held when it first received focus.
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -76,13 +76,13 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        Int64 valuesettemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
-                        SetMaskValue(0xFFFF, valuesettemp, (byte)parameters_address.Settemp);
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                    Int64 valuesettemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+                    SetMaskValue(0xFFFF, valuesettemp, (byte)parameters_address.Settemp);
+                    lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     }
                     finally
                     {
-                        System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Exit(this);
                     }
                 }
                 else
@@ -466,17 +466,17 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            // The minimum correction is entered as a value from -199.99 up to 0 but is
-                            // written as its positive magnitude by scaling with -100. For example,
-                            // -1.5 becomes 150 and 0 becomes 0, so the register never holds a negative
-                            // value from this box.
-                            Int64 valuesettemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100));
-                            SetMaskValue(0xFFFF, valuesettemp, (byte)parameters_address.MinReltempcor);
-                            valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+                        // The minimum correction is entered as a value from -199.99 up to 0 but is
+                        // written as its positive magnitude by scaling with -100. For example,
+                        // -1.5 becomes 150 and 0 becomes 0, so the register never holds a negative
+                        // value from this box.
+                        Int64 valuesettemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100));
+                        SetMaskValue(0xFFFF, valuesettemp, (byte)parameters_address.MinReltempcor);
+                        valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else

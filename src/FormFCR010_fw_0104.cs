@@ -137,7 +137,7 @@ namespace Caldelio
             }
             finally
             {
-                System.Threading.Monitor.Exit(this);
+            System.Threading.Monitor.Exit(this);
             }
             // FormTimeprogram takes its inputs through static fields, so all of them are assigned
             // before the window is created below.

@@ -60,7 +60,7 @@ namespace Caldelio
                     }
                     finally
                     {
-                        System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Exit(this);
                     }
                 }
                 else
@@ -120,7 +120,7 @@ namespace Caldelio
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -648,7 +648,7 @@ namespace Caldelio
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
@@ -747,7 +747,7 @@ namespace Caldelio
                         }
                         finally
                         {
-                            System.Threading.Monitor.Exit(this);
+                        System.Threading.Monitor.Exit(this);
                         }
                     }
                     else
