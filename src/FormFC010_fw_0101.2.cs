@@ -1164,10 +1164,11 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
 
             }
+
             }
             finally
             {
-                // Turns polling and the button back on, also when a conversion above fails.
+            // Turns polling and the button back on, also when a conversion above fails.
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;
             }

@@ -838,6 +838,7 @@ namespace Caldelio
 				Thread.Sleep(500);
 
 			}
+
 			}
 			finally
 			{

@@ -100,6 +100,7 @@ namespace Caldelio
                 SetMaskValue(0xffff, value, 51);
                 Thread.Sleep(500);
             }
+
             }
             finally
             {

@@ -160,6 +160,7 @@ namespace Caldelio {
                 Thread.Sleep(500);
             }
             #endregion
+
             } finally {
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;

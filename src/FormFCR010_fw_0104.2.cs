@@ -1054,7 +1054,7 @@ namespace Caldelio
             }
             finally
             {
-                // These are re-enabled when the sequence ends, whether or not it completed.
+            // These are re-enabled when the sequence ends, whether or not it completed.
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;
             }

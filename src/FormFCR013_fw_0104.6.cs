@@ -645,6 +645,7 @@ namespace Caldelio
                         // The limit is updated only after the send succeeds, so a failed write
                         // leaves the earlier bound in force.
                         valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+
                         }
                         finally
                         {
@@ -744,6 +745,7 @@ namespace Caldelio
                         // Setting 33 is used for the upper correction limit.
                         SetMaskValue(0xFFFF, value, 33);
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+
                         }
                         finally
                         {
