@@ -727,7 +727,6 @@ namespace Caldelio
 
             try
             {
-
             if (ChbSynchronizePCTime.Checked == true)
             {
                 // The weekday is matched by its English enum name, which does not depend on the UI
@@ -746,9 +745,9 @@ namespace Caldelio
                 SetMaskValue(0x0001, 0x0001, 2);
                 // The time is written as packed BCD, one decimal digit per nibble: minute tens,
                 // minute units, second tens, second units. It is taken once, one second ahead,
-                // so 12:37:05 gives 0x3706 and 12:37:59 gives 0x3800. Bit 0 of
-                // register 2 is set before each clock word, and every word follows the same set,
-                // write, pause order.
+                // so 12:37:05 gives 0x3706 and 12:37:59 gives 0x3800. Bit 0 of register 2 is
+                // set before each clock word, and every word follows the same set, write, pause
+                // order.
                 SetMaskValue(0xFFFF, val, 48);
                 System.Threading.Thread.Sleep(300);
                 //	Day, Hour
@@ -814,7 +813,7 @@ namespace Caldelio
             }
             finally
             {
-                // Both are enabled again, also when a conversion above fails.
+            // Both are enabled again, also when a conversion above fails.
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;
             }

@@ -19,7 +19,9 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^
                         Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.00)
                     {
-                        Monitor.Enter(this); try {
+                        Monitor.Enter(this);
+                        try
+                        {
                         long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
                         // The value goes to register 14 with mask 65535. Each setpoint box on this
                         // form uses its own register: 14 to 19 for the setpoints, 32 and 33 for
@@ -28,7 +30,11 @@ namespace Caldelio
                         // This records the accepted text, so later rejected input is restored to
                         // it rather than to the text present at Enter.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        } finally { Monitor.Exit(this); }
+                        }
+                        finally
+                        {
+                        Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -63,11 +69,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^
                     Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.00)
                 {
-                    Monitor.Enter(this); try {
+                    Monitor.Enter(this);
+                    try
+                    {
                     long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
                     SetMaskValue(65535, newValueToWrite1, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                    } finally { Monitor.Exit(this); }
+                    }
+                    finally
+                    {
+                    Monitor.Exit(this);
+                    }
                     // The early return skips the rejection message below, which is reached only
                     // when the range test fails.
                     return;
@@ -109,11 +121,17 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^
                         Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00)
                     {
-                        Monitor.Enter(this); try {
+                        Monitor.Enter(this);
+                        try
+                        {
                         long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
                         SetMaskValue(65535, newValueToWrite1, 15);
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                        } finally { Monitor.Exit(this); }
+                        }
+                        finally
+                        {
+                        Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -142,11 +160,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^
                     Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00)
                 {
-                    Monitor.Enter(this); try {
+                    Monitor.Enter(this);
+                    try
+                    {
                     long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
                     SetMaskValue(65535, newValueToWrite1, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                    } finally { Monitor.Exit(this); }
+                    }
+                    finally
+                    {
+                    Monitor.Exit(this);
+                    }
                     return;
                 }
                 string message = "Only number (-199,99 -> +199,99)";
@@ -182,11 +206,17 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^
                         Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.00)
                     {
-                        Monitor.Enter(this); try {
+                        Monitor.Enter(this);
+                        try
+                        {
                         long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
                         SetMaskValue(65535, newValueToWrite1, 16);
                         lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                        } finally { Monitor.Exit(this); }
+                        }
+                        finally
+                        {
+                        Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -215,11 +245,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^
                     Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.00)
                 {
-                    Monitor.Enter(this); try {
+                    Monitor.Enter(this);
+                    try
+                    {
                     long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
                     SetMaskValue(65535, newValueToWrite1, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                    } finally { Monitor.Exit(this); }
+                    }
+                    finally
+                    {
+                    Monitor.Exit(this);
+                    }
                     return;
                 }
                 string message = "Only number (-199,99 -> +199,99)";
@@ -255,11 +291,17 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^
                         Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.00)
                     {
-                        Monitor.Enter(this); try {
+                        Monitor.Enter(this);
+                        try
+                        {
                         long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
                         SetMaskValue(65535, newValueToWrite1, 17);
                         lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                        } finally { Monitor.Exit(this); }
+                        }
+                        finally
+                        {
+                        Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -288,11 +330,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^
                     Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.00)
                 {
-                    Monitor.Enter(this); try {
+                    Monitor.Enter(this);
+                    try
+                    {
                     long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
                     SetMaskValue(65535, newValueToWrite1, 17);
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                    } finally { Monitor.Exit(this); }
+                    }
+                    finally
+                    {
+                    Monitor.Exit(this);
+                    }
                     return;
                 }
                 string message = "Only number (-199,99 -> +199,99)";
@@ -328,11 +376,17 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^
                         Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.00)
                     {
-                        Monitor.Enter(this); try {
+                        Monitor.Enter(this);
+                        try
+                        {
                         long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
                         SetMaskValue(65535, newValueToWrite1, 18);
                         lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                        } finally { Monitor.Exit(this); }
+                        }
+                        finally
+                        {
+                        Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -361,11 +415,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^
                     Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.00)
                 {
-                    Monitor.Enter(this); try {
+                    Monitor.Enter(this);
+                    try
+                    {
                     long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
                     SetMaskValue(65535, newValueToWrite1, 18);
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                    } finally { Monitor.Exit(this); }
+                    }
+                    finally
+                    {
+                    Monitor.Exit(this);
+                    }
                     return;
                 }
                 string message = "Only number (-199,99 -> +199,99)";
@@ -401,11 +461,17 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 ^
                         Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200.00)
                     {
-                        Monitor.Enter(this); try {
+                        Monitor.Enter(this);
+                        try
+                        {
                         long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
                         SetMaskValue(65535, newValueToWrite1, 19);
                         lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-                        } finally { Monitor.Exit(this); }
+                        }
+                        finally
+                        {
+                        Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -434,11 +500,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 ^
                     Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200.00)
                 {
-                    Monitor.Enter(this); try {
+                    Monitor.Enter(this);
+                    try
+                    {
                     long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
                     SetMaskValue(65535, newValueToWrite1, 19);
                     lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-                    } finally { Monitor.Exit(this); }
+                    }
+                    finally
+                    {
+                    Monitor.Exit(this);
+                    }
                     return;
                 }
                 string message = "Only number (-199,99 -> +199,99)";
@@ -478,7 +550,9 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0 ^
                         Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200.00)
                     {
-                        Monitor.Enter(this); try {
+                        Monitor.Enter(this);
+                        try
+                        {
                         // Multiplying by -100 turns the non-positive input into a non-negative
                         // register value. For example, -1.5 becomes 150, 0 becomes 0 and -199.99
                         // becomes 19999.
@@ -486,7 +560,11 @@ namespace Caldelio
                         // Register 32 receives the magnitude, not the signed value.
                         SetMaskValue(65535, newValueToWrite1, 32);
                         valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-                        } finally { Monitor.Exit(this); }
+                        }
+                        finally
+                        {
+                        Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -516,12 +594,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0 ^
                     Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200.00)
                 {
-                    Monitor.Enter(this); try {
+                    Monitor.Enter(this);
+                    try
+                    {
                     // Same sign flip: -2.25 is written as 225.
                     long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
                     SetMaskValue(65535, newValueToWrite1, 32);
                     valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-                    } finally { Monitor.Exit(this); }
+                    }
+                    finally
+                    {
+                    Monitor.Exit(this);
+                    }
                     return;
                 }
                 string message = "Only number (-199,99 -> 0)";
@@ -560,13 +644,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
                         Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
                     {
-                        Monitor.Enter(this); try {
+                        Monitor.Enter(this);
+                        try
+                        {
                         // This scales by +100, so 1.5 becomes 150. Together with the minimum
                         // limit, both limits reach the device as non-negative numbers.
                         long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                         SetMaskValue(65535, newValueToWrite1, 33);
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
-                        } finally { Monitor.Exit(this); }
+                        }
+                        finally
+                        {
+                        Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -595,11 +685,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
                     Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
                 {
-                    Monitor.Enter(this); try {
+                    Monitor.Enter(this);
+                    try
+                    {
                     long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                     SetMaskValue(65535, newValueToWrite1, 33);
                     valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
-                    } finally { Monitor.Exit(this); }
+                    }
+                    finally
+                    {
+                    Monitor.Exit(this);
+                    }
                     return;
                 }
                 string message = "Only number (0 -> 199,99)";
@@ -637,11 +733,17 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^
                         Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200.00)
                     {
-                        Monitor.Enter(this); try {
+                        Monitor.Enter(this);
+                        try
+                        {
                         long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
                         SetMaskValue(65535, newValueToWrite1, 34);
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-                        } finally { Monitor.Exit(this); }
+                        }
+                        finally
+                        {
+                        Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -670,11 +772,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^
                     Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200.00)
                 {
-                    Monitor.Enter(this); try {
+                    Monitor.Enter(this);
+                    try
+                    {
                     long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
                     SetMaskValue(65535, newValueToWrite1, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-                    } finally { Monitor.Exit(this); }
+                    }
+                    finally
+                    {
+                    Monitor.Exit(this);
+                    }
                     return;
                 }
                 string message = "Only number (-199,99 -> +199,99)";
