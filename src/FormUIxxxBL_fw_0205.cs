@@ -195,7 +195,7 @@ namespace Caldelio
             {
                 value |= mask;
             }
-            if ((((int)(this.attributes.Quality)) & (1 << 1)) != (1 << 1))
+            if ((((int)(attributes.Quality)) & (1 << 1)) != (1 << 1))
             {
                 this.mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Output, value, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
                 this.mDriver.WriteItem(this.mStatusItem);

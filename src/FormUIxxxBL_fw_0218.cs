@@ -203,7 +203,7 @@ namespace Caldelio
             {
                 value |= mask;
             }
-            if ((((int)this.attributes.Quality) & 2) != 2)
+            if ((((int)attributes.Quality) & 2) != 2)
             {
                 this.mStatus.SetInt64Value(ValueSelection.ToDevice, value, attributes, ValueTransformation.Raw);
                 this.mDriver.WriteItem(this.mStatusItem);
