@@ -471,7 +471,7 @@ namespace Caldelio {
             try {
                 // The address must be 1 to 255. Text that is not a number, or that overflows a
                 // short, throws and is caught below, and the last accepted value is put back.
-                if (((Convert.ToInt16(this.CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(this.CbNewAddress.Text) <= 0)) || (Convert.ToInt16(this.CbNewAddress.Text) < 0)) {
+                if (((Convert.ToInt16(this.CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(this.CbNewAddress.Text) == 0)) || (Convert.ToInt16(this.CbNewAddress.Text) < 0)) {
                     this.CbNewAddress.Text = this.lastvalue;
                 } else {
                     ushort unsenint = (ushort)Convert.ToInt16(this.CbNewAddress.Text);
@@ -497,7 +497,7 @@ namespace Caldelio {
             try {
                 // This is the same validation as on selection, so that typed text is checked when
                 // focus leaves.
-                if (((Convert.ToInt16(this.CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(this.CbNewAddress.Text) <= 0)) || (Convert.ToInt16(this.CbNewAddress.Text) < 0)) {
+                if (((Convert.ToInt16(this.CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(this.CbNewAddress.Text) == 0)) || (Convert.ToInt16(this.CbNewAddress.Text) < 0)) {
                     this.CbNewAddress.Text = this.lastvalue;
                 } else {
                     ushort unsenint = (ushort)Convert.ToInt16(this.CbNewAddress.Text);
@@ -515,7 +515,7 @@ namespace Caldelio {
             if (e.KeyCode == Keys.Return) {
                 try {
                     // This is the same validation again, run when Return is pressed.
-                    if (((Convert.ToInt16(this.CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(this.CbNewAddress.Text) <= 0)) || (Convert.ToInt16(this.CbNewAddress.Text) < 0)) {
+                    if (((Convert.ToInt16(this.CbNewAddress.Text) > 0xFF) || (Convert.ToInt16(this.CbNewAddress.Text) == 0)) || (Convert.ToInt16(this.CbNewAddress.Text) < 0)) {
                         this.CbNewAddress.Text = this.lastvalue;
                     } else {
                         ushort unsenint = (ushort)Convert.ToInt16(this.CbNewAddress.Text);
