@@ -588,8 +588,8 @@ namespace Caldelio
           RuntimeValueAttributes attributes;
           long serialport = m100Variables[0].GetInt64(ValueSelection.Any,
               out attributes, ValueTransformation.Raw);
-          // These checks run in order, so Mark wins when both 0x1 and 0x10 are set. "None" is shown
-          // when neither parity bit is set.
+          // These checks run in order, so Mark wins when both 0x1 and 0x10 are set. "None" is
+          // shown when neither parity bit is set.
           if ((serialport & 0x1) > 0)
           {
               CbSerialPortSettingsParity.Text = "Even";

@@ -625,8 +625,8 @@ namespace Caldelio
             long value_temp;
             value_temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
-            // The order of these checks decides the result. If bits 0 and 4 are both set, the later
-            // Mark check wins. None is chosen when neither parity bit is set.
+            // The order of these checks decides the result. If bits 0 and 4 are both set, the
+            // later Mark check wins. None is chosen when neither parity bit is set.
             if ((value_temp & 0x0001) > 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "Even";

@@ -28,9 +28,8 @@ namespace Caldelio
             RuntimeValueAttributes qualityAttributes;
             Int64 valueInt = mStatus.GetInt64(ValueSelection.Value, out qualityAttributes, ValueTransformation.None);
 
-            // Order matters here. A later match overrides an earlier one, so bit 4 (Mark) wins over
-            // bit 0 (Even), and a value with neither parity bit forces "None" whatever was set
-            // above.
+            // Order matters here. A later match overrides an earlier one, so bit 4 (Mark) wins
+            // over bit 0 (Even), and neither parity bit set forces "None" whatever was set above.
             if ((valueInt & 1) > 0)
             { Cb_Settings_SerialPort_Parity.Text = "Even"; }
             if ((valueInt & 16) > 0)

@@ -28,8 +28,8 @@ namespace Caldelio
             RuntimeValueAttributes myValueAttr;
             Int64 value8 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.ValueReadFromChannel, out myValueAttr, ValueTransformation.ValueUnscaled);
 
-            // The checks run in this order so that a value with both 0x1 and 0x10 set shows "Mark".
-            // "None" is shown when neither parity bit is set.
+            // The checks run in this order so that a value with both 0x1 and 0x10 set shows
+            // "Mark". "None" is shown when neither parity bit is set.
             if ((value8 & 0x1) > 0)
                 Cb_Settings_SerialPort_Parity.Text = "Even";
             if ((value8 & 0x10) > 0)

@@ -36,9 +36,9 @@ namespace Caldelio {
         Cb_SerialPortSettings_Parity.Text = "Mark";                    // 10000 = mark parity
       }
 
-      // This check runs last and tests both parity bits. So "None" replaces any earlier text only
-      // when neither parity bit is set. If both bits 1 and 16 are set, "Mark" wins because it is
-      // assigned after "Even".
+      // This check runs last and tests both parity bits. So "None" replaces any earlier text
+      // only when neither parity bit is set. If both bits 1 and 16 are set, "Mark" wins
+      // because it is assigned after "Even".
       if ((longValue & 17) == 0)
       {
         Cb_SerialPortSettings_Parity.Text = "None";                     // 0000 = none parity

@@ -22,8 +22,8 @@ namespace Caldelio
             long x;
             x = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Unscaled);
             // The order of these checks matters. The "None" test runs last, so it overrides either
-            // parity text when neither parity bit is set. If bit 0 and bit 4 are both set, "Mark"
-            // wins because it is assigned after "Even".
+            // parity text when no parity bit is set. If bit 0 and bit 4 are both set, "Mark" wins
+            // because it is assigned after "Even".
             if ((x &  1) > 0)
             { Cb_SerialPortSettings_Parity.Text = "Even";}            
             if ((x & 16) > 0)

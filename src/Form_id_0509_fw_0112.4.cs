@@ -114,8 +114,8 @@ namespace Caldelio
 			Cb_SerialPortSettings_Baudrate.Text = CbBaudrate.Text;
 			RuntimeValueAttributes tempValueAttributes;
    			Int64 value = m100Variables[0].GetInt64(0,out tempValueAttributes,ValueTransformation.Modicon);
-		   	// These tests run in order and only write to the control. If bits 0 and 4 are both set,
-		   	// Mark wins because it is written last.
+		   	// These tests run in order and only write to the control. If bits 0 and 4 are both
+		   	// set, Mark wins because it is written last.
 		   	if ((value & 0x0001) > 0){Cb_SerialPortSettings_Parity.Text = "Even";}
 			if ((value & 0x0010) > 0){Cb_SerialPortSettings_Parity.Text = "Mark";}
 			if ((value & 0x0011) == 0){Cb_SerialPortSettings_Parity.Text = "None";}

@@ -216,8 +216,8 @@ namespace Caldelio
 			long locvalue;
 
 			locvalue = m100Variables[0].GetInt64(ValueSelection.ReadValue, out _, ValueTransformation.RawValue);
-			// The order of these checks decides the result. If both bit 0 and bit 4 are set, "Mark"
-			// wins because it is assigned later.
+			// The order of these checks decides the result. If both bit 0 and bit 4 are set,
+			// "Mark" wins because it is assigned later.
 			if ((locvalue & 1L) > 0)
 			{
 				Cb_SerialPortSettings_Parity.Text = "Even";

@@ -1186,9 +1186,8 @@ namespace Caldelio
 					break;
 			}
 			setting = m100Variables[1].GetInt64(ValueSelection.Value, out attributes);
-			// Register 4 parity: a value with neither parity bit means None, bit 0x0001 Even
-			// (checked first) and bit 0x0010 Odd. Writes use mask 0x0011 so exactly one of these is
-			// set.
+			// Register 4 parity: no parity bit means None, bit 0x0001 Even (checked first) and
+			// bit 0x0010 Odd. Writes use mask 0x0011 so exactly one of these is set.
 			if ((setting & 0x0011) == 0)
 			{
 				Cb_SerialPortSettings_Parity.Text = "None";
