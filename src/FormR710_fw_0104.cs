@@ -421,8 +421,8 @@ namespace Caldelio
         {
             try
             {
-                // An address is accepted only in the range 1 to 255. Zero or less, values above
-                // 255, and unparsable text all restore lastvalue.
+                // An address is accepted only in the range 1 to 255. Zero, values above 255, and
+                // unparsable text all restore lastvalue. Negative numbers do too.
                 if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;

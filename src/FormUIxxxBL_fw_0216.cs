@@ -52,9 +52,9 @@ namespace Caldelio
                 try
                 {
                     // XOR of the two tests is true when the value is above 255 or 0 or less, since
-                    // both cannot hold at once. Only values 1..255 are written. Text that does not
-                    // parse, or that falls outside Int16, throws, and the catch restores the last
-                    // accepted value.
+                    // both cannot hold at once. Values 1..255 are written, and negative numbers
+                    // fail this check too. Text that does not parse, or that falls outside Int16,
+                    // throws, and the catch restores the last accepted value.
                     if ((Convert.ToInt16(CbNewAddress.Text) > 255) ^ (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
