@@ -924,7 +924,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;
@@ -1464,6 +1463,7 @@ namespace Caldelio
 
         private void presencemode()
         {
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
         
             CreateAndRegisterVariables100(25, 1);
@@ -1486,7 +1486,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void readaddress()
@@ -1618,7 +1618,6 @@ namespace Caldelio
             allowwrite = false;
         
             presencemode();
-            allowwrite = false;
             allowedmodes();
         
             allowwrite = true;

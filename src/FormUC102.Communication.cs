@@ -420,7 +420,6 @@ namespace Caldelio
             // the controller.
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

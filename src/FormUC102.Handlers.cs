@@ -1760,7 +1760,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;
@@ -2081,8 +2080,9 @@ namespace Caldelio
 
         private void presencemode()
         {
-            // Writes are suppressed while the enable states are being set, then turned back on at
+            // Writes are suppressed while the enable states are being set, then restored at
             // the end.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -2106,7 +2106,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void serialport()

@@ -19,6 +19,7 @@ namespace Caldelio
             // Cleared so that handlers fired by the enable changes below do not write to the
             // controller. It is set back only at the end, so an exception on the way would leave
             // it false.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);
@@ -44,7 +45,7 @@ namespace Caldelio
                 groupBox13.Enabled = false;
             }
 
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
     }
 }

@@ -718,8 +718,9 @@ namespace Caldelio
 
         private void presencemode()
         {
-            // Writes are blocked while the form is loaded, then allowed again. If a read throws,
+            // Writes are blocked while the form is loaded, then restored. If a read throws,
             // allowwrite stays false.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -744,7 +745,7 @@ namespace Caldelio
                 groupBox13.Enabled = false;
 
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
         private void inputss()
         {

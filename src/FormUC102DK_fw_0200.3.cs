@@ -45,7 +45,6 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 0)
             {
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

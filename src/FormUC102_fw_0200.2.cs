@@ -209,7 +209,6 @@ namespace Caldelio
                 // The order here matters: presencemode, then allowedmodes, then setmodes. This is
                 // the same pair that tabControl2 reloads one at a time.
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

@@ -714,8 +714,9 @@ namespace Caldelio
         /// </summary>
         private void presencemode()
         {
-            // Writes are suppressed while the enable states are being set, then turned back on at
+            // Writes are suppressed while the enable states are being set, then restored at
             // the end.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -739,7 +740,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         /// <summary>
@@ -753,7 +754,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

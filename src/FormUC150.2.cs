@@ -682,6 +682,7 @@ namespace Caldelio
         {
             // allowwrite stays false while controls are set from device values so their change
             // handlers do not write the values back.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -706,7 +707,7 @@ namespace Caldelio
             }
             // Callers also clear and set allowwrite around this call, so writes resume only after
             // the whole tab is read.
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
@@ -716,7 +717,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 allowwrite = true;
             }

@@ -855,7 +855,8 @@ namespace Caldelio
         private void presencemode()
         {
             // allowwrite is cleared while the group boxes are switched, so change handlers guarded
-            // by it do not write back during the load. It is set again at the end.
+            // by it do not write back during the load. It is restored at the end.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);//read inputs settings
@@ -882,7 +883,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         #endregion

@@ -209,7 +209,6 @@ public partial class FormUC200BL_fw_0200 : Form
 			if(tabControl1.SelectedIndex == 0)
 			{
 				presencemode();
-				allowwrite = false;
 				allowedmodes();
 				setmodes();
 			}

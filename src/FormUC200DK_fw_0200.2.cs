@@ -654,8 +654,9 @@ namespace Caldelio
         private void presencemode()
         {
             // allowwrite is turned off during the load so the control events it triggers do not
-            // write to the device. It is only turned back on if the reads finish without an
+            // write to the device. It is only restored if the reads finish without an
             // exception.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -677,7 +678,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
         private void inputss()
         {

@@ -139,7 +139,6 @@ namespace Caldelio
                 // The Modes tab loads presence mode, allowed modes and set modes together, because
                 // the sub-tab shown may be either one.
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

@@ -515,7 +515,6 @@ namespace Caldelio
             // the controller.
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

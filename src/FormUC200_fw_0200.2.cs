@@ -976,8 +976,9 @@ namespace Caldelio
         private void presencemode()
         {
             // Writes are blocked while the group states are set from the device, so change
-            // handlers do not send values back. The flag is set again only at the end, so an
+            // handlers do not send values back. The flag is restored only at the end, so an
             // exception on the way leaves writes blocked.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);
@@ -1002,7 +1003,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
         #endregion
 

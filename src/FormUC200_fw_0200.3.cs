@@ -190,7 +190,6 @@ namespace Caldelio
 			if (this.tabControl1.SelectedIndex == 0)
 			{
 				this.presencemode();
-				this.allowwrite = false;
 				this.allowedmodes();
 				this.setmodes();
 			}

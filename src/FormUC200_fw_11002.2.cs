@@ -268,7 +268,6 @@ namespace Caldelio
          {
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             setmodes();
             allowwrite = true;

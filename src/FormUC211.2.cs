@@ -90,6 +90,7 @@ namespace Caldelio
 
 			// Setting controls here must not fire write handlers back to the device. allowwrite is
 			// cleared for the read and restored afterwards.
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
 
 			CreateAndRegisterVariables100(Convert.ToUInt16(25), Convert.ToUInt16(1));
@@ -114,7 +115,7 @@ namespace Caldelio
 				groupBox13.Enabled = false;
 			}
 
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 		}
 
 		private void inputss()
@@ -311,7 +312,6 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
-				allowwrite = false;
 				allowedmodes();
 				allowwrite = true;
 			}

@@ -431,7 +431,6 @@ namespace Caldelio
             // the controller.
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

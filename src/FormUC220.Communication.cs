@@ -405,15 +405,15 @@ namespace Caldelio
             // the controller.
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }
 
         private void presencemode()//Read/Write presence mode setting
         {
-            // Writes are blocked while the group boxes are switched from code, and allowed again
+            // Writes are blocked while the group boxes are switched from code, and restored
             // at the end; if UpdateItem throws, allowwrite stays false.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -435,7 +435,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void allowedmodes()//Read/Write if day/night/depresion modes are allowed and which is active

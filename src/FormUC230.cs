@@ -301,7 +301,6 @@ namespace Caldelio
                 // The order matters: presence mode first, then the allowed modes, then the set
                 // modes, all inside one allowwrite window.
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -57,7 +57,6 @@ namespace Caldelio
 			// the controller.
 			allowwrite = false;
 			presencemode();
-			allowwrite = false;
 			allowedmodes();
 			allowwrite = true;
 		}

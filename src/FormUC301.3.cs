@@ -655,8 +655,9 @@ namespace Caldelio
 
         private void presencemode()//Read/Write presence mode setting
         {
-            // Writes are blocked while the group boxes are switched from code, and allowed again
+            // Writes are blocked while the group boxes are switched from code, and restored
             // at the end; if UpdateItem throws, allowwrite stays false.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -678,7 +679,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
     }
 }

@@ -226,7 +226,6 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 0)
             {
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

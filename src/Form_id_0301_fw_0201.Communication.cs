@@ -354,7 +354,6 @@ namespace Caldelio
             // the controller.
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

@@ -876,6 +876,7 @@ namespace Caldelio
         {
             // Blocks writes from change handlers while controls are set from the device; it must
             // be reset at the end or writes stay blocked.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -898,7 +899,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void inputss()

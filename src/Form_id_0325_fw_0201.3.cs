@@ -180,7 +180,6 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 0 /* Function */)
             {
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

@@ -715,6 +715,7 @@ namespace Caldelio
         {
             // allowwrite is cleared while controls are set from the device so that handlers
             // checking it do not write back. It is restored at the end of the method.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -738,7 +739,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }            
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
 

@@ -127,7 +127,6 @@ namespace Caldelio
       {
         allowwrite = false;
         presencemode();
-        allowwrite = false;
         // The three loaders run in this order while allowwrite stays false.
         allowedmodes();
         setmodes();

@@ -129,7 +129,6 @@ namespace Caldelio
             if (this.tabControl1.SelectedIndex == 0)
             {
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
 

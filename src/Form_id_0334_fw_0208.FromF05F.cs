@@ -700,7 +700,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 allowwrite = true;
             }

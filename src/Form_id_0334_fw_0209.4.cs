@@ -662,7 +662,6 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
-				allowwrite = false;
 				allowedmodes();			
 				allowwrite = true;
 			}

@@ -126,7 +126,6 @@ namespace Caldelio {
       if (tabControl1.SelectedIndex == 4) outputs();
       if (tabControl1.SelectedIndex == 0) {
         presencemode();
-        allowwrite = false;
         allowedmodes();
         setmodes();
       }

@@ -458,7 +458,6 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
-				allowwrite = false;
 				allowedmodes();
 				allowwrite = true;
 			}

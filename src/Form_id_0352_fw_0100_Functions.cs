@@ -479,6 +479,7 @@ namespace Caldelio
         {
             // While allowwrite is false, the form is being loaded from the device. Change handlers
             // that check this flag can tell a load apart from a user edit and skip writing back.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             
             CreateAndRegisterVariables100(25, 1);
@@ -505,7 +506,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
         /// <summary>
         /// Loads only the selected tab page from the device, and keeps allowwrite false for the
@@ -518,7 +519,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 allowwrite = true;
             }

@@ -86,7 +86,6 @@ namespace Caldelio
                 allowwrite = false;
 
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

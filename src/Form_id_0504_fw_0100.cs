@@ -332,7 +332,6 @@ namespace Caldelio
             // method directly still blocks writes while loading.
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

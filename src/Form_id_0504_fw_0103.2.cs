@@ -470,8 +470,9 @@ namespace Caldelio
 
         private void presencemode()
         {
-            // The allowwrite flag is held false while the group boxes are switched, and set true
-            // again only at the end. If an exception occurs in between, it stays false.
+            // The allowwrite flag is held false while the group boxes are switched, and restored
+            // only at the end. If an exception occurs in between, it stays false.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);
@@ -495,7 +496,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
       

@@ -75,7 +75,6 @@ namespace Caldelio {
             if (tabControl1.SelectedIndex == 0) {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

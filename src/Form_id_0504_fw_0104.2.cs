@@ -655,8 +655,9 @@ namespace Caldelio
         private void presencemode()
         {
             // allowwrite is cleared while the group boxes are toggled, so any handlers that check
-            // it do not send values back to the device during the refresh. It is set again at the
+            // it do not send values back to the device during the refresh. It is restored at the
             // end, but only if no exception is thrown before that.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -679,7 +680,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void inputss()

@@ -266,7 +266,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -362,6 +362,7 @@ namespace Caldelio
 
 		void presencemode()
 		{
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
 			CreateAndRegisterVariables100(25, 1);   //21-Config
 
@@ -388,7 +389,7 @@ namespace Caldelio
 				groupBox12.Enabled = true;
 				groupBox13.Enabled = false;
 			}
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 		}
 
 		void inputss()
@@ -820,7 +821,6 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
-				allowwrite = false;
 				allowedmodes();
 				setmodes();
 				allowwrite = true;

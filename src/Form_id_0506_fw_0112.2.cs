@@ -237,6 +237,7 @@ Chb_EditModes_TimeProgram.Checked=false;
 void presencemode(){
 // allowwrite is cleared while controls are set from device values, so change handlers gated on it
 // do not write those values back. The tab handlers wrap each refresh the same way.
+bool previousAllowWrite = allowwrite;
 allowwrite = false;
 CreateAndRegisterVariables100(25, 1);
 mDriver.UpdateItem(mStatusItem);
@@ -257,7 +258,7 @@ groupBox10.Enabled=false;
 groupBox12.Enabled=true;
 groupBox13.Enabled=false;
 }
-allowwrite = true;
+allowwrite = previousAllowWrite;
 }
 void inputss(){
 CreateAndRegisterVariables100(25, 1);
@@ -539,7 +540,6 @@ private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
 if(tabControl1.SelectedIndex==0){
 allowwrite = false;
 presencemode();
-allowwrite = false;
 allowedmodes();
 setmodes();
 allowwrite = true;

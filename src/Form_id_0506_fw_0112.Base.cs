@@ -1239,7 +1239,6 @@ namespace Caldelio
             // after it run with writing already allowed.
             allowwrite = false;       
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

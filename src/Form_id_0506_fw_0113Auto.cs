@@ -313,6 +313,7 @@ Chb_EditModes_TimeProgram.Checked = false;
 /// </summary>
 private void presencemode()
 {
+bool previousAllowWrite = allowwrite;
 allowwrite = false;
 CreateAndRegisterVariables100( 25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -332,7 +333,7 @@ groupBox10.Enabled = false;
 groupBox12.Enabled = true;
 groupBox13.Enabled = false;
         }
-        allowwrite = true;
+        allowwrite = previousAllowWrite;
 }
 
 /// <summary>
@@ -687,7 +688,6 @@ if (tabControl1.SelectedIndex == 0)
 {
     allowwrite = false; 
  presencemode();
- allowwrite = false;
 allowedmodes();
  setmodes();
             allowwrite = true; 

@@ -391,6 +391,7 @@ namespace Caldelio
         // PRESENCE MODE - INPUTS
         private void presencemode()
         {
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25,1);
             mDriver.UpdateItem(mStatusItem);
@@ -412,9 +413,9 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            // This sets allowwrite back to true itself. A caller that cleared the flag beforehand
-            // therefore has it restored once this returns.
-            allowwrite = true;
+            // This puts allowwrite back as the caller had it, so a caller that cleared the flag
+            // beforehand still has it cleared once this returns.
+            allowwrite = previousAllowWrite;
         }
 
 
@@ -776,10 +777,9 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 0)
             {
                 allowwrite = false;
-                // presencemode sets allowwrite to true when it ends, so it is cleared again before
-                // allowedmodes and setmodes run.
+                // presencemode puts allowwrite back as it found it, so allowedmodes and
+                // setmodes run with the flag still cleared.
                 presencemode();
-                allowwrite = false;
                 allowedmodes();  
                 setmodes();
                 allowwrite = true;

@@ -423,6 +423,7 @@ namespace Caldelio {
     {
       // allowwrite stays false while the controls are filled from the device, and it is set back
       // only at the end.
+      bool previousAllowWrite = allowwrite;
       allowwrite = false;
 
       CreateAndRegisterVariables100(25, 1);
@@ -451,7 +452,7 @@ namespace Caldelio {
         groupBox13.Enabled = false;
       }
 
-      allowwrite = true;
+      allowwrite = previousAllowWrite;
     }
 
 
@@ -1038,7 +1039,6 @@ namespace Caldelio {
         allowwrite = false;
 
         presencemode();
-        allowwrite = false;
         allowedmodes();
         setmodes();
 

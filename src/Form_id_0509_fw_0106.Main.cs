@@ -339,7 +339,6 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();          
             allowwrite = true;
         }

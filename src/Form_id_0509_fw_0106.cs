@@ -387,8 +387,9 @@ namespace Caldelio
         private void presencemode()
         {
             // allowwrite is held false while controls change, so their change handlers do not
-            // write values back to the device. It is set true again at the end, even though the
-            // tab handler does the same.
+            // write values back to the device. It is restored at the end, so the tab handler's
+            // clear holds for what it loads next.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -412,7 +413,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         /// <summary>
@@ -934,7 +935,6 @@ namespace Caldelio
                 // presencemode runs before the two mode readers, so the group box enabling is in
                 // place before their controls are filled.
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
 

@@ -173,6 +173,7 @@ namespace Caldelio
         {
             // Writing is held off while the controls change, so their change handlers do not send
             // the values they just received back to the controller.
+            bool previousAllowWrite = allowwrite;
             allowwrite =false;
             CreateAndRegisterVariables100(25 , 1);
             mDriver.UpdateItem(mStatusItem);
@@ -192,7 +193,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite =true;
+            allowwrite = previousAllowWrite;
         }
         #endregion
         #region 4.0.3 Inputs
@@ -438,7 +439,6 @@ namespace Caldelio
                 // Presence mode runs before the mode lists, so the group boxes are enabled or
                 // disabled before their contents are filled.
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -328,7 +328,6 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();          
             allowwrite = true;
         }

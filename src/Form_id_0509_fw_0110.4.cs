@@ -489,8 +489,9 @@ namespace Caldelio {
 
 		private void presencemode() {
 			
-			// allowwrite stays false while the group boxes are switched and is set back to true
+			// allowwrite stays false while the group boxes are switched and is restored
 			// only after them. An exception in between leaves it false.
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
 
 			CreateAndRegisterVariables100(25, 1);
@@ -523,7 +524,7 @@ namespace Caldelio {
 
 			}
 			
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 
 		}
 

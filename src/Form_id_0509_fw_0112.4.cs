@@ -243,6 +243,7 @@ namespace Caldelio
 
 			// allowwrite stays false while the group boxes are switched. No try/finally is used,
 			// so an exception before the reset leaves it false.
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
 			CreateAndRegisterVariables100(25,1);
 			mDriver.UpdateItem(mStatusItem);
@@ -264,7 +265,7 @@ namespace Caldelio
 				groupBox12.Enabled = true; 
 				groupBox13.Enabled = false;
 			}
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 
 		}
 

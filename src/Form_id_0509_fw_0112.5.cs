@@ -400,7 +400,6 @@ CreateAndRegisterVariables100( 147, 1);
                 allowwrite = false;
 
                 presencemode();
-                allowwrite = false;
 
                 allowedmodes();
                 

@@ -392,7 +392,6 @@ namespace Caldelio
 				// handlers do not write the values just read back to the device.
 				allowwrite = false;
 				presencemode();
-				allowwrite = false;
 				allowedmodes();
 				setmodes();
 				allowwrite = true;

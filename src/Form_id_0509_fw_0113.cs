@@ -322,7 +322,6 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

@@ -114,6 +114,7 @@ namespace Caldelio
         {
             // Writes are blocked while the controls are set from the device, so this method also
             // works when it is called alone.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);
@@ -125,7 +126,7 @@ namespace Caldelio
             if ((deviceValue & 0x0001) > 0) { groupBox10.Enabled = true; groupBox9.Enabled = false; groupBox13.Enabled = true; groupBox12.Enabled = false; }
             else { groupBox9.Enabled = true; groupBox10.Enabled = false; groupBox12.Enabled = true; groupBox13.Enabled = false; }
 
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void inputss()
@@ -390,7 +391,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 // setmodes runs after allowedmodes. Both read register 45 and then register 22 is
                 // read, so the checked state comes from the current mode.

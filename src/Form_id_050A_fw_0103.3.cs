@@ -540,11 +540,12 @@ namespace Caldelio
 			}
 		}
 		/// <summary>
-		/// allowwrite stays false while the group boxes are switched and is set back to true only
+		/// allowwrite stays false while the group boxes are switched and is restored only
 		/// at the end.
 		/// </summary>
 		private void presencemode()
 		{
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
 			CreateAndRegisterVariables100(25, 1);
 			mDriver.UpdateItem(mStatusItem);
@@ -567,7 +568,7 @@ namespace Caldelio
 				groupBox12.Enabled = true;
 				groupBox13.Enabled = false;
 			}
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 		}
 		/// <summary>
 		/// This shares register 25 with presencemode. Bits 8 and 9 are the DI1 and DI2 regulation

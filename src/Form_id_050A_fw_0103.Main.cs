@@ -347,7 +347,6 @@ namespace Caldelio
 			allowwrite=false;
 			
 			presencemode();
-			allowwrite = false;
 			allowedmodes();
 			
 			allowwrite=true;

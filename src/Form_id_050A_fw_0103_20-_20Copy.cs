@@ -244,7 +244,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -627,8 +627,9 @@ namespace Caldelio
 
         private void presencemode()
         {
-            // allowwrite stays false while the group boxes change and is set back to true at the
+            // allowwrite stays false while the group boxes change and is restored at the
             // end. Code that checks the flag can tell these changes apart from user edits.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -652,7 +653,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void inputss()

@@ -299,7 +299,6 @@ public partial class Form_id_050A_fw_0104 : Form
 	{
 	    allowwrite = false;
 	    presencemode();
-	    allowwrite = false;
 	    allowedmodes();
 	    setmodes();
 	    allowwrite = true;

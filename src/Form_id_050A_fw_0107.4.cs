@@ -355,7 +355,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -362,7 +362,6 @@ namespace Caldelio
 			allowwrite=false;
 			
 			presencemode();
-			allowwrite = false;
 			allowedmodes();
 			
 			readsunblind();

@@ -307,8 +307,9 @@ namespace Caldelio
         }
         private void presencemode()
         {
-            // allowwrite is held false while controls are filled from the device and set back to
-            // true at the end.
+            // allowwrite is held false while controls are filled from the device and restored at
+            // the end.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
@@ -331,7 +332,7 @@ namespace Caldelio
                 this.groupBox13.Enabled = false;
             }
 
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
         private void inputss()
         {
@@ -649,7 +650,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

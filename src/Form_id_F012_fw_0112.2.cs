@@ -327,8 +327,9 @@ namespace Caldelio
 		/// </summary>
 		private void presencemode()
 		{
-			// allowwrite is cleared while controls are filled from the device and set again only
+			// allowwrite is cleared while controls are filled from the device and restored only
 			// after the read. If an exception occurs in between, it stays false.
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
 			CreateAndRegisterVariables100(25, 1);
 			mDriver.UpdateItem(mStatusItem);
@@ -350,7 +351,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 		}
 		/// <summary>
 		/// Inputs use the high byte of register 25: bits 8 and 9 are regulation enable for DI1 and
@@ -704,11 +705,10 @@ namespace Caldelio
 		{
 			if (tabControl1.SelectedIndex == 0)
 			{
-				// presencemode sets allowwrite to true itself, so it is cleared again before
-				// allowedmodes and setmodes fill their controls.
+				// presencemode puts allowwrite back as it found it, so allowedmodes and setmodes
+				// fill their controls with the flag still cleared.
 				allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
 				allowwrite = true;

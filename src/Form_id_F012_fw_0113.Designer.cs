@@ -103,6 +103,7 @@ namespace Caldelio
         }
         private void presencemode()
         {
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             /////////////////////////////////////////////
             //Register Address:25 Function code: Read Holding register (0x03) Start address:0 End address: 0 Quantity of registers: 1
@@ -128,7 +129,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
         private void inputss()
         {
@@ -308,7 +309,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

@@ -346,6 +346,7 @@ namespace Caldelio
         /// </summary>
         private void presencemode()
         {
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem); // status d_inputs
@@ -368,7 +369,7 @@ namespace Caldelio
                 groupBox13.Enabled = false;
             }
 
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         /// <summary>
@@ -738,7 +739,6 @@ namespace Caldelio
             {
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

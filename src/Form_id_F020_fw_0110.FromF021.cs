@@ -2778,7 +2778,6 @@ namespace Caldelio
             allowwrite = false;
 
             presencemode();
-            allowwrite = false;
             allowedmodes();
 
             allowwrite = true;

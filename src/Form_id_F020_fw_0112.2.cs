@@ -350,6 +350,7 @@ namespace Caldelio
     /// </summary>
     private void presencemode()
     {
+      bool previousAllowWrite = allowwrite;
       allowwrite = false;
       //presence mode 
       CreateAndRegisterVariables100(25, 1);
@@ -376,7 +377,7 @@ namespace Caldelio
         groupBox13.Enabled = false;
 
       }
-      allowwrite = true;
+      allowwrite = previousAllowWrite;
     }
 
     /// <summary>
@@ -780,7 +781,6 @@ namespace Caldelio
       {
         allowwrite = false;
         presencemode();
-        allowwrite = false;
 
         allowedmodes();
 

@@ -1291,7 +1291,6 @@ namespace Caldelio
             allowwrite = false;
 
             presencemode();
-            allowwrite = false;
             allowedmodes();
 
             allowwrite = true;

@@ -320,11 +320,12 @@ namespace Caldelio
         }
 		
 		/// <summary>
-		/// allowwrite is cleared while the controls are filled from the read value and set again at
+		/// allowwrite is cleared while the controls are filled from the read value and restored at
 		/// the end.
 		/// </summary>
 		private void presencemode()
 		{
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
 			
 			CreateAndRegisterVariables100(25, 1);
@@ -349,7 +350,7 @@ namespace Caldelio
 				groupBox13.Enabled = false;
 			}
 
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 		}
 		
 		private void inputss()
@@ -711,7 +712,6 @@ namespace Caldelio
 			{
 				allowwrite = false;
 				presencemode();
-				allowwrite = false;
 				allowedmodes();
 				setmodes();
 				allowwrite = true;

@@ -1373,7 +1373,6 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

@@ -472,6 +472,7 @@ namespace Caldelio {
 		private bool allowwrite;
 		private void presencemode()
 		{
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
 			CreateAndRegisterVariables100(25, 1);
 			mDriver.UpdateItem(mStatusItem);			
@@ -491,7 +492,7 @@ namespace Caldelio {
 				groupBox12.Enabled = true;
 				groupBox13.Enabled = false;
 			}
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 		}
 
 		private void inputss()

@@ -401,7 +401,6 @@ namespace Caldelio
             allowwrite = false;
 
             presencemode();
-            allowwrite = false;
             allowedmodes();
 
             allowwrite = true;

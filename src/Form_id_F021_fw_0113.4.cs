@@ -547,8 +547,9 @@ namespace Caldelio
         /// </summary>
         private void presencemode()
         {
-            // allowwrite is false while the group boxes change state and is set back to true at
+            // allowwrite is false while the group boxes change state and is restored at
             // the end of the method.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);
@@ -574,7 +575,7 @@ namespace Caldelio
 
             }
 
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
 
         }
 

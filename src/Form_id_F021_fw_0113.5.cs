@@ -410,7 +410,6 @@ namespace Caldelio
                 // back. It is restored afterwards.
                 allowwrite = false;
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
                 allowwrite = true;

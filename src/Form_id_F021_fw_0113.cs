@@ -400,7 +400,6 @@ namespace Caldelio
         {
             allowwrite = false;
             presencemode();
-            allowwrite = false;
             allowedmodes();
             allowwrite = true;
         }

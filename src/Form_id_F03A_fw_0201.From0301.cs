@@ -260,6 +260,7 @@ namespace Caldelio
 		{
 			// allowwrite is cleared while the controls are updated, so change handlers do not
 			// write back during the refresh.
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
 			CreateAndRegisterVariables100(25, 1);
 			mDriver.UpdateItem(mStatusItem);
@@ -284,7 +285,7 @@ namespace Caldelio
 				groupBox13.Enabled = false;
 			}
 
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 		}
 
 		private void serialport()

@@ -221,7 +221,6 @@ namespace Caldelio {
                 // The first tab also refreshes the allowed and set modes, because tabControl2
                 // (which shows them) only reloads when its own selection changes.
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

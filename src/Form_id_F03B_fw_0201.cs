@@ -734,8 +734,9 @@ namespace Caldelio
     }
     private void presencemode()
     {
-        // Writes stay blocked while the controls are set from the device and are allowed again
+        // Writes stay blocked while the controls are set from the device and the flag is restored
         // only at the end.
+        bool previousAllowWrite = allowwrite;
         allowwrite = false;
         
         CreateAndRegisterVariables100(25, 1); //priem na state: presencemode
@@ -749,7 +750,7 @@ namespace Caldelio
             // the reverse, so exactly one of each pair is enabled.
             if ((mainpresmodselect & 0x0001) > 0) { groupBox10.Enabled = true; groupBox9.Enabled = false; groupBox13.Enabled = true; groupBox12.Enabled = false; }
             else { groupBox9.Enabled = true; groupBox10.Enabled = false; groupBox12.Enabled = true; groupBox13.Enabled = false; }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         
 
     }

@@ -513,7 +513,6 @@ namespace Caldelio
 			// the controller.
 			allowwrite = false;
 			presencemode();
-			allowwrite = false;
 			allowedmodes();
 			allowwrite = true;
 		}
@@ -542,7 +541,6 @@ namespace Caldelio
       {
         allowwrite = false;
         presencemode();
-        allowwrite = false;
         // The three loaders run in this order while allowwrite stays false.
         allowedmodes();
         setmodes();
@@ -650,8 +648,9 @@ namespace Caldelio
 
         private void presencemode()//Read/Write presence mode setting
         {
-            // Writes are blocked while the group boxes are switched from code, and allowed again
+            // Writes are blocked while the group boxes are switched from code, and restored
             // at the end; if UpdateItem throws, allowwrite stays false.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -673,7 +672,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void allowedmodes()//Read/Write if day/night/depresion modes are allowed and which is active

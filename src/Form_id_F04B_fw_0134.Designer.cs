@@ -663,6 +663,7 @@ namespace Caldelio
 
 		private void presencemode()
 		{
+			bool previousAllowWrite = allowwrite;
 			allowwrite = false;
       CreateAndRegisterVariables100(25,1 );
     	mDriver.UpdateItem(mStatusItem);
@@ -684,7 +685,7 @@ namespace Caldelio
           groupBox12.Enabled = true;
           groupBox13.Enabled = false;
       }
-			allowwrite = true;
+			allowwrite = previousAllowWrite;
 		}
 
     private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -693,7 +694,6 @@ namespace Caldelio
       {
         allowwrite = false;
         presencemode();
-        allowwrite = false;
       	allowedmodes();
       	setmodes();
       	allowwrite = true;

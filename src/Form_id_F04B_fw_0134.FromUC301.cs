@@ -382,7 +382,6 @@ namespace Caldelio
 			// the controller.
 			allowwrite = false;
 			presencemode();
-			allowwrite = false;
 			allowedmodes();
 			allowwrite = true;
 		}

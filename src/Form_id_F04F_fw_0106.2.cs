@@ -586,8 +586,9 @@ namespace Caldelio
 
     private void presencemode()
     {
-      // allowwrite is cleared while the group boxes are toggled and set again afterwards. Any
+      // allowwrite is cleared while the group boxes are toggled and restored afterwards. Any
       // handler that tests it therefore sees false during this refresh.
+      bool previousAllowWrite = allowwrite;
       allowwrite = false;
       CreateAndRegisterVariables100(25, 1);
       mDriver.UpdateItem(mStatusItem);
@@ -609,7 +610,7 @@ namespace Caldelio
         groupBox12.Enabled = true;
         groupBox13.Enabled = false;
       }
-      allowwrite = true;
+      allowwrite = previousAllowWrite;
     }
 
     private void inputss()

@@ -320,7 +320,6 @@ namespace Caldelio
                 allowwrite = false;
 
                 presencemode();
-                allowwrite = false;
                 allowedmodes();
                 setmodes();
 

@@ -1075,7 +1075,6 @@ namespace Caldelio
             allowwrite = false;
 
             presencemode();
-            allowwrite = false;
             allowedmodes();
 
             allowwrite = true;

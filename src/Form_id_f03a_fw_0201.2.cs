@@ -230,7 +230,6 @@ namespace Caldelio
             {
 				// Tab 0 needs three reads, done in the order shown.
 				presencemode();
-				allowwrite = false;
                 allowedmodes();
                 setmodes();
             }

@@ -425,8 +425,9 @@ namespace Caldelio
         private void presencemode()
         {
             // allowwrite is held false while the group boxes change so that handlers reacting to
-            // these changes do not send writes back; it is set true again only after all four
+            // these changes do not send writes back; it is restored only after all four
             // boxes are set, and an exception here would leave it false.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             // Presence mode
@@ -453,7 +454,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private void inputss()

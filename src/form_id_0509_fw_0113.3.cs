@@ -647,6 +647,7 @@ namespace Caldelio
         {
             // allowwrite is false while the controls are changed here. If the read throws, it
             // stays false because nothing resets it.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
 
             CreateAndRegisterVariables100(25, 1);
@@ -668,7 +669,7 @@ namespace Caldelio
                 groupBox13.Enabled = false;
             }
 
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         /// <summary>
