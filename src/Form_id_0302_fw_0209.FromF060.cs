@@ -2274,6 +2274,7 @@ namespace Caldelio
             // allowwrite stays false while the group boxes are toggled, so change handlers that
             // check it do not write back to the controller. The flag is not restored if the read
             // throws.
+            bool previousAllowWrite = allowwrite;
             allowwrite = false;
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
@@ -2298,7 +2299,7 @@ namespace Caldelio
                 groupBox12.Enabled = true;
                 groupBox13.Enabled = false;
             }
-            allowwrite = true;
+            allowwrite = previousAllowWrite;
         }
 
         private int readadresamoduluUC300;
