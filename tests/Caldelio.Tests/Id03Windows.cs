@@ -123,6 +123,19 @@ namespace Caldelio.Tests
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
+            // Selecting the presence page fills the allowed modes from register 45 and writes
+            // nothing back; a mode ticked afterwards is written.
+            using (ModuleWindow w = new ModuleWindow("5:0302:00D0", "5:45=3"))
+            {
+                w.Read();
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 0;
+                Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
+                Assert.False(w.Device.Logged("write 45.."));
+                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Depression").Checked = true;
+                Assert.True(w.Device.Logged("write 45..45 = 0x0007"));
+            }
         }
 
         [Fact]
@@ -138,6 +151,19 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+            }
+            // Selecting the presence page fills the allowed modes from register 45 and writes
+            // nothing back; a mode ticked afterwards is written.
+            using (ModuleWindow w = new ModuleWindow("5:0302:00D1", "5:45=3"))
+            {
+                w.Read();
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 0;
+                Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
+                Assert.False(w.Device.Logged("write 45.."));
+                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Depression").Checked = true;
+                Assert.True(w.Device.Logged("write 45..45 = 0x0007"));
             }
         }
     }
