@@ -1547,7 +1547,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
             // Bit 0x100 of register 2 shows the Init indicator, the same flag that readaddress
-            // reads.
+            // reads in register 2.
             toolStripStatusINIT.Visible = (init.LongValue & 0x100) != 0;
 
             lock (this)

@@ -594,8 +594,8 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = ("Connected...");
             }
 
-            // Bit 0x100 of register 2 drives the INIT indicator, the bit that readaddress tests
-            // for its "(INIT)" suffix.
+            // Bit 0x100 of register 2 drives the INIT indicator. readaddress tests the same bit on
+            // register 2 for its "(INIT)" suffix.
             if ((init.LongValue & 0x100) == 0)
             {
                 toolStripStatusINIT.Visible = false;

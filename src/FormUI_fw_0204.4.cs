@@ -91,7 +91,7 @@ namespace Caldelio
             Popis p = new Popis();
             // Takes the form's lock for the whole tick. No matching Exit is shown in this method.
             Monitor.Enter(this);
-            // Register 3 is a status word. Bit 0x100 of register 2 shows the init picture; bit 0x800 or
+            // Register 3 is a status word. Bit 0x100 of register 2 shows the init picture, 0x800 or
             // 0x1000 shows the write-lock picture.
             reg.Update(channel, realadresamoduluUI, 3);
             Register initRegister = new Register(channel, realadresamoduluUI, 2);

@@ -498,8 +498,8 @@ namespace Caldelio
             // The same lock as SetValuetoeeprom, so a tick cannot poll while a save is in
             // progress. The lock is only taken after Register and Popis are created.
             System.Threading.Monitor.Enter(this);
-            // Register 3 is polled each tick. Its bits 0x400 to 0x4000, and bit 0x100 of register 2, decide which
-            // status indicators are shown.
+            // Register 3 is polled each tick. Its bits 0x400 to 0x4000 and bit 0x100 of register 2
+            // decide which status indicators are shown.
             Rg.Update(channel, realadresamodulu, 3);
             Register init = new Register(channel, realadresamodulu, 2);
             // An ErrorValue of 1 from the last poll is shown as disconnected. The bit tests below

@@ -60,7 +60,7 @@ namespace Caldelio
                 toolStripStatusSTATUS.Text = "Connected...";
             }
 
-            #region INIT (registr 3, bit 8)
+            #region INIT (registr 2, bit 8)
             // Register 2 bit 8 shows INIT and register 3 bit 15 below the COMMISSIONING flag.
             if ((init.LongValue & 256) == 0)
             {
