@@ -86,7 +86,7 @@ namespace Caldelio.Tests
 
         // Selecting the backlight page fills it from register 142 and writes nothing back; an
         // afterglow setting chosen on it afterwards is written.
-        static void BacklightPageWritesNothing(string station, string write)
+        internal static void BacklightPageWritesNothing(string station, string write)
         {
             using (ModuleWindow w = new ModuleWindow(station, "5:142=5"))
             {

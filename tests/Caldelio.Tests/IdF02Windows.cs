@@ -98,21 +98,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
-            // Selecting the backlight page shows register 142 and writes nothing back; a setting
-            // changed on it afterwards is written.
-            using (ModuleWindow w = new ModuleWindow("5:F021:006E", "5:142=5"))
-            {
-                w.Read();
-                ComboBox afterglow = w.Get<ComboBox>("Cb_Backlight_Afterglow");
-                Control page = afterglow;
-                while (!(page is TabPage))
-                    page = page.Parent;
-                w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)page;
-                Assert.Equal(1, w.Get<ComboBox>("Cb_Backlight_Knob").SelectedIndex);
-                Assert.False(w.Device.Logged("write 142..142"));
-                afterglow.SelectedIndex = 1;
-                Assert.True(w.Device.Logged("write 142..142 = 0x000D"));
-            }
+            Id0092And0509Windows.BacklightPageWritesNothing("5:F021:006E", "write 142..142 = 0x000D");
         }
 
         [Fact]
@@ -141,21 +127,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
-            // Selecting the backlight page shows register 142 and writes nothing back; a setting
-            // changed on it afterwards is written.
-            using (ModuleWindow w = new ModuleWindow("5:F021:0071", "5:142=5"))
-            {
-                w.Read();
-                ComboBox afterglow = w.Get<ComboBox>("Cb_Backlight_Afterglow");
-                Control page = afterglow;
-                while (!(page is TabPage))
-                    page = page.Parent;
-                w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)page;
-                Assert.Equal(1, w.Get<ComboBox>("Cb_Backlight_Knob").SelectedIndex);
-                Assert.False(w.Device.Logged("write 142..142"));
-                afterglow.SelectedIndex = 1;
-                Assert.True(w.Device.Logged("write 142..142 = 0x000D"));
-            }
+            Id0092And0509Windows.BacklightPageWritesNothing("5:F021:0071", "write 142..142 = 0x000D");
         }
 
         [Fact]
