@@ -184,33 +184,57 @@ namespace Caldelio.Tests
             }
         }
 
+        /// <summary>
+        /// Parity Even, then None, on the serial settings: None clears the parity bit that Even
+        /// set in register 4 and keeps its stop bits.
+        /// </summary>
+        static void ParityNoneAfterEven(ModuleWindow w, string even, string none)
+        {
+            ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+            parity.SelectedItem = "Even";
+            Assert.True(Logged(w, "write 4..4 = " + even));
+            parity.SelectedItem = "None";
+            Assert.True(Logged(w, "write 4..4 = " + none));
+        }
+
+        /// <summary>
+        /// FC010: parity None after Even on the serial page, then F5 reloads the settings: the
+        /// presence modes it shows are not written back.
+        /// </summary>
+        static void ParityAndReloadOfFC010(ModuleWindow w)
+        {
+            w.Get<TabControl>("tabControl1").SelectedIndex = 5;
+            ParityNoneAfterEven(w, "0x0001", "0x0000");
+            w.Get<TabControl>("tabControl1").SelectedIndex = 0;
+            w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
+            w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
+            Assert.Equal(1, w.Device.Count("write 45..45"));
+        }
+
+        /// <summary>
+        /// FC010: a typed time of 34:59 is taken one second ahead and carried into the minute,
+        /// in BCD: register 48 gets 0x3500.
+        /// </summary>
+        static void TypedTimeOfFC010(ModuleWindow w)
+        {
+            w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
+            w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
+            w.Get<TextBox>("TbSynchronizeHour").Text = "12";
+            w.Get<ComboBox>("CbSynchronizeDay").Text = "Monday";
+            w.Get<TextBox>("TbSynchronizeDaynumber").Text = "7";
+            w.Get<TextBox>("TbSynchronizeMonth").Text = "3";
+            w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
+            w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+            Assert.True(Logged(w, "write 48..48 = 0x3500"));
+        }
+
         [Fact]
         public void FormFC010_fw_0019_ShowsInputsAndWritesShowTime()
         {
             SensorCorrectionAndShowTime("5:0500:0013", null, 8, w =>
             {
-                // Parity None clears the parity bit that Even set in register 4.
-                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0001"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0000"));
-                // F5 reloads the settings: the presence modes it shows are not written back.
-                w.Get<TabControl>("tabControl1").SelectedIndex = 0;
-                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
-                w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
-                Assert.Equal(1, w.Device.Count("write 45..45"));
-                // Typed time: taken one second ahead and carried into the minute, in BCD.
-                w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
-                w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
-                w.Get<TextBox>("TbSynchronizeHour").Text = "12";
-                w.Get<ComboBox>("CbSynchronizeDay").Text = "Monday";
-                w.Get<TextBox>("TbSynchronizeDaynumber").Text = "7";
-                w.Get<TextBox>("TbSynchronizeMonth").Text = "3";
-                w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
-                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
-                Assert.True(Logged(w, "write 48..48 = 0x3500"));
+                ParityAndReloadOfFC010(w);
+                TypedTimeOfFC010(w);
             });
             // Two stop bits and no parity (register 4 = 0x0002) show parity "None".
             using (ModuleWindow w = new ModuleWindow("5:0500:0013", "5:4=0x0002"))
@@ -227,69 +251,21 @@ namespace Caldelio.Tests
         {
             SensorCorrectionAndShowTime("5:0500:0065", null, 8, w =>
             {
-                // Parity None clears the parity bit that Even set in register 4.
-                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0001"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0000"));
-                // F5 reloads the settings: the presence modes it shows are not written back.
-                w.Get<TabControl>("tabControl1").SelectedIndex = 0;
-                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
-                w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
-                Assert.Equal(1, w.Device.Count("write 45..45"));
-                // Typed time: taken one second ahead and carried into the minute, in BCD.
-                w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
-                w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
-                w.Get<TextBox>("TbSynchronizeHour").Text = "12";
-                w.Get<ComboBox>("CbSynchronizeDay").Text = "Monday";
-                w.Get<TextBox>("TbSynchronizeDaynumber").Text = "7";
-                w.Get<TextBox>("TbSynchronizeMonth").Text = "3";
-                w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
-                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
-                Assert.True(Logged(w, "write 48..48 = 0x3500"));
+                ParityAndReloadOfFC010(w);
+                TypedTimeOfFC010(w);
             });
         }
 
         [Fact]
         public void FormFC010_fw_0102_ShowsInputsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0500:0066", null, 8, w =>
-            {
-                // Parity None clears the parity bit that Even set in register 4.
-                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0001"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0000"));
-                // F5 reloads the settings: the presence modes it shows are not written back.
-                w.Get<TabControl>("tabControl1").SelectedIndex = 0;
-                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
-                w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
-                Assert.Equal(1, w.Device.Count("write 45..45"));
-            });
+            SensorCorrectionAndShowTime("5:0500:0066", null, 8, ParityAndReloadOfFC010);
         }
 
         [Fact]
         public void FormFC010_fw_1101_ShowsInputsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0500:044D", null, 8, w =>
-            {
-                // Parity None clears the parity bit that Even set in register 4.
-                w.Get<TabControl>("tabControl1").SelectedIndex = 5;
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0001"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0000"));
-                // F5 reloads the settings: the presence modes it shows are not written back.
-                w.Get<TabControl>("tabControl1").SelectedIndex = 0;
-                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
-                w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
-                Assert.Equal(1, w.Device.Count("write 45..45"));
-            });
+            SensorCorrectionAndShowTime("5:0500:044D", null, 8, ParityAndReloadOfFC010);
         }
 
         [Fact]
@@ -299,11 +275,7 @@ namespace Caldelio.Tests
             SensorCorrectionAndShowTime("5:0505:0066", "FormFCR010_fw_0102", 8, w =>
             {
                 w.Get<TabControl>("tabControl1").SelectedIndex = 5;
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0001"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+                ParityNoneAfterEven(w, "0x0001", "0x0000");
             });
         }
 
@@ -352,28 +324,14 @@ namespace Caldelio.Tests
         public void FormFC013_OpensAsAndWritesShowTime()
         {
             // Parity None clears the Even bit of register 4.
-            SensorCorrectionAndShowTime("5:0505:0010", "FormFC013", 8, w =>
-            {
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0001"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0000"));
-            });
+            SensorCorrectionAndShowTime("5:0505:0010", "FormFC013", 8, w => ParityNoneAfterEven(w, "0x0001", "0x0000"));
         }
 
         [Fact]
         public void FormFC013_fw_0019_OpensAsAndWritesShowTime()
         {
             // Parity None clears the Even bit of register 4.
-            SensorCorrectionAndShowTime("5:0505:0013", "FormFC013_fw_0019", 8, w =>
-            {
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0001"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0000"));
-            });
+            SensorCorrectionAndShowTime("5:0505:0013", "FormFC013_fw_0019", 8, w => ParityNoneAfterEven(w, "0x0001", "0x0000"));
         }
 
         [Fact]
@@ -393,11 +351,7 @@ namespace Caldelio.Tests
                 tabs.SelectedIndex = 1;
                 tabs.SelectedIndex = 0;
                 Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0001"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+                ParityNoneAfterEven(w, "0x0001", "0x0000");
                 Assert.False(w.Device.Logged("write 45.."));
                 Assert.False(w.Device.Logged("write 22.."));
 
@@ -463,12 +417,8 @@ namespace Caldelio.Tests
                 Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
                 Assert.False(w.Device.Logged("write 45.."));
                 tabs.SelectedIndex = 5;
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                Assert.Equal("None", parity.Text);
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0003"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0002"));
+                Assert.Equal("None", w.Get<ComboBox>("Cb_SerialPortSettings_Parity").Text);
+                ParityNoneAfterEven(w, "0x0003", "0x0002");
             }
         }
 
@@ -479,11 +429,7 @@ namespace Caldelio.Tests
             // written rounded, as 12, to register 0x8a.
             SensorCorrectionAndShowTime("5:0504:0010", null, 3, w =>
             {
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0001"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0000"));
+                ParityNoneAfterEven(w, "0x0001", "0x0000");
                 Enter(w, "TbAQPband", "12.4");
                 Assert.True(Logged(w, "write 138..138 = 0x000C"));
             });
@@ -509,12 +455,8 @@ namespace Caldelio.Tests
             using (ModuleWindow w = new ModuleWindow("5:050C:0068", "5:4=0x0002"))
             {
                 w.Get<TabControl>("tabControl1").SelectedIndex = 5;
-                ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-                Assert.Equal("None", parity.Text);
-                parity.SelectedItem = "Even";
-                Assert.True(Logged(w, "write 4..4 = 0x0003"));
-                parity.SelectedItem = "None";
-                Assert.True(Logged(w, "write 4..4 = 0x0002"));
+                Assert.Equal("None", w.Get<ComboBox>("Cb_SerialPortSettings_Parity").Text);
+                ParityNoneAfterEven(w, "0x0003", "0x0002");
             }
         }
     }
