@@ -84,38 +84,13 @@ namespace Caldelio.Tests
 
                 // Two calibrator ports: the first answers the identity query as another
                 // instrument, the second as a Calys 10, which the search must still reach.
-                var processes = new System.Collections.Generic.List<System.Diagnostics.Process>();
-                try
+                using (StandIn other = StandIn.Calibrator("OTHER,INSTRUMENT"))
+                using (StandIn calys = StandIn.Calibrator(null))
                 {
-                    string[] ports = new string[2];
-                    for (int k = 0; k < 2; k++)
-                    {
-                        string device = "/tmp/caldelio-test-cal" + System.Diagnostics.Process.GetCurrentProcess().Id + "-" + k;
-                        ports[k] = device + "-app";
-                        var socat = new System.Diagnostics.ProcessStartInfo("socat", "pty,raw,echo=0,link=" + device + " pty,raw,echo=0,link=" + ports[k]);
-                        socat.UseShellExecute = false;
-                        socat.RedirectStandardError = true;
-                        processes.Add(System.Diagnostics.Process.Start(socat));
-                        for (int i = 0; i < 100 && !System.IO.File.Exists(ports[k]); i++)
-                            System.Threading.Thread.Sleep(50);
-                        string exe = Environment.GetEnvironmentVariable("CALDELIO_STANDIN") ?? "build/standin/DeviceStandIn.exe";
-                        var calibrator = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" --calibrator " + device + (k == 0 ? " --calibrator-id OTHER,INSTRUMENT" : ""));
-                        calibrator.UseShellExecute = false;
-                        calibrator.RedirectStandardOutput = true;
-                        calibrator.EnvironmentVariables.Remove("LD_PRELOAD");
-                        processes.Add(System.Diagnostics.Process.Start(calibrator));
-                    }
-                    System.Threading.Thread.Sleep(2000);
+                    string[] ports = { other.RtuPort, calys.RtuPort };
                     w.Form.GetType().GetField("ports", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(w.Form, ports);
                     w.Raise("BtInitialization", "Click", EventArgs.Empty);
                     Assert.Contains("Calys 10 connected! (" + ports[1] + ")", w.Get<TextBox>("TbInfo").Text);
-                }
-                finally
-                {
-                    foreach (System.Diagnostics.Process p in processes)
-                    {
-                        try { p.Kill(); p.WaitForExit(2000); } catch { }
-                    }
                 }
             }
         }

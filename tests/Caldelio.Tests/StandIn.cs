@@ -21,6 +21,20 @@ namespace Caldelio.Tests
         public readonly string RtuPort;
 
         public StandIn(params string[] stations)
+            : this(null, stations)
+        {
+        }
+
+        /// <summary>
+        /// The calibrator instead of stations: it answers on RtuPort, with identity as its
+        /// "*IDN?" line (the stand-in's own where identity is null).
+        /// </summary>
+        public static StandIn Calibrator(string identity)
+        {
+            return new StandIn(identity ?? "", new string[0]);
+        }
+
+        StandIn(string calibrator, string[] stations)
         {
             // Ports and device names also carry the test process's id: test runs may go side by side.
             int id = Process.GetCurrentProcess().Id;
@@ -35,8 +49,10 @@ namespace Caldelio.Tests
             string args = "\"" + exe + "\" --tcp " + TcpPort + " --rtu " + device;
             foreach (string s in stations)
                 args += (s.Contains("=") ? " --reg " : " --station ") + s;
+            if (calibrator != null)
+                args = "\"" + exe + "\" --calibrator " + device + (calibrator == "" ? "" : " --calibrator-id " + calibrator);
             Start("mono", args, log);
-            Wait(() => Seen("RTU on"));
+            Wait(() => Seen(calibrator == null ? "RTU on" : "calibrator on"));
         }
 
         void Start(string file, string args, List<string> lines)
