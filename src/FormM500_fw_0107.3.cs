@@ -511,6 +511,18 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
+                if (CalibratorSerialPort.IsOpen)
+                {
+                    try
+                    {
+                        CalibratorSerialPort.Write("OUT +0.0000e+0000\n"); // 0 V
+                        CalibratorSerialPort.Write("LOC\n");
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    CalibratorSerialPort.Close();
+                }
                 // The error is shown in the log and in a dialog, and the rest of the run is
                 // skipped.
                 TbInfo.AppendText(ex.Message + "\r\n");
@@ -956,6 +968,18 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
+                if (CalibratorSerialPort.IsOpen)
+                {
+                    try
+                    {
+                        CalibratorSerialPort.Write("OUT +0.0000e+0000\n"); // 0 V
+                        CalibratorSerialPort.Write("LOC\n");
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    CalibratorSerialPort.Close();
+                }
                 TbInfo.AppendText(ex.Message + "\r\n");
                 string message2 = ex.Message;
                 string caption2 = "Exception!";
