@@ -473,6 +473,19 @@ namespace Caldelio
                 String captionkal = "Exception!";
                 MessageBoxButtons buttonskal = MessageBoxButtons.OK;
                 DialogResult resultkal = MessageBox.Show(zpravakal, captionkal, buttonskal);
+                if (CalibratorSerialPort.IsOpen)
+                {
+                    try
+                    {
+                        CalibratorSerialPort.Write("SOUR:VOLT:RANG 20V\n");
+                        CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
+                        CalibratorSerialPort.Write("LOC\n");
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    CalibratorSerialPort.Close();
+                }
                 ReadingTimer.Enabled=true;
             }
         }
