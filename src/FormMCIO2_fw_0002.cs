@@ -332,6 +332,10 @@ namespace Caldelio
                 string message = vb.Message;
                 const string caption = "Exception!";
                 var result = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK);
+                if (CalibratorPort.IsOpen)
+                {
+                    CalibratorPort.Close();
+                }
                 ReadingTimer.Enabled = true;
             }
 
