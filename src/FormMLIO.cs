@@ -408,10 +408,10 @@ namespace Caldelio
             // This Enter has no matching Exit in the method, so every readsettings call leaves one
             // more hold on the form's monitor.
             Monitor.Enter(this);
-            mDriver.UpdateItem(mStatusItem);
-            // The status item is updated before it is replaced here, so the value shown comes from
-            // the new register 11 variable, which is read only through GetInt64.
+            // The register 11 variable is created first and then updated, so the value shown is
+            // read from the module.
             CreateAndRegisterVariables100(11, 1);
+            mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             long m220 = m100Variables[0].GetInt64(ValueSelection.Module, out attributes, ValueTransformation.SCADARuntimeStandard);
             // Register 11 holds tenths of a volt: 50 is shown as "5,00" or "5.00", depending on
@@ -1207,7 +1207,7 @@ namespace Caldelio
                         // items use a comma, so "5.00" may be read differently.
                         longvalue = Convert.ToInt64(Convert.ToDouble(CbAO1.Text) * 10);
 
-                        this.SetMaskValue(0xFFFF, Convert.ToUInt16(longvalue),10);
+                        this.SetMaskValue(0xFFFF, Convert.ToUInt16(longvalue),11);
                         lastvalue = CbAO1.Text;
                         Monitor.Exit(this);
                     }
@@ -1243,7 +1243,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     longvalue = Convert.ToInt64(Convert.ToDouble(CbAO1.Text) * 10);
 
-                    this.SetMaskValue(0xFFFF, Convert.ToUInt16(longvalue), 10);
+                    this.SetMaskValue(0xFFFF, Convert.ToUInt16(longvalue), 11);
                     lastvalue = CbAO1.Text;
                     Monitor.Exit(this);
                 }
@@ -1281,7 +1281,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         longvalue = Convert.ToInt64(Convert.ToDouble(CbAO1.Text) * 10);
 
-                        this.SetMaskValue(0xFFFF, Convert.ToUInt16(longvalue), 10);
+                        this.SetMaskValue(0xFFFF, Convert.ToUInt16(longvalue), 11);
                         lastvalue = CbAO1.Text;
                         Monitor.Exit(this);
                     }
