@@ -798,13 +798,13 @@ namespace Caldelio {
 		}
 
 		/// <summary>
-		/// Reads polled values from FormMain.Blocks rather than over the bus. Register 3 bit 0x100
+		/// Reads polled values from FormMain.Blocks rather than over the bus. Register 2 bit 0x100
 		/// marks init, register 10 holds relay states, and register 12 holds input and latch
 		/// states.
 		/// </summary>
 		private void tmTick_Tick(object sender, EventArgs e) {
 
-			FormMW241_fw_0017.Register Stavy = new FormMW241_fw_0017.Register(this.channel, this.realadresamoduluMW240, 3);
+			FormMW241_fw_0017.Register Stavy = new FormMW241_fw_0017.Register(this.channel, this.realadresamoduluMW240, 2);
 			FormMW241_fw_0017.Popis newpopis = new FormMW241_fw_0017.Popis();
 
 			// ErrorValue 1 on the polled block is shown as a lost connection.
@@ -816,7 +816,7 @@ namespace Caldelio {
 				this.toolStripStatusSTATUS.Text = "Connected...";
 			}
 
-			// This uses register 3 while readaddress uses register 2 bit 0x100 for the init state.
+			// Like readaddress, this uses register 2 bit 0x100 for the init state.
 			if ((Stavy.LongValue & 0x0100)==0) {
 				this.toolStripStatusINIT.Visible = false;
 			} else {

@@ -113,9 +113,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormMW241_fw_0017_ShowsRelayAndSwitchesIt()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0A25:0011", "5:10=1"))
+            // Register 2 = 0x0100 (INIT) at baud code 14 (bit 0x100 of register 3 clear): INIT shows.
+            using (ModuleWindow w = new ModuleWindow("5:0A25:0011", "5:2=0x0100", "5:3=0x0E05", "5:10=1"))
             {
                 w.Read();
+                Assert.True(w.Get<ToolStripStatusLabel>("toolStripStatusINIT").Visible);
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
                 w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0001"));
