@@ -308,7 +308,7 @@ namespace Caldelio
                     CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
                     }
                 // This returns the calibrator to local control, matching the REM sent after
-                // opening. The port is closed only on this path, not when an exception skips here.
+                // opening. If an exception skips here, the catch block returns it and closes the port.
                 CalibratorSerialPort.Write("LOC\n");
                 CalibratorSerialPort.Close();
 
@@ -464,6 +464,17 @@ namespace Caldelio
                 }
             catch(Exception ex)
                 {
+                if (CalibratorSerialPort.IsOpen)
+                    {
+                    try
+                        {
+                        CalibratorSerialPort.Write("RANGE_OUT V5\n");
+                        CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
+                        CalibratorSerialPort.Write("LOC\n");
+                        }
+                    catch (Exception) { }
+                    CalibratorSerialPort.Close();
+                    }
                 TbInfo.AppendText(ex.Message+"\r\n");
                 MessageBox.Show(ex.Message, "Exception!", MessageBoxButtons.OK);
                 ReadingTimer.Enabled = true;
