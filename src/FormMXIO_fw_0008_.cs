@@ -633,6 +633,7 @@ namespace Caldelio
                 }
                 catch { }
             }
+            ReadingTimer.Enabled = true;
         }
         /// <summary>
         /// The service profile gets the taller size and shows the initialization group.
