@@ -1050,10 +1050,10 @@ namespace Caldelio
 
                 // Gives the final range writes 1000 ms before they are read back.
                 Thread.Sleep(1000);
-                // allowwrite is false only while ReadAIRange runs. If ReadAIRange throws, control
-                // goes to the catch with allowwrite still false.
+                // allowwrite is false only while ReadAIRange runs. If ReadAIRange throws, allowwrite
+                // is set back to true before control goes to the catch.
                 allowwrite = false;
-                ReadAIRange(); allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
 
                 // Relay cycle: each bit of 23, lowest first, is written with value equal to its
                 // mask, and then each bit of 24. The same order is then repeated with value 0.
