@@ -443,11 +443,17 @@ namespace Caldelio
                 
                 System.Threading.Thread.Sleep(1000);
 
-                // allowwrite is false only while ReadAIRange runs. If ReadAIRange throws, control
-                // jumps to the catch and allowwrite stays false.
+                // allowwrite is false only while ReadAIRange runs. If ReadAIRange throws,
+                // allowwrite is set back to true before control jumps to the catch.
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try
+                {
+                    ReadAIRange();
+                }
+                finally
+                {
+                    allowwrite = true;
+                }
 
                 //test reles
                 if (CbRelays.Checked)
@@ -602,7 +608,26 @@ namespace Caldelio
                 // is already open throws.
                 if (CalibratorSerialPort.IsOpen)
                 {
+                    try
+                    {
+                        CalibratorSerialPort.Write("RANGE_OUT V5\n");
+                        CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
+                        CalibratorSerialPort.Write("LOC\n");
+                    }
+                    catch (Exception)
+                    {
+                    }
                     CalibratorSerialPort.Close();
+                    try
+                    {
+                        SetMaskValue(65535, 21845, 6);
+                        SetMaskValue(65535, 21845, 7);
+                        SetMaskValue(65535, 8738, 8);
+                        SetMaskValue(65535, 8738, 9);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
                 TbInfo.AppendText(e.Message + "\r\n");
                 string message = e.Message;
