@@ -627,6 +627,11 @@ namespace Caldelio
             // button in that group keeps whatever state it had. Bit 7 always sets one of the two
             // regulation buttons.
             long value = m100Variables[0].GetInt64(ValueSelection.AttributesCacheSelection, out attr_temp1, ValueTransformation.HardwareToEngineering);
+            if ((attr_temp1.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             // (Valve excercise ON - bit 4)
             if ((value & 0x0010) > 0) { Rb_ControllerSettings_ValveExcercise_ON.Checked = true; }
             // (Valve polarity NO - bit 5)
