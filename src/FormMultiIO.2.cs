@@ -524,6 +524,7 @@ namespace Caldelio
             {
                 comboxstart8.Text = "None";
             }
+            Monitor.Exit(this);
         }
         /// <summary>
         /// Reads register 2 into teplota together with its quality attributes.
@@ -848,6 +849,7 @@ namespace Caldelio
                 CbAI8Range.Text = "20-5000Ohm";
                 label45.Text = "Ohm";
             }
+            Monitor.Exit(this);
         }
         /// <summary>
         /// Opens the channel and driver, then shows the module address, firmware and baud rate. br
@@ -941,11 +943,13 @@ namespace Caldelio
             long extra = mStatus.GetInt64(0, out tmpAttrs, ValueTransformation.UseDecode);
 
             comboBox14.Text = string.Format("{0:F2}", extra * (10.0 / 4095.0));
+            Monitor.Exit(this);
             Monitor.Enter(this);
             CreateAndRegisterVariables(26);
             mDriver.UpdateItem(mStatusItem);
             extra = mStatus.GetInt64(0, out tmpAttrs, ValueTransformation.UseDecode);
             comboBox15.Text = string.Format("{0:F2}", extra * (10.0 / 4095.0));
+            Monitor.Exit(this);
             Monitor.Enter(this);
             CreateAndRegisterVariables(24);
             mDriver.UpdateItem(mStatusItem);
@@ -959,6 +963,7 @@ namespace Caldelio
             {
                 checkBox8.Checked = true;
             }
+            Monitor.Exit(this);
         }
         /// <summary>
         /// Writes hodnota into register adresa. The register is read first so the write reuses the
