@@ -26,6 +26,7 @@ namespace Caldelio
             // Each block registers a new variable for the next register. Reading mStatus
             // afterwards only returns the register most recently passed to
             // CreateAndRegisterVariables.
+            Monitor.Exit(this);
             Monitor.Enter(this);
             CreateAndRegisterVariables(11);
             mDriver.UpdateItem(mStatusItem);
@@ -33,6 +34,7 @@ namespace Caldelio
             ins0 = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
             CbValueAO2.Text = String.Format("{0:F2}", ins0 * 0.002442002442002442);
 
+            Monitor.Exit(this);
             Monitor.Enter(this);
             CreateAndRegisterVariables(12);
             mDriver.UpdateItem(mStatusItem);
@@ -40,6 +42,7 @@ namespace Caldelio
             ins0 = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
             CbValueAO3.Text = String.Format("{0:F2}", ins0 * 0.002442002442002442);
 
+            Monitor.Exit(this);
             Monitor.Enter(this);
             CreateAndRegisterVariables(13);
             mDriver.UpdateItem(mStatusItem);
@@ -47,12 +50,14 @@ namespace Caldelio
             ins0 = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
             CbValueAO4.Text = String.Format("{0:F2}", ins0 * 0.002442002442002442);
 
+            Monitor.Exit(this);
             Monitor.Enter(this);
             CreateAndRegisterVariables(14);
             mDriver.UpdateItem(mStatusItem);
             //registry
             ins0 = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
             CbValueAO5.Text = String.Format("{0:F2}", ins0 * 0.002442002442002442);
+            Monitor.Exit(this);
         }
 
         /// <summary>
@@ -464,6 +469,8 @@ namespace Caldelio
             }
             catch (Exception e)
             {
+                if (CalibratorPort.IsOpen)
+                    CalibratorPort.Close();
                 TbInitialization.AppendText(e.Message + "\r\n");
                 string message = e.Message;
                 string caption = "Exception!";
