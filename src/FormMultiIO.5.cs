@@ -18,6 +18,8 @@ namespace Caldelio
             ReadingTimer.Enabled = false;
             SetMaskValue(1L, 1, 2);
             Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(3);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
@@ -28,8 +30,12 @@ namespace Caldelio
             status = (br << 8) + Convert.ToInt32(comboBox24.Text);
             mStatus.SetInt64Value(ValueSelection.WriteValue, status, attributes, ValueTransformation.Raw);
             mDriver.WriteItem(mStatusItem);
-            Monitor.Exit(this);
-            ReadingTimer.Enabled = true;
+            }
+            finally
+            {
+                Monitor.Exit(this);
+                ReadingTimer.Enabled = true;
+            }
             MessageBox.Show("Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.", "Writing to EEPROM finished", MessageBoxButtons.OK);
             ReadingTimer.Enabled = true;
         }
