@@ -1068,7 +1068,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// The time must be below 256 to fit in the low byte of register 6. A negative number
+        /// The time must be below 256 to fit in the low byte of register 8. A negative number
         /// passes the check, but Convert.ToUInt16 then throws and the catch restores lastvalue.
         /// </summary>
         private void TbOfflineActionRelayTime_KeyDown(object sender, KeyEventArgs e)
@@ -1079,7 +1079,7 @@ namespace Caldelio
                 {
                     if (Convert.ToInt64(TbOfflineActionRelayTime.Text) < 256)
                     {
-                        SetMaskValue(0xFF, Convert.ToUInt16(TbOfflineActionRelayTime.Text), 6);
+                        SetMaskValue(0xFF, Convert.ToUInt16(TbOfflineActionRelayTime.Text), 8);
                         lastvalue = TbOfflineActionRelayTime.Text;
                     }
                     else
@@ -1123,7 +1123,7 @@ namespace Caldelio
             {
                 if (Convert.ToInt64(TbOfflineActionRelayTime.Text) < 256)
                 {
-                    SetMaskValue(0xFF, Convert.ToUInt16(TbOfflineActionRelayTime.Text), 6);
+                    SetMaskValue(0xFF, Convert.ToUInt16(TbOfflineActionRelayTime.Text), 8);
                     lastvalue = TbOfflineActionRelayTime.Text;
                 }
                 else
@@ -1145,7 +1145,7 @@ namespace Caldelio
                 {
                     if (Convert.ToInt64(TbOfflineActionRelayTime.Text) < 256)
                     {
-                        SetMaskValue(0xFF, Convert.ToUInt16(TbOfflineActionRelayTime.Text), 6);
+                        SetMaskValue(0xFF, Convert.ToUInt16(TbOfflineActionRelayTime.Text), 8);
                         lastvalue = TbOfflineActionRelayTime.Text;
                     }
                     else
