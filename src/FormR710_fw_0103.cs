@@ -653,7 +653,7 @@ namespace Caldelio
             status.Update(channel, realadresamodulu710, 10);
             adress = adress + (status.LongValue << 16);
             TbACTUAL.Text = Convert.ToString(adress);
-            popis.Update(channel, realadresamodulu710, TbACTUAL.Text, 2);
+            popis.Update(channel, realadresamodulu710, TbACTUAL.Text, 4);
 
             // LAST
             status.Update(channel, realadresamodulu710, 11);
@@ -661,7 +661,7 @@ namespace Caldelio
             status.Update(channel, realadresamodulu710, 12);
             adress = adress + (status.LongValue << 16);
             TbLAST.Text = Convert.ToString(adress);
-            popis.Update(channel, realadresamodulu710, TbLAST.Text, 3);
+            popis.Update(channel, realadresamodulu710, TbLAST.Text, 2);
 
             // count3
             status.Update(channel, realadresamodulu710, 15);
@@ -669,7 +669,7 @@ namespace Caldelio
             status.Update(channel, realadresamodulu710, 16);
             adress = adress + (status.LongValue << 16);
             TbCNT3.Text = Convert.ToString(adress);
-            popis.Update(channel, realadresamodulu710, TbCNT3.Text, 4);
+            popis.Update(channel, realadresamodulu710, TbCNT3.Text, 5);
 
             // count4
             status.Update(channel, realadresamodulu710, 17);
@@ -677,7 +677,7 @@ namespace Caldelio
             status.Update(channel, realadresamodulu710, 18);
             adress = adress + (status.LongValue << 16);
             TbCNT4.Text = Convert.ToString(adress);
-            popis.Update(channel, realadresamodulu710, TbCNT4.Text, 5);
+            popis.Update(channel, realadresamodulu710, TbCNT4.Text, 6);
 
             // get aktual time from module - REGISTER NEW
             status.Update(channel, realadresamodulu710, 19);
