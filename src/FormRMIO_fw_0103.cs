@@ -295,6 +295,8 @@ namespace Caldelio
 					if (Convert.ToDouble(this.CbAO1.Text) <= 10)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
                         // Dividing by 2.442002442002442E-08 and then by 100000 scales 0-10 V onto
                         // 0-4095 counts. For example, 10 V gives 409500000 / 100000 = 4095, and 5
                         // V gives 2047 because the integer division truncates.
@@ -304,7 +306,11 @@ namespace Caldelio
 						// lastvalue is what a rejected entry is rolled back to. It is only updated
 						// after a successful write.
 						lastvalue = this.CbAO1.Text;
-						System.Threading.Monitor.Exit(this);
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -336,11 +342,17 @@ namespace Caldelio
 				if (Convert.ToDouble(this.CbAO1.Text) <= 10)
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
                     longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08);
                     longvalue = longvalue / 100000;
 					this.SetMaskValue((Int64)0xFFFF, Convert.ToUInt16(longvalue), 9);
 					lastvalue = this.CbAO1.Text;
-					System.Threading.Monitor.Exit(this);
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -371,11 +383,17 @@ namespace Caldelio
 					if (Convert.ToDouble(this.CbAO1.Text) <= 10)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
                         longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08);
                         longvalue = longvalue / 100000;
 						this.SetMaskValue((Int64)0xFFFF, Convert.ToUInt16(longvalue), 9);
 						lastvalue = this.CbAO1.Text;
-						System.Threading.Monitor.Exit(this);
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -412,11 +430,17 @@ namespace Caldelio
 					if (Convert.ToDouble(this.CbAO2.Text) <= 10)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
                         longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08);
                         longvalue = longvalue / 100000;
 						this.SetMaskValue((Int64)0xFFFF, Convert.ToUInt16(longvalue), 10);
 						lastvalue = this.CbAO2.Text;
-						System.Threading.Monitor.Exit(this);
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -447,11 +471,17 @@ namespace Caldelio
 				if (Convert.ToDouble(this.CbAO2.Text) <= 10)
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
                     longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08);
                     longvalue = longvalue / 100000;
 					this.SetMaskValue((Int64)0xFFFF, Convert.ToUInt16(longvalue), 10);
 					lastvalue = this.CbAO2.Text;
-					System.Threading.Monitor.Exit(this);
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -483,11 +513,17 @@ namespace Caldelio
 					if (Convert.ToDouble(this.CbAO2.Text) <= 10)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
                         longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08);
                         longvalue = longvalue / 100000;
 						this.SetMaskValue((Int64)0xFFFF, Convert.ToUInt16(longvalue), 10);
 						lastvalue = this.CbAO2.Text;
-						System.Threading.Monitor.Exit(this);
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
