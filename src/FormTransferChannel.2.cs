@@ -89,9 +89,7 @@ namespace Caldelio
 							// Data starts at byte 9 after the 6-byte MBAP header, unit, function
 							// and count bytes, so with length 4 it prints bytes 9 to 12.
 							for(int i=9;i<length+3+6;i++)	{translatedmodbus=translatedmodbus + Rawdata[i].ToString("X2")+" ";}
-							// The two bytes printed as CRC follow the data at 9+length; reading
-							// them needs a frame of at least 11+length bytes.
-							translatedmodbus=translatedmodbus+" CRC: "+Rawdata[9+length].ToString("X2")+" "+Rawdata[10+length].ToString("X2");
+							// A TCP frame ends with the data: it carries no CRC.
 						}
 						else
 						{
@@ -110,7 +108,7 @@ namespace Caldelio
 							// value 0x0000 prints as 1.
 							reg=Rawdata[9]+(Rawdata[8]<<8)+1;
 							length=Rawdata[11]+(Rawdata[10]<<8);
-							translatedmodbus="\r\n\tRequest to slave: "+Rawdata[6]+"   Function: "+Rawdata[7]+"   Register: "+reg+"   Length: "+length+"   CRC: "+Rawdata[12].ToString("X2")+" "+Rawdata[13].ToString("X2");
+							translatedmodbus="\r\n\tRequest to slave: "+Rawdata[6]+"   Function: "+Rawdata[7]+"   Register: "+reg+"   Length: "+length;
 						}
 						else
 						{
