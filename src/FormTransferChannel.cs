@@ -36,6 +36,7 @@ namespace Caldelio
                 Int64 s = 0;
                 Int64 m = 0;
                 bool opened = false;
+                bool retried = false;
                 //Modbus
                 FormTransferChannel.ReadInField rif = new ReadInField(FormMain.MODULENAME, FormMain.programcompany);
                 // FieldindexX selects the MODULENAME column used both as the "known module" test
@@ -360,8 +361,9 @@ namespace Caldelio
                     else if (error)
                         break;
                     else
-                        if (index == 9 | index == 10)
+                        if ((index == 9 | index == 10) & !retried)
                         {
+                            retried = true;
                             // This retry reads s from m101Variables[0] and m from [1], the reverse
                             // of the first read for these variants.
                             CreateAndRegisterVariablesAdressView(System.Convert.ToByte(adress), 0, (byte)2);
@@ -487,7 +489,9 @@ namespace Caldelio
         {
             // Stores the clicked row of dataGridView4 in the shared cell fields.
             // FormSetRegisterdec has no constructor arguments, so these fields must be set before
-            // it is created. An empty cell throws here.
+            // it is created. An empty cell is ignored.
+            try
+            {
             celly = dataGridView4.CurrentCellAddress.Y;
             celladdress = dataGridView4.Rows[celly].Cells[0].Value.ToString();
             cellregister = dataGridView4.Rows[celly].Cells[1].Value.ToString();
@@ -495,6 +499,10 @@ namespace Caldelio
             cellname = dataGridView4.Rows[celly].Cells[2].Value.ToString();
             FormSetRegisterdec frd = new FormSetRegisterdec();
             frd.Show();
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>
