@@ -34,16 +34,22 @@ namespace Caldelio
 						// Enter and Exit bracket the shared ushortvalue field and the register
 						// write, using the form itself as the lock object.
 						System.Threading.Monitor.Enter(this);
-						// The setpoint is sent in hundredths of a degree, for example 21.5 becomes
-						// 2150. A negative product makes Convert.ToUInt16 throw an
-						// OverflowException, which lands in the catch below.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-						// Register 14 takes the day heating setpoint, written with the full 0xffff
-						// mask.
-						SetMaskValue(0xffff, ushortvalue, 14);
-						// The accepted text becomes the restore point for later rejected entries.
-						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-						System.Threading.Monitor.Exit(this);
+						try
+						{
+							// The setpoint is sent in hundredths of a degree, for example 21.5 becomes
+							// 2150. A negative product makes Convert.ToUInt16 throw an
+							// OverflowException, which lands in the catch below.
+							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+							// Register 14 takes the day heating setpoint, written with the full 0xffff
+							// mask.
+							SetMaskValue(0xffff, ushortvalue, 14);
+							// The accepted text becomes the restore point for later rejected entries.
+							lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -78,11 +84,17 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					// The value is scaled by 100, for example 19.25 becomes 1925.
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-					SetMaskValue(0xffff, ushortvalue, 14);
-					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-					System.Threading.Monitor.Exit(this);
+					try
+					{
+						// The value is scaled by 100, for example 19.25 becomes 1925.
+						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+						SetMaskValue(0xffff, ushortvalue, 14);
+						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -121,11 +133,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-						// Register 17 takes the day cooling setpoint.
-						SetMaskValue(0xffff, ushortvalue, 17);
-						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-						System.Threading.Monitor.Exit(this);
+						try
+						{
+							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+							// Register 17 takes the day cooling setpoint.
+							SetMaskValue(0xffff, ushortvalue, 17);
+							lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -157,10 +175,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-					SetMaskValue(0xffff, ushortvalue, 17);
-					lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-					System.Threading.Monitor.Exit(this);
+					try
+					{
+						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+						SetMaskValue(0xffff, ushortvalue, 17);
+						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -198,11 +222,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-						// Register 15 takes the night heating setpoint.
-						SetMaskValue(0xffff, ushortvalue, 15);
-						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-						System.Threading.Monitor.Exit(this);
+						try
+						{
+							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+							// Register 15 takes the night heating setpoint.
+							SetMaskValue(0xffff, ushortvalue, 15);
+							lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -235,10 +265,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-					SetMaskValue(0xffff, ushortvalue, 15);
-					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-					System.Threading.Monitor.Exit(this);
+					try
+					{
+						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+						SetMaskValue(0xffff, ushortvalue, 15);
+						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -276,11 +312,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-						// Register 16 takes the setback heating setpoint.
-						SetMaskValue(0xffff, ushortvalue, 16);
-						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-						System.Threading.Monitor.Exit(this);
+						try
+						{
+							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+							// Register 16 takes the setback heating setpoint.
+							SetMaskValue(0xffff, ushortvalue, 16);
+							lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -312,10 +354,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-					SetMaskValue(0xffff, ushortvalue, 16);
-					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-					System.Threading.Monitor.Exit(this);
+					try
+					{
+						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+						SetMaskValue(0xffff, ushortvalue, 16);
+						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -353,11 +401,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-						// Register 18 takes the night cooling setpoint.
-						SetMaskValue(0xffff, ushortvalue, 18);
-						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-						System.Threading.Monitor.Exit(this);
+						try
+						{
+							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+							// Register 18 takes the night cooling setpoint.
+							SetMaskValue(0xffff, ushortvalue, 18);
+							lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -389,10 +443,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-					SetMaskValue(0xffff, ushortvalue, 18);
-					lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-					System.Threading.Monitor.Exit(this);
+					try
+					{
+						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+						SetMaskValue(0xffff, ushortvalue, 18);
+						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -430,11 +490,17 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-						// Register 19 takes the setback cooling setpoint.
-						SetMaskValue(0xffff, ushortvalue, 19);
-						lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-						System.Threading.Monitor.Exit(this);
+						try
+						{
+							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+							// Register 19 takes the setback cooling setpoint.
+							SetMaskValue(0xffff, ushortvalue, 19);
+							lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -466,10 +532,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-					SetMaskValue(0xffff, ushortvalue, 19);
-					lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-					System.Threading.Monitor.Exit(this);
+					try
+					{
+						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+						SetMaskValue(0xffff, ushortvalue, 19);
+						lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -671,12 +743,18 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
-						// Register 34 takes the minimum user temperature, in hundredths, for
-						// example 16 becomes 1600.
-						SetMaskValue(0xffff, ushortvalue, 34);
-						lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-						System.Threading.Monitor.Exit(this);
+						try
+						{
+							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+							// Register 34 takes the minimum user temperature, in hundredths, for
+							// example 16 becomes 1600.
+							SetMaskValue(0xffff, ushortvalue, 34);
+							lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
