@@ -56,10 +56,10 @@ namespace Caldelio
                         // monitor.
                         Monitor.Enter(this);
                         // The register holds hundredths, so 21.5 becomes 2150 and 199.99 becomes
-                        // 19999, well inside the 16-bit range. Convert.ToUInt16 rounds to the
+                        // 19999, well inside the 16-bit range. Convert.ToInt16 rounds to the
                         // nearest integer, which absorbs small floating-point errors from
-                        // multiplying by 100.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        // multiplying by 100. Negative values are stored in two's complement.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                         // Register 14 receives the day heating setpoint. The 0xffff mask passes
                         // all 16 bits.
                         SetMaskValue(0xffff, ushortvalue, 14);
@@ -108,7 +108,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                     // Register 14 again, so Return and Leave stay consistent for this box.
                     SetMaskValue(0xffff, ushortvalue, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
@@ -155,7 +155,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) <= -200))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                         // Register 15 receives the night heating setpoint in hundredths. For
                         // example, 18 becomes 1800.
                         SetMaskValue(0xffff, ushortvalue, 15);
@@ -763,7 +763,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)) <= -200))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                         // Register 34 receives the minimum user setpoint in hundredths. For
                         // example, 15 becomes 1500.
                         SetMaskValue(0xffff, ushortvalue, 34);
