@@ -53,6 +53,10 @@ namespace Caldelio
 			{
 				Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
 			}
+			else
+			{
+				Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
+			}
 
 			if((val & 64) > 0)
 			{
