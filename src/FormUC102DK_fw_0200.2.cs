@@ -534,12 +534,13 @@ namespace Caldelio
             if ((setmodess & (1)) > 0)
             {
                 Rb_PresenceMode_SET_Day.Enabled = true;      //COMFORT ENABLED
+                Rb_PresenceMode_SET_Comfort.Enabled = true;
 
             }
             else
             {
                 // When comfort is not allowed, both comfort buttons are disabled. When it is
-                // allowed, only Day is enabled again.
+                // allowed, both are enabled again.
                 Rb_PresenceMode_SET_Day.Enabled = false;
                 Rb_PresenceMode_SET_Comfort.Enabled = false;
             }
@@ -816,9 +817,8 @@ namespace Caldelio
 
 
             if ((regsett & (1 << 4)) > 0) Rb_ControllerSettings_ValveExcercise_ON.Checked = true; else RbValveExcerciseOff.Checked = true;
-            // This checkbox is only ever set here and never cleared. A cleared bit leaves its
-            // earlier state.
-            if ((regsett & (1 << 5)) > 0) Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
+            // This checkbox follows bit 5: set when the bit is set, cleared when it is not.
+            if ((regsett & (1 << 5)) > 0) Chb_ControllerSettings_Valvepolarity_NO.Checked = true; else Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
 
             if ((regsett & (1 << 6)) > 0) Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true; else ResetTempCorrectionDisable.Checked = true;
             if ((regsett & (1 << 7)) > 0) Chb_ControllerSettings_RegulationType_PI.Checked = true; else RegulationTypePI.Checked = true;
