@@ -297,15 +297,21 @@ namespace Caldelio
                         & Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= Convert.ToDouble(valueminreltempcorr))
                     {
                         Monitor.Enter(this);
-                        // The value is sent in hundredths as a signed 16-bit number. For example,
-                        // -1.25 is sent as -125. A product outside the short range makes
-                        // Convert.ToInt16 throw, which lands in the catch.
-                        shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
-                        SetValue(shortvalue, 11);
-                        // lastvalue is only updated after the write succeeds. This way a later
-                        // rejection restores the last accepted value.
-                        lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // The value is sent in hundredths as a signed 16-bit number. For example,
+                            // -1.25 is sent as -125. A product outside the short range makes
+                            // Convert.ToInt16 throw, which lands in the catch.
+                            shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
+                            SetValue(shortvalue, 11);
+                            // lastvalue is only updated after the write succeeds. This way a later
+                            // rejection restores the last accepted value.
+                            lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -341,10 +347,16 @@ namespace Caldelio
                     & Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= Convert.ToDouble(valueminreltempcorr))
                 {
                     Monitor.Enter(this);
-                    shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
-                    SetValue(shortvalue, 11);
-                    lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
+                        SetValue(shortvalue, 11);
+                        lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -380,18 +392,24 @@ namespace Caldelio
                         <= -200.00)
                     {
                         Monitor.Enter(this);
-                        long llvalue;
-                        // The setpoint is sent in hundredths. For example, 21.5 becomes 2150, and
-                        // 21.55 becomes 2155, because the tiny float error from the * 100 is
-                        // rounded away.
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                        // Only the low 16 bits are written to register 14. A negative value is
-                        // sent as its two's complement in those bits.
-                        SetMaskValue(0xffff, llvalue, 14);
-                        // The value is remembered only after the write, so a bad entry later
-                        // restores it.
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            long llvalue;
+                            // The setpoint is sent in hundredths. For example, 21.5 becomes 2150, and
+                            // 21.55 becomes 2155, because the tiny float error from the * 100 is
+                            // rounded away.
+                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                            // Only the low 16 bits are written to register 14. A negative value is
+                            // sent as its two's complement in those bits.
+                            SetMaskValue(0xffff, llvalue, 14);
+                            // The value is remembered only after the write, so a bad entry later
+                            // restores it.
+                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -425,11 +443,17 @@ namespace Caldelio
                     <= -200.00)
                 {
                     Monitor.Enter(this);
-                    long llvalue;
-                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                    SetMaskValue(0xffff, llvalue, 14);
-                    lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        long llvalue;
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        SetMaskValue(0xffff, llvalue, 14);
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -469,13 +493,19 @@ namespace Caldelio
                         Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00)
                     {
                         Monitor.Enter(this);
-                        long llvalue;
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                        // Register 15 uses hundredths in the low 16 bits. For example, 18.00 is
-                        // sent as 1800.
-                        SetMaskValue(0xffff, llvalue, 15);
-                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            long llvalue;
+                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                            // Register 15 uses hundredths in the low 16 bits. For example, 18.00 is
+                            // sent as 1800.
+                            SetMaskValue(0xffff, llvalue, 15);
+                            lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -508,11 +538,17 @@ namespace Caldelio
                     Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00)
                 {
                     Monitor.Enter(this);
-                    long llvalue;
-                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                    SetMaskValue(0xffff, llvalue, 15);
-                    lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        long llvalue;
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        SetMaskValue(0xffff, llvalue, 15);
+                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -552,13 +588,19 @@ namespace Caldelio
                         Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.00)
                     {
                         Monitor.Enter(this);
-                        long llvalue;
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                        // The value is in hundredths in the low 16 bits. For example, 16.5 is sent
-                        // as 1650.
-                        SetMaskValue(0xffff, llvalue, 16);
-                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            long llvalue;
+                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                            // The value is in hundredths in the low 16 bits. For example, 16.5 is sent
+                            // as 1650.
+                            SetMaskValue(0xffff, llvalue, 16);
+                            lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -590,11 +632,17 @@ namespace Caldelio
                     Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.00)
                 {
                     Monitor.Enter(this);
-                    long llvalue;
-                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                    SetMaskValue(0xffff, llvalue, 16);
-                    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        long llvalue;
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        SetMaskValue(0xffff, llvalue, 16);
+                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -634,13 +682,19 @@ namespace Caldelio
                         Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.00)
                     {
                         Monitor.Enter(this);
-                        long llvalue;
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                        // The value is in hundredths in the low 16 bits. For example, 24.00 is
-                        // sent as 2400.
-                        SetMaskValue(0xffff, llvalue, 17);
-                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            long llvalue;
+                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                            // The value is in hundredths in the low 16 bits. For example, 24.00 is
+                            // sent as 2400.
+                            SetMaskValue(0xffff, llvalue, 17);
+                            lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -672,11 +726,17 @@ namespace Caldelio
                     Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.00)
                 {
                     Monitor.Enter(this);
-                    long llvalue;
-                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                    SetMaskValue(0xffff, llvalue, 17);
-                    lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        long llvalue;
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        SetMaskValue(0xffff, llvalue, 17);
+                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -716,13 +776,19 @@ namespace Caldelio
                         Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.00)
                     {
                         Monitor.Enter(this);
-                        long llvalue;
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                        // The value is in hundredths in the low 16 bits. For example, 26.00 is
-                        // sent as 2600.
-                        SetMaskValue(0xffff, llvalue, 18);
-                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            long llvalue;
+                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                            // The value is in hundredths in the low 16 bits. For example, 26.00 is
+                            // sent as 2600.
+                            SetMaskValue(0xffff, llvalue, 18);
+                            lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -754,11 +820,17 @@ namespace Caldelio
                     Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.00)
                 {
                     Monitor.Enter(this);
-                    long llvalue;
-                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                    SetMaskValue(0xffff, llvalue, 18);
-                    lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        long llvalue;
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        SetMaskValue(0xffff, llvalue, 18);
+                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
