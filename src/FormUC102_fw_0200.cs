@@ -19,7 +19,10 @@ namespace Caldelio
         {
             // The lock on this form is held while the schedule is read and sorted. Any other code
             // that locks on this form then waits until SCHEDULE is complete and sorted.
+            RuntimeValueAttributes PCA;
             Monitor.Enter(this);
+            try
+            {
 
             // The block start is the last SCHEDULE index filled by the previous block. Variable i
             // of a block lands in SCHEDULE[start + 1 + i], so 53 fills 54..77, 77 fills 78..101,
@@ -27,7 +30,6 @@ namespace Caldelio
             CreateAndRegisterVariables100(53, 24);
             // The values of a block are read only after UpdateItem for that block returns.
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes PCA;
             // m100Variables is rebuilt by every CreateAndRegisterVariables100 call. Each block
             // must therefore be copied into SCHEDULE before the next block is registered.
             SCHEDULE[54] = m100Variables[0].GetInt64(ValueSelection.Value, out PCA);
@@ -127,7 +129,11 @@ namespace Caldelio
             SCHEDULE[137] = m100Variables[11].GetInt64(ValueSelection.Value, out PCA);
             // sortprogram runs once all 84 values are in place and while the lock is still held.
             sortprogram();
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
 
             // The setpoints below are read after the lock has been released.
             Grafy.FormTimeprogram.programtype = "HeatCool";
