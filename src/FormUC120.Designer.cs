@@ -13,10 +13,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 14);
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                            SetMaskValue(0xFFFF, ushortvalue, 14);
+                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -51,10 +57,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                    SetMaskValue(0xFFFF, ushortvalue, 14);
-                    lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 14);
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -91,10 +103,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 15);
-                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                            SetMaskValue(0xFFFF, ushortvalue, 15);
+                            lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -128,10 +146,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                    SetMaskValue(0xFFFF, ushortvalue, 15);
-                    lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 15);
+                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -167,10 +191,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 16);
-                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                            SetMaskValue(0xFFFF, ushortvalue, 16);
+                            lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -202,10 +232,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                    SetMaskValue(0xFFFF, ushortvalue, 16);
-                    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 16);
+                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -243,10 +279,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200)))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 17);
-                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                            SetMaskValue(0xFFFF, ushortvalue, 17);
+                            lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -280,10 +322,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200)))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                    SetMaskValue(0xFFFF, ushortvalue, 17);
-                    lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 17);
+                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -321,10 +369,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200)))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 18);
-                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                            SetMaskValue(0xFFFF, ushortvalue, 18);
+                            lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -359,10 +413,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200)))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                    SetMaskValue(0xFFFF, ushortvalue, 18);
-                    lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 18);
+                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -398,10 +458,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200)))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 19);
-                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                            SetMaskValue(0xFFFF, ushortvalue, 19);
+                            lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -436,10 +502,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200)))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-                    SetMaskValue(0xFFFF, ushortvalue, 19);
-                    lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 19);
+                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -627,10 +699,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 34);
-                        lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                            SetMaskValue(0xFFFF, ushortvalue, 34);
+                            lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
