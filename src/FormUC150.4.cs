@@ -39,16 +39,22 @@ namespace Caldelio
                         // and the update of the remembered text, so these change together with the
                         // register write.
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // The value is sent in hundredths of a degree. For example, 21.5 becomes
-                        // 2150. Convert.ToUInt16 rounds a double rather than truncating it, and it
-                        // throws OverflowException for results outside 0..65535.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        // 2150. Convert.ToInt16 rounds a double rather than truncating it, and a
+                        // negative result is sent as its 16-bit two's complement.
+                        ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                         // The mask 65535 covers the whole 16-bit register 17.
                         SetMaskValue(65535, this.ushortvalue, 17);
                         // The accepted text becomes the value to restore on the next rejected
                         // entry.
                         lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
 
                     else
