@@ -133,10 +133,9 @@ namespace Caldelio
 
             // show time and edit return time
             value = this.m100Variables[5].GetInt64(ValueSelection.CurrentValue, out attribs, ValueTransformation.SwapBytes);
-            // The low byte is in tenths, but the F0 format rounds the result to a whole number, so
-            // a raw 25 (2.5) shows as 3 or 2, depending on midpoint rounding.
+            // The low byte is in tenths, so a raw 25 shows as 2.5.
             double RvalueShowTime = Convert.ToDouble(value & 0x00FF) / 10.0;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", RvalueShowTime);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", RvalueShowTime);
             double RvalueEditReturnTime = Convert.ToDouble((value & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", RvalueEditReturnTime);
 
@@ -180,20 +179,30 @@ namespace Caldelio
             //odeslat jednotku do servisniho módu
             SetMaskValue(1,1,2);
             // The lock on the form covers the read and write of the command word as a single step.
-            // If UpdateItem or WriteItem throws, Exit is skipped and the timer stays disabled.
+            // If UpdateItem or WriteItem throws, the lock is still released and the timer re-enabled.
             System.Threading.Monitor.Enter(this);
-            // ziskat ridici slovo
-            this.CreateAndRegisterVariables(15);
-            this.mDriver.UpdateItem(this.mStatusItem);  // nacte prikaz
-            RuntimeValueAttributes attribs;
-            // The current command word is copied into NewValue unchanged, so WriteItem sends back
-            // the value that was just read, after SetMaskValue has put the unit into service mode.
-            this.value = this.mStatus.GetInt64(ValueSelection.CurrentValue, out attribs, ValueTransformation.SwapBytes);
-            this.mStatus.SetInt64Value(ValueSelection.NewValue, this.value, attribs, ValueTransformation.SwapBytes);
-            // nastavit ridici slovo do jednotky
-            this.mDriver.WriteItem(this.mStatusItem);
-
-            System.Threading.Monitor.Exit(this);
+            try
+            {
+                // ziskat ridici slovo
+                this.CreateAndRegisterVariables(15);
+                this.mDriver.UpdateItem(this.mStatusItem);  // nacte prikaz
+                RuntimeValueAttributes attribs;
+                // The current command word is copied into NewValue unchanged, so WriteItem sends back
+                // the value that was just read, after SetMaskValue has put the unit into service mode.
+                this.value = this.mStatus.GetInt64(ValueSelection.CurrentValue, out attribs, ValueTransformation.SwapBytes);
+                this.mStatus.SetInt64Value(ValueSelection.NewValue, this.value, attribs, ValueTransformation.SwapBytes);
+                // nastavit ridici slovo do jednotky
+                this.mDriver.WriteItem(this.mStatusItem);
+            }
+            catch
+            {
+                this.ReadingTimer.Enabled = true;
+                throw;
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
 
             // A new address and baudrate only take effect after the controller reboots, which is
             // why the message asks for it.
