@@ -39,6 +39,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255.0 & Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					// The time schedule step goes in the high byte of register 38, and the
 					// temperature step uses the low byte of the same register. The value is
 					// shifted left by 8 so it lines up with mask 65280. For example, 10 becomes 10
@@ -46,7 +48,11 @@ namespace Caldelio
 					ushort value = (ushort)(checked((int)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text))) << 8);
 					SetMaskValue(65280L, value, 38);
 					lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -402,10 +408,16 @@ namespace Caldelio
 					// same low-byte write is repeated below.
 					Tb_Outputs_ManualOverHeat_Value.Text = "100";
 					Monitor.Enter(this);
+					try
+					{
 					ushort value = checked((ushort)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverHeat_Value.Text)));
 					SetMaskValue(255L, value, 10);
 					lastvalue = Tb_Outputs_ManualOverHeat_Value.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -427,10 +439,16 @@ namespace Caldelio
 					SetMaskValue(4L, 4L, 9);
 					Tb_Outputs_ManualOverCool_Value.Text = "100";
 					Monitor.Enter(this);
+					try
+					{
 					ushort value = (ushort)(checked((int)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverCool_Value.Text))) << 8);
 					SetMaskValue(65280L, value, 10);
 					lastvalue = Tb_Outputs_ManualOverCool_Value.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
