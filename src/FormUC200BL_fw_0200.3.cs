@@ -299,7 +299,8 @@ public partial class FormUC200BL_fw_0200 : Form
 				{
 					if(System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= System.Convert.ToDouble(valuemaxreltempcorr) & System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= System.Convert.ToDouble(valueminreltempcorr))
 					{
-						Monitor.Enter(this);
+						lock(this)
+						{
 						// The correction is sent as a signed value in hundredths. For example,
 						// "1.25" becomes 125 and "-0.5" becomes -50. Convert.ToInt16 rounds, and a
 						// result outside the short range throws and goes to the catch.
@@ -309,7 +310,7 @@ public partial class FormUC200BL_fw_0200 : Form
 						// lastvalue is updated only after the write, so a later rejected edit
 						// falls back to the last value that was sent.
 						lastvalue=Tb_Temperature_SetTempCorrection.Text;
-						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -342,11 +343,12 @@ public partial class FormUC200BL_fw_0200 : Form
 			{
 				if(System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= System.Convert.ToDouble(valuemaxreltempcorr) & System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= System.Convert.ToDouble(valueminreltempcorr))
 				{
-					Monitor.Enter(this);
+					lock(this)
+					{
 					shortvalue=System.Convert.ToInt16(System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
 					SetValue(shortvalue,11);
 					lastvalue=Tb_Temperature_SetTempCorrection.Text;
-					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -381,14 +383,15 @@ public partial class FormUC200BL_fw_0200 : Form
 				{
 					if((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200))
 					{
-						Monitor.Enter(this);
+						lock(this)
+						{
 						// Setpoints are sent in hundredths. For example, "21.5" becomes 2150.
 						// Convert.ToInt64 rounds to the nearest integer.
 						long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
 						// Mask 65535 covers the full 16-bit word at index 14 (day heating).
 						SetMaskValue(65535,var,14);
 						lastvalue=Tb_Temperature_SetDayHeatingTemp.Text;
-						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -418,11 +421,12 @@ public partial class FormUC200BL_fw_0200 : Form
 			{
 				if(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
 				{
-					Monitor.Enter(this);
+					lock(this)
+					{
 					long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
 					SetMaskValue(65535,var,14);
 					lastvalue=Tb_Temperature_SetDayHeatingTemp.Text;
-					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -458,12 +462,13 @@ public partial class FormUC200BL_fw_0200 : Form
 				{
 					if((System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200))
 					{
-						Monitor.Enter(this);
+						lock(this)
+						{
 						long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
 						// Index 15 receives the night heating setpoint.
 						SetMaskValue(65535,var,15);
 						lastvalue=Tb_Temperature_SetNightHeatingTemp.Text;
-						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -493,11 +498,12 @@ public partial class FormUC200BL_fw_0200 : Form
 			{
 				if(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
 				{
-					Monitor.Enter(this);
+					lock(this)
+					{
 					long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
 					SetMaskValue(65535,var,15);
 					lastvalue=Tb_Temperature_SetNightHeatingTemp.Text;
-					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -533,12 +539,13 @@ public partial class FormUC200BL_fw_0200 : Form
 				{
 					if((System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200))
 					{
-						Monitor.Enter(this);
+						lock(this)
+						{
 						long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
 						// Index 16 receives the depression heating setpoint.
 						SetMaskValue(65535,var,16);
 						lastvalue=Tb_Temperature_SetDepressionHeatingTemp.Text;
-						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -568,11 +575,12 @@ public partial class FormUC200BL_fw_0200 : Form
 			{
 				if(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
 				{
-					Monitor.Enter(this);
+					lock(this)
+					{
 					long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
 					SetMaskValue(65535,var,16);
 					lastvalue=Tb_Temperature_SetDepressionHeatingTemp.Text;
-					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -608,12 +616,13 @@ public partial class FormUC200BL_fw_0200 : Form
 				{
 					if(System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200)
 					{
-						Monitor.Enter(this);
+						lock(this)
+						{
 						long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
 						// Index 17 receives the day cooling setpoint.
 						SetMaskValue(65535,var,17);
 						lastvalue=Tb_Temperature_SetDayCoolingTemp.Text;
-						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -643,11 +652,12 @@ public partial class FormUC200BL_fw_0200 : Form
 			{
 				if(System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200)
 				{
-					Monitor.Enter(this);
+					lock(this)
+					{
 					long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
 					SetMaskValue(65535,var,17);
 					lastvalue=Tb_Temperature_SetDayCoolingTemp.Text;
-					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -683,12 +693,13 @@ public partial class FormUC200BL_fw_0200 : Form
 				{
 					if(System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200)
 					{
-						Monitor.Enter(this);
+						lock(this)
+						{
 						long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
 						// Index 18 receives the night cooling setpoint.
 						SetMaskValue(65535,var,18);
 						lastvalue=Tb_Temperature_SetNightCoolingTemp.Text;
-						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -718,11 +729,12 @@ public partial class FormUC200BL_fw_0200 : Form
 			{
 				if(System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200)
 				{
-					Monitor.Enter(this);
+					lock(this)
+					{
 					long var=System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100);
 					SetMaskValue(65535,var,18);
 					lastvalue=Tb_Temperature_SetNightCoolingTemp.Text;
-					Monitor.Exit(this);
+					}
 				}
 				else
 				{
