@@ -48,10 +48,11 @@ namespace Caldelio
             else
                 RbValveExcerciseOff.Checked = true;                             // jinak se tam zapíše true do vedlejšího
 
-            // There is no else branch here. When the bit is clear, the checkbox keeps whatever
-            // state it already had.
+            // When the bit is clear, the checkbox is unchecked.
             if ((i & 0x0020) > 0)                                               //kontrola jestli je zapnutá 14.bit v registru - CtrlMode1_1
                 Chb_ControllerSettings_Valvepolarity_NO.Checked = true;        // pokud je, zapíše se do radiobuttonu Valve polarity- NO ...true
+            else
+                Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
             // nic není označeno lze číst NC
             if ((i & 0x0040) > 0)                                               //kontrola jestli je zapnutá 15.bit v registru - CtrlMode1_1
                 Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true; //pokud je, zapíše se do radiobuttonu Reset Temp Correction-Enable...true
