@@ -19,6 +19,9 @@ namespace Caldelio
             // The lock covers the schedule reads and sortprogram, and is released before the
             // setpoints are read.
             System.Threading.Monitor.Enter(this);
+            RuntimeValueAttributes mValueAttr;
+            try
+            {
             /* Nacitani programu spinani */
             CreateAndRegisterVariables100(53, 24);
             // A block's entry i always lands in SCHEDULE at first argument + 1 + i, so this block
@@ -26,7 +29,6 @@ namespace Caldelio
             // update before it takes any value. Every block reuses m100Variables from index 0, so
             // values must be copied out before the next CreateAndRegisterVariables100 call.
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes mValueAttr;
             SCHEDULE[54] = m100Variables[0].GetInt64(ValueSelection.Newest, out mValueAttr);
             SCHEDULE[55] = m100Variables[1].GetInt64(ValueSelection.Newest, out mValueAttr);
             SCHEDULE[56] = m100Variables[2].GetInt64(ValueSelection.Newest, out mValueAttr);
@@ -128,7 +130,11 @@ namespace Caldelio
 
             // Runs only after all 84 entries are loaded.
             sortprogram();
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             /*Nacteni dat pro program*/
             Grafy.FormTimeprogram.programtype = "HeatCool";
             // This is a separate block of 9 starting at 11, and only m100Variables[3] to [8] are
