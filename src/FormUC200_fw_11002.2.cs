@@ -52,11 +52,14 @@ namespace Caldelio
             RbValveExcerciseOff.Checked = true;
          }
 
-         // Only this bit has no else branch. When 0x0020 is clear, the checkbox keeps the state it
-         // had before this load.
+         // This bit drives a single checkbox. When 0x0020 is clear, the checkbox is cleared.
          if ((kod & 0x0020) > 0)
          {
             Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
+         }
+         else
+         {
+            Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
          }
 
          if ((kod & 0x0040) > 0)
