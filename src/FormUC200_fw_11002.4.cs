@@ -599,7 +599,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 &
+                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 &
                         Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                     {
                         Monitor.Enter(this);
@@ -612,14 +612,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        MessageBox.Show(@"Only number (0 -> 255)", @"Show time", MessageBoxButtons.OK);
+                        MessageBox.Show(@"Only number (0 -> 25,5)", @"Show time", MessageBoxButtons.OK);
                         Tb_ControllerSettings_Showtime.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                MessageBox.Show(@"Only number (0 -> 255)", @"Show time", MessageBoxButtons.OK);
+                MessageBox.Show(@"Only number (0 -> 25,5)", @"Show time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_Showtime.Text = lastvalue;
             }
         }
@@ -628,7 +628,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 &
+                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 &
                     Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                 {
                     Monitor.Enter(this);
@@ -639,13 +639,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    MessageBox.Show(@"Only number (0 -> 255)", @"Show time", MessageBoxButtons.OK);
+                    MessageBox.Show(@"Only number (0 -> 25,5)", @"Show time", MessageBoxButtons.OK);
                     Tb_ControllerSettings_Showtime.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                MessageBox.Show(@"Only number (0 -> 255)", @"Show time", MessageBoxButtons.OK);
+                MessageBox.Show(@"Only number (0 -> 25,5)", @"Show time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_Showtime.Text = lastvalue;
             }
         }
