@@ -35,6 +35,8 @@ namespace Caldelio
                         // The form is locked so that the register write and the lastvalue update
                         // happen together with respect to any other code that locks this form.
                         Monitor.Enter(this);
+                        try
+                        {
                         // The typed number goes into the high byte of register 38, so it is
                         // shifted left by 8. For example, 12 becomes 12 << 8 = 3072 (0x0C00). The
                         // low byte of that register is left to TbTempStep, which writes it with
@@ -42,7 +44,11 @@ namespace Caldelio
                         ushort val = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
                         SetMaskValue(0xFF00, val, 38);
                         this.lastvalue = this.Tb_ControllerSettings_TimeSchedStep.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                         
                     }
                     else
@@ -345,13 +351,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_ControllerSettings_TempSensCorr.Text) <= 199.99) && (Convert.ToDouble(this.Tb_ControllerSettings_TempSensCorr.Text) > -200))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The correction is in hundredths and can be negative. For example, -1.5
                         // becomes -150 and 199.99 becomes 19999. It is passed as a long with the
                         // full 16-bit mask 65535 for register 36.
                         long  val = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TempSensCorr.Text) * 100);
                         SetMaskValue(65535, val, 36);
                         this.lastvalue = this.Tb_ControllerSettings_TempSensCorr.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                         
 
                     }
@@ -445,6 +457,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_Temperature_SetTempOffset.Text) <= 199.99) && (Convert.ToDouble(this.Tb_Temperature_SetTempOffset.Text) > -200))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt16 throws OverflowException outside -32768 to 32767. The
                         // range check keeps the scaled value within that range, and any overflow
                         // would reach the catch block and revert the text. For example, 21.5
@@ -454,7 +468,11 @@ namespace Caldelio
                         // the offset takes up the full 16 bits.
                         SetValue(shortvalue, 31);
                         this.lastvalue = this.Tb_Temperature_SetTempOffset.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                         
 
                     }
