@@ -18,6 +18,8 @@ namespace Caldelio
             // Locks on this form instance, so other code locking on the same form waits until the
             // schedule has been read and sorted.
             Monitor.Enter(this);
+            try
+            {
             // The SCHEDULE index is always the start passed here plus one: start 53 fills 54..77,
             // 77 fills 78..101, 101 fills 102..125 and 125 fills 126..137. Keep this offset and
             // the counts in step when changing a block, or blocks overlap or leave holes.
@@ -123,7 +125,11 @@ namespace Caldelio
             SCHEDULE[126 + 11] = m100Variables[(125 - 125) + 11].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             // sortprogram runs only after all 84 entries are filled, and still inside the lock.
             sortprogram();
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
 
 
             // The editor inputs are static fields on FormTimeprogram, set on the type before any
