@@ -285,7 +285,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0)
+                    if (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Converts the entered value to tenths, so 12 becomes 120. Convert.ToInt64
@@ -304,7 +304,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 25,5)";
                         string caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
@@ -317,7 +317,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
@@ -335,7 +335,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0)
+                if (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     // Same scaling to tenths as in the KeyDown handler. The two handlers must stay
@@ -349,7 +349,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
@@ -359,7 +359,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
