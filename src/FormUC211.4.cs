@@ -32,14 +32,20 @@ namespace Caldelio
                     {
                         //Lock thread
                         Monitor.Enter(this);
-                        // Read value from TextBox
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100);
-                        // Set value to ModBusDriver
-                        SetMaskValue(0xFFFF, ushortvalue, 36);
-                        //Save as last 
-                        lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
-                        //Unlock thread
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // Read value from TextBox
+                            ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100));
+                            // Set value to ModBusDriver
+                            SetMaskValue(0xFFFF, ushortvalue, 36);
+                            //Save as last 
+                            lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
+                        }
+                        finally
+                        {
+                            //Unlock thread
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -88,14 +94,20 @@ namespace Caldelio
                 {
                     //Lock thread
                     Monitor.Enter(this);
-                    // Read value from TextBox
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100);
-                    // Set value to ModBusDriver
-                    SetMaskValue(0xFFFF, ushortvalue, 36);
-                    //Save as last 
-                    lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
-                    //Unlock thread
-                    Monitor.Exit(this);
+                    try
+                    {
+                        // Read value from TextBox
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100));
+                        // Set value to ModBusDriver
+                        SetMaskValue(0xFFFF, ushortvalue, 36);
+                        //Save as last 
+                        lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
+                    }
+                    finally
+                    {
+                        //Unlock thread
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -276,14 +288,20 @@ namespace Caldelio
                     {
                         //Lock thread
                         Monitor.Enter(this);
-                        // Read value from TextBox
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
-                        // Set value to ModBusDriver
-                        SetMaskValue(0xFFFF, ushortvalue, 14);
-                        //Save as last 
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        //Unlock thread
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // Read value from TextBox
+                            ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
+                            // Set value to ModBusDriver
+                            SetMaskValue(0xFFFF, ushortvalue, 14);
+                            //Save as last 
+                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            //Unlock thread
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
