@@ -22,6 +22,8 @@ namespace Caldelio
                     // The lock is taken on the form itself, so every masked write into a shared
                     // register runs one at a time against other code that locks the same object.
                     Monitor.Enter(this);
+                    try
+                    {
 
                     // Scaling by ten stores tenths of a unit as an integer, so 0 to 25.5 becomes 0
                     // to 255 and fits one byte. For example, 12.3 gives 123 (0x7B).
@@ -38,7 +40,11 @@ namespace Caldelio
                     lastvalue = Tb_ControllerSettings_TbLongPushTime.Text;
 
 
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -80,6 +86,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) && (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // The value is shifted left by eight bits into the high byte of
                         // Controller_setting. For example, 2.5 becomes 25, which is 0x1900. The
@@ -95,7 +103,11 @@ namespace Caldelio
                         lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
 
 
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -178,6 +190,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_Pband.Text) <= 6553.5) && (Convert.ToDouble(Tb_ControllerSettings_Pband.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // Convert.ToUInt16 rounds to the nearest integer. For example, 12.54
                         // becomes 125.4, which is stored as 125. Anything above 65535.5 after
@@ -190,7 +204,11 @@ namespace Caldelio
                         lastvalue = Tb_ControllerSettings_Pband.Text;
 
 
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
 
                     }
                     else
@@ -616,6 +634,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) <= 199.99) && (Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) > (-200)))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // The correction is stored in hundredths as a signed value. For example,
                         // -1.25 becomes -125, and 199.99 becomes 19999. Convert.ToInt16 rounds to
@@ -628,7 +648,11 @@ namespace Caldelio
                         lastvalue = Tb_ControllerSettings_TempSensCorr.Text;
 
 
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
 
                     }
                     else
@@ -797,6 +821,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr)) && (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= Convert.ToDouble(valueminreltempcorr)))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // The value is scaled to hundredths as a signed 16-bit number. For
                         // example, 1.5 becomes 150. A result outside -32768 to 32767 throws
@@ -808,7 +834,11 @@ namespace Caldelio
                         lastvalue = Tb_Temperature_SetTempCorrection.Text;
 
 
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
