@@ -36,18 +36,24 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)))
                     {
                         Monitor.Enter(this);
-                        // Scales to hundredths of a degree. For example, 21.5 becomes 2150.
-                        // Convert.ToUInt16 rounds to the nearest integer, so 21.555 gives 2156
-                        // (2155.5 rounds to even). A result outside 0..65535 throws and lands in
-                        // the catch below.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                        // Writes the scaled value to register 14. Each setpoint box uses its own
-                        // register number, which must stay in step with the device map.
-                        SetMaskValue(65535, ushortvalue, 14);
-                        // The accepted text becomes the new revert target, so a later invalid
-                        // entry falls back to this value and not to the one seen on focus.
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // Scales to hundredths of a degree. For example, 21.5 becomes 2150.
+                            // Convert.ToUInt16 rounds to the nearest integer, so 21.555 gives 2156
+                            // (2155.5 rounds to even). A result outside 0..65535 throws and lands in
+                            // the catch below.
+                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                            // Writes the scaled value to register 14. Each setpoint box uses its own
+                            // register number, which must stay in step with the device map.
+                            SetMaskValue(65535, ushortvalue, 14);
+                            // The accepted text becomes the new revert target, so a later invalid
+                            // entry falls back to this value and not to the one seen on focus.
+                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -89,12 +95,18 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)))
                     {
                     Monitor.Enter(this);
-                    // Hundredths of a degree, rounded to the nearest integer. For example, 18.25
-                    // becomes 1825.
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                    SetMaskValue(65535, ushortvalue, 14);
-                    lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        // Hundredths of a degree, rounded to the nearest integer. For example, 18.25
+                        // becomes 1825.
+                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        SetMaskValue(65535, ushortvalue, 14);
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     }
                 else
                 {
@@ -137,11 +149,17 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)))
                     {
                         Monitor.Enter(this);
-                        // For example, 17 becomes 1700.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                        SetMaskValue(65535, ushortvalue, 15);
-                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // For example, 17 becomes 1700.
+                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                            SetMaskValue(65535, ushortvalue, 15);
+                            lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -174,10 +192,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                    SetMaskValue(65535, ushortvalue, 15);
-                    lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        SetMaskValue(65535, ushortvalue, 15);
+                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -219,10 +243,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                        SetMaskValue(65535, ushortvalue, 16);
-                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                            SetMaskValue(65535, ushortvalue, 16);
+                            lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -254,10 +284,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                    SetMaskValue(65535, ushortvalue, 16);
-                    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        SetMaskValue(65535, ushortvalue, 16);
+                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -299,10 +335,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200)))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                        SetMaskValue(65535, ushortvalue, 17);
-                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                            SetMaskValue(65535, ushortvalue, 17);
+                            lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -334,10 +376,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200)))
                     {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                    SetMaskValue(65535, ushortvalue, 17);
-                    lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        SetMaskValue(65535, ushortvalue, 17);
+                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     }
                 else
                 {
@@ -378,10 +426,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200)))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                        SetMaskValue(65535, ushortvalue, 18);
-                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                            SetMaskValue(65535, ushortvalue, 18);
+                            lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -413,10 +467,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200)))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                    SetMaskValue(65535, ushortvalue, 18);
-                    lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        SetMaskValue(65535, ushortvalue, 18);
+                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -457,10 +517,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200)))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-                        SetMaskValue(65535, ushortvalue, 19);
-                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                            SetMaskValue(65535, ushortvalue, 19);
+                            lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -492,10 +558,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200)))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-                    SetMaskValue(65535, ushortvalue, 19);
-                    lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                        SetMaskValue(65535, ushortvalue, 19);
+                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -710,11 +782,17 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)))
                     {
                         Monitor.Enter(this);
-                        // For example, 16 becomes 1600.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
-                        SetMaskValue(65535, ushortvalue, 34);
-                        lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // For example, 16 becomes 1600.
+                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                            SetMaskValue(65535, ushortvalue, 34);
+                            lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
