@@ -22,15 +22,21 @@ namespace Caldelio
                 if (userInputValue <= 199.99 ^ userInputValue <= -200)
                 {
                     Monitor.Enter(this);
-                    // The register holds hundredths of a degree, so 21.5 becomes 2150. The text is
-                    // parsed again here with the same culture as above.
-                    this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
-                    // Mask 65535 replaces all 16 bits of register 34 with the scaled value.
-                    this.SetMaskValue(65535L, (ulong)this.ushortvalue, 34);
-                    // Only a value that has been written becomes the restore point for later
-                    // rejected input.
-                    this.lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        // The register holds hundredths of a degree, so 21.5 becomes 2150. The text is
+                        // parsed again here with the same culture as above.
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
+                        // Mask 65535 replaces all 16 bits of register 34 with the scaled value.
+                        this.SetMaskValue(65535L, (ulong)this.ushortvalue, 34);
+                        // Only a value that has been written becomes the restore point for later
+                        // rejected input.
+                        this.lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -76,12 +82,18 @@ namespace Caldelio
                     if (userInputValue <= 199.99 ^ userInputValue <= -200)
                     {
                         Monitor.Enter(this);
-                        this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0);
-                        // Register 35 holds the maximum temperature, scaled to hundredths the same
-                        // way as the minimum in register 34.
-                        this.SetMaskValue(65535L, (ulong)this.ushortvalue, 35);
-                        this.lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0);
+                            // Register 35 holds the maximum temperature, scaled to hundredths the same
+                            // way as the minimum in register 34.
+                            this.SetMaskValue(65535L, (ulong)this.ushortvalue, 35);
+                            this.lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -112,7 +124,7 @@ namespace Caldelio
                 if (userInputValue <= 199.99 ^ userInputValue <= -200)
                 {
                     Monitor.Enter(this);
-                    this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0);
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
                     this.SetMaskValue(65535L, (ulong)this.ushortvalue, 35);
                     this.lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -297,9 +309,9 @@ namespace Caldelio
         private void TbOutsideTemp_Enter(object sender, EventArgs e)
         {
             this.ReadingTimer.Enabled = false;
-            // Unlike the other boxes, entering this one loads the last accepted text into the box
-            // instead of saving the box's text.
-            this.TbOutsideTemp.Text = this.lastvalue;
+            // Like the other boxes, entering this one saves the box's text so a rejected edit can
+            // be undone.
+            this.lastvalue = this.TbOutsideTemp.Text;
         }
 
         private void TbOutsideTemp_KeyDown(object sender, KeyEventArgs e)
@@ -313,12 +325,18 @@ namespace Caldelio
                     if (userInputValue <= 199.99 ^ userInputValue <= -200)
                     {
                         Monitor.Enter(this);
-                        this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0);
-                        // The outside temperature goes to register 21, in hundredths, for example
-                        // 5.25 becomes 525.
-                        this.SetMaskValue(65535L, (ulong)this.ushortvalue, 21);
-                        this.lastvalue = this.TbOutsideTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0);
+                            // The outside temperature goes to register 21, in hundredths, for example
+                            // 5.25 becomes 525.
+                            this.SetMaskValue(65535L, (ulong)this.ushortvalue, 21);
+                            this.lastvalue = this.TbOutsideTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -349,7 +367,7 @@ namespace Caldelio
                 if (userInputValue <= 199.99 ^ userInputValue <= -200)
                 {
                     Monitor.Enter(this);
-                    this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0);
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0));
                     this.SetMaskValue(65535L, (ulong)this.ushortvalue, 21);
                     this.lastvalue = this.TbOutsideTemp.Text;
                     Monitor.Exit(this);
