@@ -620,7 +620,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >=0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >=0))
                     {
                         // This locks on the form so the register write and the lastvalue update
                         // run as one step against other code that locks on the same object.
@@ -634,7 +634,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 25,5)";
                         string caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
@@ -648,7 +648,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
@@ -665,7 +665,7 @@ namespace Caldelio
             {
                 // Leaving the box validates and writes the same way as pressing Return, so tabbing
                 // away also commits the value.
-                if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     UInt16 tempvalue = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) * 10));
@@ -675,7 +675,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
@@ -685,7 +685,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
