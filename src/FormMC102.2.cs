@@ -754,8 +754,7 @@ namespace Caldelio
 		else
 		{
 		    // This is the same packing as the PC-time branch, but the digits come from the text
-		    // boxes. Non-numeric text throws from Convert.ToInt16, and nothing in this method
-		    // catches it.
+		    // boxes. Non-numeric text throws from Convert.ToInt16 and is caught below.
 		    TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
 		    long permitation=(entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 		    SetMaskValue(1,1,2);
@@ -768,6 +767,14 @@ namespace Caldelio
 		    Thread.Sleep(500);
 		}
 
+		}
+		catch (FormatException)
+		{
+			MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+		}
+		catch (OverflowException)
+		{
+			MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
 		}
 		finally
 		{
