@@ -92,12 +92,18 @@ namespace Caldelio.Tests
         [Fact]
         public void FormMLIO_ShowsRelayAndSwitchesIt()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0104:0004", "5:10=1"))
+            using (ModuleWindow w = new ModuleWindow("5:0104:0004", "5:10=1", "5:11=50"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
                 w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0001"));
+                // The analog output is shown from register 11 (tenths of a volt) and written there.
+                ComboBox ao = w.Get<ComboBox>("CbAO1");
+                Assert.Equal("5.00", ao.Text.Replace(',', '.'));
+                ao.Text = "3";
+                w.Raise("CbAO1", "Leave", EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 11..11 = 0x001E"));
                 IdF0Windows.RefusesNewAddress(w);
             }
         }
