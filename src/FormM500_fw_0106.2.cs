@@ -373,6 +373,19 @@ namespace Caldelio
                 System.Windows.Forms.DialogResult result;
                 // Displays the MessageBox.                  
                 result = System.Windows.Forms.MessageBox.Show(msg, caption, buttons);
+                if (CalibratorSerialPort.IsOpen)
+                {
+                    try
+                    {
+                        CalibratorSerialPort.Write("SOUR:VOLT:RANG 20V\n");
+                        CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
+                        CalibratorSerialPort.Write("LOC\n");
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                    CalibratorSerialPort.Close();
+                }
                 ReadingTimer.Enabled = true;
             }
         }
