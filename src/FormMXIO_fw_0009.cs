@@ -473,7 +473,7 @@ namespace Caldelio {
         {
             try
             {
-                // Zero and values above 255 can never both be true, so the XOR acts as an OR and
+                // Values below 1 and values above 255 can never both be true, so the XOR acts as an OR and
                 // rejects both, restoring the previous text. Text that Int16 cannot parse goes to
                 // the catch and is restored too.
                 if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) ^ (System.Convert.ToInt16(CbNewAddress.Text) <= 0))
@@ -706,8 +706,12 @@ namespace Caldelio {
                     sw.Write(TbInfo.Text);
                     sw.Close();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Save error!", MessageBoxButtons.OK);
+                }
             }
+            ReadingTimer.Enabled = true;
         }
 
         private void PbMaxSize_Click(object sender, EventArgs e)
