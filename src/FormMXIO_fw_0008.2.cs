@@ -322,8 +322,7 @@ namespace Caldelio
                 Thread.Sleep(1000);
                 allowwrite = false;
                 // allowwrite is cleared only while ReadAIRange refreshes the range display.
-                ReadAIRange();
-                allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
                 if (CbRelays.Checked) {
                     // Each write changes one bit of register 23, then 24, and keeps the others.
                     // The 32 relays therefore switch on one by one and stay on. At 101 ms per

@@ -957,10 +957,9 @@ namespace Caldelio {
                 // Gives the writes above a second to take effect before the ranges are read back.
                 System.Threading.Thread.Sleep(1000);
                 // allowwrite stays cleared only while ReadAIRange runs. If ReadAIRange throws,
-                // control goes to the outer catch with allowwrite still false.
+                // allowwrite is set back to true before control goes to the outer catch.
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
 
                 // Relay test
                 if (CbRelays.Checked) {
