@@ -501,7 +501,28 @@ namespace Caldelio
                 // The port is closed only when it is open, so the failure that stopped Open itself
                 // does not throw a second time here.
                 if (CalibratorSerialPort.IsOpen)
+                {
+                    try
+                    {
+                        CalibratorSerialPort.Write("RANGE_OUT V5\n");
+                        CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
+                        CalibratorSerialPort.Write("LOC\n");
+                    }
+                    catch (Exception)
+                    {
+                    }
                     CalibratorSerialPort.Close();
+                    try
+                    {
+                        SetMaskValue(65535, 21845, 6);
+                        SetMaskValue(65535, 21845, 7);
+                        SetMaskValue(65535, 8738, 8);
+                        SetMaskValue(65535, 8738, 9);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
                 TbInfo.AppendText(ex.Message + "\r\n");
                 string messageboxText = ex.Message;
                 string caption = "Exception!";
