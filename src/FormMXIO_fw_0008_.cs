@@ -625,13 +625,16 @@ namespace Caldelio
             {
                 try
                 {
-                    // Writes the info box text as is. Any I/O error is swallowed.
+                    // Writes the info box text as is. An I/O error is shown.
                     Stream fileStream = this.saveFileDialog1.OpenFile();
                     StreamWriter osw = new StreamWriter(fileStream);
                     osw.Write(TbInfo.Text);
                     osw.Close();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Save error!", MessageBoxButtons.OK);
+                }
             }
             ReadingTimer.Enabled = true;
         }
