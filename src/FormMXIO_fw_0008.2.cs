@@ -473,6 +473,14 @@ namespace Caldelio
                         }
                     catch (Exception) { }
                     CalibratorSerialPort.Close();
+                    try
+                        {
+                        SetMaskValue(0xFFFF, 21845, 6);
+                        SetMaskValue(0xFFFF, 21845, 7);
+                        SetMaskValue(0xFFFF, 8738, 8);
+                        SetMaskValue(0xFFFF, 8738, 9);
+                        }
+                    catch (Exception) { }
                     }
                 TbInfo.AppendText(ex.Message+"\r\n");
                 MessageBox.Show(ex.Message, "Exception!", MessageBoxButtons.OK);
