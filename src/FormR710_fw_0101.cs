@@ -1270,8 +1270,8 @@ namespace Caldelio
         private void createresumedata()
         {
             // Row 0 holds the channel, the address, the title and the column count. Row 1 holds
-            // the column labels. Row 2 is filled in on every tick by Popis.Update with the indices
-            // 0..5.
+            // the column labels. Row 2 is filled in on every tick by Popis.Update with the column
+            // indices of those labels.
             string[,] resumearray = new string[3, 7];
 
             resumearray[0, 0] = channel.ToString();
@@ -1396,14 +1396,14 @@ namespace Caldelio
             registr.Update(channel, realadresamodulu710, 10);
             hodnota = hodnota + (registr.LongValue << 16);
             TbACTUAL.Text = System.Convert.ToString(hodnota);
-            popis.Update(channel, realadresamodulu710, TbACTUAL.Text, 2);
+            popis.Update(channel, realadresamodulu710, TbACTUAL.Text, 4);
 
             registr.Update(channel, realadresamodulu710, 11);
             hodnota = registr.LongValue;
             registr.Update(channel, realadresamodulu710, 12);
             hodnota = hodnota + (registr.LongValue << 16);
             TbLAST.Text = System.Convert.ToString(hodnota);
-            popis.Update(channel, realadresamodulu710, TbLAST.Text, 3);
+            popis.Update(channel, realadresamodulu710, TbLAST.Text, 2);
 
 
             registr.Update(channel, realadresamodulu710, 15);    //CNT 3
@@ -1411,14 +1411,14 @@ namespace Caldelio
             registr.Update(channel, realadresamodulu710, 16);
             hodnota = hodnota + (registr.LongValue << 16);
             TbCNT3.Text = System.Convert.ToString(hodnota);
-            popis.Update(channel, realadresamodulu710, TbCNT3.Text, 4);
+            popis.Update(channel, realadresamodulu710, TbCNT3.Text, 5);
 
             registr.Update(channel, realadresamodulu710, 17);    //CNT 4
             hodnota = registr.LongValue;
             registr.Update(channel, realadresamodulu710, 18);
             hodnota = hodnota + (registr.LongValue << 16);
             TbCNT4.Text = System.Convert.ToString(hodnota);
-            popis.Update(channel, realadresamodulu710, TbCNT4.Text, 5);
+            popis.Update(channel, realadresamodulu710, TbCNT4.Text, 6);
 
 
             //TIME
