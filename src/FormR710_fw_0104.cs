@@ -497,8 +497,7 @@ namespace Caldelio
         private void createresumedata()
         {
             // Row 0 holds the channel, address, title and column count 7. Row 1 holds the column
-            // names. Row 2 is filled each tick by Popis.Update with indices 0 to 5, which do not
-            // line up with the order of the names.
+            // names. Row 2 is filled each tick by Popis.Update with the indices of those names.
             string[,] tmp = new string[3, 7];
 
             tmp[0, 0] = channel.ToString();
@@ -628,14 +627,14 @@ namespace Caldelio
             tmpRegister.Update(channel, realadresamodulu710, 10);
             temp += (tmpRegister.LongValue << 16);
             TbACTUAL.Text = Convert.ToString(temp);
-            tmpPopis.Update(channel, realadresamodulu710, TbACTUAL.Text, 2);
+            tmpPopis.Update(channel, realadresamodulu710, TbACTUAL.Text, 4);
 
             tmpRegister.Update(channel, realadresamodulu710, 11);
             temp = tmpRegister.LongValue;
             tmpRegister.Update(channel, realadresamodulu710, 12);
             temp += (tmpRegister.LongValue << 16);
             TbLAST.Text = Convert.ToString(temp);
-            tmpPopis.Update(channel, realadresamodulu710, TbLAST.Text, 3);
+            tmpPopis.Update(channel, realadresamodulu710, TbLAST.Text, 2);
 
 
             tmpRegister.Update(channel, realadresamodulu710, 15);
@@ -643,14 +642,14 @@ namespace Caldelio
             tmpRegister.Update(channel, realadresamodulu710, 16);
             temp += (tmpRegister.LongValue << 16);
             TbCNT3.Text = Convert.ToString(temp);
-            tmpPopis.Update(channel, realadresamodulu710, TbCNT3.Text, 4);
+            tmpPopis.Update(channel, realadresamodulu710, TbCNT3.Text, 5);
 
             tmpRegister.Update(channel, realadresamodulu710, 17);
             temp = tmpRegister.LongValue;
             tmpRegister.Update(channel, realadresamodulu710, 18);
             temp += (tmpRegister.LongValue << 16);
             TbCNT4.Text = Convert.ToString(temp);
-            tmpPopis.Update(channel, realadresamodulu710, TbCNT4.Text, 5);
+            tmpPopis.Update(channel, realadresamodulu710, TbCNT4.Text, 6);
 
 
             tmpRegister.Update(channel, realadresamodulu710, 19);
