@@ -120,6 +120,21 @@ namespace Caldelio.Tests
                 Assert.False(dev.Logged("= 0xFFFF"));
 
                 fdm.Close();
+
+                // A company whose modules keep type and firmware at 0x3E7: a type known neither
+                // there nor at register 0 opens the default window as well, after one re-read.
+                FormMain.programcompany = "OEM9";
+                try
+                {
+                    Ui.Raise(ftc, "LvModulControl", "DoubleClick", EventArgs.Empty);
+                }
+                finally
+                {
+                    FormMain.programcompany = "Caldelio";
+                }
+                fdm = OpenForm<FormDefaultModule>();
+                Assert.NotNull(fdm);
+                fdm.Close();
                 ftc.Close();
             }
         }
@@ -149,6 +164,11 @@ namespace Caldelio.Tests
                 Assert.Equal(1L, failed[0, 3]);
                 Int64[,] good = FormMain.Blocks[5].Find(b => b[0, 0] == 5);
                 Assert.Equal(0L, good[0, 3]);
+                // The report reads the TCP telegrams (no CRC on TCP): the request and the answer.
+                Application.DoEvents();
+                string report = Ui.Get<TextBox>(ftc, "TbReport").Text;
+                Assert.Contains("Request to slave: 5   Function: 3   Register: 11   Length: 2", report);
+                Assert.Contains("Response from slave: 5   Function: 3 Data (4 bytes): 00 D7 FF FF", report);
                 ftc.Close();
             }
         }

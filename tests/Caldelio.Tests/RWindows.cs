@@ -183,10 +183,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormR710_fw_0101_ShowsCounterAndWritesAddress()
         {
-            using (ModuleWindow w = new ModuleWindow("5:8071:0065", "5:3=0x0D05", "5:5=1234", "5:6=1"))
+            using (ModuleWindow w = new ModuleWindow("5:8071:0065", "5:3=0x0D05", "5:5=1234", "5:6=1", "5:9=55", "5:11=66"))
             {
                 w.Read();
                 Assert.Equal("66770", w.Get<TextBox>("TbCNT1").Text);
+                RWindows.ResumeShowsActualAndLast("55", "66");
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
@@ -200,10 +201,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormR710_fw_0103_ShowsUptimeAndWritesAddress()
         {
-            using (ModuleWindow w = new ModuleWindow("5:8071:0067", "5:3=0x0D05", "5:5=1234", "5:1000=100"))
+            using (ModuleWindow w = new ModuleWindow("5:8071:0067", "5:3=0x0D05", "5:5=1234", "5:1000=100", "5:9=55", "5:11=66"))
             {
                 w.Read();
                 Assert.Equal("1234", w.Get<TextBox>("TbCNT1").Text);
+                RWindows.ResumeShowsActualAndLast("55", "66");
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
@@ -218,10 +220,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormR710_fw_0104_ShowsUptimeAndWritesAddress()
         {
-            using (ModuleWindow w = new ModuleWindow("5:8071:0068", "5:3=0x0D05", "5:5=1234", "5:1000=100"))
+            using (ModuleWindow w = new ModuleWindow("5:8071:0068", "5:3=0x0D05", "5:5=1234", "5:1000=100", "5:9=55", "5:11=66"))
             {
                 w.Read();
                 Assert.Equal("1234", w.Get<TextBox>("TbCNT1").Text);
+                RWindows.ResumeShowsActualAndLast("55", "66");
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
@@ -254,7 +257,7 @@ namespace Caldelio.Tests
         public void FormR210_fw_0103_OpensAsAndShowsRelays()
         {
             // Type 8105 firmware 103 opens R220 on a search; R210 is chosen through "Open as".
-            using (ModuleWindow w = new ModuleWindow("5:8105:0067", "5:3=0x0D05", "5:5=0x0004", "5:9=100"))
+            using (ModuleWindow w = new ModuleWindow("5:8105:0067", "5:3=0x0D05", "5:5=0x0004", "5:6=0x00A5", "5:9=100"))
             {
                 Ui.Raise(w.Transfer, "openAsToolStripMenuItem", "DropDownOpened", EventArgs.Empty);
                 ToolStripMenuItem openAs = Ui.Get<ToolStripMenuItem>(w.Transfer, "openAsToolStripMenuItem");
@@ -271,9 +274,24 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, Ui.Get<Button>(r210, "BtRelay3").BackColor);
                 Assert.Equal("100", Ui.Get<ToolStripStatusLabel>(r210, "toolStripStatusUPTIME").Text);
                 Ui.Raise(r210, "BtRelay1", "Click", EventArgs.Empty);
+                // The offline time goes to register 8; register 6 keeps the offline relay states.
+                Ui.Get<ComboBox>(r210, "TbOfflineActionRelayTime").Text = "30";
+                Ui.Raise(r210, "TbOfflineActionRelayTime", "Leave", EventArgs.Empty);
                 r210.Close();
                 Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                Assert.True(Logged(w, "write 8..8 = 0x001E"));
+                Assert.False(w.Device.Logged("write 6..6"));
             }
+        }
+
+        /// <summary>The overview row of an R710 window: each value under its own label.</summary>
+        static void ResumeShowsActualAndLast(string actual, string last)
+        {
+            string[,] row = FormMain.FormResume[0];
+            Assert.Equal("ACTUAL", row[1, 4]);
+            Assert.Equal(actual, row[2, 4]);
+            Assert.Equal("LAST", row[1, 2]);
+            Assert.Equal(last, row[2, 2]);
         }
 
         /// <summary>The stand-in's log comes in on its own thread: waits up to 2 s for the line.</summary>
