@@ -776,8 +776,8 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// The setpoint is written on Return to register 14 as hundredths in an unsigned 16-bit
-        /// word.
+        /// The setpoint is written on Return to register 14 as hundredths in a 16-bit word, a
+        /// negative value as its two's complement.
         /// </summary>
         private void Tb_Temperature_SetDayHeatingTemp_KeyDown(object sender, KeyEventArgs e)
         {
@@ -789,9 +789,9 @@ namespace Caldelio
                         System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
-                        // For example, 21.5 becomes 2150. Convert.ToUInt16 throws for results
-                        // below 0 or above 65535, and the catch then restores the previous text.
-                        ushortvalue = (System.Convert.ToUInt16(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+                        // For example, 21.5 becomes 2150. A negative result is sent as its 16-bit
+                        // two's complement.
+                        ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         Monitor.Exit(this);
