@@ -37,9 +37,8 @@ namespace Caldelio
 						try
 						{
 							// The setpoint is sent in hundredths of a degree, for example 21.5 becomes
-							// 2150. A negative product makes Convert.ToUInt16 throw an
-							// OverflowException, which lands in the catch below.
-							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+							// 2150. A negative product is sent as its 16-bit two's complement.
+							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
 							// Register 14 takes the day heating setpoint, written with the full 0xffff
 							// mask.
 							SetMaskValue(0xffff, ushortvalue, 14);
@@ -87,7 +86,7 @@ namespace Caldelio
 					try
 					{
 						// The value is scaled by 100, for example 19.25 becomes 1925.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 14);
 						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 					}
@@ -135,7 +134,7 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
 							// Register 17 takes the day cooling setpoint.
 							SetMaskValue(0xffff, ushortvalue, 17);
 							lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
@@ -177,7 +176,7 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 17);
 						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
 					}
@@ -224,7 +223,7 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
 							// Register 15 takes the night heating setpoint.
 							SetMaskValue(0xffff, ushortvalue, 15);
 							lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
@@ -267,7 +266,7 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 15);
 						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 					}
@@ -314,7 +313,7 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
 							// Register 16 takes the setback heating setpoint.
 							SetMaskValue(0xffff, ushortvalue, 16);
 							lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
@@ -356,7 +355,7 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 16);
 						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 					}
@@ -403,7 +402,7 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
 							// Register 18 takes the night cooling setpoint.
 							SetMaskValue(0xffff, ushortvalue, 18);
 							lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
@@ -445,7 +444,7 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 18);
 						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
 					}
@@ -492,7 +491,7 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
 							// Register 19 takes the setback cooling setpoint.
 							SetMaskValue(0xffff, ushortvalue, 19);
 							lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
@@ -534,7 +533,7 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 19);
 						lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
 					}
@@ -738,14 +737,14 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// The range rule is -200 < v <= 199.99, although the value written must still
-					// be non-negative after scaling.
+					// The range rule is -200 < v <= 199.99; a negative value is sent as its 16-bit
+					// two's complement.
 					if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
 							// Register 34 takes the minimum user temperature, in hundredths, for
 							// example 16 becomes 1600.
 							SetMaskValue(0xffff, ushortvalue, 34);

@@ -193,7 +193,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                     // Must match register 15 from the KeyDown path.
                     SetMaskValue(0xffff, ushortvalue, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
@@ -240,7 +240,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)) <= -200))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                         // Register 16 receives the setback heating setpoint. For example, 16.5
                         // becomes 1650.
                         SetMaskValue(0xffff, ushortvalue, 16);
@@ -278,7 +278,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                     // Must match register 16 from the KeyDown path.
                     SetMaskValue(0xffff, ushortvalue, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
@@ -325,7 +325,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)) <= -200))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                         // Register 17 receives the day cooling setpoint. For example, 24 becomes
                         // 2400.
                         SetMaskValue(0xffff, ushortvalue, 17);
@@ -363,7 +363,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                     // Must match register 17 from the KeyDown path.
                     SetMaskValue(0xffff, ushortvalue, 17);
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
@@ -410,7 +410,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)) <= -200))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                         // Register 18 receives the night cooling setpoint. For example, 26 becomes
                         // 2600.
                         SetMaskValue(0xffff, ushortvalue, 18);
@@ -448,7 +448,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                     // Must match register 18 from the KeyDown path.
                     SetMaskValue(0xffff, ushortvalue, 18);
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
@@ -495,7 +495,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text)) <= -200))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                         // Register 19 receives the setback cooling setpoint. For example, 28
                         // becomes 2800.
                         SetMaskValue(0xffff, ushortvalue, 19);
@@ -533,7 +533,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text)) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                     // Must match register 19 from the KeyDown path.
                     SetMaskValue(0xffff, ushortvalue, 19);
                     lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;

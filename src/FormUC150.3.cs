@@ -829,7 +829,7 @@ namespace Caldelio
                         System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = (System.Convert.ToUInt16(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+                    ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -873,7 +873,7 @@ namespace Caldelio
                         System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
-                        ushortvalue = (System.Convert.ToUInt16(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+                        ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 15);
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -911,7 +911,7 @@ namespace Caldelio
                         System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = (System.Convert.ToUInt16(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+                    ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -955,7 +955,7 @@ namespace Caldelio
                         System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
-                        ushortvalue = (System.Convert.ToUInt16(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+                        ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 16);
                         lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -993,7 +993,7 @@ namespace Caldelio
                         System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = (System.Convert.ToUInt16(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+                    ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     Monitor.Exit(this);

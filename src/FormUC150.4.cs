@@ -93,7 +93,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                     SetMaskValue(65535, this.ushortvalue, 17);
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -137,7 +137,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.0))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                         // The night cooling setpoint goes to register 18 with the same scaling of
                         // 100.
                         SetMaskValue(65535, this.ushortvalue, 18);
@@ -173,7 +173,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                     SetMaskValue(65535, this.ushortvalue, 18);
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -213,7 +213,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200.0))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                         // The depression cooling setpoint goes to register 19 with the same
                         // scaling of 100.
                         SetMaskValue(65535, this.ushortvalue, 19);
@@ -249,7 +249,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200.0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                     SetMaskValue(65535, this.ushortvalue, 19);
                     lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -456,7 +456,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200.0))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                        ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                         // The min user setting temperature goes to register 34 in hundredths. For
                         // example, 16 becomes 1600.
                         SetMaskValue(65535, this.ushortvalue, 34);
@@ -492,7 +492,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200.0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                     SetMaskValue(65535, this.ushortvalue, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -532,7 +532,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200.0))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                        ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
                         // The max user setting temperature goes to register 35 in hundredths.
                         SetMaskValue(65535, this.ushortvalue, 35);
                         lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
@@ -567,7 +567,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200.0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((UInt16)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
                     SetMaskValue(65535, this.ushortvalue, 35);
                     lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                     System.Threading.Monitor.Exit(this);

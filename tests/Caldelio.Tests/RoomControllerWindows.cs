@@ -85,10 +85,8 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", Return);
                 Assert.True(w.Device.Logged("write 14..14 = 0x08CA"));
 
-                day.Text = "-5";
-                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", Return);
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
-                Assert.Equal("22.5", day.Text);
+                // A negative setpoint inside the range is sent as two's complement.
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "-5", "write 14..14 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -347,6 +345,7 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("12:59:37", w.Get<TextBox>("Tb_RTC_Time").Text);
                 WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayCoolingTemp", "-5", "write 17..17 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -358,6 +357,7 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "-5", "write 14..14 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -369,6 +369,7 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("-2.00°C", w.Get<TextBox>("TbOutsideTemp").Text.Replace(',', '.'));
                 WritesAndRefuses(w, "Tb_ControllerSettings_Iconst", "120", "write 27..27 = 0x0078", "70000", "Only number (0 -> 65535)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "-5", "write 14..14 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
 
                 // The inputs page loads the inputs (register 25: bit 8 regulation, bit 10 normally open).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("tabPageInputs");
