@@ -56,7 +56,7 @@ namespace Caldelio
                 Thread.Sleep(300);
 
                 //rok
-                long timesync_C = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                long timesync_C = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 0x2);
                 // In this branch the year register 0x33 is written before the month and day
                 // register 0x32. The manual branch writes them the other way round.
@@ -851,7 +851,7 @@ namespace Caldelio
                 // Only Return commits the value. Other keys pass through unchecked.
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
+                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                     {
                         // Monitor.Enter(this) holds the form lock while the register is written
                         // and lastvalue is updated.
@@ -865,7 +865,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 25,5)";
                         string caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(message, caption, buttons);
@@ -877,7 +877,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);
@@ -891,7 +891,7 @@ namespace Caldelio
             {
                 // Leaving the box applies the same check and write as pressing Return, so a value
                 // is committed either way.
-                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
+                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     ushort valuecastup = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) * 10));
@@ -901,7 +901,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(message, caption, buttons);
@@ -910,7 +910,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);

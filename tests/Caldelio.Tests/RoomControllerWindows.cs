@@ -354,10 +354,15 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC120", "5:4120:0100", "5:21=2150"))
             {
+                // Synchronizing with the PC time before the first reading writes the PC's year.
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.True(w.Device.Logged(string.Format("write 51..51 = 0x00{0:D2}", DateTime.Now.Year - 2000)));
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "-5", "write 14..14 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
+                // The show time is sent in tenths into the low byte of register 41.
+                WritesAndRefuses(w, "Tb_ControllerSettings_Showtime", "2.5", "write 41..41 = 0x0019", "30", "Only number (0 -> 25,5)");
             }
         }
 
