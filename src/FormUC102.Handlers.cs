@@ -1034,7 +1034,7 @@ namespace Caldelio
                 // Only Return commits the value. Other keys pass through unchecked.
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
+                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                     {
                         // Monitor.Enter(this) holds the form lock while the register is written
                         // and lastvalue is updated.
@@ -1048,7 +1048,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 25,5)";
                         string caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(message, caption, buttons);
@@ -1060,7 +1060,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);
@@ -1074,7 +1074,7 @@ namespace Caldelio
             {
                 // Leaving the box applies the same check and write as pressing Return, so a value
                 // is committed either way.
-                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
+                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     ushort valuecastup = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) * 10));
@@ -1084,7 +1084,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(message, caption, buttons);
@@ -1093,7 +1093,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);

@@ -632,9 +632,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The show time is accepted from 0 to 255 inclusive. A single & is used, so
+                    // The show time is accepted from 0 to 25.5 inclusive. A single & is used, so
                     // both comparisons are evaluated.
-                    if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         // The time is scaled by 10 and converted through Int64 first.
@@ -649,7 +649,7 @@ namespace Caldelio
 
                     else
                     {
-                        var message = "Only number (0 -> 255)";
+                        var message = "Only number (0 -> 25,5)";
                         // The title names the setting, not the range as the temperature dialogs
                         // do.
                         var title = "Show time";
@@ -661,7 +661,7 @@ namespace Caldelio
             }
             catch (Exception )
             {
-                var message = "Only number (0 -> 255)";
+                var message = "Only number (0 -> 25,5)";
                 var title = "Show time";
                 var buttons = MessageBoxButtons.OK;
                 var result = MessageBox.Show(message, title, buttons);
@@ -677,7 +677,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     var temp = Convert.ToUInt16((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) * 10)));
@@ -688,7 +688,7 @@ namespace Caldelio
 
                 else
                 {
-                    var message = "Only number (0 -> 255)";
+                    var message = "Only number (0 -> 25,5)";
                     var title = "Show time";
                     var buttons = MessageBoxButtons.OK;
                     var result = MessageBox.Show(message, title, buttons);
@@ -697,7 +697,7 @@ namespace Caldelio
             }
             catch (Exception )
             {
-                var message = "Only number (0 -> 255)";
+                var message = "Only number (0 -> 25,5)";
                 var title = "Show time";
                 var buttons = MessageBoxButtons.OK;
                 var result = MessageBox.Show(message, title, buttons);

@@ -825,7 +825,7 @@ namespace Caldelio
             lastvalue = Tb_ControllerSettings_ShowTime.Text;
         }
         /// <summary>
-        /// Show time accepts 0 to 255 inclusive, stores it in tenths in register 41, and uses an
+        /// Show time accepts 0 to 25.5 inclusive, stores it in tenths in register 41, and uses an
         /// 8-bit mask.
         /// </summary>
         private void Tb_ControllerSettings_ShowTime_KeyDown(object sender, KeyEventArgs e)
@@ -837,7 +837,7 @@ namespace Caldelio
 
                 // Unlike the temperature fields, this is a plain inclusive range check using &.
                 // Both sides are evaluated, which is harmless because both only read the text.
-                if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     ushort value;
@@ -852,7 +852,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     // The caption names the field, unlike the temperature boxes, which repeat the
                     // message as the caption.
                     string caption = "Show time";
@@ -870,7 +870,7 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
@@ -893,7 +893,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     ushort value;
@@ -906,7 +906,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
@@ -921,7 +921,7 @@ namespace Caldelio
             
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
