@@ -168,9 +168,9 @@ namespace Caldelio
             Int64 tempScreen;
             tempScreen = (Int64)valuemask;
             // The low byte is the show time in tenths and the high byte is the edit return time in
-            // whole units. A raw 0x0A32 gives 5 and 10.
+            // whole units. A raw 0x0A32 gives 5.0 and 10.
             tempvalue = Convert.ToDouble(tempScreen & 0xff) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", tempvalue);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", tempvalue);
             tempvalue = Convert.ToDouble((tempScreen & 0xff00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", tempvalue);
             valuemask = m100Variables[6].GetInt64(ValueSelection.Value, out mAttribute, ValueTransformation.Swap);
