@@ -33,7 +33,7 @@ namespace Caldelio
             // whatever the new variables held before any poll.
             mDriver.UpdateItem(mStatusItem);
             // The first register is a bit field. Bits 1, 2, 16, 64 and 128 each pick one of two
-            // radio buttons, so one side is always checked. Bit 32 only ever ticks its box.
+            // radio buttons, so one side is always checked. Bit 32 ticks or clears its box.
             lreg = m100Variables[0].GetInt64(ValueSelection.Direct, out attributes);
             if ((lreg & 1) > 0)
             {
@@ -62,6 +62,10 @@ namespace Caldelio
             if ((lreg & 32) > 0)
             {
                 Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
+            }
+            else
+            {
+                Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
             }
             if ((lreg & 64) > 0)
             {
