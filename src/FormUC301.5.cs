@@ -868,7 +868,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Show time is accepted from 0 to 255, scaled by 10 and written to the low byte of
+        /// Show time is accepted from 0 to 25.5, scaled by 10 and written to the low byte of
         /// register 41. The same rollback rules apply as for the temperature fields.
         /// </summary>
         private void Tb_ControllerSettings_Showtime_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -877,7 +877,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
+                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         ushort value = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) * 10);
@@ -887,7 +887,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        String message = "Only number (0 -> 255)";
+                        String message = "Only number (0 -> 25,5)";
                         String caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
@@ -901,7 +901,7 @@ namespace Caldelio
 
             catch (System.Exception)
             {
-                String message = "Only number (0 -> 255)";
+                String message = "Only number (0 -> 25,5)";
                 String caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
@@ -916,7 +916,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
+                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     ushort value = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) * 10);
@@ -926,7 +926,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    String message = "Only number (0 -> 255)";
+                    String message = "Only number (0 -> 25,5)";
                     String caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
@@ -939,7 +939,7 @@ namespace Caldelio
 
             catch (System.Exception)
             {
-                String message = "Only number (0 -> 255)";
+                String message = "Only number (0 -> 25,5)";
                 String caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;

@@ -680,7 +680,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (Convert.ToDouble(TbShowTime.Text) <= 255 & Convert.ToDouble(TbShowTime.Text) >= 0)
+					if (Convert.ToDouble(TbShowTime.Text) <= 25.5 & Convert.ToDouble(TbShowTime.Text) >= 0)
 					{
 						System.Threading.Monitor.Enter(this);
 						ushort num = (ushort)Convert.ToInt64(Convert.ToDouble(TbShowTime.Text) * 10);
@@ -690,7 +690,7 @@ namespace Caldelio
 					}
 					else
 					{
-						string text = "Only number (0 -> 255)";
+						string text = "Only number (0 -> 25,5)";
 						string text2 = "Show time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
 						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
@@ -700,7 +700,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text = "Only number (0 -> 255)";
+				string text = "Only number (0 -> 25,5)";
 				string text2 = "Show time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
@@ -712,7 +712,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(TbShowTime.Text) <= 255 & Convert.ToDouble(TbShowTime.Text) >= 0)
+				if (Convert.ToDouble(TbShowTime.Text) <= 25.5 & Convert.ToDouble(TbShowTime.Text) >= 0)
 				{
 					System.Threading.Monitor.Enter(this);
 					ushort num = (ushort)Convert.ToInt64(Convert.ToDouble(TbShowTime.Text) * 10);
@@ -721,7 +721,7 @@ namespace Caldelio
 					System.Threading.Monitor.Exit(this);
 					return;
 				}
-				string text = "Only number (0 -> 255)";
+				string text = "Only number (0 -> 25,5)";
 				string text2 = "Show time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
@@ -729,7 +729,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text = "Only number (0 -> 255)";
+				string text = "Only number (0 -> 25,5)";
 				string text2 = "Show time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
