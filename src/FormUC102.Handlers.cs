@@ -709,7 +709,7 @@ namespace Caldelio
         private void TbOutsideTemp_Enter(object sender, EventArgs e)
         {
             ReadingTimer.Enabled = false;
-            TbOutsideTemp.Text = lastvalue;
+            lastvalue = TbOutsideTemp.Text;
         }
 
         private void TbOutsideTemp_KeyDown(object sender, KeyEventArgs e)
