@@ -740,8 +740,8 @@ namespace Caldelio
 		}
 
 		/// <summary>
-		/// The day heating setpoint goes to register 14 as an unsigned count of hundredths. For
-		/// example, 21.5 becomes 2150.
+		/// The day heating setpoint goes to register 14 as a count of hundredths, a negative
+		/// one as its 16-bit two's complement. For example, 21.5 becomes 2150.
 		/// </summary>
 		void Tb_Temperature_SetDayHeatingTemp_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
@@ -752,9 +752,8 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.00))
 					{
 						System.Threading.Monitor.Enter(this);
-						// Convert.ToUInt16 throws on a negative or oversized result. That lands in
-						// the catch block, which restores the previous text without writing.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+						// A negative result is sent as its 16-bit two's complement.
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 14);
 						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 						System.Threading.Monitor.Exit(this);
@@ -787,7 +786,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.00))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 14);
 					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 					System.Threading.Monitor.Exit(this);
@@ -829,7 +828,7 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 15);
 						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 						System.Threading.Monitor.Exit(this);
@@ -862,7 +861,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 15);
 					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 					System.Threading.Monitor.Exit(this);
@@ -904,7 +903,7 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.00))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 16);
 						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 						System.Threading.Monitor.Exit(this);
@@ -937,7 +936,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.00))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 16);
 					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 					System.Threading.Monitor.Exit(this);

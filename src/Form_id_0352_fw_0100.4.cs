@@ -26,9 +26,9 @@ namespace Caldelio
                     // both change together.
                     System.Threading.Monitor.Enter(this);
                     // The setpoint is stored in hundredths. For example, 21.5 becomes 2150 and
-                    // 19.99 becomes 1999. Convert.ToUInt16 rounds a fractional result to the
+                    // 19.99 becomes 1999. Convert.ToInt16 rounds a fractional result to the
                     // nearest whole number.
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                     // Writes register 17 with a full 16-bit mask, so the whole register is
                     // replaced.
                     SetMaskValue(65535, ushortvalue, 17);
@@ -83,7 +83,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 17);
 
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
@@ -144,7 +144,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     // Hundredths of a degree; for example, 18.25 becomes 1825.
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 18);
 
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
@@ -196,7 +196,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 18);
 
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
@@ -249,7 +249,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 19);
 
                         lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
@@ -301,7 +301,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 19);
 
                     lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
@@ -588,7 +588,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 34);
 
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
@@ -637,7 +637,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 34);
 
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
@@ -697,7 +697,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 35);
 
                         lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
@@ -748,7 +748,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 35);
 
                     lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
