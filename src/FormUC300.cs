@@ -379,10 +379,9 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return) {
 					if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200) {
 						Monitor.Enter(this);
-						// The setpoint is scaled to hundredths and converted to UInt16. For
-						// example, 21.5 becomes 2150. A value that does not fit in UInt16 throws
-						// OverflowException and is reverted in the catch block.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+						// The setpoint is scaled to hundredths, for example 21.5 becomes 2150; a
+						// negative value is sent as its 16-bit two's complement.
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
 						// The 0xFFFF mask replaces the whole day setpoint register, number 14.
 						SetMaskValue(0xFFFF, ushortvalue, 14);
 						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
@@ -407,7 +406,7 @@ namespace Caldelio
 			try {
 				if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200) {
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 14);
 					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -435,7 +434,7 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return) {
 					if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200) {
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
 						// The night setpoint uses the same conversion as the day setpoint but goes
 						// to register 15.
 						SetMaskValue(0xFFFF, ushortvalue, 15);
@@ -461,7 +460,7 @@ namespace Caldelio
 			try {
 				if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200) {
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 15);
 					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -489,7 +488,7 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return) {
 					if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200) {
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
 						// The depression setpoint uses the same conversion but goes to register
 						// 16.
 						SetMaskValue(0xFFFF, ushortvalue, 16);
@@ -515,7 +514,7 @@ namespace Caldelio
 			try {
 				if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200) {
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 16);
 					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 					Monitor.Exit(this);
