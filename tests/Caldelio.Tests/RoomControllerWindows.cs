@@ -340,10 +340,12 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC150_ShowsClockAndWritesProportionalBand()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC150", "5:4150:0100", "5:49=0x5937", "5:50=0x0012"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC150", "5:4150:0100", "5:49=0x5937", "5:50=0x0012", "5:41=0x0019"))
             {
                 w.Read();
                 Assert.Equal("12:59:37", w.Get<TextBox>("Tb_RTC_Time").Text);
+                // The show time is kept in tenths of a second.
+                Assert.Equal("2.5", w.Get<TextBox>("Tb_ControllerSettings_ShowTime").Text.Replace(',', '.'));
                 WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayCoolingTemp", "-5", "write 17..17 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
             }
@@ -363,6 +365,11 @@ namespace Caldelio.Tests
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "-5", "write 14..14 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
                 // The show time is sent in tenths into the low byte of register 41.
                 WritesAndRefuses(w, "Tb_ControllerSettings_Showtime", "2.5", "write 41..41 = 0x0019", "30", "Only number (0 -> 25,5)");
+                // Entering the outside temperature box keeps what it shows.
+                TextBox outside = w.Get<TextBox>("TbOutsideTemp");
+                string shown = outside.Text;
+                w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
+                Assert.Equal(shown, outside.Text);
             }
         }
 
