@@ -90,8 +90,13 @@ namespace Caldelio
             else
             {
                 // This is the same minute/second packing as the PC branch, taken from the text
-                // boxes. Convert.ToInt16 throws on empty or non-numeric text.
+                // boxes. Convert.ToInt16 throws on empty or non-numeric text; every box is parsed
+                // before the first write, so a bad entry stops the sync before anything is sent.
                 TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                System.Convert.ToInt16(TbSynchronizeHour.Text);
+                System.Convert.ToInt16(TbSynchronizeMonth.Text);
+                System.Convert.ToInt16(TbSynchronizeDaynumber.Text);
+                System.Convert.ToInt16(TbSynchronizeYear.Text);
                 long temp = (((entered.Minutes / 10) << 12)
                  + ((entered.Minutes % 10) << 8)
                  + ((entered.Seconds / 10) << 4)
@@ -151,6 +156,10 @@ namespace Caldelio
                 SetMaskValue(65535, (ushort)temp, 51);
                 System.Threading.Thread.Sleep(500);
             }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
