@@ -78,8 +78,13 @@ namespace Caldelio
             else
             {
                 // The typed minute and second are packed the same way as the PC time, with the
-                // same added second.
+                // same added second. Every box is parsed before the first write, so a bad entry
+                // stops the sync before anything is sent.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Convert.ToInt16(TbSynchronizeHour.Text);
+                Convert.ToInt16(TbSynchronizeMonth.Text);
+                Convert.ToInt16(TbSynchronizeDaynumber.Text);
+                Convert.ToInt16(TbSynchronizeYear.Text);
                 long wbvalue = (entered.Minutes / 10 << 12) +
                                (entered.Minutes % 10 << 8) +
                                (entered.Seconds / 10 << 4) +
@@ -131,6 +136,10 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
 
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
