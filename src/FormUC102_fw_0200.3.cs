@@ -821,9 +821,13 @@ namespace Caldelio
 			}
 			else
 			{
-				// Non-numeric or empty boxes make Convert.ToInt16 throw here. Nothing in this
-				// method catches it.
+				// Non-numeric or empty boxes make Convert.ToInt16 throw here. Every box is parsed
+				// before the first write, so a bad entry stops the sync before anything is sent.
 				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+				Convert.ToInt16(TbSynchronizeHour.Text);
+				Convert.ToInt16(TbSynchronizeMonth.Text);
+				Convert.ToInt16(TbSynchronizeDaynumber.Text);
+				Convert.ToInt16(TbSynchronizeYear.Text);
 				long val = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 				SetMaskValue(1L, 1L, 2);
 				SetMaskValue(65535L, val, 48);
@@ -869,6 +873,10 @@ namespace Caldelio
 				SetMaskValue(65535L, val, 51);
 				System.Threading.Thread.Sleep(500);
 			}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
 			}
 			finally
 			{
