@@ -651,7 +651,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255) && (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5) && (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         // The value is scaled by 10 and written under mask 0x00FF, so only the low
@@ -664,7 +664,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 25,5)";
                         string caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
@@ -677,7 +677,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
@@ -693,7 +693,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255) && (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5) && (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     UInt16 value = (UInt16)Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text)) * 10);
@@ -704,7 +704,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
@@ -716,7 +716,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
