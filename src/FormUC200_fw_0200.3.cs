@@ -47,6 +47,10 @@ namespace Caldelio
 			{
 				this.Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
 			}
+			else
+			{
+				this.Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
+			}
 			if ((64L & registerValue) > 0)
 			{
 				this.Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true;

@@ -50,11 +50,14 @@ namespace Caldelio
                 RbValveExcerciseOff.Checked = true;
             }
 
-            // The check box is only set when bit 5 is on. A clear bit leaves the box as it already
-            // is.
+            // The check box follows bit 5.
             if ((value & 32) > 0)
             {
                 Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
+            }
+            else
+            {
+                Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
             }
 
             // Bit 6 enables reset of temperature correction. Bit 7 selects the regulation type.

@@ -38,10 +38,9 @@ namespace Caldelio
             if ((i & 0x10L) > 0)
                 Rb_ControllerSettings_ValveExcercise_ON.Checked = true;
             else RbValveExcerciseOff.Checked = true;
-            // Only a set bit changes this check box. A clear bit leaves it as it was, since
-            // nothing here unchecks it.
             if ((i & 0x20L) > 0)
                 Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
+            else Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
             if ((i & 0x40L) > 0)
                 Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true;
             else ResetTempCorrectionDisable.Checked = true;

@@ -32,7 +32,7 @@ namespace Caldelio
             if ((regconfig & 0x01) > 0) RbPmResidential.Checked = true; else Rb_ControllerSettings_PresenceMode_Hotel.Checked = true;
             if ((regconfig & 0x02) > 0) Rb_ControllerSettings_TempCorr_Absolute.Checked = true; else RbTcRelative.Checked = true;
             if ((regconfig & 0x10) > 0) Rb_ControllerSettings_ValveExcercise_ON.Checked = true; else RbValveExcerciseOff.Checked = true;
-            if ((regconfig & 0x20) > 0) Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
+            if ((regconfig & 0x20) > 0) Chb_ControllerSettings_Valvepolarity_NO.Checked = true; else Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
             if ((regconfig & 0x40) > 0) Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true; else ResetTempCorrectionDisable.Checked = true;
             if ((regconfig & 0x80) > 0) Chb_ControllerSettings_RegulationType_PI.Checked = true; else RegulationTypePI.Checked = true;
             Int64 p_ide = m100Variables[1].GetInt64(ValueSelection.DriverUpdate, out attributes);

@@ -46,9 +46,7 @@ namespace Caldelio {
             RbValveExcerciseOff.Checked = true;
       }
 
-      // Only the set case is handled here, so a cleared bit leaves this check box as it already
-      // was.
-      if ((value & 0x0020) > 0) Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
+      if ((value & 0x0020) > 0) Chb_ControllerSettings_Valvepolarity_NO.Checked = true; else Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
 
       if ((value & 0x0040) > 0) {
             Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true;

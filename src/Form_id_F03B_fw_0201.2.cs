@@ -61,9 +61,11 @@ namespace Caldelio {
                 RbValveExcerciseOff.Checked = true;
             }
 
-            // Only the set case is handled here, so a clear bit leaves the check box as it was.
             if ((regmodecode & 0x0020) > 0) { //Bit5==1
                 Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
+            }
+            else { //Bit5==0
+                Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
             }
 
             if ((regmodecode & 0x0040) > 0) { //Bit6==1
