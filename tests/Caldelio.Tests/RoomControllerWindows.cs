@@ -251,6 +251,8 @@ namespace Caldelio.Tests
             {
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                // Show time goes in tenths into the low byte of register 41: 30 s does not fit.
+                WritesAndRefuses(w, "Tb_ControllerSettings_Showtime", "12.5", "write 41..41 = 0x007D", "30", "Only number (0 -> 25,5)");
 
                 // Register 25 shows residential presence and absolute correction side by side; choosing
                 // hotel writes bit 0 alone and leaves the correction as it was.
