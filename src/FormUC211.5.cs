@@ -729,7 +729,7 @@ namespace Caldelio
                     if (Convert.ToDouble(this.TbOutsideTemp.Text) <= 199.99 ^ Convert.ToDouble(this.TbOutsideTemp.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        this.ushortvalue = Convert.ToUInt16((Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0));
+                        this.ushortvalue = (ushort)Convert.ToInt16((Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0));
                         this.SetMaskValue(65535L, this.ushortvalue, 21);
                         this.lastvalue = this.TbOutsideTemp.Text;
                         Monitor.Exit(this);
@@ -763,7 +763,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.TbOutsideTemp.Text) <= 199.99 ^ Convert.ToDouble(this.TbOutsideTemp.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    this.ushortvalue = Convert.ToUInt16((Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0));
+                    this.ushortvalue = (ushort)Convert.ToInt16((Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0));
                     this.SetMaskValue(65535L, this.ushortvalue, 21);
                     this.lastvalue = this.TbOutsideTemp.Text;
                     Monitor.Exit(this);
