@@ -276,8 +276,8 @@ namespace Caldelio
         /// </summary>
         private void Tb_Temperature_SetDayHeatingTemp_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Convert.ToUInt16 only accepts results within 0..65535 after scaling. Anything else
-            // throws and is reported through the catch with the same message.
+            // The scaled value goes through Int16, so a negative set point keeps its two's
+            // complement pattern. A parse error is reported through the catch with the same message.
             try
             {
                 // Check whether pressed Enter
@@ -291,7 +291,7 @@ namespace Caldelio
                         try
                         {
                             // Read value from TextBox
-                            ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
+                            ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100));
                             // Set value to ModBusDriver
                             SetMaskValue(0xFFFF, ushortvalue, 14);
                             //Save as last 
@@ -347,7 +347,7 @@ namespace Caldelio
                     //Lock thread
                     Monitor.Enter(this);
                     // Read value from TextBox
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100));
                     // Set value to ModBusDriver
                     SetMaskValue(0xFFFF, ushortvalue, 14);
                     //Save as last 
@@ -400,7 +400,7 @@ namespace Caldelio
         /// </summary>
         private void Tb_Temperature_SetNightHeatingTemp_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Errors from parsing or from the unsigned conversion are handled by the catch below.
+            // Errors from parsing are handled by the catch below.
             try
             {
                 // Check whether pressed Enter
@@ -412,7 +412,7 @@ namespace Caldelio
                         //Lock thread
                         Monitor.Enter(this);
                         // Read value from TextBox
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) * 100));
                         // Set value to ModBusDriver
                         SetMaskValue(0xFFFF, ushortvalue, 15);
                         //Save as last 
@@ -455,7 +455,7 @@ namespace Caldelio
         /// </summary>
         private void Tb_Temperature_SetNightHeatingTemp_Leave(object sender, System.EventArgs e)
         {
-            // An example: 18 becomes 1800. Convert.ToUInt16 rounds to the nearest integer, so
+            // An example: 18 becomes 1800. Convert.ToInt16 rounds to the nearest integer, so
             // extra decimals beyond two are rounded away.
             try
             {
@@ -465,7 +465,7 @@ namespace Caldelio
                     //Lock thread
                     Monitor.Enter(this);
                     // Read value from TextBox
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) * 100));
                     // Set value to ModBusDriver
                     SetMaskValue(0xFFFF, ushortvalue, 15);
                     //Save as last 
@@ -529,7 +529,7 @@ namespace Caldelio
                         //Lock thread
                         Monitor.Enter(this);
                         // Read value from TextBox
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)) * 100));
                         // Set value to ModBusDriver
                         SetMaskValue(0xFFFF, ushortvalue, 16);
                         //Save as last 
@@ -580,7 +580,7 @@ namespace Caldelio
                     //Lock thread
                     Monitor.Enter(this);
                     // Read value from TextBox
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)) * 100));
                     // Set value to ModBusDriver
                     SetMaskValue(0xFFFF, ushortvalue, 16);
                     //Save as last 
@@ -643,7 +643,7 @@ namespace Caldelio
                         //Lock thread
                         Monitor.Enter(this);
                         // Read value from TextBox
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)) * 100));
                         // Set value to ModBusDriver
                         SetMaskValue(0xFFFF, ushortvalue, 17);
                         //Save as last 
@@ -694,7 +694,7 @@ namespace Caldelio
                     //Lock thread
                     Monitor.Enter(this);
                     // Read value from TextBox
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)) * 100));
                     // Set value to ModBusDriver
                     SetMaskValue(0xFFFF, ushortvalue, 17);
                     //Save as last 
@@ -757,7 +757,7 @@ namespace Caldelio
                         //Lock thread
                         Monitor.Enter(this);
                         // Read value from TextBox
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)) * 100));
                         // Set value to ModBusDriver
                         SetMaskValue(0xFFFF, ushortvalue, 18);
                         //Save as last 
@@ -808,7 +808,7 @@ namespace Caldelio
                     //Lock thread
                     Monitor.Enter(this);
                     // Read value from TextBox
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)) * 100));
                     // Set value to ModBusDriver
                     SetMaskValue(0xFFFF, ushortvalue, 18);
                     //Save as last 
@@ -872,7 +872,7 @@ namespace Caldelio
                         //Lock thread
                         Monitor.Enter(this);
                         // Read value from TextBox
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text)) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text)) * 100));
                         // Set value to ModBusDriver
                         SetMaskValue(0xFFFF, ushortvalue, 19);
                         //Save as last 
@@ -923,7 +923,7 @@ namespace Caldelio
                     //Lock thread
                     Monitor.Enter(this);
                     // Read value from TextBox
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text)) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text)) * 100));
                     // Set value to ModBusDriver
                     SetMaskValue(0xFFFF, ushortvalue, 19);
                     //Save as last 

@@ -146,13 +146,12 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The condition accepts (-200, 199.99]. A negative value passes this check,
-                    // but Convert.ToUInt16 below throws for it, so that case ends in the catch
-                    // block.
+                    // The condition accepts (-200, 199.99]. A negative value is written in its
+                    // two's complement pattern.
                     if (Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        this.ushortvalue = Convert.ToUInt16((Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
+                        this.ushortvalue = (ushort)Convert.ToInt16((Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
                         this.SetMaskValue(65535L, this.ushortvalue, 34);
                         this.lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
                         Monitor.Exit(this);
@@ -186,7 +185,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    this.ushortvalue = Convert.ToUInt16((Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
+                    this.ushortvalue = (ushort)Convert.ToInt16((Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
                     this.SetMaskValue(65535L, this.ushortvalue, 34);
                     this.lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -226,7 +225,7 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        this.ushortvalue = Convert.ToUInt16((Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
+                        this.ushortvalue = (ushort)Convert.ToInt16((Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
                         this.SetMaskValue(65535L, this.ushortvalue, 35);
                         this.lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
                         Monitor.Exit(this);
@@ -260,7 +259,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    this.ushortvalue = Convert.ToUInt16((Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
+                    this.ushortvalue = (ushort)Convert.ToInt16((Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
                     this.SetMaskValue(65535L, this.ushortvalue, 35);
                     this.lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
                     Monitor.Exit(this);

@@ -39,10 +39,10 @@ namespace Caldelio
                         try
                         {
                             // Scales to hundredths of a degree. For example, 21.5 becomes 2150.
-                            // Convert.ToUInt16 rounds to the nearest integer, so 21.555 gives 2156
-                            // (2155.5 rounds to even). A result outside 0..65535 throws and lands in
-                            // the catch below.
-                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                            // Convert.ToInt16 rounds to the nearest integer, so 21.555 gives 2156
+                            // (2155.5 rounds to even), and a negative value keeps its two's
+                            // complement pattern.
+                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                             // Writes the scaled value to register 14. Each setpoint box uses its own
                             // register number, which must stay in step with the device map.
                             SetMaskValue(65535, ushortvalue, 14);
@@ -99,7 +99,7 @@ namespace Caldelio
                     {
                         // Hundredths of a degree, rounded to the nearest integer. For example, 18.25
                         // becomes 1825.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     }
@@ -152,7 +152,7 @@ namespace Caldelio
                         try
                         {
                             // For example, 17 becomes 1700.
-                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                             SetMaskValue(65535, ushortvalue, 15);
                             lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         }
@@ -194,7 +194,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 15);
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     }
@@ -245,7 +245,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                             SetMaskValue(65535, ushortvalue, 16);
                             lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         }
@@ -286,7 +286,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 16);
                         lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     }
@@ -337,7 +337,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                             SetMaskValue(65535, ushortvalue, 17);
                             lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                         }
@@ -378,7 +378,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 17);
                         lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                     }
@@ -428,7 +428,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                             SetMaskValue(65535, ushortvalue, 18);
                             lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                         }
@@ -469,7 +469,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 18);
                         lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                     }
@@ -519,7 +519,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                             SetMaskValue(65535, ushortvalue, 19);
                             lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                         }
@@ -560,7 +560,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 19);
                         lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                     }
@@ -785,7 +785,7 @@ namespace Caldelio
                         try
                         {
                             // For example, 16 becomes 1600.
-                            ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                             SetMaskValue(65535, ushortvalue, 34);
                             lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         }

@@ -84,7 +84,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0);
+                            this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
                             // Register 35 holds the maximum temperature, scaled to hundredths the same
                             // way as the minimum in register 34.
                             this.SetMaskValue(65535L, (ulong)this.ushortvalue, 35);
@@ -327,7 +327,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0);
+                            this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0));
                             // The outside temperature goes to register 21, in hundredths, for example
                             // 5.25 becomes 525.
                             this.SetMaskValue(65535L, (ulong)this.ushortvalue, 21);
