@@ -1041,14 +1041,14 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 &
+                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 &
                         Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         // Stored in tenths, e.g. 12.3 becomes 123. Convert.ToUInt16 rounds a
                         // double half to even, so 1.25 becomes 12.5 and then 12.
                         UInt16 value = Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) * 10);
-                        // The 0xFF mask is applied to a value that can reach 2550.
+                        // The upper limit of 25.5 keeps the value within the 0xFF mask.
                         SetMaskValue(0xFF, (UInt16)(value), 41);
                         lastvalue = Tb_ControllerSettings_Showtime.Text;
                         System.Threading.Monitor.Exit(this);
@@ -1056,7 +1056,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 25,5)";
                         string caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
@@ -1067,7 +1067,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
@@ -1083,7 +1083,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 &
+                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 &
                         Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
@@ -1095,7 +1095,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
@@ -1105,7 +1105,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
