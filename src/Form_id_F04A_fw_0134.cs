@@ -943,7 +943,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255) && (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5) && (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
                     {
                         // The write and the update of lastvalue happen under a lock on the form.
                         Monitor.Enter(this);
@@ -953,7 +953,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 25,5)";
                         string title = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult resultMassage = MessageBox.Show(message, title, buttons);
@@ -963,7 +963,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string title = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult resultMassage = MessageBox.Show(message, title, buttons);
@@ -978,7 +978,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255) && (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5) && (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     SetMaskValue(0xFF, (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) * 10), 41);
@@ -987,7 +987,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string title = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult resultMassage = MessageBox.Show(message, title, buttons);
@@ -996,7 +996,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string title = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult resultMassage = MessageBox.Show(message, title, buttons);

@@ -1029,7 +1029,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 &
+                    if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 &
                         Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                     {
                         // The form's monitor is held while the value is written and lastvalue is
@@ -1042,7 +1042,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 25,5)";
                         string caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
@@ -1054,7 +1054,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
@@ -1072,7 +1072,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 255 &
+                if (Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) <= 25.5 &
                     Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) >= 0)
                 {
                     Monitor.Enter(this);
@@ -1083,7 +1083,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
@@ -1094,7 +1094,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
