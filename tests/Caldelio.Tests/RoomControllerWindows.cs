@@ -209,6 +209,9 @@ namespace Caldelio.Tests
                 normal.Text = "Normally close";
                 w.Raise("CbInputsNormalStateDI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 25..25 = 0x0100"));
+
+                // The show time goes in tenths to the low byte of register 41: 30 would not fit.
+                WritesAndRefuses(w, "Tb_ControllerSettings_Showtime", "12.5", "write 41..41 = 0x007D", "30", "Only number (0 -> 25,5)");
             }
         }
 
@@ -221,6 +224,8 @@ namespace Caldelio.Tests
                 Assert.Equal("3", w.Get<TextBox>("TbFanSpeed").Text);
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                // A negative sensor correction is written in two's complement.
+                WritesAndRefuses(w, "Tb_ControllerSettings_TempSensorCorr", "-1.5", "write 36..36 = 0xFF6A", "250", "Only number (-199,99 -> +199,99)");
 
                 // Choosing "Fan mode" in the quick edit list writes the low byte of register 42 once.
                 ComboBox quick = w.Get<ComboBox>("Cb_ControllerSettings_QuickEditMode");
@@ -344,6 +349,10 @@ namespace Caldelio.Tests
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC220", "5:4220:0100", "5:41=0x0007"))
             {
                 WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                // A negative minimum user temperature is written in two's complement when the box is left.
+                w.Get<TextBox>("Tb_Temperature_MinUserSettingsTemp").Text = "-5";
+                w.Raise("Tb_Temperature_MinUserSettingsTemp", "Leave", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 34..34 = 0xFE0C"));
 
                 TextBox ret = w.Get<TextBox>("Tb_ControllerSettings_EditReturnTime");
                 ret.Text = "12";
