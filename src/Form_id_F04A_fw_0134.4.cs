@@ -261,7 +261,7 @@ namespace Caldelio
         private void TbOutsideTemp_Enter(object sender, System.EventArgs e)
         {
             ReadingTimer.Enabled = false;
-            TbOutsideTemp.Text = lastvalue;
+            lastvalue = TbOutsideTemp.Text;
         }
 
         private void TbOutsideTemp_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

@@ -377,10 +377,9 @@ namespace Caldelio
         private void TbOutsideTemp_Enter(object sender, EventArgs e)
         {
             ReadingTimer.Enabled = false;
-            // Unlike the other Enter handlers, this one writes lastvalue into the box instead of
-            // saving the box's text. The text shown on entry is therefore whatever field set
-            // lastvalue last.
-            TbOutsideTemp.Text = lastvalue;
+            // Like the other Enter handlers, this one saves the box's text so a rejected edit can
+            // be undone.
+            lastvalue = TbOutsideTemp.Text;
         }
 
         /// <summary>
