@@ -21,7 +21,7 @@ namespace Caldelio
 						// another thread taking the same lock never sees one of them without the
 						// other.
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100);
 						// The full 0xFFFF mask replaces all 16 bits of the target, and 14 selects
 						// which target SetMaskValue writes. Each field on this form passes its own
 						// number here.
@@ -71,7 +71,7 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					// Hundredths of a degree, so 19.75 is sent as 1975.
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100);
 					SetMaskValue(0xFFFF, (ushort)ushortvalue, 14);
 					lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
 					Monitor.Exit(this);	
@@ -115,7 +115,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= - 200))
 				{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100);
 						// Night heating uses target 15. The scaling and range are the same as day
 						// heating.
 						SetMaskValue(0xFFFF, (ushort)ushortvalue, 15);
@@ -151,7 +151,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= - 200))
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100);
 					SetMaskValue(0xFFFF, (ushort)ushortvalue, 15);
 					lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
 					Monitor.Exit(this);	
@@ -191,7 +191,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= - 200))
 				{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
 						// Setback heating uses target 16.
 						SetMaskValue(0xFFFF, (ushort)ushortvalue, 16);
                         lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
@@ -225,7 +225,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= - 200))
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
 					SetMaskValue(0xFFFF, (ushort)ushortvalue, 16);
 					lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
 					Monitor.Exit(this);	
@@ -265,7 +265,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) <= - 200))
 				{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100);
 						// Day cooling uses target 17.
 						SetMaskValue(0xFFFF, (ushort)ushortvalue, 17);
                         lastvalue = this.Tb_Temperature_SetDayCoolingTemp.Text;
@@ -299,7 +299,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) <= - 200))
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100);
 					SetMaskValue(0xFFFF, (ushort)ushortvalue, 17);
 					lastvalue = this.Tb_Temperature_SetDayCoolingTemp.Text;
 					Monitor.Exit(this);	
@@ -339,7 +339,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) <= - 200))
 				{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100);
 						// Night cooling uses target 18.
 						SetMaskValue(0xFFFF, (ushort)ushortvalue, 18);
                         lastvalue = this.Tb_Temperature_SetNightCoolingTemp.Text;
@@ -373,7 +373,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) <= - 200))
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100);
 					SetMaskValue(0xFFFF, (ushort)ushortvalue, 18);
 					lastvalue = this.Tb_Temperature_SetNightCoolingTemp.Text;
 					Monitor.Exit(this);	
@@ -413,7 +413,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) <= - 200))
 				{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
 						// Setback cooling uses target 19.
 						SetMaskValue(0xFFFF, (ushort)ushortvalue, 19);
 			
@@ -448,7 +448,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) <= - 200))
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
 					SetMaskValue(0xFFFF, (ushort)ushortvalue, 19);
 			
 					lastvalue = this.Tb_Temperature_SetDepressionCoolingTemp.Text;
@@ -656,7 +656,7 @@ namespace Caldelio
 				{
 						Monitor.Enter(this);
 						// Hundredths of a degree, so 16 becomes 1600.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100);
 						// The minimum user temperature uses target 34.
 						SetMaskValue(0xFFFF, (ushort)ushortvalue,34);
 						lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;

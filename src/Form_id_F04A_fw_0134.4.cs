@@ -22,7 +22,7 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     // The entry is stored in hundredths, so 21.5 becomes 2150; this register holds
                     // the minimum temperature.
-                    ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)) * 100);
+                    ushortvalue = (ushort)System.Convert.ToInt16((System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)) * 100);
                     // The mask 65535 covers all 16 bits, so the whole register is replaced rather
                     // than merged.
                     SetMaskValue(65535, ushortvalue, 34);
@@ -65,7 +65,7 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) && (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) > -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text)) * 100);
+                        ushortvalue = (ushort)System.Convert.ToInt16((System.Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text)) * 100);
                         // This uses the same scaling as the minimum field, with register 35 for
                         // the maximum.
                         SetMaskValue(65535, ushortvalue, 35);
@@ -93,7 +93,7 @@ namespace Caldelio
                 if ((System.Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) && (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) > -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text)) * 100);
+                    ushortvalue = (ushort)System.Convert.ToInt16((System.Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text)) * 100);
                     SetMaskValue(65535, ushortvalue, 35);
                     lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -275,7 +275,7 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // The outside temperature uses the same hundredths scaling as the limits,
                         // for example -5.25 becomes -525, and it is written to register 21.
-                        ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(TbOutsideTemp.Text)) * 100);
+                        ushortvalue = (ushort)System.Convert.ToInt16((System.Convert.ToDouble(TbOutsideTemp.Text)) * 100);
                         SetMaskValue(65535, ushortvalue, 21);
                         lastvalue = TbOutsideTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -302,7 +302,7 @@ namespace Caldelio
                 if ((System.Convert.ToDouble(TbOutsideTemp.Text) <= 199.99) && (Convert.ToDouble(TbOutsideTemp.Text) > -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(TbOutsideTemp.Text)) * 100);
+                    ushortvalue = (ushort)System.Convert.ToInt16((System.Convert.ToDouble(TbOutsideTemp.Text)) * 100);
                     SetMaskValue(65535, ushortvalue, 21);
                     lastvalue = TbOutsideTemp.Text;
                     System.Threading.Monitor.Exit(this);

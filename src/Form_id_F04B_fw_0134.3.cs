@@ -35,9 +35,9 @@ namespace Caldelio
 						// write with any other code that locks this form.
 						Monitor.Enter(this);
 						// The setpoint goes to the device in hundredths of a degree: 21.5 becomes
-						// 2150. Convert.ToUInt16 rounds a fractional product to the nearest whole
+						// 2150. Convert.ToInt16 rounds a fractional product to the nearest whole
 						// number instead of truncating it.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
 						// Writes the scaled value to item 14 with the full 16-bit mask. Each
 						// setpoint field uses its own index, from 14 to 19, then 32, 33 and 34.
 						SetMaskValue(65535L, ushortvalue, 14);
@@ -80,7 +80,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
 					SetMaskValue(65535L, ushortvalue, 14);
 					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -118,7 +118,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
 						// Night heating setpoint, item 15.
 						SetMaskValue(65535L, ushortvalue, 15);
 						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
@@ -151,7 +151,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
 					SetMaskValue(65535L, ushortvalue, 15);
 					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -189,7 +189,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
 						// Setback heating setpoint, item 16.
 						SetMaskValue(65535L, ushortvalue, 16);
 						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
@@ -222,7 +222,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
 					SetMaskValue(65535L, ushortvalue, 16);
 					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -260,7 +260,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
 						// Day cooling setpoint, item 17.
 						SetMaskValue(65535L, ushortvalue, 17);
 						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
@@ -293,7 +293,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
 					SetMaskValue(65535L, ushortvalue, 17);
 					lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
 					Monitor.Exit(this);
@@ -331,7 +331,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
 						// Night cooling setpoint, item 18.
 						SetMaskValue(65535L, ushortvalue, 18);
 						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
@@ -364,7 +364,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
 					SetMaskValue(65535L, ushortvalue, 18);
 					lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
 					Monitor.Exit(this);
@@ -402,7 +402,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
 						// Setback cooling setpoint, item 19.
 						SetMaskValue(65535L, ushortvalue, 19);
 						lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
@@ -435,7 +435,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
+					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
 					SetMaskValue(65535L, ushortvalue, 19);
 					lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
 					Monitor.Exit(this);
@@ -626,7 +626,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
+						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
 						// Item 34 holds the minimum user temperature in hundredths: 16 becomes
 						// 1600.
 						SetMaskValue(65535L, ushortvalue, 34);
