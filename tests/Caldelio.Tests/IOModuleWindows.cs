@@ -29,6 +29,9 @@ namespace Caldelio.Tests
                 w.Get<ComboBox>("CbRangeAI1").Text = "-5+5V";
                 w.Raise("CbRangeAI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 4..4 = 0x000B"));
+                // "Disable" is the sixth entry of AI5 to AI8: it clears the channel's enable bit.
+                w.Get<ComboBox>("CbRangeAI5").SelectedIndex = 5;
+                Assert.True(IdF0Windows.Logged(w, "write 14..14 = 0x00EF"));
                 IdF0Windows.RefusesNewAddress(w);
             }
         }

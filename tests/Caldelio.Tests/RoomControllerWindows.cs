@@ -273,7 +273,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC200BL_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200BL_fw_0200", "5:4200:0200", "5:21=0xFF38", "5:14=2150"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200BL_fw_0200", "5:4200:0200", "5:21=0xFF38", "5:14=2150", "5:32=300", "5:33=300"))
             {
                 w.Raise("refreshToolStripMenuItem", "Click", EventArgs.Empty);
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
@@ -281,6 +281,10 @@ namespace Caldelio.Tests
                 Assert.Equal("-2.00°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                // Register 32 keeps the lowest relative correction as a magnitude (the window
+                // writes -3 as 300): it shows -3.00 and a correction of -1 is taken.
+                PageShows(w, "Tb_Temperature_MinRelativeTempCorrection", "-3.00");
+                WritesAndRefuses(w, "Tb_Temperature_SetTempCorrection", "-1", "write 11..11 = 0xFF9C", "4", "Only number (");
             }
         }
 
