@@ -456,7 +456,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) <= 199.99 ^ Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) * 100.0);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) * 100.0));
                         SetMaskValue(65535L, ushortvalue, 36);
                         lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
                         Monitor.Exit(this);
@@ -487,7 +487,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) <= 199.99 ^ Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) * 100.0);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) * 100.0));
                     SetMaskValue(65535L, ushortvalue, 36);
                     lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
                     Monitor.Exit(this);
@@ -603,7 +603,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
                         SetMaskValue(65535L, ushortvalue, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -634,7 +634,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
                     SetMaskValue(65535L, ushortvalue, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     Monitor.Exit(this);

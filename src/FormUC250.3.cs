@@ -28,10 +28,9 @@ namespace Caldelio
                         // also locks this form.
                         Monitor.Enter(this);
                         // Two decimals become a whole number: 21.5 gives 2150 and 199.99 gives
-                        // 19999. Convert.ToUInt16 rounds to the nearest integer and throws
-                        // OverflowException for a negative result, so a negative entry that passes
-                        // the range check still ends in the catch block.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
+                        // 19999. Convert.ToInt16 rounds to the nearest integer; a negative
+                        // entry is stored in two's complement.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100));
                         SetMaskValue(65535, ushortvalue, 15);
                         // The text is stored only after a successful write, so a later bad entry
                         // restores the last value that was written.
@@ -67,9 +66,9 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    // The value is scaled by 100, so 18.25 gives 1825. A negative result throws
-                    // and is handled as invalid input.
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                    // The value is scaled by 100, so 18.25 gives 1825. A negative result is
+                    // stored in two's complement.
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -109,7 +108,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The value is scaled by 100, so 16 gives 1600. This handler writes to the
                         // register numbered 16.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 16);
                         lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -136,7 +135,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -174,7 +173,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The value is scaled by 100, so 24.5 gives 2450 for register 17.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 17);
                         lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                         Monitor.Exit(this);
@@ -202,7 +201,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 17);
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                     Monitor.Exit(this);
@@ -240,7 +239,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The value is scaled by 100 for register 18, so 26 gives 2600.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 18);
                         lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                         Monitor.Exit(this);
@@ -267,7 +266,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 18);
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                     Monitor.Exit(this);
@@ -305,7 +304,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The value is scaled by 100 for register 19, so 28.75 gives 2875.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 19);
                         lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                         Monitor.Exit(this);
@@ -332,7 +331,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 19);
                     lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                     Monitor.Exit(this);
@@ -500,13 +499,12 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The accepted range is -200 < value <= 199.99. A negative entry passes this
-                    // test but fails the UInt16 conversion below.
+                    // The accepted range is -200 < value <= 199.99.
                     if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
                         // The value is scaled by 100 for register 34, so 15 gives 1500.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text)*100));
                         SetMaskValue(65535, ushortvalue, 34);
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         Monitor.Exit(this);
@@ -533,7 +531,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -570,7 +568,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The value is scaled by 100 for register 35, so 30 gives 3000.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text)*100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text)*100));
                         SetMaskValue(65535, ushortvalue, 35);
                         lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                         Monitor.Exit(this);

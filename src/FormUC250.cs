@@ -305,9 +305,8 @@ namespace Caldelio
                         // same time as other code that locks the form.
                         System.Threading.Monitor.Enter(this);
                         // Scales to hundredths before the write. For example, 21.5 becomes 2150. A
-                        // negative result makes Convert.ToUInt16 throw, which lands in the catch
-                        // below and restores the previous text.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(TbOutsideTemp.Text) * 100);
+                        // negative result is stored in two's complement.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(TbOutsideTemp.Text) * 100));
                         // Writes all 16 bits of register 21.
                         SetMaskValue(65535, ushortvalue, 21);
                         // Only a successful write updates lastvalue, which is what every error
@@ -346,7 +345,7 @@ namespace Caldelio
                 if (Convert.ToDouble(TbOutsideTemp.Text) <= +199.99 ^ Convert.ToDouble(TbOutsideTemp.Text) <= -200)
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(TbOutsideTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(TbOutsideTemp.Text) * 100));
                     SetMaskValue(65535, ushortvalue, 21);
                     lastvalue = TbOutsideTemp.Text;
                     System.Threading.Monitor.Exit(this);

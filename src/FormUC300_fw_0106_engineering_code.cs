@@ -38,9 +38,9 @@ namespace Caldelio
                         // other code that locks the same form.
                         Monitor.Enter(this);
                         // Scaled to hundredths of a degree before writing, for example 21.5
-                        // becomes 2150. Convert.ToUInt16 rounds to the nearest integer and throws
-                        // when the result falls outside 0..65535.
-                        this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        // becomes 2150. Convert.ToInt16 rounds to the nearest integer; negative
+                        // values are stored in two's complement.
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                         // The mask 0xFFFF replaces the whole 16-bit register 14.
                         this.SetMaskValue((long)(0xFFFF), this.ushortvalue, 14); //Day Heating Temperature(14)
                         // lastvalue is refreshed only after the write, so a later rejection
@@ -75,7 +75,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // Same scaling as on Return: hundredths of a degree, rounded.
-                    this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                     this.SetMaskValue((long)(0xFFFF), this.ushortvalue, 14); //Day Heating Temperature(14)
                     this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -113,7 +113,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // For example 18 becomes 1800.
-                        this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                         this.SetMaskValue((long)(0xFFFF), this.ushortvalue, 15); //Night Heating Temperature (15)
                         this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -142,7 +142,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= (-200))
                 {
                     Monitor.Enter(this);
-                    this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                     this.SetMaskValue((long)(0xFFFF), this.ushortvalue, 15); //Night Heating Temperature (15)
                     this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -179,7 +179,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // For example 16.25 becomes 1625.
-                        this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                         this.SetMaskValue((long)(0xFFFF), this.ushortvalue, 16); //Depression Heating Temperature (16)
                         this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -208,7 +208,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= (-200))
                 {
                     Monitor.Enter(this);
-                    this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                     this.SetMaskValue((long)(0xFFFF), this.ushortvalue, 16); //Depression Heating Temperature (16)
                     this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
                     Monitor.Exit(this);

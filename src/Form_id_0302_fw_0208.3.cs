@@ -454,9 +454,9 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         // The setpoint is stored in hundredths, for example 21.5 becomes 2150.
-                        // Convert.ToUInt16 rounds the result and throws for values outside 0 to
-                        // 65535, which sends the input to the catch below.
-                        this.ushortvalue = System.Convert.ToUInt16(System.Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+                        // Convert.ToInt16 rounds the result; negative values are stored in two's
+                        // complement.
+                        this.ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
                         // Mask 65535 replaces the whole of register 14 with the new setpoint.
                         this.SetMaskValue(65535L, this.ushortvalue, 14);
                         this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
@@ -483,7 +483,7 @@ namespace Caldelio
                 if (System.Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
                 {
                     System.Threading.Monitor.Enter(this);
-                    this.ushortvalue = System.Convert.ToUInt16(System.Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+                    this.ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
                     this.SetMaskValue(65535L, this.ushortvalue, 14);
                     this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -520,7 +520,7 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // The night setpoint is stored in hundredths, for example 18 becomes 1800,
                         // and replaces all of register 15.
-                        this.ushortvalue = System.Convert.ToUInt16(System.Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+                        this.ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
                         this.SetMaskValue(65535L, this.ushortvalue, 15);
                         this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -546,7 +546,7 @@ namespace Caldelio
                 if (System.Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0)
                 {
                     System.Threading.Monitor.Enter(this);
-                    this.ushortvalue = System.Convert.ToUInt16(System.Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+                    this.ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
                     this.SetMaskValue(65535L, this.ushortvalue, 15);
                     this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -583,7 +583,7 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // The depression setpoint is stored in hundredths, for example 16.5
                         // becomes 1650, and replaces all of register 16.
-                        this.ushortvalue = System.Convert.ToUInt16(System.Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+                        this.ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
                         this.SetMaskValue(65535L, this.ushortvalue, 16);
                         this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -609,7 +609,7 @@ namespace Caldelio
                 if (System.Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0)
                 {
                     System.Threading.Monitor.Enter(this);
-                    this.ushortvalue = System.Convert.ToUInt16(System.Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+                    this.ushortvalue = unchecked((ushort)System.Convert.ToInt16(System.Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
                     this.SetMaskValue(65535L, this.ushortvalue, 16);
                     this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);

@@ -517,8 +517,8 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// The heating setpoints use the same signed range check as the sensor corrections but are
-        /// converted as unsigned.
+        /// The heating setpoints use the same signed range check as the sensor corrections and are
+        /// stored in two's complement.
         /// </summary>
         private void Tb_Temperature_SetDayHeatingTemp_KeyDown(object sender, KeyEventArgs e)
         {
@@ -530,10 +530,9 @@ namespace Caldelio
                     if (((Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)))
                     {
                         Monitor.Enter(this);
-                        // Convert.ToUInt16 throws OverflowException for any negative result. A
-                        // setpoint such as -5 passes the range check but then goes to the catch
-                        // and is restored without being written. For example, 21.5 becomes 2150.
-                        this.ushortvalue = Convert.ToUInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
+                        // A negative setpoint such as -5 is stored in two's complement. For
+                        // example, 21.5 becomes 2150.
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0)));
                         // The mask 0xFFFF covers the whole register 14, so this write replaces all
                         // of it.
                         this.SetMaskValue(0xffffL, this.ushortvalue, 14);
@@ -568,9 +567,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)))
                 {
                     Monitor.Enter(this);
-                    // This is the same unsigned conversion as the KeyDown handler, so negative
-                    // entries end in the catch here as well.
-                    this.ushortvalue = Convert.ToUInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
+                    // This is the same conversion as the KeyDown handler.
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0)));
                     this.SetMaskValue(0xffffL, this.ushortvalue, 14);
                     this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -610,9 +608,8 @@ namespace Caldelio
                     if (((Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0)))
                     {
                         Monitor.Enter(this);
-                        // For example, 18 becomes 1800. A negative entry throws here and the
-                        // previous text is restored.
-                        this.ushortvalue = Convert.ToUInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
+                        // For example, 18 becomes 1800.
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0)));
                         this.SetMaskValue(0xffffL, this.ushortvalue, 0x0f);
                         this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -646,7 +643,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This is the same conversion and full-register write to 0x0F as the KeyDown
                     // handler.
-                    this.ushortvalue = Convert.ToUInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0)));
                     this.SetMaskValue(0xffffL, this.ushortvalue, 0x0f);
                     this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -686,9 +683,8 @@ namespace Caldelio
                     if (((Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0)))
                     {
                         Monitor.Enter(this);
-                        // For example, 16.25 becomes 1625. A negative entry throws
-                        // OverflowException and is not written.
-                        this.ushortvalue = Convert.ToUInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
+                        // For example, 16.25 becomes 1625.
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0)));
                         this.SetMaskValue(0xffffL, this.ushortvalue, 0x10);
                         this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -722,7 +718,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This is the same conversion and full-register write to 0x10 as the KeyDown
                     // handler.
-                    this.ushortvalue = Convert.ToUInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0)));
                     this.SetMaskValue(0xffffL, this.ushortvalue, 0x10);
                     this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
                     Monitor.Exit(this);

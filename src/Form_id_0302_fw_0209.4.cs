@@ -172,7 +172,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The value is scaled to hundredths; 21.37 becomes 2137 for register 34.
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text))*100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text))*100));
                         SetMaskValue(65535, ushortvalue, 34);
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         Monitor.Exit(this);
@@ -200,7 +200,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text))*100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text))*100));
                     SetMaskValue(65535, ushortvalue, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -237,7 +237,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text))*100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text))*100));
                         SetMaskValue(65535, ushortvalue, 35);
                         lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                         Monitor.Exit(this);
@@ -264,7 +264,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text))*100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text))*100));
                     SetMaskValue(65535, ushortvalue, 35);
                     lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -300,7 +300,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The value is scaled to hundredths; 35 becomes 3500 for register 30.
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text))*100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text))*100));
                         SetMaskValue(65535, ushortvalue, 30);
                         lastvalue = Tb_Temperature_MaxExternalTemp.Text;
                         Monitor.Exit(this);
@@ -328,7 +328,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text))*100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text))*100));
                     SetMaskValue(65535, ushortvalue, 30);
                     lastvalue = Tb_Temperature_MaxExternalTemp.Text;
                     Monitor.Exit(this);
@@ -364,7 +364,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text))*100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text))*100));
                         SetMaskValue(65535, ushortvalue, 31);
                         lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
                         Monitor.Exit(this);
@@ -391,7 +391,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text))*100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text))*100));
                     SetMaskValue(65535, ushortvalue, 31);
                     lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
                     Monitor.Exit(this);

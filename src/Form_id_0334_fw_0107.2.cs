@@ -436,15 +436,13 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// The XOR gives an accepted range of above -200 up to 199.99. However, the
-					// value is then converted to an unsigned word.
+					// The XOR gives an accepted range of above -200 up to 199.99.
 					if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
 					{
 						Monitor.Enter(this);
 						// The setpoint is stored in hundredths across the whole of register 14:
-						// 21.5 becomes 2150. A negative entry cannot convert to UInt16, throws,
-						// and is reverted by the catch.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+						// 21.5 becomes 2150. A negative entry is stored in two's complement.
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 14);
 						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 						Monitor.Exit(this);
@@ -471,7 +469,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 14);
 					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -505,7 +503,7 @@ namespace Caldelio
 						Monitor.Enter(this);
 						// The night setpoint uses the same hundredths scaling as the day setpoint:
 						// 18 becomes 1800 in register 15.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 15);
 						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 						Monitor.Exit(this);
@@ -531,7 +529,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 15);
 					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -563,9 +561,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
 					{
 						Monitor.Enter(this);
-						// This setpoint is scaled the same way and written to register 16. Because
-						// of the unsigned conversion, negative entries end in the catch here too.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+						// This setpoint is scaled the same way and written to register 16.
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 16);
 						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 						Monitor.Exit(this);
@@ -591,7 +588,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 16);
 					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 					Monitor.Exit(this);

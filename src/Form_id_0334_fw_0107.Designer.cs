@@ -183,7 +183,7 @@ namespace Caldelio
 					if((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 34);
 						lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
 						System.Threading.Monitor.Exit(this);
@@ -220,7 +220,7 @@ namespace Caldelio
 				if((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 34);
 					lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
 					System.Threading.Monitor.Exit(this);
@@ -263,7 +263,7 @@ namespace Caldelio
 					if((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 35);
 						lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
 						System.Threading.Monitor.Exit(this);
@@ -300,7 +300,7 @@ namespace Caldelio
 				if((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 35);
 					lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
 					System.Threading.Monitor.Exit(this);
@@ -343,7 +343,7 @@ namespace Caldelio
 					if((Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 30);
 						lastvalue = Tb_Temperature_MaxExternalTemp.Text;
 						System.Threading.Monitor.Exit(this);
@@ -380,7 +380,7 @@ namespace Caldelio
 				if((Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 30);
 					lastvalue = Tb_Temperature_MaxExternalTemp.Text;
 					System.Threading.Monitor.Exit(this);
@@ -423,7 +423,7 @@ namespace Caldelio
 					if((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100));
 						SetMaskValue(0xFFFF, ushortvalue, 31);
 						lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
 						System.Threading.Monitor.Exit(this);
@@ -460,7 +460,7 @@ namespace Caldelio
 				if((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100));
 					SetMaskValue(0xFFFF, ushortvalue, 31);
 					lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
 					System.Threading.Monitor.Exit(this);

@@ -437,16 +437,14 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// The check accepts values from above -200 up to 199.99. A negative value
-					// still passes here.
+					// The check accepts values from above -200 up to 199.99.
 					if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^
 						Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
 					{
 						Monitor.Enter(this);
-						// ToUInt16 throws OverflowException for a negative result. A negative
-						// entry that passes the check therefore ends in the catch, and nothing is
-						// written. For example, 21.5 gives 2150 (0x0866).
-						ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+						// A negative entry is stored in two's complement. For example, 21.5 gives
+						// 2150 (0x0866).
+						ushortvalue = unchecked((ushort)System.Convert.ToInt16((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100)));
 						// Mask 0xffff replaces all of register 14.
 						SetMaskValue(0xffff, ushortvalue, 14);
 						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
@@ -474,7 +472,7 @@ namespace Caldelio
 					Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
 				{
 					Monitor.Enter(this);
-					ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+					ushortvalue = unchecked((ushort)System.Convert.ToInt16((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100)));
 					SetMaskValue(0xffff, ushortvalue, 14);
 					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -507,7 +505,7 @@ namespace Caldelio
 						Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
 					{
 						Monitor.Enter(this);
-						ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+						ushortvalue = unchecked((ushort)System.Convert.ToInt16((System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100)));
 						// Same scaling as the day temperature, written as a full word into
 						// register 15.
 						SetMaskValue(0xffff, ushortvalue, 15);
@@ -536,7 +534,7 @@ namespace Caldelio
 					Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
 				{
 					Monitor.Enter(this);
-					ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+					ushortvalue = unchecked((ushort)System.Convert.ToInt16((System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100)));
 					SetMaskValue(0xffff, ushortvalue, 15);
 					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -569,7 +567,7 @@ namespace Caldelio
 						Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
 					{
 						Monitor.Enter(this);
-						ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+						ushortvalue = unchecked((ushort)System.Convert.ToInt16((System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100)));
 						// Same scaling as the day temperature, written as a full word into
 						// register 16.
 						SetMaskValue(0xffff, ushortvalue, 16);
@@ -598,7 +596,7 @@ namespace Caldelio
 					Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
 				{
 					Monitor.Enter(this);
-					ushortvalue = System.Convert.ToUInt16((System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+					ushortvalue = unchecked((ushort)System.Convert.ToInt16((System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100)));
 					SetMaskValue(0xffff, ushortvalue, 16);
 					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 					Monitor.Exit(this);

@@ -148,7 +148,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The value is stored in hundredths in register 30. For example, 45
                         // becomes 4500.
-                        ushortvalue = System.Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)System.Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100));
                         SetMaskValue(0xFFFF, ushortvalue, (UInt16)30);
                         lastvalue = this.Tb_Temperature_MaxExternalTemp.Text;
                         Monitor.Exit(this);
@@ -189,7 +189,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Temperature_MaxExternalTemp.Text) <= 199) ^ (System.Convert.ToDouble(this.Tb_Temperature_MaxExternalTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = System.Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)System.Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, (UInt16)30);
                     lastvalue = this.Tb_Temperature_MaxExternalTemp.Text;
                     Monitor.Exit(this);
@@ -328,7 +328,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The value is stored in hundredths in register 31.
-                        ushortvalue = System.Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)System.Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100));
                         SetMaskValue(0xFFFF, ushortvalue, (UInt16)31);
                         lastvalue = this.Tb_Temperature_MaxTracingExternalTemp.Text;
                         Monitor.Exit(this);
@@ -369,7 +369,7 @@ namespace Caldelio
                 if ((System.Convert.ToDouble(this.Tb_Temperature_MaxTracingExternalTemp.Text) <= 199) ^ (System.Convert.ToDouble(this.Tb_Temperature_MaxTracingExternalTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = System.Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)System.Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, (UInt16)31);
                     lastvalue = this.Tb_Temperature_MaxTracingExternalTemp.Text;
                     Monitor.Exit(this);
@@ -413,13 +413,13 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    // The window is -200 < x <= 199.99. Negative entries throw in Convert.ToUInt16
-                    // and reach the catch branch.
+                    // The window is -200 < x <= 199.99. Negative entries are stored in two's
+                    // complement.
                     if ((System.Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (System.Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
                         // The value is stored in hundredths in register 35.
-                        ushortvalue = System.Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)System.Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
                         SetMaskValue(0xFFFF, ushortvalue, (UInt16)35);
                         lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
                         Monitor.Exit(this);
@@ -459,7 +459,7 @@ namespace Caldelio
                 if ((System.Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (System.Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = System.Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)System.Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, (UInt16)35);
                     lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -596,14 +596,14 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    // The window is -200 < x <= 199.99. A negative entry times 100 is out of range
-                    // for Convert.ToUInt16, which throws, so it ends in the catch branch.
+                    // The window is -200 < x <= 199.99. A negative entry times 100 is stored in
+                    // two's complement.
                     if ((System.Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (System.Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
                         // The value is stored in hundredths in register 34. For example, 21.5
                         // becomes 2150.
-                        ushortvalue = System.Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)System.Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                         SetMaskValue(0xFFFF, ushortvalue, (UInt16)34);
                         lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
                         Monitor.Exit(this);
@@ -645,7 +645,7 @@ namespace Caldelio
                 if ((System.Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (System.Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = System.Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)System.Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, (UInt16)34);
                     lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
                     Monitor.Exit(this);

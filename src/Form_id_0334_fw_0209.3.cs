@@ -457,11 +457,9 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
-                        // Day temperature is stored unsigned in hundredths, so 21.5 becomes 2150.
-                        // Convert.ToUInt16 throws OverflowException for a result below zero or
-                        // above 65535. The catch below then shows the warning and restores the old
-                        // text.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        // Day temperature is stored in hundredths, so 21.5 becomes 2150; a
+                        // negative one in two's complement.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                         SetMaskValue(0XFFFF, ushortvalue, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -489,7 +487,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                     SetMaskValue(0XFFFF, ushortvalue, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -521,10 +519,10 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
-                        // Night temperature uses the same unsigned hundredths scaling as the day
+                        // Night temperature uses the same hundredths scaling as the day
                         // value (18 becomes 1800) and goes to register 15. The 0xFFFF mask
                         // replaces the whole register.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                         SetMaskValue(0XFFFF, ushortvalue, 15);
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -550,7 +548,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                     SetMaskValue(0XFFFF, ushortvalue, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -582,9 +580,9 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
-                        // The setback value uses the same unsigned hundredths scaling and goes to
+                        // The setback value uses the same hundredths scaling and goes to
                         // register 16. The 0xFFFF mask replaces all sixteen bits.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                         SetMaskValue(0XFFFF, ushortvalue, 16);
                         lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -610,7 +608,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                     SetMaskValue(0XFFFF, ushortvalue, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     Monitor.Exit(this);

@@ -246,15 +246,14 @@ namespace Caldelio
 			if (e.KeyCode == Keys.Return)
 				{
 					// The window is above -200 and up to 199.99. The value is scaled by 100 into
-					// an unsigned 16-bit register. Below zero, Convert.ToUInt16 throws and the
-					// catch path restores the text.
+					// a 16-bit register, below zero in two's complement.
 					if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^
 					Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)
 					{
 						/* Set new value into driver */
 						Monitor.Enter(this);
 						// For example, 21.5 becomes 2150 in register 34.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 34);
 						lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
 						Monitor.Exit(this);
@@ -298,7 +297,7 @@ namespace Caldelio
                 {
                     /* Set new value into driver */
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                     SetMaskValue(0xffff, ushortvalue, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -355,7 +354,7 @@ namespace Caldelio
 					{
 						/* Set new value into driver */
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 35);
 						lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
 						Monitor.Exit(this);
@@ -398,7 +397,7 @@ namespace Caldelio
                 {
                     /* Set new value into driver */
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
                     SetMaskValue(0xffff, ushortvalue, 35);
                     lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -457,7 +456,7 @@ namespace Caldelio
 						Monitor.Enter(this);
 						// This is written to register 30 in hundredths. For example, 45 becomes
 						// 4500.
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 30);
 						lastvalue = Tb_Temperature_MaxExternalTemp.Text;
 						Monitor.Exit(this);
@@ -501,7 +500,7 @@ namespace Caldelio
                 {
                     /* Set new value into driver */
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100));
                     SetMaskValue(0xffff, ushortvalue, 30);
                     lastvalue = Tb_Temperature_MaxExternalTemp.Text;
                     Monitor.Exit(this);
@@ -558,7 +557,7 @@ namespace Caldelio
 					{
 						/* Set new value into driver */
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100));
 						SetMaskValue(0xffff, ushortvalue, 31);
 						lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
 						Monitor.Exit(this);
@@ -601,7 +600,7 @@ namespace Caldelio
                 {
                     /* Set new value into driver */
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100));
                     SetMaskValue(0xffff, ushortvalue, 31);
                     lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
                     Monitor.Exit(this);

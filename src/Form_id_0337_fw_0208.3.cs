@@ -350,11 +350,10 @@ namespace Caldelio {
 					if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)) {
 						Monitor.Enter(this);
 
-						// Stored as unsigned hundredths over the whole of register 14 (mask
-						// 65535). For example, 21.5 becomes 2150. A negative result makes
-						// Convert.ToUInt16 throw, which is handled by the catch, so the warning is
-						// shown.
-						ushortvalue = (ushort)(Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+						// Stored as hundredths over the whole of register 14 (mask 65535). For
+						// example, 21.5 becomes 2150; a negative result is stored in two's
+						// complement.
+						ushortvalue = unchecked((ushort)(Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100)));
 						SetMaskValue(65535, ushortvalue, 14);
 						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 						Monitor.Exit(this);
@@ -374,7 +373,7 @@ namespace Caldelio {
 				if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)) {
 					Monitor.Enter(this);
 
-					ushortvalue = (ushort)(Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+					ushortvalue = unchecked((ushort)(Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100)));
 					SetMaskValue(65535, ushortvalue, 14);
 					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -397,7 +396,7 @@ namespace Caldelio {
 					if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)) {
 						Monitor.Enter(this);
 
-						ushortvalue = (ushort)(Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+						ushortvalue = unchecked((ushort)(Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100)));
 						// The night setpoint uses the same scaling as the day setpoint and goes to
 						// register 15.
 						SetMaskValue(65535, ushortvalue, 15);
@@ -419,7 +418,7 @@ namespace Caldelio {
 				if ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)) {
 					Monitor.Enter(this);
 
-					ushortvalue = (ushort)(Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+					ushortvalue = unchecked((ushort)(Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100)));
 					SetMaskValue(65535, ushortvalue, 15);
 					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -442,7 +441,7 @@ namespace Caldelio {
 					if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)) {
 						Monitor.Enter(this);
 
-						ushortvalue = (ushort)(Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+						ushortvalue = unchecked((ushort)(Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100)));
 						// This setpoint uses the same scaling as the day setpoint and goes to
 						// register 16.
 						SetMaskValue(65535, ushortvalue, 16);
@@ -464,7 +463,7 @@ namespace Caldelio {
 				if ((Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)) {
 					Monitor.Enter(this);
 
-					ushortvalue = (ushort)(Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+					ushortvalue = unchecked((ushort)(Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100)));
 					SetMaskValue(65535, ushortvalue, 16);
 					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 					Monitor.Exit(this);

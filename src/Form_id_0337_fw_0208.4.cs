@@ -172,12 +172,12 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return)
 				{
 					// The XOR accepts values above -200 up to and including 199.99. The value is
-					// scaled by 100 into register 34. A negative product cannot become a UInt16,
-					// so Convert throws and the catch branch restores lastvalue.
+					// scaled by 100 into register 34. A negative product is stored in two's
+					// complement.
 					if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
 						SetMaskValue(65535L, ushortvalue, 34);
 						lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
 						Monitor.Exit(this);
@@ -208,7 +208,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
 					SetMaskValue(65535L, ushortvalue, 34);
 					lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
 					Monitor.Exit(this);
@@ -245,7 +245,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
 						SetMaskValue(65535L, ushortvalue, 35);
 						lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
 						Monitor.Exit(this);
@@ -276,7 +276,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
 					SetMaskValue(65535L, ushortvalue, 35);
 					lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
 					Monitor.Exit(this);
@@ -314,7 +314,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= 199.0 ^ Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100.0);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100.0));
 						SetMaskValue(65535L, ushortvalue, 30);
 						lastvalue = Tb_Temperature_MaxExternalTemp.Text;
 						Monitor.Exit(this);
@@ -345,7 +345,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= 199.0 ^ Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100.0);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100.0));
 					SetMaskValue(65535L, ushortvalue, 30);
 					lastvalue = Tb_Temperature_MaxExternalTemp.Text;
 					Monitor.Exit(this);
@@ -383,7 +383,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199.0 ^ Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100.0);
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100.0));
 						SetMaskValue(65535L, ushortvalue, 31);
 						lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
 						Monitor.Exit(this);
@@ -414,7 +414,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199.0 ^ Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100.0);
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100.0));
 					SetMaskValue(65535L, ushortvalue, 31);
 					lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
 					Monitor.Exit(this);

@@ -498,11 +498,10 @@ namespace Caldelio
 					if (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						// The setpoint is sent as an unsigned hundredths value over the whole of
-						// register 14. For example, 21.5 becomes 2150. Convert.ToUInt16 throws
-						// OverflowException for results below 0 or above 65535, and the catch
-						// handles that case.
-						this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+						// The setpoint is sent as a hundredths value over the whole of register
+						// 14. For example, 21.5 becomes 2150; a negative result is stored in two's
+						// complement.
+						this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
 						// Mask 65535 replaces all 16 bits of the register.
 						this.SetMaskValue(65535L, this.ushortvalue, 14);
 						this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
@@ -535,7 +534,7 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+					this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
 					this.SetMaskValue(65535L, this.ushortvalue, 14);
 					this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -573,7 +572,7 @@ namespace Caldelio
 					if (Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+						this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
 						// The night setpoint uses the same scaling as the day setpoint but writes
 						// to register 15.
 						this.SetMaskValue(65535L, this.ushortvalue, 15);
@@ -607,7 +606,7 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+					this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
 					this.SetMaskValue(65535L, this.ushortvalue, 15);
 					this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
 					Monitor.Exit(this);
@@ -645,7 +644,7 @@ namespace Caldelio
 					if (Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
-						this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+						this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
 						// The depression setpoint uses the same scaling but writes to register 16.
 						this.SetMaskValue(65535L, this.ushortvalue, 16);
 						this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
@@ -678,7 +677,7 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					this.ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+					this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
 					this.SetMaskValue(65535L, this.ushortvalue, 16);
 					this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
 					Monitor.Exit(this);

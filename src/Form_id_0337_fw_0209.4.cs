@@ -156,14 +156,13 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     // The XOR makes the accepted range -200 < x <= 199.99. A negative value scaled
-                    // by 100 still cannot fit into UInt16, so Convert.ToUInt16 throws and the
-                    // catch block restores lastvalue.
+                    // by 100 is stored in two's complement.
                     if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)
                     {
                         System.Threading.Monitor.Enter(this);
                         // The value is scaled to hundredths for register 34. For example, 21.5
                         // becomes 2150.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * (100));
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * (100)));
                         SetMaskValue(0xFFFF, (long)ushortvalue, 34);
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -189,7 +188,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * (100));
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * (100)));
                     SetMaskValue(0xFFFF, (long)ushortvalue, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -223,7 +222,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200)
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * (100));
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * (100)));
                         SetMaskValue(0xFFFF, (long)ushortvalue, 35);
                         lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -249,7 +248,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200)
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * (100));
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * (100)));
                     SetMaskValue(0xFFFF, (long)ushortvalue, 35);
                     lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -284,7 +283,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= 199 ^ Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= -200)
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * (100));
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * (100)));
                         SetMaskValue(0xFFFF, (long)ushortvalue, 30);
                         lastvalue = Tb_Temperature_MaxExternalTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -312,7 +311,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= 199 ^ Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= -200)
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * (100));
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * (100)));
                     SetMaskValue(0xFFFF, (long)ushortvalue, 30);
                     lastvalue = Tb_Temperature_MaxExternalTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -347,7 +346,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199 ^ Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200)
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * (100));
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * (100)));
                         SetMaskValue(0xFFFF, (long)ushortvalue, 31);
                         lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -375,7 +374,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199 ^ Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200)
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * (100));
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * (100)));
                     SetMaskValue(0xFFFF, (long)ushortvalue, 31);
                     lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
                     System.Threading.Monitor.Exit(this);

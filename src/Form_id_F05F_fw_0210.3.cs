@@ -465,9 +465,9 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= +199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        // The setpoint is scaled to hundredths as an unsigned word. For example,
+                        // The setpoint is scaled to hundredths as a 16-bit word. For example,
                         // 21.5 becomes 2150 (0x0866).
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                         // The mask 0xFFFF replaces all 16 bits of register 14.
                         SetMaskValue(0xFFFF, ushortvalue, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
@@ -495,7 +495,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     // Same scaling as on Enter: hundredths, whole word into register 14.
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -531,7 +531,7 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         // Night setpoint in hundredths. For example, 18 becomes 1800.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                         // The full word of register 15 is replaced.
                         SetMaskValue(0xFFFF, ushortvalue, 15);
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
@@ -559,7 +559,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     // Same scaling as on Enter: hundredths, whole word into register 15.
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -595,7 +595,7 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         // Depression setpoint in hundredths. For example, 10.25 becomes 1025.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                         // The full word of register 16 is replaced.
                         SetMaskValue(0xFFFF, ushortvalue, 16);
                         lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
@@ -623,7 +623,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     // Same scaling as on Enter: hundredths, whole word into register 16.
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);

@@ -575,16 +575,13 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The range test lets through values above -200 up to 199.99. The unsigned
-                    // conversion below then decides whether the value can be stored.
+                    // The range test lets through values above -200 up to 199.99.
                     if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
-                        // The value is stored as unsigned hundredths, so 21.5 becomes 2150. A
-                        // negative result makes Convert.ToUInt16 throw an OverflowException. The
-                        // catch then reports it and reverts the box, so in practice only values
-                        // from 0 to 199.99 are written.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        // The value is stored as hundredths, so 21.5 becomes 2150. A negative
+                        // result is stored in two's complement.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                         // Mask 0xFFFF replaces all 16 bits of register 14.
                         this.SetMaskValue(0xFFFF, ushortvalue, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
@@ -616,12 +613,11 @@ namespace Caldelio
         {
             try
             {
-                // Uses the same range test and unsigned conversion as the KeyDown handler, so
-                // negative entries are also rejected here through the catch.
+                // Uses the same range test and conversion as the KeyDown handler.
                 if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
                     this.SetMaskValue(0xFFFF, ushortvalue, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -668,9 +664,9 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
-                        // Unsigned hundredths for register 15. 18 becomes 1800, and negative
-                        // values throw and are reverted.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        // Hundredths for register 15. 18 becomes 1800, and negative values are
+                        // stored in two's complement.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                         this.SetMaskValue(0xFFFF, ushortvalue, 15);
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -701,12 +697,12 @@ namespace Caldelio
         {
             try
             {
-                // Same rule as the KeyDown handler: the range test first, then the unsigned
+                // Same rule as the KeyDown handler: the range test first, then the
                 // conversion.
                 if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
                     this.SetMaskValue(0xFFFF, ushortvalue, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -751,9 +747,9 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
-                        // Unsigned hundredths for register 16. 16.25 becomes 1625, and negative
-                        // values throw and are reverted.
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        // Hundredths for register 16. 16.25 becomes 1625, and negative values are
+                        // stored in two's complement.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                         this.SetMaskValue(0xFFFF, ushortvalue, 16);
                         lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -788,7 +784,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200)
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
                     this.SetMaskValue(0xFFFF, ushortvalue, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     Monitor.Exit(this);

@@ -202,14 +202,13 @@ namespace Caldelio
             try
             {
                 // The XOR accepts values above -200 and at most 199.99. The scaled value goes
-                // through Convert.ToUInt16, so only results from 0 to 65535 are written. For
-                // example, 21.5 becomes 2150 in register 34. A negative entry makes the conversion
-                // throw, and the catch branch then restores the previous text.
+                // through Convert.ToInt16, so a negative result is stored in two's complement.
+                // For example, 21.5 becomes 2150 in register 34.
                 if (e.KeyCode == Keys.Return)
                     if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                         SetMaskValue(0xFFFF, ushortvalue, 34);
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -251,7 +250,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -297,7 +296,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
                         SetMaskValue(0xFFFF, ushortvalue, 35);
                         lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -335,7 +334,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, 35);
                     lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -382,7 +381,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100));
                         SetMaskValue(0xFFFF, ushortvalue, 30);
                         lastvalue = Tb_Temperature_MaxExternalTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -420,7 +419,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxExternalTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, 30);
                     lastvalue = Tb_Temperature_MaxExternalTemp.Text;
                     System.Threading.Monitor.Exit(this);
@@ -466,7 +465,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100));
                         SetMaskValue(0xFFFF, ushortvalue, 31);
                         lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -504,7 +503,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= 199) ^ (Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MaxTracingExternalTemp.Text) * 100));
                     SetMaskValue(0xFFFF, ushortvalue, 31);
                     lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
                     System.Threading.Monitor.Exit(this);
