@@ -1718,7 +1718,7 @@ namespace Caldelio
                 // when focus moves away, so the register can be written on both paths.
                 if(e.KeyCode == System.Windows.Forms.Keys.Return )
                 {
-                    if(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)<=255 && Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)>=0)
+                    if(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)<=25.5 && Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)>=0)
                     {
                         // The write and the update of lastvalue happen while holding the lock on
                         // this form.
@@ -1733,7 +1733,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 25,5)";
                         string caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
@@ -1744,7 +1744,7 @@ namespace Caldelio
             }
             catch ( Exception ex ) 
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
@@ -1757,7 +1757,7 @@ namespace Caldelio
         {
             try
             {
-                if(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)<=255 && Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)>=0)
+                if(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)<=25.5 && Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)>=0)
                 {
                     Monitor.Enter(this);
                         
@@ -1768,7 +1768,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 25,5)";
                     string caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
@@ -1778,7 +1778,7 @@ namespace Caldelio
             }
             catch ( Exception ex ) 
             {
-                string message = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 25,5)";
                 string caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;

@@ -656,7 +656,7 @@ public partial class Form_id_0334_fw_0107 : Form
             // Return and then leaving the box writes the value a second time.
             if (e.KeyCode == Keys.Return)
             {
-                if (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255.0 & Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0.0)
+                if (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     ushort val = (ushort)Convert.ToInt64(checked(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) * 10.0));
@@ -666,14 +666,14 @@ public partial class Form_id_0334_fw_0107 : Form
                 }
                 else
                 {
-                    _ = MessageBox.Show("Only number (0 -> 255)", "Show time", MessageBoxButtons.OK);
+                    _ = MessageBox.Show("Only number (0 -> 25,5)", "Show time", MessageBoxButtons.OK);
                     Tb_ControllerSettings_ShowTime.Text = lastvalue;
                 }
             }
         }
         catch (Exception)
         {
-            _ = MessageBox.Show("Only number (0 -> 255)", "Show time", MessageBoxButtons.OK);
+            _ = MessageBox.Show("Only number (0 -> 25,5)", "Show time", MessageBoxButtons.OK);
             Tb_ControllerSettings_ShowTime.Text = lastvalue;
         }
     }
@@ -682,7 +682,7 @@ public partial class Form_id_0334_fw_0107 : Form
     {
         try
         {
-            if (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 255.0 & Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0.0)
+            if (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0.0)
             {
                 Monitor.Enter(this);
                 ushort val = (ushort)Convert.ToInt64(checked(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) * 10.0));
@@ -692,13 +692,13 @@ public partial class Form_id_0334_fw_0107 : Form
             }
             else
             {
-                _ = MessageBox.Show("Only number (0 -> 255)", "Show time", MessageBoxButtons.OK);
+                _ = MessageBox.Show("Only number (0 -> 25,5)", "Show time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_ShowTime.Text = lastvalue;
             }
         }
         catch (Exception)
         {
-            _ = MessageBox.Show("Only number (0 -> 255)", "Show time", MessageBoxButtons.OK);
+            _ = MessageBox.Show("Only number (0 -> 25,5)", "Show time", MessageBoxButtons.OK);
             Tb_ControllerSettings_ShowTime.Text = lastvalue;
         }
     }
