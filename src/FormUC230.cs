@@ -74,6 +74,10 @@ namespace Caldelio
                 Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
 
             }
+            else
+            {
+                Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
+            }
 
             if ((iTemp & 64) > 0)
             {

@@ -986,11 +986,14 @@ namespace Caldelio
       RuntimeValueAttributes error;
 
       incommingNumber = m100Variables[0].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
-      // Bit 5 (32) checks the NO box. When the bit is clear the box is left as it was, not
-      // unchecked.
+      // Bit 5 (32) checks the NO box; when the bit is clear the box is unchecked.
       if ((incommingNumber & 32) > 0)
       {
         Chb_ControllerSettings_Valvepolarity_NO.Checked = true;
+      }
+      else
+      {
+        Chb_ControllerSettings_Valvepolarity_NO.Checked = false;
       }
       // Bit 6 (64) picks one of the two radio buttons, so exactly one of them ends up set.
       if ((incommingNumber & 64) > 0)
