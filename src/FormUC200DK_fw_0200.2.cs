@@ -503,11 +503,10 @@ namespace Caldelio
             if ((presence & 0x1) > 0)
             {
                 Rb_PresenceMode_SET_Day.Enabled = true;
+                Rb_PresenceMode_SET_Comfort.Enabled = true;
             }
             else
             {
-                // When bit 0 is set, Comfort is not re-enabled here, so its enabled state stays as
-                // it was.
                 Rb_PresenceMode_SET_Day.Enabled = false;
                 Rb_PresenceMode_SET_Comfort.Enabled = false;
             }
