@@ -286,9 +286,9 @@ namespace Caldelio
         private void TbOutsideTemp_Enter(object sender, EventArgs e)
         {
             ReadingTimer.Enabled = false;
-            // Restores the last accepted value into the box. Both the error paths and the
-            // KeyDown/Leave handlers fall back to this same field.
-            TbOutsideTemp.Text = lastvalue;
+            // Saves the box's text so a rejected edit can be undone. Both the error paths and
+            // the KeyDown/Leave handlers fall back to this same field.
+            lastvalue = TbOutsideTemp.Text;
         }
 
         private void TbOutsideTemp_KeyDown(object sender, KeyEventArgs e)
