@@ -187,6 +187,8 @@ namespace Caldelio.Tests
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC250", "5:4250:0100"))
             {
                 WritesAndRefuses(w, "Tb_ControllerSettings_PBand", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                // A negative night heating set point is written in two's complement.
+                WritesAndRefuses(w, "Tb_Temperature_SetNightHeatingTemp", "-5", "write 15..15 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
                 // Ticking manual heating sets bit 1 of register 9.
                 w.Get<CheckBox>("Chb_Outputs_ManualOverHeat").Checked = true;
                 Assert.True(w.Device.Logged("write 9..9 = 0x0002"));
