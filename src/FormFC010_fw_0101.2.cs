@@ -1166,6 +1166,14 @@ namespace Caldelio
             }
 
             }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
             finally
             {
             // Turns polling and the button back on, also when a conversion above fails.

@@ -939,6 +939,14 @@ namespace Caldelio
             }
 
             }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
             finally
             {
             // Reading resumes after the clock registers are written, or when the write is abandoned.

@@ -101,7 +101,7 @@ namespace Caldelio {
                 #region Synchronize device Time
 
                 // The typed fields are packed the same way as the PC time; text that is not a
-                // number throws out of this method before the later registers are written.
+                // number throws before the later registers are written and is caught below.
                 TimeSpan typed = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long tmp = 0x1000 * (typed.Minutes / 10);
                 tmp += 0x100 * (typed.Minutes % 10);
@@ -161,6 +161,10 @@ namespace Caldelio {
             }
             #endregion
 
+            } catch (FormatException) {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            } catch (OverflowException) {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             } finally {
             BtSynchronize.Enabled = true;
             ReadingTimer.Enabled = true;

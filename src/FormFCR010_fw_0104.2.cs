@@ -1052,6 +1052,14 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
             }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
             finally
             {
             // These are re-enabled when the sequence ends, whether or not it completed.

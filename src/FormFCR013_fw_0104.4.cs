@@ -147,6 +147,14 @@ namespace Caldelio
             }
 
             }
+            catch (FormatException)
+            {
+                System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
+            }
             finally
             {
             // Re-enabling these here restores polling and the button once the whole write sequence

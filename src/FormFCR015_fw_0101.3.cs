@@ -148,6 +148,14 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
             }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
             finally
             {
             // Re-enables the button and the polling that were disabled at the start.

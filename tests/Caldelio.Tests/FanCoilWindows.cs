@@ -80,7 +80,8 @@ namespace Caldelio.Tests
         {
             FC020("5:0501:000B", 2);
             // Manual synchronization: second 59 plus one carries into the minute (10:59 gives
-            // 0x1100); a bad hour stops the sync but leaves the button and the reading enabled.
+            // 0x1100); a bad hour stops the sync with a message and leaves the button and the
+            // reading enabled.
             using (ModuleWindow w = new ModuleWindow("5:0501:000B"))
             {
                 w.Read();
@@ -88,7 +89,8 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("TbSynchronizeMinute").Text = "10";
                 w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
                 w.Get<TextBox>("TbSynchronizeHour").Text = "x";
-                Assert.ThrowsAny<Exception>(() => w.Raise("BtSynchronize", "Click", EventArgs.Empty));
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t == "Synchronize: Only number");
                 Assert.True(Logged(w, "write 48..48 = 0x1100"));
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
                 Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
@@ -366,7 +368,8 @@ namespace Caldelio.Tests
                 w.Raise("BtSynchronize", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 48..48 = 0x3100"));
                 w.Get<TextBox>("TbSynchronizeYear").Text = "";
-                Assert.ThrowsAny<Exception>(() => w.Raise("BtSynchronize", "Click", EventArgs.Empty));
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t == "Synchronize: Only number");
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
             }
         }
