@@ -880,7 +880,7 @@ namespace Caldelio
 			else
 			{
 				// Uses the same packing as the PC path, including the added second.
-				// Unparsable text throws out of this method, because there is no catch here.
+				// Unparsable text throws, and is caught below.
 				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
 				Int64 value = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
 				SetMaskValue(1, 1, 2);
@@ -935,6 +935,14 @@ namespace Caldelio
 				Thread.Sleep(500);
 			}
 			
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+			}
+			catch (OverflowException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
 			}
 			finally
 			{

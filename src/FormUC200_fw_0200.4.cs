@@ -733,7 +733,7 @@ namespace Caldelio
             {
                 // Manual branch. It uses the same encodings as the PC branch, but the fields come
                 // from text boxes. Convert.ToInt16 throws on text that is not a number, and
-                // TimeSynchronize itself has no catch.
+                // that is caught below.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long value = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
                 SetMaskValue(0x01, 0x01, 2);
@@ -764,6 +764,14 @@ namespace Caldelio
                 SetMaskValue(0xffff, value, 51);
                 Thread.Sleep(500);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

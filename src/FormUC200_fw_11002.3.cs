@@ -700,7 +700,7 @@ namespace Caldelio
             else
             {
                 // Same layout as the PC branch, including the added second. Every
-                // Convert.ToInt16 here throws on empty or non-numeric text, and there is no catch.
+                // Convert.ToInt16 here throws on empty or non-numeric text, caught below.
                 TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(this.TbSynchronizeMinute.Text), System.Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
                 Int64 toSet = ((entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + ((entered.Seconds / 10 << 4)) + (entered.Seconds % 10));
                 SetMaskValue(1, 1, 2);
@@ -756,6 +756,14 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
             
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {
