@@ -456,7 +456,7 @@ namespace Caldelio
                 }
 
                 // Manual entry adds the same second as PC mode. Non-numeric text throws a
-                // FormatException out of this method.
+                // FormatException, caught below.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long clock = (((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
                 SetMaskValue(0x0001, 0x0001, 2); // Enable Write  
@@ -478,6 +478,14 @@ namespace Caldelio
                 SetMaskValue(0xffff, clock, 79); // SetYear                    
                 Thread.Sleep(500);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

@@ -390,7 +390,7 @@ namespace Caldelio
                 else if (CbSynchronizeDay.Text == "Sunday") { den = 7; }
 
                 // Same BCD layout and added second as the PC-time branch.
-                // Convert.ToInt16 throws on non-numeric text, and nothing here catches it.
+                // Convert.ToInt16 throws on non-numeric text, caught below.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 int s = ((((entered.Minutes) / 10) << 12) + ((entered.Minutes) % 10 << 8) + ((entered.Seconds / 10) << 4) + ((entered.Seconds) % 10));
                 SetMaskValue(0x0001, 0x0001, 2);
@@ -409,6 +409,14 @@ namespace Caldelio
                 SetMaskValue(0xffff, (long)s, 79);
                 System.Threading.Thread.Sleep(500);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

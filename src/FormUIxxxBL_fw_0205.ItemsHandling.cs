@@ -567,8 +567,8 @@ namespace Caldelio
                 // The year is always read from TbSynchronizeYear, even when PC time is chosen.
                 // Only the part above 2000 is sent, as two BCD digits: 2024 gives 0x24. A year
                 // below 2000 makes the value negative, and a year of 2100 or later gives a tens
-                // digit above 9. Text that is not a number throws here, and nothing in this method
-                // catches it.
+                // digit above 9. Text that is not a number throws here, and is caught
+                // below.
                 vvalue = (((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) / 10 << 4) + (((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, vvalue, 79);
@@ -608,7 +608,7 @@ namespace Caldelio
                 }
                 // Same layout as the PC branch, including the added second. The
                 // entries are not range-checked, so an hour of 30 is encoded as
-                // given. Non-numeric text throws and is not caught.
+                // given. Non-numeric text throws and is caught below.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long vvalue = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) 
                     + ((entered.Seconds / 10) << 4) + ((entered.Seconds % 10));
@@ -633,6 +633,14 @@ namespace Caldelio
                 SetMaskValue(0xffff, vvalue, 79);
                 System.Threading.Thread.Sleep(500);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

@@ -652,7 +652,7 @@ namespace Caldelio {
                 }
 
                 // The same layout as the PC path, built from the text boxes. Convert.ToInt16
-                // throws on non-numeric text, and nothing in this method catches it.
+                // throws on non-numeric text, caught below.
                 TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long bitvalue = (entered.Minutes / 10 << 12)
                     + (entered.Minutes % 10 << 8)
@@ -680,6 +680,14 @@ namespace Caldelio {
                 SetMaskValue(0xFFFF, bitvalue, 79);
                 System.Threading.Thread.Sleep(500);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

@@ -1047,6 +1047,14 @@ namespace Caldelio
         }
 
         }
+        catch (FormatException)
+        {
+            MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+        }
+        catch (OverflowException)
+        {
+            MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+        }
         finally
         {
             // Both controls are turned back on, also when an exception leaves the method early.

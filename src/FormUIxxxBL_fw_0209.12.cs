@@ -125,6 +125,14 @@ namespace Caldelio
 				Thread.Sleep(500);
 			}
 			}
+			catch (FormatException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+			}
+			catch (OverflowException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+			}
 			finally
 			{
 				this.BtSynchronize.Enabled = true;

@@ -917,6 +917,14 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
             }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
             finally
             {
                 // Button and timer come back when the sequence ends, also after an exception.

@@ -258,8 +258,8 @@ namespace Caldelio
                     den = 7;
                 }
 
-                // Convert.ToInt16 throws on empty or non-numeric text, and nothing here catches
-                // it.
+                // Convert.ToInt16 throws on empty or non-numeric text, caught
+                // below.
                 TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long xxx = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
@@ -282,6 +282,14 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
 
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

@@ -201,7 +201,7 @@ namespace Caldelio
                 else if (CbSynchronizeDay.Text == "Sunday") den = 7;
 
                 // Manually entered fields are not range-checked. Convert.ToInt16 throws on empty
-                // or non-numeric text, and nothing here catches it.
+                // or non-numeric text, caught below.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long hodnota = entered.Minutes / 10 << 12;
                 hodnota = hodnota + (entered.Minutes % 10 << 8);
@@ -229,6 +229,14 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, hodnota, 79);
                 Thread.Sleep(500);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

@@ -302,7 +302,7 @@ namespace Caldelio
                 else if (this.CbSynchronizeDay.Text == "Sunday") { den = 7; }
 
                 // This uses the same BCD layout as the PC-time path. Each field must be 0-99 to fit
-                // two digits, and any non-numeric entry throws out of this method.
+                // two digits, and any non-numeric entry throws, caught below.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long ttime = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) +
                          ((entered.Seconds / 10) << 4) + entered.Seconds % 10;
@@ -326,6 +326,14 @@ namespace Caldelio
                 SetMaskValue(65535, ttime, 79);
                 Thread.Sleep(500);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

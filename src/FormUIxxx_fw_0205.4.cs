@@ -609,7 +609,7 @@ namespace Caldelio
 
 
                     // Convert.ToInt16 throws FormatException on empty or non-numeric text, and
-                    // nothing here catches it.
+                    // that is caught below.
                     TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                     long sekundy = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                     SetMaskValue(1, 1, 2);
@@ -651,6 +651,14 @@ namespace Caldelio
                 }
             }
 
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

@@ -500,6 +500,14 @@ namespace Caldelio
 			#endregion
 
 			}
+			catch (FormatException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+			}
+			catch (OverflowException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+			}
 			finally
 			{
 				BtSynchronize.Enabled = true;
