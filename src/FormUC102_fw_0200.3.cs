@@ -821,13 +821,8 @@ namespace Caldelio
 			}
 			else
 			{
-				// Non-numeric or empty boxes make Convert.ToInt16 throw here. Every box is parsed
-				// before the first write, so a bad entry stops the sync before anything is sent.
+				// Non-numeric or empty boxes make Convert.ToInt16 throw here, caught below.
 				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
-				Convert.ToInt16(TbSynchronizeHour.Text);
-				Convert.ToInt16(TbSynchronizeMonth.Text);
-				Convert.ToInt16(TbSynchronizeDaynumber.Text);
-				Convert.ToInt16(TbSynchronizeYear.Text);
 				long val = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 				SetMaskValue(1L, 1L, 2);
 				SetMaskValue(65535L, val, 48);
@@ -874,9 +869,13 @@ namespace Caldelio
 				System.Threading.Thread.Sleep(500);
 			}
 			}
-			catch (Exception ex)
+			catch (FormatException)
 			{
-				MessageBox.Show(ex.Message);
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+			}
+			catch (OverflowException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
 			}
 			finally
 			{

@@ -73,13 +73,7 @@ namespace Caldelio
             else
             {
                 //minuty, sekundy
-                // Every box is parsed before the first write, so a bad entry stops the sync
-                // before anything is sent.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
-                Convert.ToInt16(TbSynchronizeHour.Text);
-                Convert.ToInt16(TbSynchronizeMonth.Text);
-                Convert.ToInt16(TbSynchronizeDaynumber.Text);
-                Convert.ToInt16(TbSynchronizeYear.Text);
                 long timesync_A = (((entered.Minutes) / 10) << 12) + ((entered.Minutes % 10) << 8) + (((entered.Seconds) / 10) << 4) + ((entered.Seconds % 10));
                 SetMaskValue(0x0001, 0x0001, 0x2);
                 SetMaskValue(0xFFFF, (ushort)timesync_A, 0x30);
@@ -117,9 +111,13 @@ namespace Caldelio
             }
 
             }
-            catch (Exception ex)
+            catch (FormatException)
             {
-                MessageBox.Show(ex.Message);
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

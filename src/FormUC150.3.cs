@@ -90,13 +90,8 @@ namespace Caldelio
             else
             {
                 // This is the same minute/second packing as the PC branch, taken from the text
-                // boxes. Convert.ToInt16 throws on empty or non-numeric text; every box is parsed
-                // before the first write, so a bad entry stops the sync before anything is sent.
+                // boxes. Convert.ToInt16 throws on empty or non-numeric text, caught below.
                 TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
-                System.Convert.ToInt16(TbSynchronizeHour.Text);
-                System.Convert.ToInt16(TbSynchronizeMonth.Text);
-                System.Convert.ToInt16(TbSynchronizeDaynumber.Text);
-                System.Convert.ToInt16(TbSynchronizeYear.Text);
                 long temp = (((entered.Minutes / 10) << 12)
                  + ((entered.Minutes % 10) << 8)
                  + ((entered.Seconds / 10) << 4)
@@ -157,9 +152,13 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
             }
-            catch (Exception ex)
+            catch (FormatException)
             {
-                MessageBox.Show(ex.Message);
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

@@ -78,13 +78,8 @@ namespace Caldelio
             else
             {
                 // The typed minute and second are packed the same way as the PC time, with the
-                // same added second. Every box is parsed before the first write, so a bad entry
-                // stops the sync before anything is sent.
+                // same added second.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
-                Convert.ToInt16(TbSynchronizeHour.Text);
-                Convert.ToInt16(TbSynchronizeMonth.Text);
-                Convert.ToInt16(TbSynchronizeDaynumber.Text);
-                Convert.ToInt16(TbSynchronizeYear.Text);
                 long wbvalue = (entered.Minutes / 10 << 12) +
                                (entered.Minutes % 10 << 8) +
                                (entered.Seconds / 10 << 4) +
@@ -137,9 +132,13 @@ namespace Caldelio
             }
 
             }
-            catch (Exception ex)
+            catch (FormatException)
             {
-                MessageBox.Show(ex.Message);
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

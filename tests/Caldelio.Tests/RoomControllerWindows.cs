@@ -31,15 +31,16 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
-        /// A manual clock synchronization with the hour box empty: the window says so, writes no
+        /// A manual clock synchronization with the minute box empty: the window says so, writes no
         /// clock register (48 was written the given number of times before) and stays usable.
         /// </summary>
-        static void SynchronizesNothingWithEmptyHour(ModuleWindow w, string pcTime, int written)
+        static void SynchronizesNothingWithEmptyMinute(ModuleWindow w, string pcTime, int written)
         {
             w.Get<CheckBox>(pcTime).Checked = false;
-            w.Get<TextBox>("TbSynchronizeHour").Text = "";
+            w.Get<TextBox>("TbSynchronizeMinute").Text = "";
             w.Raise("BtSynchronize", "Click", EventArgs.Empty);
             Assert.Equal(written, w.Device.Count("write 48..48"));
+            Assert.Contains(w.Boxes.Texts, t => t == "Synchronize: Only number");
             Assert.True(w.Get<Button>("BtSynchronize").Enabled);
         }
 
@@ -378,7 +379,7 @@ namespace Caldelio.Tests
                 Assert.Equal("2.5", w.Get<TextBox>("Tb_ControllerSettings_ShowTime").Text.Replace(',', '.'));
                 WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayCoolingTemp", "-5", "write 17..17 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
-                SynchronizesNothingWithEmptyHour(w, "ChbSynchronizePCTime", 0);
+                SynchronizesNothingWithEmptyMinute(w, "ChbSynchronizePCTime", 0);
             }
         }
 
@@ -401,7 +402,7 @@ namespace Caldelio.Tests
                 string shown = outside.Text;
                 w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
                 Assert.Equal(shown, outside.Text);
-                SynchronizesNothingWithEmptyHour(w, "Chb_RTC_SynchronizePCTime", 1);
+                SynchronizesNothingWithEmptyMinute(w, "Chb_RTC_SynchronizePCTime", 1);
             }
         }
 
