@@ -956,7 +956,7 @@ namespace Caldelio
             else
             {
                 // The manual entry uses the same packing as the PC branch, including the added
-                // second. Text that cannot be parsed throws out of this method.
+                // second. Text that cannot be parsed throws and is caught below.
                 TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 Int64 data = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 
@@ -991,6 +991,14 @@ namespace Caldelio
                 SetMaskValue(65535, data, 51);
                 System.Threading.Thread.Sleep(500);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {
