@@ -255,6 +255,10 @@ namespace Caldelio {
                 SetMaskValue(0xffff, buf, 51);
                 System.Threading.Thread.Sleep(500);
             }
+            } catch (FormatException) {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            } catch (OverflowException) {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             } finally {
                 // These are re-enabled also when an exception is thrown above.
                 BtSynchronize.Enabled = true;

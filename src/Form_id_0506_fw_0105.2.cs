@@ -1002,7 +1002,7 @@ namespace Caldelio
 
 				// The year comes from the text box even when PC time is chosen. The year minus
 				// 2000 is written as two BCD digits, so 2024 gives 0x24. Convert.ToInt16 throws on
-				// empty or non-numeric text. Nothing here catches it.
+				// empty or non-numeric text, which is caught below.
 				Int64 n3 = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
 
 				SetMaskValue(1, 1, 2);
@@ -1096,6 +1096,14 @@ namespace Caldelio
 				System.Threading.Thread.Sleep(500);
 
 			}
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+			}
+			catch (OverflowException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
 			}
 			finally
 			{

@@ -678,6 +678,14 @@ void TimeSynchronize()
         SetMaskValue(0x0001,0x0001,2);SetMaskValue(0xffff,data,51);System.Threading.Thread.Sleep(500);
         }
     }
+    catch (FormatException)
+    {
+        System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
+    }
+    catch (OverflowException)
+    {
+        System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
+    }
     finally
     {
         BtSynchronize.Enabled=true;

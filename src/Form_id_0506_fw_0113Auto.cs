@@ -920,6 +920,14 @@ this.Refresh();
     }
     
     }
+    catch (FormatException)
+    {
+        MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+    }
+    catch (OverflowException)
+    {
+        MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+    }
     finally
     {
         // Reached also when a conversion above threw.
