@@ -101,8 +101,8 @@ namespace Caldelio
             else
             {
                 long xx;
-                // Convert.ToInt16 throws on empty or non-numeric text, and nothing here catches
-                // it. Values are not range-checked before packing.
+                // Convert.ToInt16 throws on empty or non-numeric text, which is caught
+                // below. Values are not range-checked before packing.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 xx = ((entered.Minutes / 10) << 12) +
                          ((entered.Minutes % 10) << 8) +
@@ -169,6 +169,14 @@ namespace Caldelio
                 SetMaskValue(0x0000FFFF, xx, 51);
                 Thread.Sleep(0x01F4);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

@@ -83,7 +83,7 @@ namespace Caldelio
             {
                 // Manual entry uses the same BCD layout as the PC-time branch, including the added
                 // second. Convert.ToInt16 throws on empty or non-numeric text,
-                // and nothing here catches it.
+                // which is caught below.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 Int64 input = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) +
                      ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
@@ -123,6 +123,14 @@ namespace Caldelio
 
 
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

@@ -514,6 +514,14 @@ public partial class Form_id_050A_fw_0104 : Form
 	    System.Threading.Thread.Sleep(500);
 	}
 	}
+	catch (FormatException)
+	{
+		MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+	}
+	catch (OverflowException)
+	{
+		MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+	}
 	finally
 	{
 		BtSynchronize.Enabled = true;

@@ -118,6 +118,11 @@ namespace Caldelio.Tests
                 w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Hotel").Checked = true;
                 Assert.True(Written(w, "write 25..25 = 0x0002") && absolute.Checked);
                 Assert.Equal(1, w.Device.Count("write 25..25"));
+                // A manual synchronization with an empty hour box is refused and the window goes on.
+                w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
+                w.Get<TextBox>("TbSynchronizeHour").Text = "";
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.True(w.Get<Button>("BtSynchronize").Enabled);
             }
         }
 
@@ -151,7 +156,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
                 w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
                 w.Get<TextBox>("TbSynchronizeHour").Text = "x";
-                Assert.ThrowsAny<Exception>(() => w.Raise("BtSynchronize", "Click", EventArgs.Empty));
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 48..48 = 0x3500"));
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
                 Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
