@@ -931,6 +931,14 @@ namespace Caldelio
                 Thread.Sleep(500);
             }
             }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
             finally
             {
                 // The button and timer are re-enabled also when a write above throws.

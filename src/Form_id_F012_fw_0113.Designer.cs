@@ -478,6 +478,14 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
             }
+            catch (FormatException)
+            {
+                System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
+            }
             finally
             {
                 BtSynchronize.Enabled = true;

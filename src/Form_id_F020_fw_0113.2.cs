@@ -946,6 +946,14 @@ namespace Caldelio
 			}
 
 			}
+			catch (FormatException)
+			{
+				System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
+			}
+			catch (OverflowException)
+			{
+				System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
+			}
 			finally
 			{
 				BtSynchronize.Enabled = true;

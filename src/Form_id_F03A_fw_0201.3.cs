@@ -650,6 +650,14 @@ namespace Caldelio
         Thread.Sleep(500);
       }
       }
+      catch (FormatException)
+      {
+        MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+      }
+      catch (OverflowException)
+      {
+        MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+      }
       finally
       {
         // Both are re-enabled when the writes end, also when one throws.

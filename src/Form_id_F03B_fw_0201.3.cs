@@ -663,7 +663,7 @@ namespace Caldelio
         /// nibble. Each data write is preceded by SetMaskValue(1, 1, 2), which sets bit 0 of
         /// register index 2. A pause follows each write. The method runs on the UI thread, so the
         /// form stays unresponsive for 1.2 s in PC mode and 2 s in manual mode. Convert.ToInt16
-        /// throws on non-numeric text and nothing here catches it. The button and the reading timer
+        /// throws on non-numeric text, caught below with a message. The button and the reading timer
         /// are re-enabled in the finally block, also after an exception.
         /// </summary>
         private void TimeSynchronize()
@@ -785,6 +785,14 @@ namespace Caldelio
                 SetMaskValue(0xffff, value, 51);
                 Thread.Sleep(500);
             }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {

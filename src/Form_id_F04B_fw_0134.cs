@@ -162,6 +162,14 @@ namespace Caldelio
             }
 
             }
+            catch (FormatException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
             finally
             {
                 // The button and the timer are turned back on also when a write above throws.

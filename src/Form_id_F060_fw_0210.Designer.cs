@@ -137,6 +137,10 @@ namespace Caldelio {
                 SetMaskValue(0xFFFF, (UInt16)cas, 51);
                 System.Threading.Thread.Sleep(500);
             }
+            } catch (FormatException) {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            } catch (OverflowException) {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             } finally {
                 BtSynchronize.Enabled = true;
                 ReadingTimer.Enabled = true;
