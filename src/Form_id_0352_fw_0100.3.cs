@@ -63,14 +63,9 @@ namespace Caldelio
             }
             else
             {
-                // Uses the same packing as the PC path, read from the text boxes. Every box is
-                // parsed before the first write, so non-numeric text stops the sync before
-                // anything is sent.
+                // Uses the same packing as the PC path, read from the text boxes. Non-numeric text
+                // makes Convert.ToInt16 throw; it is caught below.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
-                Convert.ToInt16(TbSynchronizeHour.Text);
-                Convert.ToInt16(TbSynchronizeMonth.Text);
-                Convert.ToInt16(TbSynchronizeDaynumber.Text);
-                Convert.ToInt16(TbSynchronizeYear.Text);
                 long valuet = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0x0001, 1, 2);
                 SetMaskValue(0xFFFF, (ushort)valuet, 48);
@@ -100,9 +95,13 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
             }
             }
-            catch (Exception ex)
+            catch (FormatException)
             {
-                MessageBox.Show(ex.Message);
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
             }
             finally
             {
