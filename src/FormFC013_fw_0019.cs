@@ -866,7 +866,8 @@ namespace Caldelio
                     den = 7;
 
                 //minute, seconds
-                Int64 cislo = ((System.DateTime.Now.Minute / 10) << 12) + ((System.DateTime.Now.Minute % 10) << 8) + ((System.DateTime.Now.Second / 10) << 4) + ((System.DateTime.Now.Second % 10)+1);               
+                System.DateTime syncNow = System.DateTime.Now.AddSeconds(1);
+                Int64 cislo = ((syncNow.Minute / 10) << 12) + ((syncNow.Minute % 10) << 8) + ((syncNow.Second / 10) << 4) + (syncNow.Second % 10);               
                 // Bit 0 of register 2 is set before every clock register write. The word is then
                 // written whole, using mask 0xFFFF.
                 SetMaskValue(0x0001, 0x0001, 2);
@@ -897,7 +898,8 @@ namespace Caldelio
             else
             {
                 //minute, seconds
-                Int64 cislo = ((System.Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((System.Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((System.Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((System.Convert.ToInt16(TbSynchronizeSeconds.Text) % 10) + 1);             
+                System.TimeSpan entered = new System.TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                Int64 cislo = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);             
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, cislo, 48);
                 System.Threading.Thread.Sleep(300);
