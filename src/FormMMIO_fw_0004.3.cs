@@ -285,19 +285,19 @@ namespace Caldelio
                     {
                         lock (this)
                         {
-                            // The entered voltage becomes a count of about 409.5 per volt: 10 V gives
-                            // 4095, 5 V gives 2047 and 2.5 V gives 1023, with the division by 100000
-                            // truncating. Only the upper limit is checked. A negative voltage gives a
-                            // negative count, Convert.ToUInt16 then throws OverflowException, and the
-                            // catch restores the previous text.
-                            this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08)) / 0x186a0L;
-                            // The voltage count fills the whole 16-bit word 9. Any value up to 10 V
-                            // stays within 4095, so the full mask never truncates it.
-                            this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 9);
-                            // lastvalue holds the last accepted text for whichever box has focus. The
-                            // Enter handlers reload it, so a rejected entry falls back to this box's
-                            // own value.
-                            this.lastvalue = this.CbAO1.Text;
+                        // The entered voltage becomes a count of about 409.5 per volt: 10 V gives
+                        // 4095, 5 V gives 2047 and 2.5 V gives 1023, with the division by 100000
+                        // truncating. Only the upper limit is checked. A negative voltage gives a
+                        // negative count, Convert.ToUInt16 then throws OverflowException, and the
+                        // catch restores the previous text.
+                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                        // The voltage count fills the whole 16-bit word 9. Any value up to 10 V
+                        // stays within 4095, so the full mask never truncates it.
+                        this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 9);
+                        // lastvalue holds the last accepted text for whichever box has focus. The
+                        // Enter handlers reload it, so a rejected entry falls back to this box's
+                        // own value.
+                        this.lastvalue = this.CbAO1.Text;
                         }
                     }
                     else
@@ -326,9 +326,9 @@ namespace Caldelio
                 {
                     lock (this)
                     {
-                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08)) / 0x186a0L;
-                        this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 9);
-                        this.lastvalue = this.CbAO1.Text;
+                    this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                    this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 9);
+                    this.lastvalue = this.CbAO1.Text;
                     }
                 }
                 else
@@ -358,9 +358,9 @@ namespace Caldelio
                     {
                         lock (this)
                         {
-                            this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08)) / 0x186a0L;
-                            this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 9);
-                            this.lastvalue = this.CbAO1.Text;
+                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                        this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 9);
+                        this.lastvalue = this.CbAO1.Text;
                         }
                     }
                     else
@@ -391,9 +391,9 @@ namespace Caldelio
                     {
                         lock (this)
                         {
-                            this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08)) / 0x186a0L;
-                            this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 10);
-                            this.lastvalue = this.CbAO2.Text;
+                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                        this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 10);
+                        this.lastvalue = this.CbAO2.Text;
                         }
                     }
                     else
@@ -418,9 +418,9 @@ namespace Caldelio
                 {
                     lock (this)
                     {
-                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08)) / 0x186a0L;
-                        this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 10);
-                        this.lastvalue = this.CbAO2.Text;
+                    this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                    this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 10);
+                    this.lastvalue = this.CbAO2.Text;
                     }
                 }
                 else
@@ -450,9 +450,9 @@ namespace Caldelio
                     {
                         lock (this)
                         {
-                            this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08)) / 0x186a0L;
-                            this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 10);
-                            this.lastvalue = this.CbAO2.Text;
+                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                        this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 10);
+                        this.lastvalue = this.CbAO2.Text;
                         }
                     }
                     else
