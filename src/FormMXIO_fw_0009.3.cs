@@ -448,7 +448,7 @@ namespace Caldelio
                 allowwrite = false;
                 try
                 {
-                    ReadAIRange();
+                ReadAIRange();
                 }
                 finally
                 {
