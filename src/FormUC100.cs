@@ -36,14 +36,14 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							// The setpoint is sent in hundredths of a degree, for example 21.5 becomes
-							// 2150. A negative product is sent as its 16-bit two's complement.
-							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
-							// Register 14 takes the day heating setpoint, written with the full 0xffff
-							// mask.
-							SetMaskValue(0xffff, ushortvalue, 14);
-							// The accepted text becomes the restore point for later rejected entries.
-							lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+						// The setpoint is sent in hundredths of a degree, for example 21.5 becomes
+						// 2150. A negative product is sent as its 16-bit two's complement.
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+						// Register 14 takes the day heating setpoint, written with the full 0xffff
+						// mask.
+						SetMaskValue(0xffff, ushortvalue, 14);
+						// The accepted text becomes the restore point for later rejected entries.
+						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 						}
 						finally
 						{
@@ -85,10 +85,10 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						// The value is scaled by 100, for example 19.25 becomes 1925.
-						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
-						SetMaskValue(0xffff, ushortvalue, 14);
-						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+					// The value is scaled by 100, for example 19.25 becomes 1925.
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+					SetMaskValue(0xffff, ushortvalue, 14);
+					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 					}
 					finally
 					{
@@ -134,10 +134,10 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
-							// Register 17 takes the day cooling setpoint.
-							SetMaskValue(0xffff, ushortvalue, 17);
-							lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
+						// Register 17 takes the day cooling setpoint.
+						SetMaskValue(0xffff, ushortvalue, 17);
+						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
 						}
 						finally
 						{
@@ -176,9 +176,9 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
-						SetMaskValue(0xffff, ushortvalue, 17);
-						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
+					SetMaskValue(0xffff, ushortvalue, 17);
+					lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
 					}
 					finally
 					{
@@ -223,10 +223,10 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
-							// Register 15 takes the night heating setpoint.
-							SetMaskValue(0xffff, ushortvalue, 15);
-							lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+						// Register 15 takes the night heating setpoint.
+						SetMaskValue(0xffff, ushortvalue, 15);
+						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 						}
 						finally
 						{
@@ -266,9 +266,9 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
-						SetMaskValue(0xffff, ushortvalue, 15);
-						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+					SetMaskValue(0xffff, ushortvalue, 15);
+					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 					}
 					finally
 					{
@@ -313,10 +313,10 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
-							// Register 16 takes the setback heating setpoint.
-							SetMaskValue(0xffff, ushortvalue, 16);
-							lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+						// Register 16 takes the setback heating setpoint.
+						SetMaskValue(0xffff, ushortvalue, 16);
+						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 						}
 						finally
 						{
@@ -355,9 +355,9 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
-						SetMaskValue(0xffff, ushortvalue, 16);
-						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+					SetMaskValue(0xffff, ushortvalue, 16);
+					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 					}
 					finally
 					{
@@ -402,10 +402,10 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
-							// Register 18 takes the night cooling setpoint.
-							SetMaskValue(0xffff, ushortvalue, 18);
-							lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
+						// Register 18 takes the night cooling setpoint.
+						SetMaskValue(0xffff, ushortvalue, 18);
+						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
 						}
 						finally
 						{
@@ -444,9 +444,9 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
-						SetMaskValue(0xffff, ushortvalue, 18);
-						lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
+					SetMaskValue(0xffff, ushortvalue, 18);
+					lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
 					}
 					finally
 					{
@@ -491,10 +491,10 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
-							// Register 19 takes the setback cooling setpoint.
-							SetMaskValue(0xffff, ushortvalue, 19);
-							lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
+						// Register 19 takes the setback cooling setpoint.
+						SetMaskValue(0xffff, ushortvalue, 19);
+						lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
 						}
 						finally
 						{
@@ -533,9 +533,9 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					try
 					{
-						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
-						SetMaskValue(0xffff, ushortvalue, 19);
-						lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+					ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
+					SetMaskValue(0xffff, ushortvalue, 19);
+					lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
 					}
 					finally
 					{
@@ -744,11 +744,11 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
-							// Register 34 takes the minimum user temperature, in hundredths, for
-							// example 16 becomes 1600.
-							SetMaskValue(0xffff, ushortvalue, 34);
-							lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+						ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
+						// Register 34 takes the minimum user temperature, in hundredths, for
+						// example 16 becomes 1600.
+						SetMaskValue(0xffff, ushortvalue, 34);
+						lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
 						}
 						finally
 						{
