@@ -137,14 +137,14 @@ namespace Caldelio
                             Monitor.Enter(this);
                             try
                             {
-                                // Degrees are scaled by 100 into a short. For example, 1.25 becomes
-                                // 125. A result outside -32768..32767 makes Convert.ToInt16 throw,
-                                // which ends up in the catch below with the same warning.
-                                shortvalue = Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)) * 100);
-                                SetValue(shortvalue, ID_Temperature_SetTempCorrection);
-                                // lastvalue is updated only after a successful write, so the next
-                                // rejection reverts to the last value sent.
-                                lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                            // Degrees are scaled by 100 into a short. For example, 1.25 becomes
+                            // 125. A result outside -32768..32767 makes Convert.ToInt16 throw,
+                            // which ends up in the catch below with the same warning.
+                            shortvalue = Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)) * 100);
+                            SetValue(shortvalue, ID_Temperature_SetTempCorrection);
+                            // lastvalue is updated only after a successful write, so the next
+                            // rejection reverts to the last value sent.
+                            lastvalue = Tb_Temperature_SetTempCorrection.Text;
                             }
                             finally
                             {
@@ -230,15 +230,15 @@ namespace Caldelio
                             Monitor.Enter(this);
                             try
                             {
-                                // Setpoints are scaled by 100 into hundredths, so 21.5 becomes 2150
-                                // and -5.25 becomes -525. Convert.ToInt64 rounds halves to even, so
-                                // 21.505 may round to 2150 or 2151 depending on how the double is
-                                // represented.
-                                Int64 u64_Val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
-                                // The scaled value is written under mask 65535 to the day heating
-                                // setpoint ID.
-                                SetMaskValue(65535, u64_Val, ID_Temperature_SetDayHeatingTemp);
-                                lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                            // Setpoints are scaled by 100 into hundredths, so 21.5 becomes 2150
+                            // and -5.25 becomes -525. Convert.ToInt64 rounds halves to even, so
+                            // 21.505 may round to 2150 or 2151 depending on how the double is
+                            // represented.
+                            Int64 u64_Val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
+                            // The scaled value is written under mask 65535 to the day heating
+                            // setpoint ID.
+                            SetMaskValue(65535, u64_Val, ID_Temperature_SetDayHeatingTemp);
+                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                             }
                             finally
                             {
@@ -734,14 +734,14 @@ namespace Caldelio
                             Monitor.Enter(this);
                             try
                             {
-                                // The minimum is multiplied by -100, so a negative entry is sent as a
-                                // positive magnitude. For example, -5.5 becomes 550 and 0 becomes 0.
-                                Int64 u64_Val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)) * (-100));
-                                SetMaskValue(65535, u64_Val, ID_MinRelativeTempCorrection);
-                                // The accepted text becomes the new lower bound checked by the
-                                // correction box. Changing it immediately narrows or widens what that
-                                // box will accept.
-                                valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+                            // The minimum is multiplied by -100, so a negative entry is sent as a
+                            // positive magnitude. For example, -5.5 becomes 550 and 0 becomes 0.
+                            Int64 u64_Val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text)) * (-100));
+                            SetMaskValue(65535, u64_Val, ID_MinRelativeTempCorrection);
+                            // The accepted text becomes the new lower bound checked by the
+                            // correction box. Changing it immediately narrows or widens what that
+                            // box will accept.
+                            valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
                             }
                             finally
                             {
@@ -835,13 +835,13 @@ namespace Caldelio
                             Monitor.Enter(this);
                             try
                             {
-                                // The maximum is scaled by +100 with no sign change, so 3 becomes 300.
-                                // Compare this with the minimum, which is negated.
-                                Int64 u64_Val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)) * 100);
-                                SetMaskValue(65535, u64_Val, ID_MaxRelativeTempCorrection);
-                                // The accepted text becomes the upper bound checked by the correction
-                                // box.
-                                valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                            // The maximum is scaled by +100 with no sign change, so 3 becomes 300.
+                            // Compare this with the minimum, which is negated.
+                            Int64 u64_Val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)) * 100);
+                            SetMaskValue(65535, u64_Val, ID_MaxRelativeTempCorrection);
+                            // The accepted text becomes the upper bound checked by the correction
+                            // box.
+                            valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
                             }
                             finally
                             {
