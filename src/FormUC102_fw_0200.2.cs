@@ -303,14 +303,14 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // The value is sent in hundredths as a signed 16-bit number. For example,
-                            // -1.25 is sent as -125. A product outside the short range makes
-                            // Convert.ToInt16 throw, which lands in the catch.
-                            shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
-                            SetValue(shortvalue, 11);
-                            // lastvalue is only updated after the write succeeds. This way a later
-                            // rejection restores the last accepted value.
-                            lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                        // The value is sent in hundredths as a signed 16-bit number. For example,
+                        // -1.25 is sent as -125. A product outside the short range makes
+                        // Convert.ToInt16 throw, which lands in the catch.
+                        shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
+                        SetValue(shortvalue, 11);
+                        // lastvalue is only updated after the write succeeds. This way a later
+                        // rejection restores the last accepted value.
+                        lastvalue = Tb_Temperature_SetTempCorrection.Text;
                         }
                         finally
                         {
@@ -353,9 +353,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
-                        SetValue(shortvalue, 11);
-                        lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                    shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
+                    SetValue(shortvalue, 11);
+                    lastvalue = Tb_Temperature_SetTempCorrection.Text;
                     }
                     finally
                     {
@@ -398,17 +398,17 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            long llvalue;
-                            // The setpoint is sent in hundredths. For example, 21.5 becomes 2150, and
-                            // 21.55 becomes 2155, because the tiny float error from the * 100 is
-                            // rounded away.
-                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                            // Only the low 16 bits are written to register 14. A negative value is
-                            // sent as its two's complement in those bits.
-                            SetMaskValue(0xffff, llvalue, 14);
-                            // The value is remembered only after the write, so a bad entry later
-                            // restores it.
-                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        long llvalue;
+                        // The setpoint is sent in hundredths. For example, 21.5 becomes 2150, and
+                        // 21.55 becomes 2155, because the tiny float error from the * 100 is
+                        // rounded away.
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        // Only the low 16 bits are written to register 14. A negative value is
+                        // sent as its two's complement in those bits.
+                        SetMaskValue(0xffff, llvalue, 14);
+                        // The value is remembered only after the write, so a bad entry later
+                        // restores it.
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         }
                         finally
                         {
@@ -449,10 +449,10 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        long llvalue;
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                        SetMaskValue(0xffff, llvalue, 14);
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                    long llvalue;
+                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    SetMaskValue(0xffff, llvalue, 14);
+                    lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     }
                     finally
                     {
@@ -499,12 +499,12 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            long llvalue;
-                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                            // Register 15 uses hundredths in the low 16 bits. For example, 18.00 is
-                            // sent as 1800.
-                            SetMaskValue(0xffff, llvalue, 15);
-                            lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                        long llvalue;
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        // Register 15 uses hundredths in the low 16 bits. For example, 18.00 is
+                        // sent as 1800.
+                        SetMaskValue(0xffff, llvalue, 15);
+                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         }
                         finally
                         {
@@ -544,10 +544,10 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        long llvalue;
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                        SetMaskValue(0xffff, llvalue, 15);
-                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                    long llvalue;
+                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                    SetMaskValue(0xffff, llvalue, 15);
+                    lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     }
                     finally
                     {
@@ -594,12 +594,12 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            long llvalue;
-                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                            // The value is in hundredths in the low 16 bits. For example, 16.5 is sent
-                            // as 1650.
-                            SetMaskValue(0xffff, llvalue, 16);
-                            lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                        long llvalue;
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        // The value is in hundredths in the low 16 bits. For example, 16.5 is sent
+                        // as 1650.
+                        SetMaskValue(0xffff, llvalue, 16);
+                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         }
                         finally
                         {
@@ -638,10 +638,10 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        long llvalue;
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                        SetMaskValue(0xffff, llvalue, 16);
-                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                    long llvalue;
+                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                    SetMaskValue(0xffff, llvalue, 16);
+                    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     }
                     finally
                     {
@@ -688,12 +688,12 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            long llvalue;
-                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                            // The value is in hundredths in the low 16 bits. For example, 24.00 is
-                            // sent as 2400.
-                            SetMaskValue(0xffff, llvalue, 17);
-                            lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                        long llvalue;
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        // The value is in hundredths in the low 16 bits. For example, 24.00 is
+                        // sent as 2400.
+                        SetMaskValue(0xffff, llvalue, 17);
+                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                         }
                         finally
                         {
@@ -732,10 +732,10 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        long llvalue;
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                        SetMaskValue(0xffff, llvalue, 17);
-                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                    long llvalue;
+                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                    SetMaskValue(0xffff, llvalue, 17);
+                    lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                     }
                     finally
                     {
@@ -782,12 +782,12 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            long llvalue;
-                            llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                            // The value is in hundredths in the low 16 bits. For example, 26.00 is
-                            // sent as 2600.
-                            SetMaskValue(0xffff, llvalue, 18);
-                            lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                        long llvalue;
+                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        // The value is in hundredths in the low 16 bits. For example, 26.00 is
+                        // sent as 2600.
+                        SetMaskValue(0xffff, llvalue, 18);
+                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                         }
                         finally
                         {
@@ -826,10 +826,10 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        long llvalue;
-                        llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                        SetMaskValue(0xffff, llvalue, 18);
-                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                    long llvalue;
+                    llvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                    SetMaskValue(0xffff, llvalue, 18);
+                    lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                     }
                     finally
                     {
