@@ -15,9 +15,9 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                            SetMaskValue(0xFFFF, ushortvalue, 14);
-                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 14);
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         }
                         finally
                         {
@@ -59,9 +59,9 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 14);
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                    ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    SetMaskValue(0xFFFF, ushortvalue, 14);
+                    lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     }
                     finally
                     {
@@ -105,9 +105,9 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                            SetMaskValue(0xFFFF, ushortvalue, 15);
-                            lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 15);
+                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         }
                         finally
                         {
@@ -148,9 +148,9 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 15);
-                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                    ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                    SetMaskValue(0xFFFF, ushortvalue, 15);
+                    lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     }
                     finally
                     {
@@ -193,9 +193,9 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                            SetMaskValue(0xFFFF, ushortvalue, 16);
-                            lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 16);
+                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         }
                         finally
                         {
@@ -234,9 +234,9 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 16);
-                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                    ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                    SetMaskValue(0xFFFF, ushortvalue, 16);
+                    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     }
                     finally
                     {
@@ -281,9 +281,9 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                            SetMaskValue(0xFFFF, ushortvalue, 17);
-                            lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 17);
+                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                         }
                         finally
                         {
@@ -324,9 +324,9 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 17);
-                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                    ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                    SetMaskValue(0xFFFF, ushortvalue, 17);
+                    lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                     }
                     finally
                     {
@@ -371,9 +371,9 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                            SetMaskValue(0xFFFF, ushortvalue, 18);
-                            lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 18);
+                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                         }
                         finally
                         {
@@ -415,9 +415,9 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 18);
-                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                    ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                    SetMaskValue(0xFFFF, ushortvalue, 18);
+                    lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                     }
                     finally
                     {
@@ -460,9 +460,9 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-                            SetMaskValue(0xFFFF, ushortvalue, 19);
-                            lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 19);
+                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                         }
                         finally
                         {
@@ -504,9 +504,9 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-                        SetMaskValue(0xFFFF, ushortvalue, 19);
-                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                    ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                    SetMaskValue(0xFFFF, ushortvalue, 19);
+                    lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                     }
                     finally
                     {
@@ -701,9 +701,9 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
-                            SetMaskValue(0xFFFF, ushortvalue, 34);
-                            lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+                        ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                        SetMaskValue(0xFFFF, ushortvalue, 34);
+                        lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         }
                         finally
                         {
