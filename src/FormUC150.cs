@@ -183,16 +183,17 @@ namespace Caldelio
             System.Threading.Monitor.Enter(this);
             try
             {
-                // ziskat ridici slovo
-                this.CreateAndRegisterVariables(15);
-                this.mDriver.UpdateItem(this.mStatusItem);  // nacte prikaz
-                RuntimeValueAttributes attribs;
-                // The current command word is copied into NewValue unchanged, so WriteItem sends back
-                // the value that was just read, after SetMaskValue has put the unit into service mode.
-                this.value = this.mStatus.GetInt64(ValueSelection.CurrentValue, out attribs, ValueTransformation.SwapBytes);
-                this.mStatus.SetInt64Value(ValueSelection.NewValue, this.value, attribs, ValueTransformation.SwapBytes);
-                // nastavit ridici slovo do jednotky
-                this.mDriver.WriteItem(this.mStatusItem);
+            // ziskat ridici slovo
+            this.CreateAndRegisterVariables(15);
+            this.mDriver.UpdateItem(this.mStatusItem);  // nacte prikaz
+            RuntimeValueAttributes attribs;
+            // The current command word is copied into NewValue unchanged, so WriteItem sends back
+            // the value that was just read, after SetMaskValue has put the unit into service mode.
+            this.value = this.mStatus.GetInt64(ValueSelection.CurrentValue, out attribs, ValueTransformation.SwapBytes);
+            this.mStatus.SetInt64Value(ValueSelection.NewValue, this.value, attribs, ValueTransformation.SwapBytes);
+            // nastavit ridici slovo do jednotky
+            this.mDriver.WriteItem(this.mStatusItem);
+
             }
             catch
             {
