@@ -34,12 +34,12 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // Read value from TextBox
-                            ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100));
-                            // Set value to ModBusDriver
-                            SetMaskValue(0xFFFF, ushortvalue, 36);
-                            //Save as last 
-                            lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
+                        // Read value from TextBox
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100));
+                        // Set value to ModBusDriver
+                        SetMaskValue(0xFFFF, ushortvalue, 36);
+                        //Save as last 
+                        lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
                         }
                         finally
                         {
@@ -96,12 +96,12 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        // Read value from TextBox
-                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100));
-                        // Set value to ModBusDriver
-                        SetMaskValue(0xFFFF, ushortvalue, 36);
-                        //Save as last 
-                        lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
+                    // Read value from TextBox
+                    ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100));
+                    // Set value to ModBusDriver
+                    SetMaskValue(0xFFFF, ushortvalue, 36);
+                    //Save as last 
+                    lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
                     }
                     finally
                     {
@@ -290,12 +290,12 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // Read value from TextBox
-                            ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100));
-                            // Set value to ModBusDriver
-                            SetMaskValue(0xFFFF, ushortvalue, 14);
-                            //Save as last 
-                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        // Read value from TextBox
+                        ushortvalue = unchecked((ushort)Convert.ToInt16((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100));
+                        // Set value to ModBusDriver
+                        SetMaskValue(0xFFFF, ushortvalue, 14);
+                        //Save as last 
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         }
                         finally
                         {
