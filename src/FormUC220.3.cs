@@ -38,17 +38,17 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // Scales to hundredths of a degree. For example, 21.5 becomes 2150.
-                            // Convert.ToInt16 rounds to the nearest integer, so 21.555 gives 2156
-                            // (2155.5 rounds to even), and a negative value keeps its two's
-                            // complement pattern.
-                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
-                            // Writes the scaled value to register 14. Each setpoint box uses its own
-                            // register number, which must stay in step with the device map.
-                            SetMaskValue(65535, ushortvalue, 14);
-                            // The accepted text becomes the new revert target, so a later invalid
-                            // entry falls back to this value and not to the one seen on focus.
-                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        // Scales to hundredths of a degree. For example, 21.5 becomes 2150.
+                        // Convert.ToInt16 rounds to the nearest integer, so 21.555 gives 2156
+                        // (2155.5 rounds to even), and a negative value keeps its two's
+                        // complement pattern.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+                        // Writes the scaled value to register 14. Each setpoint box uses its own
+                        // register number, which must stay in step with the device map.
+                        SetMaskValue(65535, ushortvalue, 14);
+                        // The accepted text becomes the new revert target, so a later invalid
+                        // entry falls back to this value and not to the one seen on focus.
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         }
                         finally
                         {
@@ -97,11 +97,11 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        // Hundredths of a degree, rounded to the nearest integer. For example, 18.25
-                        // becomes 1825.
-                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
-                        SetMaskValue(65535, ushortvalue, 14);
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                    // Hundredths of a degree, rounded to the nearest integer. For example, 18.25
+                    // becomes 1825.
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
+                    SetMaskValue(65535, ushortvalue, 14);
+                    lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     }
                     finally
                     {
@@ -151,10 +151,10 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // For example, 17 becomes 1700.
-                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
-                            SetMaskValue(65535, ushortvalue, 15);
-                            lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                        // For example, 17 becomes 1700.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+                        SetMaskValue(65535, ushortvalue, 15);
+                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         }
                         finally
                         {
@@ -194,9 +194,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
-                        SetMaskValue(65535, ushortvalue, 15);
-                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100));
+                    SetMaskValue(65535, ushortvalue, 15);
+                    lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     }
                     finally
                     {
@@ -245,9 +245,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
-                            SetMaskValue(65535, ushortvalue, 16);
-                            lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+                        SetMaskValue(65535, ushortvalue, 16);
+                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         }
                         finally
                         {
@@ -286,9 +286,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
-                        SetMaskValue(65535, ushortvalue, 16);
-                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100));
+                    SetMaskValue(65535, ushortvalue, 16);
+                    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     }
                     finally
                     {
@@ -337,9 +337,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
-                            SetMaskValue(65535, ushortvalue, 17);
-                            lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
+                        SetMaskValue(65535, ushortvalue, 17);
+                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                         }
                         finally
                         {
@@ -378,9 +378,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
-                        SetMaskValue(65535, ushortvalue, 17);
-                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100));
+                    SetMaskValue(65535, ushortvalue, 17);
+                    lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                     }
                     finally
                     {
@@ -428,9 +428,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
-                            SetMaskValue(65535, ushortvalue, 18);
-                            lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
+                        SetMaskValue(65535, ushortvalue, 18);
+                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                         }
                         finally
                         {
@@ -469,9 +469,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
-                        SetMaskValue(65535, ushortvalue, 18);
-                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100));
+                    SetMaskValue(65535, ushortvalue, 18);
+                    lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                     }
                     finally
                     {
@@ -519,9 +519,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
-                            SetMaskValue(65535, ushortvalue, 19);
-                            lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
+                        SetMaskValue(65535, ushortvalue, 19);
+                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                         }
                         finally
                         {
@@ -560,9 +560,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
-                        SetMaskValue(65535, ushortvalue, 19);
-                        lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100));
+                    SetMaskValue(65535, ushortvalue, 19);
+                    lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                     }
                     finally
                     {
@@ -784,10 +784,10 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // For example, 16 becomes 1600.
-                            ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
-                            SetMaskValue(65535, ushortvalue, 34);
-                            lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+                        // For example, 16 becomes 1600.
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
+                        SetMaskValue(65535, ushortvalue, 34);
+                        lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         }
                         finally
                         {
