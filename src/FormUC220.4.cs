@@ -24,14 +24,14 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        // The register holds hundredths of a degree, so 21.5 becomes 2150. The text is
-                        // parsed again here with the same culture as above.
-                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
-                        // Mask 65535 replaces all 16 bits of register 34 with the scaled value.
-                        this.SetMaskValue(65535L, (ulong)this.ushortvalue, 34);
-                        // Only a value that has been written becomes the restore point for later
-                        // rejected input.
-                        this.lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
+                    // The register holds hundredths of a degree, so 21.5 becomes 2150. The text is
+                    // parsed again here with the same culture as above.
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
+                    // Mask 65535 replaces all 16 bits of register 34 with the scaled value.
+                    this.SetMaskValue(65535L, (ulong)this.ushortvalue, 34);
+                    // Only a value that has been written becomes the restore point for later
+                    // rejected input.
+                    this.lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
                     }
                     finally
                     {
@@ -84,11 +84,11 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
-                            // Register 35 holds the maximum temperature, scaled to hundredths the same
-                            // way as the minimum in register 34.
-                            this.SetMaskValue(65535L, (ulong)this.ushortvalue, 35);
-                            this.lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
+                        // Register 35 holds the maximum temperature, scaled to hundredths the same
+                        // way as the minimum in register 34.
+                        this.SetMaskValue(65535L, (ulong)this.ushortvalue, 35);
+                        this.lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
                         }
                         finally
                         {
@@ -327,11 +327,11 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0));
-                            // The outside temperature goes to register 21, in hundredths, for example
-                            // 5.25 becomes 525.
-                            this.SetMaskValue(65535L, (ulong)this.ushortvalue, 21);
-                            this.lastvalue = this.TbOutsideTemp.Text;
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.TbOutsideTemp.Text) * 100.0));
+                        // The outside temperature goes to register 21, in hundredths, for example
+                        // 5.25 becomes 525.
+                        this.SetMaskValue(65535L, (ulong)this.ushortvalue, 21);
+                        this.lastvalue = this.TbOutsideTemp.Text;
                         }
                         finally
                         {
