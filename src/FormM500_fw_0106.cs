@@ -323,9 +323,16 @@ namespace Caldelio
             // "262 (106)".
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
-            // The read quality is not checked here, so a failed read is shown as whatever raw
-            // value the variable holds and will usually be reported as unsupported.
+            // A bad-quality read is reported as a read error and no firmware value is shown.
             int verzefw = (int)m100Variables[0].GetInt64(ValueSelection.realvalue, out attributes, ValueTransformation.raw);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(verzefw))
             {

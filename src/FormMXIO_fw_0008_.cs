@@ -208,6 +208,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmware = Convert.ToInt32(m100Variables[0].GetInt64(ValueSelection.Raw, out attributes));
+            if (((int)attributes.Quality & 2) == 2)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmware))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

@@ -411,6 +411,14 @@ namespace Caldelio
             // Register 1 holds the firmware number; versions below 4 get a warning and a red
             // field.
             firmware = Convert.ToInt16(mStatus.GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.None));
+            if ((attributes.Quality & QualityFlags.Transmission) == QualityFlags.Transmission)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if(firmware<4)
             {
                 string mymessage = "Old version of firmware! Some functions may not be available.";

@@ -213,6 +213,14 @@ namespace Caldelio
             // The firmware id is register 1; only values in fwlist count as supported, and other
             // values still load but with a warning and a red box.
             int firmwarehex = (int)m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmwarehex))
             {
                 TbFirmwareHex.BackColor = SystemColors.Control;

@@ -283,9 +283,16 @@ namespace Caldelio
             //Firmware
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
-            // The quality returned in attributes is not checked, so a failed read shows up as a
-            // value rather than as an error.
+            // A bad-quality read is reported as a read error and no firmware value is shown.
             firmware = (int)m100Variables[0].GetInt64(0, out attributes);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                System.Windows.Forms.MessageBox.Show("Read error!", "Read error!", System.Windows.Forms.MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             // An unsupported firmware only gives a warning. The form stays open with all controls
             // active.
             if (fwlist.Contains(firmware))

@@ -501,6 +501,14 @@ namespace Caldelio
 
             this.mDriver.UpdateItem(this.mStatusItem);
             int firmware_version = (int)this.m100Variables[0].GetInt64(ValueSelection.Received, out this.attributes);
+            if ((this.attributes.Quality & ValueQuality.BadCommunication) == ValueQuality.BadCommunication)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             //firmware control
             if (fwlist.Contains(firmware_version))
