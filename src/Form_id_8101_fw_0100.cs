@@ -351,7 +351,8 @@ namespace Caldelio
             catch (Exception ex)
             {
                 // The error is logged and shown, and the reading timer is restarted. The
-                // calibrator port is not closed on this path.
+                // calibrator port is closed so the next run can open it again.
+                if (CalibratorPort.IsOpen) CalibratorPort.Close();
                 TbInitialization.AppendText(ex.Message + "\r\n");
                 string message1 = ex.Message;
                 string caption1 = "Exception!";
