@@ -1471,8 +1471,7 @@ private void Form560_Load(object sender, EventArgs e)
                 System.Threading.Thread.Sleep(1000);
 
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
 
             }
                 

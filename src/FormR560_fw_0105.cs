@@ -1212,8 +1212,7 @@ namespace Caldelio
                 this.SetMaskValue(0xffff, 0x2222, 5);//rozsah na procesu 0x2222
                 System.Threading.Thread.Sleep(1000);
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
             }
             catch { }//pokud neni pripojena srack 232 tak nedat hlasku
             ReadingTimer.Enabled = true;
@@ -1442,8 +1441,7 @@ namespace Caldelio
                 this.SetMaskValue(0xffff, 0x2222, 5);//rozsah na procesu 0x2222
                 System.Threading.Thread.Sleep(1000);
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
             }
             catch { }//pokud neni pripojena srack 232 tak nedat hlasku
         }

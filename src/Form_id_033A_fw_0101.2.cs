@@ -341,8 +341,7 @@ namespace Caldelio
                 // allowwrite is cleared while ReadAIRange runs. This presumably stops the range
                 // selectors from writing back while they are being filled from the module.
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
             }
             catch
             {

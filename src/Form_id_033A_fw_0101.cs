@@ -837,8 +837,7 @@ namespace Caldelio
         // allowwrite is cleared around ReadAIRange. Reading the ranges back must not trigger
         // writes while the UI controls update.
         allowwrite = false;
-        ReadAIRange();
-        allowwrite = true;
+        try { ReadAIRange(); } finally { allowwrite = true; }
       }
       catch { }
 

@@ -1230,8 +1230,7 @@ namespace Caldelio
                 SetMaskValue(65535L, 8738L, 5);
                 Thread.Sleep(1000);
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
             }
             catch
             {
@@ -1458,8 +1457,7 @@ namespace Caldelio
                 SetMaskValue(65535L, 8738L, 5);
                 Thread.Sleep(1000);
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
             }
             catch
             {

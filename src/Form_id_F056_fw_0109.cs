@@ -1078,7 +1078,7 @@ namespace Caldelio
                 this.SetMaskValue(0xffff, 0x2222, 4);
                 this.SetMaskValue(0xffff, 0x2222, 5);
                 Thread.Sleep(1000);
-                allowwrite = false; ReadAIRange(); allowwrite = true;
+                allowwrite = false; try { ReadAIRange(); } finally { allowwrite = true; }
             }
             catch { }
             ReadingTimer.Enabled = true;
@@ -1225,7 +1225,7 @@ namespace Caldelio
                 SetMaskValue(0xffff, 0x2222, 1102);
                 SetMaskValue(0xffff, 0x2222, 1103);
                 Thread.Sleep(1000);
-                allowwrite = false; ReadAIRange(); allowwrite = true;
+                allowwrite = false; try { ReadAIRange(); } finally { allowwrite = true; }
             }
             catch { }
         }

@@ -1065,8 +1065,7 @@ namespace Caldelio
                 SetMaskValue(0xffff, 0x2222,5);
                 System.Threading.Thread.Sleep(1000);
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite=true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
             }
             catch { }
             ReadingTimer.Enabled = true;
@@ -1285,8 +1284,7 @@ namespace Caldelio
                 SetMaskValue(0xffff, 0x2222, 1103);
                 System.Threading.Thread.Sleep(1000);
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try { ReadAIRange(); } finally { allowwrite = true; }
             }
             catch { }
         }
