@@ -33,6 +33,11 @@ namespace Caldelio
       RuntimeValueAttributes error;
 
       incommingNumber = m100Variables[0].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
+      if ((error.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+      {
+        MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+        return;
+      }
       // Bit 5 (32) checks the NO box; a clear bit unchecks it.
       if ((incommingNumber & 32) > 0)
       {
