@@ -769,6 +769,13 @@ namespace Caldelio {
 			this.CreateAndRegisterVariables100(1, 1);
 			this.mDriver.UpdateItem(this.mStatusItem);
 			int value = (int)this.m100Variables[0].GetInt64(0, out this.attributes, ValueTransformation.DisplayValue);
+			if ((this.attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad) {
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				this.LbFirmware.Text = "Firmware: ";
+				this.TbFirmwareHex.Text = "Read error!";
+				this.TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+				return;
+			}
 			// Only firmware numbers in fwlist are treated as supported; any other number still
 			// loads the form after a warning.
 			if (this.fwlist.Contains(value)) {

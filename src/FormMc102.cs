@@ -456,6 +456,14 @@ namespace Caldelio
             // Register 1 holds the firmware version, which is checked against fwlist. An
             // unsupported version only warns; reading continues.
             int firmware = (int)m100Variables[0].GetInt64(ValueSelection.AttributesCacheSelection, out this.attributes, ValueTransformation.HardwareToEngineering);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(firmware))
             {
