@@ -108,6 +108,10 @@ namespace Caldelio.Tests
                 w.Raise("CbAO1", "Leave", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 11..11 = 0x001E"));
                 IdF0Windows.RefusesNewAddress(w);
+                // The module stops answering: a refresh shows a read error, not an unsupported firmware.
+                w.Device.Dispose();
+                w.Raise(null, "KeyDown", new KeyEventArgs(Keys.F5));
+                Assert.Equal("Read error!", w.Get<Label>("TbFirmwareHex").Text);
             }
         }
 
