@@ -162,12 +162,12 @@ namespace Caldelio
             uzit = m100Variables[5].GetInt64(ValueSelection.Value, out valueAttributes,
             ValueTransformation.Raw);
       
-            // The low byte holds the show time in tenths and is displayed with no decimals. The
+            // The low byte holds the show time in tenths and is displayed with one decimal. The
             // high byte is the edit return time, unscaled.
             procesni_promenna = (double)Convert.ToDouble(uzit & 0x00FF);
            
             procesni_promenna /= 10;
-            Tb_ControllerSettings_ShowTime.Text = "" + string.Format("{0:F0}", procesni_promenna);
+            Tb_ControllerSettings_ShowTime.Text = "" + string.Format("{0:F1}", procesni_promenna);
 
 
             procesni_promenna = (double)Convert.ToDouble((uzit & 0xFF00) >> 8);

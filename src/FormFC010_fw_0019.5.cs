@@ -714,10 +714,9 @@ namespace Caldelio
 
             data = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
             Int64 temp36 = data;
-            // The low byte is in tenths, but it is shown with F0, so 25 (meaning 2.5) is displayed
-            // rounded to a whole number.
+            // The low byte is in tenths, so 25 (meaning 2.5) is displayed as 2.5.
             double ShowTime = Convert.ToDouble(temp36 & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", ShowTime);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", ShowTime);
             Int64 temp38 = data;
             double EditReturnTime = Convert.ToDouble((temp38 & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", EditReturnTime);

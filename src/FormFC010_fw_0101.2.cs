@@ -842,10 +842,10 @@ namespace Caldelio
             Value = m100Variables[5].GetInt64(ValueSelection.Value, out rValueAttributes, ValueTransformation.DriverToClient);
 
             Int64 Value5 = Value;
-            // The low byte is divided by 10 but formatted with no decimals, so 25 shows as "2"
-            // under banker's rounding. Compare the push times below, which keep one decimal.
+            // The low byte is in tenths and is shown with one decimal, so 25 shows as "2.5", like
+            // the push times below.
             double ShowTime = Convert.ToDouble(Value5 & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", ShowTime);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", ShowTime);
 
             Int64 Value6 = Value;
             double EditReturnTime = Convert.ToDouble((Value6 & 0xFF00) >> 8);

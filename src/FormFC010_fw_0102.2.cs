@@ -591,10 +591,9 @@ namespace Caldelio
 
             //Page 31 - Time, Prepare fan delay
             ReadVarVal = m100Variables[5].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.None);
-            // The low byte is in tenths but is shown with no decimals: 25 becomes 2.5 and is
-            // formatted as 3.
+            // The low byte is in tenths: 25 becomes 2.5 and is shown with one decimal.
             real = Convert.ToDouble(ReadVarVal & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", real);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", real);
 
             real = Convert.ToDouble((ReadVarVal & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", real);

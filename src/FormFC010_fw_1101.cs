@@ -749,10 +749,9 @@ namespace Caldelio
 
             TmpInt = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
             Int64 TmpInt5 = TmpInt;
-            // The byte is in tenths but is formatted with F0. A value like 15 (1.5) therefore
-            // shows rounded to a whole number.
+            // The byte is in tenths and is formatted with F1, so 15 shows as 1.5.
             Double x6 = Convert.ToDouble(TmpInt5 & (Int64)0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}" , x6);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}" , x6);
             Int64 TmpInt6 = TmpInt;
             Double x7 = Convert.ToDouble((TmpInt6 & (Int64)0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}" , x7);

@@ -607,10 +607,9 @@ namespace Caldelio
 			Tb_ControllerSettings_FanStartDelay.Text=String.Format("{0:F0}",valdouble);
 			val = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.RawValue, out RtAttributs, ValueTransformation.Scaled);
 			long  i= (val);
-			// The low byte is divided by 10 but formatted with no decimals, so 25 becomes 2.5 and
-			// is shown rounded.
+			// The low byte is divided by 10 and formatted with one decimal, so 25 shows as 2.5.
 			valdouble = Convert.ToDouble(i & 0xFF) / 10.0;
-			Tb_ControllerSettings_ShowTime.Text=String.Format("{0:F0}",valdouble);
+			Tb_ControllerSettings_ShowTime.Text=String.Format("{0:F1}",valdouble);
 			long  j= (val);
 			valdouble = Convert.ToDouble((j & 0xFF00)>>8);
 			Tb_ControllerSettings_EditReturnTime.Text=String.Format("{0:F0}",valdouble);

@@ -685,9 +685,9 @@ namespace Caldelio
             Data = ((CommunicationVariable)m100Variables[5]).GetInt64((ValueSelection)0, out q, (ValueTransformation)2);
             Int64 Data_7 = Data;
             // The low byte is the show time in tenths, and the high byte is the edit return time.
-            // For example, 0x1E32 gives 5 and 30.
+            // For example, 0x1E32 gives 5.0 and 30.
             double Showtime = Convert.ToDouble((Data_7 & 0x00FF)) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", Showtime);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", Showtime);
             Int64 Data_8 = Data;
             double Edittime = Convert.ToDouble((Data_8 & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", Edittime);

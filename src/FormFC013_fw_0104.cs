@@ -396,7 +396,7 @@ namespace Caldelio
 
 			val = m100Variables[5].GetInt64(ValueSelection.Current, out attrs, ValueTransformation.User);
 			dbl = Convert.ToDouble(val & 0xFF) / 10;
-			Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", dbl);
+			Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", dbl);
 			dbl = Convert.ToDouble((val & 0xFF00) >> 8);
 			Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", dbl);
 

@@ -394,11 +394,11 @@ namespace Caldelio
 			if ((retS & 8) > 0) { Chb_ControllerSettings_ShowMode_CO2.Checked = true; }
 
 			retS = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Raw);
-			// The low byte is in tenths and is shown with no decimals. The high byte is the edit
+			// The low byte is in tenths and is shown with one decimal. The high byte is the edit
 			// return time as stored.
 			temp = retS & 255;
 			retd = Convert.ToDouble(temp) / 10;
-			Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", retd);
+			Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", retd);
 			temp = retS & 0xFF00;
 			temp >>= 8;
 			retd = Convert.ToDouble(temp);

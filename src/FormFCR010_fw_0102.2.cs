@@ -248,10 +248,9 @@ namespace Caldelio{
 			
 			x=((CommunicationVariable)this.m100Variables[5]).GetInt64(ValueSelection.None, out attributes,ValueTransformation.Raw);
 			summary=x;
-			// The show time is in tenths but is formatted with no decimals, so 15 shows rounded as
-			// 2.
+			// The show time is in tenths and is formatted with one decimal, so 15 shows as 1.5.
 			tempsence = Convert.ToDouble(summary & 0xFF)/10;
-			Tb_ControllerSettings_ShowTime.Text= string.Format("{0:F0}", tempsence);
+			Tb_ControllerSettings_ShowTime.Text= string.Format("{0:F1}", tempsence);
 			summary=x;
 			tempsence = Convert.ToDouble((summary & 0xFF00) >> 8);
 			Tb_ControllerSettings_EditReturnTime.Text= string.Format("{0:F0}", tempsence);

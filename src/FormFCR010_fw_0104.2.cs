@@ -773,10 +773,9 @@ namespace Caldelio
 
             Int64 tmp5 = value;
 
-            // The low byte is in tenths, but it is formatted with no decimals, so the shown value
-            // is rounded.
+            // The low byte is in tenths and is formatted with one decimal, so 25 shows as 2.5.
             double var41 = Convert.ToDouble(tmp5 & 0x00FFL) / 10.0; ;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", var41);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", var41);
 
 
             Int64 tmp6 = value;

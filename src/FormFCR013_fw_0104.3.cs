@@ -643,10 +643,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}", num7);  // Fan start delay
             num = ((CommunicationVariable)this.m100Variables[5]).GetInt64(0, out attributes, ValueTransformation.ReadValue);
             num4 = num;
-            // The show time is stored in tenths but printed with no decimals, so a raw 25 shows as
-            // 2.5 rounded to a whole number.
+            // The show time is stored in tenths, so a raw 25 shows as 2.5.
             num2 = Convert.ToDouble(num4 & 0xFFL) / 10.0;
-            this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", num2); //  Show time
+            this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", num2); //  Show time
 
             num3 = num;
             num2 = Convert.ToDouble((num3 & 0xFF00L) >> 8);

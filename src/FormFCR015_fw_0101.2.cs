@@ -676,10 +676,9 @@ namespace Caldelio
             }
 
             vStatus = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.FLTR_VALUE, out attrStatus, ValueTransformation.SIGNED);
-            // The low byte is divided by 10 but formatted with F0, so the shown value is rounded
-            // to a whole number. For example, a low byte of 25 becomes 2.5 and is shown as "2".
+            // The low byte is in tenths, so a low byte of 25 shows as "2.5".
             double int4 = Convert.ToDouble(vStatus & 0x00FF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", int4);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", int4);
 
             double int5 = Convert.ToDouble((vStatus & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", int5);

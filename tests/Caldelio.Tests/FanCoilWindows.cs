@@ -341,15 +341,18 @@ namespace Caldelio.Tests
         {
             ShowTime("5:0505:0068", "FormFC013_fw_0104");
 
-            // Opening the window and going back to the room page show the allowed (register 45)
+            // The regulator page shows the show time of register 41 in tenths (25 shows 2.5);
+            // opening the window and going back to the room page show the allowed (register 45)
             // and chosen (register 22) presence modes without writing them back; parity None
             // clears the Even bit of register 4; a manual synchronization at 30:59 writes the
             // next second, 31:00, as BCD to register 48; one with an empty year gives the
             // synchronize button back.
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormFC013_fw_0104", "5:0505:0068", "5:45=0x0001", "5:22=0x0001"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormFC013_fw_0104", "5:0505:0068", "5:45=0x0001", "5:22=0x0001", "5:41=0x0319"))
             {
                 w.Read();
                 TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 8;
+                Assert.Equal("2.5", w.Get<TextBox>("Tb_ControllerSettings_ShowTime").Text.Replace(',', '.'));
                 tabs.SelectedIndex = 1;
                 tabs.SelectedIndex = 0;
                 Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
