@@ -187,7 +187,7 @@ namespace Caldelio
 
          Double showtime = Convert.ToDouble(tmp2 & 0x00FF) / 10;
 
-         Tb_ControllerSettings_Showtime.Text = String.Format("{0:F0}", showtime);
+         Tb_ControllerSettings_Showtime.Text = String.Format("{0:F1}", showtime);
 
 
          Int64 tmp3 = kod;

@@ -257,10 +257,9 @@ namespace Caldelio
 
 			i = m100Variables[5].GetInt64(ValueSelection.Default, out e, ValueTransformation.FlagsMask);
 			UInt16 zkr1 = (UInt16)i;
-			// The low byte is divided by 10 but formatted with F0, so a raw 25 shows as "3" after
-			// rounding.
+			// The low byte is divided by 10 and formatted with F1, so a raw 25 shows as "2.5".
 			double ShowTimeDouble = Convert.ToDouble(zkr1 & 0x00FF) / 10;
-			Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", ShowTimeDouble);
+			Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", ShowTimeDouble);
 
 			UInt16 zkr2 = (UInt16)i;
 			double ReturnEditTimeDouble = Convert.ToDouble((zkr2 & 0xFF00) >> 8);

@@ -238,10 +238,9 @@ namespace Caldelio
             iTemp = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Last, out iAttr);
             Int64 iTemp13 = (iTemp);
 
-            // The low byte is divided by 10 and then formatted with no decimals, so the tenths are
-            // rounded away on screen. For example, 50 shows as "5".
+            // The low byte is divided by 10 and shown with one decimal. For example, 25 shows as "2.5".
             double dTemperature13 = Convert.ToDouble(iTemp13 & (0xFF)) / 10;
-            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F0}", dTemperature13);
+            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", dTemperature13);
 
             Int64 iTemp15 = (iTemp);
 
