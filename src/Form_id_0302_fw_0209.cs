@@ -282,10 +282,9 @@ namespace Caldelio
             { Chb_ControllerSettings_ShowMode_Humidity.Checked = true; }
 
             ControllerSettings_PresenceMode = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out receivedattributes, (ValueTransformation)2);
-            // The low byte is in tenths but is formatted with no decimals. For example, 25 gives
-            // 2.5, which displays rounded.
+            // The low byte is in tenths and is formatted with one decimal. For example, 25 shows as 2.5.
             double showtime = (Convert.ToDouble(ControllerSettings_PresenceMode & 0xFF) / 10);
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", showtime);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showtime);
             double quickInteractionReturnTime = (Convert.ToDouble((ControllerSettings_PresenceMode & 0xFF00) >> 8));
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", quickInteractionReturnTime);
 

@@ -331,10 +331,9 @@ namespace Caldelio {
             // View return time - time edit
             hodnota = ((CommunicationVariable)this.m100Variables[5]).GetInt64(0, out attributes, (ValueTransformation)2);
             long num23 = hodnota;
-            // The low byte is in tenths and is printed with no decimals, so a raw 25 shows as "3",
-            // not 2.5.
+            // The low byte is in tenths and is printed with one decimal, so a raw 25 shows as "2.5".
             double num24 = Convert.ToDouble((long)(num23 & 0xFFL)) / 10.0;
-            this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", num24);
+            this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", num24);
             long num25 = hodnota;
             // The high byte is used as a whole number: a register value of 0x1E19 gives an edit
             // return time of 30.
