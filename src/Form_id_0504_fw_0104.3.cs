@@ -141,7 +141,7 @@ namespace Caldelio
             Int64 intValue11 = intValue;
             // ShowTime is the low byte divided by 10. The edit return time is the raw high byte.
             double w = Convert.ToDouble(intValue11 & 0x00ff) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", w);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", w);
             Int64 intValue12 = intValue;
             double p = Convert.ToDouble((intValue12 & 0xff00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", p);

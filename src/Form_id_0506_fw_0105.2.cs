@@ -767,10 +767,9 @@ namespace Caldelio
 			Int64 sett6 = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Actual, out attributes8, ValueTransformation.Raw);
 
 			double showtime;
-			// The low byte is in tenths but is shown with no decimals, so the tenths are rounded
-			// away.
+			// The low byte is in tenths and is shown with one decimal.
 			showtime = System.Convert.ToDouble(sett6 & 0xFF) / 10;
-			Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", showtime);
+			Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", showtime);
 
 			double edittime;
 			edittime = System.Convert.ToDouble((sett6 & 0xFF00) >> 8);

@@ -498,9 +498,9 @@ Tb_ControllerSettings_FanStartDelay.Text=string.Format("{0:F0}",by);
 i = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[5]).GetInt64((ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection)0, out e, 
     (ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation)2);
 long @do = i;
-// The low byte is in tenths but is formatted with no decimals. Values round, so 15 shows as 2.
+// The low byte is in tenths and is formatted with one decimal, so 15 shows as 1.5.
 var ea = System.Convert.ToDouble(@do & 255L) / 10.0;
-Tb_ControllerSettings_ShowTime.Text=string.Format("{0:F0}",ea);
+Tb_ControllerSettings_ShowTime.Text=string.Format("{0:F1}",ea);
 long eb = i;
 var ec = System.Convert.ToDouble((eb &65280L)>>8);
 Tb_ControllerSettings_EditReturnTime.Text=string.Format("{0:F0}",ec);

@@ -632,10 +632,9 @@ Chb_ControllerSettings_ShowMode_Humidity.Checked = true;
 Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}", resultd_4_2);
         result = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.MostRecent, out e, ValueTransformation.FromRaw);
         Int64 result_5 = result;
-        // Dividing by 10 but formatting with F0 rounds away the fraction, so 25 shows as "3" (2.5
-        // rounded to even gives 2, shown as "2").
+        // Dividing by 10 and formatting with F1 keeps the fraction, so 25 shows as "2.5".
         Double resultd_5 = Convert.ToDouble(result_5 & 0xff) / 10;
-Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", resultd_5);
+Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", resultd_5);
         Int64 result_5_1 = result;
         Double resultd_5_1 = Convert.ToDouble((result_5_1 & 0xff00) >> 8);
 Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", resultd_5_1);

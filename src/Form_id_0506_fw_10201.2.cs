@@ -730,10 +730,9 @@ namespace Caldelio
 
             long g14 = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.Raw);
             long g15 = g14;
-            // The low byte is in tenths but is shown with no decimals, so the fraction is rounded
-            // away in the text box.
+            // The low byte is in tenths and is shown with one decimal in the text box.
             double g16 = Convert.ToDouble(g15 & 0xff) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", g16);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", g16);
             long g17 = g14;
             double g18 = Convert.ToDouble((g17 & 0xff00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", g18);

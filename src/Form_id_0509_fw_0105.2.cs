@@ -847,11 +847,10 @@ namespace Caldelio {
       // Clock Mode – Show Time
 
       localValue = (long) (this.m100Variables[5] as CommunicationVariable).GetInt64(ValueSelection.Value, out localattributes, ValueTransformation.Raw);
-      // The low byte is in tenths of a second, but the format shows no decimals, so the tenths are
-      // rounded away. For example, raw 25 is 2.5.
+      // The low byte is in tenths of a second, shown with one decimal: raw 25 is 2.5.
       dblvalue = Convert.ToDouble(localValue & 0xFF);                               // 10. parameter --> seconds
       dblvalue = dblvalue / 10.0;
-      this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", dblvalue);
+      this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", dblvalue);
 
       // The high byte of the same register holds the return delay. It is shown unscaled.
       dblvalue = Convert.ToDouble((localValue & 0xFF00) >> 8);

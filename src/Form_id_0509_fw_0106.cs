@@ -761,10 +761,9 @@ namespace Caldelio
 
             value = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Modbus, out attributes, ValueTransformation.Scaled);
             Int64 val6 = value;
-            // The show time is the low byte divided by 10 but formatted with no decimals. For
-            // example, 25 gives 2.5, which the F0 format rounds for display.
+            // The show time is the low byte divided by 10, shown with one decimal: 25 gives 2.5.
             Double temper6 = Convert.ToDouble(val6 & 0x00FF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", temper6);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", temper6);
 
             Int64 val7 = value;
             Double temper7 = Convert.ToDouble((val7 & 0xFF00) >> 8);

@@ -331,11 +331,11 @@ namespace Caldelio
             Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}", dx);
             x = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Unscaled);
             Int64 x6 = x;
-            // The show time is the low byte of register 41 divided by ten and shown with no
-            // decimals, so it is rounded to whole units.
+            // The show time is the low byte of register 41 divided by ten and shown with one
+            // decimal, so 25 shows as 2.5.
             dx = Convert.ToDouble(x6 & 0xFF);
             dx /= 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", dx);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", dx);
             Int64 x7 = x;
             dx = Convert.ToDouble((x7 & 65280) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", dx);

@@ -116,10 +116,9 @@ namespace Caldelio
             Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}", dbl6);
 
             srbit = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Actual, out attr);
-            // The low byte is in tenths but is formatted with no decimals, so 25 becomes 2.5 and
-            // displays rounded.
+            // The low byte is in tenths and is formatted with one decimal, so 25 shows as 2.5.
             double dbl7 = Convert.ToDouble(srbit & 0x00FF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", dbl7);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", dbl7);
             double dbl8 = Convert.ToDouble((srbit & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", dbl8);
 

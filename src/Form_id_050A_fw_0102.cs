@@ -272,10 +272,9 @@ namespace Caldelio
             if ((deviceValue & 0x0010) > 0) { Chb_ControllerSettings_ShowMode_Humidity.Checked = true; }
 
             deviceValue = ((CommunicationVariable)m100Variables[5]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
-            // The low byte is in tenths, but the F0 format rounds it to a whole number. Example:
-            // 0x0F gives 1.5, which is shown as 2.
+            // The low byte is in tenths and is shown with one decimal. Example: 0x0F gives 1.5.
             result = Convert.ToDouble(deviceValue & 0x00ff) / (double)10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", result);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", result);
             result = Convert.ToDouble(((deviceValue & 0xFF00) >> 8));
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", result);
 

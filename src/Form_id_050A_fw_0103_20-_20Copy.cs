@@ -115,10 +115,10 @@ namespace Caldelio
 
             vysledek = m100Variables[5].GetInt64(0, out attributes);
 
-            // The low byte is divided by 10 but formatted with F0, so 25 shows as 3 (2.5 rounded).
+            // The low byte is divided by 10 and formatted with F1, so 25 shows as 2.5.
             ReturnTime = (vysledek & 0xFF);
             double output15 = (Convert.ToDouble(ReturnTime)) / 10;
-            Tb_ControllerSettings_ShowTime.Text = $"{output15:F0}";
+            Tb_ControllerSettings_ShowTime.Text = $"{output15:F1}";
 
             long ShowTime;
 

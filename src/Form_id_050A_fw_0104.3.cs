@@ -170,10 +170,9 @@ public partial class Form_id_050A_fw_0104 : Form
 	}
 	mask = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out att, ValueTransformation.NoTransformation);
 	long ShowTime = mask;
-	// The low byte is divided by 10 but formatted with no decimals, so a raw 25 shows as 3 (2.5
-	// rounded).
+	// The low byte is divided by 10 and formatted with one decimal, so a raw 25 shows as 2.5.
 	double st = Convert.ToDouble(ShowTime & 0xFF) / 10.0;
-            Tb_ControllerSettings_ShowTime.Text = $"{st:F0}";
+            Tb_ControllerSettings_ShowTime.Text = $"{st:F1}";
 	long EditTime = mask;
 	double et = Convert.ToDouble((EditTime & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = $"{et:F0}";

@@ -173,10 +173,9 @@ namespace Caldelio
             if ((hodnota & 0x0020) > 0) Chb_ControllerSettings_ShowMode_CO2.Checked = true;
 
             hodnota = m100Variables[5].GetInt64(ValueSelection.RealTime, out attributes, ValueTransformation.None);
-            // The low byte is divided by ten but formatted with no decimals, so 25 shows as 3, not
-            // 2.5.
+            // The low byte is divided by ten and formatted with one decimal, so 25 shows as 2.5.
             vyslednahodnota = Convert.ToDouble(hodnota & 0x00FF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", vyslednahodnota);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", vyslednahodnota);
 
             long editcas = hodnota;
             // The high byte is shown unscaled.

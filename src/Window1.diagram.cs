@@ -695,10 +695,10 @@ namespace Caldelio
 
             Value = Convert.ToInt64(((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Input, out Attributes, ValueTransformation.TwosComplement));
 
-            // Low byte is in tenths but is shown with no decimals, so a raw 25 gives 2.5 and
-            // displays rounded as "3"; the high byte is shown unscaled.
+            // Low byte is in tenths and is shown with one decimal, so a raw 25 displays as "2.5";
+            // the high byte is shown unscaled.
             dValue = Convert.ToDouble(Value & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", dValue);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", dValue);
             dValue = Convert.ToDouble((Value & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", dValue);
 
