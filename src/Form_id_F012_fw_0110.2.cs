@@ -610,10 +610,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}", vysl);
             value = ((CommunicationVariable)m100Variables[5]).GetInt64(0, out radfds);
             window = (value);
-            // The low byte is in tenths but formatted with no decimals, so 25 shows as 3
-            // (rounded).
+            // The low byte is in tenths and formatted with one decimal, so 25 shows as 2.5.
             vysl = Convert.ToDouble(window & 0xFF) / 10;
-            this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", vysl);
+            this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", vysl);
             window = (value);
             vysl = Convert.ToDouble((window & 0xFF00) >> 8);
             this.Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", vysl);

@@ -660,9 +660,9 @@ namespace Caldelio
             Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}", Convert.ToDouble((cisindoor_command& 0xFF00) >> 8)*10.0);
 
             cisindoor_command = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.ActualValue, out rva, ValueTransformation.LogicalValue);
-            // The low byte is divided by ten and then shown without decimals. For example, a raw
-            // value of 25 becomes 2.5 and is displayed rounded.
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", Convert.ToDouble((cisindoor_command & 0x00FF) >> 0)/10.0);
+            // The low byte is divided by ten and then shown with one decimal. For example, a raw
+            // value of 25 is displayed as 2.5.
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", Convert.ToDouble((cisindoor_command & 0x00FF) >> 0)/10.0);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", Convert.ToDouble((cisindoor_command& 0xFF00) >> 8));
 
             cisindoor_command = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.ActualValue, out rva, ValueTransformation.LogicalValue);

@@ -690,10 +690,10 @@ namespace Caldelio
             Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}", vald);
 
             val = ((CommunicationVariable)m100Variables[5]).GetInt64(0, out valueAttributes, 0x02);
-            // The low byte is in tenths but is formatted with no decimals, so 25 shows as 2 and
-            // fractions are rounded away. The high byte is the edit return time, used unchanged.
+            // The low byte is in tenths and is formatted with one decimal, so 25 shows as 2.5. The
+            // high byte is the edit return time, used unchanged.
             vald = Convert.ToDouble(val & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", vald);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", vald);
             vald = Convert.ToDouble((val & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", vald);
 

@@ -714,10 +714,10 @@ namespace Caldelio
       value = ((CommunicationVariable)m100Variables[5]).GetInt64(0, out Val_Attr, ValueTransformation.Raw);
 
       Int64 v5 = value;
-      // The low byte is in tenths but is printed without decimals. The high byte is the edit
+      // The low byte is in tenths and is printed with one decimal. The high byte is the edit
       // return time as stored.
       ReadData = Convert.ToDouble(v5 & 0xff) / 10;
-      Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", ReadData);
+      Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", ReadData);
 
       Int64 v6 = value;
       ReadData = Convert.ToDouble((v6 & 0xff00) >> 8);

@@ -653,9 +653,9 @@ namespace Caldelio
 
 			var temp_281 = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out errDt, ValueTransformation.Neutral);
 			long time_settings_preventing_time281 = temp_281;
-			// The low byte is in tenths but is formatted without decimals. 30 shows as "3".
+			// The low byte is in tenths and is formatted with one decimal. 30 shows as "3.0".
 			var temp_sld_281 = Convert.ToDouble(time_settings_preventing_time281 & 0xFF) / 10;
-			Tb_ControllerSettings_ShowTime.Text = $"{temp_sld_281:F0}";
+			Tb_ControllerSettings_ShowTime.Text = $"{temp_sld_281:F1}";
 
 			long time_settings_return_mode281 = temp_281;
 			var temp_sld_282 = Convert.ToDouble((time_settings_return_mode281 & 0xFF00) >> 8);

@@ -249,10 +249,9 @@ namespace Caldelio
 			//Addr 26			
 			w = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out status, ValueTransformation.ReadDirect);
             Int64 w6 = w;
-			// The show time is the low byte in tenths but is formatted without decimals, so the
-			// fraction is rounded off in the display.
+			// The show time is the low byte in tenths and is formatted with one decimal.
 			Double a6 = Convert.ToDouble(w6 & 255) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", a6);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", a6);
 			w6 = w;
 			Double a7 = Convert.ToDouble((w6 & 65280) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", a7);

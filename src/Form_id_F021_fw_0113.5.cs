@@ -229,10 +229,9 @@ namespace Caldelio
 
             SCHEDULE = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Default, out attributes, ValueTransformation.None);
             UInt16 reg41 = (UInt16)(SCHEDULE);
-            // The low byte is divided by ten but formatted with F0, so the fractional part is
-            // rounded away. For example, 25 becomes 2.5 and is shown with no decimals.
+            // The low byte is divided by ten and formatted with F1, so 25 is shown as 2.5.
             double rettt41 = Convert.ToDouble(reg41 & 0x00FF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", rettt41);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", rettt41);
 
             UInt16 reg41a = (UInt16)(SCHEDULE);
             double rettt41a = Convert.ToDouble((UInt16)(reg41a & 0xFF00) >> 8);

@@ -169,11 +169,10 @@ namespace Caldelio {
             }
 
             regmodecode = m100Variables[5].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.FromMemory);
-            // The low byte is in tenths: 50 gives 5.0. It is shown with F0, so any tenths are
-            // rounded away in the text.
+            // The low byte is in tenths: 50 gives 5.0 and 25 gives 2.5, shown with one decimal.
             Int64 worktimevalue = (Int16)(regmodecode & 0x00FF);
             Double worktime = Convert.ToDouble(worktimevalue) / 10;
-            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F0}", worktime);
+            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", worktime);
             // The high byte is used unscaled as the edit return time.
             Int64 confirmtimevalue = (Int16)((regmodecode & 0xFF00) >> 8);
             Double confirmtime = Convert.ToDouble(confirmtimevalue);

@@ -1105,10 +1105,9 @@ namespace Caldelio
       //0203//full
       incommingNumber = m100Variables[5].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
       Int64 number2 = incommingNumber;
-      // The low byte is divided by 10 but formatted with F0, so the shown value is rounded to a
-      // whole number.
+      // The low byte is in tenths, so a raw 25 shows as 2.5.
       double test7 = System.Convert.ToDouble(number2 & 0xFF) / 10;//0111long divide numeric
-      Tb_ControllerSettings_Showtime.Text = string.Format("{0:F0}", test7);//0111long divide numeric
+      Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", test7);//0111long divide numeric
 
       Int64 number3 = incommingNumber;
       // The high byte is shown unscaled.

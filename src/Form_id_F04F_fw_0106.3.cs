@@ -226,7 +226,7 @@ namespace Caldelio
             // in whole units.
             UInt16 temp1 = ((UInt16)(numeek));
             double temp2 = Convert.ToDouble((temp1 & 0x00FF)) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", temp2);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", temp2);
 
             UInt16 temp3 = ((UInt16)numeek);
             double temp4 = Convert.ToDouble((temp3 & 0xFF00) >> 8);
