@@ -803,10 +803,10 @@ namespace Caldelio
 
             outPutBits = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out outputbity);
             Int32 test = (Int32)outPutBits;
-            // The low byte is divided by 10 but formatted with no decimals, so 25 gives 2.5 and
-            // then shows as "3" after rounding. The high byte is the edit return time, unscaled.
+            // The low byte is divided by 10 and formatted with one decimal, so 25 shows as "2.5".
+            // The high byte is the edit return time, unscaled.
             double sowtime = System.Convert.ToDouble(test & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", sowtime);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", sowtime);
             Int32 test1 = (Int32)outPutBits;
             double edittime = System.Convert.ToDouble((test1 & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", edittime);

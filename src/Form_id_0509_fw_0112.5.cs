@@ -217,11 +217,10 @@ namespace Caldelio
 //41
             binary = (m100Variables[5] as CommunicationVariable).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.ConvertToNativeEndian);
 
-            // The low byte is in tenths but is formatted with no decimals. For example, 25 gives
-            // 2.5 and is displayed rounded.
+            // The low byte is in tenths and is formatted with one decimal. For example, 25 shows as 2.5.
             Int64 binaryshow = (Int64)binary & 255;
             Double showLCD = Convert.ToDouble(binaryshow) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", showLCD);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", showLCD);
             Int64 binaryreturn = (Int64)binary & 65280;
             Double showreturn = Convert.ToDouble(binaryreturn / 256);
 

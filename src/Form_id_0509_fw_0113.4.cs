@@ -236,9 +236,9 @@ namespace Caldelio
 
 			//================================================================
 			reading = m100Variables[5].GetInt64( ValueSelection.Default, out attributes, ValueTransformation.None );
-			// The low byte is in tenths, but "{0:F0}" prints it without decimals.
+			// The low byte is in tenths, and "{0:F1}" prints it with one decimal.
 			result3 = Convert.ToDouble( reading & 0x00FF )/10;
-			Tb_ControllerSettings_ShowTime.Text = String.Format( "{0:F0}", result3 );
+			Tb_ControllerSettings_ShowTime.Text = String.Format( "{0:F1}", result3 );
 			result3 = Convert.ToDouble( ( reading & 0xFF00 ) >> 8);
 			Tb_ControllerSettings_EditReturnTime.Text = String.Format( "{0:F0}", result3 );
 
