@@ -1820,7 +1820,7 @@ namespace Caldelio
             data = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
             Int64 temp36 = data;
             double ShowTime = Convert.ToDouble(temp36 & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", ShowTime);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", ShowTime);
             Int64 temp38 = data;
             double EditReturnTime = Convert.ToDouble((temp38 & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", EditReturnTime);

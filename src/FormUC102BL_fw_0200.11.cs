@@ -159,11 +159,10 @@ namespace Caldelio
 			}
 
 			val = m100Variables[5].GetInt64(0, out mAttributes);
-			// The low byte is divided by 10 but shown with no decimals, so a raw 25 shows as 3
-			// after rounding.
+			// The low byte is divided by 10 and shown with one decimal, so a raw 25 shows as 2.5.
 			long showtimetimedispval = val & 0xFF;
 			double showtimevalued = Convert.ToDouble(showtimetimedispval) / 10;
-			Tb_ControllerSettings_Showtime.Text = string.Format("{0:F0}", showtimevalued);
+			Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", showtimevalued);
 			// The high byte is the edit return time, shown unscaled.
 			long editreturntimedispval = val & 0xFF00;
 			double editreturntimevalued = Convert.ToDouble((editreturntimedispval >> 8));

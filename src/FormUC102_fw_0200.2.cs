@@ -162,12 +162,12 @@ namespace Caldelio
             {
                 Chb_ControllerSettings_Showmode_Rh.Checked = true;
             }
-            // The low byte is divided by 10 but shown with no decimals. For example, 25 becomes
-            // 2.5, and F0 shows it rounded to a whole number. The high byte is shown raw.
+            // The low byte is divided by 10 and shown with one decimal. For example, 25 becomes
+            // 2.5. The high byte is shown raw.
             lreg = m100Variables[5].GetInt64(ValueSelection.Direct, out attributes);
             nlreg = lreg;
             dreg = Convert.ToDouble(nlreg & 0xff) / 10;
-            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F0}", dreg);
+            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", dreg);
             nlreg = lreg;
             dreg = Convert.ToDouble((nlreg & 0xff00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", dreg);

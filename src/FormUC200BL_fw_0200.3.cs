@@ -162,9 +162,9 @@ public partial class FormUC200BL_fw_0200 : Form
 		var unesed=value;
 		var esed=unesed;
 		// The low byte is the show time in tenths and the high byte is the edit return time. For
-		// example, 0x0F1E gives 30 / 10 = 3.0, shown as "3", and 0x0F = 15.
+		// example, 0x0F1E gives 30 / 10 = 3.0, shown as "3.0", and 0x0F = 15.
 		var valueesed=(double)(esed & 0x00FF)/10;
-		Tb_ControllerSettings_Showtime.Text=string.Format("{0:F0}",valueesed);
+		Tb_ControllerSettings_Showtime.Text=string.Format("{0:F1}",valueesed);
 		var valueved=(double)((esed & 0xFF00) >>8);
 		Tb_ControllerSettings_EditReturnTime.Text=string.Format("{0:F0}",valueved);
 		value=m100Variables[6].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);

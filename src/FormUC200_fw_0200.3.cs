@@ -150,7 +150,7 @@ namespace Caldelio
 			long showWord = registerValue;
 			long showtimeRaw = 0xFF & showWord;
 			double showtime = Convert.ToDouble(showtimeRaw) / 10.0;
-			this.Tb_ControllerSettings_Showtime.Text = string.Format("{0:F0}", showtime);
+			this.Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", showtime);
 			long returnWord = registerValue;
 			long returnTimeRaw = (65280L & returnWord) >> 8;
 			double returnTime = Convert.ToDouble(returnTimeRaw);

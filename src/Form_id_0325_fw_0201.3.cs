@@ -129,10 +129,10 @@ namespace Caldelio
                 (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
                  ValueTransformation.VS_TYPE_NATIVE); //LCO
             long showtime = i;
-            // The low byte is in tenths but is formatted with no decimals. A raw low byte of 25
-            // gives 2.5, which rounds to "3", so the fraction is lost on screen.
+            // The low byte is in tenths and is formatted with one decimal. A raw low byte of 25
+            // gives 2.5.
             double shtime = Convert.ToDouble(showtime & stepmask)/10;
-            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F0}", shtime);
+            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", shtime);
             long editreturntime = i;
             // The high byte is shown unscaled. A raw value of 0x1E19 gives an edit return time of
             // "30".

@@ -173,11 +173,11 @@ namespace Caldelio
 
             value = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[5]).GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.CurrentVariableValue, out attributes, (ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ScadaScreenTransformation | ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ModbusDataTransformation));
 
-            // The low byte is in tenths but is shown with no decimals, so the tenth is rounded
-            // away. For example, 25 becomes 2.5, which is shown as a whole number.
+            // The low byte is in tenths and is shown with one decimal. For example, 25 becomes
+            // 2.5.
             int parsh = (Byte)(value & 0xff);
             Double tempvarsh = Convert.ToDouble(parsh) / 10;
-            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F0}", tempvarsh);
+            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", tempvarsh);
 
             // The high byte of the same register is shown unscaled.
             int parprt = (Byte)((value & 0xff00) >> 8);

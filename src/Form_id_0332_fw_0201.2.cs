@@ -84,11 +84,10 @@ namespace Caldelio
             if ((p_ide & 0x08) > 0) Chb_ControllerSettings_Showmode_Rh.Checked = true;
             p_ide = m100Variables[5].GetInt64(ValueSelection.DriverUpdate, out attributes);
             UInt64 tshowtime1 = (UInt64)p_ide;
-            // Register 41 also packs two fields. The low byte is divided by 10 but shown with no
-            // decimals, so fractional tenths are rounded for display. The high byte is the edit
-            // return time, used as is.
+            // Register 41 also packs two fields. The low byte is divided by 10 and shown with one
+            // decimal. The high byte is the edit return time, used as is.
             Double regshowtime1 = Convert.ToDouble((tshowtime1 & 0x00FF)) / 10;
-            this.Tb_ControllerSettings_Showtime.Text = String.Format("{0:F0}", regshowtime1);
+            this.Tb_ControllerSettings_Showtime.Text = String.Format("{0:F1}", regshowtime1);
             UInt64 tshowtime2 = (UInt64)p_ide;
             Double regshowtime2 = Convert.ToDouble(((tshowtime2 & 0xFF00) >> 8));
             this.Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", regshowtime2);

@@ -229,10 +229,10 @@ namespace Caldelio
             if ((decvalue11 & 0x20) > 0){ Chb_ControllerSettings_ShowMode_Humidity.Checked = true;}
             /////////////DOBA ZOBRAZENÍ HLAVNÍHO DISPLEJE A NAVRAT NA HLAVNÍ DISPLEJ///////////
             Int64 decvalue12 = m100Variables[5].GetInt64(0, out rv, ValueTransformation.Raw);
-            // Low byte is in tenths, so 35 becomes 3.5, printed with F0; the high byte is shown
+            // Low byte is in tenths, so 35 becomes 3.5, printed with F1; the high byte is shown
             // without scaling.
             double Time12 = Convert.ToDouble((decvalue12 & 0xff)) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", Time12); ;
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", Time12); ;
             double Time13 = Convert.ToDouble((decvalue12 & 0xff00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", Time13);
             /////////////RYCHLÁ EDITACE///////////

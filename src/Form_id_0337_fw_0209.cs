@@ -258,7 +258,7 @@ namespace Caldelio
             // as is. For example, 0x0A64 gives a show time of 10 (100 / 10) and a return time of
             // 10.
             double temp5 = Convert.ToDouble(res5 & 0x00FF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", temp5);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", temp5);
             long resh5 = res5;
             double temph5 = Convert.ToDouble((resh5 & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", temph5);

@@ -200,10 +200,9 @@ namespace Caldelio
             if ((longnastaveni & 0x20) > 0) Chb_ControllerSettings_ShowMode_Humidity.Checked = true;
 
             longnastaveni = m100Variables[5].GetInt64(ValueSelection.ValueStorage, out attrib);
-            // Show time is held in tenths, but the format has no decimals, so 25 is shown rounded
-            // as "2" or "3" rather than "2.5".
+            // Show time is held in tenths and shown with one decimal, so 25 is shown as "2.5".
             var_double = System.Convert.ToDouble(longnastaveni & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", var_double);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", var_double);
             var_double = System.Convert.ToDouble((longnastaveni & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", var_double);
 

@@ -177,10 +177,9 @@ namespace Caldelio
 			i = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Overridden,out returnValues,(ValueTransformation.ScalingAbsolute)|(ValueTransformation.BypassDeadbandFiltering));
             ushort j7=(ushort)i;
             ushort j5=(ushort)(j7 & 0x00FF);
-            // The low byte is divided by ten but formatted with no decimals, so the tenth does not
-            // appear.
+            // The low byte is divided by ten and formatted with one decimal.
             double number5=(Convert.ToDouble (j5))/10;
-            Tb_ControllerSettings_Showtime.Text = String.Format ("{0:F0}", number5);
+            Tb_ControllerSettings_Showtime.Text = String.Format ("{0:F1}", number5);
             ushort j6=(ushort)i;
 			number5=(Convert.ToDouble ((j6 & 0xFF00)>>8));
 			Tb_ControllerSettings_EditReturnTime.Text = String.Format ("{0:F0}", number5);
