@@ -163,6 +163,14 @@ namespace Caldelio
             // The firmware word must be in fwlist. Any other value leaves the form usable but
             // shows a warning and marks the field red.
             int tempSetValue = Convert.ToInt32(m100Variables[0].GetInt64(0, out attributes, ValueTransformation.None));//read require value
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(tempSetValue))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

@@ -20,6 +20,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1/*RW*/);
             mDriver.UpdateItem(mStatusItem);
             Int32 Firmware = (Int32)(m100Variables[0].GetInt64(0, out attributes, ValueTransformation.Standard));
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(Firmware))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

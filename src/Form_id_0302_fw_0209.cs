@@ -21,6 +21,14 @@ namespace Caldelio
             // Reads one register at offset 1 and treats it as the firmware version. It is shown in
             // decimal with hex in brackets, so 521 displays as "521 (209)".
             int version = (int)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out attributes, (ValueTransformation)2);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             // Only versions listed in fwlist count as supported. Any other version still loads the
             // form, but the user is warned once and the field is marked red.

@@ -25,6 +25,14 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             int readfw = (int)((CommunicationVariable)m100Variables[0]).GetInt64(0, out attributes);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             // fwlist holds the firmware numbers this form is known to support. Any other value
             // still lets the form run but shows a warning once for each read.

@@ -15,6 +15,14 @@ namespace Caldelio {
             // The firmware word is checked against fwlist. An unknown version still loads, but
             // warns the user once and marks the field red.
             int version = (int)((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out this.attributes, (ValueTransformation)2);
+            if ((this.attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                this.LbFirmware.Text = "Firmware: ";
+                this.TbFirmwareHex.Text = "Read error!";
+                this.TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (this.fwlist.Contains(version))
             {
                 this.TbFirmwareHex.BackColor = Color.LightGreen;

@@ -19,6 +19,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             Int32 firmware = (Int32)(m100Variables[0].GetInt64(0, out attributes, ValueTransformation.Raw));
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             // An unsupported firmware only triggers a warning; loading goes on, and the value is
             // shown in red.
             if (fwlist.Contains(firmware))

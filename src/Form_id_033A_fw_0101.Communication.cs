@@ -188,6 +188,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmware = (int)m100Variables[0].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             // Only firmware numbers listed in fwlist are marked as supported.
             if (fwlist.Contains(firmware))
             {

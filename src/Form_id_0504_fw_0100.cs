@@ -167,6 +167,14 @@ namespace Caldelio
             // Register 1 holds the firmware version. It is cast to int so that fwlist.Contains can
             // compare it.
             int fw = (int)m100Variables[0].GetInt64(ValueSelection.Original, out attributes, ValueTransformation.Description);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             if (fwlist.Contains(fw))
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

@@ -680,6 +680,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int tmp =(int)( m100Variables[0].GetInt64(ValueSelection.Value, out attributes));
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             // fwlist holds the firmware numbers accepted without a warning; any other value shows
             // a message box every time the settings are read.

@@ -173,6 +173,14 @@ namespace Caldelio
             // The firmware word is register 1. The value is checked against fwlist and then shown
             // in both decimal and hex.
             int firmware = (int)m100Variables[0].GetInt64(ValueSelection.FromChannel, out attributes, ValueTransformation.Apply);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmware))
             {
             TbFirmwareHex.BackColor = Color.LightGreen;

@@ -175,6 +175,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
 			int a = (int)m100Variables[0].GetInt64(ValueSelection.ActualValue, out attributes, ValueTransformation.Raw);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             // Only firmware listed in fwlist counts as supported. Other versions still load, after
             // a warning.
             if (fwlist.Contains(a))

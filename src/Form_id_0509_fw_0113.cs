@@ -168,6 +168,14 @@ namespace Caldelio
             // Register 1 holds the firmware number; only the values in fwlist are treated as
             // supported.
             int fw = (int)m100Variables[0].GetInt64(ValueSelection.Original, out attributes);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(fw))
             {

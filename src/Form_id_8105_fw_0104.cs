@@ -380,6 +380,14 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             Int32 temp = (Int32)m100Variables[0].GetInt64(ValueSelection.NonConvertedValue, out attributes, ValueTransformation.UseScalingIfAvailable);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(temp))
             {

@@ -333,6 +333,14 @@ namespace Caldelio
 			this.CreateAndRegisterVariables100(1, 1);
 			this.mDriver.UpdateItem(this.mStatusItem);
 			int firmware = (int)this.m100Variables[0].GetInt64(ValueSelection.Read, out this.attributes, ValueTransformation.Raw);
+			if ((this.attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				LbFirmware.Text = "Firmware: ";
+				TbFirmwareHex.Text = "Read error!";
+				TbFirmwareHex.BackColor = Color.Red;
+				return;
+			}
 			if (this.fwlist.Contains(firmware))
 			{
 				TbFirmwareHex.BackColor = Color.LightGreen;

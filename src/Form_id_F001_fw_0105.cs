@@ -372,6 +372,14 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(1000, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
             int intfwv = (int)this.m100Variables[0].GetInt64(ValueSelection.External, out attributes, ValueTransformation.User);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                this.LbFirmware.Text = "Firmware: ";
+                this.TbFirmwareHex.Text = "Read error!";
+                this.TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (this.fwlist.Contains(intfwv))
             {
                 this.TbFirmwareHex.BackColor = Color.LightGreen;

@@ -402,6 +402,14 @@ namespace Caldelio
             // The firmware number is shown in decimal and hexadecimal; only versions listed in
             // fwlist are shown green, and any other version raises a message box and is shown red.
             int firmware = (int)m100Variables[0].GetInt64(ValueSelection.InputRegister, out attributes, ValueTransformation.Unsigned);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmware))
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

@@ -212,6 +212,14 @@ namespace Caldelio
             CreateAndRegisterVariables(firmwareversion, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmwarevalue = (int)m100Variables[0].GetInt64(ValueSelection.Input, out attributes, ValueTransformation.No);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             // Only firmware values in fwlist count as supported. Other values still continue with
             // a warning.

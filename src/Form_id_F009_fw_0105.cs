@@ -502,9 +502,16 @@ namespace Caldelio
             this.CreateAndRegisterVariables(this.firmwareversion, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
 
-            // The read result is accepted whether or not the read succeeded. On a failed read, the
-            // last raw value is what gets compared with fwlist.
+            // A failed read (bad quality) is reported as a read error and no firmware value is shown.
             int hex = (int)((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.LastReadRawValue, out attributes, ValueTransformation.OriginalValueType);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             // fwlist holds the firmware numbers as decimal values. Example: a register holding 105
             // is shown as "105 (69)" and counts as supported.
             if (fwlist.Contains(hex))

@@ -250,6 +250,14 @@ namespace Caldelio
 
             //namapovani
             firmwareversion = (int)m100Variables[0].GetInt64(ValueSelection.PrimaryConfiguration, out attributes, ValueTransformation.Raw);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                this.LbFirmware.Text = "Firmware: ";
+                this.TbFirmwareHex.Text = "Read error!";
+                this.TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             // An unsupported version only warns. The settings that follow are still read and stay
             // writable.
             if (fwlist.Contains(firmwareversion))

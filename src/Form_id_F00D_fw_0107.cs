@@ -301,6 +301,14 @@ namespace Caldelio
             mDriver.UpdateItem(this.mStatusItem);       // Funkce ktera precte verzi hw                                            
             // Convert.ToInt32 throws if the cached value does not fit in an int.
             int version = Convert.ToInt32(m100Variables[0].GetInt64(ValueSelection.Cache, out attributes, ValueTransformation.User));    // Zjisteni hodnoty verze
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(version))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

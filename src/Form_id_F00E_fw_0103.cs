@@ -173,6 +173,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1000, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmwarevalue = (int)m100Variables[0].GetInt64(ValueSelection.ReadValue, out attributes, ValueTransformation.None);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmwarevalue))
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

@@ -955,6 +955,14 @@ namespace Caldelio
 
             var m200data = (int)m100Variables[0].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             // Only firmware versions listed in fwlist count as supported. Anything else still
             // loads, but only after a warning.

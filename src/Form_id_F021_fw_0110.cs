@@ -188,6 +188,14 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);//read
 
             int raw = Convert.ToInt32(m100Variables[0].GetInt64(ValueSelection.Raw, out attributes));
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(raw))
             {

@@ -288,6 +288,14 @@ namespace Caldelio
             // supported. Any other value shows a warning but still lets the rest of the window
             // load.
             int firmware = Convert.ToInt32(m100Variables[0].GetInt64(ValueSelection.MaintainedValue, out attributes));
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmware))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

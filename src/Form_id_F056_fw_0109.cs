@@ -377,6 +377,14 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(1000, 1);
             mDriver.UpdateItem(mStatusItem);
             int battery = (int)m100Variables[0].GetInt64(ValueSelection.PrimaryRead, out attributes);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             if (fwlist.Contains(battery))
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

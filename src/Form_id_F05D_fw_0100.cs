@@ -301,6 +301,14 @@ namespace Caldelio
             CreateAndRegisterVariables(this.firmwareversion, 1);
             mDriver.UpdateItem(mStatusItem);
             int mVal = (int)(m100Variables[0]).GetInt64(ValueSelection.Current, out attributes);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             // fwlist holds the firmware values this form supports. The version is shown in decimal
             // and hex, so 100 reads "100 (64)".
             if (fwlist.Contains(mVal))

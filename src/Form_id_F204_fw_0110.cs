@@ -336,6 +336,13 @@ namespace Caldelio
 			CreateAndRegisterVariables100(1, 1);
 			mDriver.UpdateItem(mStatusItem);
 			int fw = (int)m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
+			if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad) {
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				LbFirmware.Text = "Firmware: ";
+				TbFirmwareHex.Text = "Read error!";
+				TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+				return;
+			}
 			if (fwlist.Contains(fw)) {
 				TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;
 				toolTip1.SetToolTip(TbFirmwareHex, "Firmware supported");

@@ -338,6 +338,14 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 			CreateAndRegisterVariables100(1, 1);
 			mDriver.UpdateItem(mStatusItem);
 			int firmware = (int)m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+			if ((attributes.Quality & ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad) == ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad)
+			{
+				System.Windows.Forms.MessageBox.Show("Read error!", "Read error!", System.Windows.Forms.MessageBoxButtons.OK);
+				LbFirmware.Text = "Firmware: ";
+				TbFirmwareHex.Text = "Read error!";
+				TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+				return;
+			}
 			// Register 1 is compared as a decimal number with fwlist, so 111 is shown as "111
 			// (6F)".
 			if (fwlist.Contains(firmware))
