@@ -226,6 +226,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int testvalue = (int)m100Variables[0].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Raw);
+            if (((int)attributes.Quality & 2) == 2)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             if (fwlist.Contains(testvalue))
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

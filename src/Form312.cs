@@ -370,6 +370,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmware = (int)m100Variables[0].GetInt64(ValueSelection.PrimaryValue, out attributes);                        
+            if ((attributes.Quality & RuntimeValueQuality.ConfigurationError) == RuntimeValueQuality.ConfigurationError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmware))            {
                 TbFirmwareHex.BackColor = Color.LightGreen;
                 toolTip1.SetToolTip(TbFirmwareHex, "Firmware supported");

@@ -222,6 +222,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1,1);
             mDriver.UpdateItem(mStatusItem);
             int value = (int)m100Variables[0].GetInt64(ValueSelection.Raw, out attributes);
+            if ((attributes.Quality & CommunicationQualities.HW_ERROR) == CommunicationQualities.HW_ERROR)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             if (fwlist.Contains(value))
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

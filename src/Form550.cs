@@ -319,6 +319,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1,1);
             mDriver.UpdateItem(mStatusItem);
             int firmwarenumber = (int)m100Variables[0].GetInt64(ValueSelection.PrimaryOrSecondary, out attributes, ValueTransformation.Linear);
+            if (((int)attributes.Quality & (int)ValueQuality.CommunicationError) == (int)ValueQuality.CommunicationError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             
             // Only numbers in fwlist are treated as supported. Other numbers still work, but the
             // user is warned with a dialog box.

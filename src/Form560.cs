@@ -250,6 +250,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1,1);
             mDriver.UpdateItem(mStatusItem);
             int readfirmware = (int)m100Variables[0].GetInt64(ValueSelection.CurrentValue, out attributes);
+            if ((attributes.Quality & ValueQualityDescription.CommunicationError) == ValueQualityDescription.CommunicationError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             // fwlist holds the firmware versions this form treats as supported, currently only 1.
             if (fwlist.Contains(readfirmware))
             {

@@ -165,6 +165,14 @@ namespace Caldelio
             // A firmware number missing from fwlist only produces a warning and a red field.
             // Reading continues.
             int fw = (int)m100Variables[0].GetInt64(ValueSelection.KeepLast, out attributes);
+            if (((int)attributes.Quality & 2) == 2)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             if (fwlist.Contains(fw) == true)
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

@@ -245,6 +245,14 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(1, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
             int firmware = (int)m100Variables[0].GetInt64(ValueSelection.Input, out attributes);
+            if ((attributes.Quality & TransferQualities.BadComm) == TransferQualities.BadComm)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                this.LbFirmware.Text = "Firmware: ";
+                this.TbFirmwareHex.Text = "Read error!";
+                this.TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(firmware))
             {

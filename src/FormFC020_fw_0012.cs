@@ -236,6 +236,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmware = (Int32)m100Variables[0].GetInt64(ValueSelection.Raw, out attributes);
+            if ((attributes.Quality & BasicDataQuality.CommunicationError) == BasicDataQuality.CommunicationError)
+            {
+                System.Windows.Forms.MessageBox.Show("Read error!", "Read error!", System.Windows.Forms.MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(firmware))
             {

@@ -243,6 +243,14 @@ namespace Caldelio
         mDriver.UpdateItem(mStatusItem);
         // Register 1 holds the firmware number; only values listed in fwlist count as supported.
         int val = (int)m100Variables[0].GetInt64(ValueSelection.ReadonlyCurrentValue, out attributes);
+        if ((attributes.Quality & RuntimeValueQuality.WriteFailed) == RuntimeValueQuality.WriteFailed)
+        {
+            MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+            LbFirmware.Text = "Firmware: ";
+            TbFirmwareHex.Text = "Read error!";
+            TbFirmwareHex.BackColor = Color.Red;
+            return;
+        }
 
             if (fwlist.Contains(val))
             {

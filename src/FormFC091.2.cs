@@ -88,6 +88,14 @@ namespace Caldelio
             // Only mStatusItem is updated, which is why the value is taken from m100Variables[0],
             // whose register matches mStatus.
             int fw = (int)m100Variables[0].GetInt64(ValueSelection.ByRead, out attributes, ValueTransformation.OriginalValue);
+            if ((attributes.Quality & ValueQuality.BadNonSpecific) == ValueQuality.BadNonSpecific)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(fw))
             {

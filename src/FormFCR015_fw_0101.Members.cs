@@ -1048,6 +1048,14 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(1, 1);
             this.mDriver.UpdateItem(mStatusItem);
             int firmware = Convert.ToInt32(m100Variables[0].GetInt64(ValueSelection.Effective, out attributes, ValueTransformation.None));
+            if (((int)attributes.Quality & 0x2) == 0x2)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
         
             if (fwlist.Contains(firmware))
             {

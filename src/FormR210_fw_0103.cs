@@ -243,6 +243,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int fw = Convert.ToInt32(m100Variables[0].GetInt64(0, out attributes));
+            if ((attributes.Quality & RuntimeValueQuality.Error) == RuntimeValueQuality.Error)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(fw))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

@@ -535,6 +535,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             value = Convert.ToInt32(m100Variables[0].GetInt64(0, out attributes, ValueTransformation.Raw));
+            if (((int)attributes.Quality & 2) == 2)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(value))
             {

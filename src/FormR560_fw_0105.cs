@@ -191,6 +191,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             Int32 vysl = (Int32)m100Variables[0].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.None);//precteni celeho registru (16 bitu)
+            if ((attributes.Quality & EsgValueQualities.TimedOutComError) == EsgValueQualities.TimedOutComError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(vysl))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

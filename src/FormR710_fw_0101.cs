@@ -1013,6 +1013,14 @@ namespace Caldelio
 
             mDriver.UpdateItem(mStatusItem);
             int value = (int)m100Variables[0].GetInt64(ValueSelection.New, out attributes);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(value))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

@@ -225,6 +225,14 @@ namespace Caldelio
             // The firmware number is compared as decimal against fwlist, so 103 shows as "103
             // (67)".
             int fw = (int)this.m100Variables[0].GetInt64(ValueSelection.ForceSourceReadFromDevice, out attributes, ValueTransformation.User);
+            if (((int)attributes.Quality & 2) == 2)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             if (fwlist.Contains(fw))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

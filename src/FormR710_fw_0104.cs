@@ -198,6 +198,14 @@ namespace Caldelio
             // Register 1 holds the firmware number, which is checked against fwlist. The form is
             // still used if the number is not in the list.
             int firmware = (int)m100Variables[0].GetInt64(ValueSelection.ValueVariable, out attributes);
+            if ((attributes.Quality & RuntimeValueQualityEnum.Bad) == RuntimeValueQualityEnum.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmware))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

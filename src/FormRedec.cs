@@ -394,6 +394,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1,1);
             mDriver.UpdateItem(mStatusItem);
             int fw1 = (int)m100Variables[0].GetInt64(0, out attributes);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(fw1))
             {

@@ -377,6 +377,14 @@ namespace Caldelio
            CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int fw = Convert.ToInt32(m100Variables[0].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.User));
+            if ((attributes.Quality & ValueQuality.Offline) == ValueQuality.Offline)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(fw))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

@@ -432,6 +432,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmware = (int)m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
+            if ((Convert.ToInt64(attributes.Quality) & 2) == 2)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             // Only firmware numbers listed in fwlist count as supported. Others still load, but a
             // warning is shown first.
             if (fwlist.Contains(firmware))

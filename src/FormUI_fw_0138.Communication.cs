@@ -262,6 +262,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             Int32 fw = (Int32)m100Variables[0].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.ApplyNumericalRescale);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(fw))
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

@@ -397,6 +397,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmwhar = (int)m100Variables[0].GetInt64(ValueSelection.CurrentValue, out attributes, ValueTransformation.None);
+            if ((attributes.Quality & RuntimeValueQuality.CommunicationError) == RuntimeValueQuality.CommunicationError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(firmwhar))
             {

@@ -478,6 +478,14 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(1, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
             int firmwareValue = (int)this.m100Variables[0].GetInt64(0, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+            if ((((int)(this.attributes.Quality)) & (1 << 1)) == (1 << 1))
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             // Only firmware values in fwlist are marked as supported. This form accepts 205. Other
             // values still go on, with a warning.
             if (fwlist.Contains(firmwareValue))

@@ -423,6 +423,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmware = (int)m100Variables[0].GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Decimal);
+            if ((attributes.Quality & ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad) == ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmware))
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

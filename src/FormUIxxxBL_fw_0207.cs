@@ -413,6 +413,14 @@ namespace Caldelio
 			mDriver.UpdateItem(mStatusItem);
 
             int valueFw = (int)m100Variables[0].GetInt64(ValueSelection.ReadValue, out attributes, ValueTransformation.Raw);
+            if ((attributes.Quality & RuntimeQualities.Bad) == RuntimeQualities.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
 
 			// Only firmware values in fwlist turn the box green. Any other value only warns; no
 			// panel is hidden because of it.

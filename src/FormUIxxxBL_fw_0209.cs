@@ -384,6 +384,14 @@ namespace Caldelio
 			CreateAndRegisterVariables100(1, 1);
 			mDriver.UpdateItem(mStatusItem);
 			int fw = (int)m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
+			if ((attributes.Quality & ValueQuality.Bad) > 0U)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				LbFirmware.Text = "Firmware: ";
+				TbFirmwareHex.Text = "Read error!";
+				TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+				return;
+			}
 			// Only versions in fwlist count as supported; others still load, with a warning.
 			if (fwlist.Contains(fw))
 			{

@@ -535,6 +535,14 @@ namespace Caldelio
             // The firmware number is displayed in decimal and hex. Example: 212 shows as "212
             // (D4)".
             int shortvalue = (int)m100Variables[0].GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.None);
+            if ((attributes.Quality & RuntimeDataQuality.BadValue) == RuntimeDataQuality.BadValue)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
 
             
             if (fwlist.Contains(shortvalue))

@@ -398,6 +398,14 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             int fw;
             fw = (int)m100Variables[0].GetInt64(ValueSelection.InputValue, out attributes);
+            if ((attributes.Quality & ValueQuality.FatalError) == ValueQuality.FatalError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             // An unsupported firmware number is shown and flagged, but reading continues.
             if (fwlist.Contains(fw) == false)
             {

@@ -433,6 +433,14 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(1, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
             int firmware = (int)this.m100Variables[0].GetInt64(ValueSelection.FromDevice, out this.attributes, ValueTransformation.Raw);
+            if ((((int)this.attributes.Quality) & 2) == 2)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
             if (fwlist.Contains(firmware))
             {
                 TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;

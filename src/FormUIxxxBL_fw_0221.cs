@@ -536,6 +536,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int num = (int)m100Variables[0].GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.ComDivBy1000);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
             if (fwlist.Contains(num))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;

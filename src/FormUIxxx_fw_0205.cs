@@ -338,6 +338,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int software = (int)m100Variables[0].GetInt64(ValueSelection.Runtime, out attributes);
+            if ((attributes.Quality & QualityCodes.OPCBad) == QualityCodes.OPCBad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = System.Drawing.Color.Red;
+                return;
+            }
 
             if (fwlist.Contains(software))
             {

@@ -326,6 +326,14 @@ private void readfirmware()
 	// Register 1 holds the firmware version, and only values listed in fwlist are marked as
 	// supported.
 	int firmware = Convert.ToInt32(m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.None));
+	if ((attributes.Quality&RuntimeValueQuality.HardwareReadWriteError)==RuntimeValueQuality.HardwareReadWriteError)
+	{
+		MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+		LbFirmware.Text = "Firmware: ";
+		TbFirmwareHex.Text = "Read error!";
+		TbFirmwareHex.BackColor = Color.Red;
+		return;
+	}
 
     if (fwlist.Contains(firmware))
     {

@@ -211,6 +211,14 @@ namespace Caldelio
       // Register 1 holds the firmware number. It is shown in decimal and hex, for example 291 as
       // "291 (123)".
       int firmware = (int)this.m100Variables[0].GetInt64(ValueSelection.Normal, out this.attributes, ValueTransformation.None);
+      if ((this.attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
+      {
+        MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+        this.LbFirmware.Text = "Firmware: ";
+        this.TbFirmwareHex.Text = "Read error!";
+        this.TbFirmwareHex.BackColor = Color.Red;
+        return;
+      }
 
       // A version not in fwlist still loads, but the user is warned and the box turns red.
       if (fwlist.Contains(firmware))
