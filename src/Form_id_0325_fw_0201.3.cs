@@ -26,6 +26,11 @@ namespace Caldelio
             long i = ((CommunicationVariable)m100Variables[0]).GetInt64
                 (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
                  ValueTransformation.VS_TYPE_NATIVE); //wrote CO - 0
+            if ((rvaRes3.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             // Each bit of the first register selects one of two radio buttons. A clear bit checks
             // the opposite button, so the pair always reflects the register.

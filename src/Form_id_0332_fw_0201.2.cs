@@ -29,6 +29,11 @@ namespace Caldelio
             // correction type, 0x10 valve exercise, 0x20 valve polarity, 0x40 correction reset and
             // 0x80 regulation type.
             Int64 regconfig = m100Variables[0].GetInt64(ValueSelection.DriverUpdate, out attributes);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             if ((regconfig & 0x01) > 0) RbPmResidential.Checked = true; else Rb_ControllerSettings_PresenceMode_Hotel.Checked = true;
             if ((regconfig & 0x02) > 0) Rb_ControllerSettings_TempCorr_Absolute.Checked = true; else RbTcRelative.Checked = true;
             if ((regconfig & 0x10) > 0) Rb_ControllerSettings_ValveExcercise_ON.Checked = true; else RbValveExcerciseOff.Checked = true;

@@ -27,6 +27,10 @@ namespace Caldelio {
       // The first word is a bit field. Each tested bit sets one of a pair of radio buttons, so
       // every option always shows a state.
       value = ((CommunicationVariable)m100Variables[0]).GetInt64((ValueSelection)ValueSelection.Value, out status, (ValueTransformation)ValueTransformation.None);
+      if ((status.Quality & ValueQuality.Bad) == ValueQuality.Bad) {
+        MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+        return;
+      }
       if ((value & 0x0001) > 0) {
             RbPmResidential.Checked = true;
         }

@@ -614,6 +614,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes outputbity;
             long outPutBits = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out outputbity);
+            if ((outputbity.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
 
             if ((outPutBits & 0x01) > 0)

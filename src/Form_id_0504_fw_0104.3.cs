@@ -26,6 +26,11 @@ namespace Caldelio
             // Every bit below sets exactly one radio button of its pair, so each pair always ends
             // with one option checked.
             intValue = m100Variables[0].GetInt64(0, out variableAttributes, (ValueTransformation)2);
+            if ((variableAttributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             if ((intValue & 0x0001) > 0)//presence mode
                 Rb_ControllerSettings_PresenceMode_Residential.Checked = true;

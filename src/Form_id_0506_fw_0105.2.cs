@@ -516,6 +516,11 @@ namespace Caldelio
 				.GetInt64(ValueSelection.Actual,
 				out attributes,
 				ValueTransformation.Raw);
+			if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				return;
+			}
 
 			// Bit 0 chooses Residential or Hotel. It is the same bit presencemode() uses to pick
 			// which group boxes are enabled.

@@ -337,6 +337,10 @@ mDriver.UpdateItem(mStatusItem);
 ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes e;
 long i = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[0]).GetInt64((ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection)0, out e, 
     (ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation)2);
+if((e.Quality & ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad) == ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad){
+System.Windows.Forms.MessageBox.Show("Read error!", "Read error!", System.Windows.Forms.MessageBoxButtons.OK);
+return;
+}
 if(( i &1L )>0){
 Rb_ControllerSettings_PresenceMode_Residential.Checked=true;
 }

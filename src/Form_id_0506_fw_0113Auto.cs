@@ -438,6 +438,11 @@ CreateAndRegisterVariables100(25, 4);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes e;
             long result = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.MostRecent, out e, ValueTransformation.FromRaw);
+            if ((e.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
         if ((result & 1) > 0)
         {
 Rb_ControllerSettings_PresenceMode_Residential.Checked = true;

@@ -521,6 +521,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             long l_253 = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.Raw);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             if ((l_253&0x0001)>0)
             {
                 Rb_ControllerSettings_PresenceMode_Residential.Checked = true;

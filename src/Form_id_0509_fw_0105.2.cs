@@ -586,6 +586,11 @@ namespace Caldelio {
       // Controller Settings
 
       long localValue = (long) (this.m100Variables[0] as CommunicationVariable).GetInt64(ValueSelection.Value, out localattributes, ValueTransformation.Raw);
+      if ((localattributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+      {
+        MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+        return;
+      }
 
 
 

@@ -532,6 +532,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             Int64 value = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Modbus, out attributes, ValueTransformation.Scaled);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
 
             // Each flag sets only the matching radio button to checked. This relies on each pair

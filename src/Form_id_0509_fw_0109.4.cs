@@ -251,6 +251,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             long x;
             x = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Unscaled);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             // Each bit picks one radio button of a pair. Checking one button unchecks its partner,
             // so both states are covered without an else branch on the partner. Bits 4 and 5 are
             // not used here.

@@ -21,6 +21,11 @@ namespace Caldelio
             long srbit;
 
             srbit = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Actual, out attr);
+            if ((attr.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             // Register 25 is a bit field. Each bit selects one of two radio buttons, so exactly
             // one of each pair ends up checked.
             if ((srbit & 0x0001) > 0) Rb_ControllerSettings_PresenceMode_Residential.Checked = true;

@@ -23,6 +23,11 @@ namespace Caldelio
             RuntimeValueAttributes attributes;
 //25
             Int64	binary = (m100Variables[0] as CommunicationVariable).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.ConvertToNativeEndian);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             if ((binary & (long)1) > 0)
             { Rb_ControllerSettings_PresenceMode_Residential.Checked = true; }
             else { Rb_ControllerSettings_PresenceMode_Hotel.Checked = true; }

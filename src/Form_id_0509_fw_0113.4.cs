@@ -14,6 +14,11 @@ namespace Caldelio
 			long reading;
 			//================================================================
 			reading = m100Variables[0].GetInt64( ValueSelection.Default, out attributes, ValueTransformation.None );
+			if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+			{
+				System.Windows.Forms.MessageBox.Show("Read error!", "Read error!", System.Windows.Forms.MessageBoxButtons.OK);
+				return;
+			}
 
 			//Presence mode
 			if( (reading & 0x0001) > 0 )

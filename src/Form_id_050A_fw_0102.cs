@@ -189,6 +189,11 @@ namespace Caldelio
             double result;
 
             deviceValue = ((CommunicationVariable)m100Variables[0]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             // These are radio button pairs. Checking one side clears its partner, so each pair
             // needs only one assignment per branch.
             if ((deviceValue & 0x0001) > 0) { Rb_ControllerSettings_PresenceMode_Residential.Checked = true; }

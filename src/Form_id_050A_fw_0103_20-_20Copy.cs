@@ -22,6 +22,11 @@ namespace Caldelio
             ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes;
 
             vysledek = m100Variables[0].GetInt64(0, out attributes);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             if ((vysledek & 1) > 0) { Rb_ControllerSettings_PresenceMode_Residential.Checked = true; } else { Rb_ControllerSettings_PresenceMode_Hotel.Checked = true; }
             if ((vysledek & 2) > 0) { Rb_ControllerSettings_TempCorr_Absolute.Checked = true; } else { Rb_ControllerSettings_TempCorr_Relative.Checked = true; }

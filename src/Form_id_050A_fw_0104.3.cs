@@ -18,6 +18,11 @@ public partial class Form_id_050A_fw_0104 : Form
 	mDriver.UpdateItem(mStatusItem);
 	RuntimeValueAttributes att;
 	long mask = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out att, ValueTransformation.NoTransformation);
+	if ((att.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+	{
+		MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+		return;
+	}
 	if ((mask & 0x1) > 0)
 	{
             Rb_ControllerSettings_PresenceMode_Residential.Checked = true;

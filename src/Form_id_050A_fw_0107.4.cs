@@ -29,6 +29,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             var attributes = new RuntimeValueAttributes();
             long hodnota = m100Variables[0].GetInt64(ValueSelection.RealTime, out attributes, ValueTransformation.None);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             // Each bit drives a pair of radio buttons and both branches set one of them, so a
             // cleared bit still selects the opposite option.
             if ((hodnota & 0x0001) > 0) Rb_ControllerSettings_PresenceMode_Residential.Checked = true;

@@ -430,6 +430,11 @@ namespace Caldelio
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes radfds;
             long value = ((CommunicationVariable)m100Variables[0]).GetInt64(0, out radfds);
+            if ((radfds.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             // Only one button of each pair is set to Checked. WinForms clears the other radio
             // button in the same container, so the pair always reflects the bit.
             if ((value & 0x1) > 0)

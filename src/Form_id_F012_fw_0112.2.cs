@@ -459,6 +459,11 @@ namespace Caldelio
             RuntimeValueAttributes rva;
             long str;
             str = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.ActualValue, out rva, ValueTransformation.LogicalValue);
+            if ((rva.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             // Each flag checks one radio button of a pair. Checking a radio button unchecks its
             // siblings in the same container, so the other button needs no explicit reset.
             if ((str & 0x0001) > 0)

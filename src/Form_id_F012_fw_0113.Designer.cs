@@ -186,6 +186,11 @@ namespace Caldelio
             //Recieve data
             RuntimeValueAttributes val;
             Int64 input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
+            if ((val.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                System.Windows.Forms.MessageBox.Show("Read error!", "Read error!", System.Windows.Forms.MessageBoxButtons.OK);
+                return;
+            }
 
             if ((input & 0x01) > 0) { Rb_ControllerSettings_PresenceMode_Residential.Checked = true; }
             else { Rb_ControllerSettings_PresenceMode_Hotel.Checked = true; }

@@ -487,6 +487,11 @@ namespace Caldelio
             double vald;
 
             val = ((CommunicationVariable)m100Variables[0]).GetInt64(0, out valueAttributes, 0x02);
+            if ((valueAttributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             if ((val & 0x0001) > 0)
             {

@@ -491,6 +491,11 @@ namespace Caldelio
       mDriver.UpdateItem(mStatusItem);
       RuntimeValueAttributes Val_Attr;
       Int64 value = ((CommunicationVariable)m100Variables[0]).GetInt64(0, out Val_Attr, ValueTransformation.Raw);
+      if ((Val_Attr.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+      {
+        MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+        return;
+      }
 
       if ((value & 0x01) > 0)
       {

@@ -462,6 +462,10 @@ namespace Caldelio
 			RuntimeValueAttributes errDt;
 
 			var temp_17 = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out errDt, ValueTransformation.Neutral);
+			if ((errDt.Quality & ValueQuality.Bad) == ValueQuality.Bad) {
+				System.Windows.Forms.MessageBox.Show("Read error!", "Read error!", System.Windows.Forms.MessageBoxButtons.OK);
+				return;
+			}
 			if ((temp_17 & 1) > 0) {
 				Rb_ControllerSettings_PresenceMode_Residential.Checked = true;
 			}

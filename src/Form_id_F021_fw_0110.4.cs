@@ -34,6 +34,11 @@ namespace Caldelio
             // Each bit of this word drives one pair of radio buttons. Bits 1, 2, 4, 8, 64 and 128
             // are used; 16 and 32 are not shown on this tab.
             Int64 w = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out status, ValueTransformation.ReadDirect);
+            if ((status.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             //presence mode
             if ((w & 1) > 0)

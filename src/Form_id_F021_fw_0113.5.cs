@@ -23,6 +23,11 @@ namespace Caldelio
 
             RuntimeValueAttributes attributes;
             long SCHEDULE = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Default, out attributes, ValueTransformation.None);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             //ctenirezimu cinnosti
 
             if ((SCHEDULE & 0x0001) > 0)

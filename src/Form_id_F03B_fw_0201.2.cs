@@ -40,6 +40,10 @@ namespace Caldelio {
             // Mode flags word. Each bit picks one of two radio buttons; checking one button of a
             // group clears the other.
             Int64 regmodecode = m100Variables[0].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.FromMemory);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad) {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             if ((regmodecode & 0x0001) > 0) { //Bit0==1
                 RbPmResidential.Checked = true;
             }

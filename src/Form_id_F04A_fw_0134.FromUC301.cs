@@ -986,6 +986,11 @@ namespace Caldelio
       RuntimeValueAttributes error;
 
       incommingNumber = m100Variables[0].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
+      if ((error.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+      {
+        MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+        return;
+      }
       // Bit 5 (32) checks the NO box; when the bit is clear the box is unchecked.
       if ((incommingNumber & 32) > 0)
       {

@@ -30,6 +30,11 @@ namespace Caldelio
 
             // All reads are raw values with the bytes swapped to bring them into host order.
             Int64 numeek = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out _attributes, ValueTransformation.SwapBytes);
+            if ((_attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
            
             // In the first word, bit 0 selects residential or hotel presence mode and bit 1
             // selects absolute or relative temperature correction. Bits 6 and 7 select valve

@@ -29,6 +29,11 @@ namespace Caldelio
 			// The first word is a bit field. Each tested bit picks one of two opposite controls,
 			// so both settings of a pair are always shown.
 			i = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Overridden,out returnValues,(ValueTransformation.ScalingAbsolute)|(ValueTransformation.BypassDeadbandFiltering));
+			if ((returnValues.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				return;
+			}
 			if ((i & 0x01) > 0)
 			{
 				RbPmResidential.Checked=true;			
