@@ -123,6 +123,10 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("TbSynchronizeHour").Text = "";
                 w.Raise("BtSynchronize", "Click", EventArgs.Empty);
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
+                // The module stops answering: reloading the settings page shows a read error.
+                w.Device.Dispose();
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Read error!"));
             }
         }
 
