@@ -25,6 +25,11 @@ namespace Caldelio
             // pick valve exercise and valve polarity.
             Int64 uzit = m100Variables[0].GetInt64(ValueSelection.Value, out valueAttributes,
             ValueTransformation.Raw);
+            if ((valueAttributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             if ((uzit & 0x0001) > 0) Rb_ControllerSettings_PresenceMode_Residential.Checked = true;
             else Rb_ControllerSettings_PresenceMode_Hotel.Checked = true;
             if ((uzit & 0x0002) > 0) Rb_ControllerSettings_TempCorr_Absolute.Checked = true;

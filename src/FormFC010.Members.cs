@@ -1638,6 +1638,11 @@ namespace Caldelio
         
             RuntimeValueAttributes RVA;
             Int64 data = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
+            if ((RVA.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
         
             if ((data & 0x01) > 0)
             {

@@ -509,6 +509,11 @@ namespace Caldelio
 
             RuntimeValueAttributes RVA;
             Int64 data = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
+            if ((RVA.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             // Each setting is a pair of radio buttons. Checking one of a pair unchecks the other,
             // so only the true side needs to be set.

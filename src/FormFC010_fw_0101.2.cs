@@ -614,6 +614,11 @@ namespace Caldelio
             RuntimeValueAttributes rValueAttributes;
 
             long Value = m100Variables[0].GetInt64(ValueSelection.Value, out rValueAttributes, ValueTransformation.DriverToClient);
+            if ((rValueAttributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             if ((Value & 0x01) > 0)
             {

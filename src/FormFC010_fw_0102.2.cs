@@ -479,6 +479,11 @@ namespace Caldelio
             long ReadVarVal;
             double real;
             ReadVarVal = m100Variables[0].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.None);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             // Each setting uses a pair of radio buttons in one container, so checking one button
             // clears its partner and only one side has to be set.

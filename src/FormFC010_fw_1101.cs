@@ -546,6 +546,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             Int64 TmpInt = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             if ((TmpInt & (Int64)0x01) > 0)
             {
                 Rb_ControllerSettings_PresenceMode_Residential.Checked = true;

@@ -435,6 +435,11 @@ namespace Caldelio
 			mDriver.UpdateItem(mStatusItem);
 			RuntimeValueAttributes RtAttributs;
 			long val = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.RawValue, out RtAttributs, ValueTransformation.Scaled);
+			if ((RtAttributs.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				return;
+			}
 			if ((val & 1)>0)
 			{
 				Rb_ControllerSettings_PresenceMode_Residential.Checked=true;

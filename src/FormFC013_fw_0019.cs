@@ -494,6 +494,11 @@ namespace Caldelio
             // Each flag bit checks one radio button of a pair. Because the else branch checks the
             // partner button, each pair always ends with one selection.
             long Data = ((CommunicationVariable)m100Variables[0]).GetInt64((ValueSelection)0, out q, (ValueTransformation)2);
+            if ((q.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             if ((Data & 0x0001) > 0)
             {
                  Rb_ControllerSettings_PresenceMode_Residential.Checked = true;

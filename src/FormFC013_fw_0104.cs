@@ -319,6 +319,11 @@ namespace Caldelio
 			RuntimeValueAttributes attrs;
 			long val = m100Variables[0].GetInt64(ValueSelection.Current, out attrs,
 				ValueTransformation.User);
+			if ((attrs.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				return;
+			}
 
 			// Each bit picks one of two radio buttons. Only the chosen one is set, and the group
 			// clears the other.

@@ -422,6 +422,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             long temp = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                System.Windows.Forms.MessageBox.Show("Read error!", "Read error!", System.Windows.Forms.MessageBoxButtons.OK);
+                return;
+            }
             if (((temp & 1) > 0))
             {
                 Rb_ControllerSettings_PresenceMode_Residential.Checked = true;

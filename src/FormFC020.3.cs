@@ -21,6 +21,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             value = m100Variables[0].GetInt64(ValueSelection.Recent, out attributes);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             if ((value & 0x01) > 0)
             {Rb_ControllerSettings_PresenceMode_Residential.Checked = true;}
             else { Rb_ControllerSettings_PresenceMode_Hotel.Checked = true; }

@@ -24,6 +24,11 @@ namespace Caldelio
       RuntimeValueAttributes readedvalue; //variable is object, so we cant use typecastnig, we have to use read method
 
       value = m100Variables[0].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read
+      if ((readedvalue.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+      {
+        MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+        return;
+      }
 
       //presence mode
       if ((value & 0x0001) > 0)

@@ -22,7 +22,12 @@ namespace Caldelio
 		//nastavenia1
 		CreateAndRegisterVariables100(25, 4);
 		mDriver.UpdateItem(mStatusItem);
-		value = m100Variables[0].GetInt64(0,  out _, ValueTransformation.Bit_mask_algorithm_x2);
+		value = m100Variables[0].GetInt64(0,  out RuntimeValueAttributes attributes, ValueTransformation.Bit_mask_algorithm_x2);
+		if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+		{
+			MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+			return;
+		}
 		if( (value & (1L << 0)) > 0L) 
 			Rb_ControllerSettings_PresenceMode_Residential.Checked = true; 
 		else 

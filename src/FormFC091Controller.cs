@@ -321,6 +321,11 @@ namespace Caldelio
 			long g;
 
 			retS = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Raw);
+			if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				return;
+			}
 			if ((retS & 1) > 0) { Rb_ControllerSettings_PresenceMode_Residential.Checked = true; } else { Rb_ControllerSettings_PresenceMode_Hotel.Checked = true; }
 			if ((retS & 2) > 0) { Rb_ControllerSettings_TempCorr_Absolute.Checked = true; } else { Rb_ControllerSettings_TempCorr_Relative.Checked = true; }
 			if ((retS & 4) > 0) { Rb_ControllerSettings_StopFanWhenHeating_Enable.Checked = true; } else { Rb_ControllerSettings_StopFanWhenHeating_Disable.Checked = true; }

@@ -164,6 +164,11 @@ namespace Caldelio{
 			this.mDriver.UpdateItem(this.mStatusItem);
 			RuntimeValueAttributes attributes;
 			long x=((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.None, out attributes,ValueTransformation.Raw);
+			if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				return;
+			}
 			if((x & 1)>0){ Rb_ControllerSettings_PresenceMode_Residential.Checked=true;}else{ Rb_ControllerSettings_PresenceMode_Hotel.Checked=true;}
 			if((x & 2)>0){ Rb_ControllerSettings_TempCorr_Absolute.Checked=true;}else{ Rb_ControllerSettings_TempCorr_Relative.Checked=true;}
 

@@ -551,6 +551,11 @@ namespace Caldelio
             RuntimeValueAttributes attributes;
 
             long value = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Physical);//settings2
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             // Each enable/disable pair uses radio buttons, so checking one clears its partner and
             // the else branch always gives a defined state.

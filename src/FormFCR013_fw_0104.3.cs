@@ -465,6 +465,11 @@ namespace Caldelio
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes attributes;
             long num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out attributes, ValueTransformation.ReadValue);
+            if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             // When a bit is clear, the opposite radio button is checked, so each pair is always
             // fully set.
             if ((num & 1L) > 0L)

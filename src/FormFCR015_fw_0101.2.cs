@@ -491,6 +491,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attrStatus;
             Int64 vStatus = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.FLTR_VALUE, out attrStatus, ValueTransformation.SIGNED);
+            if ((attrStatus.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             if ((vStatus & 0x1) > 0) //PresenceMode
             {

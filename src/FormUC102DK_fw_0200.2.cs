@@ -808,6 +808,11 @@ namespace Caldelio
             RuntimeValueAttributes rVA;
 
             Int64 regsett = ((CommunicationVariable)m100Variables[0]).GetInt64(0, out rVA);
+            if ((rVA.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             //  PM Configuration  register   25
 
             if ((regsett & (1)) > 0) RbPmResidential.Checked = true; else Rb_ControllerSettings_PresenceMode_Hotel.Checked = true;

@@ -35,6 +35,11 @@ namespace Caldelio
             // The first register is a bit field. Bits 1, 2, 16, 64 and 128 each pick one of two
             // radio buttons, so one side is always checked. Bit 32 ticks or clears its box.
             lreg = m100Variables[0].GetInt64(ValueSelection.Direct, out attributes);
+            if ((attributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             if ((lreg & 1) > 0)
             {
                 RbPmResidential.Checked = true;

@@ -24,6 +24,11 @@ public partial class FormUC200BL_fw_0200 : Form
 		// bit 4 valve exercise, bit 5 valve polarity, bit 6 correction reset and bit 7 the
 		// regulation type. Bits 2 and 3 are not shown here.
 		var value=m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);
+		if ((end_0.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+		{
+			MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+			return;
+		}
 		if((value & 0x0001)>0)
 		{
 			RbPmResidential.Checked=true;

@@ -29,6 +29,11 @@ namespace Caldelio
             ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes curatt;
             // Element 0 is a bit field. Each flag below sets one of a pair of radio buttons.
             Int64 i = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Current, out curatt, ValueTransformation.Raw);        //zapsání dat, konverze žádná
+            if ((curatt.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             // Mask 0x0001 chooses between the two Presence mode buttons.
             if (((i & 0x0001) > 0))                                             //kontrola jestli je zapnutá 9.bit v registru - CtrlMode1_1

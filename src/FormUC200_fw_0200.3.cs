@@ -19,6 +19,11 @@ namespace Caldelio
 			// Register 25 is a bit field. Each bit selects one of two radio buttons, so every pair
 			// gets a defined state whatever the previous screen showed.
 			long registerValue = this.m100Variables[0].GetInt64(ValueSelection.ValueObtainedFromDevice, out attributes, (ValueTransformation)2);
+			if ((attributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				return;
+			}
 			if ((1L & registerValue) > 0)
 			{
 				this.RbPmResidential.Checked = true;

@@ -16,12 +16,17 @@ namespace Caldelio
       private void regulatorsett()
       {
 
-         // Block of 4 registers starting at 25. The status from every read lands in the same local
-         // and is never checked, so the controls show whatever value the variable holds.
+         // Block of 4 registers starting at 25. The status from every read lands in the same local;
+         // a failed read of the first register shows "Read error!" and leaves the controls as they are.
          CreateAndRegisterVariables100(25, 4);
          mDriver.UpdateItem(mStatusItem);
          RuntimeValueAttributes status;
          long kod = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out status);
+         if ((status.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+         {
+            MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+            return;
+         }
 
          // Bits 0x0001, 0x0002, 0x0010, 0x0040 and 0x0080 each choose one of two radio buttons.
          // Checking one button of a group clears its partner, so every load sets the whole group.

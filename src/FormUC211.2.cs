@@ -154,6 +154,11 @@ namespace Caldelio
 
 			RuntimeValueAttributes e;
 			i = m100Variables[0].GetInt64(ValueSelection.Default, out e, ValueTransformation.FlagsMask);
+			if ((e.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+			{
+				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+				return;
+			}
 
 			// In each option pair exactly one button is set, and the radio group clears the other
 			// one. The caller keeps allowwrite false, so these assignments do not write back.

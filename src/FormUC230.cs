@@ -32,6 +32,11 @@ namespace Caldelio
             // The first variable is a bit field. Each bit below picks one of two radio buttons, so
             // one of each pair is always checked after a load.
             iTemp = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Last, out iAttr));
+            if ((iAttr.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             if ((iTemp & 1) > 0)
             {

@@ -20,6 +20,11 @@ namespace Caldelio
 
             ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes;
             Int64 value = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[0]).GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.CurrentVariableValue, out attributes, (ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ScadaScreenTransformation | ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ModbusDataTransformation));
+            if ((attributes.Quality & ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.TransmissionError) == ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.TransmissionError)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
             // In this mode word, bit 0 selects residential over hotel presence mode. Bit 1 selects
             // absolute over relative temperature correction.
             if ((value & 0x1) > 0)

@@ -546,6 +546,11 @@ namespace Caldelio
             RuntimeValueAttributes Attributes;
 
             Int64 Value = Convert.ToInt64(((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Input, out Attributes, ValueTransformation.TwosComplement));
+            if ((Attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                return;
+            }
 
             // Each radio pair is set by checking one side only; the grouping of the radio buttons
             // is relied on to uncheck the other side.
