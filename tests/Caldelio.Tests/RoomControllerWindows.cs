@@ -235,6 +235,10 @@ namespace Caldelio.Tests
                 w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)quick.Parent;
                 quick.SelectedItem = "Fan mode";
                 Assert.Equal(1, w.Device.Count("write 42..42 = 0x0002"));
+                // The module stops answering: reloading the tab shows a read error, not default settings.
+                w.Device.Dispose();
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t == "Read error!: Read error!");
             }
         }
 
