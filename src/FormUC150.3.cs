@@ -74,8 +74,8 @@ namespace Caldelio
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, (ushort)temp, 49);
                 System.Threading.Thread.Sleep(300);
-                // In PC mode the year comes from the PC clock. Only the last two digits are kept,
-                // as BCD: 2024 gives 0x24.
+                // In PC mode the year comes from the PC clock. Only the last two digits
+                // are kept, as BCD: 2024 gives 0x24.
                 temp = (((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, (ushort)temp, 51);

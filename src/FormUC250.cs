@@ -294,8 +294,8 @@ namespace Caldelio
         private void TbOutsideTemp_Enter(object sender, EventArgs e)
         {
             ReadingTimer.Enabled = false;
-            // Saves the box's text so a rejected edit can be undone. Both the error paths and
-            // the KeyDown/Leave handlers fall back to this same field.
+            // Saves the box's text so a rejected edit can be undone. Both the error paths and the
+            // KeyDown/Leave handlers fall back to this same field.
             lastvalue = TbOutsideTemp.Text;
         }
 

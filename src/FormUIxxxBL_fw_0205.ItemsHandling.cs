@@ -567,8 +567,7 @@ namespace Caldelio
                 // The year is always read from TbSynchronizeYear, even when PC time is chosen.
                 // Only the part above 2000 is sent, as two BCD digits: 2024 gives 0x24. A year
                 // below 2000 makes the value negative, and a year of 2100 or later gives a tens
-                // digit above 9. Text that is not a number throws here, and is caught
-                // below.
+                // digit above 9. Text that is not a number throws here, and is caught below.
                 vvalue = (((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) / 10 << 4) + (((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, vvalue, 79);

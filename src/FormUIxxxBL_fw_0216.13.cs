@@ -258,8 +258,7 @@ namespace Caldelio
                     den = 7;
                 }
 
-                // Convert.ToInt16 throws on empty or non-numeric text, caught
-                // below.
+                // Convert.ToInt16 throws on empty or non-numeric text, caught below.
                 TimeSpan entered = new TimeSpan(0, System.Convert.ToInt16(TbSynchronizeMinute.Text), System.Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 long xxx = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
