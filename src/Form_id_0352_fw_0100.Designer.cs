@@ -157,7 +157,7 @@ namespace Caldelio
                     {
 
                         Monitor.Enter(this);
-                        ushortvalue = Convert.ToUInt16(Convert.ToDouble(TbOutsideTemp.Text) * 100);
+                        ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(TbOutsideTemp.Text) * 100));
                         SetMaskValue(65535, ushortvalue, 21);
                         lastvalue = TbOutsideTemp.Text;
                         Monitor.Exit(this);
@@ -185,7 +185,7 @@ namespace Caldelio
                 if (((Convert.ToDouble(TbOutsideTemp.Text) <= 199.99) & (Convert.ToDouble(TbOutsideTemp.Text) > -200)))
                 {
                     Monitor.Enter(this);
-                    ushortvalue = Convert.ToUInt16(Convert.ToDouble(TbOutsideTemp.Text)*100);
+                    ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(TbOutsideTemp.Text)*100));
                     SetMaskValue(65535, ushortvalue, 21);
                     lastvalue = TbOutsideTemp.Text;
                     Monitor.Exit(this);
