@@ -481,7 +481,7 @@ namespace Caldelio {
         {
             try
             {
-                // Values below 1 and values above 255 can never both be true, so the XOR acts as an OR and
+                // Zero and values above 255 can never both be true, so the XOR acts as an OR and
                 // rejects both, restoring the previous text. Text that Int16 cannot parse goes to
                 // the catch and is restored too.
                 if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) ^ (System.Convert.ToInt16(CbNewAddress.Text) <= 0))
