@@ -446,14 +446,7 @@ namespace Caldelio
                 // allowwrite is false only while ReadAIRange runs. If ReadAIRange throws,
                 // allowwrite is set back to true before control jumps to the catch.
                 allowwrite = false;
-                try
-                {
-                ReadAIRange();
-                }
-                finally
-                {
-                    allowwrite = true;
-                }
+                try { ReadAIRange(); } finally { allowwrite = true; }
 
                 //test reles
                 if (CbRelays.Checked)
