@@ -573,7 +573,7 @@ namespace Caldelio
             temp = m100Variables[5].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             long temp9 = temp & 0xFF;
             double temp10 = Convert.ToDouble(temp9) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F0}", temp10);
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", temp10);
             long temp11 = temp;
             double temp12 = Convert.ToDouble((temp11 & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", temp12);
