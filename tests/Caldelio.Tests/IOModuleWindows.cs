@@ -84,11 +84,7 @@ namespace Caldelio.Tests
                 Assert.True(IdF0Windows.Logged(w, "write 8..8 = 0x00F1"));
                 w.Get<RadioButton>("radioButton2").Checked = true;
                 Assert.True(IdF0Windows.Logged(w, "write 8..8 = 0x00F0"));
-                // A manual synchronization with an empty minute box is refused and the window goes on.
-                w.Get<CheckBox>("Chb_RTC_SynchronizePCTime").Checked = false;
-                w.Get<TextBox>("TbSynchronizeMinute").Text = "";
-                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
-                Assert.True(w.Get<Button>("BtSynchronize").Enabled);
+                RoomControllerWindows.SynchronizesNothingWithEmptyMinute(w, "Chb_RTC_SynchronizePCTime", 0);
             }
         }
 

@@ -34,7 +34,7 @@ namespace Caldelio.Tests
         /// A manual clock synchronization with the minute box empty: the window says so, writes no
         /// clock register (48 was written the given number of times before) and stays usable.
         /// </summary>
-        static void SynchronizesNothingWithEmptyMinute(ModuleWindow w, string pcTime, int written)
+        internal static void SynchronizesNothingWithEmptyMinute(ModuleWindow w, string pcTime, int written)
         {
             w.Get<CheckBox>(pcTime).Checked = false;
             w.Get<TextBox>("TbSynchronizeMinute").Text = "";
