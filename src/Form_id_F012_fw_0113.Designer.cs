@@ -274,7 +274,7 @@ namespace Caldelio
             input = ((CommunicationVariable)(m100Variables[5])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
             Int64 temp4 = input;
             Double x_Result4 = Convert.ToDouble(temp4 & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F0}", x_Result4);
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", x_Result4);
             Int64 temp5 = input;
             Double x_Result5 = Convert.ToDouble((temp5 & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", x_Result5);
