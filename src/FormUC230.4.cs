@@ -20,15 +20,21 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255.0 & Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    // Convert.ToInt64 rounds to the nearest whole number, with halves going to
-                    // even. Shifting left by 8 moves the value into the high byte. For example,
-                    // 12.6 becomes 13, which is stored as 0x0D00.
-                    ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
-                    // The mask 65280 is 0xFF00, so only the high byte of register 38 is written.
-                    SetMaskValue(65280L, value, 38);
-                    // The stored text becomes the restore point for the next rejected entry.
-                    this.lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        // Convert.ToInt64 rounds to the nearest whole number, with halves going to
+                        // even. Shifting left by 8 moves the value into the high byte. For example,
+                        // 12.6 becomes 13, which is stored as 0x0D00.
+                        ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
+                        // The mask 65280 is 0xFF00, so only the high byte of register 38 is written.
+                        SetMaskValue(65280L, value, 38);
+                        // The stored text becomes the restore point for the next rejected entry.
+                        this.lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -214,13 +220,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) <= 199.99 ^ Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        // The value is kept as a signed long so that negative corrections survive
-                        // the scaling. For example, -1.5 becomes -150, and 199.99 becomes 19999.
-                        long value = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) * 100.0);
-                        // The mask 65535 covers the whole register.
-                        SetMaskValue(65535L, value, 36);
-                        this.lastvalue = Tb_ControllerSettings_TempSensCorr.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // The value is kept as a signed long so that negative corrections survive
+                            // the scaling. For example, -1.5 becomes -150, and 199.99 becomes 19999.
+                            long value = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) * 100.0);
+                            // The mask 65535 covers the whole register.
+                            SetMaskValue(65535L, value, 36);
+                            this.lastvalue = Tb_ControllerSettings_TempSensCorr.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
