@@ -434,6 +434,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr)) & (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= Convert.ToDouble(valueminreltempcorr)))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The value is sent in hundredths as a signed 16-bit number, so "-1.25"
                         // becomes -125. Convert.ToInt16 rounds to the nearest integer and throws
                         // OverflowException outside -327.68..327.67, which the catch block
@@ -443,7 +445,11 @@ namespace Caldelio
                         // lastvalue is updated only after a successful write, so a later rejection
                         // restores the last accepted value.
                         lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
