@@ -13,6 +13,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
             // The selected presence mode lives in the low byte (mask 255) of setpresencemode.
             // Writing 0 clears the selection, and the radio buttons below are then unchecked to
             // match.
@@ -164,13 +166,14 @@ namespace Caldelio
         {
             // Day/night selection uses the high byte (mask 0xff00) of setdaynightmode. Its values
             // run from 256 (DayAuto) to 16384 (Holiday), one bit each.
-            SetMaskValue(0xff00, 0, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
+            SetMaskValue(0xff00, 0, setdaynightmode);
         }
 
         private void BtModesDayNightWriteToEeprom_Click(object sender, EventArgs e)
@@ -336,12 +339,12 @@ namespace Caldelio
         {
             // Heat/cool shares the setfanmode register with fan mode. Heat/cool uses the high byte
             // (0xff00) and fan mode the low byte (255), so resetting one leaves the other intact.
-            SetMaskValue(0xff00, 0, setfanmode);
             RbModesHeatCoolSetOff.Checked = false;
             RbModesHeatCoolSetHeatonly.Checked = false;
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false;
             RbModesHeatCoolSetAuto.Checked = false;
+            SetMaskValue(0xff00, 0, setfanmode);
         }
 
         private void BtModesHeatCoolWriteToEeprom_Click(object sender, EventArgs e)
@@ -462,12 +465,12 @@ namespace Caldelio
         {
             // Only the low byte of setfanmode is cleared here, so the heat/cool choice in the high
             // byte survives.
-            SetMaskValue(255, 0, setfanmode);
             RbModesFanSetAuto.Checked = false;
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false;
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+            SetMaskValue(255, 0, setfanmode);
         }
 
         private void BtModesFanWriteToEeprom_Click(object sender, EventArgs e)
@@ -591,12 +594,12 @@ namespace Caldelio
 
         private void BtModesUserPatternReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(255, 0, 0x15);
             RbModesUserPaternSet1.Checked = false;
             RbModesUserPaternSet2.Checked = false;
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false;
             RbModesUserPaternSet5.Checked = false;
+            SetMaskValue(255, 0, 0x15);
         }
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
