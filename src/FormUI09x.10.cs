@@ -21,6 +21,8 @@ namespace Caldelio
                 {
                     // SetValue and the lastvalue update run while holding the lock on this form.
                     Monitor.Enter(this);
+                    try
+                    {
                     // Converts to hundredths as a whole number, for example 12.34 becomes 1234 and
                     // -5.5 becomes -550. Convert.ToInt64 rounds the double to the nearest integer,
                     // so 12.345 gives 1234 or 1235, never a truncated or fractional result.
@@ -28,7 +30,11 @@ namespace Caldelio
                     this.SetValue(num, this.remote2);
                     // The accepted text becomes the fallback for the next rejected entry.
                     this.lastvalue = this.Tb_Rem2_Value.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -244,8 +250,8 @@ namespace Caldelio
             {
                 if (e.KeyCode != Keys.Return)
                     return;
-                // The only test is value <= 2.0. Parse failures go to the catch block.
-                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+                // The value must lie between 0 and 2. Parse failures go to the catch block.
+                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     // Both decimal-place fields are read on every write because they share the
@@ -314,7 +320,7 @@ namespace Caldelio
             {
                 if (e.KeyCode != Keys.Return)
                     return;
-                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     // The SetPlace handlers build the same combined word as the ShowPlace
