@@ -215,9 +215,8 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// Accepts 0..32767, but the 255 mask keeps only the low 8 bits, so 300 is
-					// stored as 44.
-					if (((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767)
+					// Accepts 0..255, the range of the low 8 bits that the 255 mask writes.
+					if (((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255)
 						^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0)))
 					{
 						Monitor.Enter(this);
@@ -230,14 +229,14 @@ namespace Caldelio
 					}
 					else
 					{
-						DialogResult result = MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", MessageBoxButtons.OK);
+						DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
 						Tb_CO2_CO2Hysteresis.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				DialogResult result = MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
 				Tb_CO2_CO2Hysteresis.Text = lastvalue;
 			}
 		}
@@ -245,7 +244,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767)
+				if (((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255)
 					^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0)))
 				{
 					Monitor.Enter(this);
@@ -256,13 +255,13 @@ namespace Caldelio
 				}
 				else
 				{
-					DialogResult result = MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", MessageBoxButtons.OK);
+					DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
 					Tb_CO2_CO2Hysteresis.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				DialogResult result = MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
 				Tb_CO2_CO2Hysteresis.Text = lastvalue;
 			}
 		}
