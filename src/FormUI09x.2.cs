@@ -22,6 +22,8 @@ namespace Caldelio
 			// Holding the lock over the whole sequence keeps other code that locks this form from
 			// re-registering mStatus or m100Variables between a registration and its read.
 			Monitor.Enter(this);
+			try
+			{
 			//Registrace proměnných a aktualivace zadaných proměnných
 			CreateAndRegisterVariables100(settemp, 6);
 			//update zadaných prometnných
@@ -141,7 +143,11 @@ namespace Caldelio
 			double convert = Convert.ToDouble(operation_mode) / 100;
 
 			Tb_Temperature_Step.Text = string.Format("{0:F2}", convert);
-			Monitor.Exit(this);
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 		}
 
 		/// <summary>
@@ -151,6 +157,8 @@ namespace Caldelio
 		{
 			//Registrace proměnných a aktualivace zadaných proměnných
 			Monitor.Enter(this);
+			try
+			{
 			CreateAndRegisterVariables(setrh);
 			mDriver.UpdateItem(mStatusItem);
 			RuntimeValueAttributes value;
@@ -213,8 +221,11 @@ namespace Caldelio
 			var convert = Convert.ToDouble((operation_mode & 65280) >> 8) / 100;
 
 			Tb_Humidity_Step1.Text = string.Format("{0:F2}", convert);
-
-			Monitor.Exit(this);
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 		}
 
 		/// <summary>
@@ -227,6 +238,8 @@ namespace Caldelio
 			allowwrite = false;
 			//Registrace proměnných a aktualivace zadaných proměnných
 			Monitor.Enter(this);
+			try
+			{
 			CreateAndRegisterVariables(latchstate);
 			mDriver.UpdateItem(mStatusItem);
 			RuntimeValueAttributes value;
@@ -242,6 +255,11 @@ namespace Caldelio
 			}
 
 			if ((operation_mode & 4) == 0)
+			{
+				Cb_Digital_LatchStatePUSHEnabled.Text = "Log(0)";
+			}
+
+			if ((operation_mode & 4) > 0)
 			{
 				Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)";
 			}
@@ -307,9 +325,12 @@ namespace Caldelio
 			// Must follow the relay state read. A clear bit 8 here overrides the On/Off offline
 			// text with "None".
 			if ((operation_mode & 0x100) == 0) Cb_Digital_DO1_OfflineAction.Text = "None";
-
-			Monitor.Exit(this);
-			allowwrite = true;
+			}
+			finally
+			{
+				Monitor.Exit(this);
+				allowwrite = true;
+			}
 		}
 
 		/// <summary>
@@ -321,6 +342,8 @@ namespace Caldelio
 			allowwrite = false;
 			//Registrace proměnných a aktualivace zadaných proměnných
 			Monitor.Enter(this);
+			try
+			{
 			CreateAndRegisterVariables(showmode);
 			mDriver.UpdateItem(mStatusItem);
 			RuntimeValueAttributes value;
@@ -426,9 +449,12 @@ namespace Caldelio
 			allowwrite = false;
 
 			serialport();
-
-			allowwrite = true;
-			Monitor.Exit(this);
+			}
+			finally
+			{
+				allowwrite = true;
+				Monitor.Exit(this);
+			}
 		}
 
 		#endregion
