@@ -20,6 +20,8 @@ namespace Caldelio
 				        // The lock on the form is held while the device write runs and lastvalue
 				        // is updated, so the write and the remembered text change together.
 				        Monitor.Enter(this);
+				        try
+				        {
 				        // The device takes hundredths as an integer, so 21.5 is sent as 2150 and
 				        // -5.25 as -525. Convert.ToInt64 rounds the product to the nearest whole
 				        // number, with ties going to the even one.
@@ -29,7 +31,11 @@ namespace Caldelio
 				        // The accepted text becomes the value that later bad input is rolled back
 				        // to.
 				        lastvalue = Tb_Temperature_SetNightTemp.Text;
+				        }
+				        finally
+				        {
 				        Monitor.Exit(this);
+				        }
 			        }
 			        else
 			        {
@@ -94,9 +100,8 @@ namespace Caldelio
 	        {
 		        if(e.KeyCode == Keys.Return)
 		        {
-			        // This field uses the temperature range check, not the 0 to 2 range named in
-			        // its message.
-			        if(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)<= 199.99 ^ Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)<= -200.00 )
+			        // This field accepts the 0 to 2 range named in its message.
+			        if(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)>= 0 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)<= 2)
 			        {
 				        Monitor.Enter(this);
 				
@@ -445,14 +450,13 @@ namespace Caldelio
 	        {
 		        if(e.KeyCode == Keys.Return)
 		        {
-			        // The step uses the same range check as the temperatures, but its result is
-			        // narrowed to 16 bits below.
-			        if(Convert.ToDouble(Tb_Temperature_Step.Text)<= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text)<= -200.00 )
+			        // The step must be non-negative and its hundredths must fit the 0x00FF mask
+			        // used below.
+			        if(Convert.ToDouble(Tb_Temperature_Step.Text)>= 0 && Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text)*100)<= 0x00FF)
 			        {
 				        Monitor.Enter(this);
-				        // Hundredths, cast to UInt16. For example, 0.5 becomes 50. A negative
-				        // value such as -1 gives -100, which wraps to 65436 after the unchecked
-				        // cast.
+				        // Hundredths, cast to UInt16. For example, 0.5 becomes 50. Negative
+				        // values are rejected above, so the cast does not wrap.
 				        UInt16 tempvalue = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text)*100);
 				        // The mask 0x00FF is passed with the value, so the write goes through
 				        // SetMaskValue and not SetValue.
@@ -464,14 +468,14 @@ namespace Caldelio
 			        }
 			        else
 			        {
-				        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)","Only number (-199,99 -> +199,99)",MessageBoxButtons.OK);
+				        DialogResult result = MessageBox.Show("Only number (0 -> 2,55)","Only number (0 -> 2,55)",MessageBoxButtons.OK);
 				        Tb_Temperature_Step.Text = lastvalue;
 			        }
 		        }
 	        }
 	        catch(Exception)
 	        {
-		        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)","Only number (-199,99 -> +199,99)",MessageBoxButtons.OK);
+		        DialogResult result = MessageBox.Show("Only number (0 -> 2,55)","Only number (0 -> 2,55)",MessageBoxButtons.OK);
 		        Tb_Temperature_Step.Text = lastvalue;
 	        }
 
