@@ -24,9 +24,11 @@ namespace Caldelio
          {
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
-               if (System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+               if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2) & (System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                {
                   System.Threading.Monitor.Enter(this);
+                  try
+                  {
 
                   // The text is parsed as a double and then rounded by Convert.ToInt64, which
                   // rounds halves to even. So "1.5" becomes 2 and "0.5" becomes 0, and both are
@@ -44,8 +46,11 @@ namespace Caldelio
                   // lastvalue is only updated after a successful write, so a later rejection
                   // restores the last value the device accepted.
                   lastvalue = Tb_Humidity_DecShowPlace.Text;
-
-                  System.Threading.Monitor.Exit(this);
+                  }
+                  finally
+                  {
+                     System.Threading.Monitor.Exit(this);
+                  }
                }
                else
                {
@@ -227,6 +232,8 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) & (System.Convert.ToDouble(Tb_Humidity_Step1.Text) > -0.01))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The variables are registered and the item is refreshed before reading.
                         // The other bits are then taken from the device's current value rather
@@ -252,8 +259,11 @@ namespace Caldelio
                         mDriver.WriteItem(mStatusItem);
 
                         lastvalue = Tb_Humidity_Step1.Text;
-
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
