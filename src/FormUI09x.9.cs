@@ -17,6 +17,8 @@ namespace Caldelio
 						// lastvalue happen as one step against any other code that locks on this
 						// form.
 						Monitor.Enter(this);
+						try
+						{
 						// The device holds this value as hundredths. For example, 12.34 becomes
 						// 1234 and -5.5 becomes -550. Convert.ToInt64 rounds to the nearest whole
 						// number, so any digits past the second decimal are rounded, not cut off.
@@ -25,7 +27,11 @@ namespace Caldelio
 						// lastvalue is updated only after the write, so a later bad entry falls
 						// back to the value the device last accepted.
 						this.lastvalue = this.Tb_Rem0_Max.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -53,10 +59,16 @@ namespace Caldelio
 				if (System.Convert.ToDouble(this.Tb_Rem0_Max.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Rem0_Max.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					long value = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_Max.Text) * 100.0);
 					this.SetValue(value, this.maxremote0);
 					this.lastvalue = this.Tb_Rem0_Max.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -89,6 +101,8 @@ namespace Caldelio
 					if (System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
 						short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
 						// Both decimal-place settings share one register. SetPlace goes in the
@@ -98,7 +112,11 @@ namespace Caldelio
 						long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
 						this.SetValue(value, this.decplaces3);
 						this.lastvalue = this.Tb_Rem0_ShowPlace.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -120,12 +138,18 @@ namespace Caldelio
 				if (System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
 					short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
 					long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
 					this.SetValue(value, this.decplaces3);
 					this.lastvalue = this.Tb_Rem0_ShowPlace.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -152,6 +176,8 @@ namespace Caldelio
 					if (System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// The same packing is used when SetPlace changes, so both fields are
 						// always written together. Changing one box writes the other box's current
 						// text as well.
@@ -160,7 +186,11 @@ namespace Caldelio
 						long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
 						this.SetValue(value, this.decplaces3);
 						this.lastvalue = this.Tb_Rem0_SetPlace.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -182,12 +212,18 @@ namespace Caldelio
 				if (System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
 					short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
 					long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
 					this.SetValue(value, this.decplaces3);
 					this.lastvalue = this.Tb_Rem0_SetPlace.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -214,12 +250,18 @@ namespace Caldelio
 					if (System.Convert.ToDouble(this.Tb_Rem1_Value.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Rem1_Value.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						long value = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_Value.Text) * 100.0);
 						// The register here is given as the number 73, not as a field like
 						// remote1, which the Leave handler below uses.
 						this.SetValue(value, 73);
 						this.lastvalue = this.Tb_Rem1_Value.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -241,10 +283,16 @@ namespace Caldelio
 				if (System.Convert.ToDouble(this.Tb_Rem1_Value.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Rem1_Value.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					long value = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_Value.Text) * 100.0);
 					this.SetValue(value, this.remote1);
 					this.lastvalue = this.Tb_Rem1_Value.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -274,13 +322,19 @@ namespace Caldelio
 					if (System.Convert.ToDouble(this.Tb_Rem1_Step.Text) <= 2.55 ^ System.Convert.ToDouble(this.Tb_Rem1_Step.Text) <= 0.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// The step is stored in hundredths in the high byte of the register. For
 						// example, 1.5 becomes 150, shifted by 8 to 38400 (0x9600).
 						ushort steptpl = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_Step.Text) * 100.0) << 8);
 						// The mask 65280 is 0xFF00, so only the high byte of the register is
 						// changed and the low byte keeps its current contents.
 						this.SetMaskValue(65280L, steptpl, this.step2);
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -302,10 +356,16 @@ namespace Caldelio
 				if (System.Convert.ToDouble(this.Tb_Rem1_Step.Text) <= 2.55 ^ System.Convert.ToDouble(this.Tb_Rem1_Step.Text) <= 0.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					ushort steptpl = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_Step.Text) * 100.0) << 8);
 					this.SetMaskValue(65280L, steptpl, this.step2);
 					this.lastvalue = this.Tb_Rem1_Step.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -332,11 +392,17 @@ namespace Caldelio
 					if (System.Convert.ToDouble(this.Tb_Rem1_Min.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Rem1_Min.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// lastvalue is not updated on Enter here. Only the Leave handler records
 						// the new value as the restore point.
 						long value = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_Min.Text) * 100.0);
 						this.SetValue(value, this.minremote1);
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -356,10 +422,16 @@ namespace Caldelio
 				if (System.Convert.ToDouble(this.Tb_Rem1_Min.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Rem1_Min.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					long value = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_Min.Text) * 100.0);
 					this.SetValue(value, this.minremote1);
 					this.lastvalue = this.Tb_Rem1_Min.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -386,9 +458,15 @@ namespace Caldelio
 					if (System.Convert.ToDouble(this.Tb_Rem1_Max.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Rem1_Max.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						long value = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_Max.Text) * 100.0);
 						this.SetValue(value, this.maxremote1);
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -408,10 +486,16 @@ namespace Caldelio
 				if (System.Convert.ToDouble(this.Tb_Rem1_Max.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Rem1_Max.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					long value = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_Max.Text) * 100.0);
 					this.SetValue(value, this.maxremote1);
 					this.lastvalue = this.Tb_Rem1_Max.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -438,12 +522,18 @@ namespace Caldelio
 					if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
 						short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
 						long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
 						this.SetValue(value, this.decplaces4);
 						this.lastvalue = this.Tb_Rem1_ShowPlace.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -465,12 +555,18 @@ namespace Caldelio
 				if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
 					short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
 					long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
 					this.SetValue(value, this.decplaces4);
 					this.lastvalue = this.Tb_Rem1_ShowPlace.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -497,6 +593,8 @@ namespace Caldelio
 					if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
 						short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
 						long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
@@ -518,7 +616,11 @@ namespace Caldelio
 						{
 							this.Tb_Rem1_Value.MaxLength = 5;
 						}
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -544,12 +646,18 @@ namespace Caldelio
 				if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
 					short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
 					long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
 					this.SetValue(value, this.decplaces4);
 					this.lastvalue = this.Tb_Rem1_SetPlace.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -576,12 +684,18 @@ namespace Caldelio
 					if (System.Convert.ToDouble(this.Tb_Rem2_Value.Text) <= 199.99 ^ System.Convert.ToDouble(this.Tb_Rem2_Value.Text) <= -200.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						long value = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem2_Value.Text) * 100.0);
 						// Remote 2 uses the same limits and the same hundredths scaling as remote
 						// 1, but writes to the remote2 register.
 						this.SetValue(value, this.remote2);
 						this.lastvalue = this.Tb_Rem2_Value.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
