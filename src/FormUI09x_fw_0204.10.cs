@@ -19,6 +19,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Convert.ToInt64 rounds the parsed double to the nearest whole number, with
                     // halves going to the even neighbour. So "1.5" becomes 2 and "0.5" becomes 0.
                     short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -47,7 +49,11 @@ namespace Caldelio
                     {
                         Tb_Rem3_Value.MaxLength = 5;
                     }
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -558,12 +564,18 @@ namespace Caldelio
                     {
 
                         Monitor.Enter(this);
+                        try
+                        {
                         short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         short CoincidentalSetDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                         long ChangedValue = Convert.ToInt16(CoincidentalSetDecPlaces << 8) + Convert.ToInt16(CoincidentalShowDecPlaces);
                         SetValue(ChangedValue, decplaces7);
                         lastvalue = Tb_Rem4_SetPlace.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -678,6 +690,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_CO2_100percentCO2.Text) <= 65535 ^ Convert.ToDouble(Tb_CO2_100percentCO2.Text) < 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // A fractional entry is rounded to a whole count first. For example,
                         // 1200.5 becomes 1200, since halves go to the even neighbour.
@@ -685,7 +699,11 @@ namespace Caldelio
                         // The mask 65535 covers all 16 bits, so the whole register is replaced.
                         SetMaskValue(65535, SetdValue, 201);
                         lastvalue = Tb_CO2_100percentCO2.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
