@@ -411,7 +411,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.00) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0.0))
+                    if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.00) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1.0)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                     {
                         Monitor.Enter(this);
                         Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));
@@ -445,7 +445,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.00) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0.0))
+                if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.00) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1.0)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                 {
                     Monitor.Enter(this);
                     Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));
