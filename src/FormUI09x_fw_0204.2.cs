@@ -13,6 +13,8 @@ namespace Caldelio
             // registers its variables, updates, and reads them back as one unit on the shared
             // mStatus or m100Variables.
             System.Threading.Monitor.Enter(this);
+            try
+            {
             // The count must cover every index read below (0 to 5). The second call replaces these
             // six variables with the min/max registers.
             CreateAndRegisterVariables100(settemp, 6);
@@ -148,14 +150,19 @@ namespace Caldelio
             tmpval = tmpval & 255;
             double num1 = Convert.ToDouble(tmpval) / (100.00);
             Tb_Temperature_Step.Text = String.Format("{0:F2}", num1);
-
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
         }
 
         //Humidity
         private void readTPHumidity()
         {
             System.Threading.Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(setrh);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes ss;
@@ -219,8 +226,11 @@ namespace Caldelio
             // a temperature step of 0.50 (0x32 = 50).
             double num4 = Convert.ToDouble((tempval & 65280) >> 8) / 100.0;
             Tb_Humidity_Step1.Text = String.Format("{0:F2}", num4);
-
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
         }
 
         //Digital
@@ -230,6 +240,8 @@ namespace Caldelio
             // lock is released.
             allowwrite = false;
             System.Threading.Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(latchstate);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes ss;
@@ -251,6 +263,10 @@ namespace Caldelio
                 Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)";
             }
             if ((tempval & 4) == 0)
+            {
+                Cb_Digital_LatchStatePUSHEnabled.Text = "Log(0)";
+            }
+            if ((tempval & 4) > 0)
             {
                 Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)";
             }
@@ -340,8 +356,12 @@ namespace Caldelio
             {
                 Cb_Digital_DO2_OfflineAction.Text = "None";
             }
-            System.Threading.Monitor.Exit(this);
-            allowwrite = true;
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+                allowwrite = true;
+            }
         }
 
         //Settings
@@ -349,6 +369,8 @@ namespace Caldelio
         {
             allowwrite = false;
             System.Threading.Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(showmode);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes ss;
@@ -569,8 +591,12 @@ namespace Caldelio
             // released.
             allowwrite = false;
             serialport();
-            allowwrite = true;
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                allowwrite = true;
+                System.Threading.Monitor.Exit(this);
+            }
         }
     }
 }
