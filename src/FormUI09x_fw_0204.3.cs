@@ -23,6 +23,7 @@ namespace Caldelio
 			// The form's monitor is held across all the reads below, which share mStatusItem and
 			// mStatus.
 			System.Threading.Monitor.Enter(this); 
+			try {
 			// Each read follows the same order: pass the register to CreateAndRegisterVariables,
 			// update mStatusItem through the driver, then take mStatus. The value from mStatus is
 			// treated as this register's, so the update must come between.
@@ -105,6 +106,7 @@ namespace Caldelio
 				else if((value & 0x800) > 0) 	Rb_Modes_DayNight_NightManual.Checked = true;
 				else if((value & 0x1000) > 0)	Rb_Modes_DayNight_Off.Checked = true;
 				else if((value & 0x2000) > 0)	Rb_Modes_DayNight_Automode.Checked = true;
+				else if((value & 0x4000) > 0)	Rb_Modes_DayNight_Holiday.Checked = true;
 			CreateAndRegisterVariables(setfanmode); 
 			mDriver.UpdateItem(mStatusItem);
 			value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
@@ -141,7 +143,7 @@ namespace Caldelio
 				else if((value & 0x4) > 0) 	RbModesUserPaternSet3.Checked = true;
 				else if((value & 0x8) > 0) 	RbModesUserPaternSet4.Checked = true;
 				else if((value & 0x10) > 0)	RbModesUserPaternSet5.Checked = true;
-			System.Threading.Monitor.Exit(this);
+			} finally { System.Threading.Monitor.Exit(this); }
 		}
 
 		/// <summary>
