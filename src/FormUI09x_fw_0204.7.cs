@@ -134,20 +134,20 @@ namespace Caldelio
              }
         }
         /// <summary>
-        /// This zeroes the high byte of setdaynightmode and then unchecks every day/night radio
-        /// button so the screen matches the cleared selection.
+        /// This unchecks every day/night radio button and then zeroes the high byte of
+        /// setdaynightmode so the screen matches the cleared selection.
         /// </summary>
         private void BtModesDayNightReset_Click(object sender, EventArgs e)
         {
-            // Mask 0xFF00 limits the reset to the day/night byte. The low byte of the same
-            // register is not touched.
-            SetMaskValue(0xFF00, 0x0, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked = false; 
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false; 
             Rb_Modes_DayNight_NightManual.Checked = false; 
             Rb_Modes_DayNight_Off.Checked = false; 
             Rb_Modes_DayNight_Automode.Checked = false; 
+            // Mask 0xFF00 limits the reset to the day/night byte. The low byte of the same
+            // register is not touched.
+            SetMaskValue(0xFF00, 0x0, setdaynightmode);
         }
         private void BtModesDayNightWriteToEeprom_Click(object sender, EventArgs e)
         {
@@ -330,12 +330,12 @@ namespace Caldelio
         /// </summary>
         private void BtModesHeatCoolReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(0xFF00, 0x0, setfanmode);
             RbModesHeatCoolSetOff.Checked = false; 
             RbModesHeatCoolSetHeatonly.Checked = false;
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false; 
             RbModesHeatCoolSetAuto.Checked = false;
+            SetMaskValue(0xFF00, 0x0, setfanmode);
         }
         /// <summary>
         /// This stores fanmodeeditmask, the same register the fan section stores, because both
@@ -477,12 +477,12 @@ namespace Caldelio
         /// </summary>
         private void BtModesFanReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(0xFF, 0x0, setfanmode);
             RbModesFanSetAuto.Checked = false; 
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false; 
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+            SetMaskValue(0xFF, 0x0, setfanmode);
         }
         private void BtModesFanWriteToEeprom_Click(object sender, EventArgs e)
         {
