@@ -73,10 +73,12 @@ namespace Caldelio
       {
         if (e.KeyCode == Keys.Enter)
         {
-          // Only the upper bound is tested here. The message shows the 0 to 2 range to the user.
-          if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2.00)
+          // Both bounds are tested here, matching the 0 to 2 range the message shows to the user.
+          if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0.00)
           {
             Monitor.Enter(this);
+            try
+            {
 
             // The value is truncated to a whole number of places after parsing, so text such as
             // "1,0" is accepted as 1.
@@ -90,8 +92,11 @@ namespace Caldelio
             SetValue(Value_117, decplaces3);
 
             lastvalue = Tb_Rem0_ShowPlace.Text;
-
-            Monitor.Exit(this);
+            }
+            finally
+            {
+              Monitor.Exit(this);
+            }
           }
           else
           {
