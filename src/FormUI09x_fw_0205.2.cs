@@ -37,6 +37,7 @@ namespace Caldelio {
             // so the whole sequence runs under the lock on this form. Enter and Exit must stay
             // paired.
             System.Threading.Monitor.Enter(this);
+            try {
             // The count of 6 must cover every index read from m100Variables below, which is 0 to
             // 5.
             CreateAndRegisterVariables100(settemp, 6);
@@ -142,11 +143,14 @@ namespace Caldelio {
 
 
 
+            } finally {
             System.Threading.Monitor.Exit(this);
+            }
         }
 
         private void readTPHumidity() {
             System.Threading.Monitor.Enter(this);
+            try {
             CreateAndRegisterVariables(setrh);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes runtimeValueAttributes;
@@ -199,7 +203,9 @@ namespace Caldelio {
 
 
 
+            } finally {
             System.Threading.Monitor.Exit(this);
+            }
         }
 
         private void readTPDigital() {
@@ -207,6 +213,7 @@ namespace Caldelio {
             // after the lock is released.
             allowwrite = false;
             System.Threading.Monitor.Enter(this);
+            try {
             CreateAndRegisterVariables(latchstate);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes runtimeValueAttributes;
@@ -278,13 +285,16 @@ namespace Caldelio {
                 Cb_Digital_DO1_OfflineAction.Text = "None";
             if ((int20 & 0x0200) == 0)
                 Cb_Digital_DO2_OfflineAction.Text = "None";
+            } finally {
             System.Threading.Monitor.Exit(this);
             allowwrite = true;
+            }
         }
 
         private void readTPSettings() {
             allowwrite = false;
             System.Threading.Monitor.Enter(this);
+            try {
             CreateAndRegisterVariables(showmode);
             mDriver.UpdateItem(mStatusItem);
 
@@ -439,8 +449,10 @@ namespace Caldelio {
             // lock is released.
             allowwrite = false;
             serialport();
+            } finally {
             allowwrite = true;
             System.Threading.Monitor.Exit(this);
+            }
         }
     }
 }
