@@ -182,7 +182,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     UInt16 tempint = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text)));
-                    SetMaskValue(Convert.ToInt64(0xFFFF), tempint, 60);
+                    SetMaskValue(Convert.ToInt64(0xFFFF), tempint, 69);
                     lastvalue = Tb_CO2_CO2set.Text;
                     System.Threading.Monitor.Exit(this);
 
@@ -236,7 +236,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if (((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) != (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)))
+                    if (((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) != (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)))
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 tempint = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
@@ -247,8 +247,8 @@ namespace Caldelio
 
                     else
                     {
-                        string message = "Only number (0 -> +32767)";
-                        string caption = "Only number (0 -> +32767)";
+                        string message = "Only number (0 -> +255)";
+                        string caption = "Only number (0 -> +255)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, caption, buttons);
@@ -259,8 +259,8 @@ namespace Caldelio
 
             catch (Exception exs)
             {
-                string message = "Only number (0 -> +32767)";
-                string caption = "Only number (0 -> +32767)";
+                string message = "Only number (0 -> +255)";
+                string caption = "Only number (0 -> +255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -272,7 +272,7 @@ namespace Caldelio
         {
             try
             {
-                if (((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) != (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)))
+                if (((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) != (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 tempint = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
@@ -283,8 +283,8 @@ namespace Caldelio
 
                 else
                 {
-                    string message = "Only number (0 -> +32767)";
-                    string caption = "Only number (0 -> +32767)";
+                    string message = "Only number (0 -> +255)";
+                    string caption = "Only number (0 -> +255)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, caption, buttons);
@@ -294,8 +294,8 @@ namespace Caldelio
 
             catch (Exception exs)
             {
-                string message = "Only number (0 -> +32767)";
-                string caption = "Only number (0 -> +32767)";
+                string message = "Only number (0 -> +255)";
+                string caption = "Only number (0 -> +255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
