@@ -245,7 +245,7 @@ namespace Caldelio
             {
                 this.RbModesPresenceSetVacation.Checked = true;
             }
-            // The day/night choice is made separately from bits 8–13, again by the lowest set bit.
+            // The day/night choice is made separately from bits 8–14, again by the lowest set bit.
             if ((num & 0x100L) > 0L)
             {
                 this.Rb_Modes_DayNight_DayAuto.Checked = true;
@@ -269,6 +269,10 @@ namespace Caldelio
             else if ((num & 0x2000L) > 0L)
             {
                 this.Rb_Modes_DayNight_Automode.Checked = true;
+            }
+            else if ((num & 0x4000L) > 0L)
+            {
+                this.Rb_Modes_DayNight_Holiday.Checked = true;
             }
             this.CreateAndRegisterVariables(this.setfanmode);
             this.mDriver.UpdateItem(this.mStatusItem);
