@@ -316,6 +316,7 @@ namespace Caldelio
             double percent = Convert.ToDouble(rawPercent);
             this.Tb_CO2_ActualCO2percent.Text = string.Format("{0:F0}", percent) + " %";
             popis.Update(this.channel, this.realadresamoduluUI, string.Format("{0:F2}", percent), 11);
+            Monitor.Exit(this);
             // DoEvents lets pending UI messages run between timer ticks, because this handler does
             // many blocking reads on the UI thread.
             Application.DoEvents();
