@@ -355,6 +355,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
 				{
                         Monitor.Enter(this);
+                        try
+                        {
                         // The names are crossed. stateDecSetPlace holds the show-place box and
                         // ddecimalShowPlace holds the set-place box.
                         short stateDecSetPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -368,7 +370,11 @@ namespace Caldelio
                         // Only this box's lastvalue is updated. The other box's text is written
                         // but not recorded.
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -951,11 +957,11 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200.00)
+                    if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55)
 				{
                         Monitor.Enter(this);
                         // Hundredths are cast to ushort. For example, 0.5 becomes 50 and 1 becomes
-                        // 100. A negative value wraps, for example -1 becomes 65436.
+                        // 100.
                         ushort bNewValue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                         // The mask 0x00FF is passed with the value, so only the bits it selects
                         // are meant to be written.
@@ -965,8 +971,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (-199,99 -> +199,99)";
-                        string caption = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
 
@@ -981,8 +987,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
