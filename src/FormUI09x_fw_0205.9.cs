@@ -141,15 +141,16 @@ namespace Caldelio
         private void BtModesDayNightReset_Click(System.Object sender, System.EventArgs e)
         {
 
-            // Clears only the high byte, where the day/night mode is kept, then unchecks every
-            // radio button.
-            SetMaskValue(0x00ff00, 0x000000, setdaynightmode);
+            // Unchecks every radio button, then clears only the high byte, where the day/night
+            // mode is kept.
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
+            SetMaskValue(0x00ff00, 0x000000, setdaynightmode);
         }
 
 
@@ -332,12 +333,12 @@ namespace Caldelio
 
             // Heating/cooling uses the high byte of setfanmode, while the fan uses the low byte,
             // so this reset leaves the fan mode as it was.
-            SetMaskValue(0x00ff00, 0x000000, setfanmode);
             RbModesHeatCoolSetOff.Checked = false;
             RbModesHeatCoolSetHeatonly.Checked = false;
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false;
             RbModesHeatCoolSetAuto.Checked = false;
+            SetMaskValue(0x00ff00, 0x000000, setfanmode);
         }
 
 
@@ -469,12 +470,12 @@ namespace Caldelio
         {
 
             // Clears only the low fan byte of setfanmode. The heating/cooling byte stays set.
-            SetMaskValue(0x0000ff, 0x000000, setfanmode);
             RbModesFanSetAuto.Checked = false;
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false;
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+            SetMaskValue(0x0000ff, 0x000000, setfanmode);
         }
 
 
