@@ -481,7 +481,7 @@ namespace Caldelio
                 GbCO2.Hide();
                 // Index 12 is counted after TPHumidity has already been removed, so this line must
                 // stay after the removal.
-                tabControl1.TabPages[12].Hide();
+                if (tabControl1.TabPages.Count > 12) { tabControl1.TabPages.RemoveAt(12); }
                 Panel_DO1.Hide();
                 Panel_DO2.Hide();
                 Panel_DO3.Hide();
