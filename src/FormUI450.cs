@@ -94,9 +94,10 @@ namespace Caldelio
             // are sent, and it is resumed after the dialog closes.
             ReadingTimer.Enabled = false;
             // Sets bit 0x01 of the low status byte to request the EEPROM write. The wait time is
-            // then sent again from the combo box text, so a non-numeric entry throws here.
+            // then sent again from the combo box text when that text holds a valid number.
+            ushort waittime;
             SetMaskValue(0x0001, statusLSB, 0x01);
-            SetMaskValue(0xff, relaytime, Convert.ToUInt16(CbWaitTime.Text));
+            if (ushort.TryParse(CbWaitTime.Text, out waittime)) SetMaskValue(0xff, relaytime, waittime);
 
             string message = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
             string caption = "Writing to EEPROM finished";
@@ -348,7 +349,7 @@ namespace Caldelio
         private void createRegisterFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Polling stays off for the whole dump because the loop reuses the same driver item
-            // (mStatusItem). It is re-enabled only when the user confirms the save dialog.
+            // (mStatusItem). It is re-enabled when the dump ends or the save dialog is cancelled.
             ReadingTimer.Enabled = false;
             bool endofmemory = false;
             int index = 0;
@@ -391,7 +392,8 @@ namespace Caldelio
                     System.IO.Stream myStream;
                     myStream = saveFileDialog1.OpenFile();
 
-                    System.IO.StreamWriter writefile = new System.IO.StreamWriter(myStream);
+                    using (System.IO.StreamWriter writefile = new System.IO.StreamWriter(myStream))
+                    {
 
                     // Registers are read in order from 0 until the driver reports SignalError
                     // quality, which marks the end of the module's memory. The number of registers
@@ -418,11 +420,13 @@ namespace Caldelio
                         }
                     }
                     writefile.Close();
+                    }
                 }
                 catch // only value (without titles)
                 {
                     try
                     {
+                        index = 0;
                         // save file
                         System.IO.Stream myStream;
                         myStream = saveFileDialog1.OpenFile();
@@ -473,6 +477,7 @@ namespace Caldelio
                 toolStripProgressBar1.Visible = false;
                 ReadingTimer.Enabled = true;
             }
+            else ReadingTimer.Enabled = true;
         }
 
         private void openSettingFileToolStripMenuItem_Click(object sender, EventArgs e)
