@@ -20,10 +20,16 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= -200.0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    long value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text)) * 100);
-                    SetValue(value, maxdhwtemp);
-                    lastvalue = Tb_Temperature_SetDHWTemp_Max.Text;
-                    System.Threading.Monitor.Exit(this);
+                    try
+                    {
+                        long value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text)) * 100);
+                        SetValue(value, maxdhwtemp);
+                        lastvalue = Tb_Temperature_SetDHWTemp_Max.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
 
                 }
 
@@ -645,28 +651,34 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
+                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                     {
                         System.Threading.Monitor.Enter(this);
-                        CreateAndRegisterVariables(step1);
-                        mDriver.UpdateItem(mStatusItem);
-                        RuntimeValueAttributes attr;
-                        long value = mStatus.GetInt64(ValueSelection.ReadWrite, out attr, ValueTransformation.NoTransformation);
-                        value = value & ~0xFF00L;
-                        double a = Convert.ToDouble(Tb_Humidity_Step1.Text);
-                        a = (a * 100);
-                        value |= (Convert.ToInt64(a) << 8);
-                        mStatus.SetInt64Value(ValueSelection.Online, value, attr, ValueTransformation.NoTransformation);
-                        mDriver.WriteItem(mStatusItem);
-                        lastvalue = Tb_Humidity_Step1.Text;
-                        System.Threading.Monitor.Exit(this);
+                        try
+                        {
+                            CreateAndRegisterVariables(step1);
+                            mDriver.UpdateItem(mStatusItem);
+                            RuntimeValueAttributes attr;
+                            long value = mStatus.GetInt64(ValueSelection.ReadWrite, out attr, ValueTransformation.NoTransformation);
+                            value = value & ~0xFF00L;
+                            double a = Convert.ToDouble(Tb_Humidity_Step1.Text);
+                            a = (a * 100);
+                            value |= (Convert.ToInt64(a) << 8);
+                            mStatus.SetInt64Value(ValueSelection.Online, value, attr, ValueTransformation.NoTransformation);
+                            mDriver.WriteItem(mStatusItem);
+                            lastvalue = Tb_Humidity_Step1.Text;
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
 
                     }
 
                     else
                     {
-                        string message = ("Only number (0 -> 100)");
-                        string title = ("Only number (0 -> 100)");
+                        string message = ("Only number (0 -> 2,55)");
+                        string title = ("Only number (0 -> 2,55)");
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, title, buttons);
@@ -676,8 +688,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = ("Only number (0 -> 100)");
-                string title = ("Only number (0 -> 100)");
+                string message = ("Only number (0 -> 2,55)");
+                string title = ("Only number (0 -> 2,55)");
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, title, buttons);
@@ -688,7 +700,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
+                if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                 {
                     System.Threading.Monitor.Enter(this);
                     CreateAndRegisterVariables(step1);
@@ -707,8 +719,8 @@ namespace Caldelio
 
                 else
                 {
-                    string message = ("Only number (0 -> 100)");
-                    string title = ("Only number (0 -> 100)");
+                    string message = ("Only number (0 -> 2,55)");
+                    string title = ("Only number (0 -> 2,55)");
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, title, buttons);
@@ -717,8 +729,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = ("Only number (0 -> 100)");
-                string title = ("Only number (0 -> 100)");
+                string message = ("Only number (0 -> 2,55)");
+                string title = ("Only number (0 -> 2,55)");
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, title, buttons);
