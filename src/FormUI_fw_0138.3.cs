@@ -74,14 +74,19 @@ namespace Caldelio
                     // any other code that locks the same form.
                     Monitor.Enter(this);
 
+                    try
+                    {
                     // Scales to hundredths for the device. For example, "21,5" gives 21.5 * 100 =
                     // 2150. Convert.ToInt64 rounds to the nearest integer, with ties to even, so
                     // "0,005" gives 0.5 and is stored as 0. The range check runs first, so the
                     // result always lies between -19999 and 19999 and cannot overflow.
                     Int64 log = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100));
                     SetValue(log, mintemp);
-
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -136,6 +141,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= -200)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Same scaling as the other setpoints: "-5,25" gives -525.
                         Int64 log = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) * 100));    
                         SetValue(log, maxtemp);
@@ -143,7 +150,11 @@ namespace Caldelio
                         // follows can restore this accepted value rather than the one from focus
                         // time.
                         lastvalue = Tb_Temperature_SetTemp_Max.Text; 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -233,11 +244,17 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_Corr.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Corr.Text) <= -200)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The correction is sent in hundredths, for example "1,5" gives 150.
                         Int64 log = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_Corr.Text) * 100));
                         SetValue(log, corrtemp);
                         lastvalue = Tb_Temperature_Corr.Text; 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -324,6 +341,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The step is narrowed to 16 bits before the masked write. "0,5" gives 50.
                         // A negative value wraps when cast to UInt16: -0.01 gives -1, which
                         // becomes 65535.
@@ -332,7 +351,11 @@ namespace Caldelio
                         // SetValue like the other fields.
                         SetMaskValue(0x000000FF, log, step1);
                         lastvalue = Tb_Temperature_Step.Text; 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
