@@ -176,7 +176,7 @@ namespace Caldelio
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
                         longvalue4 &= -3L;
-                        longvalue4 |= 8194;
+                        longvalue4 |= 0x2;
 
                         longvalue4 &= -513L;
                         longvalue4 |= 512L;
@@ -311,7 +311,7 @@ namespace Caldelio
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
                         longvalue4 &= -3L;
-                        longvalue4 |= 8194;
+                        longvalue4 |= 0x2;
 
                         longvalue4 &= -513L;
                         longvalue4 |= 512L;
@@ -438,7 +438,7 @@ namespace Caldelio
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
                         longvalue4 &= -3L;
-                        longvalue4 |= 8194;
+                        longvalue4 |= 0x2;
 
                         longvalue4 &= -513L;
                         longvalue4 |= 512L;
@@ -565,7 +565,7 @@ namespace Caldelio
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
                         longvalue4 &= -3L;
-                        longvalue4 |= 8194;
+                        longvalue4 |= 0x2;
 
                         longvalue4 &= -513L;
                         longvalue4 |= 512L;
@@ -692,7 +692,7 @@ namespace Caldelio
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
                         longvalue4 &= -3L;
-                        longvalue4 |= 8194;
+                        longvalue4 |= 0x2;
 
                         longvalue4 &= -513L;
                         longvalue4 |= 512L;
