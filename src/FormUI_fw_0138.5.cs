@@ -174,9 +174,8 @@ namespace Caldelio
                         // Two decimals become an integer. For example, 12.34 becomes 1234 and -5.5
                         // becomes -550. Convert.ToInt64 rounds any third decimal.
                         long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text) * 100)));
-                        // This handler passes the literal 73 as the target, while the Leave
-                        // handler passes remote1.
-                        SetValue(num2, 73);
+                        // Writes to the register selected by remote1, as the Leave handler does.
+                        SetValue(num2, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }
