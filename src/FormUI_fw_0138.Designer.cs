@@ -150,7 +150,7 @@ namespace Caldelio
                 mDriver.UpdateItem(mStatusItem);
                 RuntimeValueAttributes ad046;
                 long val046 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Bestvalue, out ad046);
-                Double gasd046 = Convert.ToDouble(val046 / 100);
+                Double gasd046 = Convert.ToDouble(val046) / 100;
                 this.Tb_TPG_MinTime.Text = String.Format("{0:F2}", gasd046);
 
 
@@ -158,7 +158,7 @@ namespace Caldelio
                 mDriver.UpdateItem(mStatusItem);
                 RuntimeValueAttributes ad047;
                 long val047 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Bestvalue, out ad047);
-                Double gasd047 = Convert.ToDouble(val047 / 100);
+                Double gasd047 = Convert.ToDouble(val047) / 100;
                 this.Tb_TPG_MaxTime.Text = String.Format("{0:F2}", gasd047);
 
 
