@@ -41,6 +41,8 @@ namespace Caldelio
                 // that, m100Variables and SCHEDULE are refilled and sorted under one continuous
                 // hold.
                 Monitor.Enter(this);
+                try
+                {
                 // Registers 100 to 123 fill SCHEDULE[54] to SCHEDULE[77]. In every block the
                 // SCHEDULE index is the register number minus 46, so register 100 goes to index 54
                 // and register 183 goes to index 137.
@@ -149,7 +151,11 @@ namespace Caldelio
                 // sortprogram runs once, after all 84 values are in SCHEDULE and while the lock is
                 // still held.
                 this.sortprogram();
-                Monitor.Exit(this);
+                }
+                finally
+                {
+                    Monitor.Exit(this);
+                }
                 // These static fields on FormTimeprogram are assigned before any FormTimeprogram
                 // is created below. They are set once and shared by whichever editor opens.
                 FormTimeprogram.adresamodulubuffer = this.realadresamoduluUI;
