@@ -28,6 +28,8 @@ namespace Caldelio
                     // The shared shortvalue field and the masked write run under the form's
                     // monitor.
                     Monitor.Enter(this);
+                    try
+                    {
                     // The value is scaled to tenths and moved into the high byte, for example 2.5
                     // -> 25 -> 25 << 8 = 6400. The largest input, 25, gives 250 << 8 = 64000,
                     // which still fits a UInt16. Convert.ToInt64 rounds to even, so 0.01 -> 0.1 ->
@@ -39,7 +41,11 @@ namespace Caldelio
                     // lastvalue is updated only after a successful write, so a later rejected
                     // entry restores the last value that was actually sent.
                     lastvalue = Tb_Settings_EditReturnTime.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
 
                 }
                 else
@@ -744,6 +750,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
 
             SetMaskValue(255, 0, setpresencemode);
         }
