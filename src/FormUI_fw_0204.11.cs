@@ -138,7 +138,6 @@ namespace Caldelio
         {
             // Heat/cool owns the high byte of setfanmode, and a value of zero leaves no mode
             // chosen there; the fan byte is kept.
-            SetMaskValue(0xff00, 0x0000, setfanmode);
 
             // Clearing the radios fires their CheckedChanged handlers, which write again with the
             // same mask.
@@ -147,6 +146,7 @@ namespace Caldelio
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false;
             RbModesHeatCoolSetAuto.Checked = false;
+            SetMaskValue(0xff00, 0x0000, setfanmode);
         }
         private void BtModesHeatCoolWriteToEeprom_Click(object sender, EventArgs e)
         {
@@ -273,12 +273,12 @@ namespace Caldelio
         private void BtModesFanReset_Click(object sender, EventArgs e)
         {
             // Fan owns the low byte of setfanmode; the heat/cool byte is kept.
-            SetMaskValue(0xff, 0x00, setfanmode);
             RbModesFanSetAuto.Checked = false;
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false;
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+            SetMaskValue(0xff, 0x00, setfanmode);
         }
         private void BtModesFanWriteToEeprom_Click(object sender, EventArgs e)
         {
@@ -404,13 +404,13 @@ namespace Caldelio
         private void BtModesUserPatternReset_Click(object sender, EventArgs e)
         {
             // Register 21 holds the chosen pattern in its low byte; zero leaves none chosen.
-            SetMaskValue(0xff, 0x0000, 21);
 
             RbModesUserPaternSet1.Checked = false;
             RbModesUserPaternSet2.Checked = false;
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false;
             RbModesUserPaternSet5.Checked = false;
+            SetMaskValue(0xff, 0x0000, 21);
         }
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
@@ -963,6 +963,8 @@ namespace Caldelio
                     {
 
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // Fractions are rounded to a whole count of places.
                         short value = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_ShowPlace.Text.ToString())));
@@ -978,7 +980,11 @@ namespace Caldelio
                         SetValue(value2, decplaces3);
 
                         lastvalue = Tb_Rem0_ShowPlace.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -1015,6 +1021,8 @@ namespace Caldelio
 
 
                     Monitor.Enter(this);
+                    try
+                    {
 
                     short value = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_ShowPlace.Text.ToString())));
                     short value1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_SetPlace.Text.ToString())));
@@ -1025,7 +1033,11 @@ namespace Caldelio
                     SetValue(value2, decplaces3);
 
                     lastvalue = Tb_Rem0_ShowPlace.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
