@@ -158,10 +158,12 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound of 2 decimal places is checked here.
-                    if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2)
+                    // The number of decimal places is checked against the range 0 to 2.
+                    if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 shortshowvalue = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                         // SetPlace is parsed here too. If that box holds bad text, the exception
                         // shows the warning and this box reverts.
@@ -171,7 +173,11 @@ namespace Caldelio
                         Int64 value = Convert.ToInt16(shortsetvalue << 8) + Convert.ToInt16(shortshowvalue);
                         SetValue(value, decplaces5);
                         lastvalue = this.Tb_Rem2_ShowPlace.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -255,13 +261,19 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                         Int16 hdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                         // With set 0 and show 1, the packed value is 1.
                         Int64 value = Convert.ToInt16(hdecplaces << 8) + Convert.ToInt16(Sdecplaces);
                         SetValue(value, decplaces5);
                         lastvalue = this.Tb_Rem2_SetPlace.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -288,8 +300,8 @@ namespace Caldelio
         {
             try
             {
-                // Accepts values of at most 2, matching the warning text.
-                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2)
+                // Accepts values from 0 to 2, matching the warning text.
+                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -654,9 +666,11 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                         Int16 hdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                         // Packs set places into the high byte and show places into the low byte.
@@ -685,7 +699,11 @@ namespace Caldelio
                                 }
                             }
                         }
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
