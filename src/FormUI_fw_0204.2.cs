@@ -42,6 +42,7 @@ namespace Caldelio {
             // All reads below share mStatus and m100Variables, and the lock is held from here to
             // the end of the method.
             System.Threading.Monitor.Enter(this);
+            try {
             long value;
             long longValue;
             double finalValue;
@@ -162,7 +163,9 @@ namespace Caldelio {
             longValue = longValue & 0x00FF;
             finalValue = Convert.ToDouble(longValue) / 100;
             Tb_Temperature_Step.Text = String.Format("{0:F2}", finalValue);
+            } finally {
             System.Threading.Monitor.Exit(this);
+            }
         }
         #endregion
         #region SerialPortSettings
