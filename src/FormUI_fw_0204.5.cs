@@ -179,16 +179,16 @@ namespace Caldelio
                 mDriver.UpdateItem(mStatusItem);
                 Int64 y = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2); 
                 double tmin;
-                // y / 100 is Int64 division and runs before the conversion, so the hundredths
-                // never reach the double. For example, y = 1234 gives 12 and is shown as "12.00".
-                tmin = Convert.ToDouble(y / 100);
+                // y is converted before the division, so the hundredths reach the double. For
+                // example, y = 1234 is shown as "12.34".
+                tmin = Convert.ToDouble(y) / 100;
                 Tb_TPG_MinTime.Text = String.Format("{0:F2}", tmin);
                 CreateAndRegisterVariables(47);
                 mDriver.UpdateItem(mStatusItem);
                 Int64 z = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 double tmax;
-                // Same integer division for the maximum: z = 599 is shown as "5.00".
-                tmax = Convert.ToDouble(z / 100);
+                // Same conversion for the maximum: z = 599 is shown as "5.99".
+                tmax = Convert.ToDouble(z) / 100;
                 Tb_TPG_MaxTime.Text = String.Format("{0:F2}", tmax);
 
                 CreateAndRegisterVariables(55);
@@ -394,10 +394,10 @@ namespace Caldelio
                 Tb_Humidity_MaxRH.Text = String.Format("{0:F2}", xev);
                 CreateAndRegisterVariables(corrh); //RH correction
                 mDriver.UpdateItem(mStatusItem);
-                a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
+                a = (Int16)((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 // In two's complement ~a + 1 equals −a, and dividing by −100 turns the sign back,
-                // so this is a / 100. For example, a = 150 gives −150 and then 1.50. a is used as
-                // read, without an Int16 cast, so a register value of 65386 is shown as 653.86.
+                // so this is a / 100. For example, a = 150 gives −150 and then 1.50. a is cast to
+                // Int16 first, so a register value of 65386 is shown as −1.50.
                 double xee = Convert.ToDouble(~a + 1) / -100;
                 Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", xee);
 
