@@ -588,7 +588,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= -200.00))
+					if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
 					{
 						System.Threading.Monitor.Enter(this);
 						// The decimal-places register holds both fields, so both text boxes are
@@ -628,7 +628,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= -200.00))
+				if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
 				{
 					System.Threading.Monitor.Enter(this);
 					// Same packing as on Enter. The register is always written with both fields
@@ -643,8 +643,8 @@ namespace Caldelio
 				else
 				{
 					// ak bod nastavitelna teplota mimo rozsah
-					string Sprava = "Only number (-199,99 -> +199,99)";
-					string Titulok = "Only number (-199,99 -> +199,99)";
+					string Sprava = "Only number (0 -> 2)";
+					string Titulok = "Only number (0 -> 2)";
 					MessageBoxButtons oknoTl = MessageBoxButtons.OK;
 					DialogResult ans = MessageBox.Show(Sprava, Titulok, oknoTl);
 					Tb_Temperature_DecShowPlace.Text = lastvalue;
@@ -653,8 +653,8 @@ namespace Caldelio
 			catch (Exception ex)
 			{
 				// ak prepis nesprvanny znak
-				string Sprava = "Only number (-199,99 -> +199,99)";
-				string Titulok = "Only number (-199,99 -> +199,99)";
+				string Sprava = "Only number (0 -> 2)";
+				string Titulok = "Only number (0 -> 2)";
 				MessageBoxButtons oknoTl = MessageBoxButtons.OK;
 				DialogResult ans = MessageBox.Show(Sprava, Titulok, oknoTl);
 				Tb_Temperature_DecShowPlace.Text = lastvalue;
@@ -673,8 +673,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// The set-places check compares against 2, unlike the show-places check, which
-					// uses the temperature range.
+					// The set-places check compares against 2, as the show-places check does.
 					if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 0x02))
 					{
 						System.Threading.Monitor.Enter(this);
