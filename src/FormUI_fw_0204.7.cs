@@ -22,12 +22,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) <= -200)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // The device takes hundredths as an integer, so 21.5 becomes 2150 and -5.25
                     // becomes -525. Convert.ToInt64 rounds a fractional product to the nearest
                     // integer, with halves going to the even neighbour.
                     long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100);
                     SetValue(value, mintemp);
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -79,13 +85,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= -200)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) * 100);                      
                         SetValue(value, maxtemp);
                         // Updating lastvalue after a successful write means a later bad entry
                         // restores this accepted value, not the one shown when the field was
                         // entered.
                         lastvalue = Tb_Temperature_SetTemp_Max.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -257,6 +269,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The product is first converted to a long and then cast to UInt16 without
                         // a range check.
                         UInt16 value = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
@@ -264,7 +278,11 @@ namespace Caldelio
                         // SetMaskValue.
                         SetMaskValue(0xFF, value, step1);
                         lastvalue = Tb_Temperature_Step.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -609,10 +627,16 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) * 100);                        
                         SetValue(value, setdhwtemp);
                         lastvalue = Tb_Temperature_SetDHWTemp.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
