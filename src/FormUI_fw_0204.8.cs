@@ -24,15 +24,21 @@ namespace Caldelio
                     // Locking on the form keeps the write and the lastvalue update from
                     // overlapping with other code that locks on this same form.
                     Monitor.Enter(this);
-                    // The device takes hundredths as an integer, so 21.5 becomes 2150 and -12.25
-                    // becomes -1225. Convert.ToInt64 rounds to the nearest whole number rather
-                    // than truncating.
-                    var Value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) * 100);
-                    SetValue(Value, maxdhwtemp);
-                    // lastvalue changes only after a successful write, so a later rejection
-                    // restores the last value that was actually sent.
-                    lastvalue = Tb_Temperature_SetDHWTemp_Max.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        // The device takes hundredths as an integer, so 21.5 becomes 2150 and -12.25
+                        // becomes -1225. Convert.ToInt64 rounds to the nearest whole number rather
+                        // than truncating.
+                        var Value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) * 100);
+                        SetValue(Value, maxdhwtemp);
+                        // lastvalue changes only after a successful write, so a later rejection
+                        // restores the last value that was actually sent.
+                        lastvalue = Tb_Temperature_SetDHWTemp_Max.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     // Returning here skips the error message below, which is reached only when the
                     // range test fails.
                     return;
@@ -647,36 +653,42 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                     {
                         Monitor.Enter(this);
-                        // Order matters: register step1, refresh the item from the device, then
-                        // read. Reading without the refresh would write back other bits from a
-                        // stale copy.
-                        CreateAndRegisterVariables(step1);
-                        mDriver.UpdateItem(mStatusItem);
-                        RuntimeValueAttributes runtimeValueAttributes;
-                        var Value = mStatus.GetInt64(ValueSelection.NotScaled, out runtimeValueAttributes);
-                        // -65281 is ~0xFF00, so this clears bits 8 to 15 and keeps every other bit
-                        // of the current value.
-                        Value &= -65281L;
-                        var num = Convert.ToDouble(Tb_Humidity_Step1.Text);
-                        num *= 100;
-                        // The scaled entry is shifted into bit 8 and up, then ORed over the
-                        // cleared field. For example, 0.5 scales to 50, shifts to 12800 (0x3200),
-                        // and lands in bits 8 to 15.
-                        Value |= Convert.ToInt64(num) << 8;
-                        mStatus.SetInt64Value(ValueSelection.Scaled, Value, runtimeValueAttributes);
-                        // The whole register goes back in one write, carrying the preserved bits
-                        // with the new field.
-                        mDriver.WriteItem(mStatusItem);
-                        lastvalue = Tb_Humidity_Step1.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // Order matters: register step1, refresh the item from the device, then
+                            // read. Reading without the refresh would write back other bits from a
+                            // stale copy.
+                            CreateAndRegisterVariables(step1);
+                            mDriver.UpdateItem(mStatusItem);
+                            RuntimeValueAttributes runtimeValueAttributes;
+                            var Value = mStatus.GetInt64(ValueSelection.NotScaled, out runtimeValueAttributes);
+                            // -65281 is ~0xFF00, so this clears bits 8 to 15 and keeps every other bit
+                            // of the current value.
+                            Value &= -65281L;
+                            var num = Convert.ToDouble(Tb_Humidity_Step1.Text);
+                            num *= 100;
+                            // The scaled entry is shifted into bit 8 and up, kept within bits 8 to 15,
+                            // then ORed over the cleared field. For example, 0.5 scales to 50, shifts
+                            // to 12800 (0x3200), and lands in bits 8 to 15.
+                            Value |= (Convert.ToInt64(num) << 8) & 0xFF00L;
+                            mStatus.SetInt64Value(ValueSelection.Scaled, Value, runtimeValueAttributes);
+                            // The whole register goes back in one write, carrying the preserved bits
+                            // with the new field.
+                            mDriver.WriteItem(mStatusItem);
+                            lastvalue = Tb_Humidity_Step1.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
-                        var strMessage = "Only number (0 -> 100)";
-                        var strHeader = "Only number (0 -> 100)";
+                        var strMessage = "Only number (0 -> 2,55)";
+                        var strHeader = "Only number (0 -> 2,55)";
                         var insultButtons = MessageBoxButtons.OK;
                         var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
                         Tb_Humidity_Step1.Text = lastvalue;
@@ -685,8 +697,8 @@ namespace Caldelio
             }
             catch (Exception E)
             {
-                var strMessage = "Only number (0 -> 100)";
-                var strHeader = "Only number (0 -> 100)";
+                var strMessage = "Only number (0 -> 2,55)";
+                var strHeader = "Only number (0 -> 2,55)";
                 var insultButtons = MessageBoxButtons.OK;
                 var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
                 Tb_Humidity_Step1.Text = lastvalue;
@@ -698,7 +710,7 @@ namespace Caldelio
             {
                 // Focus-leave copy of the Step1 read-modify-write, with the same range, mask and
                 // shift.
-                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                 {
                     Monitor.Enter(this);
                     CreateAndRegisterVariables(step1);
@@ -716,8 +728,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    var strMessage = "Only number (0 -> 100)";
-                    var strHeader = "Only number (0 -> 100)";
+                    var strMessage = "Only number (0 -> 2,55)";
+                    var strHeader = "Only number (0 -> 2,55)";
                     var insultButtons = MessageBoxButtons.OK;
                     var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
                     Tb_Humidity_Step1.Text = lastvalue;
@@ -725,8 +737,8 @@ namespace Caldelio
             }
             catch (Exception E)
             {
-                var strMessage = "Only number (0 -> 100)";
-                var strHeader = "Only number (0 -> 100)";
+                var strMessage = "Only number (0 -> 2,55)";
+                var strHeader = "Only number (0 -> 2,55)";
                 var insultButtons = MessageBoxButtons.OK;
                 var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
                 Tb_Humidity_Step1.Text = lastvalue;
