@@ -33,6 +33,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
             // The presence selection lives in the low byte (0xFF) of setpresencemode.
             SetMaskValue( 0xFF, 0x0, setpresencemode);
         }
@@ -176,15 +178,15 @@ namespace Caldelio
 
         private void BtModesDayNightReset_Click(object sender, EventArgs e)
         {
-            // The day/night selection occupies the high byte (0xFF00).
-            SetMaskValue( 0xFF00, 0x0, setdaynightmode);
-
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
+            // The day/night selection occupies the high byte (0xFF00).
+            SetMaskValue( 0xFF00, 0x0, setdaynightmode);
         }
 
         private void BtModesDayNightWriteToEeprom_Click(object sender, EventArgs e)
@@ -348,12 +350,12 @@ namespace Caldelio
         private void BtModesHeatCoolReset_Click(object sender, EventArgs e)
         {
             // Clears only the high byte of setfanmode and leaves the fan byte alone.
-            SetMaskValue( 0xFF00, 0x0, setfanmode);
             RbModesHeatCoolSetOff.Checked = false;
             RbModesHeatCoolSetHeatonly.Checked = false;
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false;
             RbModesHeatCoolSetAuto.Checked = false;
+            SetMaskValue( 0xFF00, 0x0, setfanmode);
         }
 
         private void BtModesHeatCoolWriteToEeprom_Click(object sender, EventArgs e)
@@ -477,12 +479,12 @@ namespace Caldelio
         {
 
             // Clears only the low (fan) byte of setfanmode. The heating/cooling byte is kept.
-            SetMaskValue( 0xFF, 0x0, setfanmode);
             RbModesFanSetAuto.Checked = false;
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false;
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+            SetMaskValue( 0xFF, 0x0, setfanmode);
 
  
         }
@@ -613,13 +615,12 @@ namespace Caldelio
         private void BtModesUserPatternReset_Click(object sender, EventArgs e)
         {
             // Clears the selected user pattern held in the low byte of iFanPaternMode.
-            SetMaskValue( 0xFF, 0x0, (int)sal.PARAMETER.iFanPaternMode);
-
             RbModesUserPaternSet1.Checked = false;
             RbModesUserPaternSet2.Checked = false;
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false;
             RbModesUserPaternSet5.Checked = false;
+            SetMaskValue( 0xFF, 0x0, (int)sal.PARAMETER.iFanPaternMode);
         }
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
