@@ -329,16 +329,16 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// Accepted when the value is at most 2.
-					if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+					// Accepted when the value is between 0 and 2.
+					if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
 					{
-						Monitor.Enter((object) this);
 						// A fractional entry is rounded here, e.g. 1.6 becomes 2.
 						Int16 s = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 						// Both decimal-place fields share one register, so the other box is read
 						// too. If its text is unparsable, nothing is written and this box is
 						// restored.
 						Int16 r = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+						Monitor.Enter((object) this);
 						// The SetPlace value goes in the high byte and the ShowPlace value in the
 						// low byte, e.g. SetPlace 1 and ShowPlace 2 give 0x0102 = 258.
 						Int64 value = (Convert.ToInt16(r << 8)) + Convert.ToInt16(s);
@@ -376,11 +376,11 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
 				{
-					Monitor.Enter((object) this);
 					Int16 s = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 					Int16 r = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+					Monitor.Enter((object) this);
 					Int64 value = (Convert.ToInt16(r << 8)) + Convert.ToInt16(s);
 					SetValue(value, decplaces5);
 					lastvalue = Tb_Rem2_ShowPlace.Text;
@@ -421,13 +421,13 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return)
 				{
 					// Same packing as the ShowPlace handlers, triggered from the SetPlace side.
-					if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+					if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
 					{
-						Monitor.Enter((object) this);
 						// ShowPlace is still packed into the low byte, and SetPlace into the high
 						// byte.
 						Int16 s = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 						Int16 r = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+						Monitor.Enter((object) this);
 						Int64 value = (Convert.ToInt16(r << 8)) + Convert.ToInt16(s);
 						SetValue(value, decplaces5);
 						lastvalue = Tb_Rem2_SetPlace.Text;
@@ -461,11 +461,11 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
 				{
-					Monitor.Enter((object) this);
 					Int16 s = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 					Int16 r = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+					Monitor.Enter((object) this);
 					Int64 value = (Convert.ToInt16(r << 8)) + Convert.ToInt16(s);
 					SetValue(value, decplaces5);
 					lastvalue = Tb_Rem2_SetPlace.Text;
