@@ -18,7 +18,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_ShowPlace.Text) < 0)
                     {
                         // The form instance is locked while the register write and lastvalue
                         // update run together.
@@ -67,7 +67,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -112,7 +112,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -140,7 +140,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -410,7 +410,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -440,7 +440,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -474,7 +474,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -502,7 +502,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
