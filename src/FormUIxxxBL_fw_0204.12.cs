@@ -255,7 +255,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     ushort tempvalue = 0;
                     tempvalue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text));
-                    SetMaskValue(0xFFFF, tempvalue, 60);
+                    SetMaskValue(0xFFFF, tempvalue, 69);
                     lastvalue = Tb_CO2_CO2set.Text;
                     Monitor.Exit(this);
                 }
@@ -318,7 +318,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) && (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) && (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
                     {
                         Monitor.Enter(this);
 
@@ -333,8 +333,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> +32767)";
-                        string caption = "Only number (0 -> +32767)";
+                        string message = "Only number (0 -> 255)";
+                        string caption = "Only number (0 -> 255)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, caption, buttons);
@@ -346,8 +346,8 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message = "Only number (0 -> +32767)";
-                string caption = "Only number (0 -> +32767)";
+                string message = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -360,7 +360,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) && (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
+                if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) && (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
                 {
                     Monitor.Enter(this);
 
@@ -373,8 +373,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> +32767)";
-                    string caption = "Only number (0 -> +32767)";
+                    string message = "Only number (0 -> 255)";
+                    string caption = "Only number (0 -> 255)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, caption, buttons);
@@ -385,8 +385,8 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message = "Only number (0 -> +32767)";
-                string caption = "Only number (0 -> +32767)";
+                string message = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -733,8 +733,8 @@ namespace Caldelio
         {
             try
             {
-                // Only an upper bound is checked here.
-                if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2))
+                // Both bounds are checked here.
+                if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2) && (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     short tempvalue = (short)(Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text))));
@@ -775,7 +775,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2) && (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         short tempvalue = (short)(Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text))));
