@@ -86,7 +86,7 @@ namespace Caldelio {
 
                     // For DO2, bit 1 of longvalue4 marks a start action and bit 9 holds its state.
                     if (Cb_Digital_DO2_StartAction.Text == "None") { longvalue4 &= -2 - 1; longvalue4 |= 0; }
-                    if (Cb_Digital_DO2_StartAction.Text == "Relay On") { longvalue4 &= -2 - 1; longvalue4 |= 8194; longvalue4 &= -512 - 1; longvalue4 |= 512; }
+                    if (Cb_Digital_DO2_StartAction.Text == "Relay On") { longvalue4 &= -2 - 1; longvalue4 |= 1 * 2; longvalue4 &= -512 - 1; longvalue4 |= 512; }
                     if (Cb_Digital_DO2_StartAction.Text == "Relay Off") { longvalue4 &= -2 - 1; longvalue4 |= 1 * 2; longvalue4 &= -512 - 1; longvalue4 |= 0; }
 
                     // longvalue3 is written before longvalue4. longvalue2 is only updated in
@@ -132,7 +132,7 @@ namespace Caldelio {
 
 
                     if (Cb_Digital_DO2_StartAction.Text == "None") { longvalue4 &= -2 - 1; longvalue4 |= 0; }
-                    if (Cb_Digital_DO2_StartAction.Text == "Relay On") { longvalue4 &= -2 - 1; longvalue4 |= 8194; longvalue4 &= -512 - 1; longvalue4 |= 512; }
+                    if (Cb_Digital_DO2_StartAction.Text == "Relay On") { longvalue4 &= -2 - 1; longvalue4 |= 1 * 2; longvalue4 &= -512 - 1; longvalue4 |= 512; }
                     if (Cb_Digital_DO2_StartAction.Text == "Relay Off") { longvalue4 &= -2 - 1; longvalue4 |= 1 * 2; longvalue4 &= -512 - 1; longvalue4 |= 0; }
 
                     // The offline state register is sent first, then the start register.
