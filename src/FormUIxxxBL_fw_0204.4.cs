@@ -44,7 +44,8 @@ namespace Caldelio
                     {
                         // The Monitor is taken on the form itself, so other code that locks on
                         // this form instance waits while the value is written.
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         // The value is written in hundredths: 21.5 becomes 2150 and -12.25 becomes
                         // -1225. Convert.ToInt64 rounds the scaled double to the nearest integer,
                         // with ties going to the even integer, so fractions finer than 0.01 are
@@ -54,7 +55,7 @@ namespace Caldelio
                         // lastvalue is updated only after SetValue returns. If SetValue throws,
                         // the catch restores the text that was there before this edit.
                         lastvalue = Tb_Temperature_SetTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -321,7 +322,8 @@ namespace Caldelio
                     // test.
                     if (System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
                     {
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         // Only the field being edited was range-checked; the other field's text is
                         // parsed as it stands. If that text cannot be parsed, the exception goes
                         // to the catch, which shows the message and reverts this field.
@@ -335,7 +337,7 @@ namespace Caldelio
                         SetValue(intvalue, decplaces1);
                         // lastvalue is updated only after the packed word has been written.
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
