@@ -17,7 +17,8 @@ namespace Caldelio
                 {
                     // The lock is held across the write and the lastvalue update, so that
                     // lastvalue changes only after SetValue has returned without throwing.
-                    System.Threading.Monitor.Enter(this);
+                    lock (this)
+                    {
                     // The unit takes hundredths, so 21.5 becomes 2150. Convert.ToInt64 rounds
                     // halves to even, so 0.125 * 100 = 12.5 is sent as 12.
                     long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) * 100);
@@ -26,7 +27,7 @@ namespace Caldelio
                     // refreshed here and on each box's Enter, so a rollback always restores the
                     // text captured for the box that currently has focus.
                     lastvalue = Tb_Temperature_SetOutsideTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    }
                    
                 }
                 else
@@ -81,12 +82,13 @@ namespace Caldelio
                         // at most 199.99.
                         if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= -200)
                         {
-                            System.Threading.Monitor.Enter(this);
+                            lock (this)
+                            {
                             // Scaled to hundredths, so -5.25 becomes -525.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) * 100);
                             SetValue(value, minoutsidetemp);
                             lastvalue = Tb_Temperature_SetOutsideTemp_Min.Text;
-                            System.Threading.Monitor.Exit(this);
+                            }
                    
                         }
                         else
@@ -125,11 +127,12 @@ namespace Caldelio
                     // that both ways of committing accept the same input.
                     if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= -200)
                     {
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) * 100);
                         SetValue(value, minoutsidetemp);
                         lastvalue = Tb_Temperature_SetOutsideTemp_Min.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                    
                     }
                     else
@@ -177,12 +180,13 @@ namespace Caldelio
                         // The accepted range is above -200 and at most 199.99.
                         if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200)
                         {
-                            System.Threading.Monitor.Enter(this);
+                            lock (this)
+                            {
                             // Hundredths, so 35 becomes 3500.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
                             SetValue(value, maxoutsidetemp);
                             lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
-                            System.Threading.Monitor.Exit(this);
+                            }
                    
                         }
                         else
@@ -219,11 +223,12 @@ namespace Caldelio
                 {
                     if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200)
                     {
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
                         SetValue(value, maxoutsidetemp);
                         lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                    
                     }
                     else
@@ -272,12 +277,13 @@ namespace Caldelio
                         // above -200 and at most 199.99.
                         if (Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= -200)
                         {
-                            System.Threading.Monitor.Enter(this);
+                            lock (this)
+                            {
                             // Hundredths, so 50.5 becomes 5050.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) * 100);
                             SetValue(value, setdhwtemp);
                             lastvalue = Tb_Temperature_SetDHWTemp.Text;
-                            System.Threading.Monitor.Exit(this);
+                            }
                             
                         }
                         else
@@ -313,11 +319,12 @@ namespace Caldelio
                 {
                     if (Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= -200)
                     {
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) * 100);
                         SetValue(value, setdhwtemp);
                         lastvalue = Tb_Temperature_SetDHWTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                    
                     }
                     else
@@ -365,12 +372,13 @@ namespace Caldelio
                         // The accepted range is above -200 and at most 199.99.
                         if (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= -200)
                         {
-                            System.Threading.Monitor.Enter(this);
+                            lock (this)
+                            {
                             // Hundredths, so 40 becomes 4000.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) * 100);
                             SetValue(value, mindhwtemp);
                             lastvalue = Tb_Temperature_SetDHWTemp_Min.Text;
-                            System.Threading.Monitor.Exit(this);
+                            }
                    
                         }
                         else
@@ -406,11 +414,12 @@ namespace Caldelio
                 {
                     if (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= -200)
                     {
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) * 100);
                         SetValue(value, mindhwtemp);
                         lastvalue = Tb_Temperature_SetDHWTemp_Min.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                    
                     }
                     else
@@ -458,12 +467,13 @@ namespace Caldelio
                         // The accepted range is above -200 and at most 199.99.
                         if (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= -200)
                         {
-                            System.Threading.Monitor.Enter(this);
+                            lock (this)
+                            {
                             // Hundredths, so 60 becomes 6000.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) * 100);
                             SetValue(value, maxdhwtemp);
                             lastvalue = Tb_Temperature_SetDHWTemp_Max.Text;
-                            System.Threading.Monitor.Exit(this);
+                            }
                    
                         }
                         else
@@ -499,11 +509,12 @@ namespace Caldelio
                 {
                     if (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= -200)
                     {
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) * 100);
                         SetValue(value, maxdhwtemp);
                         lastvalue = Tb_Temperature_SetDHWTemp_Max.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                    
                     }
                     else
@@ -552,13 +563,14 @@ namespace Caldelio
                         // false and are rejected.
                         if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
                         {
-                            System.Threading.Monitor.Enter(this);
+                            lock (this)
+                            {
                             // The heating curve is sent unscaled as a whole number, so fractions
                             // are rounded half to even: 2.5 is sent as 2 and 3.5 as 4.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) * 1);
                             SetValue(value, setheatingcurve);
                             lastvalue = Tb_Temperature_SetHeatingCurve.Text;
-                            System.Threading.Monitor.Exit(this);
+                            }
                    
                         }
                         else
@@ -596,11 +608,12 @@ namespace Caldelio
                     // Accepts values above 0 and at most 4.
                     if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
                     {
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) * 1);
                         SetValue(value, setheatingcurve);
                         lastvalue = Tb_Temperature_SetHeatingCurve.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                    
                     }
                     else
@@ -696,12 +709,13 @@ namespace Caldelio
                         // lower is rejected.
                         if (Convert.ToDouble(Tb_Humidity_SetRH.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_SetRH.Text) <= -0.01)
                         {
-                            System.Threading.Monitor.Enter(this);
+                            lock (this)
+                            {
                             // Humidity is also sent in hundredths, so 45.5 becomes 4550.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Humidity_SetRH.Text) * 100);
                             SetValue(value, setrh);
                             lastvalue = Tb_Humidity_SetRH.Text;
-                            System.Threading.Monitor.Exit(this);
+                            }
                    
                         }
                         else
@@ -737,11 +751,12 @@ namespace Caldelio
                 {
                     if (Convert.ToDouble(Tb_Humidity_SetRH.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_SetRH.Text) <= -0.01)
                     {
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Humidity_SetRH.Text) * 100);
                         SetValue(value, setrh);
                         lastvalue = Tb_Humidity_SetRH.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                    
                     }
                     else
@@ -790,12 +805,13 @@ namespace Caldelio
                         // Accepts values above -0.01 and at most 100.
                         if (Convert.ToDouble(Tb_Humidity_MinRH.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_MinRH.Text) <= -0.01)
                         {
-                            System.Threading.Monitor.Enter(this);
+                            lock (this)
+                            {
                             // Hundredths, so 30 becomes 3000.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Humidity_MinRH.Text) * 100);
                             SetValue(value, minrh);
                             lastvalue = Tb_Humidity_MinRH.Text;
-                            System.Threading.Monitor.Exit(this);
+                            }
                    
                         }
                         else
@@ -831,11 +847,12 @@ namespace Caldelio
                 {
                     if (Convert.ToDouble(Tb_Humidity_MinRH.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_MinRH.Text) <= -0.01)
                     {
-                        System.Threading.Monitor.Enter(this);
+                        lock (this)
+                        {
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Humidity_MinRH.Text) * 100);
                         SetValue(value, minrh);
                         lastvalue = Tb_Humidity_MinRH.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
                    
                     }
                     else
@@ -886,12 +903,13 @@ namespace Caldelio
                         // Accepts values above -0.01 and at most 100.
                         if (Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= -0.01)
                         {
-                            System.Threading.Monitor.Enter(this);
+                            lock (this)
+                            {
                             // Hundredths, so 70 becomes 7000.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Humidity_MaxRH.Text) * 100);
                             SetValue(value, maxrh);
                             lastvalue = Tb_Humidity_MaxRH.Text;
-                            System.Threading.Monitor.Exit(this);
+                            }
                    
                         }
                         else
