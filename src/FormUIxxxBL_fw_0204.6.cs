@@ -394,8 +394,8 @@ namespace Caldelio
             {    
                 if (e.KeyCode == Keys.Return)
                 {
-                     // The same -0.01 < x <= 100 window is used as for the RH limits.
-                     if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+                     // The window is -0.01 < x <= 2.55, so the step in hundredths fits one byte.
+                     if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                     {
 
                         Monitor.Enter(this);
@@ -427,8 +427,8 @@ namespace Caldelio
 
                     else      
                     {
-                        string messageText = "Only number (0 -> 100)";
-                        string caption = "Only number (0 -> 100)";
+                        string messageText = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(messageText, caption, buttons);
@@ -440,8 +440,8 @@ namespace Caldelio
             }
             catch (Exception error )    
             { 
-                string messageText = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string messageText = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(messageText, caption, buttons);
@@ -458,7 +458,7 @@ namespace Caldelio
         {
             try
             {    
-                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                 {
 
                     Monitor.Enter(this);
@@ -484,8 +484,8 @@ namespace Caldelio
                 }
                else 
                 {
-                    string messageText = "Only number (0 -> 100)";
-                    string caption = "Only number (0 -> 100)";
+                    string messageText = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(messageText, caption, buttons);
@@ -495,8 +495,8 @@ namespace Caldelio
             }
             catch (Exception error )    
             { 
-                string messageText = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string messageText = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(messageText, caption, buttons);
