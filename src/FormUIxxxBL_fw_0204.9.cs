@@ -24,6 +24,8 @@ namespace Caldelio
                         Convert.ToDouble(Tb_Rem0_Max.Text) <= -200)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The register holds hundredths as an integer. For example, 12.34 becomes
                         // 1234 and -5.5 becomes -550. Convert.ToInt64 rounds to the nearest whole
                         // number instead of truncating, which absorbs binary fractions like 12.34
@@ -33,7 +35,11 @@ namespace Caldelio
                         // The committed text becomes the restore point for the next rejected
                         // entry.
                         lastvalue = Tb_Rem0_Max.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
