@@ -47,6 +47,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
 				{
 					System.Threading.Monitor.Enter(this);
+					try {
 					short showplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem1_ShowPlace.Text)));
 					short setplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem1_SetPlace.Text)));
 					// The set places go in the high byte and the show places in the low byte. For
@@ -56,7 +57,9 @@ namespace Caldelio
 					// The accepted text becomes the restore point only after the write call has
 					// returned.
 					lastvalue = this.Tb_Rem1_SetPlace.Text;
+					} finally {
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
