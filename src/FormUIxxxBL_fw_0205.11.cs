@@ -65,6 +65,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try {
                         // Convert.ToInt64 rounds half to even, so 1.5 becomes 2 and 0.5 becomes 0
                         // before the cast to short.
                         short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_ShowPlace.Text)));
@@ -86,7 +87,7 @@ namespace Caldelio
                         if (Tb_Rem3_ShowPlace.Text == "2") { Tb_Rem3_Value.MaxLength = 7; }
                         else if (Tb_Rem3_ShowPlace.Text == "1") { Tb_Rem3_Value.MaxLength = 6; }
                         else if (Tb_Rem3_ShowPlace.Text == "0") { Tb_Rem3_Value.MaxLength = 5; }
-                        Monitor.Exit(this);
+                        } finally { Monitor.Exit(this); }
                     }
                     else
                     {
