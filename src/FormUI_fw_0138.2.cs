@@ -74,8 +74,10 @@ namespace Caldelio
             Register ad = new Register(channel, realadresamoduluUI, 1);
             Popis p = new Popis();
 
-            // The monitor acquired here is not released anywhere in this handler.
+            // The monitor acquired here is released when this handler finishes.
             Monitor.Enter(this);
+            try
+            {
             // Register 3 is the status word. ErrorValue of 1 marks a failed read and shows
             // Disconnected.
             ad.Update(channel, realadresamoduluUI, 3);
@@ -336,6 +338,11 @@ namespace Caldelio
                 TbSynchronizeYear.Text = DateTime.Now.Year.ToString();
                 // DayOfWeek.ToString gives the English name that TimeSynchronize compares against.
                 CbSynchronizeDay.Text = DateTime.Now.DayOfWeek.ToString();
+            }
+            }
+            finally
+            {
+                Monitor.Exit(this);
             }
         }
 
