@@ -336,16 +336,13 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The step field uses the same range test as the other fields, so negative
-                    // values are accepted here too.
-                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
+                    // The step is one byte of hundredths, so it takes 0 to 2.55.
+                    if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55)
                     {
                         Monitor.Enter(this);
                         try
                         {
                         // The step is narrowed to 16 bits before the masked write. "0,5" gives 50.
-                        // A negative value wraps when cast to UInt16: -0.01 gives -1, which
-                        // becomes 65535.
                         UInt16 log = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                         // The step goes through SetMaskValue with mask 0x000000FF, not through
                         // SetValue like the other fields.
@@ -359,8 +356,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string sMessageBoxText = "Only number (-199,99 -> +199,99)";
-                        string sCaption = "Only number (-199,99 -> +199,99)";
+                        string sMessageBoxText = "Only number (0 -> 2,55)";
+                        string sCaption = "Only number (0 -> 2,55)";
 
                         MessageBoxButtons btn = MessageBoxButtons.OK;
                         DialogResult result;
@@ -372,8 +369,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string sMessageBoxText = "Only number (-199,99 -> +199,99)";
-                string sCaption = "Only number (-199,99 -> +199,99)";
+                string sMessageBoxText = "Only number (0 -> 2,55)";
+                string sCaption = "Only number (0 -> 2,55)";
 
                 MessageBoxButtons btn = MessageBoxButtons.OK;
                 DialogResult result;
@@ -389,7 +386,7 @@ namespace Caldelio
 
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
+                if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55)
                 {
                     Monitor.Enter(this);
                     // Same 16-bit narrowing as in the KeyDown handler. For example, "2" gives 200.
@@ -400,8 +397,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string sMessageBoxText = "Only number (-199,99 -> +199,99)";
-                    string sCaption = "Only number (-199,99 -> +199,99)";
+                    string sMessageBoxText = "Only number (0 -> 2,55)";
+                    string sCaption = "Only number (0 -> 2,55)";
 
                     MessageBoxButtons btn = MessageBoxButtons.OK;
                     DialogResult result;
@@ -412,8 +409,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string sMessageBoxText = "Only number (-199,99 -> +199,99)";
-                string sCaption = "Only number (-199,99 -> +199,99)";
+                string sMessageBoxText = "Only number (0 -> 2,55)";
+                string sCaption = "Only number (0 -> 2,55)";
 
                 MessageBoxButtons btn = MessageBoxButtons.OK;
                 DialogResult result;
