@@ -488,7 +488,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
                         short a = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -526,7 +526,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
                     short a = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -570,7 +570,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
                         short a = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -608,7 +608,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
                     short a = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));

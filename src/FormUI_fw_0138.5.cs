@@ -66,9 +66,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The only bound tested is "<= 2". Parsing uses the current culture, so the
+                    // The range is 0 to 2. Parsing uses the current culture, so the
                     // decimal separator follows the Windows locale.
-                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
                     {
                         // Locks on the form so the device write and the lastvalue update happen
                         // together.
@@ -117,7 +117,7 @@ namespace Caldelio
             try
             {
                 // An empty box throws here and goes to the catch instead of reaching the device.
-                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -488,7 +488,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -529,7 +529,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -573,7 +573,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -633,7 +633,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));

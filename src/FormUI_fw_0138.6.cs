@@ -195,8 +195,7 @@ namespace Caldelio
                 //pokud je stisknuta enter a je hodnota v rozmezí
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper bound of 2 is tested here.
-                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
 
@@ -254,7 +253,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
 
@@ -316,7 +315,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
 
@@ -371,7 +370,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
 
@@ -842,7 +841,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
 
@@ -919,7 +918,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
 
@@ -1001,7 +1000,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
 
@@ -1055,7 +1054,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
 

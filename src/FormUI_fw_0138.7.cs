@@ -266,8 +266,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper limit of 2 is checked before the value is written.
-                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2d)
+                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2d)
                     {
                         Monitor.Enter(this);
                         // Both place counts are read on every write, because they share one
@@ -302,7 +301,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2d)
+                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2d)
                 {
                     Monitor.Enter(this);
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -338,7 +337,7 @@ namespace Caldelio
                 {
                     // This mirrors the show-places handler. The same packed register is written
                     // whichever of the two boxes changed.
-                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2d)
+                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2d)
                     {
                         Monitor.Enter(this);
                         short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -366,7 +365,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2d)
+                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2d)
                 {
                     Monitor.Enter(this);
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -638,8 +637,7 @@ namespace Caldelio
         {
             try
             {
-                // Only the upper limit of 2 is checked.
-                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2d)
+                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2d)
                 {
                     Monitor.Enter(this);
                     // Unlike the remote places, this value is written as a whole register (55)
