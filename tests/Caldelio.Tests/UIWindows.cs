@@ -205,6 +205,17 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp_Max", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.Equal("30", w.Get<TextBox>("Tb_Temperature_SetTemp_Max").Text);
+                // The humidity step is the high byte of register 56 in hundredths (0 to 2.55):
+                // 1.5 is written as 0x96, 50 is refused and not written.
+                TextBox step = w.Get<TextBox>("Tb_Humidity_Step1");
+                step.Text = "1.5";
+                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 56..56 = 0x9600"));
+                step.Text = "50";
+                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
+                Assert.Equal("1.5", step.Text);
+                Assert.False(w.Device.Logged("write 56..56 = 0x8800"));
             }
         }
 
