@@ -262,6 +262,16 @@ namespace Caldelio.Tests
                 w.Raise("TbCorrRH", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-10 -> + 10)"));
                 Assert.Equal("3.5", corr.Text);
+                // A wait time box left with text that is no whole number gets the last confirmed
+                // text back (here the correction 3.5); writing all to EEPROM still runs and
+                // polling resumes.
+                ComboBox wait = w.Get<ComboBox>("CbWaitTime");
+                wait.Text = "x";
+                w.Raise("CbWaitTime", "Leave", EventArgs.Empty);
+                Assert.Equal("3.5", wait.Text);
+                w.Raise("BtWriteAllToEeprom", "Click", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Writing to EEPROM finished"));
+                Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
             }
         }
     }
