@@ -110,9 +110,9 @@ namespace Caldelio
 
             try
             {
-                // The address is accepted only in the range 1-255. Negative text passes this test,
-                // and text that is not a number throws, which restores the last accepted value.
-                if((Convert.ToInt16(CbNewAddress.Text)>255)||(Convert.ToInt16(CbNewAddress.Text)==0))
+                // The address is accepted only in the range 1-255. Text that is not a number
+                // throws, which restores the last accepted value.
+                if((Convert.ToInt16(CbNewAddress.Text)>255)||(Convert.ToInt16(CbNewAddress.Text)<=0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -224,7 +224,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -249,7 +249,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

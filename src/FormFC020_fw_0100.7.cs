@@ -179,7 +179,7 @@ namespace Caldelio {
                 // Valid bus addresses are 1 to 255. Out-of-range or non-numeric text restores the
                 // last accepted value instead of writing.
                 if (((Convert.ToInt16(CbNewAddress.Text) > 255) ||
-                    (Convert.ToInt16(CbNewAddress.Text) == 0))) {
+                    (Convert.ToInt16(CbNewAddress.Text) <= 0))) {
 
                     CbNewAddress.Text = lastvalue;
                 }
@@ -297,7 +297,7 @@ namespace Caldelio {
             if (e.KeyCode == Keys.Return) {
                 try {
                     if (((Convert.ToInt16(CbNewAddress.Text) > 255) ||
-                        (Convert.ToInt16(CbNewAddress.Text) == 0))) {
+                        (Convert.ToInt16(CbNewAddress.Text) <= 0))) {
 
                         CbNewAddress.Text = lastvalue;
                     }
@@ -321,7 +321,7 @@ namespace Caldelio {
         private void CbNewAddress_Leave(object sender, EventArgs e) {
             try {
                 if (((Convert.ToInt16(CbNewAddress.Text) > 255) ||
-                    (Convert.ToInt16(CbNewAddress.Text) == 0))) {
+                    (Convert.ToInt16(CbNewAddress.Text) <= 0))) {
 
                     CbNewAddress.Text = lastvalue;
                 }

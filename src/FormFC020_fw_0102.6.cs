@@ -148,7 +148,7 @@ namespace Caldelio
 
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -234,7 +234,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -363,7 +363,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) == 0))
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text) <= 0))
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -519,7 +519,7 @@ namespace Caldelio
             {
                 // Address 0 and values above 255 are rejected and the previous text is put back. A
                 // value that is not a number makes Convert throw, and the catch does the same.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text)) == 0)
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text)) <= 0)
                 { CbNewAddress.Text = lastvalue; }
                 else
                 {
@@ -547,7 +547,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text)) == 0)
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text)) <= 0)
                     { CbNewAddress.Text = lastvalue; }
                     else
                     {
@@ -568,7 +568,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text)) == 0)
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) || (Convert.ToInt16(CbNewAddress.Text)) <= 0)
                 { CbNewAddress.Text = lastvalue; }
                 else
                 {

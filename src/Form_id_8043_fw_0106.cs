@@ -825,7 +825,7 @@ namespace Caldelio
                 // Zero and values above 255 are rejected, and the box reverts to lastvalue. Text
                 // that does not parse as an Int16 (empty, non-numeric, or outside the Int16 range)
                 // throws, is caught below and reverts the same way.
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text)) == 0)
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text)) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -864,7 +864,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text)) == 0)
+                    if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text)) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
@@ -889,7 +889,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text)) == 0)
+                if ((Convert.ToInt16(CbNewAddress.Text) > 255) | (Convert.ToInt16(CbNewAddress.Text)) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }

@@ -330,7 +330,7 @@ namespace Caldelio
             {
                 // Address must be 1 to 255; zero, values above 255 and text that does not parse
                 // all restore the value held in lastvalue.
-                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) || (System.Convert.ToInt16(CbNewAddress.Text)) == 0)
+                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) || (System.Convert.ToInt16(CbNewAddress.Text)) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -364,7 +364,7 @@ namespace Caldelio
             {
                 // Applies the same 1 to 255 check as the selection handler when focus leaves the
                 // box.
-                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) || (System.Convert.ToInt16(CbNewAddress.Text)) == 0)
+                if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) || (System.Convert.ToInt16(CbNewAddress.Text)) <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
@@ -389,7 +389,7 @@ namespace Caldelio
                 try
                 {
                     // Applies the same check when Return is pressed.
-                    if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) || (System.Convert.ToInt16(CbNewAddress.Text)) == 0)
+                    if ((System.Convert.ToInt16(CbNewAddress.Text) > 255) || (System.Convert.ToInt16(CbNewAddress.Text)) <= 0)
                     {
                         CbNewAddress.Text = lastvalue;
                     }
