@@ -396,7 +396,7 @@ namespace Caldelio
 				PbMinSize.Visible = false;
 				PbMaxSize.Visible = false;
 				GbInitialization.Visible = false;
-				tabControl1.TabPages[1].Hide();
+				tabControl1.TabPages.Remove(tabPage2);
 			}
 			if (FormMain.programuser == "user") {
 				LbBaudrate.Visible = true;

@@ -428,7 +428,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 				PbMaxSize.Visible = false;
 
 				GbInitialization.Visible = false;
-				tabControl1.TabPages[1].Hide();
+				tabControl1.TabPages.Remove(tabPage2);
 				
 			}
 
