@@ -202,6 +202,10 @@ namespace Caldelio.Tests
                 address.Text = "0";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("0", address.Text);
+                address.Text = "-1";
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
+                Assert.NotEqual("-1", address.Text);
+                Assert.False(w.Device.Logged("write 3..3 = 0xFFFF"));
                 w.Get<ComboBox>("CbLDI1").Text = "Log(0)";
                 w.Raise("CbLDI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 10..10 = 0x0001"));
