@@ -171,6 +171,19 @@ namespace Caldelio.Tests
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
+            // A lite user does not get the Settings tab (calibration and corrections).
+            FormMain.programuser = "lite";
+            try
+            {
+                using (ModuleWindow w = new ModuleWindow("5:F204:006E", "5:3=0x0D05"))
+                {
+                    Assert.False(w.Get<TabControl>("tabControl1").TabPages.Contains(w.Get<TabPage>("tabPage2")));
+                }
+            }
+            finally
+            {
+                FormMain.programuser = "user";
+            }
         }
 
         [Fact]
