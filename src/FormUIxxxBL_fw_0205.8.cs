@@ -119,6 +119,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
             // The whole low byte of setpresencemode is cleared, which leaves no presence mode
             // active.
             SetMaskValue(0xff, 0x0000, setpresencemode);
@@ -273,15 +275,16 @@ namespace Caldelio
 
         private void BtModesDayNightReset_Click(object sender, EventArgs e)
         {
-            // Day/night modes sit in the high byte of setdaynightmode, so this reset clears only
-            // that byte.
-            SetMaskValue(0xff00, 0x0000, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
+            // Day/night modes sit in the high byte of setdaynightmode, so this reset clears only
+            // that byte.
+            SetMaskValue(0xff00, 0x0000, setdaynightmode);
         }
 
         private void BtModesDayNightWriteToEeprom_Click(object sender, EventArgs e)
@@ -431,9 +434,6 @@ namespace Caldelio
             SetMaskValue(0xff00, 0x2000, setdaynightmode);
         }
 
-        /// <summary>
-        /// Rb_Modes_DayNight_Holiday is not in the reset list above, so a reset leaves it checked.
-        /// </summary>
         private void Rb_Modes_DayNight_Holiday_CheckedChanged(object sender, EventArgs e)
         {
             SetMaskValue(0xff00, 0x4000, setdaynightmode);
@@ -454,12 +454,12 @@ namespace Caldelio
         {
             // Heat/cool modes are the high byte of setfanmode, and the fan modes are its low byte.
             // This reset clears only the high byte.
-            SetMaskValue(0xff00, 0x0000, setfanmode);
             RbModesHeatCoolSetOff.Checked = false;
             RbModesHeatCoolSetHeatonly.Checked = false;
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false;
             RbModesHeatCoolSetAuto.Checked = false;
+            SetMaskValue(0xff00, 0x0000, setfanmode);
         }
 
         private void BtModesHeatCoolWriteToEeprom_Click(object sender, EventArgs e)
@@ -586,12 +586,12 @@ namespace Caldelio
         private void BtModesFanReset_Click(object sender, EventArgs e)
         {
             // Clears only the fan byte of setfanmode and keeps the heat/cool byte.
-            SetMaskValue(0xff, 0x0000, setfanmode);
             RbModesFanSetAuto.Checked = false;
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false;
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+            SetMaskValue(0xff, 0x0000, setfanmode);
         }
 
         private void BtModesFanWriteToEeprom_Click(object sender, EventArgs e)
@@ -715,12 +715,12 @@ namespace Caldelio
         private void BtModesUserPatternReset_Click(object sender, EventArgs e)
         {
             // Register 21 holds the active user pattern in its low byte, and this reset clears it.
-            SetMaskValue(0xff, 0x0000, 21);
             RbModesUserPaternSet1.Checked = false;
             RbModesUserPaternSet2.Checked = false;
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false;
             RbModesUserPaternSet5.Checked = false;
+            SetMaskValue(0xff, 0x0000, 21);
         }
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
