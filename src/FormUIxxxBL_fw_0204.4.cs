@@ -318,9 +318,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    // Only an upper bound is checked here, so any value at or below 2 passes this
+                    // Both bounds are checked here, so only a value from 0 to 2 passes this
                     // test.
-                    if (System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 ^ System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) < 0)
                     {
                         lock (this)
                         {
@@ -368,7 +368,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 ^ System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) < 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     Int16 Ch1 = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -420,7 +420,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 ^ System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) < 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         // The DecShowPlace text is read unchecked. If it cannot be parsed, the
@@ -462,7 +462,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 ^ System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) < 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     Int16 Ch1 = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));

@@ -184,7 +184,7 @@ namespace Caldelio
                 {
                     // Only the upper limit of 2 is tested here. Text that does not parse is caught
                     // below.
-                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         // Casting through double drops nothing for whole entries. A fraction such
@@ -236,7 +236,7 @@ namespace Caldelio
             {      
                 // The same packing as the Return path is used, so both boxes are always written
                 // together into decplaces2.
-                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short number_now = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
@@ -290,7 +290,7 @@ namespace Caldelio
             {    
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) < 0)
                     {
                         Monitor.Enter(this);
                         // The show places from the other box fill the low byte. This box's value
@@ -339,7 +339,7 @@ namespace Caldelio
         {
             try
             { 
-                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) < 0)
                 {   
                     Monitor.Enter(this);
                     short number_now = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));

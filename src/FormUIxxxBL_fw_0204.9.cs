@@ -112,8 +112,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only an upper limit of 2 is checked here.
-                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                    // Only a value from 0 to 2 is accepted here.
+                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         // Both fields are converted through double first, so text like "1.0" is
@@ -154,7 +154,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -194,7 +194,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -228,7 +228,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -586,7 +586,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -621,7 +621,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -664,7 +664,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -715,7 +715,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));

@@ -44,7 +44,7 @@ namespace Caldelio
 			try {
 				// The text is parsed with the current culture, so the decimal separator follows
 				// the machine settings. Empty or non-numeric text throws and goes to the catch.
-				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_SetPlace.Text) < 0)
 				{
 					System.Threading.Monitor.Enter(this);
 					try {
@@ -399,7 +399,7 @@ namespace Caldelio
 			try {
 				if (e.KeyCode == Keys.Return)
 				{
-					if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+					if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem2_ShowPlace.Text) < 0)
 					{
 						System.Threading.Monitor.Enter(this);
 						short showplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_ShowPlace.Text)));
@@ -436,7 +436,7 @@ namespace Caldelio
 		private void Tb_Rem2_ShowPlace_Leave(object sender, System.EventArgs e)
 		{
 			try {
-				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem2_ShowPlace.Text) < 0)
 				{
 					System.Threading.Monitor.Enter(this);
 					short showplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_ShowPlace.Text)));
@@ -479,7 +479,7 @@ namespace Caldelio
 			try {
 				if (e.KeyCode == Keys.Return)
 				{
-					if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+					if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem2_SetPlace.Text) < 0)
 					{
 						System.Threading.Monitor.Enter(this);
 						short showplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_ShowPlace.Text)));
@@ -513,7 +513,7 @@ namespace Caldelio
 		private void Tb_Rem2_SetPlace_Leave(object sender, System.EventArgs e)
 		{
 			try {
-				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem2_SetPlace.Text) < 0)
 				{
 					System.Threading.Monitor.Enter(this);
 					short showplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_ShowPlace.Text)));

@@ -60,9 +60,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper bound is tested here, so a negative number passes this check
-                    // and is packed as-is.
-                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                    // Both bounds are tested here, so a negative number is refused and never
+                    // packed.
+                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         try {
@@ -125,7 +125,7 @@ namespace Caldelio
             {
                 // The same rules apply as on Enter: the value must be 2 or less, and the register
                 // takes SetPlace in the high byte and ShowPlace in the low byte.
-                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_ShowPlace.Text)));
@@ -176,7 +176,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_ShowPlace.Text)));
@@ -217,7 +217,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_ShowPlace.Text)));
@@ -585,9 +585,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper bound is checked. The packed value goes to decplaces7, and
+                    // Both bounds are checked. The packed value goes to decplaces7, and
                     // this handler does not adjust any MaxLength.
-                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
@@ -628,7 +628,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
@@ -672,7 +672,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         // Both place boxes are re-read on every write, so a change in either box
@@ -713,7 +713,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));

@@ -809,9 +809,9 @@ namespace Caldelio
         {
             try
             {
-                // Only the upper bound is tested here. Text that does not parse goes to the catch
+                // Both bounds are tested here. Text that does not parse goes to the catch
                 // block.
-                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2.0)
+                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2.0 ^ Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) < 0.0)
                 {
                     Monitor.Enter(this);
                     // A fractional entry is rounded, so 1.5 is stored as 2 and 0.5 as 0.
@@ -852,7 +852,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2.0)
+                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2.0 ^ Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) < 0.0)
                     {
                         Monitor.Enter(this);
                         short value = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));

@@ -403,9 +403,9 @@ namespace Caldelio
                 //Key.Enter stlaceny
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper bound of 2 is checked here. The decimal value is converted to
+                    // Both bounds, 0 and 2, are checked here. The decimal value is converted to
                     // a whole count before it is packed.
-                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Both decimal-place boxes are read on every commit, because they share
@@ -448,7 +448,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short decshowplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
@@ -498,7 +498,7 @@ namespace Caldelio
                 //Key.Enter stlaceny
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // The same packing is used when the set-place box is edited. The
@@ -542,7 +542,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short decshowplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));

@@ -244,7 +244,7 @@ namespace Caldelio
                 {
                     // Only this box's text is checked against 2. The other box's text is parsed as
                     // it stands and can throw, which also ends in the catch block.
-                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
                         // A fractional entry such as 1.6 rounds to 2 before it is cast to Int16.
@@ -287,7 +287,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
                     Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -334,7 +334,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) < 0)
                     {
                         Monitor.Enter(this);
                         Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -376,7 +376,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) < 0)
                 {
                     Monitor.Enter(this);
                     Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));

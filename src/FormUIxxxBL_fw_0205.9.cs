@@ -196,9 +196,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only an upper limit of 2 places is checked here. A fractional entry such as
+                    // Only 0 to 2 places are accepted here. A fractional entry such as
                     // 1.6 is rounded by Convert.ToInt64 to 2 before packing.
-                    if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
                         Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)); // ziskam count z textboxu 
@@ -243,7 +243,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0))
                 {
                     Monitor.Enter(this);
                     Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -285,7 +285,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_SetPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
                         // Same packing as the display-place handlers. Editing either box rewrites
@@ -323,7 +323,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_SetPlace.Text) < 0))
                 {
                     Monitor.Enter(this);
                     Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -666,7 +666,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
                         Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -703,7 +703,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0))
                 {
                     Monitor.Enter(this);
                     Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -745,7 +745,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_SetPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
                         Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
