@@ -313,7 +313,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     ushort value = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text));
 
-                    SetMaskValue(0xffff, value, 60);
+                    SetMaskValue(0xffff, value, 69);
                     lastvalue = Tb_CO2_CO2set.Text;
                     Monitor.Exit(this);
                 }
@@ -365,7 +365,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Hysteresis uses its own range of 0..32767, so it has its own messages.
+        /// Hysteresis uses its own range of 0..255, so it has its own messages.
         /// </summary>
         private void Tb_CO2_CO2Hysteresis_Enter(object sender, EventArgs e)
         {
@@ -378,9 +378,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Negative values make both sides true and values above 32767 make both false,
-                    // so only 0..32767 is accepted.
-                    if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767.0 ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)
+                    // Negative values make both sides true and values above 255 make both false,
+                    // so only 0..255 is accepted.
+                    if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255.0 ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)
                     {
                         Monitor.Enter(this);
                         long value = (long)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
@@ -394,8 +394,8 @@ namespace Caldelio
                     else
                     {
                         DialogResult result;
-                        string text = "Only number (0 -> +32767)";
-                        string caption = "Only number (0 -> +32767)";
+                        string text = "Only number (0 -> 255)";
+                        string caption = "Only number (0 -> 255)";
 
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
 
@@ -407,8 +407,8 @@ namespace Caldelio
             catch (Exception exception)
             {
                 DialogResult result2;
-                string str3 = "Only number (0 -> +32767)";
-                string str4 = "Only number (0 -> +32767)";
+                string str3 = "Only number (0 -> 255)";
+                string str4 = "Only number (0 -> 255)";
 
                 MessageBoxButtons buttons2 = MessageBoxButtons.OK;
 
@@ -421,7 +421,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767.0 ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)
+                if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255.0 ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)
                 {
                     Monitor.Enter(this);
                     long value = (long)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
@@ -433,8 +433,8 @@ namespace Caldelio
                 else
                 {
                     DialogResult result;
-                    string text = "Only number (0 -> +32767)";
-                    string caption = "Only number (0 -> +32767)";
+                    string text = "Only number (0 -> 255)";
+                    string caption = "Only number (0 -> 255)";
 
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
 
@@ -445,8 +445,8 @@ namespace Caldelio
             catch (Exception exception)
             {
                 DialogResult result2;
-                string str3 = "Only number (0 -> +32767)";
-                string str4 = "Only number (0 -> +32767)";
+                string str3 = "Only number (0 -> 255)";
+                string str4 = "Only number (0 -> 255)";
 
                 MessageBoxButtons buttons2 = MessageBoxButtons.OK;
 
