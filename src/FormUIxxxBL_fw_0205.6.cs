@@ -421,7 +421,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
+                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                     {
                         Monitor.Enter(this);
                         // Binds the status item to the step1 register before the read. This must
@@ -450,8 +450,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string textbox = "Only number (0 -> 100)";
-                        string caption = "Only number (0 -> 100)";
+                        string textbox = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(textbox, caption, buttons);
 
@@ -461,8 +461,8 @@ namespace Caldelio
             }
             catch (Exception exc)
             {
-                string textbox = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string textbox = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(textbox, caption, buttons);
 
@@ -477,7 +477,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
+                if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                 {
                     Monitor.Enter(this);
                     CreateAndRegisterVariables(step1);
@@ -494,8 +494,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string textbox = "Only number (0 -> 100)";
-                    string caption = "Only number (0 -> 100)";
+                    string textbox = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(textbox, caption, buttons);
 
@@ -504,8 +504,8 @@ namespace Caldelio
             }
             catch (Exception exc)
             {
-                string textbox = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string textbox = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(textbox, caption, buttons);
 
