@@ -761,8 +761,8 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Step on Return. It is range-checked like the temperatures but cast to ushort before
-        /// being written with a mask.
+        /// Step on Return. It is range-checked to one byte of hundredths and written with a
+        /// mask.
         /// </summary>
         private void Tb_Temperature_Step_KeyDown(object sender, KeyEventArgs e)
         {
@@ -770,13 +770,11 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if ((System.Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^
-                        (System.Convert.ToDouble(Tb_Temperature_Step.Text) <= -200.00))
+                    if ((System.Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^
+                        (System.Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
                     {
                         System.Threading.Monitor.Enter(this);
-                        // The scaled value is cast to ushort, so a negative entry wraps around.
-                        // For example, -1.00 becomes -100, which is stored as 65436. In the same
-                        // way, 1.5 becomes 150.
+                        // The value is written in hundredths, so 1.5 becomes 150.
                         ushort intvalue = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                         // Unlike the other setpoints, the step is written through SetMaskValue
                         // with the mask 0xff rather than through SetValue.
@@ -786,8 +784,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (-199,99 -> +199,99)";
-                        string title = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (0 -> 2,55)";
+                        string title = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, title, buttons);
@@ -797,8 +795,8 @@ namespace Caldelio
             }
             catch (Exception exp)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string title = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string title = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, title, buttons);
@@ -813,12 +811,11 @@ namespace Caldelio
         {
             try
             {
-                if ((System.Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^
-                    (System.Convert.ToDouble(Tb_Temperature_Step.Text) <= -200.00))
+                if ((System.Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^
+                    (System.Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
                 {
                     System.Threading.Monitor.Enter(this);
-                    // For example, 0.5 becomes 50. A negative entry passes the range check and
-                    // then wraps in the ushort cast.
+                    // For example, 0.5 becomes 50.
                     ushort intvalue = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                     SetMaskValue(0xff, intvalue, step1);
                     lastvalue = Tb_Temperature_Step.Text;
@@ -826,8 +823,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (-199,99 -> +199,99)";
-                    string title = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (0 -> 2,55)";
+                    string title = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, title, buttons);
@@ -836,8 +833,8 @@ namespace Caldelio
             }
             catch (Exception exp)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string title = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string title = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, title, buttons);

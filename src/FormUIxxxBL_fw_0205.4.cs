@@ -845,7 +845,7 @@ namespace Caldelio
                 //Key.Enter stlaceny
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_Step.Text) > -200)
+                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55 && Convert.ToDouble(Tb_Temperature_Step.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // The step is scaled to hundredths and narrowed to 16 bits before the
@@ -860,8 +860,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (-199,99 -> +199,99)";
-                        string caption = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         // Displays the MessageBox.
@@ -872,8 +872,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 // Displays the MessageBox.

@@ -12,19 +12,17 @@ namespace Caldelio
         {
             try
             {
-                // The XOR accepts a value only when it is at most 199.99 and also above -200.00,
-                // so the accepted range is (-200.00, 199.99]. For example, 150 passes because only
-                // the first test is true. A value of -200 is rejected because both tests are true,
-                // and 250 is rejected because both are false.
-                if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200.00)
+                // The XOR accepts a value only when it is at most 2.55 and also above -0.01,
+                // so the step in hundredths fits the low byte. For example, 1.5 passes because only
+                // the first test is true. A value of -1 is rejected because both tests are true,
+                // and 10 is rejected because both are false.
+                if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01)
                 {
                     // The write and the lastvalue update run under a lock on the form instance, so
                     // other code that locks the same object cannot interleave with them.
                     Monitor.Enter(this);
-                    // The scaled value is cast to 16 bits without overflow checking, so negative
-                    // steps wrap to two's complement. For example, -1.5 becomes -150, which is
-                    // sent as 65386. Convert.ToInt64 rounds halves to even, so 0.125 becomes 12.5,
-                    // which is sent as 12.
+                    // The value is scaled to hundredths. Convert.ToInt64 rounds halves to even,
+                    // so 0.125 becomes 12.5, which is sent as 12.
                     ushort value = unchecked((ushort)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100));
                     // The 0xFF mask and step1 are passed through unchanged to SetMaskValue. This
                     // is the only field in the form that is written with a mask rather than with
@@ -40,14 +38,14 @@ namespace Caldelio
                     // Out-of-range input is not sent; the user is shown the message and the field
                     // goes back to the remembered text.
                     System.Windows.Forms.DialogResult Vysledek =
-                    System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
+                    System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
                     Tb_Temperature_Step.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
                 System.Windows.Forms.DialogResult Vysledek =
-                System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_Temperature_Step.Text = lastvalue;
             }
         }
