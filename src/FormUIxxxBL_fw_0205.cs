@@ -235,8 +235,11 @@ namespace Caldelio
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(this.mStatusItem);
             long value = (long)this.mStatus.GetInt64(0, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
-            this.mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Output, value, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
-            this.mDriver.WriteItem(this.mStatusItem);
+            if ((((int)(attributes.Quality)) & (1 << 1)) != (1 << 1))
+            {
+                this.mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Output, value, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+                this.mDriver.WriteItem(this.mStatusItem);
+            }
 
             Monitor.Exit(this);
         }
