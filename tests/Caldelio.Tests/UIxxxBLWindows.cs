@@ -76,7 +76,11 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_Rem4_Min").Text = "12.5";
                 w.Raise("Tb_Rem4_Min", "Leave", EventArgs.Empty);
                 Assert.Equal(1, w.Device.Count("write 44 = 1250"));
-            });
+                // One stop bit clears bit 1 of register 4 (two stop bits set there).
+                ComboBox stopBits = w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits");
+                stopBits.SelectedIndex = stopBits.Items.IndexOf("One");
+                Assert.True(w.Device.Logged("write 4 = 0 (0x0000)"));
+            }, "5:4=2");
         }
 
         [Fact]
