@@ -86,8 +86,14 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0205_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0205", "00CD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
-                WritesOnReturn("Tb_Settings_ShowTime", "2.5", "write 62..62 = 0x0019", "30", "Only number (0 -> 25)"));
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0205", "00CD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866", w =>
+            {
+                WritesOnReturn("Tb_Settings_ShowTime", "2.5", "write 62..62 = 0x0019", "30", "Only number (0 -> 25)")(w);
+                // Leaving the CO2 set point box writes register 69, as Return does.
+                w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
+                w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
+            });
         }
 
         [Fact]
