@@ -457,7 +457,8 @@ namespace Caldelio
             {
                 Panel_DO2.Hide();
                 PanelDO2.Hide();
-                Gb_Digital_DigitalOutputs.Hide();
+                if (!((ICollection<ushort>)JperiodickasondaFW0205R_a_DO12jednot).Contains(id))
+                    Gb_Digital_DigitalOutputs.Hide();
             }
             // PanelLatch -  ak je zadany modul v poli, zobrazi sa, inak skryje, ak je odkryty, zobrazi aj panel 
             if (((ICollection<ushort>)FW0205xDI1jednotky1).Contains(id))
@@ -480,7 +481,8 @@ namespace Caldelio
                 Panel_DO2.Hide();
                 PanelDO2.Hide();
                 Gb_Digital_Digitalinputs.Hide();
-                Gb_Digital_DigitalOutputs.Hide();
+                if (!((ICollection<ushort>)JperiodickasondaFW0205R_a_DO12jednot).Contains(id))
+                    Gb_Digital_DigitalOutputs.Hide();
             }
             // Panel_DO3
             if (((ICollection<ushort>)FW0205xDO3).Contains(id))

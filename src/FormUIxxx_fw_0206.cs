@@ -366,13 +366,13 @@ private void readmodule()
 }
 /// <summary>
 /// The order of these blocks matters because later blocks show or hide panels that earlier blocks
-/// already set. For example, Gb_Digital_DigitalOutputs is shown for an id in id_dout and then
-/// hidden again if that id is not in id_do1.
+/// already set. For example, Panel_DO2 is hidden for an id that is not in id_do1;
+/// Gb_Digital_DigitalOutputs stays shown for every id in id_dout.
 /// </summary>
 private void showcontrol(ushort id)
 {
     ushort[] id_digital = { 512, 513, 514, 544, 577, 578, 581, 663, 665, 1537, 1538, 1568, 1601, 1602, 1605, 1793, 1794, 1824, 1857, 1858, 1861 };
-    ushort[] id_rtc_tpo = { 514, 544, 578, 581, 594, 597, 610, 613, 626, 629, 642, 645, 1538, 1568, 1602, 1605, 1618, 1621, 1634, 1637, 1650, 1653, 1666, 1669, 1794, 1568, 1858, 1861, 1618, 1877, 1890, 1893, 1906, 1909, 1922, 1925, 4640, 4677 };
+    ushort[] id_rtc_tpo = { 514, 544, 578, 581, 594, 597, 610, 613, 626, 629, 642, 645, 1538, 1568, 1602, 1605, 1618, 1621, 1634, 1637, 1650, 1653, 1666, 1669, 1794, 1824, 1858, 1861, 1874, 1877, 1890, 1893, 1906, 1909, 1922, 1925, 4640, 4677 };
     ushort[] id_dout = { 514, 544, 578, 581, 594, 597, 610, 613, 626, 629, 642, 645, 663, 664, 1538, 1568, 1602, 1605, 1618, 1621, 1634, 1637, 1650, 1653, 1666, 1669, 1794, 1824, 1858, 1861, 1874, 1877, 1890, 1893, 1906, 1909, 1922, 1925, 4609, 4640, 4673, 4677 };
     ushort[] id_do1 = { 544, 581, 597, 613, 629, 645, 663, 664, 1568, 1605, 1621, 1637, 1653, 1669, 1824, 1861, 1877, 1893, 1909, 1925, 4609, 4640, 4673, 4677 };
     ushort[] id_do2 = { 514, 544, 581, 594, 597, 613, 626, 629, 645, 663, 664, 1568, 1605, 1621, 1637, 1653, 1669, 1824, 1861, 1877, 1893, 1909, 1925, 4609, 4640, 4673, 4677 };
@@ -401,12 +401,12 @@ private void showcontrol(ushort id)
     if (Array.IndexOf(id_do1, id) != -1) {
         Panel_DO2.Show(); PanelDO2.Show(); Gb_Digital_DigitalOutputs.Show(); Gbox_Digital.Show(); }
     else {
-        Panel_DO2.Hide(); PanelDO2.Hide(); Gb_Digital_DigitalOutputs.Hide(); }
+        Panel_DO2.Hide(); PanelDO2.Hide(); if (Array.IndexOf(id_dout, id) == -1) Gb_Digital_DigitalOutputs.Hide(); }
 
     if (Array.IndexOf(id_do2, id) != -1) {
         PanelLatchDI1.Show(); PanelLatchDI2.Show(); Panel_DI1.Show(); Panel_DI2.Show(); PanelDO1.Show(); Gb_Digital_Digitalinputs.Show(); Gb_Digital_DigitalOutputs.Show(); Gbox_Digital.Show(); }
     else
-    { PanelLatchDI1.Hide(); PanelLatchDI2.Hide(); Panel_DI1.Hide(); Panel_DI2.Hide(); Panel_DO2.Hide(); PanelDO2.Hide(); Gb_Digital_Digitalinputs.Hide(); Gb_Digital_DigitalOutputs.Hide(); }
+    { PanelLatchDI1.Hide(); PanelLatchDI2.Hide(); Panel_DI1.Hide(); Panel_DI2.Hide(); Panel_DO2.Hide(); PanelDO2.Hide(); Gb_Digital_Digitalinputs.Hide(); if (Array.IndexOf(id_dout, id) == -1) Gb_Digital_DigitalOutputs.Hide(); }
 
     if (Array.IndexOf(id_do3, id) != -1) {
         Panel_DO3.Show(); Gbox_Digital.Show(); Panel_DI2.Hide(); PanelLatchDI2.Hide(); }
