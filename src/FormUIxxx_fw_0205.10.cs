@@ -680,6 +680,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
             SetMaskValue(0x00FF, 0x0000, setpresencemode);
         }
         private void BtModesPresenceWriteToEeprom_Click(object sender, System.EventArgs e)

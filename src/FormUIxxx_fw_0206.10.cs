@@ -743,6 +743,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
             // The whole low byte is cleared, so no presence mode stays selected.
             SetMaskValue(0xFF, 0x00, setpresencemode);
         }
