@@ -137,12 +137,12 @@ namespace Caldelio
 			/// </summary>
 			private void BtModesHeatCoolReset_Click(object sender, System.EventArgs e)
 			{
-				SetMaskValue(0xff00,0x0000,setfanmode);	
 				RbModesHeatCoolSetOff.Checked=false;
 				RbModesHeatCoolSetHeatonly.Checked=false;
 				RbModesHeatCoolSetCoolonly.Checked=false;
 				RbModesHeatCoolSetFanonly.Checked=false;
 				RbModesHeatCoolSetAuto.Checked=false;
+				SetMaskValue(0xff00,0x0000,setfanmode);
 			}
 
 			private void BtModesHeatCoolWriteToEeprom_Click(object sender, System.EventArgs e)
@@ -270,12 +270,12 @@ namespace Caldelio
 			/// </summary>
 			private void BtModesFanReset_Click(object sender, System.EventArgs e)
 			{
-				SetMaskValue(0xff,0x0000,setfanmode);	
 				RbModesFanSetAuto.Checked = false;
 				RbModesFanSetOff.Checked = false;
 				RbModesFanSetMan1.Checked = false;
 				RbModesFanSetMan2.Checked = false;
 				RbModesFanSetMan3.Checked = false;
+				SetMaskValue(0xff,0x0000,setfanmode);
 			}
 
 			private void BtModesFanWriteToEeprom_Click(object sender, System.EventArgs e)
@@ -405,12 +405,12 @@ namespace Caldelio
 			/// </summary>
 			private void BtModesUserPatternReset_Click(object sender, System.EventArgs e)
 			{
-				SetMaskValue(0xff,0x0000,21);	
 				RbModesUserPaternSet1.Checked = false;
 				RbModesUserPaternSet2.Checked = false;
 				RbModesUserPaternSet3.Checked = false;
 				RbModesUserPaternSet4.Checked = false;
 				RbModesUserPaternSet5.Checked = false;
+				SetMaskValue(0xff,0x0000,21);
 			}
 
 			private void BtModesUserpatternWriteToEeprom_Click(object sender, System.EventArgs e)

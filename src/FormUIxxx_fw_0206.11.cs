@@ -125,12 +125,12 @@ namespace Caldelio
         /// </summary>
         private void BtModesHeatCoolReset_Click(System.Object sender, System.EventArgs e)
         {
-            SetMaskValue(0xFF00, 0, setfanmode);
             RbModesHeatCoolSetOff.Checked = false;
             RbModesHeatCoolSetHeatonly.Checked = false;
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false;
             RbModesHeatCoolSetAuto.Checked = false;
+            SetMaskValue(0xFF00, 0, setfanmode);
         }
 
         private void BtModesHeatCoolWriteToEeprom_Click(System.Object sender, System.EventArgs e)
@@ -257,12 +257,12 @@ namespace Caldelio
         /// </summary>
         private void BtModesFanReset_Click(System.Object sender, System.EventArgs e)
         {
-            SetMaskValue(0xFF, 0, setfanmode);
             RbModesFanSetAuto.Checked = false;
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false;
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+            SetMaskValue(0xFF, 0, setfanmode);
         }
 
         private void BtModesFanWriteToEeprom_Click(System.Object sender, System.EventArgs e)
@@ -387,12 +387,12 @@ namespace Caldelio
         private void BtModesUserPatternReset_Click(System.Object sender, System.EventArgs e)
         {
             // Clears the low byte of register 21, the active user pattern.
-            SetMaskValue(0xFF, 0, 21);
             RbModesUserPaternSet1.Checked = false;
             RbModesUserPaternSet2.Checked = false;
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false;
             RbModesUserPaternSet5.Checked = false;
+            SetMaskValue(0xFF, 0, 21);
         }
 
         private void BtModesUserpatternWriteToEeprom_Click(System.Object sender, System.EventArgs e)
