@@ -958,8 +958,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper limit of 2 is tested here.
-                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                    // The range 0 to 2 is tested here.
+                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                     {
 
                         Monitor.Enter(this);
@@ -1016,7 +1016,7 @@ namespace Caldelio
             try
             {
                 // Leaving the box commits the same packed pair as Return.
-                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                 {
 
 

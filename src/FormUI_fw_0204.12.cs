@@ -18,7 +18,7 @@ namespace Caldelio
                 {
 
 
-                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
 
                     {
 
@@ -89,7 +89,7 @@ namespace Caldelio
             try
             {
 
-                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
 
                 {
                     System.Threading.Monitor.Enter(this);
@@ -605,7 +605,7 @@ namespace Caldelio
                 {
 
 
-                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
 
                     {
                         System.Threading.Monitor.Enter(this);
@@ -663,7 +663,7 @@ namespace Caldelio
             try
             {
 
-                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
 
                 {
                     System.Threading.Monitor.Enter(this);
@@ -727,7 +727,7 @@ namespace Caldelio
                 {
 
 
-                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
 
                     {
                         System.Threading.Monitor.Enter(this);
@@ -801,7 +801,7 @@ namespace Caldelio
             try
             {
 
-                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
 
                 {
                     System.Threading.Monitor.Enter(this);

@@ -207,7 +207,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -258,7 +258,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         try
@@ -735,7 +735,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -804,7 +804,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -844,7 +844,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));

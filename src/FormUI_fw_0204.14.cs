@@ -314,8 +314,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound of 2 is checked here.
-                    if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0)
+                    // The range 0 to 2 is checked here.
+                    if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0)
                     {
                         Monitor.Enter((object)this);
                         // The fraction is cut off, so 1.7 becomes 1.
@@ -354,7 +354,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0)
                 {
                     Monitor.Enter((object)this);
                     // This uses the same packing as the Return handler: SetPlace << 8 plus
@@ -391,7 +391,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0)
                     {
                         Monitor.Enter((object)this);
                         // Editing SetPlace still rebuilds the whole word from both boxes.
@@ -426,7 +426,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0)
                 {
                     Monitor.Enter((object)this);
                     // The Leave path packs both boxes the same way as the Return handler.
@@ -724,8 +724,8 @@ namespace Caldelio
         {
             try
             {
-                // Only the upper bound of 2 is checked here.
-                if (Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text) <= 2.0)
+                // The range 0 to 2 is checked here.
+                if (Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text) <= 2.0)
                 {
                     Monitor.Enter((object)this);
                     // The fraction is cut off, so 1.9 becomes 1. The whole register 55 is written

@@ -21,9 +21,9 @@ namespace Caldelio
                 // Determine if key is Return.
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound is checked here. The value is rounded to a whole number
+                    // The range 0 to 2 is checked here. The value is rounded to a whole number
                     // and written as the whole register, so it replaces both bytes of register 55.
-                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= (double)2)
+                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= (double)2)
                     {
                         // Writes are done while holding the form's monitor, so they are serialized
                         // with any other code that locks on this form.

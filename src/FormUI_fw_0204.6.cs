@@ -674,7 +674,7 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return)
 				{
 					// The set-places check compares against 2, as the show-places check does.
-					if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 0x02))
+					if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 0x02))
 					{
 						System.Threading.Monitor.Enter(this);
 						Int16 valdecshow = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -711,7 +711,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 0x02))
+				if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 0x02))
 				{
 					System.Threading.Monitor.Enter(this);
 					Int16 valdecshow = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));

@@ -492,9 +492,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound is checked. A negative entry passes this test and goes
-                    // into its byte as a negative short.
-                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                    // The range 0 to 2 is checked, so a negative entry never goes into its byte.
+                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         var num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -532,8 +531,8 @@ namespace Caldelio
         {
             try
             {
-                // Focus-leave copy of the packed write, with the same upper-bound-only check.
-                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                // Focus-leave copy of the packed write, with the same 0 to 2 check.
+                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     var num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -575,7 +574,7 @@ namespace Caldelio
                 {
                     // Same packing, triggered from the set-places box. Show places still fills the
                     // low byte.
-                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         var num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -610,7 +609,7 @@ namespace Caldelio
             try
             {
                 // Focus-leave copy of the set-places write.
-                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     var num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));

@@ -29,9 +29,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only an upper bound is checked here. The cast to Int16 keeps the low 16 bits
+                    // The range 0 to 2 is checked here. The cast to Int16 keeps the low 16 bits
                     // of the rounded value.
-                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
                     {
                         // The form lock serializes this write with any other code that locks the
                         // form. lastvalue is updated only after the write, so a later rejection

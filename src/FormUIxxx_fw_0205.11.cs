@@ -888,8 +888,8 @@ namespace Caldelio
 				{
 					if(e.KeyCode==Keys.Return)
 					{
-						// Only the upper bound of 2 is checked here.
-						if((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)<=2))
+						// The range 0 to 2 is checked here.
+						if((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text)<=2))
 						{
 							Monitor.Enter(this);
 							// Both place counts are read on every commit because they share one
@@ -931,7 +931,7 @@ namespace Caldelio
 			{
 				try
 				{
-					if((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)<=2))
+					if((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text)<=2))
 					{
 						Monitor.Enter(this);
 						short tmpDEC=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));

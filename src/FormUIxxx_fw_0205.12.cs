@@ -16,9 +16,9 @@ namespace Caldelio
 			{
 				if(e.KeyCode == Keys.Return)
 				{
-					// Only the upper bound is tested here; the value is also truncated to a whole
+					// The range 0 to 2 is tested here; the value is also truncated to a whole
 					// number before it is packed, so 1.7 is sent as 2 after rounding.
-					if(Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+					if(Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
 					{
 						// Locks on the form so the pair of reads and the device write happen as
 						// one step against other users of the same lock.
@@ -67,7 +67,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if(Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+				if(Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
 				{
 					Monitor.Enter(this);	
 					short temp=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -434,7 +434,7 @@ namespace Caldelio
 			{
 				if(e.KeyCode == Keys.Return)
 				{
-					if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+					if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
 					{
 						Monitor.Enter(this);	
 						// Same packing as the SetPlace fields, but sent to decplaces4; the upper
@@ -472,7 +472,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+				if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
 				{
 					Monitor.Enter(this);	
 					// Reads the SetPlace box as well, so if that box holds text that cannot be
@@ -515,7 +515,7 @@ namespace Caldelio
 			{
 				if(e.KeyCode == Keys.Return)
 				{
-					if(Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+					if(Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
 					{
 						Monitor.Enter(this);	
 						short temp=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -565,7 +565,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if(Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+				if(Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
 				{
 					Monitor.Enter(this);	
 					// The Leave path does not update the value box's MaxLength; only the Return

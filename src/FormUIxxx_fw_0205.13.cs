@@ -166,8 +166,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    // Only the upper bound of 2 is tested here. The message text gives 0 to 2.
-                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                    // The range 0 to 2 is tested here, as the message text gives.
+                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
                         // Fractions are rounded to an integer before packing, so an entry of 1.6
@@ -213,7 +213,7 @@ namespace Caldelio
             {
                 // Leave variant of the ShowPlace commit. It writes the same packed word as the
                 // Return path.
-                if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
                     short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -260,7 +260,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
                         short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -302,7 +302,7 @@ namespace Caldelio
             {
                 // Leave variant of the SetPlace commit. It uses the same 0-to-2 rule and the same
                 // packed word.
-                if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
                     short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -685,7 +685,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
                         short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -732,7 +732,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
                     short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -783,7 +783,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
                         short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -824,7 +824,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
                     short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));

@@ -360,9 +360,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound is checked here. A negative whole number passes this
-                    // test.
-                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                    // The range 0 to 2 is checked here, so a negative whole number is refused.
+                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         // A fraction is rounded to the nearest whole number before it is packed.
@@ -407,7 +406,7 @@ namespace Caldelio
             {
                 // Same packing as the Return handler: set places in the high byte, show places in
                 // the low byte.
-                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     short tmpval1 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
@@ -451,9 +450,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound is checked. The value is packed with the show-place box
+                    // The range 0 to 2 is checked. The value is packed with the show-place box
                     // into one register.
-                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         short tmpval1 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
@@ -493,7 +492,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     short tmpval1 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
@@ -845,8 +844,8 @@ namespace Caldelio
         {
             try
             {
-                // Only the upper bound is checked.
-                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+                // The range 0 to 2 is checked.
+                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     // The number is rounded to a whole number and written on its own to register

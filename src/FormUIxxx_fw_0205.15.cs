@@ -17,10 +17,10 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)//If key press is Enter key
                 {
 
-                    // Only an upper bound is checked here. The value is truncated to a whole
+                    // The range 0 to 2 is checked here. The value is truncated to a whole
                     // number and passed to SetValue for register 55, the same register whose high
                     // byte the step-minutes handlers write.
-                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         short time = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));

@@ -551,9 +551,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // This box uses the temperature range check, not the 0 to 2 range named in the
-                    // message.
-                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) > -200)
+                    // This box uses the 0 to 2 range named in the message.
+                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                     {
                         Monitor.Enter(this);
                         Int16 state1;
@@ -596,9 +595,8 @@ namespace Caldelio
         {
             try
             {
-                // On leave, the same packing is done as on Enter, with the temperature range
-                // check.
-                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) > -200)
+                // On leave, the same packing is done as on Enter, with the same range check.
+                if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                 {
                     Monitor.Enter(this);
                     Int16 state1;
@@ -613,8 +611,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string messageBoxText = "Only number (-199,99 -> +199,99)";
-                    string caption = "Only number (-199,99 -> +199,99)";
+                    string messageBoxText = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     MessageBoxButtons button = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(messageBoxText, caption, button);
@@ -623,8 +621,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string messageBoxText = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string messageBoxText = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(messageBoxText, caption, button);
@@ -645,8 +643,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper limit of 2 is checked here before packing.
-                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                    // The range 0 to 2 is checked here before packing.
+                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         Int16 state1;
@@ -686,7 +684,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     Int16 state1;

@@ -421,9 +421,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper bound is checked here. Parse failures fall through to the
+                    // The range 0 to 2 is checked here. Parse failures fall through to the
                     // catch.
-                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         // Both place counts are re-read from their boxes, because the two counts
@@ -461,7 +461,7 @@ namespace Caldelio
             {
                 // This handler and the KeyDown handler must pack the word in the same byte order
                 // as the DecSetPlaces handlers.
-                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     Int16 number1 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
@@ -495,7 +495,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         // This is the same packing as the DecShowPlace handlers, with the
@@ -526,7 +526,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     Int16 number1 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));

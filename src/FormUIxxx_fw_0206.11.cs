@@ -866,7 +866,7 @@ namespace Caldelio
             {
                 if ((e.KeyCode == Keys.Return))
                 {
-                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
                         // A fractional entry is rounded half to even by Convert.ToInt64, e.g. 1.5
@@ -910,7 +910,7 @@ namespace Caldelio
             {
                 // This is the same packing as on Return: set places in the high byte, show places
                 // in the low byte of decplaces3.
-                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
                     short Showplaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));

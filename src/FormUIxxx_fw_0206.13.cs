@@ -127,8 +127,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound of 2 is checked before the value is packed.
-                    if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+                    // The range 0 to 2 is checked before the value is packed.
+                    if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
                         short num = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -160,7 +160,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -197,7 +197,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
                         short num = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -226,7 +226,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -500,7 +500,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
                         short num = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -545,7 +545,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -592,7 +592,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
                         short num = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -622,7 +622,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));

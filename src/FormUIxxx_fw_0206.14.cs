@@ -408,7 +408,7 @@ namespace Caldelio
 	     if(e.KeyCode==Keys.Return)
 	      {
 	       // Je zadaná hodnota v platném rozsahu?
-	       if(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2)
+	       if(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2)
 	        {
 		     // Lock
 		     System.Threading.Monitor.Enter(this);
@@ -455,7 +455,7 @@ namespace Caldelio
 	   try
 	    {
 	     // Je zadaná hodnota v platném rozsahu?
-	     if(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2)
+	     if(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2)
 	      {
 		   // Lock
 		   System.Threading.Monitor.Enter(this);
@@ -508,7 +508,7 @@ namespace Caldelio
 	     if(e.KeyCode==Keys.Return)
 	      {
 	       // Je zadaná hodnota v platném rozsahu?
-	       if(Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2)
+	       if(Convert.ToDouble(Tb_Rem4_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2)
 	        {
 		     // Lock
 		     System.Threading.Monitor.Enter(this);
@@ -555,7 +555,7 @@ namespace Caldelio
 	   try
 	    {
 	     // Je zadaná hodnota v platném rozsahu?
-	     if(Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2)
+	     if(Convert.ToDouble(Tb_Rem4_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2)
 	      {
 		   // Lock
 		   System.Threading.Monitor.Enter(this);
@@ -989,7 +989,7 @@ namespace Caldelio
        try
 	    {
 	     // Je zadaná hodnota v platném rozsahu?
-	     if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)<=2)
+	     if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)>=0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)<=2)
 	      {
 		   // Lock
 		   System.Threading.Monitor.Enter(this);

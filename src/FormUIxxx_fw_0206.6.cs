@@ -606,8 +606,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // This check uses the temperature range, not 0 to 2.
-                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= -200)
+                    // This check uses the range 0 to 2.
+                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                     {
                         Monitor.Enter(this);
 
@@ -655,7 +655,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= -200)
+                if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                 {
                     Monitor.Enter(this);
 
@@ -670,8 +670,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (-199,99 -> +199,99)";
-                    string caption = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
 
@@ -681,8 +681,8 @@ namespace Caldelio
             }
             catch (Exception bb)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -698,7 +698,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// The set places check is only an upper bound of 2.
+        /// The set places check takes the range 0 to 2.
         /// </summary>
         private void Tb_Temperature_DecSetPlace_KeyDown(object sender, KeyEventArgs e)
         {
@@ -707,7 +707,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     // Example: 2 passes and 3 is refused.
-                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
 
@@ -752,7 +752,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
 

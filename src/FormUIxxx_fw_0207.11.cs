@@ -878,8 +878,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper limit of 2 decimal places is tested here.
-                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                    // The range of 0 to 2 decimal places is tested here.
+                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         // A fractional entry is rounded to a whole number of places before it is
@@ -924,7 +924,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
                     // Same packing as on Return: the set place in the high byte, the show place in

@@ -148,7 +148,7 @@ namespace Caldelio
 			{
 				// The decimal-place fields share one register with the setpoint decimal places, so
 				// both boxes are read and the register is rebuilt on every commit.
-				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text)<=2)
+				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text)<=2)
 				{
 					Monitor.Enter(this);
 					short sp = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -187,7 +187,7 @@ namespace Caldelio
 				{
 				try
 					{
-						if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text)<=2)
+						if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text)<=2)
 						{
 							Monitor.Enter(this);
 							short sp = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -232,7 +232,7 @@ namespace Caldelio
 			{
 				// Only the value typed into SetPlace is range-checked here. The ShowPlace half is
 				// taken as it currently stands.
-				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text)<=2 )
+				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text)<=2 )
 				{
 					Monitor.Enter(this);
 					short sp = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -265,7 +265,7 @@ namespace Caldelio
 				{
 				try
 					{
-						if (Convert.ToDouble(Tb_Rem2_SetPlace.Text)<=2)
+						if (Convert.ToDouble(Tb_Rem2_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text)<=2)
 						{
 							Monitor.Enter(this);
 							short sp = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -583,7 +583,7 @@ namespace Caldelio
 			{
 			if(e.KeyCode == System.Windows.Forms.Keys.Return)
 			{
-				if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text)<=2)
+				if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text)<=2)
 				{
 					Monitor.Enter(this);
 					short sp = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -632,7 +632,7 @@ namespace Caldelio
 				{
 				try
 					{
-						if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text)<=2)
+						if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text)<=2)
 						{
 							Monitor.Enter(this);
 							short sp = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -683,7 +683,7 @@ namespace Caldelio
 			{
 			if(e.KeyCode == System.Windows.Forms.Keys.Return)
 			{
-				if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2 )
+				if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2 )
 				{
 					Monitor.Enter(this);
 					// The ShowPlace box is read as it stands. Its content can differ from what the
@@ -719,7 +719,7 @@ namespace Caldelio
 				{
 				try
 					{
-						if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2)
+						if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2)
 						{
 							Monitor.Enter(this);
 							short sp = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));

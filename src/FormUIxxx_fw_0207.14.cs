@@ -313,9 +313,9 @@ namespace Caldelio
       {
         if (e.KeyCode != Keys.Return)
           return;
-        // The only bound checked here is the upper one at 2.0. Fractions are accepted by the check
+        // The range checked here is 0 to 2.0. Fractions are accepted by the check
         // and then rounded by Convert.ToInt64 further down.
-        if (!(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0))
+        if (!(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0))
         {
           string text = "Only number (0 -> 2)";
           string caption = "Only number (0 -> 2)";
@@ -353,7 +353,7 @@ namespace Caldelio
     {
       try
       {
-        if (!(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0))
+        if (!(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0))
         {
           string text = "Only number (0 -> 2)";
           string caption = "Only number (0 -> 2)";
@@ -395,7 +395,7 @@ namespace Caldelio
       {
         if (e.KeyCode != Keys.Return)
           return;
-        if (!(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0))
+        if (!(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0))
         {
           string text = "Only number (0 -> 2)";
           string caption = "Only number (0 -> 2)";
@@ -430,7 +430,7 @@ namespace Caldelio
     {
       try
       {
-        if (!(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0))
+        if (!(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0))
         {
           string text = "Only number (0 -> 2)";
           string caption = "Only number (0 -> 2)";
@@ -725,13 +725,13 @@ namespace Caldelio
     /// <summary>
     /// Only the Leave event writes this value, so pressing Return alone does not reach the device.
     /// The value is written to register 55 as a plain integer without any byte packing. As with the
-    /// other decimal-place boxes, only the upper bound of 2 is checked.
+    /// other decimal-place boxes, the range 0 to 2 is checked.
     /// </summary>
     private void TbTPGTimeDecPlaces_Leave(object sender, EventArgs e)
     {
       try
       {
-        if (!(Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text) <= 2.0))
+        if (!(Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text) <= 2.0))
         {
           string text = "Only number (0 -> 2)";
           string caption = "Only number (0 -> 2)";

@@ -19,9 +19,9 @@ namespace Caldelio
                 // then leaving the box writes the same value twice.
                 if (e.KeyCode == Keys.Enter) // press enter
                 {
-                    // Only the upper bound of 2 is checked here. The value is rounded to a whole
+                    // The range 0 to 2 is checked here. The value is rounded to a whole
                     // number and written to register 55 as a whole.
-                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
                     {
                         // This locks on the form, so the write and the update of lastvalue do not
                         // interleave with other code that locks the same object.

@@ -555,8 +555,8 @@ namespace Caldelio
 
 			if(e.KeyCode == Keys.Return)
 			{	
-				// Only the upper limit of 2 is checked for this box.
-				if(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2){
+				// The range 0 to 2 is checked for this box.
+				if(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2){
 					Monitor.Enter(this);
 					// Both boxes are read on every write because they share one register. The
 					// other box's text must also parse, or the catch rolls this box back.
@@ -600,7 +600,7 @@ namespace Caldelio
 		private void Tb_Humidity_DecShowPlace_Leave(object sender, System.EventArgs e)
 		{
 			try{
-				if(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2){
+				if(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2){
 					Monitor.Enter(this);
 					Int16 showvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 					Int16 setvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
@@ -648,7 +648,7 @@ namespace Caldelio
 
 			if(e.KeyCode == Keys.Return)
 			{	
-				if(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2){
+				if(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2){
 					Monitor.Enter(this);
 					Int16 showvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 					Int16 setvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
@@ -690,7 +690,7 @@ namespace Caldelio
 		private void Tb_Humidity_DecSetPlaces_Leave(object sender, System.EventArgs e)
 		{
 			try{
-				if(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2){
+				if(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2){
 					Monitor.Enter(this);
 					Int16 showvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 					Int16 setvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
