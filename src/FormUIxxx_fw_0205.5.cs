@@ -275,10 +275,10 @@ namespace Caldelio
 
                 CreateAndRegisterVariables(corrh); //Database Sensor Corr Rh
                 mDriver.UpdateItem(mStatusItem);
-                status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
+                status = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
                 // For a long, ~status + 1 equals -status, so dividing by -100 gives status / 100,
-                // and 150 is shown as 1.50. There is no short cast here, so the sign is whatever
-                // GetInt64 returns.
+                // and 150 is shown as 1.50. The short cast gives the register its sign, so 65386
+                // is shown as -1.50.
                 double no3 = (Convert.ToDouble(~status + 1)) / -100.0;
                 Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", no3);
 

@@ -142,12 +142,12 @@ namespace Caldelio
 				CreateAndRegisterVariables(46);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d = Convert.ToDouble(int64 / 100L);
+				double d = Convert.ToDouble(int64) / 100;
 				Tb_TPG_MinTime.Text = $"{d:F2}";
 				CreateAndRegisterVariables(47);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d2 = Convert.ToDouble(int64 / 100L);
+				double d2 = Convert.ToDouble(int64) / 100;
 				Tb_TPG_MaxTime.Text = $"{d2:F2}";
 				CreateAndRegisterVariables(55);
 				mDriver.UpdateItem(mStatusItem);
@@ -317,10 +317,9 @@ namespace Caldelio
 				Tb_Humidity_MaxRH.Text = $"{d3:F2}";
 				CreateAndRegisterVariables(corrh);
 				mDriver.UpdateItem(mStatusItem);
-				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
+				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				// ~int64 + 1 equals -int64, so the result is int64 / 100; for example, 4550 shows
-				// 45.50. No 16-bit cast is applied here, so the value is used as GetInt64 returns
-				// it.
+				// 45.50. The 16-bit cast gives the register its sign, so 65386 shows -1.50.
 				double d4 = Convert.ToDouble(~int64 + 1) / -100.0;
 				Tb_Humidity_CorrRH.Text = $"{d4:F2}";
 				CreateAndRegisterVariables(decplaces2);

@@ -144,12 +144,12 @@ namespace Caldelio
                 CreateAndRegisterVariables(0x2e);
                 mDriver.UpdateItem(mStatusItem);
                 long num3 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num4 = Convert.ToDouble(num3 / 100L);
+                double num4 = Convert.ToDouble(num3) / 100;
                 Tb_TPG_MinTime.Text = $"{num4:F2}";
                 CreateAndRegisterVariables(0x2f);
                 mDriver.UpdateItem(mStatusItem);
                 num3 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num5 = Convert.ToDouble(num3 / 100L);
+                double num5 = Convert.ToDouble(num3) / 100;
                 Tb_TPG_MaxTime.Text = $"{num5:F2}";
                 CreateAndRegisterVariables(0x37);
                 mDriver.UpdateItem(mStatusItem);
@@ -335,10 +335,10 @@ namespace Caldelio
                 Tb_Humidity_MaxRH.Text = $"{num16:F2}";
                 CreateAndRegisterVariables(corrh);
                 mDriver.UpdateItem(mStatusItem);
-                long num17 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num17 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // ~x + 1 equals -x in two's complement, and dividing by -100 negates it back. The
-                // result is therefore the raw value divided by 100. Unlike the remote values, it
-                // is not first cast to short.
+                // result is therefore the raw value divided by 100. As the remote values, it is
+                // first cast to short.
                 double num18 = Convert.ToDouble(~num17 + 1L) / -100.0;
                 Tb_Humidity_CorrRH.Text = $"{num18:F2}";
                 CreateAndRegisterVariables(decplaces2);
