@@ -560,7 +560,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                     {
                         Monitor.Enter(this);
                         // This selects the step1 item as the target for the read-modify-write on
@@ -577,8 +577,8 @@ namespace Caldelio
                         double num4 = Convert.ToDouble(Tb_Humidity_Step1.Text);
                         num4 = num4 * (100);
                         // The step is scaled to hundredths and shifted into the cleared byte. For
-                        // example, 1.5 becomes 150, and shifted it is 0x9600. A scaled value above
-                        // 255 sets bits above bit 15.
+                        // example, 1.5 becomes 150, and shifted it is 0x9600. The bound of 2.55
+                        // keeps the scaled value within the byte.
                         value = value | Convert.ToInt64(num4) << 8;
                         // RawOriginal keeps the value as the raw register word, with no
                         // engineering-unit transformation in either direction.
@@ -591,14 +591,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult dr1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                         Tb_Humidity_Step1.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult dr1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                 Tb_Humidity_Step1.Text = lastvalue;
             }
         }
@@ -607,7 +607,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                 {
                     Monitor.Enter(this);
                     CreateAndRegisterVariables(step1);
@@ -626,13 +626,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    DialogResult dr1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                     Tb_Humidity_Step1.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult dr1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                 Tb_Humidity_Step1.Text = lastvalue;
             }
         }

@@ -657,7 +657,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
+                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                     {
                         Monitor.Enter(this);
                         // Step1 shares a register with other data, so this is a read-modify-write.
@@ -685,8 +685,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 100)";
-                        string caption = "Only number (0 -> 100)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, caption, buttons);
@@ -696,8 +696,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -708,7 +708,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
+                if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                 {
                     Monitor.Enter(this);
                     // This runs the same refresh, mask and shift sequence as the Return path. The
@@ -727,8 +727,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 100)";
-                    string caption = "Only number (0 -> 100)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, caption, buttons);
@@ -737,8 +737,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);

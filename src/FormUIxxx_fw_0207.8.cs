@@ -737,9 +737,9 @@ namespace Caldelio
 
 			if(e.KeyCode == Keys.Return)
 			{	
-				// Same -0.01 < value <= 100 window, but the result is stored in a byte field, not
+				// A -0.01 < value <= 2.55 window, as the result is stored in a byte field, not
 				// a whole register.
-				if(Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01){
+				if(Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01){
 					Monitor.Enter(this);
 					
 					// This is a read-modify-write. The item is refreshed from the device first so
@@ -760,8 +760,8 @@ namespace Caldelio
 					ccc = ccc * 100;
 				
 					// The step is scaled by 100 and shifted into the high byte, so 0.5 becomes 50
-					// << 8 = 12800. Results above 255 spill past bit 15 because only the high byte
-					// was cleared.
+					// << 8 = 12800. The bound of 2.55 keeps the result within the cleared high
+					// byte.
 					valueSetup = valueSetup | (Convert.ToInt64(ccc) << 8); 
 					mStatus.SetInt64Value(ValueSelection.WriteOut, valueSetup, attributes, ValueTransformation.None);
 
@@ -774,8 +774,8 @@ namespace Caldelio
 					Monitor.Exit(this);
 				}
 				else{
-				string messageBoxText = "Only number (0 -> 100)";
-				    string caption = "Only number (0 -> 100)";
+				string messageBoxText = "Only number (0 -> 2,55)";
+				    string caption = "Only number (0 -> 2,55)";
 				    MessageBoxButtons button = MessageBoxButtons.OK;
 				    DialogResult result;
 
@@ -786,8 +786,8 @@ namespace Caldelio
 			}
 			}catch (Exception)
 			{
-				string messageBoxText = "Only number (0 -> 100)";
-			    string caption = "Only number (0 -> 100)";
+				string messageBoxText = "Only number (0 -> 2,55)";
+			    string caption = "Only number (0 -> 2,55)";
 			    MessageBoxButtons button = MessageBoxButtons.OK;
 			    DialogResult result;
 
@@ -804,7 +804,7 @@ namespace Caldelio
 		private void Tb_Humidity_Step1_Leave(object sender, System.EventArgs e)
 		{
 			try{
-				if(Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01){
+				if(Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01){
 					Monitor.Enter(this);
 					
 					CreateAndRegisterVariables(step1);
@@ -828,8 +828,8 @@ namespace Caldelio
 					Monitor.Exit(this);
 				}
 				else{
-				string messageBoxText = "Only number (0 -> 100)";
-				    string caption = "Only number (0 -> 100)";
+				string messageBoxText = "Only number (0 -> 2,55)";
+				    string caption = "Only number (0 -> 2,55)";
 				    MessageBoxButtons button = MessageBoxButtons.OK;
 				    DialogResult result;
 
@@ -840,8 +840,8 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string messageBoxText = "Only number (0 -> 100)";
-			    string caption = "Only number (0 -> 100)";
+				string messageBoxText = "Only number (0 -> 2,55)";
+			    string caption = "Only number (0 -> 2,55)";
 			    MessageBoxButtons button = MessageBoxButtons.OK;
 			    DialogResult result;
 
