@@ -102,6 +102,23 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x4E20"));
+                // Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
+                // low byte of register 19.
+                w.Get<RadioButton>("RbModesPresenceSetAuto").Checked = true;
+                w.Raise("BtModesPresenceReset", "Click", EventArgs.Empty);
+                Assert.False(w.Get<RadioButton>("RbModesPresenceSetAuto").Checked);
+                Assert.True(w.Device.Logged("write 19..19 = 0x0000"));
+                // A negative count of decimal places for remote 2 is refused, not packed into register 52.
+                w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "1";
+                w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "-1";
+                w.Raise("Tb_Rem2_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
+                Assert.False(w.Device.Logged("write 52..52"));
+                // The humidity step takes one byte of hundredths: 50 is refused, not written as 1.36.
+                w.Get<TextBox>("Tb_Humidity_Step1").Text = "50";
+                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
+                Assert.False(w.Device.Logged("write 56..56"));
             }
         }
 
@@ -121,6 +138,23 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x9E58"));
+                // Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
+                // low byte of register 19.
+                w.Get<RadioButton>("RbModesPresenceSetAuto").Checked = true;
+                w.Raise("BtModesPresenceReset", "Click", EventArgs.Empty);
+                Assert.False(w.Get<RadioButton>("RbModesPresenceSetAuto").Checked);
+                Assert.True(w.Device.Logged("write 19..19 = 0x0000"));
+                // A negative count of decimal places for remote 2 is refused, not packed into register 52.
+                w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "1";
+                w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "-1";
+                w.Raise("Tb_Rem2_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
+                Assert.False(w.Device.Logged("write 52..52"));
+                // The humidity step takes one byte of hundredths: 50 is refused, not written as 1.36.
+                w.Get<TextBox>("Tb_Humidity_Step1").Text = "50";
+                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
+                Assert.False(w.Device.Logged("write 56..56"));
             }
         }
 
@@ -156,6 +190,23 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_SB_RotationTime").Text = "2.5";
                 w.Raise("Tb_SB_RotationTime", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 201..201 = 0x1900"));
+                // Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
+                // low byte of register 19.
+                w.Get<RadioButton>("RbModesPresenceSetAuto").Checked = true;
+                w.Raise("BtModesPresenceReset", "Click", EventArgs.Empty);
+                Assert.False(w.Get<RadioButton>("RbModesPresenceSetAuto").Checked);
+                Assert.True(w.Device.Logged("write 19..19 = 0x0000"));
+                // A negative count of decimal places for remote 2 is refused, not packed into register 52.
+                w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "1";
+                w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "-1";
+                w.Raise("Tb_Rem2_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
+                Assert.False(w.Device.Logged("write 52..52"));
+                // The humidity step takes one byte of hundredths: 50 is refused, not written as 1.36.
+                w.Get<TextBox>("Tb_Humidity_Step1").Text = "50";
+                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
+                Assert.False(w.Device.Logged("write 56..56"));
                 // A click on the second tab leaves the window unscrolled, its menu in view.
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
@@ -180,6 +231,23 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0xC350"));
+                // Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
+                // low byte of register 19.
+                w.Get<RadioButton>("RbModesPresenceSetAuto").Checked = true;
+                w.Raise("BtModesPresenceReset", "Click", EventArgs.Empty);
+                Assert.False(w.Get<RadioButton>("RbModesPresenceSetAuto").Checked);
+                Assert.True(w.Device.Logged("write 19..19 = 0x0000"));
+                // A negative count of decimal places for remote 2 is refused, not packed into register 52.
+                w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "1";
+                w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "-1";
+                w.Raise("Tb_Rem2_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
+                Assert.False(w.Device.Logged("write 52..52"));
+                // The humidity step takes one byte of hundredths: 50 is refused, not written as 1.36.
+                w.Get<TextBox>("Tb_Humidity_Step1").Text = "50";
+                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
+                Assert.False(w.Device.Logged("write 56..56"));
                 // The menu wraps: every entry is shown, the last one too, and the window stays
                 // unscrolled after a click on a tab.
                 foreach (ToolStripItem item in w.Get<MenuStrip>("menuStrip1").Items)
