@@ -905,19 +905,20 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// The write comes first and then the buttons are unchecked. Whatever their CheckedChanged
-        /// handlers do runs after the 0 write.
+        /// The buttons are unchecked first and then the 0 is written. Whatever their CheckedChanged
+        /// handlers do runs before the 0 write.
         /// </summary>
         private void BtModesDayNightReset_Click(object sender, EventArgs e)
         {
-            // Mask 65280 clears only the high byte of setdaynightmode.
-            SetMaskValue(65280, 0, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
+            // Mask 65280 clears only the high byte of setdaynightmode.
+            SetMaskValue(65280, 0, setdaynightmode);
         }
 
         /// <summary>

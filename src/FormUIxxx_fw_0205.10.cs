@@ -817,18 +817,19 @@ namespace Caldelio
             }
         }
         /// <summary>
-        /// The register is cleared first, then the radios are unchecked. The day/night state lives
+        /// The radios are unchecked first, then the register is cleared. The day/night state lives
         /// in the high byte (mask 0xFF00) of setdaynightmode.
         /// </summary>
         private void BtModesDayNightReset_Click(object sender, System.EventArgs e)
         {
-            SetMaskValue(0xFF00, 0x0000, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;        
+            Rb_Modes_DayNight_Holiday.Checked = false;
+            SetMaskValue(0xFF00, 0x0000, setdaynightmode);
         }
         private void BtModesDayNightWriteToEeprom_Click(object sender, System.EventArgs e)
         {

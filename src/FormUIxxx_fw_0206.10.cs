@@ -883,15 +883,16 @@ namespace Caldelio
         }
         private void BtModesDayNightReset_Click(System.Object sender, System.EventArgs e)
         {
-            // The high byte is cleared first, and the radios are unchecked after it. Any writes
-            // from their handlers happen after this zero write.
-            SetMaskValue(0xFF00U, 0x00, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
+            // The radios are unchecked first and the high byte is cleared after them, so the
+            // writes from their handlers come before this zero write.
+            SetMaskValue(0xFF00U, 0x00, setdaynightmode);
         }
         private void BtModesDayNightWriteToEeprom_Click(System.Object sender, System.EventArgs e)
         {

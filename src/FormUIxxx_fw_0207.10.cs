@@ -943,18 +943,19 @@ namespace Caldelio
             }
         }
         /// <summary>
-        /// Writes 0 to the high byte of setdaynightmode, then unchecks all the day/night radio
-        /// buttons.
+        /// Unchecks all the day/night radio buttons, then writes 0 to the high byte of
+        /// setdaynightmode.
         /// </summary>
         void BtModesDayNightReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(0xFF00, 0x00, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
+            SetMaskValue(0xFF00, 0x00, setdaynightmode);
         }
         /// <summary>
         /// Sends presencemodeeditmask to EEPROM, the same register the presence page stores.
