@@ -60,6 +60,10 @@ public partial class FormUC200BL_fw_0200 : Form
 		{
 			Chb_ControllerSettings_Valvepolarity_NO.Checked=true;
 		}
+		else
+		{
+			Chb_ControllerSettings_Valvepolarity_NO.Checked=false;
+		}
 
 		if((value & 0x0040)>0)
 		{
