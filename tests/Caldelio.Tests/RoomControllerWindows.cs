@@ -57,8 +57,13 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC301_ShowsSetpointAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC301", "5:4301:0100", "5:13=2150", "5:14=2150"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC301", "5:4301:0100", "5:13=2150", "5:14=2150", "5:22=0x0002", "5:25=0x0010"))
             {
+                // The set-mode page shows the mode word of register 22 that its buttons write
+                // (Night), not the controller settings of register 25 (valve exercise, bit 4).
+                w.Get<TabControl>("tabControl2").SelectedIndex = 1;
+                Assert.True(w.Get<RadioButton>("Rb_PresenceMode_SET_Night").Checked);
+                Assert.False(w.Get<RadioButton>("Rb_PresenceMode_SET_Party").Checked);
                 // The window opens unscrolled: its menu stays in view above the tabs.
                 Assert.Equal(System.Drawing.Point.Empty, w.Form.AutoScrollPosition);
                 w.Read();
