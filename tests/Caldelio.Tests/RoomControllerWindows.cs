@@ -297,6 +297,12 @@ namespace Caldelio.Tests
                 // writes -3 as 300): it shows -3.00 and a correction of -1 is taken.
                 PageShows(w, "Tb_Temperature_MinRelativeTempCorrection", "-3.00");
                 WritesAndRefuses(w, "Tb_Temperature_SetTempCorrection", "-1", "write 11..11 = 0xFF9C", "4", "Only number (");
+                // Bit 5 of register 25 is clear: reloading the regulator page unticks the valve
+                // polarity NO box that was ticked.
+                CheckBox polarity = w.Get<CheckBox>("Chb_ControllerSettings_Valvepolarity_NO");
+                polarity.Checked = true;
+                w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)polarity.Parent;
+                Assert.False(polarity.Checked);
             }
         }
 
