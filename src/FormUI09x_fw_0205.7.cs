@@ -255,7 +255,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(this.Tb_Humidity_Step1.Text) <= 100.0) ^ (Convert.ToDouble(this.Tb_Humidity_Step1.Text) <= -0.01))
+                    if ((Convert.ToDouble(this.Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(this.Tb_Humidity_Step1.Text) <= -0.01))
                     {
                         Monitor.Enter(this);
                         // This is a read-modify-write. The current register is fetched first so
@@ -283,8 +283,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text = "Only number (0 -> 100)";
-                        string caption = "Only number (0 -> 100)";
+                        string text = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(text, caption, buttons);
                         this.Tb_Humidity_Step1.Text = this.lastvalue;
@@ -293,8 +293,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 100)";
-                string str4 = "Only number (0 -> 100)";
+                string str3 = "Only number (0 -> 2,55)";
+                string str4 = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons2 = MessageBoxButtons.OK;
                 DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
                 this.Tb_Humidity_Step1.Text = this.lastvalue;
@@ -305,7 +305,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(this.Tb_Humidity_Step1.Text) <= 100.0) ^ (Convert.ToDouble(this.Tb_Humidity_Step1.Text) <= -0.01))
+                if ((Convert.ToDouble(this.Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(this.Tb_Humidity_Step1.Text) <= -0.01))
                 {
                     Monitor.Enter(this);
                     this.CreateAndRegisterVariables(this.step1);
@@ -324,8 +324,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text = "Only number (0 -> 100)";
-                    string caption = "Only number (0 -> 100)";
+                    string text = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(text, caption, buttons);
                     this.Tb_Humidity_Step1.Text = this.lastvalue;
@@ -333,8 +333,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 100)";
-                string str4 = "Only number (0 -> 100)";
+                string str3 = "Only number (0 -> 2,55)";
+                string str4 = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons2 = MessageBoxButtons.OK;
                 DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
                 this.Tb_Humidity_Step1.Text = this.lastvalue;
@@ -952,11 +952,11 @@ namespace Caldelio
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    this.SetMaskValue(1L, 0x11L, 4);
+                    this.SetMaskValue(0x11L, 1L, 4);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    this.SetMaskValue(0x10L, 0x11L, 4);
+                    this.SetMaskValue(0x11L, 0x10L, 4);
                 }
             }
         }
