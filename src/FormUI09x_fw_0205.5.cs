@@ -1012,7 +1012,7 @@ namespace Caldelio
 		{
 			try
 			{
-                if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200.00)
+                if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55)
 				{
                     Monitor.Enter(this);
                     // For example, 2.55 becomes 255, the largest value that fits the low byte the
@@ -1024,8 +1024,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (-199,99 -> +199,99)";
-                    string caption = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
 
@@ -1039,8 +1039,8 @@ namespace Caldelio
 			}
 			catch(Exception)
 			{
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
