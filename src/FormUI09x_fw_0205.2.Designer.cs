@@ -215,7 +215,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -249,7 +249,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -286,7 +286,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -320,7 +320,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -619,7 +619,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));

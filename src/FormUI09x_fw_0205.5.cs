@@ -350,9 +350,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    // The only bound checked is at most 2. Fractional text parses here and is
+                    // The bounds checked are 0 and 2. Fractional text parses here and is
                     // rounded by ToInt64 below.
-                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
 				{
                         Monitor.Enter(this);
                         try
@@ -419,7 +419,7 @@ namespace Caldelio
 		{
 			try
 			{
-                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
 			    {
                     Monitor.Enter(this);
                     short stateDecSetPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -489,7 +489,7 @@ namespace Caldelio
                 {
                     // Here the bound applies to the set-place box only. The show-place box is read
                     // unchecked.
-                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
 				{
                         Monitor.Enter(this);
                         short stateDecSetPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -544,7 +544,7 @@ namespace Caldelio
 			try
 			{
                 // The range check covers only the box being left.
-                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
 			    {
                     Monitor.Enter(this);
                     short stateDecSetPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));

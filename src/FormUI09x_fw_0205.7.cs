@@ -98,8 +98,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound is checked here.
-                    if (Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) <= 2.0)
+                    // Both bounds, 0 and 2, are checked here.
+                    if (Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) >= 0.0)
                     {
                         Monitor.Enter(this);
                         short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
@@ -138,7 +138,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     // This packs the same two fields as the KeyDown handler, so both handlers
@@ -180,7 +180,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) >= 0.0)
                     {
                         Monitor.Enter(this);
                         short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
@@ -216,7 +216,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));

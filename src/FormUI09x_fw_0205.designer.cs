@@ -49,7 +49,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return) 
 				{
-					if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2) 
+					if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0) 
 					{
 						Monitor.Enter(this);
 						Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -84,7 +84,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2) 
+				if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
 					Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -125,7 +125,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return) 
 				{
-					if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2) 
+					if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0) 
 						{
 							Monitor.Enter(this);
 							Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -159,7 +159,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2) 
+				if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
 					Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -474,7 +474,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return) 
 					{
-					if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2) 
+					if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0) 
 					{
 						Monitor.Enter(this);
 						Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -508,7 +508,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2) 
+				if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
 					Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -549,7 +549,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return) 
 				{
-					if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2) 
+					if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0) 
 						{
 							Monitor.Enter(this);
 							Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -591,7 +591,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2) 
+				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
 					Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
