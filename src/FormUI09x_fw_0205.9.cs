@@ -605,14 +605,14 @@ namespace Caldelio
         private void BtModesUserPatternReset_Click(System.Object sender, System.EventArgs e)
         {
 
-            // Clears the low byte of address 0x15, which holds the active user pattern, then
-            // unchecks its radio buttons.
-            SetMaskValue(0x0000ff, 0x000000, 0x15);
+            // Unchecks the radio buttons, then clears the low byte of address 0x15, which holds
+            // the active user pattern.
             RbModesUserPaternSet1.Checked = false;
             RbModesUserPaternSet2.Checked = false;
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false;
             RbModesUserPaternSet5.Checked = false;
+            SetMaskValue(0x0000ff, 0x000000, 0x15);
         }
 
 
