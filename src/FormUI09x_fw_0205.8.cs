@@ -938,7 +938,7 @@ namespace Caldelio
             }
         }
         /// <summary>
-        /// All four presence set radio buttons are cleared, and then the low byte of
+        /// All six presence set radio buttons are cleared, and then the low byte of
         /// setpresencemode is zeroed.
         /// </summary>
         private void BtModesPresenceReset_Click(object sender, EventArgs e)
@@ -947,6 +947,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
 
             SetMaskValue(0xFF, 0x00, setpresencemode);
         }
