@@ -58,7 +58,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_fw_0205_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0997:00CD", "5:11=2400", "5:17=2512", "5:6=0"))
+            using (ModuleWindow w = new ModuleWindow("5:0997:00CD", "5:11=2400", "5:17=2512", "5:6=0", "5:4=0x0010", "5:19=0x0100"))
             {
                 Assert.Equal("FormUI09x_fw_0205", w.Form.GetType().Name);
                 w.Read();
@@ -83,6 +83,32 @@ namespace Caldelio.Tests
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
                 // The menu wraps: its last entry is shown, not left out for want of room.
                 Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement);
+                // Leaving the CO2 set point box writes the set point, register 69, and leaves the
+                // Modbus time-out in register 60 alone.
+                w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
+                w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
+                Assert.False(w.Device.Logged("write 60..60"));
+                // A temperature step of 3 does not fit the low byte of register 56: refused, and
+                // nothing spills into the humidity step byte.
+                w.Get<TextBox>("Tb_Temperature_Step").Text = "3";
+                w.Raise("Tb_Temperature_Step", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
+                Assert.False(w.Device.Logged("write 56..56"));
+                // Parity Even after Odd (bit 0x10 of register 4) clears the Odd bit.
+                w.Get<ComboBox>("Cb_Settings_SerialPort_Parity").SelectedItem = "Even";
+                Assert.True(w.Device.Logged("write 4..4 = 0x0001"));
+                // The day/night reset clears the mode for good: shown again, no mode is selected.
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                Rectangle modes = tabs.GetTabRect(tabs.TabPages.IndexOf(w.Get<TabPage>("TPModes")));
+                w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, modes.X + 5, modes.Y + 5, 0));
+                Assert.True(w.Get<RadioButton>("Rb_Modes_DayNight_DayAuto").Checked);
+                w.Raise("BtModesDayNightReset", "Click", EventArgs.Empty);
+                Rectangle temperature = tabs.GetTabRect(tabs.TabPages.IndexOf(w.Get<TabPage>("TPTemperature")));
+                w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, temperature.X + 5, temperature.Y + 5, 0));
+                w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, modes.X + 5, modes.Y + 5, 0));
+                Assert.Equal("TPModes", tabs.SelectedTab.Name);
+                Assert.False(w.Get<RadioButton>("Rb_Modes_DayNight_DayAuto").Checked);
             }
         }
 
