@@ -39,11 +39,11 @@ namespace Caldelio
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    this.SetMaskValue(1L, 0x11L, 4);
+                    this.SetMaskValue(0x11L, 1L, 4);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    this.SetMaskValue(0x10L, 0x11L, 4);
+                    this.SetMaskValue(0x11L, 0x10L, 4);
                 }
             }
         }
@@ -58,7 +58,7 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    this.SetMaskValue(0L, 2L, 4);
+                    this.SetMaskValue(2L, 0L, 4);
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
