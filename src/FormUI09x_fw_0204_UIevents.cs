@@ -315,7 +315,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= -0.01))
+                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                     {
 
 
@@ -348,22 +348,22 @@ namespace Caldelio
                     }
                     else if (e.KeyCode == Keys.Enter)
                     {
-                        string message = "Only number (0 -> 100)";
-                string title = "Only number (0 -> 100)";
+                        string message = "Only number (0 -> 2,55)";
+                string title = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(message, title, buttons);
 
-                        Tb_Humidity_MaxRH.Text = lastvalue;
+                        Tb_Humidity_Step1.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 100)";
-                string title = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string title = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, title, buttons);
-                Tb_Humidity_MaxRH.Text = lastvalue;
+                Tb_Humidity_Step1.Text = lastvalue;
             }
 
         }
@@ -375,7 +375,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= -0.01))
+                if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                 {
 
 
@@ -400,22 +400,22 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 100)";
-                    string title = "Only number (0 -> 100)";
+                    string message = "Only number (0 -> 2,55)";
+                    string title = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(message, title, buttons);
 
-                    Tb_Humidity_MaxRH.Text = lastvalue;
+                    Tb_Humidity_Step1.Text = lastvalue;
                 }
 
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 100)";
-                string title = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string title = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, title, buttons);
-                Tb_Humidity_MaxRH.Text = lastvalue;
+                Tb_Humidity_Step1.Text = lastvalue;
             }
         }
 
@@ -1214,12 +1214,12 @@ namespace Caldelio
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(0x1, 0x1 + 0x10, 4);
+                    SetMaskValue(0x1 + 0x10, 0x1, 4);
 
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(0x10, 0x1 + 0x10, 4);
+                    SetMaskValue(0x1 + 0x10, 0x10, 4);
 
                 }
 
@@ -1236,7 +1236,7 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(0x0, 0x2, 4);
+                    SetMaskValue(0x2, 0x0, 4);
 
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
