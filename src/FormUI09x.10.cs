@@ -286,7 +286,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     short num1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -349,7 +349,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     short num1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));

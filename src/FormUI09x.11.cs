@@ -33,9 +33,9 @@ namespace Caldelio
                 // value is also committed when focus leaves the field.
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound of 2 is compared here. Text that does not parse as a
+                    // Both bounds, 0 and 2, are compared here. Text that does not parse as a
                     // number throws, and the catch below handles it.
-                    if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         // Monitor.Enter(this) covers the read of both place fields and the
                         // register write, so a combined decimal-place word is built and sent as
@@ -121,9 +121,9 @@ namespace Caldelio
             // moving to another field does not drop an edit.
             try
             {
-                // Only the upper bound of 2 is compared. Text that does not parse throws and is
+                // Both bounds, 0 and 2, are compared. Text that does not parse throws and is
                 // handled by the catch.
-                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     // Convert.ToInt64 rounds the double to a whole number before it is narrowed to
@@ -206,7 +206,7 @@ namespace Caldelio
                 {
                     // This field shares register decplaces6 with ShowPlace, so accepting it
                     // rewrites both bytes.
-                    if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -260,7 +260,7 @@ namespace Caldelio
             {
                 // The same rule applies as for Return in KeyDown: a value of 2 or less is packed
                 // with ShowPlace and written to decplaces6.
-                if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -763,7 +763,7 @@ namespace Caldelio
                 {
                     // This group packs its place counts into decplaces7, in the same layout as
                     // decplaces6.
-                    if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -815,7 +815,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -877,7 +877,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -927,7 +927,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));

@@ -142,7 +142,7 @@ namespace Caldelio
         {
 	        try
 	        {
-		        if(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)<= 199.99 ^ Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)<= -200.00 )
+		        if(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)>= 0 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)<= 2)
 		        {
 			        Monitor.Enter(this);
                     short tempdecshowvalue = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -155,13 +155,13 @@ namespace Caldelio
 		        }
 		        else
 		        {
-			        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)","Only number (-199,99 -> +199,99)",MessageBoxButtons.OK);
+			        DialogResult result = MessageBox.Show("Only number (0 -> 2)","Only number (0 -> 2)",MessageBoxButtons.OK);
 			        Tb_Temperature_DecShowPlace.Text = lastvalue;
 		        }
 	        }
 	        catch(Exception)
 	        {
-		        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)","Only number (-199,99 -> +199,99)",MessageBoxButtons.OK);
+		        DialogResult result = MessageBox.Show("Only number (0 -> 2)","Only number (0 -> 2)",MessageBoxButtons.OK);
 		        Tb_Temperature_DecShowPlace.Text = lastvalue;
 	        }
         }
@@ -180,9 +180,8 @@ namespace Caldelio
 	        {
 		        if(e.KeyCode == Keys.Return)
 		        {
-			        // Only an upper bound of 2 is checked here. Negative numbers pass this
-			        // comparison.
-			        if(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)<= 2)
+			        // This field accepts the 0 to 2 range named in its message.
+			        if(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)>= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)<= 2)
 			        {
 				        Monitor.Enter(this);
 				
@@ -216,8 +215,8 @@ namespace Caldelio
         {
 	        try
 	        {
-		        // Same upper bound of 2 as the Enter path.
-		        if(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)<= 2)
+		        // Same 0 to 2 range as the Enter path.
+		        if(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)>= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)<= 2)
 		        {
 			        Monitor.Enter(this);
                     short tempdecshowvalue = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));

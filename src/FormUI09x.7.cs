@@ -82,7 +82,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2) & (System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -136,7 +136,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    if (System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                    if ((System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2) & (System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -176,7 +176,7 @@ namespace Caldelio
 		{
             try
             {
-                if (System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                if ((System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2) & (System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
 

@@ -96,9 +96,9 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// The only check here is an upper bound of 2. The value is then cut down to a
+					// The value must lie between 0 and 2. The value is then cut down to a
 					// short, so a fraction such as 1.6 is rounded to 2 before it is stored.
-					if (System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0)
+					if (System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0 && System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0.0)
 					{
 						Monitor.Enter(this);
 						try
@@ -135,7 +135,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0)
+				if (System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0 && System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0.0)
 				{
 					Monitor.Enter(this);
 					try
@@ -173,7 +173,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0)
+					if (System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0 && System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0.0)
 					{
 						Monitor.Enter(this);
 						try
@@ -209,7 +209,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0)
+				if (System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0 && System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0.0)
 				{
 					Monitor.Enter(this);
 					try
@@ -519,7 +519,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0)
+					if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0 && System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) >= 0.0)
 					{
 						Monitor.Enter(this);
 						try
@@ -552,7 +552,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0)
+				if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0 && System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) >= 0.0)
 				{
 					Monitor.Enter(this);
 					try
@@ -590,7 +590,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0)
+					if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0 && System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0.0)
 					{
 						Monitor.Enter(this);
 						try
@@ -643,7 +643,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0)
+				if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0 && System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0.0)
 				{
 					Monitor.Enter(this);
 					try

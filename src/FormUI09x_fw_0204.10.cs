@@ -16,7 +16,7 @@ namespace Caldelio
             try
             {
 
-                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     try
@@ -95,7 +95,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // The show-place text is read from the other box here. If that box holds
@@ -138,7 +138,7 @@ namespace Caldelio
             try
             {
 
-                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -480,7 +480,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                     {
 
                         Monitor.Enter(this);
@@ -516,7 +516,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -560,7 +560,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                     {
 
                         Monitor.Enter(this);
@@ -601,7 +601,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));

@@ -245,9 +245,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper bound of 2 is checked here. Fractional text passes the parse
+                    // Both bounds, 0 and 2, are checked here. Fractional text passes the parse
                     // and is rounded below.
-                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
 
@@ -293,7 +293,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
 
@@ -341,7 +341,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
 
@@ -381,7 +381,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
 

@@ -126,7 +126,7 @@ namespace Caldelio
       try
       {
         // Same check and packing as the Enter-key path, run when focus leaves the box.
-        if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2.00)
+        if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0.00)
         {
           Monitor.Enter(this);
 
@@ -176,7 +176,7 @@ namespace Caldelio
       {
         if (e.KeyCode == Keys.Enter)
         {
-          if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2.00)
+          if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0.00)
           {
             Monitor.Enter(this);
 
@@ -218,7 +218,7 @@ namespace Caldelio
     {
       try
       {
-        if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2.00)
+        if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0.00)
         {
           Monitor.Enter(this);
 
@@ -612,7 +612,7 @@ namespace Caldelio
       {
         if (e.KeyCode == Keys.Enter)
         {
-          if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2.00)
+          if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0.00)
           {
             Monitor.Enter(this);
 
@@ -655,7 +655,7 @@ namespace Caldelio
       try
       {
         // Run on focus loss so a value typed without pressing Enter is still written.
-        if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2.00)
+        if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0.00)
         {
           Monitor.Enter(this);
 
@@ -705,7 +705,7 @@ namespace Caldelio
       {
         if (e.KeyCode == Keys.Enter)
         {
-          if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2.00)
+          if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0.00)
           {
             Monitor.Enter(this);
 
@@ -757,7 +757,7 @@ namespace Caldelio
       try
       {
         // The focus-loss path writes the register but leaves the value box's MaxLength as it was.
-        if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2.00)
+        if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0.00)
         {
           Monitor.Enter(this);
 

@@ -286,8 +286,8 @@ namespace Caldelio
                 {
                     return;
                 }
-                // Only an upper limit is checked. Negative whole numbers pass this test.
-                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+                // Both limits, 0 and 2, are checked.
+                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     // Fractional input is rounded to a whole count. For example, 1.5 becomes 2 and
@@ -330,7 +330,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -376,7 +376,7 @@ namespace Caldelio
                 {
                     return;
                 }
-                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -412,7 +412,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -766,7 +766,7 @@ namespace Caldelio
                 {
                     return;
                 }
-                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));

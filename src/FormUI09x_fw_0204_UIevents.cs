@@ -119,8 +119,8 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Enter)
                 {
 
-                    // Only the upper limit is checked here. Values are not compared against zero.
-                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                    // Both limits, 0 and 2, are checked here.
+                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                     {
 
                         Monitor.Enter(this);
@@ -166,7 +166,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                 {
 
                     Monitor.Enter(this);
@@ -217,7 +217,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Enter)
                 {
 
-                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                     {
 
                         Monitor.Enter(this);
@@ -260,7 +260,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                 {
 
 
