@@ -484,7 +484,7 @@ namespace Caldelio
         {
 	        try
 	        {
-		        if(Convert.ToDouble(Tb_Temperature_Step.Text)<= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text)<= -200.00 )
+		        if(Convert.ToDouble(Tb_Temperature_Step.Text)>= 0 && Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text)*100)<= 0x00FF)
 		        {
 			        Monitor.Enter(this);
 			        // Same scaling and 16-bit cast as the Enter path.
@@ -498,13 +498,13 @@ namespace Caldelio
 		        }
 		        else
 		        {
-			        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)","Only number (-199,99 -> +199,99)",MessageBoxButtons.OK);
+			        DialogResult result = MessageBox.Show("Only number (0 -> 2,55)","Only number (0 -> 2,55)",MessageBoxButtons.OK);
 			        Tb_Temperature_Step.Text = lastvalue;
 		        }
 	        }
 	        catch(Exception)
 	        {
-		        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)","Only number (-199,99 -> +199,99)",MessageBoxButtons.OK);
+		        DialogResult result = MessageBox.Show("Only number (0 -> 2,55)","Only number (0 -> 2,55)",MessageBoxButtons.OK);
 		        Tb_Temperature_Step.Text = lastvalue;
 	        }
         }

@@ -674,8 +674,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^
-                        Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
+                    if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 &&
+                        Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55)
                     {
                         Monitor.Enter(this);
                         // Scaled to hundredths and cast to ushort: 0.5 becomes 50. The cast keeps
@@ -689,8 +689,8 @@ namespace Caldelio
                     else
                     {
                         DialogResult result = MessageBox.Show(
-                            "Only number (-199,99 -> +199,99)",
-                            "Only number (-199,99 -> +199,99)",
+                            "Only number (0 -> 2,55)",
+                            "Only number (0 -> 2,55)",
                             MessageBoxButtons.OK);
                         Tb_Temperature_Step.Text = lastvalue;
                     }
@@ -699,8 +699,8 @@ namespace Caldelio
             catch (Exception ex)
             {
                 DialogResult result = MessageBox.Show(
-                    "Only number (-199,99 -> +199,99)",
-                "Only number (-199,99 -> +199,99)",
+                    "Only number (0 -> 2,55)",
+                "Only number (0 -> 2,55)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_Step.Text = lastvalue;
             }
@@ -713,8 +713,8 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^
-                    Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
+                if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 &&
+                    Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55)
                 {
                     Monitor.Enter(this);
                     ushort value = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
@@ -725,8 +725,8 @@ namespace Caldelio
                 else
                 {
                     DialogResult result = MessageBox.Show(
-                        "Only number (-199,99 -> +199,99)",
-                        "Only number (-199,99 -> +199,99)",
+                        "Only number (0 -> 2,55)",
+                        "Only number (0 -> 2,55)",
                         MessageBoxButtons.OK);
                     Tb_Temperature_Step.Text = lastvalue;
                 }
@@ -734,8 +734,8 @@ namespace Caldelio
             catch (Exception ex)
             {
                 DialogResult result = MessageBox.Show(
-                    "Only number (-199,99 -> +199,99)",
-                "Only number (-199,99 -> +199,99)",
+                    "Only number (0 -> 2,55)",
+                "Only number (0 -> 2,55)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_Step.Text = lastvalue;
             }
