@@ -249,6 +249,10 @@ namespace Caldelio
             {
                 this.Rb_Modes_DayNight_Automode.Checked = true;
             }
+            else if ((num & 0x4000L) > 0L)
+            {
+                this.Rb_Modes_DayNight_Holiday.Checked = true;
+            }
             this.CreateAndRegisterVariables(this.setfanmode);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
