@@ -934,6 +934,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
             SetMaskValue(0xFF, 0x00, setpresencemode);
         }
         /// <summary>

@@ -145,6 +145,7 @@ namespace Caldelio
             Rb_Modes_DayNight_NightManual.Checked = false; 
             Rb_Modes_DayNight_Off.Checked = false; 
             Rb_Modes_DayNight_Automode.Checked = false; 
+            Rb_Modes_DayNight_Holiday.Checked = false;
             // Mask 0xFF00 limits the reset to the day/night byte. The low byte of the same
             // register is not touched.
             SetMaskValue(0xFF00, 0x0, setdaynightmode);
@@ -606,14 +607,14 @@ namespace Caldelio
         }
         private void BtModesUserPatternReset_Click(object sender, EventArgs e)
         {
-            // Register 21 holds the selected user pattern in its low byte. It is zeroed before the
-            // radio buttons are cleared.
-            SetMaskValue(0xFF, 0x0, 21);
             RbModesUserPaternSet1.Checked = false;
             RbModesUserPaternSet2.Checked = false ; 
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false; 
             RbModesUserPaternSet5.Checked = false; 
+            // Register 21 holds the selected user pattern in its low byte. It is zeroed after the
+            // radio buttons are cleared.
+            SetMaskValue(0xFF, 0x0, 21);
         }
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
