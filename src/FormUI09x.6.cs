@@ -309,16 +309,12 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The window here is 0.00 < x <= 4.00. Zero makes both sides true and is
-                    // rejected. Values such as 0.3 pass this test even though the message text
-                    // gives 1 as the lower bound.
-                    if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.00 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0.00)
+                    // The window here is the whole numbers 1 to 4 that the message gives.
+                    if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.00) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1.0)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                     {
                         System.Threading.Monitor.Enter(this);
 
                         // The heating curve is not scaled by 100, unlike the temperature fields.
-                        // Convert.ToInt64 rounds to the nearest whole number with ties going to
-                        // even. So 2.5 is sent as 2, 3.5 is sent as 4, and 0.3 is sent as 0.
                         Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));
                         SetValue(value, setheatingcurve);
                         lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -347,13 +343,12 @@ namespace Caldelio
         {
             try
             {
-                // This uses the same 0.00 < x <= 4.00 window as the Return handler.
-                if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.00 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0.00)
+                // This uses the same 1 to 4 window as the Return handler.
+                if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.00) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1.0)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                 {
                     System.Threading.Monitor.Enter(this);
 
-                    // The value is sent rounded to a whole number, with no scaling. For example,
-                    // 3.4 becomes 3.
+                    // The value is sent as a whole number, with no scaling.
                     Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));
                     SetValue(value, setheatingcurve);
                     lastvalue = Tb_Temperature_SetHeatingCurve.Text;
