@@ -144,8 +144,6 @@ namespace Caldelio
 					{
 						Monitor.Enter(this);
 						UInt16 val = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text));
-						// Return writes to register 69, but leaving the box writes the same value
-						// to register 60.
 						SetMaskValue(65535, val, 69);
 						lastvalue = Tb_CO2_CO2set.Text;
 						Monitor.Exit(this);
@@ -173,8 +171,7 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					UInt16 val = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text));
-					// This register differs from the one the Return handler uses for the same box.
-					SetMaskValue(65535, val, 60);
+					SetMaskValue(65535, val, 69);
 					lastvalue = Tb_CO2_CO2set.Text;
 					Monitor.Exit(this);
 				}
