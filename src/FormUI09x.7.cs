@@ -229,7 +229,7 @@ namespace Caldelio
                 {
                     // The lower bound > -0.01 admits 0 and rejects -0.01 and below. A value such
                     // as -0.005 passes, and after scaling it rounds to 0.
-                    if ((System.Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) & (System.Convert.ToDouble(Tb_Humidity_Step1.Text) > -0.01))
+                    if ((System.Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) & (System.Convert.ToDouble(Tb_Humidity_Step1.Text) > -0.01))
                     {
                         System.Threading.Monitor.Enter(this);
                         try
@@ -267,8 +267,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        String messageBoxText = "Only number (0 -> 100)";
-                        String caption = "Only number (0 -> 100)";
+                        String messageBoxText = "Only number (0 -> 2,55)";
+                        String caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons button = MessageBoxButtons.OK;
                         DialogResult result;
                         result = System.Windows.Forms.MessageBox.Show(messageBoxText, caption, button);
@@ -278,8 +278,8 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                String messageBoxText = "Only number (0 -> 100)";
-                String caption = "Only number (0 -> 100)";
+                String messageBoxText = "Only number (0 -> 2,55)";
+                String caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 DialogResult result;
                 result = System.Windows.Forms.MessageBox.Show(messageBoxText, caption, button);
@@ -295,7 +295,7 @@ namespace Caldelio
 		{
             try
             {
-                if ((System.Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) & (System.Convert.ToDouble(Tb_Humidity_Step1.Text) > -0.01))
+                if ((System.Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) & (System.Convert.ToDouble(Tb_Humidity_Step1.Text) > -0.01))
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -319,8 +319,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    String messageBoxText = "Only number (0 -> 100)";
-                    String caption = "Only number (0 -> 100)";
+                    String messageBoxText = "Only number (0 -> 2,55)";
+                    String caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons button = MessageBoxButtons.OK;
                     DialogResult result;
                     result = System.Windows.Forms.MessageBox.Show(messageBoxText, caption, button);
@@ -329,8 +329,8 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                String messageBoxText = "Only number (0 -> 100)";
-                String caption = "Only number (0 -> 100)";
+                String messageBoxText = "Only number (0 -> 2,55)";
+                String caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 DialogResult result;
                 result = System.Windows.Forms.MessageBox.Show(messageBoxText, caption, button);
