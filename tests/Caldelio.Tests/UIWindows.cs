@@ -24,6 +24,17 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x61A8"));
+                // Parity Odd after Even on the serial settings clears the Even bit of register 4.
+                ComboBox parity = w.Get<ComboBox>("Cb_Settings_SerialPort_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(w.Device.Logged("write 4..4 = 0x0001"));
+                parity.SelectedItem = "Odd";
+                Assert.True(w.Device.Logged("write 4..4 = 0x0010"));
+                // Leaving the CO2 set point box writes register 69, as Return does, not register 60.
+                w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
+                w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
+                Assert.Equal(0, w.Device.Count("write 60..60"));
             }
         }
 
@@ -52,6 +63,17 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x8AD0"));
+                // Parity Odd after Even on the serial settings clears the Even bit of register 4.
+                ComboBox parity = w.Get<ComboBox>("Cb_Settings_SerialPort_Parity");
+                parity.SelectedItem = "Even";
+                Assert.True(w.Device.Logged("write 4..4 = 0x0001"));
+                parity.SelectedItem = "Odd";
+                Assert.True(w.Device.Logged("write 4..4 = 0x0010"));
+                // A temperature step of 3 does not fit the low byte of register 56: it is refused.
+                w.Get<TextBox>("Tb_Temperature_Step").Text = "3";
+                w.Raise("Tb_Temperature_Step", "KeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
+                Assert.Equal(0, w.Device.Count("write 56..56"));
             }
         }
 
