@@ -231,7 +231,7 @@ namespace Caldelio {
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
                         longvalue4 = longvalue4 & ~(0x00000002);
-                        longvalue4 = longvalue4 | (8194);
+                        longvalue4 = longvalue4 | (0x0002);
 
                         longvalue4 = longvalue4 & ~(0x00000200);
                         longvalue4 = longvalue4 | (0x0200);
@@ -361,7 +361,7 @@ namespace Caldelio {
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
                         longvalue4 = longvalue4 & ~(0x00000002);
-                        longvalue4 = longvalue4 | (8194);
+                        longvalue4 = longvalue4 | (0x0002);
 
                         longvalue4 = longvalue4 & ~(0x00000200);
                         longvalue4 = longvalue4 | (0x0200);

@@ -526,7 +526,7 @@ namespace Caldelio
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
                         longvalue4 &= ~0x0002L;
-                        longvalue4 |= 0x2002;
+                        longvalue4 |= 0x0002;
                         longvalue4 &= ~0x0200L;
                         longvalue4 |= 0x0200;
                     }
@@ -641,7 +641,7 @@ namespace Caldelio
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
                         longvalue4 &= ~0x0002L;
-                        longvalue4 |= 0x2002;
+                        longvalue4 |= 0x0002;
                         longvalue4 &= ~0x0200L;
                         longvalue4 |= 0x0200;
                     }
