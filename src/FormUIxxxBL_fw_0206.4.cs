@@ -145,12 +145,12 @@ namespace Caldelio
 
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(0x01, 0x11, 4);
+                    SetMaskValue(0x11, 0x01, 4);
                 }
 
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(0x10, 0x11, 4);
+                    SetMaskValue(0x11, 0x10, 4);
                 }
             }
         }
@@ -161,7 +161,7 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(0x00, 0x02, 4);
+                    SetMaskValue(0x02, 0x00, 4);
                 }
 
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")

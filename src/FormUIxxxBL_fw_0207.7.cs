@@ -309,8 +309,8 @@ namespace Caldelio
             if (allowwrite == true)
             {
                 if (Cb_Settings_SerialPort_Parity.Text == "None") { SetMaskValue((long)0x11, 0x0, 4); }
-                if (Cb_Settings_SerialPort_Parity.Text == "Even") { SetMaskValue((long)0x1, 0x11, 4); }
-                if (Cb_Settings_SerialPort_Parity.Text == "Odd") { SetMaskValue((long)0x10, 0x11, 4); }
+                if (Cb_Settings_SerialPort_Parity.Text == "Even") { SetMaskValue((long)0x11, 0x1, 4); }
+                if (Cb_Settings_SerialPort_Parity.Text == "Odd") { SetMaskValue((long)0x11, 0x10, 4); }
             }
         }
         private void Cb_Settings_SerialPort__StopBits_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -319,7 +319,7 @@ namespace Caldelio
 
             if (allowwrite == true)
             {
-                if (Cb_Settings_SerialPort__StopBits.Text == "One") { SetMaskValue((long)0x0, 0x2, 4); }
+                if (Cb_Settings_SerialPort__StopBits.Text == "One") { SetMaskValue((long)0x2, 0x0, 4); }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two") { SetMaskValue((long)0x2, 0x2, 4); }
             }
         }

@@ -569,11 +569,11 @@ namespace Caldelio
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(0x1, 0x11, 4);
+                    SetMaskValue(0x11, 0x1, 4);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(0x10, 0x11, 4);
+                    SetMaskValue(0x11, 0x10, 4);
                 }
             }
         }
@@ -585,7 +585,7 @@ namespace Caldelio
                 // Stop bits use bit 0x2 of register 4. "One" clears it and "Two" sets it.
                 if (this.Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(0x0, 0x2, 4);
+                    SetMaskValue(0x2, 0x0, 4);
                 }
                 if (this.Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
