@@ -302,7 +302,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100.0 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+					if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
 					{
 						Monitor.Enter(this);
 						// Step1 is a byte inside a larger register, so the current value is read
@@ -328,14 +328,14 @@ namespace Caldelio
 					}
 					else
 					{
-						MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+						MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
 						Tb_Humidity_Step1.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+				MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
 				Tb_Humidity_Step1.Text = lastvalue;
 			}
 		}
@@ -344,7 +344,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100.0 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+				if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
 				{
 					Monitor.Enter(this);
 					// Same read, modify and write sequence as the KeyDown handler.
@@ -362,13 +362,13 @@ namespace Caldelio
 				}
 				else
 				{
-					MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+					MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
 					Tb_Humidity_Step1.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+				MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
 				Tb_Humidity_Step1.Text = lastvalue;
 			}
 		}

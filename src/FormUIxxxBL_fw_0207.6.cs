@@ -745,7 +745,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 && Convert.ToDouble(Tb_Humidity_Step1.Text) > -0.01)
+                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 && Convert.ToDouble(Tb_Humidity_Step1.Text) > -0.01)
                     {
                         Monitor.Enter(this);
 
@@ -782,8 +782,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 100)";
-                        string caption = "Only number (0 -> 100)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
 
@@ -795,8 +795,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -809,7 +809,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 && Convert.ToDouble(Tb_Humidity_Step1.Text) > -0.01)
+                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 && Convert.ToDouble(Tb_Humidity_Step1.Text) > -0.01)
                 {
                     Monitor.Enter(this);
 
@@ -836,8 +836,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 100)";
-                    string caption = "Only number (0 -> 100)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
 
@@ -848,8 +848,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 

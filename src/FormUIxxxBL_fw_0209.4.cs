@@ -882,8 +882,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The window test reads the MaxRH box, not the step box.
-                    if ((Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= -0.01))
+                    // The window is -0.01 < x <= 2.55, so the step in hundredths fits one byte.
+                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                     {
                         Monitor.Enter(this);
 
@@ -905,8 +905,6 @@ namespace Caldelio
                         // word. For example, 0.5 becomes 50 = 0x32, which is stored as 0x3200. A
                         // low byte of 0x07 gives 0x3207.
                         step = step * 100;
-                        // The scaled step is not masked to 8 bits. A step above 2.55 gives more
-                        // than 255 and spills into bits above 15.
                         value = value | (Convert.ToInt64(step) <<8);
 
                         // Override writes the merged word back using the attributes read above.
@@ -923,8 +921,8 @@ namespace Caldelio
                         String textinfo;
                         String nic;
 
-                        textinfo = "Only number (0 -> 100)";
-                        nic = "Only number (0 -> 100)";
+                        textinfo = "Only number (0 -> 2,55)";
+                        nic = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(textinfo, nic, buttons);
 
@@ -940,8 +938,8 @@ namespace Caldelio
                 String textinfo;
                 String nic;
 
-                textinfo = "Only number (0 -> 100)";
-                nic = "Only number (0 -> 100)";
+                textinfo = "Only number (0 -> 2,55)";
+                nic = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(textinfo, nic, buttons);
 
@@ -959,7 +957,7 @@ namespace Caldelio
              
                     // This is the same read-modify-write as the Return path, but lastvalue is not
                     // updated afterwards.
-                    if ((Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= -0.01))
+                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                     {
                         Monitor.Enter(this);
 
@@ -985,8 +983,8 @@ namespace Caldelio
                         String textinfo;
                         String nic;
 
-                        textinfo = "Only number (0 -> 100)";
-                        nic = "Only number (0 -> 100)";
+                        textinfo = "Only number (0 -> 2,55)";
+                        nic = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(textinfo, nic, buttons);
 
@@ -1002,8 +1000,8 @@ namespace Caldelio
                 String textinfo;
                 String nic;
 
-                textinfo = "Only number (0 -> 100)";
-                nic = "Only number (0 -> 100)";
+                textinfo = "Only number (0 -> 2,55)";
+                nic = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(textinfo, nic, buttons);
 

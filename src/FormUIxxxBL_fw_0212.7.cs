@@ -611,8 +611,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The same -0.01 to 100 window as the other humidity fields.
-                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+                    // The window is -0.01 < x <= 2.55, so the step in hundredths fits one byte.
+                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                     {
                         Monitor.Enter(this);
                         // Prepares the status item for step1 before it is read and written.
@@ -643,8 +643,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 100)";
-                        string caption = "Only number (0 -> 100)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Humidity_Step1.Text = lastvalue;
@@ -653,8 +653,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Humidity_Step1.Text = lastvalue;
@@ -666,7 +666,7 @@ namespace Caldelio
             try
             {
                 // The same window and read-modify-write as the Enter path.
-                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
+                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                 {
                     Monitor.Enter(this);
                     CreateAndRegisterVariables(step1);
@@ -688,8 +688,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 100)";
-                    string caption = "Only number (0 -> 100)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Humidity_Step1.Text = lastvalue;
@@ -697,8 +697,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Humidity_Step1.Text = lastvalue;

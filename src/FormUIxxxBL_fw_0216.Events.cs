@@ -69,10 +69,10 @@ private void Tb_Humidity_Step1_KeyDown(object sender, KeyEventArgs e)
 	{
 		if(e.KeyCode == Keys.Return)
 		{
-			// The XOR passes only when the value is above -0.01 and at most 100. Above 100 both
+			// The XOR passes only when the value is above -0.01 and at most 2.55. Above 2.55 both
 			// sides are false, and at -0.01 or below both are true, so both cases fall through to
 			// the message.
-			if(Convert.ToDouble(Tb_Humidity_MaxRH.Text)<=100 ^ Convert.ToDouble(Tb_Humidity_MaxRH.Text)<=-0.01 )
+			if(Convert.ToDouble(Tb_Humidity_Step1.Text)<=2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text)<=-0.01 )
 			{
 				Monitor.Enter(this);
 				// The variable for step1 is created and registered, and the item is refreshed from
@@ -88,8 +88,7 @@ private void Tb_Humidity_Step1_KeyDown(object sender, KeyEventArgs e)
 				statusValue &= ~(Int64)0xff00;
 				double stepValue = Convert.ToDouble(Tb_Humidity_Step1.Text);
 				// The entered step is scaled by 100 and placed in bits 8 to 15. For example, 0.5
-				// becomes 50, and 50 << 8 = 12800 (0x3200). The 0xFF00 mask clears only that byte,
-				// so any bits of a scaled value above 255 reach past it after the shift.
+				// becomes 50, and 50 << 8 = 12800 (0x3200).
 				stepValue *= 100;
 				statusValue |=(Int64)(Convert.ToInt64(stepValue)<<8);
 				((CommunicationVariable)mStatus).SetInt64Value(ValueSelection.Requested,statusValue, attributes,ValueTransformation.Scaled);
@@ -99,25 +98,25 @@ private void Tb_Humidity_Step1_KeyDown(object sender, KeyEventArgs e)
 			}
 			else
 			{
-				string message = "Only number (0 -> 100)";
+				string message = "Only number (0 -> 2,55)";
 
-				string title = "Only number (0 -> 100)";
+				string title = "Only number (0 -> 2,55)";
 
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result = MessageBox.Show(message, title, buttons);
-				Tb_Humidity_MaxRH.Text = lastvalue;
+				Tb_Humidity_Step1.Text = lastvalue;
 			}
 		}
 	}
 	catch(Exception)
 	{
-		string message = "Only number (0 -> 100)";
+		string message = "Only number (0 -> 2,55)";
 
-		string title = "Only number (0 -> 100)";
+		string title = "Only number (0 -> 2,55)";
 
 		MessageBoxButtons buttons = MessageBoxButtons.OK;
 		DialogResult result = MessageBox.Show(message, title, buttons);
-		Tb_Humidity_MaxRH.Text = lastvalue;
+		Tb_Humidity_Step1.Text = lastvalue;
 	}
 }
 
@@ -125,7 +124,7 @@ private void Tb_Humidity_Step1_Leave(object sender, EventArgs e)
 {
 	try
 	{
-		if(Convert.ToDouble(Tb_Humidity_MaxRH.Text)<=100 ^ Convert.ToDouble(Tb_Humidity_MaxRH.Text)<=-0.01 )
+		if(Convert.ToDouble(Tb_Humidity_Step1.Text)<=2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text)<=-0.01 )
 		{
 			Monitor.Enter(this);
 			CreateAndRegisterVariables(step1);
@@ -145,24 +144,24 @@ private void Tb_Humidity_Step1_Leave(object sender, EventArgs e)
 		}
 		else
 		{
-			string message = "Only number (0 -> 100)";
+			string message = "Only number (0 -> 2,55)";
 
-			string title = "Only number (0 -> 100)";
+			string title = "Only number (0 -> 2,55)";
 
 			MessageBoxButtons buttons = MessageBoxButtons.OK;
 			DialogResult result = MessageBox.Show(message, title, buttons);
-			Tb_Humidity_MaxRH.Text = lastvalue;
+			Tb_Humidity_Step1.Text = lastvalue;
 		}
 	}
 	catch(Exception)
 	{
-		string message = "Only number (0 -> 100)";
+		string message = "Only number (0 -> 2,55)";
 
-		string title = "Only number (0 -> 100)";
+		string title = "Only number (0 -> 2,55)";
 
 		MessageBoxButtons buttons = MessageBoxButtons.OK;
 		DialogResult result = MessageBox.Show(message, title, buttons);
-		Tb_Humidity_MaxRH.Text = lastvalue;
+		Tb_Humidity_Step1.Text = lastvalue;
 	}
 }
 

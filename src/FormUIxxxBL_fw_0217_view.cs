@@ -90,9 +90,9 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
 
-                    // The XOR of the two comparisons is true only for -0.01 < x <= 100. A value at
+                    // The XOR of the two comparisons is true only for -0.01 < x <= 2.55. A value at
                     // or below -0.01 makes both sides true, which gives false and rejects it.
-                    if (Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= -0.01)
+                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                     {
 
                         Monitor.Enter(this);
@@ -128,14 +128,14 @@ namespace Caldelio
                     else
                     {
 
-                        string messageBoxText = "Only number (0 -> 100)";
-                        string caption = "Only number (0 -> 100)";
+                        string messageBoxText = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons button = MessageBoxButtons.OK;
                         DialogResult result;
 
                         result = MessageBox.Show(messageBoxText, caption, button);
 
-                        Tb_Humidity_MaxRH.Text = lastvalue;
+                        Tb_Humidity_Step1.Text = lastvalue;
 
                     }
 
@@ -144,14 +144,14 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string messageBoxText = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string messageBoxText = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 DialogResult result;
 
                 result = MessageBox.Show(messageBoxText, caption, button);
 
-                Tb_Humidity_MaxRH.Text = lastvalue;
+                Tb_Humidity_Step1.Text = lastvalue;
 
             }
         }
@@ -165,7 +165,7 @@ namespace Caldelio
             try
             {
 
-                if (Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= -0.01)
+                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                 {
 
                     Monitor.Enter(this);
@@ -191,27 +191,27 @@ namespace Caldelio
                 else
                 {
 
-                    string messageBoxText = "Only number (0 -> 100)";
-                    string caption = "Only number (0 -> 100)";
+                    string messageBoxText = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons button = MessageBoxButtons.OK;
                     DialogResult result;
 
                     result = MessageBox.Show(messageBoxText, caption, button);
 
-                    Tb_Humidity_MaxRH.Text = lastvalue;
+                    Tb_Humidity_Step1.Text = lastvalue;
 
                 }
             }
             catch (Exception ex)
             {
-                string messageBoxText = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string messageBoxText = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 DialogResult result;
 
                 result = MessageBox.Show(messageBoxText, caption, button);
 
-                Tb_Humidity_MaxRH.Text = lastvalue;
+                Tb_Humidity_Step1.Text = lastvalue;
 
             }
 

@@ -81,9 +81,8 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     // The XOR is true only when the first test holds and the second fails, so the
-                    // gate accepts values above -0.01 up to 100. The value tested comes from
-                    // Tb_Humidity_MaxRH.
-                    if (Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= -0.01)
+                    // gate accepts values above -0.01 up to 2.55.
+                    if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                     {
                         Monitor.Enter(this);
                         // Registers step1 before the read, so the read-modify-write below targets
@@ -112,25 +111,25 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 100)";
-                        string caption = "Only number (0 -> 100)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
 
                         result = MessageBox.Show(message, caption, buttons);
-                        Tb_Humidity_MaxRH.Text = lastvalue;
+                        Tb_Humidity_Step1.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
                 result = MessageBox.Show(message, caption, buttons);
-                Tb_Humidity_MaxRH.Text = lastvalue;
+                Tb_Humidity_Step1.Text = lastvalue;
             }
         }
 
@@ -142,8 +141,8 @@ namespace Caldelio
         {
             try
             {
-                // Uses the same window as the KeyDown gate: above -0.01 up to 100.
-                if (Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= 100 ^ Convert.ToDouble(Tb_Humidity_MaxRH.Text) <= -0.01)
+                // Uses the same window as the KeyDown gate: above -0.01 up to 2.55.
+                if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                 {
                     Monitor.Enter(this);
                     CreateAndRegisterVariables(step1);
@@ -160,25 +159,25 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 100)";
-                    string caption = "Only number (0 -> 100)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
 
                     result = MessageBox.Show(message, caption, buttons);
-                    Tb_Humidity_MaxRH.Text = lastvalue;
+                    Tb_Humidity_Step1.Text = lastvalue;
                 }
 
             }
             catch (Exception)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
                 result = MessageBox.Show(message, caption, buttons);
-                Tb_Humidity_MaxRH.Text = lastvalue;
+                Tb_Humidity_Step1.Text = lastvalue;
             }
         }
 

@@ -369,8 +369,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The range rule is above -0.01 and up to 100.
-                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
+                    // The range rule is above -0.01 and up to 2.55, so the step in hundredths fits one byte.
+                    if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                     {
                         Monitor.Enter(this);
 
@@ -398,8 +398,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> 100)";
-                        string caption = "Only number (0 -> 100)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult resultservice;
                         resultservice = MessageBox.Show(message, caption, buttons);
@@ -409,8 +409,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult resultservice;
                 resultservice = MessageBox.Show(message, caption, buttons);
@@ -424,7 +424,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
+                if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                 {
                     Monitor.Enter(this);
                     // This does the same read-modify-write as the Return-key path. It keeps the
@@ -444,8 +444,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (0 -> 100)";
-                    string caption = "Only number (0 -> 100)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult resultservice;
                     resultservice = MessageBox.Show(message, caption, buttons);
@@ -454,8 +454,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (0 -> 100)";
-                string caption = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult resultservice;
                 resultservice = MessageBox.Show(message, caption, buttons);
