@@ -188,7 +188,7 @@ namespace Caldelio
 				if((Convert.ToDouble(Tb_CO2_CO2set.Text) <= 65535) ^ Convert.ToDouble(Tb_CO2_CO2set.Text) < 0){
 					Monitor.Enter(this);
 					ushort TempValue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text));		
-					SetMaskValue(0xffff, TempValue, 60);		
+					SetMaskValue(0xffff, TempValue, 69);		
 					lastvalue = Tb_CO2_CO2set.Text;
 					Monitor.Exit(this);
 				}else{

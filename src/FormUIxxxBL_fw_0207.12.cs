@@ -572,8 +572,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     UInt16 register201value = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text));
-                    // On leaving the box, the setpoint goes to register 60.
-                    SetMaskValue(0xffff, register201value, 60);
+                    // On leaving the box, the setpoint goes to register 69.
+                    SetMaskValue(0xffff, register201value, 69);
                     lastvalue = Tb_CO2_CO2set.Text;
                     Monitor.Exit(this);
                 }

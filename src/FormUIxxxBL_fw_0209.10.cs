@@ -544,7 +544,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// On focus loss the setpoint is written to register 60, not register 69 as on Return.
+        /// On focus loss the setpoint is written to register 69, as on Return.
         /// </summary>
         private void Tb_CO2_CO2set_Leave(object sender, EventArgs e)
         {
@@ -554,7 +554,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     UInt16 newvalue = (UInt16)Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2set.Text));
-                    this.SetMaskValue(0xFFFF, newvalue, 60);
+                    this.SetMaskValue(0xFFFF, newvalue, 69);
                     this.lastvalue = Tb_CO2_CO2set.Text;
                     Monitor.Exit(this);
                 }

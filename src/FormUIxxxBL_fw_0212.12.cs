@@ -470,8 +470,7 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
 
                     UInt16 file2high = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text));
-                    // This path writes register 60, while the Enter path writes register 69.
-                    SetMaskValue(65535, file2high, 60);
+                    SetMaskValue(65535, file2high, 69);
                     lastvalue = Tb_CO2_CO2set.Text;
                     System.Threading.Monitor.Exit(this);
                 }

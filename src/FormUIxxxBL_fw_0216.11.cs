@@ -727,8 +727,8 @@ namespace Caldelio
             {
                Monitor.Enter(this);
                ushort TempData = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text)));
-               // On focus loss the setpoint is written to register 60.
-               SetMaskValue(65535,TempData,60);
+               // On focus loss the setpoint is written to register 69.
+               SetMaskValue(65535,TempData,69);
                this.lastvalue = this.Tb_CO2_CO2set.Text;
                Monitor.Exit(this);
             }

@@ -699,8 +699,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_CO2_CO2set.Text) <= 65535) & (Convert.ToDouble(Tb_CO2_CO2set.Text) >= 0))
                 {
                     Monitor.Enter(this);
-                    // The focus-leave path writes register 60.
-                    SetMaskValue(unchecked((ushort) -1), (ushort) (Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text))), 60);
+                    // The focus-leave path writes register 69.
+                    SetMaskValue(unchecked((ushort) -1), (ushort) (Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text))), 69);
                     lastvalue = Tb_CO2_CO2set.Text;
                     Monitor.Exit(this);
                 }

@@ -542,9 +542,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     UInt16 value = Convert.ToUInt16(Convert.ToDouble(Tb_CO2_CO2set.Text));
-                    // The Leave path writes register 60, so the target register depends on how the
-                    // edit was committed.
-                    SetMaskValue(0xffff, value, 60);
+                    SetMaskValue(0xffff, value, 69);
                     lastvalue = Tb_CO2_CO2set.Text;
                     System.Threading.Monitor.Exit(this);
                 }

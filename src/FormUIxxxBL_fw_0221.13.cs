@@ -148,8 +148,6 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         ushort reg = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text)));
-                        // This handler and the Leave handler below pass different register
-                        // numbers, 69 here and 60 there.
                         SetMaskValue(65535, reg, 69);
                         lastvalue = Tb_CO2_CO2set.Text;
                         Monitor.Exit(this);
@@ -183,7 +181,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     ushort reg = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2set.Text)));
-                    SetMaskValue(65535, reg, 60);
+                    SetMaskValue(65535, reg, 69);
                     lastvalue = Tb_CO2_CO2set.Text;
                     Monitor.Exit(this);
                 }
