@@ -235,19 +235,19 @@ namespace Caldelio
 			// checks if the input is within the specified limits before inserting it
 			try{
 				if(e.KeyCode == Keys.Return){
-					if((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0){
+					if((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0){
 						Monitor.Enter(this);
 						long TempValue = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));		
 						SetMaskValue(0xff, TempValue, 5);		
 						lastvalue = Tb_CO2_CO2Hysteresis.Text;
 						Monitor.Exit(this);
 					}else{
-						MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", MessageBoxButtons.OK);
+						MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
 						Tb_CO2_CO2Hysteresis.Text = lastvalue;							
 					}
 				}		
 			}catch(Exception err){
-				MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", MessageBoxButtons.OK);
+				MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
 				Tb_CO2_CO2Hysteresis.Text = lastvalue;
 			}
 		}
@@ -256,18 +256,18 @@ namespace Caldelio
 			// takes the input from the Tb box and insert it in the reg
 			// checks if the input is within the specified limits before inserting it
 			try{
-				if((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0){
+				if((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0){
 					Monitor.Enter(this);
 					long TempValue = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));		
 					SetMaskValue(0xff, TempValue, 5);		
 					lastvalue = Tb_CO2_CO2Hysteresis.Text;
 					Monitor.Exit(this);
 				}else{
-					MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", MessageBoxButtons.OK);
+					MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
 					Tb_CO2_CO2Hysteresis.Text = lastvalue;							
 				}
 			}catch(Exception err){
-				MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", MessageBoxButtons.OK);
+				MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
 				Tb_CO2_CO2Hysteresis.Text = lastvalue;
 			}
 		}

@@ -628,8 +628,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepted values run from 0 to 32767.
-                    if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) ^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0))
+                    // Accepted values run from 0 to 255.
+                    if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) ^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0))
                     {
                         Monitor.Enter(this);
                         Int64 register5value = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
@@ -644,8 +644,8 @@ namespace Caldelio
                         string sMsg, sTitle;
                         MessageBoxButtons btns;
                         DialogResult hResult;
-                        sMsg = "Only number (0 -> +32767)";
-                        sTitle = "Only number (0 -> +32767)";
+                        sMsg = "Only number (0 -> 255)";
+                        sTitle = "Only number (0 -> 255)";
                         btns = MessageBoxButtons.OK;
                         hResult = MessageBox.Show(sMsg, sTitle, btns);
                         Tb_CO2_CO2Hysteresis.Text = lastvalue;
@@ -657,8 +657,8 @@ namespace Caldelio
                 string sMsg, sTitle;
                 MessageBoxButtons btns;
                 DialogResult hResult;
-                sMsg = "Only number (0 -> +32767)";
-                sTitle = "Only number (0 -> +32767)";
+                sMsg = "Only number (0 -> 255)";
+                sTitle = "Only number (0 -> 255)";
                 btns = MessageBoxButtons.OK;
                 hResult = MessageBox.Show(sMsg, sTitle, btns);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;
@@ -672,7 +672,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) ^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0))
+                if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) ^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0))
                 {
                     Monitor.Enter(this);
                     Int64 register5value = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
@@ -685,8 +685,8 @@ namespace Caldelio
                     string sMsg, sTitle;
                     MessageBoxButtons btns;
                     DialogResult hResult;
-                    sMsg = "Only number (0 -> +32767)";
-                    sTitle = "Only number (0 -> +32767)";
+                    sMsg = "Only number (0 -> 255)";
+                    sTitle = "Only number (0 -> 255)";
                     btns = MessageBoxButtons.OK;
                     hResult = MessageBox.Show(sMsg, sTitle, btns);
                     Tb_CO2_CO2Hysteresis.Text = lastvalue;
@@ -697,8 +697,8 @@ namespace Caldelio
                 string sMsg, sTitle;
                 MessageBoxButtons btns;
                 DialogResult hResult;
-                sMsg = "Only number (0 -> +32767)";
-                sTitle = "Only number (0 -> +32767)";
+                sMsg = "Only number (0 -> 255)";
+                sTitle = "Only number (0 -> 255)";
                 btns = MessageBoxButtons.OK;
                 hResult = MessageBox.Show(sMsg, sTitle, btns);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;

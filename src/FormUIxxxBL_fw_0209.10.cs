@@ -613,8 +613,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts 0 through 32767, with the same XOR pattern as the unsigned fields.
-                    if ((Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) <= 32767 ^ Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) < 0))
+                    // Accepts 0 through 255, with the same XOR pattern as the unsigned fields.
+                    if ((Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) <= 255 ^ Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) < 0))
                     {
                         Monitor.Enter(this);
                         Int64 newvalue = (Int64)Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text));
@@ -627,8 +627,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        String message = "Only number (0 -> +32767)";
-                        string caption = ("Only number (0 -> +32767)");
+                        String message = "Only number (0 -> 255)";
+                        string caption = ("Only number (0 -> 255)");
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, caption, buttons);
@@ -638,8 +638,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                String message = "Only number (0 -> +32767)";
-                string caption = ("Only number (0 -> +32767)");
+                String message = "Only number (0 -> 255)";
+                string caption = ("Only number (0 -> 255)");
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -654,7 +654,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) <= 32767 ^ Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) < 0))
+                if ((Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) <= 255 ^ Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) < 0))
                 {
                     Monitor.Enter(this);
                     Int64 newvalue = (Int64)Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text));
@@ -664,8 +664,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    String message = "Only number (0 -> +32767)";
-                    string caption = ("Only number (0 -> +32767)");
+                    String message = "Only number (0 -> 255)";
+                    string caption = ("Only number (0 -> 255)");
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, caption, buttons);
@@ -674,8 +674,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                String message = "Only number (0 -> +32767)";
-                string caption = ("Only number (0 -> +32767)");
+                String message = "Only number (0 -> 255)";
+                string caption = ("Only number (0 -> 255)");
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);

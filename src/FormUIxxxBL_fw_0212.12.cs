@@ -533,8 +533,8 @@ namespace Caldelio
             {
                 if ((e.KeyCode == System.Windows.Forms.Keys.Return))
                 {
-                    // The XOR accepts 0 to 32767 inclusive.
-                    if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767 ^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0)))
+                    // The XOR accepts 0 to 255 inclusive.
+                    if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255 ^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0)))
                     {
                         System.Threading.Monitor.Enter(this);
                         // The value is written under mask 255, so only the low byte of register 5
@@ -547,8 +547,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (0 -> +32767)";
-                        string title = "Only number (0 -> +32767)";
+                        string message = "Only number (0 -> 255)";
+                        string title = "Only number (0 -> 255)";
                         System.Windows.Forms.MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = System.Windows.Forms.MessageBox.Show(message, title, buttons);
@@ -558,8 +558,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (0 -> +32767)";
-                string title = "Only number (0 -> +32767)";
+                string message = "Only number (0 -> 255)";
+                string title = "Only number (0 -> 255)";
                 System.Windows.Forms.MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = System.Windows.Forms.MessageBox.Show(message, title, buttons);
@@ -574,7 +574,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767 ^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0)))
+                if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255 ^ (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0)))
                 {
                     System.Threading.Monitor.Enter(this);
                     
@@ -585,8 +585,8 @@ namespace Caldelio
                 }
                 else
                 {                    
-                    string message = "Only number (0 -> +32767)";
-                    string title = "Only number (0 -> +32767)";
+                    string message = "Only number (0 -> 255)";
+                    string title = "Only number (0 -> 255)";
                     System.Windows.Forms.MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = System.Windows.Forms.MessageBox.Show(message, title, buttons);
@@ -595,8 +595,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (0 -> +32767)";
-                string title = "Only number (0 -> +32767)";
+                string message = "Only number (0 -> 255)";
+                string title = "Only number (0 -> 255)";
                 System.Windows.Forms.MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = System.Windows.Forms.MessageBox.Show(message, title, buttons);

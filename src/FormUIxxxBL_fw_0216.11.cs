@@ -786,8 +786,8 @@ namespace Caldelio
 			{
             if(e.KeyCode == Keys.Return)
             {
-               // The range check allows up to 32767, but the write below uses mask 255.
-               if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767)&(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
+               // The range check allows up to 255, the mask of the write below.
+               if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255)&(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
                {
                   Monitor.Enter(this);
                   // Rounded to a whole number, so 10.5 becomes 10 and 11.5 becomes 12.
@@ -799,8 +799,8 @@ namespace Caldelio
                }
                else
                {
-                  String sMessageBoxText = "Only number (0 -> +32767)";
-                  String sMessageBoxCaption = "Only number (0 -> +32767)";
+                  String sMessageBoxText = "Only number (0 -> 255)";
+                  String sMessageBoxCaption = "Only number (0 -> 255)";
                   MessageBoxButtons buttons = MessageBoxButtons.OK;
                   System.Windows.Forms.DialogResult result;
                   result = System.Windows.Forms.MessageBox.Show(sMessageBoxText, sMessageBoxCaption, buttons);
@@ -811,8 +811,8 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				String sMessageBoxText = "Only number (0 -> +32767)";
-            String sMessageBoxCaption = "Only number (0 -> +32767)";
+				String sMessageBoxText = "Only number (0 -> 255)";
+            String sMessageBoxCaption = "Only number (0 -> 255)";
             MessageBoxButtons buttons = MessageBoxButtons.OK;
             System.Windows.Forms.DialogResult result;
             result = System.Windows.Forms.MessageBox.Show(sMessageBoxText, sMessageBoxCaption, buttons);
@@ -824,7 +824,7 @@ namespace Caldelio
 		{
 			try
 			{
-            if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767)&(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
+            if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255)&(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
             {
                Monitor.Enter(this);
                // Same rounding and mask as the KeyDown path.
@@ -835,8 +835,8 @@ namespace Caldelio
             }
             else
             {
-               String sMessageBoxText = "Only number (0 -> +32767)";
-               String sMessageBoxCaption = "Only number (0 -> +32767)";
+               String sMessageBoxText = "Only number (0 -> 255)";
+               String sMessageBoxCaption = "Only number (0 -> 255)";
                MessageBoxButtons buttons = MessageBoxButtons.OK;
                System.Windows.Forms.DialogResult result;
                result = System.Windows.Forms.MessageBox.Show(sMessageBoxText, sMessageBoxCaption, buttons);
@@ -846,8 +846,8 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				String sMessageBoxText = "Only number (0 -> +32767)";
-            String sMessageBoxCaption = "Only number (0 -> +32767)";
+				String sMessageBoxText = "Only number (0 -> 255)";
+            String sMessageBoxCaption = "Only number (0 -> 255)";
             MessageBoxButtons buttons = MessageBoxButtons.OK;
             System.Windows.Forms.DialogResult result;
             result = System.Windows.Forms.MessageBox.Show(sMessageBoxText, sMessageBoxCaption, buttons);

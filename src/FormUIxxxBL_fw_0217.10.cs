@@ -751,7 +751,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Accepts 0 to 32767 and writes register 5 under the 0xFF mask.
+        /// Accepts 0 to 255 and writes register 5 under the 0xFF mask.
         /// </summary>
         private void Tb_CO2_CO2Hysteresis_KeyDown(object sender, KeyEventArgs e)
         {
@@ -759,7 +759,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) &
+                    if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) &
                         (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
                     {
                         Monitor.Enter(this);
@@ -773,8 +773,8 @@ namespace Caldelio
                     else
                     {
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult dialogResult = MessageBox.Show("Only number (0 -> +32767)",
-                            "Only number (0 -> +32767)", buttons);
+                        DialogResult dialogResult = MessageBox.Show("Only number (0 -> 255)",
+                            "Only number (0 -> 255)", buttons);
                         Tb_CO2_CO2Hysteresis.Text = lastvalue;
                     }
                 }
@@ -782,7 +782,7 @@ namespace Caldelio
             catch (Exception ex)
             {
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)",
+                DialogResult dialogResult = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)",
                     buttons);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;
             }
@@ -795,7 +795,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767) &
+                if ((Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255) &
                     (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0))
                 {
                     Monitor.Enter(this);
@@ -807,15 +807,15 @@ namespace Caldelio
                 else
                 {
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show("Only number (0 -> +32767)",
-                        "Only number (0 -> +32767)", buttons);
+                    DialogResult dialogResult = MessageBox.Show("Only number (0 -> 255)",
+                        "Only number (0 -> 255)", buttons);
                     Tb_CO2_CO2Hysteresis.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)",
+                DialogResult dialogResult = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)",
                     buttons);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;
             }

@@ -577,7 +577,7 @@ namespace Caldelio
 
         private void Tb_CO2_CO2Hysteresis_Enter(object sender, EventArgs e) { lastvalue = Tb_CO2_CO2Hysteresis.Text; }
         /// <summary>
-        /// The hysteresis box accepts 0 to 32767, but the write uses mask 0x00ff on register 5.
+        /// The hysteresis box accepts 0 to 255, the mask 0x00ff of the write on register 5.
         /// </summary>
         private void Tb_CO2_CO2Hysteresis_KeyDown(object sender, KeyEventArgs e)
         {
@@ -586,7 +586,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     // Negative values are rejected. The upper bound matches signed 16-bit.
-                    if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767 && Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0)
+                    if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255 && Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
@@ -598,14 +598,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_CO2_CO2Hysteresis.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;
             }
         }
@@ -617,7 +617,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767 && Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0)
+                if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255 && Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
@@ -627,13 +627,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    System.Windows.Forms.MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", System.Windows.Forms.MessageBoxButtons.OK);
+                    System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", System.Windows.Forms.MessageBoxButtons.OK);
                     Tb_CO2_CO2Hysteresis.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Only number (0 -> +32767)", "Only number (0 -> +32767)", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;
             }
         }

@@ -237,8 +237,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The XOR accepts exactly 0 to 32767.
-                    if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767 ^
+                    // The XOR accepts exactly 0 to 255.
+                    if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255 ^
                         Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0)
                     {
                         Monitor.Enter(this);
@@ -252,8 +252,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        var message = "Only number (0 -> +32767)";
-                        var caption = "Only number (0 -> +32767)";
+                        var message = "Only number (0 -> 255)";
+                        var caption = "Only number (0 -> 255)";
                         var buttons = MessageBoxButtons.OK;
                         var result = MessageBox.Show(message, caption, buttons);
                         Tb_CO2_CO2Hysteresis.Text = lastvalue;
@@ -263,8 +263,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                var message = "Only number (0 -> +32767)";
-                var caption = "Only number (0 -> +32767)";
+                var message = "Only number (0 -> 255)";
+                var caption = "Only number (0 -> 255)";
                 var buttons = MessageBoxButtons.OK;
                 var result = MessageBox.Show(message, caption, buttons);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;
@@ -275,7 +275,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 32767 ^
+                if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255 ^
                     Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0)
                 {
                     Monitor.Enter(this);
@@ -286,8 +286,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    var message = "Only number (0 -> +32767)";
-                    var caption = "Only number (0 -> +32767)";
+                    var message = "Only number (0 -> 255)";
+                    var caption = "Only number (0 -> 255)";
                     var buttons = MessageBoxButtons.OK;
                     var result = MessageBox.Show(message, caption, buttons);
                     Tb_CO2_CO2Hysteresis.Text = lastvalue;
@@ -296,8 +296,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                var message = "Only number (0 -> +32767)";
-                var caption = "Only number (0 -> +32767)";
+                var message = "Only number (0 -> 255)";
+                var caption = "Only number (0 -> 255)";
                 var buttons = MessageBoxButtons.OK;
                 var result = MessageBox.Show(message, caption, buttons);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;
