@@ -219,9 +219,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    // Only the upper bound of 2 is tested here. A fractional entry such as 1.5
+                    // Both bounds, 0 and 2, are tested here. A fractional entry such as 1.5
                     // passes this test and is then rounded by Convert.ToInt64.
-                    if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         // Show places forms the low byte and set places the high byte. For
@@ -270,7 +270,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -324,7 +324,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -369,7 +369,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -804,7 +804,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -850,7 +850,7 @@ namespace Caldelio
 
             try
             {
-                if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -905,7 +905,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));

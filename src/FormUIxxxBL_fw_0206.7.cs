@@ -31,9 +31,9 @@ namespace Caldelio
 		{
 			try
 			{
-				// This accepts any number up to 2.0. The value is truncated to a whole number by
+				// This accepts any number from 0 to 2.0. The value is truncated to a whole number by
 				// the short casts below.
-				if (Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0)
+				if (Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0)
 				{
 					// The lock on the form is held only around the write and the lastvalue update.
 					Monitor.Enter(this);
@@ -371,9 +371,9 @@ namespace Caldelio
 		{
 			try
 			{
-				// This accepts any number up to 2.0, and the same packed word is built from both
+				// This accepts any number from 0 to 2.0, and the same packed word is built from both
 				// Rem2 place fields. Editing either field rewrites both bytes at decplaces5.
-				if (e.KeyCode == Keys.Return && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+				if (e.KeyCode == Keys.Return && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -407,7 +407,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+				if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -443,7 +443,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (e.KeyCode == Keys.Return && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+				if (e.KeyCode == Keys.Return && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					// Although SetPlace is the field being edited, ShowPlace is still read for the
@@ -477,7 +477,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+				if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));

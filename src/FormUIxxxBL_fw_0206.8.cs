@@ -80,9 +80,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper bound is checked, and only for this box. The set-places box
+                    // Both bounds are checked, and only for this box. The set-places box
                     // is read as it currently stands.
-                    if ((Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -162,7 +162,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -241,7 +241,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -298,7 +298,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -742,7 +742,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -797,7 +797,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -858,7 +858,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -912,7 +912,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
 

@@ -495,7 +495,7 @@ namespace Caldelio
 		
 		
 		/// <summary>
-		/// Only an upper bound of 2 is checked here. The value is written with SetValue, not
+		/// Both bounds, 0 and 2, are checked here. The value is written with SetValue, not
 		/// through a mask.
 		/// </summary>
 		void TbTPGTimeDecPlaces_Leave(object sender, EventArgs e)
@@ -503,7 +503,7 @@ namespace Caldelio
 			// takes the input from the Tb box and insert it in the reg
 			// checks if the input is within the specified limits before inserting it
 			try{
-				if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2){
+				if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0){
 					Monitor.Enter(this);
 					short TempValue = (short)Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)));
 					SetValue((TempValue) , 55);
@@ -524,7 +524,7 @@ namespace Caldelio
 			// checks if the input is within the specified limits before inserting it
 			try{
 				if(e.KeyCode == Keys.Return){ 
-					if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2){
+					if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0){
 						Monitor.Enter(this);
 						short TempValue = (short)Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)));
 						SetValue((TempValue) , 55);

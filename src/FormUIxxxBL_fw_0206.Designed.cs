@@ -170,8 +170,8 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// Only the upper bound of 2 is checked here.
-					if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2.0)
+					// Both bounds, 0 and 2, are checked here.
+					if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						// Both fields are read because they share one register.
@@ -202,7 +202,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2.0)
+				if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					// Same packing as the KeyDown handler, so the field that did not change is
@@ -238,7 +238,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2.0)
+					if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						// Same register as DecShowPlace, with DecSetPlaces in the high byte and
@@ -268,7 +268,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2.0)
+				if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					// Reads both fields so that the DecShowPlace byte is sent along with this one.

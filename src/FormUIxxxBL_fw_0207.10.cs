@@ -154,9 +154,9 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Enter)
 				{
-					// Only the upper bound of 2 is checked here. The text must parse as a number,
+					// Both bounds, 0 and 2, are checked here. The text must parse as a number,
 					// or the catch block restores it.
-					if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+					if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 
@@ -206,7 +206,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+				if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					
@@ -259,7 +259,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Enter)
 				{
-					if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+					if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 
@@ -327,7 +327,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					
@@ -725,7 +725,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Enter)
 				{
-					if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+					if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 
@@ -772,7 +772,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					
@@ -822,7 +822,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Enter)
 				{
-					if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+					if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 
@@ -866,7 +866,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					

@@ -317,8 +317,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The only check is the upper bound of 2.
-                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2.0)
+                    // The only check is the range 0 to 2.
+                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Convert.ToInt64(double) rounds to the nearest integer, with halves going
@@ -378,7 +378,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -432,7 +432,7 @@ namespace Caldelio
                 {
                     // Same combined write as the ShowPlace handlers, with the roles of the two
                     // boxes unchanged: SetPlace is always the high byte.
-                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -468,7 +468,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));

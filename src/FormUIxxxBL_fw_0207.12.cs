@@ -22,7 +22,7 @@ namespace Caldelio
                     // Both place boxes are read again so that one register write always carries
                     // the current value of both halves. Only the box being edited is range-checked
                     // here.
-                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Convert.ToInt64 on a double rounds to the nearest whole number, and
@@ -74,7 +74,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
 
@@ -128,7 +128,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -171,7 +171,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
 

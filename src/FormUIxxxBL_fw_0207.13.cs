@@ -186,9 +186,9 @@ namespace Caldelio
 	{
         try
         {
-            // Only an upper bound of 2 is checked here. Text that does not parse throws and is
+            // Both bounds, 0 and 2, are checked here. Text that does not parse throws and is
             // handled by the catch below.
-            if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+            if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
             {
                 Monitor.Enter(this);
                 Int16 value16;
@@ -237,7 +237,7 @@ namespace Caldelio
         {
             if (e.KeyCode == Keys.Return)
             {
-            if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+            if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
             {
                 Monitor.Enter(this);
                 Int16 value16;

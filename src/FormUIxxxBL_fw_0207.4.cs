@@ -479,9 +479,9 @@ namespace Caldelio
 		{
 			try {
 				if (e.KeyCode == Keys.Return) {
-					// The check here is only an upper bound of 2 on this box. The other box's text
+					// The check here is only a range of 0 to 2 on this box. The other box's text
 					// is parsed below without a range check.
-					if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2) {
+					if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) {
 						System.Threading.Monitor.Enter(this);
 
 						// Fractions are rounded by Convert.ToInt64 before the narrowing cast to
@@ -520,7 +520,7 @@ namespace Caldelio
 			try {
 				// Same packing as KeyDown: set places in the high byte, show places in the low
 				// byte.
-				if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2) {
+				if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) {
 					System.Threading.Monitor.Enter(this);
 					Int16 decshowplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
 					Int16 decsetplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
@@ -556,7 +556,7 @@ namespace Caldelio
 			try {
 				if (e.KeyCode == Keys.Return) {
 					// Only this box is range-checked. DecShowPlace is taken as it currently reads.
-					if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2) {
+					if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0) {
 						System.Threading.Monitor.Enter(this);
 
 						// Both boxes are read again here, so a non-numeric DecShowPlace also ends
@@ -591,7 +591,7 @@ namespace Caldelio
 			try {
 				// Same packing as the other decimal-place handlers, with set places in the high
 				// byte.
-				if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2) {
+				if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0) {
 					System.Threading.Monitor.Enter(this);
 					Int16 decshowplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
 					Int16 decsetplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));

@@ -529,7 +529,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Show places is accepted only up to 2. The check has no lower bound.
+        /// Show places is accepted from 0 to 2.
         /// </summary>
         private void Tb_Humidity_DecShowPlace_Enter(object sender, EventArgs e)
         {
@@ -542,7 +542,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
 
@@ -593,7 +593,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
 
@@ -645,7 +645,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                     {
                         Monitor.Enter(this);
 
@@ -692,7 +692,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                 {
                     Monitor.Enter(this);
 

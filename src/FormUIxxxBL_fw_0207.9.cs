@@ -531,9 +531,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound of 2 is tested. Fractions such as 1.5 pass the test and
+                    // Both bounds, 0 and 2, are tested. Fractions such as 1.5 pass the test and
                     // are then rounded.
-                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short vysledek = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text))));
@@ -572,8 +572,8 @@ namespace Caldelio
         {
             try
             {
-                // Same rule as KeyDown: the value must be at most 2.
-                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                // Same rule as KeyDown: the value must be from 0 to 2.
+                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short vysledek = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text))));
@@ -615,8 +615,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // SetPlace is only checked against the upper bound of 2.
-                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                    // SetPlace is only checked against the range 0 to 2.
+                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short vysledek = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text))));
@@ -653,7 +653,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
 

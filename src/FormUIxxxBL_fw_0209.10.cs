@@ -17,7 +17,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
                     {
                         // Locking on the form serialises this write with any other code that locks
                         // the same form object.
@@ -77,7 +77,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short tmpShow = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -127,7 +127,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // ShowPlace is reread from its box so its low byte is preserved when only
@@ -170,7 +170,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short tmpShow = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));

@@ -148,9 +148,9 @@ namespace Caldelio
         {
             try
             {
-                // Only an upper limit is checked here. A negative number passes this test and is
+                // Both limits, 0 and 2, are checked here. A number that passes this test is
                 // cast to short unchanged.
-                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text ) <=2)
+                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text ) <=2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text ) >= 0)
                 {
 
                     Monitor.Enter(this);
@@ -189,7 +189,7 @@ namespace Caldelio
 
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
                     {
 
                         Monitor.Enter(this);

@@ -628,9 +628,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The shared register is built only when this upper-bound check passes. A
+                    // The shared register is built only when this range check passes. A
                     // value that does not parse throws before it.
-                    if ((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         // The show count goes in the low byte. The other box's text is parsed as
@@ -693,7 +693,7 @@ namespace Caldelio
             try
             {
                 
-                    if ((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         short v2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -758,7 +758,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         short v2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -818,7 +818,7 @@ namespace Caldelio
             try
             {
                 
-                    if ((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         short v2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));

@@ -546,9 +546,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper bound is tested here, so a negative count or a fraction such
+                    // Both bounds are tested here, so a fraction such
                     // as 1.5 passes this check; the cast to Int16 then uses the rounded value.
-                    if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)) <= 2)
+                    if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -596,7 +596,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)) <= 2)
+                if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -642,7 +642,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text)) <= 2)
+                    if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text)) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -683,7 +683,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text)) <= 2)
+                if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text)) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
 

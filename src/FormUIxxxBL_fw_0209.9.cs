@@ -143,10 +143,10 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound is checked here. The place count is then truncated to a
+                    // Both bounds are checked here. The place count is then truncated to a
                     // short, and the current culture decides whether a decimal separator is
                     // accepted.
-                    if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Both place counts share one register, so the other box is read as well.
@@ -184,7 +184,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -218,7 +218,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -261,7 +261,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));

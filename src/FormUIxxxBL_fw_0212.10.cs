@@ -19,7 +19,7 @@ namespace Caldelio
                 // unvalidated until the box is left.
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Convert.ToInt64 rounds the parsed double to the nearest whole number
@@ -69,7 +69,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
@@ -117,7 +117,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // The show-places box supplies the low byte, read from its current text.
@@ -173,7 +173,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
@@ -557,7 +557,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -595,7 +595,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -642,7 +642,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -679,7 +679,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));

@@ -204,9 +204,9 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return)
 				{
 					long value = 0L;
-					// Only the upper bound is tested here. Convert.ToInt64 then rounds any
+					// Both bounds are tested here. Convert.ToInt64 then rounds any
 					// fraction to a whole number before packing.
-					if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
+					if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -260,7 +260,7 @@ namespace Caldelio
 			try
 			{
 				long value = 0L;
-				if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
+				if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					// This is the same packing as on Return: set places in the high byte, shown
@@ -316,7 +316,7 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return)
 				{
 					long value = 0L;
-					if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
+					if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						// Both counts are re-read on every edit so that the packed value always
@@ -351,7 +351,7 @@ namespace Caldelio
 			try
 			{
 				long value = 0L;
-				if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
+				if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -652,7 +652,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0)
+					if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -685,7 +685,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0)
+				if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));

@@ -19,7 +19,7 @@ namespace Caldelio
             {
                 if ((e.KeyCode == System.Windows.Forms.Keys.Return))
                 {
-                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         // The lock on the form is taken only around the conversion, the register
                         // write and the lastvalue update. Validation and message boxes run outside
@@ -72,7 +72,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     Int16 valshowplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));

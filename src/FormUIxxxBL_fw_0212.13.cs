@@ -74,9 +74,9 @@ namespace Caldelio
             {
                 try
                 {
-                    // Only the upper bound of 2 is checked here. Fractions are rounded by
+                    // Both bounds, 0 and 2, are checked here. Fractions are rounded by
                     // Convert.ToInt64 before the write.
-                    if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         short j = (short)System.Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
@@ -114,7 +114,7 @@ namespace Caldelio
             {
                 try
                 {
-                    if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         short j = (short)System.Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));

@@ -602,7 +602,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Enter)
                 {
                     // zkusim prevod na double
-                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2.0)) // uz jsou this jen sem dam <= 2.0
+                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)) // uz jsou this jen sem dam <= 2.0
                     {
                         Monitor.Enter(this);
                         // Fractional input is rounded by Convert.ToInt64 before the cast, so 1.5
@@ -654,7 +654,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2.0))
+                if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     Int16 nShowPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
@@ -705,7 +705,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Enter)
                 {
                     // zkusim prevod na double
-                    if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2.0)) // uz jsou this jen sem dam <= 2.0
+                    if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)) // uz jsou this jen sem dam <= 2.0
                     {
                         Monitor.Enter(this);
                         Int16 nShowPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
@@ -750,7 +750,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2.0))
+                if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     Int16 nShowPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));

@@ -444,9 +444,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Only the upper bound of 2 is tested here. Unparseable text goes to the
+                    // Both bounds, 0 and 2, are tested here. Unparseable text goes to the
                     // catch.
-                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // The shown-places value goes into the low byte of the shared register.
@@ -489,8 +489,8 @@ namespace Caldelio
         {
             try
             {
-                // The same upper bound of 2 as the Enter path.
-                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
+                // The same bounds of 0 and 2 as the Enter path.
+                if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short digets1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -533,7 +533,7 @@ namespace Caldelio
                 {
                     // The bound applies to the set-places box. The shown-places box is read again
                     // just below.
-                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short digets1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -570,8 +570,8 @@ namespace Caldelio
         {
             try
             {
-                // The same upper bound of 2 as the Enter path.
-                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                // The same bounds of 0 and 2 as the Enter path.
+                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short digets1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));

@@ -348,9 +348,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The only bound checked here is an upper one: any parsed value of at most 2
+                    // Both bounds are checked here: any parsed value from 0 to 2
                     // passes.
-                    if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // The parsed value is truncated to a short after Convert.ToInt64 rounds
@@ -394,7 +394,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
@@ -438,7 +438,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Both boxes are read again here, so the register always receives the
@@ -479,7 +479,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));

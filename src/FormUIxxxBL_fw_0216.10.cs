@@ -17,7 +17,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 )
+                    if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0 )
                     {
                         // The lock is taken on the form itself and spans the device write and the
                         // lastvalue update, so both happen together as one step.
@@ -57,7 +57,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -88,7 +88,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// SetPlace for item 5 is checked against the same upper bound and packed as the high byte
+        /// SetPlace for item 5 is checked against the same bounds and packed as the high byte
         /// together with the current ShowPlace.
         /// </summary>
         private void Tb_Rem2_SetPlace_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -98,7 +98,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
 
-                    if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -127,7 +127,7 @@ namespace Caldelio
         {
             try
             {
-               if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+               if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -429,7 +429,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -473,7 +473,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -524,7 +524,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
 
-                    if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -553,7 +553,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));

@@ -293,9 +293,9 @@ namespace Caldelio
         {
             try
             {
-                // Only the upper bound of 2 is tested here. The value is truncated toward a whole
+                // Both bounds, 0 and 2, are tested here. The value is truncated toward a whole
                 // number and written as the whole of register 55.
-                if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2))//check if value in correct range
+                if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0))//check if value in correct range
                 {
                     Monitor.Enter(this);
                     // A fractional entry is rounded to the nearest integer by Convert.ToInt64
@@ -331,7 +331,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)//check if value in correct range
+                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)//check if value in correct range
                     {
                         Monitor.Enter(this);
                         short value = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));

@@ -763,8 +763,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the shown value is range-checked, and only against 2.
-                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2))
+                    // Only the shown value is range-checked, against 0 and 2.
+                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         short tempshow = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));

@@ -14,7 +14,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if( Convert.ToDouble( Tb_Temperature_DecShowPlace.Text ) <= (double)2 )
+				if( Convert.ToDouble( Tb_Temperature_DecShowPlace.Text ) <= (double)2 && Convert.ToDouble( Tb_Temperature_DecShowPlace.Text ) >= 0 )
 				{
 					// Holds the form's monitor while both fields are read and the packed word is
 					// sent, so other code that locks on this form cannot interleave a write.
@@ -78,7 +78,7 @@ namespace Caldelio
 				{
 					// Same range check as the show-places handler, applied to the set-places
 					// field.
-					if( Convert.ToDouble( Tb_Temperature_DecSetPlace.Text ) <= (double)2 )
+					if( Convert.ToDouble( Tb_Temperature_DecSetPlace.Text ) <= (double)2 && Convert.ToDouble( Tb_Temperature_DecSetPlace.Text ) >= 0 )
 					{
 						lock( this )
 						{
@@ -120,7 +120,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if( Convert.ToDouble( Tb_Temperature_DecSetPlace.Text ) <= (double)2 )
+				if( Convert.ToDouble( Tb_Temperature_DecSetPlace.Text ) <= (double)2 && Convert.ToDouble( Tb_Temperature_DecSetPlace.Text ) >= 0 )
 				{
 					lock( this )
 					{

@@ -834,8 +834,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper limit of 2 is tested here.
-                    if (((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2))) // rozsah 0 .. 2
+                    // The limits 0 and 2 are tested here.
+                    if (((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))) // rozsah 0 .. 2
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -888,7 +888,7 @@ namespace Caldelio
         {
             try
             {
-                if (((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2))) // rozsah 0 .. 2
+                if (((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))) // rozsah 0 .. 2
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -943,7 +943,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2))) // rozsah 0 .. 2
+                    if (((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))) // rozsah 0 .. 2
                     {
                         System.Threading.Monitor.Enter(this);
 

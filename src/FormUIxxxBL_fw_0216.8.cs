@@ -775,9 +775,9 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Enter)
 				{
-					// Only the upper limit of 2 is checked here. The number is truncated to a
+					// The limits 0 and 2 are checked here. The number is truncated to a
 					// short before it is packed.
-					if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+					if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						short result;
@@ -830,7 +830,7 @@ namespace Caldelio
 		{
             try
             {
-                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short result;
@@ -885,8 +885,8 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Enter)
 				{
-					// Only the upper limit of 2 is checked, the same rule as ShowPlace.
-					if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+					// The limits 0 and 2 are checked, the same rule as ShowPlace.
+					if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						short result;
@@ -936,7 +936,7 @@ namespace Caldelio
 		{
             try
             {
-                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short result;

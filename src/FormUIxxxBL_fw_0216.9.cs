@@ -345,8 +345,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The only range check is the upper limit of 2.
-                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                    // The only range check is the limits 0 and 2.
+                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Fractions are rounded by Convert.ToInt64 before the cast, so "1.6"
@@ -397,7 +397,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     // Same packing as on Enter: (set << 8) + show.
@@ -449,7 +449,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         Int16 Valuetoshow = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -510,7 +510,7 @@ namespace Caldelio
             {
                 // The Leave path writes the register but does not change the value box's
                 // MaxLength.
-                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     Int16 Valuetoshow = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_ShowPlace.Text));

@@ -15,9 +15,9 @@ private void Tb_Humidity_DecSetPlaces_Leave(object sender, EventArgs e)
 {
 	try
 	{
-		// Only the set-places text is compared with 2 here. The show-places text is parsed too,
+		// Only the set-places text is compared with 0 and 2 here. The show-places text is parsed too,
 		// and a non-numeric entry there goes to the catch like any other parse error.
-		if(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)<=2)
+		if(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)<=2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
 		{
 			System.Threading.Monitor.Enter(this);
 			int showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));

@@ -214,8 +214,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper limit of 2 is tested here.
-                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                    // The limits 0 and 2 are tested here.
+                    if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         var showPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -255,7 +255,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     var showPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -303,7 +303,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         var showPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -340,7 +340,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     var showPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));

@@ -285,9 +285,9 @@ namespace Caldelio
 		{
 			try
 			{
-				// Only an upper bound is checked, so negative inputs reach the register; fractions
+				// Both bounds are checked, so negative inputs are refused; fractions
 				// are rounded by Convert.ToInt64, so 1.6 is written as 2.
-				if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)<=2)
+				if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)<=2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					// The whole register 55 is written here, which overwrites the high byte that
@@ -317,7 +317,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode==Keys.Return)
 				{
-					if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)<=2)
+					if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)<=2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						Int16	v = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));

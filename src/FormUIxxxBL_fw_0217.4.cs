@@ -843,7 +843,7 @@ namespace Caldelio
                 {
                     // Only the shown-places text is range-checked here. The set-places text is
                     // read as it stands.
-                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short DecSP = (short)Convert.ToInt64((double)(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));

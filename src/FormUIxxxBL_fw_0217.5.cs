@@ -13,7 +13,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     // Convert.ToInt64 on a double rounds to the nearest integer, and ties go to
@@ -74,8 +74,8 @@ namespace Caldelio
                 // so normal typing continues.
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Values above 2 are rejected and the previous text is put back.
-                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                    // Values above 2 or below 0 are rejected and the previous text is put back.
+                    if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                     {
                         // The device write and the lastvalue update happen while holding the lock
                         // on this form.
@@ -120,7 +120,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     short ten = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));

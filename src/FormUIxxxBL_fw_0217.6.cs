@@ -686,9 +686,9 @@ namespace Caldelio
 			{				
 				if(e.KeyCode == Keys.Return)
 				{				
-					// Only an upper bound is tested, so a negative count passes this check. A
+					// Both bounds are tested, so a negative count is refused. A
 					// fractional count is rounded on conversion.
-					if( (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2))
+					if( (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
 					{						
 						Monitor.Enter(this);						
 						// Both place counts share one register. Each handler reads the other box
@@ -732,7 +732,7 @@ namespace Caldelio
 		{
 			try
 			{				
-				if( (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2))
+				if( (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
 				{
 					Monitor.Enter(this);						
 					// Reads the current text of both boxes, so this Leave also writes the latest
@@ -785,8 +785,8 @@ namespace Caldelio
 			{				
 				if(e.KeyCode == Keys.Return)
 				{				
-					// Same upper-bound-only rule as the show-places box.
-					if( (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2))
+					// Same 0 to 2 rule as the show-places box.
+					if( (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
 					{
 						Monitor.Enter(this);						
 						short Set_Humi = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));

@@ -692,9 +692,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts any number not above 2. The value is rounded to an integer before it
+                    // Accepts any number from 0 to 2. The value is rounded to an integer before it
                     // is packed.
-                    if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Both place counts are read again here, so the packed word always
@@ -736,7 +736,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     // Same packing as the Enter key path: high byte is SetPlace, low byte is
@@ -779,9 +779,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts any number not above 2, and it becomes the high byte of the packed
+                    // Accepts any number from 0 to 2, and it becomes the high byte of the packed
                     // word.
-                    if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0)
+                    if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // The ShowPlace text is read as well, so it must parse for this write to
@@ -819,7 +819,7 @@ namespace Caldelio
             try
             {
                 // Same rule and packing as the Enter key path for SetPlace.
-                if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0)
+                if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));

@@ -16,10 +16,10 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    // Only an upper bound is tested. A value of 2.4 passes and becomes 2 when
+                    // Both bounds are tested. A value of 2.4 passes and becomes 2 when
                     // converted below, and text that is not a number throws and lands in the catch
                     // block.
-                    if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         // The form itself is the lock, so only one handler talks to the device at
                         // a time. It is held from here until the matching Exit.
@@ -78,7 +78,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                     short a;
@@ -132,7 +132,7 @@ namespace Caldelio
                 {
                     // The bound is checked on SetPlace only. ShowPlace is parsed again below
                     // without a range check.
-                    if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                         short a;
@@ -176,7 +176,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                     short a;
@@ -585,7 +585,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                         short a;
@@ -645,7 +645,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                     short a;
@@ -709,7 +709,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                         short a;
@@ -751,7 +751,7 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                     short a;

@@ -328,8 +328,8 @@ namespace Caldelio
 			{
 				if (e.KeyCode == System.Windows.Forms.Keys.Return)
 				{	// overeni, zda value neni mimo rozsah
-					// Only the upper bound of 2 is checked here.
-					if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)<= 2)
+					// Both bounds, 0 and 2, are checked here.
+					if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)<= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						// Casting to long and then to short drops any fraction. The text "1.7"
@@ -375,7 +375,7 @@ namespace Caldelio
 		{
 			try
 			{	// overeni, zda value neni mimo rozsah		
-				if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)<= 2)
+				if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)<= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					short version = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -425,7 +425,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == System.Windows.Forms.Keys.Return)
 				{	// overeni, zda value neni mimo rozsah
-					if(Convert.ToDouble(Tb_Rem1_SetPlace.Text)<= 2)
+					if(Convert.ToDouble(Tb_Rem1_SetPlace.Text)<= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
 						short version = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -486,7 +486,7 @@ namespace Caldelio
 		{
 			try
 			{	// overeni, zda value neni mimo rozsah		
-				if(Convert.ToDouble(Tb_Rem1_SetPlace.Text)<= 2)
+				if(Convert.ToDouble(Tb_Rem1_SetPlace.Text)<= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
 					short version = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));

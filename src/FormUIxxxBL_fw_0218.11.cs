@@ -293,9 +293,9 @@ namespace Caldelio
 			{
 				if(e.KeyCode ==Keys.Enter)
 				{
-					// Only the upper bound of 2 is tested here. Text that does not parse throws
+					// Both bounds, 0 and 2, are tested here. Text that does not parse throws
 					// and is handled in the catch.
-					if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text)<=2)
+					if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text)<=2 && System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) >= 0)
 					{
 						lock(this)
 						{
@@ -335,7 +335,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text)<=2)
+				if (System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text)<=2 && System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) >= 0)
 				{
 					lock(this)
 					{
@@ -374,7 +374,7 @@ namespace Caldelio
 			{
 				if(e.KeyCode ==Keys.Enter)
 				{
-					if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text)<=2)
+					if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text)<=2 && System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0)
 					{
 						lock(this)
 						{
@@ -426,7 +426,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text)<=2)
+				if (System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text)<=2 && System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0)
 				{
 					lock(this)
 					{

@@ -17,7 +17,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) > 2)
+                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) > 2 || Convert.ToDouble(Tb_Rem2_ShowPlace.Text) < 0)
                     {
                         string message = "Only number (0 -> 2)";
                         string caption = "Only number (0 -> 2)";
@@ -76,7 +76,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) > 2)
+                if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) > 2 || Convert.ToDouble(Tb_Rem2_ShowPlace.Text) < 0)
                 {
                     string message = "Only number (0 -> 2)";
                     string caption = "Only number (0 -> 2)";
@@ -132,7 +132,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) > 2)
+                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) > 2 || Convert.ToDouble(Tb_Rem2_SetPlace.Text) < 0)
                     {
                         string message = "Only number (0 -> 2)";
                         string caption = "Only number (0 -> 2)";
@@ -175,7 +175,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) > 2)
+                if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) > 2 || Convert.ToDouble(Tb_Rem2_SetPlace.Text) < 0)
                 {
                     string message = "Only number (0 -> 2)";
                     string caption = "Only number (0 -> 2)";
@@ -596,7 +596,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) > 2)
+                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) > 2 || Convert.ToDouble(Tb_Rem3_ShowPlace.Text) < 0)
                     {
                         string message = "Only number (0 -> 2)";
                         string caption = "Only number (0 -> 2)";
@@ -656,7 +656,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) > 2)
+                if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) > 2 || Convert.ToDouble(Tb_Rem3_ShowPlace.Text) < 0)
                 {
                     string message = "Only number (0 -> 2)";
                     string caption = "Only number (0 -> 2)";
@@ -721,7 +721,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) > 2)
+                    if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) > 2 || Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                     {
                         string message = "Only number (0 -> 2)";
                         string caption = "Only number (0 -> 2)";
@@ -764,7 +764,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) > 2)
+                if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) > 2 || Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                 {
                     string message = "Only number (0 -> 2)";
                     string caption = "Only number (0 -> 2)";

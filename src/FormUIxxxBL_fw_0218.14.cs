@@ -335,9 +335,9 @@ public partial class FormUIxxxBL_fw_0218 : Form
     {
         try
         {
-            // Values up to 2 pass this check. The whole register 55 is then written with the
+            // Values from 0 to 2 pass this check. The whole register 55 is then written with the
             // truncated number.
-            if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+            if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
             {
                 Monitor.Enter(this);
                 // Convert.ToInt64 rounds the parsed double to the nearest integer (banker's
@@ -374,7 +374,7 @@ public partial class FormUIxxxBL_fw_0218 : Form
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     var temp = (short) Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));

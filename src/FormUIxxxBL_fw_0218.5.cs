@@ -739,9 +739,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound of 2 is checked here. A fraction such as 1.6 passes and
+                    // Both bounds, 0 and 2, are checked here. A fraction such as 1.6 passes and
                     // is rounded to 2 below.
-                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
 

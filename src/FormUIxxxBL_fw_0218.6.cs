@@ -13,11 +13,11 @@ namespace Caldelio
         {
             try
             {
-                // The check only caps the value at 2. Text that does not parse as a double throws
+                // The check keeps the value from 0 to 2. Text that does not parse as a double throws
                 // FormatException, which the catch turns into the same warning. Parsing uses the
                 // current culture, so the decimal separator follows the Windows settings, as the
                 // comma in the message shows.
-                if (System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2)
+                if (System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                 {
                     // The form's own monitor is held while the packed value is written.
                     System.Threading.Monitor.Enter(this);
@@ -84,7 +84,7 @@ namespace Caldelio
                 {
                     // This is the same 0..2 rule and packing as the Leave handler, so Return and
                     // leaving the box store the same register value.
-                    if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                    if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -129,8 +129,8 @@ namespace Caldelio
         {
             try
             {
-                // The upper limit is 2. Parsing or packing errors fall through to the catch.
-                if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
+                // The limits are 0 and 2. Parsing or packing errors fall through to the catch.
+                if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
 

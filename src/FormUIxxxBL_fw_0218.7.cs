@@ -801,9 +801,8 @@ namespace Caldelio
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
 
-                    // Only the upper limit is tested. Any value at or below 2, including a
-                    // negative one, passes.
-                    if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2))
+                    // Both limits are tested. Any value from 0 to 2 passes.
+                    if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -853,9 +852,9 @@ namespace Caldelio
         {
             try
             {
-                // The rule is the same as on Return: only value <= 2 is tested, and both boxes are
+                // The rule is the same as on Return: only 0 <= value <= 2 is tested, and both boxes are
                 // combined into one register write.
-                if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2))
+                if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     short onlyone = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -911,8 +910,8 @@ namespace Caldelio
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
 
-                    // Only the upper limit of 2 is tested for the set-places value.
-                    if ((System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2))
+                    // The limits 0 and 2 are tested for the set-places value.
+                    if ((System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
 

@@ -20,9 +20,9 @@ namespace Caldelio
         {
             try
             {
-                // Only the upper bound is checked here. A non-numeric entry throws and falls into
+                // Both bounds are checked here. A non-numeric entry throws and falls into
                 // the catch below, which restores the previous text.
-                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
+                if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     // Parsing through double first lets entries such as "1.0" pass.

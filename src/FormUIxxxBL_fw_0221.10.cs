@@ -70,9 +70,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound of 2 is tested here. A fraction is truncated toward the
+                    // Both bounds, 0 and 2, are tested here. A fraction is truncated toward the
                     // nearest integer by the conversion below.
-                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         // Both decimal-place boxes are read on every commit, because they share
@@ -120,7 +120,7 @@ namespace Caldelio
                 // If the other decimal box holds text that cannot be parsed, the exception is
                 // raised while building the packed word. This box's text is then restored even
                 // though its own value was valid.
-                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -162,7 +162,7 @@ namespace Caldelio
                 {                    
                     // Same packing as the show-place handlers. Here the edited box supplies the
                     // high byte instead of the low byte.
-                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -196,7 +196,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -531,7 +531,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     
-                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -567,7 +567,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -607,7 +607,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {                   
-                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -659,7 +659,7 @@ namespace Caldelio
             {
                 // The focus-loss commit writes the packed word but does not adjust the Rem1 value
                 // length. Only the Return path does that.
-                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));

@@ -294,9 +294,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // This check only caps the value at 2 from above. A fraction such as 1.5
+                    // This check keeps the value from 0 to 2. A fraction such as 1.5
                     // passes here and is then rounded when converted.
-                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -342,7 +342,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -389,7 +389,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -432,7 +432,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
+                if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -818,7 +818,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
+                    if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
 

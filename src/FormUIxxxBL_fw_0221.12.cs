@@ -11,7 +11,7 @@ namespace Caldelio
 			
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text)<=2)
+				if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text)<=2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
 				{
 					// The lock is taken only after the range check, so a rejected entry never
 					// enters it.
@@ -78,7 +78,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2)
+					if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
 					{
 						System.Threading.Monitor.Enter(this);
 						short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -109,7 +109,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2)
+				if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
 				{
 					System.Threading.Monitor.Enter(this);
 					short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -393,7 +393,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2)
+					if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
 					{
 						System.Threading.Monitor.Enter(this);
 						short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -423,7 +423,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2)
+				if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
 				{
 					System.Threading.Monitor.Enter(this);
 					short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -457,7 +457,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2)
+					if (Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
 					{
 						System.Threading.Monitor.Enter(this);
 						short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -485,7 +485,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2)
+				if (Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
 				{
 					System.Threading.Monitor.Enter(this);
 					short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));

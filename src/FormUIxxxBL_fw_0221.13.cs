@@ -615,8 +615,8 @@ namespace Caldelio
         {
             try
             {
-                // The upper limit of 2 is the only bound checked here.
-                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+                // The limits 0 and 2 are the only bounds checked here.
+                if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
                 {
                     Monitor.Enter(this);
                     // The double is rounded by Convert.ToInt64 and then cast to Int16 without an
@@ -651,7 +651,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
+                    if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
                     {
                         Monitor.Enter(this);
                         Int16 reg = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));

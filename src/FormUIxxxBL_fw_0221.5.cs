@@ -305,9 +305,9 @@ namespace Caldelio
             {
                 if ((e.KeyCode == Keys.Return))
                 {
-                    // Only the upper limit of 2 is tested here. Text that is not a number throws
+                    // The limits 0 and 2 are tested here. Text that is not a number throws
                     // and is handled in the catch block below.
-                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         // i1 is the shown decimal places. The value is truncated to short after
@@ -359,7 +359,7 @@ namespace Caldelio
             {
                 // Same limit and packing as on Return, with i1 in the low byte and i2 in the high
                 // byte.
-                if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     short i1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
@@ -405,8 +405,8 @@ namespace Caldelio
             {
                 if ((e.KeyCode == Keys.Return))
                 {
-                    // Only the upper limit of 2 is tested, as for the shown places.
-                    if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2))
+                    // The limits 0 and 2 are tested, as for the shown places.
+                    if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         short i1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
@@ -449,7 +449,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     // Both boxes are read again on leave, so the register always reflects the text
