@@ -324,18 +324,18 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Clears only the high byte, which holds the day/night selection, before the radios are
+        /// Clears only the high byte, which holds the day/night selection, after the radios are
         /// unchecked.
         /// </summary>
         private void BtModesDayNightReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(0xff00, 0x0000, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            SetMaskValue(0xff00, 0x0000, setdaynightmode);
         }
 
         private void BtModesDayNightWriteToEeprom_Click(object sender, EventArgs e)
@@ -509,12 +509,12 @@ namespace Caldelio
         /// </summary>
         private void BtModesHeatCoolReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(0xff00, 0x0000, setfanmode);
             RbModesHeatCoolSetOff.Checked = false;
             RbModesHeatCoolSetHeatonly.Checked = false;
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false;
             RbModesHeatCoolSetAuto.Checked = false;
+            SetMaskValue(0xff00, 0x0000, setfanmode);
         }
 
         private void BtModesHeatCoolWriteToEeprom_Click(object sender, EventArgs e)
@@ -646,12 +646,12 @@ namespace Caldelio
         /// </summary>
         private void BtModesFanReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(0xff, 0x0000, setfanmode);
             RbModesFanSetAuto.Checked = false;
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false;
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+            SetMaskValue(0xff, 0x0000, setfanmode);
         }
 
         private void BtModesFanWriteToEeprom_Click(object sender, EventArgs e)
@@ -779,16 +779,16 @@ namespace Caldelio
 
         /// <summary>
         /// Register 21 holds the selected user pattern in its low byte. The reset zeroes that byte
-        /// before unchecking the radios.
+        /// after unchecking the radios.
         /// </summary>
         private void BtModesUserPatternReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(0xff, 0x0000, 21);
             RbModesUserPaternSet1.Checked = false;
             RbModesUserPaternSet2.Checked = false;
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false;
             RbModesUserPaternSet5.Checked = false;
+            SetMaskValue(0xff, 0x0000, 21);
         }
 
         /// <summary>

@@ -39,7 +39,6 @@ namespace Caldelio
         {//nastaveni checkboxu pro cyklus Program stridani
             // Setvalue with loww adress with int64 bit "Value" -> 8 bit RegisterPosition with modbus adress 
 
-            SetMaskValue(255, 0x00, 21);
             // Unchecking a radio button raises its CheckedChanged handler. While allowwrite is
             // true, that handler writes to register 21 again.
             RbModesUserPaternSet1.Checked = false;
@@ -47,6 +46,7 @@ namespace Caldelio
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false;
             RbModesUserPaternSet5.Checked = false;
+            SetMaskValue(255, 0x00, 21);
         }
 
         /// <summary>

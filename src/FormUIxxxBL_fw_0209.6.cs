@@ -626,15 +626,15 @@ namespace Caldelio
 
         private void BtModesDayNightReset_Click(object sender, EventArgs e)
         {
-            // Mask 0xFF00 clears only the high byte of setdaynightmode, so it is done before the
-            // radio buttons are unchecked.
-            SetMaskValue(0xff00, 0, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            // Mask 0xFF00 clears only the high byte of setdaynightmode, so it is done after the
+            // radio buttons are unchecked.
+            SetMaskValue(0xff00, 0, setdaynightmode);
         }
 
         private void BtModesDayNightWriteToEeprom_Click(object sender, EventArgs e)
@@ -805,14 +805,14 @@ namespace Caldelio
 
         private void BtModesHeatCoolReset_Click(object sender, EventArgs e)
         {
-            // This clears the high byte of setfanmode. The heat/cool selection shares that word
-            // with the fan selection in the low byte.
-            SetMaskValue(0xff00, 0, setfanmode);
             RbModesHeatCoolSetOff.Checked = false;
             RbModesHeatCoolSetHeatonly.Checked = false;
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false;
             RbModesHeatCoolSetAuto.Checked = false;
+            // This clears the high byte of setfanmode. The heat/cool selection shares that word
+            // with the fan selection in the low byte.
+            SetMaskValue(0xff00, 0, setfanmode);
         }
 
         private void BtModesHeatCoolWriteToEeprom_Click(object sender, EventArgs e)
@@ -941,14 +941,14 @@ namespace Caldelio
 
         private void BtModesFanReset_Click(object sender, EventArgs e)
         {
-            // Mask 255 clears only the low byte of setfanmode, so the heat/cool selection in the
-            // high byte is kept.
-            SetMaskValue(255, 0, setfanmode);
             RbModesFanSetAuto.Checked = false;
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false;
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+            // Mask 255 clears only the low byte of setfanmode, so the heat/cool selection in the
+            // high byte is kept.
+            SetMaskValue(255, 0, setfanmode);
         }
 
         private void BtModesFanWriteToEeprom_Click(object sender, EventArgs e)

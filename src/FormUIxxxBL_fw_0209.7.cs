@@ -31,12 +31,12 @@ namespace Caldelio
         /// </summary>
         private void BtModesUserPatternReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(0x00ff, 0x0000, 21);
             RbModesUserPaternSet1.Checked = false;
             RbModesUserPaternSet2.Checked = false;
             RbModesUserPaternSet3.Checked = false;
             RbModesUserPaternSet4.Checked = false;
             RbModesUserPaternSet5.Checked = false;
+            SetMaskValue(0x00ff, 0x0000, 21);
         }
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)

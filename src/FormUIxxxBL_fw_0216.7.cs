@@ -756,13 +756,13 @@ namespace Caldelio
         /// </summary>
         private void BtModesDayNightReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(65280, 0, setdaynightmode);
             Rb_Modes_DayNight_DayAuto.Checked =
             Rb_Modes_DayNight_Nightauto.Checked =
             Rb_Modes_DayNight_DayManual.Checked =
             Rb_Modes_DayNight_NightManual.Checked =
             Rb_Modes_DayNight_Off.Checked =
             Rb_Modes_DayNight_Automode.Checked = false;
+            SetMaskValue(65280, 0, setdaynightmode);
         }
 
         private void BtModesDayNightWriteToEeprom_Click(object sender, EventArgs e)
@@ -931,12 +931,12 @@ namespace Caldelio
         /// </summary>
         private void BtModesHeatCoolReset_Click(object sender, EventArgs e)
         {
-            SetMaskValue(65280, 0, setfanmode);
             RbModesHeatCoolSetOff.Checked =
             RbModesHeatCoolSetHeatonly.Checked =
             RbModesHeatCoolSetCoolonly.Checked =
             RbModesHeatCoolSetFanonly.Checked =
             RbModesHeatCoolSetAuto.Checked = false;
+            SetMaskValue(65280, 0, setfanmode);
         }
 
         /// <summary>

@@ -97,13 +97,13 @@ namespace Caldelio
 
 		private void BtModesFanReset_Click(object sender, System.EventArgs e)
 		{
-			// Clears only the fan byte of setfanmode and leaves the heat/cool byte as it is.
-			SetMaskValue(0x00ff,0x0000,setfanmode);
 			RbModesFanSetAuto.Checked=false;
 			RbModesFanSetOff.Checked=false;
 			RbModesFanSetMan1.Checked=false;
 			RbModesFanSetMan2.Checked=false;
 			RbModesFanSetMan3.Checked=false;
+			// Clears only the fan byte of setfanmode and leaves the heat/cool byte as it is.
+			SetMaskValue(0x00ff,0x0000,setfanmode);
 
 		}
 
@@ -229,13 +229,13 @@ namespace Caldelio
 
 		private void BtModesUserPatternReset_Click(object sender, System.EventArgs e)
 		{
-			// Clears the low byte of register 0x0015, which holds the chosen user pattern.
-			SetMaskValue(0x00ff,0x0000,0x0015);
 			RbModesUserPaternSet1.Checked=false;
 			RbModesUserPaternSet2.Checked=false;
 			RbModesUserPaternSet3.Checked=false;
 			RbModesUserPaternSet4.Checked=false;
 			RbModesUserPaternSet5.Checked=false;
+			// Clears the low byte of register 0x0015, which holds the chosen user pattern.
+			SetMaskValue(0x00ff,0x0000,0x0015);
 
 		}
 

@@ -952,7 +952,6 @@ public partial class FormUIxxxBL_fw_0217: Form
     private void BtModesDayNightReset_Click(object sender, EventArgs e)
     {
 
-        SetMaskValue(0xff00, 0x0000, setdaynightmode);
 
 
         Rb_Modes_DayNight_DayAuto.Checked = false;
@@ -961,6 +960,7 @@ public partial class FormUIxxxBL_fw_0217: Form
         Rb_Modes_DayNight_NightManual.Checked = false;
         Rb_Modes_DayNight_Off.Checked = false;
         Rb_Modes_DayNight_Automode.Checked = false;
+        SetMaskValue(0xff00, 0x0000, setdaynightmode);
     }
 
     private void BtModesDayNightWriteToEeprom_Click(object sender, EventArgs e)
@@ -1137,13 +1137,13 @@ public partial class FormUIxxxBL_fw_0217: Form
     private void BtModesHeatCoolReset_Click(object sender, EventArgs e)
     {
 
-        SetMaskValue(0xff00, 0x0000, setfanmode);
 
         RbModesHeatCoolSetOff.Checked = false;
         RbModesHeatCoolSetHeatonly.Checked = false;
         RbModesHeatCoolSetCoolonly.Checked = false;
         RbModesHeatCoolSetFanonly.Checked = false;
         RbModesHeatCoolSetAuto.Checked = false;
+        SetMaskValue(0xff00, 0x0000, setfanmode);
 
 
 

@@ -100,14 +100,14 @@ namespace Caldelio
 
         private void BtModesFanReset_Click(object sender, EventArgs e)
         {
-            // Clears only the low byte, the fan choice, and leaves the heat/cool choice in the
-            // high byte of setfanmode.
-            this.SetMaskValue(0xffL, 0L, this.setfanmode);
             this.RbModesFanSetAuto.Checked = false;
             this.RbModesFanSetOff.Checked = false;
             this.RbModesFanSetMan1.Checked = false;
             this.RbModesFanSetMan2.Checked = false;
             this.RbModesFanSetMan3.Checked = false;
+            // Clears only the low byte, the fan choice, and leaves the heat/cool choice in the
+            // high byte of setfanmode.
+            this.SetMaskValue(0xffL, 0L, this.setfanmode);
         }
 
         private void BtModesFanWriteToEeprom_Click(object sender, EventArgs e)
@@ -231,13 +231,13 @@ namespace Caldelio
 
         private void BtModesUserPatternReset_Click(object sender, EventArgs e)
         {
-            // Clears the low byte of register 0x15, where the active user pattern is kept.
-            this.SetMaskValue(0xffL, 0L, 0x15);
             this.RbModesUserPaternSet1.Checked = false;
             this.RbModesUserPaternSet2.Checked = false;
             this.RbModesUserPaternSet3.Checked = false;
             this.RbModesUserPaternSet4.Checked = false;
             this.RbModesUserPaternSet5.Checked = false;
+            // Clears the low byte of register 0x15, where the active user pattern is kept.
+            this.SetMaskValue(0xffL, 0L, 0x15);
         }
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)

@@ -93,16 +93,14 @@ namespace Caldelio
 
 		private void BtModesFanReset_Click(object sender, System.EventArgs e)
 		{
-			// This clears only the low byte, the fan selection. The heat/cool byte in bits 8 to 15
-			// is left as it is.
-			SetMaskValue(255,0,setfanmode);
-			// The buttons are unchecked after the mask has been cleared, so the form matches the
-			// zeroed byte.
 			RbModesFanSetAuto.Checked = false;
 			RbModesFanSetOff.Checked = false;
 			RbModesFanSetMan1.Checked = false;
 			RbModesFanSetMan2.Checked = false;
 			RbModesFanSetMan3.Checked = false;
+			// This clears only the low byte, the fan selection. The heat/cool byte in bits 8 to 15
+			// is left as it is.
+			SetMaskValue(255,0,setfanmode);
 		}
 
 		private void BtModesFanWriteToEeprom_Click(object sender, System.EventArgs e)
@@ -228,14 +226,14 @@ namespace Caldelio
 
 		private void BtModesUserPatternReset_Click(object sender, System.EventArgs e)
 		{
-			// This clears the low byte at location 21, the selected user pattern, before the radio
-			// buttons are unchecked.
-			SetMaskValue(255,0,21);
 			RbModesUserPaternSet1.Checked = false;
 			RbModesUserPaternSet2.Checked = false;
 			RbModesUserPaternSet3.Checked = false;
 			RbModesUserPaternSet4.Checked = false;
 			RbModesUserPaternSet5.Checked = false;
+			// This clears the low byte at location 21, the selected user pattern, after the radio
+			// buttons are unchecked.
+			SetMaskValue(255,0,21);
 		}
 
 		private void BtModesUserpatternWriteToEeprom_Click(object sender, System.EventArgs e)

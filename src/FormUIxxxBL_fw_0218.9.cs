@@ -785,16 +785,15 @@ namespace Caldelio
 
 		private void BtModesDayNightReset_Click(object sender, System.EventArgs e)
 		{
-			// The day/night code sits in the high byte of setdaynightmode. The radio buttons
-			// cleared afterwards each write their own code on change, so this 0 may be overwritten
-			// by them.
-			SetMaskValue(0xFF00L, 0L, setdaynightmode);
 			Rb_Modes_DayNight_DayAuto.Checked = false;
 			Rb_Modes_DayNight_Nightauto.Checked = false;
 			Rb_Modes_DayNight_DayManual.Checked = false;
 			Rb_Modes_DayNight_NightManual.Checked = false;
 			Rb_Modes_DayNight_Off.Checked = false;
 			Rb_Modes_DayNight_Automode.Checked = false;
+			// The day/night code sits in the high byte of setdaynightmode. The radio buttons
+			// cleared before each write their own code on change, so this 0 is written last.
+			SetMaskValue(0xFF00L, 0L, setdaynightmode);
 		}
 
 		private void BtModesDayNightWriteToEeprom_Click(object sender, System.EventArgs e)
@@ -956,14 +955,14 @@ namespace Caldelio
 
 		private void BtModesHeatCoolReset_Click(object sender, System.EventArgs e)
 		{
-			// The heat/cool setting lives in the high byte of setfanmode. The radio buttons
-			// cleared afterwards may write their own codes on change.
-			SetMaskValue(0xFF00L, 0L, setfanmode);
 			RbModesHeatCoolSetOff.Checked = false;
 			RbModesHeatCoolSetHeatonly.Checked = false;
 			RbModesHeatCoolSetCoolonly.Checked = false;
 			RbModesHeatCoolSetFanonly.Checked = false;
 			RbModesHeatCoolSetAuto.Checked = false;
+			// The heat/cool setting lives in the high byte of setfanmode. The radio buttons
+			// cleared before may write their own codes on change.
+			SetMaskValue(0xFF00L, 0L, setfanmode);
 		}
 
 		private void BtModesHeatCoolWriteToEeprom_Click(object sender, System.EventArgs e)

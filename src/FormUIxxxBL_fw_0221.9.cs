@@ -111,15 +111,15 @@ namespace Caldelio
 		}
 		void BtModesDayNightReset_Click(object sender, EventArgs e)
 		{
-			// Only the high byte of setdaynightmode is cleared. The radios are then unchecked so
-			// the screen matches the cleared value.
-			SetMaskValue(0xff00, 0, setdaynightmode);
 			Rb_Modes_DayNight_DayAuto.Checked = false;
 			Rb_Modes_DayNight_Nightauto.Checked = false;
 			Rb_Modes_DayNight_DayManual.Checked = false;
 			Rb_Modes_DayNight_NightManual.Checked = false;
 			Rb_Modes_DayNight_Off.Checked = false;
 			Rb_Modes_DayNight_Automode.Checked = false;
+			// Only the high byte of setdaynightmode is cleared, after the radios are unchecked so
+			// the screen matches the cleared value.
+			SetMaskValue(0xff00, 0, setdaynightmode);
 		}
 		void BtModesDayNightWriteToEeprom_Click(object sender, EventArgs e)
 		{
@@ -270,14 +270,14 @@ namespace Caldelio
 		}
 		void BtModesHeatCoolReset_Click(object sender, EventArgs e)
 		{
-			// Only the heat/cool byte of setfanmode is cleared. The fan byte set by the fan radios
-			// is left intact.
-			SetMaskValue(0xff00, 0, setfanmode);
 			RbModesHeatCoolSetOff.Checked = false;
 			RbModesHeatCoolSetHeatonly.Checked = false;
 			RbModesHeatCoolSetCoolonly.Checked = false;
 			RbModesHeatCoolSetFanonly.Checked = false;
 			RbModesHeatCoolSetAuto.Checked = false;
+			// Only the heat/cool byte of setfanmode is cleared. The fan byte set by the fan radios
+			// is left intact.
+			SetMaskValue(0xff00, 0, setfanmode);
 		}
 		void BtModesHeatCoolWriteToEeprom_Click(object sender, EventArgs e)
 		{
@@ -390,14 +390,14 @@ namespace Caldelio
 		}
 		void BtModesFanReset_Click(object sender, EventArgs e)
 		{
-			// Only the fan byte (low byte) of setfanmode is cleared. The heat/cool byte is left
-			// intact.
-			SetMaskValue(0xff, 0, setfanmode);
 			RbModesFanSetAuto.Checked = false;
 			RbModesFanSetOff.Checked = false;
 			RbModesFanSetMan1.Checked = false;
 			RbModesFanSetMan2.Checked = false;
 			RbModesFanSetMan3.Checked = false;
+			// Only the fan byte (low byte) of setfanmode is cleared. The heat/cool byte is left
+			// intact.
+			SetMaskValue(0xff, 0, setfanmode);
 		}
 		void BtModesFanWriteToEeprom_Click(object sender, EventArgs e)
 		{
@@ -505,14 +505,14 @@ namespace Caldelio
 		}
 		void BtModesUserPatternReset_Click(object sender, EventArgs e)
 		{
-			// User pattern selections occupy the low byte of target 21. Reset clears only that
-			// byte before unchecking the radios.
-			SetMaskValue(0xff, 0, 21);
 			RbModesUserPaternSet1.Checked = false;
 			RbModesUserPaternSet2.Checked = false;
 			RbModesUserPaternSet3.Checked = false;
 			RbModesUserPaternSet4.Checked = false;
 			RbModesUserPaternSet5.Checked = false;
+			// User pattern selections occupy the low byte of target 21. Reset clears only that
+			// byte after unchecking the radios.
+			SetMaskValue(0xff, 0, 21);
 		}
 		void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
 		{
