@@ -166,6 +166,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
             // 0xff clears only the low byte, which holds the presence selection. The day/night
             // selection in the high byte of the same layout is not touched.
             SetMaskValue(255, 0, setpresencemode);
@@ -335,6 +337,7 @@ namespace Caldelio
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
             SetMaskValue(0xff00, 0x0000, setdaynightmode);
         }
 

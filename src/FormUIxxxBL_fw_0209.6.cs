@@ -472,6 +472,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
             // Mask 255 with value 0 clears the whole low byte. This byte holds the selected
             // presence mode.
             SetMaskValue(255, 0, setpresencemode);
@@ -632,6 +634,7 @@ namespace Caldelio
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
             // Mask 0xFF00 clears only the high byte of setdaynightmode, so it is done after the
             // radio buttons are unchecked.
             SetMaskValue(0xff00, 0, setdaynightmode);

@@ -602,7 +602,9 @@ namespace Caldelio
             RbModesPresenceSetComfort.Checked =
             RbModesPresenceSetStandby.Checked =
             RbModesPresenceSetOff.Checked =
-            RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetParty.Checked =
+            RbModesPresenceSetAuto.Checked =
+            RbModesPresenceSetVacation.Checked = false;
             SetMaskValue(255, 0, setpresencemode);
         }
 
@@ -761,7 +763,8 @@ namespace Caldelio
             Rb_Modes_DayNight_DayManual.Checked =
             Rb_Modes_DayNight_NightManual.Checked =
             Rb_Modes_DayNight_Off.Checked =
-            Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Automode.Checked =
+            Rb_Modes_DayNight_Holiday.Checked = false;
             SetMaskValue(65280, 0, setdaynightmode);
         }
 

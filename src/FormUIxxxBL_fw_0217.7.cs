@@ -791,6 +791,8 @@ public partial class FormUIxxxBL_fw_0217: Form
         RbModesPresenceSetStandby.Checked = false;
         RbModesPresenceSetOff.Checked = false;
         RbModesPresenceSetParty.Checked = false;
+        RbModesPresenceSetAuto.Checked = false;
+        RbModesPresenceSetVacation.Checked = false;
 
         SetMaskValue(0x00ff, 0, setpresencemode);
 
@@ -960,6 +962,7 @@ public partial class FormUIxxxBL_fw_0217: Form
         Rb_Modes_DayNight_NightManual.Checked = false;
         Rb_Modes_DayNight_Off.Checked = false;
         Rb_Modes_DayNight_Automode.Checked = false;
+        Rb_Modes_DayNight_Holiday.Checked = false;
         SetMaskValue(0xff00, 0x0000, setdaynightmode);
     }
 

@@ -641,6 +641,8 @@ namespace Caldelio
 			RbModesPresenceSetStandby.Checked = false;
 			RbModesPresenceSetOff.Checked = false;
 			RbModesPresenceSetParty.Checked = false;
+			RbModesPresenceSetAuto.Checked = false;
+			RbModesPresenceSetVacation.Checked = false;
 			// Clearing the radio buttons fires their CheckedChanged handlers, which write their
 			// own codes first. This final write leaves setpresencemode at 0.
 			SetMaskValue(255L, 0L, setpresencemode);
@@ -791,6 +793,7 @@ namespace Caldelio
 			Rb_Modes_DayNight_NightManual.Checked = false;
 			Rb_Modes_DayNight_Off.Checked = false;
 			Rb_Modes_DayNight_Automode.Checked = false;
+			Rb_Modes_DayNight_Holiday.Checked = false;
 			// The day/night code sits in the high byte of setdaynightmode. The radio buttons
 			// cleared before each write their own code on change, so this 0 is written last.
 			SetMaskValue(0xFF00L, 0L, setdaynightmode);

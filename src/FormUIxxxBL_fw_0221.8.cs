@@ -756,12 +756,14 @@ namespace Caldelio
         // Presence set   
         private void BtModesPresenceReset_Click(object sender, EventArgs e)
         {
-            // All four presence radio buttons are cleared before the register is reset, so the
+            // All six presence radio buttons are cleared before the register is reset, so the
             // form shows no selection.
             RbModesPresenceSetComfort.Checked = false;
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
 
             // Clearing the low byte of setpresencemode removes the selected presence mode. The
             // high byte is kept.

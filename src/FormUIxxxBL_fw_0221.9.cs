@@ -117,6 +117,7 @@ namespace Caldelio
 			Rb_Modes_DayNight_NightManual.Checked = false;
 			Rb_Modes_DayNight_Off.Checked = false;
 			Rb_Modes_DayNight_Automode.Checked = false;
+			Rb_Modes_DayNight_Holiday.Checked = false;
 			// Only the high byte of setdaynightmode is cleared, after the radios are unchecked so
 			// the screen matches the cleared value.
 			SetMaskValue(0xff00, 0, setdaynightmode);
