@@ -221,8 +221,11 @@ namespace Caldelio
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
             long hodnotaStatus = mStatus.GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Decimal);
-            mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.WriteValue, hodnotaStatus, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Decimal);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad) != ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.Bad)
+            {
+                mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.WriteValue, hodnotaStatus, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Decimal);
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
         /// <summary>

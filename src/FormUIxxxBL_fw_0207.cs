@@ -214,9 +214,11 @@ namespace Caldelio
 			mDriver.UpdateItem(mStatusItem);
 
 			long value = mStatus.GetInt64(ValueSelection.ReadValue, out attributes, ValueTransformation.Raw);
-			mStatus.SetInt64Value(ValueSelection.WriteValue, value, attributes, ValueTransformation.Raw);
-
-			mDriver.WriteItem(mStatusItem);
+			if ((attributes.Quality & RuntimeQualities.Bad) != RuntimeQualities.Bad)
+			{
+				mStatus.SetInt64Value(ValueSelection.WriteValue, value, attributes, ValueTransformation.Raw);
+				mDriver.WriteItem(mStatusItem);
+			}
 			System.Threading.Monitor.Exit(this);
 		}
 

@@ -214,8 +214,11 @@ namespace Caldelio
 			CreateAndRegisterVariables(registr);
 			mDriver.UpdateItem(mStatusItem);
 			long longvalue = mStatus.GetInt64(ValueSelection.Value, out attributes);
-			mStatus.SetInt64Value(ValueSelection.UnprocessedValue, longvalue, attributes);
-			mDriver.WriteItem(mStatusItem);
+			if ((attributes.Quality & ValueQuality.Bad) == 0U)
+			{
+				mStatus.SetInt64Value(ValueSelection.UnprocessedValue, longvalue, attributes);
+				mDriver.WriteItem(mStatusItem);
+			}
 			Monitor.Exit(this);
 		}
 

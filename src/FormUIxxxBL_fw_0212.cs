@@ -286,8 +286,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             long longvalue = mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.None);
             // The register is written back with the value it was just read with.
-            mStatus.SetInt64Value(ValueSelection.WriteValue, longvalue, attributes, ValueTransformation.None);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & RuntimeDataQuality.BadValue) != RuntimeDataQuality.BadValue)
+            {
+                mStatus.SetInt64Value(ValueSelection.WriteValue, longvalue, attributes, ValueTransformation.None);
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
 

@@ -230,8 +230,11 @@ namespace Caldelio
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
             Int64 tempvalue = mStatus.GetInt64(0, out attributes);
-            mStatus.SetInt64Value((ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection)1, tempvalue, attributes);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & (ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueQualityFlags.BadQuality)) != (ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueQualityFlags.BadQuality))
+            {
+                mStatus.SetInt64Value((ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection)1, tempvalue, attributes);
+                mDriver.WriteItem(mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
         private void SetValueFromControl(TextBox control, Int32 reg, String pos, Int32 min, Int32 max)

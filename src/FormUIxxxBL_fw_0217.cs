@@ -215,8 +215,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             // The register is read and written back unchanged; only the write itself matters here.
             Int64 tmp = mStatus.GetInt64(ValueSelection.InputValue, out attributes);
-            mStatus.SetInt64Value(ValueSelection.OutputValue, tmp, attributes);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & ValueQuality.FatalError) != ValueQuality.FatalError)
+            {
+                mStatus.SetInt64Value(ValueSelection.OutputValue, tmp, attributes);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
 
         }

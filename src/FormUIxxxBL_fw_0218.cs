@@ -237,8 +237,11 @@ namespace Caldelio
             CreateAndRegisterVariables(registr);
             this.mDriver.UpdateItem(this.mStatusItem);
             long log = this.mStatus.GetInt64(ValueSelection.FromDevice, out this.attributes, ValueTransformation.Raw);
-            this.mStatus.SetInt64Value(ValueSelection.ToDevice, log, this.attributes, ValueTransformation.Raw);
-            this.mDriver.WriteItem(this.mStatusItem);
+            if ((((int)this.attributes.Quality) & 2) != 2)
+            {
+                this.mStatus.SetInt64Value(ValueSelection.ToDevice, log, this.attributes, ValueTransformation.Raw);
+                this.mDriver.WriteItem(this.mStatusItem);
+            }
             System.Threading.Monitor.Exit(this);
         }
 

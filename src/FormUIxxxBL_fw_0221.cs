@@ -340,8 +340,11 @@ namespace Caldelio
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
             long int64Value = mStatus.GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.ComDivBy1000);
-            mStatus.SetInt64Value(ValueSelection.Actual, int64Value, attributes, ValueTransformation.ComDivBy1000);
-            mDriver.WriteItem(mStatusItem);
+            if ((attributes.Quality & RuntimeValueQuality.Bad) != RuntimeValueQuality.Bad)
+            {
+                mStatus.SetInt64Value(ValueSelection.Actual, int64Value, attributes, ValueTransformation.ComDivBy1000);
+                mDriver.WriteItem(mStatusItem);
+            }
             Monitor.Exit(this);
         }
 
