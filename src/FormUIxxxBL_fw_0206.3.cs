@@ -43,17 +43,13 @@ namespace Caldelio
 		{
 			try
 			{
-				// The XOR passes only when -200 < x <= 199.99: above 199.99 both sides are false,
-				// and at or below -200 both are true, so either way the result is false. The
-				// bounds are not symmetric, so -199.995 passes even though the message says
-				// -199,99.
-				if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -200))
+				// The XOR passes only when -0.01 < x <= 2.55: above 2.55 both sides are false,
+				// and at or below -0.01 both are true, so either way the result is false.
+				if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
 				{
 					System.Threading.Monitor.Enter( this);
 					// The entry is stored in hundredths, so 1.25 becomes 125. Convert.ToInt64
-					// rounds to the nearest whole number, with ties going to the even one. The
-					// unchecked cast to UInt16 keeps only the low 16 bits, so -1.5 gives -150,
-					// which becomes 65386.
+					// rounds to the nearest whole number, with ties going to the even one.
 					UInt16 VALUE = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100));
 					// This is the only field written through SetMaskValue. The 255 and step1 are
 					// passed exactly as they stand.
@@ -65,8 +61,8 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageBoxText = "Only number (-199,99 -> +199,99)";
-					string caption = "Only number (-199,99 -> +199,99)";
+					string messageBoxText = "Only number (0 -> 2,55)";
+					string caption = "Only number (0 -> 2,55)";
 					MessageBoxButtons button = MessageBoxButtons.OK;
 					DialogResult result;
 					result = System.Windows.Forms.MessageBox.Show(messageBoxText, caption, button);
@@ -75,8 +71,8 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string messageBoxText = "Only number (-199,99 -> +199,99)";
-				string caption = "Only number (-199,99 -> +199,99)";
+				string messageBoxText = "Only number (0 -> 2,55)";
+				string caption = "Only number (0 -> 2,55)";
 				MessageBoxButtons button = MessageBoxButtons.OK;
 				DialogResult result;
 				result = System.Windows.Forms.MessageBox.Show(messageBoxText, caption, button);

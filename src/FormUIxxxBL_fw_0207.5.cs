@@ -221,13 +221,11 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The range check allows negatives here too, even though the result is cast to
-                    // ushort below.
-                    if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -200))
+                    // The range check keeps the step to one byte of hundredths, 0 to 2.55.
+                    if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
                     {
                         Monitor.Enter(this);
-                        // The scaled long is cast to ushort without a range check. 2.5 becomes
-                        // 250, but -1 becomes -100, which wraps to 65436.
+                        // The scaled long is cast to ushort. 2.5 becomes 250.
                         ushort data = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                         // Unlike the other fields, the step goes through SetMaskValue with mask
                         // 0xff and the step1 selector, not through SetValue.
@@ -239,8 +237,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (-199,99 -> +199,99)";
-                        string caption = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, caption, buttons);
@@ -251,8 +249,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -266,11 +264,10 @@ namespace Caldelio
             try
             {
                 // Same check, cast and masked write as the step KeyDown handler.
-                if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -200))
+                if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
                 {
                     Monitor.Enter(this);
-                    // A value such as 199.99 scales to 19999, which fits within the ushort range
-                    // of 0..65535.
+                    // A value such as 2.55 scales to 255, which fits the low byte.
                     ushort data = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                     SetMaskValue(0xff, data, step1);
                     lastvalue = Tb_Temperature_Step.Text;
@@ -278,8 +275,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (-199,99 -> +199,99)";
-                    string caption = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, caption, buttons);
@@ -288,8 +285,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);

@@ -198,9 +198,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    // The range check is the same, so negative steps and steps above 2.55 also
-                    // pass here.
-                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
+                    // The range check keeps the step from 0 to 2.55, one byte of hundredths.
+                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01)
                     {
                         System.Threading.Monitor.Enter(this);
                         // Turns off overflow checking for the narrowing cast, so out-of-range
@@ -208,8 +207,7 @@ namespace Caldelio
                         unchecked
                         {
                             // Truncates the scaled Int64 to 16 bits. For example, 2.5 gives 250
-                            // (0x00FA), 3 gives 300 (0x012C), and -1.5 gives -150, which wraps to
-                            // 65386 (0xFF6A).
+                            // (0x00FA).
                             System.UInt16 val = (System.UInt16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                             // The mask 0x00ff, the 16-bit value and the step1 register are passed
                             // as they are. Whatever happens to bits outside the mask is decided
@@ -219,8 +217,8 @@ namespace Caldelio
                         lastvalue = (Tb_Temperature_Step.Text);
                         System.Threading.Monitor.Exit(this);
                     }else{
-                        const string message = "Only number (-199,99 -> +199,99)";
-                        const string caption = "Only number (-199,99 -> +199,99)";
+                        const string message = "Only number (0 -> 2,55)";
+                        const string caption = "Only number (0 -> 2,55)";
                         var result = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK);
                         (Tb_Temperature_Step.Text) = lastvalue;
                     }
@@ -228,8 +226,8 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                const string message = "Only number (-199,99 -> +199,99)";
-                const string caption = "Only number (-199,99 -> +199,99)";
+                const string message = "Only number (0 -> 2,55)";
+                const string caption = "Only number (0 -> 2,55)";
                 var result = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK);
                 (Tb_Temperature_Step.Text) = lastvalue;
             }
@@ -243,7 +241,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
+                if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01)
                 {
                     System.Threading.Monitor.Enter(this);
                     unchecked
@@ -257,16 +255,16 @@ namespace Caldelio
                 }
                 else
                 {
-                    const string message = "Only number (-199,99 -> +199,99)";
-                    const string caption = "Only number (-199,99 -> +199,99)";
+                    const string message = "Only number (0 -> 2,55)";
+                    const string caption = "Only number (0 -> 2,55)";
                     var result = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK);
                     (Tb_Temperature_Step.Text) = lastvalue;
                 }
             }
             catch (System.Exception)
             {
-                const string message = "Only number (-199,99 -> +199,99)";
-                const string caption = "Only number (-199,99 -> +199,99)";
+                const string message = "Only number (0 -> 2,55)";
+                const string caption = "Only number (0 -> 2,55)";
                 var result = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK);
                 (Tb_Temperature_Step.Text) = lastvalue;
             }

@@ -231,8 +231,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // This uses the same window, -200 < value <= 199.99, as the other boxes.
-                    if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)-200))
+                    // This uses the window -0.01 < value <= 2.55, one byte of hundredths.
+                    if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)-0.01))
                     {
                         System.Threading.Monitor.Enter(this);
                         // The scaled value is narrowed to 16 bits before the masked write. For
@@ -246,8 +246,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (-199,99 -> +199,99)";
-                        string caption = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, caption, buttons);
@@ -258,8 +258,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -275,7 +275,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)-200))
+                if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)-0.01))
                 {
                     System.Threading.Monitor.Enter(this);
                     // The scaled value is narrowed to UInt16 as in the key handler. For example,
@@ -287,8 +287,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (-199,99 -> +199,99)";
-                    string caption = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, caption, buttons);
@@ -298,8 +298,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);

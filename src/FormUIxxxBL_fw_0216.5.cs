@@ -425,15 +425,14 @@ namespace Caldelio
 			{
 				if(e.KeyCode == Keys.Return)
 				{
-					if( Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^
-					    Convert.ToDouble(Tb_Temperature_Step.Text) <= -200
+					if( Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55 ^
+					    Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01
 					  )
 					{
 						lock( this )
 						{
 							// The hundredths value is cast to ushort. For 0.5 this gives 50, and
-							// for 2.55 it gives 255. A negative result wraps modulo 65536, so -1
-							// (that is -100) becomes 65436.
+							// for 2.55 it gives 255.
 							ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble( Tb_Temperature_Step.Text ) * 100));
 							// The mask argument comes first, then the value, then the register.
 							SetMaskValue( 0xFF , value, step1 );
@@ -442,8 +441,8 @@ namespace Caldelio
 					}
 					else
 					{
-						string message = "Only number (-199,99 -> +199,99)" ;
-						string caption = "Only number (-199,99 -> +199,99)" ;
+						string message = "Only number (0 -> 2,55)" ;
+						string caption = "Only number (0 -> 2,55)" ;
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
 						DialogResult result = MessageBox.Show( message, caption, buttons);
 						Tb_Temperature_Step.Text = lastvalue;
@@ -452,8 +451,8 @@ namespace Caldelio
 			}
 			catch(Exception )
 			{
-				string message = "Only number (-199,99 -> +199,99)" ;
-				string caption = "Only number (-199,99 -> +199,99)" ;
+				string message = "Only number (0 -> 2,55)" ;
+				string caption = "Only number (0 -> 2,55)" ;
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result = MessageBox.Show( message, caption, buttons);
 				Tb_Temperature_Step.Text = lastvalue;	
@@ -464,8 +463,8 @@ namespace Caldelio
 		{
 			try
 			{
-				if( Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^
-				    Convert.ToDouble(Tb_Temperature_Step.Text) <= -200
+				if( Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55 ^
+				    Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01
 				  )
 				{
 					lock( this )
@@ -478,8 +477,8 @@ namespace Caldelio
 				}
 				else
 				{
-					string message = "Only number (-199,99 -> +199,99)" ;
-					string caption = "Only number (-199,99 -> +199,99)" ;
+					string message = "Only number (0 -> 2,55)" ;
+					string caption = "Only number (0 -> 2,55)" ;
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
 					DialogResult result = MessageBox.Show( message, caption, buttons);
 					Tb_Temperature_Step.Text = lastvalue;
@@ -487,8 +486,8 @@ namespace Caldelio
 			}
 			catch(Exception )
 			{
-				string message = "Only number (-199,99 -> +199,99)" ;
-				string caption = "Only number (-199,99 -> +199,99)" ;
+				string message = "Only number (0 -> 2,55)" ;
+				string caption = "Only number (0 -> 2,55)" ;
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result = MessageBox.Show( message, caption, buttons);
 				Tb_Temperature_Step.Text = lastvalue;	

@@ -436,7 +436,7 @@ namespace Caldelio
 
         /// <summary>
         /// The step is scaled x100 and then narrowed to 16 bits without a checked context. For
-        /// example, 0.5 gives 50, while -0.01 gives -1, which wraps to 65535.
+        /// example, 0.5 gives 50.
         /// </summary>
         private void Tb_Temperature_Step_KeyDown(object sender, KeyEventArgs e)
         {
@@ -444,8 +444,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((System.Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^
-                        (System.Convert.ToDouble(Tb_Temperature_Step.Text) <= -200))
+                    if ((System.Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^
+                        (System.Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -460,8 +460,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (-199,99 -> +199,99)";
-                        string caption = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, caption, buttons);
@@ -471,8 +471,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -484,8 +484,8 @@ namespace Caldelio
         {
             try
             {
-                if ((System.Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^
-                    (System.Convert.ToDouble(Tb_Temperature_Step.Text) <= -200))
+                if ((System.Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^
+                    (System.Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
                 {
                     System.Threading.Monitor.Enter(this);
 
@@ -498,8 +498,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (-199,99 -> +199,99)";
-                    string caption = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, caption, buttons);
@@ -508,8 +508,8 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);

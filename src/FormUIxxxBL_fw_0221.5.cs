@@ -759,9 +759,9 @@ namespace Caldelio
             {
                 if ((e.KeyCode == Keys.Return))
                 {
-                    // The range test is the same as for temperatures, but the result below is
-                    // stored in an unsigned 16-bit value.
-                    if (((Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)))
+                    // The range test keeps the step to one byte of hundredths, 0 to 2.55, stored
+                    // below in an unsigned 16-bit value.
+                    if (((Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01)))
                     {
                         System.Threading.Monitor.Enter(this);
                         ushort i;
@@ -775,8 +775,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (-199,99 -> +199,99)";
-                        string caption = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
 
@@ -788,8 +788,8 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -804,7 +804,7 @@ namespace Caldelio
         {
             try
             {
-                if (((Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)))
+                if (((Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01)))
                 {
                     System.Threading.Monitor.Enter(this);
                     ushort i;
@@ -816,8 +816,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (-199,99 -> +199,99)";
-                    string caption = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
 
@@ -828,8 +828,8 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
