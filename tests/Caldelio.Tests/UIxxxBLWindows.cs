@@ -107,7 +107,11 @@ namespace Caldelio.Tests
                 Assert.Equal("Manual high", w.Get<ComboBox>("Cb_Backlight_LCD").Text);
                 w.Get<ComboBox>("Cb_Backlight_Mode").SelectedIndex = 1;
                 Assert.True(w.Device.Logged("write 208..208 = 0x0003"));
-            }, "5:208=2");
+                // One stop bit clears bit 1 of register 4 (two stop bits set there).
+                ComboBox stopBits = w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits");
+                stopBits.SelectedIndex = stopBits.Items.IndexOf("One");
+                Assert.True(w.Device.Logged("write 4..4 = 0x0000"));
+            }, "5:208=2", "5:4=2");
         }
 
         [Fact]
