@@ -122,6 +122,10 @@ namespace Caldelio.Tests
                 // "Enabled" sets bit 2 of the allowed operation modes (register 65).
                 w.Get<ComboBox>("Cb_Modes_DayTemp").SelectedIndex = 1;
                 Assert.True(w.Device.Logged("write 65..65 = 0x0004"));
+                // Leaving the CO2 set point box writes register 69, as Return does.
+                w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
+                w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
             });
         }
 
