@@ -138,6 +138,10 @@ namespace Caldelio.Tests
                 // The fan mode's Reset button clears the low byte of register 20 and keeps the high byte.
                 w.Raise("BtModesFanReset", "Click", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 20..20 = 0x0100"));
+                // The humidity step is one byte of hundredths: a step of 10 is refused.
+                w.Get<TextBox>("Tb_Humidity_Step1").Text = "10";
+                w.Raise("Tb_Humidity_Step1", "KeyDown", Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
             }, "5:20=259");
         }
 
