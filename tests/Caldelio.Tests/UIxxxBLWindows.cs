@@ -155,6 +155,10 @@ namespace Caldelio.Tests
                 ComboBox stopBits = w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits");
                 stopBits.SelectedIndex = stopBits.Items.IndexOf("Two");
                 Assert.True(w.Device.Logged("write 4..4 = 0x0004"));
+                // Leaving the CO2 set point box writes register 69, as Return does.
+                w.Get<TextBox>("Tb_CO2_CO2set").Text = "900";
+                w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 69..69 = 0x0384"));
             });
         }
 
