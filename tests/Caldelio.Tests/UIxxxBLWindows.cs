@@ -177,6 +177,13 @@ namespace Caldelio.Tests
                 w.Get<RadioButton>("RbModesFanSetOff").Checked = true;
                 Assert.True(w.Device.Logged("write 20..20 = 0x0002"));
                 Assert.Equal(presence, w.Device.Count("write 19..19"));
+                // The day/night Reset leaves day auto cleared in register 19 when the page is read
+                // again (the radio it unchecks writes its code before the clear, not after).
+                w.Raise("BtModesDayNightReset", "Click", EventArgs.Empty);
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPTemperature");
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPModes");
+                Assert.False(w.Get<RadioButton>("Rb_Modes_DayNight_DayAuto").Checked);
+                Assert.True(w.Get<RadioButton>("RbModesPresenceSetComfort").Checked);
             }, "5:19=0x0101", "5:20=1");
         }
 
