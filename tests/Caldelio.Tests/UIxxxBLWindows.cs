@@ -190,7 +190,13 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0217_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0217", "00D9", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0217", "00D9", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866", w =>
+            {
+                // The CO2 hysteresis is the low byte of register 5: 300 is refused.
+                w.Get<TextBox>("Tb_CO2_CO2Hysteresis").Text = "300";
+                w.Raise("Tb_CO2_CO2Hysteresis", "KeyDown", Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
+            });
         }
 
         [Fact]
