@@ -202,8 +202,14 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0218_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0218", "00DA", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
-                WritesOnReturn("Tb_Humidity_SetRH", "55.5", "write 17..17 = 0x15AE", "150", "Only number (0 -> 100)"));
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0218", "00DA", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866", w =>
+            {
+                WritesOnReturn("Tb_Humidity_SetRH", "55.5", "write 17..17 = 0x15AE", "150", "Only number (0 -> 100)")(w);
+                // Leaving the CO2 set point box writes register 69, as Return does.
+                w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
+                w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
+            });
         }
 
         [Fact]
