@@ -221,6 +221,11 @@ namespace Caldelio.Tests
                 Assert.Equal("-2.50", w.Get<TextBox>("Tb_Temperature_SetDayTemp").Text);
                 Assert.Equal("45.50", w.Get<TextBox>("Tb_Temperature_SetDHWTemp").Text);
                 WritesOnReturn("Tb_Temperature_SetDayTemp", "22.5", "write 11..11 = 0x08CA", "250", "Only number (-199,99 -> +199,99)")(w);
+                // A negative count of decimal places is refused.
+                w.Get<TextBox>("Tb_Rem0_SetPlace").Text = "0";
+                w.Get<TextBox>("Tb_Rem0_ShowPlace").Text = "-1";
+                w.Raise("Tb_Rem0_ShowPlace", "KeyDown", Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
             }, "5:11=-250", "5:14=4550");
         }
     }
