@@ -470,6 +470,8 @@ namespace Caldelio
             RbModesPresenceSetStandby.Checked = false;
             RbModesPresenceSetOff.Checked = false;
             RbModesPresenceSetParty.Checked = false;
+            RbModesPresenceSetAuto.Checked = false;
+            RbModesPresenceSetVacation.Checked = false;
 
             // Only the low byte is zeroed. The high byte of setpresencemode is kept.
             SetMaskValue(0x00ff, 0x0000, setpresencemode);
@@ -634,15 +636,16 @@ namespace Caldelio
         /// </summary>
         private void BtModesDayNightReset_Click(System.Object sender, System.EventArgs e)
         {
-            // The register is zeroed before the radio buttons are unchecked.
-            SetMaskValue(0xff00, 0x0000, setdaynightmode);
-
             Rb_Modes_DayNight_DayAuto.Checked = false;
             Rb_Modes_DayNight_Nightauto.Checked = false;
             Rb_Modes_DayNight_DayManual.Checked = false;
             Rb_Modes_DayNight_NightManual.Checked = false;
             Rb_Modes_DayNight_Off.Checked = false;
             Rb_Modes_DayNight_Automode.Checked = false;
+            Rb_Modes_DayNight_Holiday.Checked = false;
+
+            // The register is zeroed after the radio buttons are unchecked.
+            SetMaskValue(0xff00, 0x0000, setdaynightmode);
         }
 
         /// <summary>
@@ -823,13 +826,13 @@ namespace Caldelio
         /// </summary>
         private void BtModesHeatCoolReset_Click(System.Object sender, System.EventArgs e)
         {
-            SetMaskValue(0xff00, 0x0000, setfanmode);
-
             RbModesHeatCoolSetOff.Checked = false;
             RbModesHeatCoolSetHeatonly.Checked = false;
             RbModesHeatCoolSetCoolonly.Checked = false;
             RbModesHeatCoolSetFanonly.Checked = false;
             RbModesHeatCoolSetAuto.Checked = false;
+
+            SetMaskValue(0xff00, 0x0000, setfanmode);
         }
 
         /// <summary>
@@ -966,13 +969,13 @@ namespace Caldelio
         /// </summary>
         private void BtModesFanReset_Click(System.Object sender, System.EventArgs e)
         {
-            SetMaskValue(0x00ff, 0x0000, setfanmode);
-
             RbModesFanSetAuto.Checked = false;
             RbModesFanSetOff.Checked = false;
             RbModesFanSetMan1.Checked = false;
             RbModesFanSetMan2.Checked = false;
             RbModesFanSetMan3.Checked = false;
+
+            SetMaskValue(0x00ff, 0x0000, setfanmode);
         }
 
         /// <summary>
