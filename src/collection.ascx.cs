@@ -528,9 +528,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper bound of 2 is compared here. Any text that does not parse
+                    // Both bounds, 0 and 2, are compared here. Any text that does not parse
                     // throws and is handled by the catch block.
-                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         // Both decimal fields are read on every change, because they share one
@@ -573,7 +573,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     short show = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -620,7 +620,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2))
+                    if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         short show = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -656,7 +656,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2))
+                if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     short show = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
