@@ -844,6 +844,14 @@ namespace Caldelio
 			}
 
 			}
+			catch (FormatException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+			}
+			catch (OverflowException)
+			{
+				MessageBox.Show("Only number", "Synchronize", MessageBoxButtons.OK);
+			}
 			finally
 			{
 			BtSynchronize.Enabled=true;
