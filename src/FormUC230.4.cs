@@ -22,14 +22,14 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        // Convert.ToInt64 rounds to the nearest whole number, with halves going to
-                        // even. Shifting left by 8 moves the value into the high byte. For example,
-                        // 12.6 becomes 13, which is stored as 0x0D00.
-                        ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
-                        // The mask 65280 is 0xFF00, so only the high byte of register 38 is written.
-                        SetMaskValue(65280L, value, 38);
-                        // The stored text becomes the restore point for the next rejected entry.
-                        this.lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
+                    // Convert.ToInt64 rounds to the nearest whole number, with halves going to
+                    // even. Shifting left by 8 moves the value into the high byte. For example,
+                    // 12.6 becomes 13, which is stored as 0x0D00.
+                    ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
+                    // The mask 65280 is 0xFF00, so only the high byte of register 38 is written.
+                    SetMaskValue(65280L, value, 38);
+                    // The stored text becomes the restore point for the next rejected entry.
+                    this.lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
                     }
                     finally
                     {
@@ -222,12 +222,12 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // The value is kept as a signed long so that negative corrections survive
-                            // the scaling. For example, -1.5 becomes -150, and 199.99 becomes 19999.
-                            long value = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) * 100.0);
-                            // The mask 65535 covers the whole register.
-                            SetMaskValue(65535L, value, 36);
-                            this.lastvalue = Tb_ControllerSettings_TempSensCorr.Text;
+                        // The value is kept as a signed long so that negative corrections survive
+                        // the scaling. For example, -1.5 becomes -150, and 199.99 becomes 19999.
+                        long value = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) * 100.0);
+                        // The mask 65535 covers the whole register.
+                        SetMaskValue(65535L, value, 36);
+                        this.lastvalue = Tb_ControllerSettings_TempSensCorr.Text;
                         }
                         finally
                         {
