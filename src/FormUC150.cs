@@ -179,7 +179,7 @@ namespace Caldelio
             //odeslat jednotku do servisniho módu
             SetMaskValue(1,1,2);
             // The lock on the form covers the read and write of the command word as a single step.
-            // If UpdateItem or WriteItem throws, the lock is still released and the timer re-enabled.
+            // If UpdateItem or WriteItem throws, the lock is released and the timer re-enabled.
             System.Threading.Monitor.Enter(this);
             try
             {
