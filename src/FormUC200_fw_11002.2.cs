@@ -17,7 +17,7 @@ namespace Caldelio
       {
 
          // Block of 4 registers starting at 25. The status from every read lands in the same local;
-         // a failed read of the first register shows "Read error!" and leaves the controls as they are.
+         // a failed first read shows "Read error!" and leaves the controls as they are.
          CreateAndRegisterVariables100(25, 4);
          mDriver.UpdateItem(mStatusItem);
          RuntimeValueAttributes status;
