@@ -276,8 +276,8 @@ namespace Caldelio
         /// </summary>
         private void Tb_Temperature_SetDayHeatingTemp_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // The scaled value goes through Int16, so a negative set point keeps its two's
-            // complement pattern. A parse error is reported through the catch with the same message.
+            // Convert.ToInt16 accepts results within -32768..32767 after scaling. Anything else
+            // throws and is reported through the catch with the same message.
             try
             {
                 // Check whether pressed Enter
