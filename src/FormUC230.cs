@@ -243,7 +243,7 @@ namespace Caldelio
             iTemp = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Last, out iAttr);
             Int64 iTemp13 = (iTemp);
 
-            // The low byte is divided by 10 and shown with one decimal. For example, 25 shows as "2.5".
+            // The low byte is divided by 10 and shown with one decimal, so 25 shows as "2.5".
             double dTemperature13 = Convert.ToDouble(iTemp13 & (0xFF)) / 10;
             Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", dTemperature13);
 
