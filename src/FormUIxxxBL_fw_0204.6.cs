@@ -182,7 +182,7 @@ namespace Caldelio
                 // Only Return commits the value. Leaving the box is handled separately.
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only the upper limit of 2 is tested here. Text that does not parse is caught
+                    // Both limits, 0 and 2, are tested here. Text that does not parse is caught
                     // below.
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) < 0)
                     {
