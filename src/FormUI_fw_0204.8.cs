@@ -669,10 +669,10 @@ namespace Caldelio
                             Value &= -65281L;
                             var num = Convert.ToDouble(Tb_Humidity_Step1.Text);
                             num *= 100;
-                            // The scaled entry is shifted into bit 8 and up, kept within bits 8 to 15,
+                            // The scaled entry is shifted into bit 8 and up,
                             // then ORed over the cleared field. For example, 0.5 scales to 50, shifts
                             // to 12800 (0x3200), and lands in bits 8 to 15.
-                            Value |= (Convert.ToInt64(num) << 8) & 0xFF00L;
+                            Value |= Convert.ToInt64(num) << 8;
                             mStatus.SetInt64Value(ValueSelection.Scaled, Value, runtimeValueAttributes);
                             // The whole register goes back in one write, carrying the preserved bits
                             // with the new field.
