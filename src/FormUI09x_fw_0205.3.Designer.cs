@@ -247,8 +247,8 @@ namespace Caldelio
 
                     else
                     {
-                        string message = "Only number (0 -> +255)";
-                        string caption = "Only number (0 -> +255)";
+                        string message = "Only number (0 -> 255)";
+                        string caption = "Only number (0 -> 255)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, caption, buttons);
@@ -259,8 +259,8 @@ namespace Caldelio
 
             catch (Exception exs)
             {
-                string message = "Only number (0 -> +255)";
-                string caption = "Only number (0 -> +255)";
+                string message = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -283,8 +283,8 @@ namespace Caldelio
 
                 else
                 {
-                    string message = "Only number (0 -> +255)";
-                    string caption = "Only number (0 -> +255)";
+                    string message = "Only number (0 -> 255)";
+                    string caption = "Only number (0 -> 255)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, caption, buttons);
@@ -294,8 +294,8 @@ namespace Caldelio
 
             catch (Exception exs)
             {
-                string message = "Only number (0 -> +255)";
-                string caption = "Only number (0 -> +255)";
+                string message = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
