@@ -845,7 +845,7 @@ namespace Caldelio
                 //Key.Enter stlaceny
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55 && Convert.ToDouble(Tb_Temperature_Step.Text) >= 0)
+                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55 && Convert.ToDouble(Tb_Temperature_Step.Text) > -0.01)
                     {
                         Monitor.Enter(this);
                         // The step is scaled to hundredths and narrowed to 16 bits before the
