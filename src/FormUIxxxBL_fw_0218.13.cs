@@ -585,7 +585,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Negative values are rejected. The upper bound matches signed 16-bit.
+                    // Negative values are rejected. The upper bound matches the low-byte mask.
                     if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255 && Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
