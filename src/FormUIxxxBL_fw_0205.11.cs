@@ -60,8 +60,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Both bounds are tested here, so a negative number is refused and never
-                    // packed.
+                    // Both bounds are tested here, so a negative number is refused and not packed.
                     if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
