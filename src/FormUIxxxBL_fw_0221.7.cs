@@ -369,7 +369,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The range rule is above -0.01 and up to 2.55, so the step in hundredths fits one byte.
+                    // The range rule is above -0.01 and up to 2.55, one byte of hundredths.
                     if ((Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01))
                     {
                         Monitor.Enter(this);
