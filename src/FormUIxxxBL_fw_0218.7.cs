@@ -852,7 +852,7 @@ namespace Caldelio
         {
             try
             {
-                // The rule is the same as on Return: only 0 <= value <= 2 is tested, and both boxes are
+                // The rule is the same as on Return: 0 <= value <= 2 is tested, and both boxes are
                 // combined into one register write.
                 if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                 {
