@@ -12,6 +12,23 @@ namespace Caldelio.Tests
     [Collection("ui")]
     public class Id03Windows
     {
+        // Selecting the presence page fills the allowed modes from register 45 and writes
+        // nothing back; a mode ticked afterwards is written.
+        static void PresencePageWritesNothing(string station)
+        {
+            using (ModuleWindow w = new ModuleWindow(station, "5:45=3"))
+            {
+                w.Read();
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 0;
+                Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
+                Assert.False(w.Device.Logged("write 45.."));
+                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Depression").Checked = true;
+                Assert.True(w.Device.Logged("write 45..45 = 0x0007"));
+            }
+        }
+
         [Fact]
         public void Form_id_0301_fw_0201_ShowsTemperatureAndWritesDepressionSetpoint()
         {
@@ -123,19 +140,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
-            // Selecting the presence page fills the allowed modes from register 45 and writes
-            // nothing back; a mode ticked afterwards is written.
-            using (ModuleWindow w = new ModuleWindow("5:0302:00D0", "5:45=3"))
-            {
-                w.Read();
-                TabControl tabs = w.Get<TabControl>("tabControl1");
-                tabs.SelectedIndex = 1;
-                tabs.SelectedIndex = 0;
-                Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
-                Assert.False(w.Device.Logged("write 45.."));
-                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Depression").Checked = true;
-                Assert.True(w.Device.Logged("write 45..45 = 0x0007"));
-            }
+            PresencePageWritesNothing("5:0302:00D0");
         }
 
         [Fact]
@@ -152,19 +157,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
-            // Selecting the presence page fills the allowed modes from register 45 and writes
-            // nothing back; a mode ticked afterwards is written.
-            using (ModuleWindow w = new ModuleWindow("5:0302:00D1", "5:45=3"))
-            {
-                w.Read();
-                TabControl tabs = w.Get<TabControl>("tabControl1");
-                tabs.SelectedIndex = 1;
-                tabs.SelectedIndex = 0;
-                Assert.True(w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked);
-                Assert.False(w.Device.Logged("write 45.."));
-                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Depression").Checked = true;
-                Assert.True(w.Device.Logged("write 45..45 = 0x0007"));
-            }
+            PresencePageWritesNothing("5:0302:00D1");
         }
     }
 }
