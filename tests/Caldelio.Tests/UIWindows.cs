@@ -8,6 +8,41 @@ namespace Caldelio.Tests
     [Collection("ui")]
     public class UIWindows
     {
+        /// <summary>
+        /// Parity Odd after Even on the serial settings clears the Even bit of register 4.
+        /// </summary>
+        static void ParityOddAfterEven(ModuleWindow w)
+        {
+            ComboBox parity = w.Get<ComboBox>("Cb_Settings_SerialPort_Parity");
+            parity.SelectedItem = "Even";
+            Assert.True(w.Device.Logged("write 4..4 = 0x0001"));
+            parity.SelectedItem = "Odd";
+            Assert.True(w.Device.Logged("write 4..4 = 0x0010"));
+        }
+
+        /// <summary>
+        /// Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
+        /// low byte of register 19; a negative count of decimal places for remote 2 is refused,
+        /// not packed into register 52; the humidity step takes one byte of hundredths: 50 is
+        /// refused, not written as 1.36.
+        /// </summary>
+        static void PresenceResetDecimalPlacesAndHumidityStep(ModuleWindow w)
+        {
+            w.Get<RadioButton>("RbModesPresenceSetAuto").Checked = true;
+            w.Raise("BtModesPresenceReset", "Click", EventArgs.Empty);
+            Assert.False(w.Get<RadioButton>("RbModesPresenceSetAuto").Checked);
+            Assert.True(w.Device.Logged("write 19..19 = 0x0000"));
+            w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "1";
+            w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "-1";
+            w.Raise("Tb_Rem2_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
+            Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
+            Assert.False(w.Device.Logged("write 52..52"));
+            w.Get<TextBox>("Tb_Humidity_Step1").Text = "50";
+            w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
+            Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
+            Assert.False(w.Device.Logged("write 56..56"));
+        }
+
         [Fact]
         public void FormUI09x_ShowsTemperaturesAndWritesSetpoint()
         {
@@ -24,12 +59,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x61A8"));
-                // Parity Odd after Even on the serial settings clears the Even bit of register 4.
-                ComboBox parity = w.Get<ComboBox>("Cb_Settings_SerialPort_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(w.Device.Logged("write 4..4 = 0x0001"));
-                parity.SelectedItem = "Odd";
-                Assert.True(w.Device.Logged("write 4..4 = 0x0010"));
+                ParityOddAfterEven(w);
                 // Leaving the CO2 set point box writes register 69, as Return does, not register 60.
                 w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
                 w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
@@ -63,12 +93,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x8AD0"));
-                // Parity Odd after Even on the serial settings clears the Even bit of register 4.
-                ComboBox parity = w.Get<ComboBox>("Cb_Settings_SerialPort_Parity");
-                parity.SelectedItem = "Even";
-                Assert.True(w.Device.Logged("write 4..4 = 0x0001"));
-                parity.SelectedItem = "Odd";
-                Assert.True(w.Device.Logged("write 4..4 = 0x0010"));
+                ParityOddAfterEven(w);
                 // A temperature step of 3 does not fit the low byte of register 56: it is refused.
                 w.Get<TextBox>("Tb_Temperature_Step").Text = "3";
                 w.Raise("Tb_Temperature_Step", "KeyDown", new KeyEventArgs(Keys.Enter));
@@ -150,23 +175,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x4E20"));
-                // Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
-                // low byte of register 19.
-                w.Get<RadioButton>("RbModesPresenceSetAuto").Checked = true;
-                w.Raise("BtModesPresenceReset", "Click", EventArgs.Empty);
-                Assert.False(w.Get<RadioButton>("RbModesPresenceSetAuto").Checked);
-                Assert.True(w.Device.Logged("write 19..19 = 0x0000"));
-                // A negative count of decimal places for remote 2 is refused, not packed into register 52.
-                w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "1";
-                w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "-1";
-                w.Raise("Tb_Rem2_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
-                Assert.False(w.Device.Logged("write 52..52"));
-                // The humidity step takes one byte of hundredths: 50 is refused, not written as 1.36.
-                w.Get<TextBox>("Tb_Humidity_Step1").Text = "50";
-                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
-                Assert.False(w.Device.Logged("write 56..56"));
+                PresenceResetDecimalPlacesAndHumidityStep(w);
             }
         }
 
@@ -186,23 +195,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x9E58"));
-                // Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
-                // low byte of register 19.
-                w.Get<RadioButton>("RbModesPresenceSetAuto").Checked = true;
-                w.Raise("BtModesPresenceReset", "Click", EventArgs.Empty);
-                Assert.False(w.Get<RadioButton>("RbModesPresenceSetAuto").Checked);
-                Assert.True(w.Device.Logged("write 19..19 = 0x0000"));
-                // A negative count of decimal places for remote 2 is refused, not packed into register 52.
-                w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "1";
-                w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "-1";
-                w.Raise("Tb_Rem2_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
-                Assert.False(w.Device.Logged("write 52..52"));
-                // The humidity step takes one byte of hundredths: 50 is refused, not written as 1.36.
-                w.Get<TextBox>("Tb_Humidity_Step1").Text = "50";
-                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
-                Assert.False(w.Device.Logged("write 56..56"));
+                PresenceResetDecimalPlacesAndHumidityStep(w);
             }
         }
 
@@ -238,23 +231,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_SB_RotationTime").Text = "2.5";
                 w.Raise("Tb_SB_RotationTime", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 201..201 = 0x1900"));
-                // Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
-                // low byte of register 19.
-                w.Get<RadioButton>("RbModesPresenceSetAuto").Checked = true;
-                w.Raise("BtModesPresenceReset", "Click", EventArgs.Empty);
-                Assert.False(w.Get<RadioButton>("RbModesPresenceSetAuto").Checked);
-                Assert.True(w.Device.Logged("write 19..19 = 0x0000"));
-                // A negative count of decimal places for remote 2 is refused, not packed into register 52.
-                w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "1";
-                w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "-1";
-                w.Raise("Tb_Rem2_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
-                Assert.False(w.Device.Logged("write 52..52"));
-                // The humidity step takes one byte of hundredths: 50 is refused, not written as 1.36.
-                w.Get<TextBox>("Tb_Humidity_Step1").Text = "50";
-                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
-                Assert.False(w.Device.Logged("write 56..56"));
+                PresenceResetDecimalPlacesAndHumidityStep(w);
                 // A click on the second tab leaves the window unscrolled, its menu in view.
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
@@ -279,23 +256,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0xC350"));
-                // Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
-                // low byte of register 19.
-                w.Get<RadioButton>("RbModesPresenceSetAuto").Checked = true;
-                w.Raise("BtModesPresenceReset", "Click", EventArgs.Empty);
-                Assert.False(w.Get<RadioButton>("RbModesPresenceSetAuto").Checked);
-                Assert.True(w.Device.Logged("write 19..19 = 0x0000"));
-                // A negative count of decimal places for remote 2 is refused, not packed into register 52.
-                w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "1";
-                w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "-1";
-                w.Raise("Tb_Rem2_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
-                Assert.False(w.Device.Logged("write 52..52"));
-                // The humidity step takes one byte of hundredths: 50 is refused, not written as 1.36.
-                w.Get<TextBox>("Tb_Humidity_Step1").Text = "50";
-                w.Raise("Tb_Humidity_Step1", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
-                Assert.False(w.Device.Logged("write 56..56"));
+                PresenceResetDecimalPlacesAndHumidityStep(w);
                 // The menu wraps: every entry is shown, the last one too, and the window stays
                 // unscrolled after a click on a tab.
                 foreach (ToolStripItem item in w.Get<MenuStrip>("menuStrip1").Items)
