@@ -253,9 +253,8 @@ namespace Caldelio
 						try
 						{
 						long value = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_Value.Text) * 100.0);
-						// The register here is given as the number 73, not as a field like
-						// remote1, which the Leave handler below uses.
-						this.SetValue(value, 73);
+						// Writes to the register selected by remote1, as the Leave handler does.
+						this.SetValue(value, this.remote1);
 						this.lastvalue = this.Tb_Rem1_Value.Text;
 						}
 						finally

@@ -274,7 +274,7 @@ namespace Caldelio
 
             // Scaled to hundredths. For example, -12,5 becomes -1250.
             Int64 Value_71 = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text)) * 100);
-            SetValue(Value_71, 73);
+            SetValue(Value_71, remote1);
 
             lastvalue = Tb_Rem1_Value.Text;
 

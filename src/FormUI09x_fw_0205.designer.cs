@@ -204,7 +204,7 @@ namespace Caldelio
 					{
 						Monitor.Enter(this);
 						Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-						SetValue(value,73);
+						SetValue(value,remote1);
 						lastvalue = Tb_Rem1_Value.Text;
 						Monitor.Exit(this);
 					} else {

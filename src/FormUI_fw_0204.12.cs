@@ -171,9 +171,8 @@ namespace Caldelio
                         // away.
                         long writereg = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text)*100);
 
-                        // This write targets register 73 directly, while the Leave handler writes
-                        // to remote1.
-                        SetValue(writereg, 73);
+                        // Writes to the register selected by remote1, as the Leave handler does.
+                        SetValue(writereg, remote1);
 
                         lastvalue = Tb_Rem1_Value.Text; 
 

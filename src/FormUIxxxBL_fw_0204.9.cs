@@ -278,9 +278,8 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         long w = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-                        // This handler passes the literal register 73, while the Leave handler
-                        // passes remote1.
-                        SetValue(w, 73);
+                        // Writes to the register selected by remote1, as the Leave handler does.
+                        SetValue(w, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }

@@ -371,7 +371,7 @@ namespace Caldelio
                         Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
                         // The value is sent as hundredths, in the same way as the limits, so 50.5
                         // becomes 5050.
-                        SetValue(tep12, 73);
+                        SetValue(tep12, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }

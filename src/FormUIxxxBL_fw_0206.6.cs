@@ -426,7 +426,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-                        SetValue(valus2, 73);
+                        SetValue(valus2, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }

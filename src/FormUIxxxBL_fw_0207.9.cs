@@ -704,9 +704,8 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         Int64 vysledek = (Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100));
-                        // Hundredths are written to address 73 here, while Leave writes to
-                        // remote1.
-                        SetValue(vysledek, 73);
+                        // Writes to the register selected by remote1, as the Leave handler does.
+                        SetValue(vysledek, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }

@@ -735,9 +735,8 @@ namespace Caldelio
                         Int64 d;
                         d = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
 
-                        // This handler writes to register 73 directly, while the Leave handler for
-                        // the same box writes to remote1.
-                        SetValue(d, 73);
+                        // Writes to the register selected by remote1, as the Leave handler does.
+                        SetValue(d, remote1);
 
                         lastvalue = Tb_Rem1_Value.Text;
                         System.Threading.Monitor.Exit(this);

@@ -527,7 +527,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // For example, 7.25 is written as 725.
                         long newValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_Value.Text) * 100);
-                        SetValue(newValue, 73);
+                        SetValue(newValue, remote1);
                         this.lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }

@@ -997,7 +997,7 @@ namespace Caldelio
 						long result;
 						// Stored as hundredths, the same as remote0.
 						result=Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text)*(100));
-						SetValue(result,73);
+						SetValue(result,remote1);
 						lastvalue=Tb_Rem1_Value.Text;
 
 						Monitor.Exit(this);

@@ -847,9 +847,9 @@ namespace Caldelio
 					
 							System.Threading.Monitor.Enter(this);
 							long source = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-							// The second remote value uses location 73 directly, with the same
-							// range and hundredths scaling as the first.
-							SetValue(source,73);
+							// The second remote value goes to remote1, with the same range and
+							// hundredths scaling as the first.
+							SetValue(source,remote1);
 							lastvalue = Tb_Rem1_Value.Text;
 							System.Threading.Monitor.Exit(this);
 						}

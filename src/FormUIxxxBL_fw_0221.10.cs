@@ -243,7 +243,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Same hundredths scaling as the limits: 25.5 becomes 2550.
                         long temporary_value = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-                        SetValue(temporary_value, 73);
+                        SetValue(temporary_value, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }

@@ -125,7 +125,7 @@ namespace Caldelio
 						// and -199.99 as -19999; Convert.ToInt64 rounds the product to the nearest
 						// whole number rather than truncating it.
 						Int64 tosend=(Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text)*100));
-						SetValue(tosend,73);
+						SetValue(tosend,remote1);
 						lastvalue=Tb_Rem1_Value.Text;
 					
 						Monitor.Exit(this);

@@ -128,10 +128,8 @@ namespace Caldelio
                         // and -5.5 becomes -550. Rounding after the multiply absorbs binary
                         // fraction error, such as 0.29 * 100 = 28.999….
                         long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-                        // Writes to register address 73 directly, while the Leave handler writes
-                        // to remote1. Both paths must stay pointed at the same target for the two
-                        // commit routes to agree.
-                        SetValue(val1, 73);
+                        // Writes to the register selected by remote1, as the Leave handler does.
+                        SetValue(val1, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         System.Threading.Monitor.Exit(this);
 

@@ -141,7 +141,7 @@ namespace Caldelio
                         // going to even.
                         long Remote = (Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100));
 
-                        SetValue(Remote, 73);
+                        SetValue(Remote, remote1);
 
                         lastvalue = Tb_Rem1_Value.Text;
 
