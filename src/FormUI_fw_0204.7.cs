@@ -266,13 +266,13 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
+                    if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55)
                     {
                         Monitor.Enter(this);
                         try
                         {
-                        // The product is first converted to a long and then cast to UInt16 without
-                        // a range check.
+                        // The product is first converted to a long and then cast to UInt16; the check
+                        // above keeps it within the low byte.
                         UInt16 value = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                         // The 0xFF argument and step1 are passed through unchanged to
                         // SetMaskValue.
@@ -286,8 +286,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (-199,99 -> +199,99)";
-                        string caption = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
                         result = MessageBox.Show(message, caption, buttons);
@@ -298,8 +298,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);
@@ -314,7 +314,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200)
+                if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55)
                 {
                     Monitor.Enter(this);                    
                     UInt16 value = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
@@ -325,8 +325,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (-199,99 -> +199,99)";
-                    string caption = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
                     result = MessageBox.Show(message, caption, buttons);
@@ -335,8 +335,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(message, caption, buttons);

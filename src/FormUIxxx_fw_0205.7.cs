@@ -194,12 +194,12 @@ namespace Caldelio {
         private void Tb_Temperature_Step_KeyDown(object sender, KeyEventArgs e) {
             try {
                 if (e.KeyCode == Keys.Return) {
-                    // The range test is identical to the temperatures, but the result is cast to
-                    // UInt16 below.
-                    if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200) {
+                    // The step takes 0 to 2.55, the hundredths that fit the low byte, and the result
+                    // is cast to UInt16 below.
+                    if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) {
                         Monitor.Enter(this);
                         // The scaled value is narrowed to 16 bits with an unchecked cast. An
-                        // accepted positive step of at most 199.99 gives at most 19999, which
+                        // accepted step of at most 2.55 gives at most 255, which
                         // fits. For example, 0.5 becomes 50.
                         UInt16 value = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                         // The 255 is passed as the first argument of SetMaskValue, together with
@@ -209,8 +209,8 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        string message = "Only number (-199,99 -> +199,99)";
-                        string caption = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_Step.Text = lastvalue;
@@ -218,8 +218,8 @@ namespace Caldelio {
                 }
             }
             catch (Exception err) {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_Step.Text = lastvalue;
@@ -227,7 +227,7 @@ namespace Caldelio {
         }
         private void Tb_Temperature_Step_Leave(object sender, EventArgs e) {
             try {
-                if (Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_Step.Text) <= -200) {
+                if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) {
                     Monitor.Enter(this);
                     // Uses the same scaling and 16-bit narrowing as the Return path, so both paths
                     // send identical data. For example, 2.25 becomes 225.
@@ -237,16 +237,16 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    string message = "Only number (-199,99 -> +199,99)";
-                    string caption = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_Step.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                string message = "Only number (-199,99 -> +199,99)";
-                string caption = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_Step.Text = lastvalue;

@@ -235,16 +235,15 @@ namespace Caldelio
 
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The range check is the same one used by the other fields, so negative text
-                    // passes this test.
-                    if (((Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_Step.Text)) <= -200))
+                    // The step takes 0 to 2.55, the hundredths that fit the low byte, so negative
+                    // text fails this test.
+                    if (((Convert.ToDouble(Tb_Temperature_Step.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_Step.Text)) <= 2.55))
                     {
 
                         lock (this)
                         {  //je kriticka oblast takze do tej to pojde iba jedno vlakno 
                             // The scaled Int64 is cast to UInt16 without a checked context, so it
-                            // keeps only the low 16 bits. For example, 1.5 becomes 150, and -1
-                            // becomes -100, which is stored as 65436.
+                            // keeps only the low 16 bits. For example, 1.5 becomes 150.
                             UInt16 f = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                             // The value already holds at most 16 bits before it reaches the 255
                             // argument.
@@ -258,8 +257,8 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
+                string Messagetext33 = "Only number (0 -> 2,55)";
+                string Messagecaption33 = "Only number (0 -> 2,55)";
                 MessageBoxButtons button33 = MessageBoxButtons.OK;
                 DialogResult result33;
 
@@ -277,7 +276,7 @@ namespace Caldelio
         {
             try
             {
-                if (((Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_Step.Text)) <= -200))
+                if (((Convert.ToDouble(Tb_Temperature_Step.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_Step.Text)) <= 2.55))
                 {
                     lock (this)
                     {  //je kriticka oblast takze do tej to pojde iba jedno vlakno 
@@ -292,8 +291,8 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
+                string Messagetext33 = "Only number (0 -> 2,55)";
+                string Messagecaption33 = "Only number (0 -> 2,55)";
                 MessageBoxButtons button33 = MessageBoxButtons.OK;
                 DialogResult result33;
 

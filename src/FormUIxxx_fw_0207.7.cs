@@ -246,13 +246,13 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if((Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99)^(Convert.ToDouble(Tb_Temperature_Step.Text) <= -200.00))
+					if((Convert.ToDouble(Tb_Temperature_Step.Text) >= 0)&&(Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55))
 					{
 						Monitor.Enter(this);
 						UInt16 s;
 						// The cast to UInt16 is unchecked by default, so it truncates to the low
-						// 16 bits instead of throwing. The largest accepted value, 199.99, becomes
-						// 19999, which fits.
+						// 16 bits instead of throwing. The largest accepted value, 2.55, becomes
+						// 255, which fits.
 						s = (UInt16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_Step.Text))*100);
 						SetMaskValue(255,s,step1);
 						lastvalue = Tb_Temperature_Step.Text;
@@ -260,8 +260,8 @@ namespace Caldelio
 					}
 					else
 					{
-						string strMessage = "Only number (-199,99 -> +199,99)";
-						string strTitle = "Only number (-199,99 -> +199,99)";
+						string strMessage = "Only number (0 -> 2,55)";
+						string strTitle = "Only number (0 -> 2,55)";
 						MessageBoxButtons mbbButtons = MessageBoxButtons.OK;
 						DialogResult dlgrslt = MessageBox.Show(strMessage, strTitle,mbbButtons);
 						Tb_Temperature_Step.Text = lastvalue;
@@ -270,8 +270,8 @@ namespace Caldelio
 			}
 			catch(Exception) 
 			{
-				string strMessage = "Only number (-199,99 -> +199,99)";
-				string strTitle = "Only number (-199,99 -> +199,99)";
+				string strMessage = "Only number (0 -> 2,55)";
+				string strTitle = "Only number (0 -> 2,55)";
 				MessageBoxButtons mbbButtons = MessageBoxButtons.OK;
 				DialogResult dlgrslt = MessageBox.Show(strMessage, strTitle,mbbButtons);
 				Tb_Temperature_Step.Text = lastvalue;
@@ -287,7 +287,7 @@ namespace Caldelio
 			
 			try
 			{
-				if((Convert.ToDouble(Tb_Temperature_Step.Text) <= 199.99)^(Convert.ToDouble(Tb_Temperature_Step.Text) <= -200.00))
+				if((Convert.ToDouble(Tb_Temperature_Step.Text) >= 0)&&(Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55))
 				{
 					Monitor.Enter(this);
 					UInt16 s;
@@ -301,8 +301,8 @@ namespace Caldelio
 				}
 				else
 				{
-					string strMessage = "Only number (-199,99 -> +199,99)";
-					string strTitle = "Only number (-199,99 -> +199,99)";
+					string strMessage = "Only number (0 -> 2,55)";
+					string strTitle = "Only number (0 -> 2,55)";
 					MessageBoxButtons mbbButtons = MessageBoxButtons.OK;
 					DialogResult dlgrslt = MessageBox.Show(strMessage, strTitle,mbbButtons);
 					Tb_Temperature_Step.Text = lastvalue;
@@ -310,8 +310,8 @@ namespace Caldelio
 			}
 			catch(Exception) 
 			{
-				string strMessage = "Only number (-199,99 -> +199,99)";
-				string strTitle = "Only number (-199,99 -> +199,99)";
+				string strMessage = "Only number (0 -> 2,55)";
+				string strTitle = "Only number (0 -> 2,55)";
 				MessageBoxButtons mbbButtons = MessageBoxButtons.OK;
 				DialogResult dlgrslt = MessageBox.Show(strMessage, strTitle,mbbButtons);
 				Tb_Temperature_Step.Text = lastvalue;
