@@ -300,7 +300,8 @@ namespace Caldelio
             Buff = m100Variables[5].GetInt64(0, out attr, ValueTransformation.Standard);
             Int64 Buff5 = (0xff & Buff);
             Double value5 = Convert.ToDouble(Buff5);
-            // The show time is stored in tenths and printed with one decimal, so a raw 15 shows as 1.5.
+            // The show time is stored in tenths and printed with one decimal, so a raw 15 gives
+            // 1.5.
             value5 = value5 / 10;
             this.Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", value5);
             Int64 Buff6 = (0xff00 & Buff) >> 8;

@@ -290,7 +290,8 @@ namespace Caldelio
             { Chb_ControllerSettings_ShowMode_Humidity.Checked = true; }
 
             ControllerSettings_PresenceMode = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out receivedattributes, (ValueTransformation)2);
-            // The low byte is in tenths and is formatted with one decimal. For example, 25 shows as 2.5.
+            // The low byte is in tenths and is formatted with one decimal. For example, 25 gives
+            // 2.5.
             double showtime = (Convert.ToDouble(ControllerSettings_PresenceMode & 0xFF) / 10);
             Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showtime);
             double quickInteractionReturnTime = (Convert.ToDouble((ControllerSettings_PresenceMode & 0xFF00) >> 8));

@@ -292,7 +292,8 @@ namespace Caldelio
             longvalue = ((CommunicationVariable)m100Variables[5]).GetInt64(0, out attributes);
             {
                 long readshowtime1 = longvalue;
-                // The low byte is scaled by 1/10 and shown with F1, so a raw 25 is displayed as "2.5".
+                // The low byte is scaled by 1/10 and shown with F1, so a raw 25 (2.5) is displayed
+                // as "2.5".
                 double showtimes1 = Convert.ToDouble(readshowtime1 & 255) / 10.0;
                 Tb_ControllerSettings_ShowTime.Text = showtimes1.ToString("F1");
 

@@ -339,7 +339,8 @@ namespace Caldelio {
             // View return time - time edit
             hodnota = ((CommunicationVariable)this.m100Variables[5]).GetInt64(0, out attributes, (ValueTransformation)2);
             long num23 = hodnota;
-            // The low byte is in tenths and is printed with one decimal, so a raw 25 shows as "2.5".
+            // The low byte is in tenths and is printed with one decimal, so a raw 25 shows as
+            // "2.5".
             double num24 = Convert.ToDouble((long)(num23 & 0xFFL)) / 10.0;
             this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", num24);
             long num25 = hodnota;

@@ -222,7 +222,8 @@ namespace Caldelio
 //41
             binary = (m100Variables[5] as CommunicationVariable).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.ConvertToNativeEndian);
 
-            // The low byte is in tenths and is formatted with one decimal. For example, 25 shows as 2.5.
+            // The low byte is in tenths and is formatted with one decimal. For example, 25 gives
+            // 2.5.
             Int64 binaryshow = (Int64)binary & 255;
             Double showLCD = Convert.ToDouble(binaryshow) / 10;
             Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", showLCD);
