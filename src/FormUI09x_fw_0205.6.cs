@@ -512,14 +512,12 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts 0 < x <= 4, so 0 fails and 4 passes. Values such as 0.3 also pass
-                    // the check even though the message reads 1 to 4.
-                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+                    // Accepts the whole numbers 1 to 4 that the message reads, so 0 and 0.3 fail
+                    // and 4 passes.
+                    if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                     {
                         Monitor.Enter(this);
-                        // The heating curve is written unscaled, unlike the temperatures. Rounding
-                        // is to the nearest integer with ties to even, so 2.5 becomes 2, 3.5
-                        // becomes 4 and 0.3 becomes 0.
+                        // The heating curve is written unscaled, unlike the temperatures.
                         Int64 writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
                         SetValue(writeValue, setheatingcurve);
                         lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -557,11 +555,11 @@ namespace Caldelio
         {
             try
             {
-                // Same 0 < x <= 4 window on focus loss.
-                if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+                // Same whole numbers 1 to 4 on focus loss.
+                if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                 {
                     Monitor.Enter(this);
-                    // Unscaled and rounded the same way as on the Return path.
+                    // Unscaled, the same way as on the Return path.
                     Int64 writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
                     SetValue(writeValue, setheatingcurve);
                     lastvalue = Tb_Temperature_SetHeatingCurve.Text;

@@ -66,7 +66,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.0) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0.0))
+                    if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.0) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1.0)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         long value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));
@@ -101,7 +101,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.0) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0.0))
+                if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.0) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1.0)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     long value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));

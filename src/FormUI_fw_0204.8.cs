@@ -83,13 +83,12 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Same XOR pattern, which accepts 0 < x <= 4. Zero and negative values fail
-                    // the test.
-                    if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
+                    // Same XOR pattern, which accepts the whole numbers 1 to 4. Zero, negative
+                    // values and fractions fail the test.
+                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                     {
                         Monitor.Enter(this);
-                        // No scaling is applied here, unlike the temperature fields. The value is
-                        // rounded to a whole number, so 2.4 is sent as 2 and 2.6 as 3.
+                        // No scaling is applied here, unlike the temperature fields.
                         var Value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
                         SetValue(Value, setheatingcurve);
                         lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -117,8 +116,8 @@ namespace Caldelio
         {
             try
             {
-                // Same range rule as the Return handler: 0 < x <= 4.
-                if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
+                // Same range rule as the Return handler: the whole numbers 1 to 4.
+                if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                 {
                     Monitor.Enter(this);
                     var Value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));

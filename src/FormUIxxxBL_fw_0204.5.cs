@@ -558,15 +558,14 @@ namespace Caldelio
                 {
                     if (e.KeyCode == Keys.Return)
                     {
-                        // The XOR accepts values above 0 and at most 4. Zero and negative values
-                        // make both sides true and are rejected, and values above 4 make both
-                        // false and are rejected.
-                        if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
+                        // The check accepts the whole numbers 1 to 4. Values below 1 make both XOR
+                        // sides true and are rejected, values above 4 make both false and are
+                        // rejected, and fractions fail the last test.
+                        if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                         {
                             lock (this)
                             {
-                            // The heating curve is sent unscaled as a whole number, so fractions
-                            // are rounded half to even: 2.5 is sent as 2 and 3.5 as 4.
+                            // The heating curve is sent unscaled as a whole number.
                             long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) * 1);
                             SetValue(value, setheatingcurve);
                             lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -605,8 +604,8 @@ namespace Caldelio
 		    {
 			    try
                 {
-                    // Accepts values above 0 and at most 4.
-                    if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
+                    // Accepts the whole numbers 1 to 4.
+                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                     {
                         lock (this)
                         {

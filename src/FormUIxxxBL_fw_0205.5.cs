@@ -477,13 +477,12 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR accepts a value that is at most 4.0 and above 0.0, so the accepted
-                    // range is (0, 4]. For example, 0 is rejected and 0.5 is accepted.
-                    if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.0 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0.0)
+                    // The XOR accepts a value that is at most 4.0 and at least 1.0, and it must be
+                    // whole, so 1 to 4 is accepted. For example, 0, 0.5 and 2.5 are rejected.
+                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.0 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1.0) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                     {
                         Monitor.Enter(this);
-                        // This value is not scaled; it is rounded to a whole number, and halves
-                        // round to even. For example, 2.5 is sent as 2, 3.5 as 4, and 0.4 as 0.
+                        // This value is not scaled; it is sent as a whole number.
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
                         this.SetValue(value, setheatingcurve);
                         lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -491,8 +490,6 @@ namespace Caldelio
                     }
                     else
                     {
-                        // The message text lists 1 to 4, but the test above accepts any value in
-                        // (0, 4].
                         System.Windows.Forms.DialogResult Vysledek =
                         System.Windows.Forms.MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_Temperature_SetHeatingCurve.Text = lastvalue;
@@ -512,9 +509,8 @@ namespace Caldelio
         {
             try
             {
-                // Same acceptance range and rounding as the Return handler: (0, 4], with the
-                // result sent as a whole number.
-                if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.0 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0.0)
+                // Same acceptance range as the Return handler: the whole numbers 1 to 4.
+                if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4.0 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1.0) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                 {
                     Monitor.Enter(this);
                     long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));

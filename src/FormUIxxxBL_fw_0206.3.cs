@@ -576,14 +576,11 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// This passes when 0 < x <= 4. A fractional entry such as 0.5 is accepted even
-					// though the message says 1 -> 4.
-					if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+					// This passes for the whole numbers 1 to 4, as the message says 1 -> 4.
+					if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
 					{
 						System.Threading.Monitor.Enter( this);
-						// There is no ×100 here because the curve number is written as a whole
-						// number. Rounding is to the nearest number with ties to even, so 2.5
-						// gives 2 and 3.5 gives 4, while 0.4 passes the check and becomes 0.
+						// There is no ×100 here because the curve is written as a whole number.
 						Int64 VALUE = (Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));
 						this.SetValue(VALUE, setheatingcurve);
 						lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -616,7 +613,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+				if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
 				{
 					System.Threading.Monitor.Enter( this);
 					Int64 VALUE = (Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));

@@ -12,7 +12,7 @@ namespace Caldelio
     public partial class FormUIxxxBL_fw_0207 : Form
     {
         /// <summary>
-        /// Pressing Return writes the heating curve. Input must be above 0 and at most 4.
+        /// Pressing Return writes the heating curve. Input must be a whole number from 1 to 4.
         /// </summary>
         private void Tb_Temperature_SetHeatingCurve_KeyDown(object sender, KeyEventArgs e)
         {
@@ -22,13 +22,11 @@ namespace Caldelio
                 { 
                     // The text is parsed with the current culture, so the decimal separator
                     // follows the system settings.
-                    if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) > 0)
+                    if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) >= 1 && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                     { 
                         Monitor.Enter(this);
 
-                        // The curve is sent as a whole number. Convert.ToInt64 rounds to the
-                        // nearest integer and sends halves to even, so 3.7 goes out as 4 and 2.5
-                        // goes out as 2.
+                        // The curve is sent as a whole number.
                         Int64 writeint53 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));
                         SetValue(writeint53, setheatingcurve);
                                                 
@@ -72,7 +70,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) > 0)
+                if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) >= 1 && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                 {
                     Monitor.Enter(this);
 

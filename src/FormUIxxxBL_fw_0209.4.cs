@@ -18,16 +18,14 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR passes only when the value is above 0 and at most 4. For example, 3
+                    // The check passes only the whole numbers 1 to 4. For example, 3
                     // gives true ^ false, so it passes. 0 gives true ^ true, so it fails, and 5
                     // gives false ^ false, so it fails. Text that does not parse throws and ends
                     // up in the catch below.
-                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+                    if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                     {
                         Monitor.Enter(this);
-                        // Convert.ToInt64 rounds to the nearest whole number, and ties go to the
-                        // even number. So 2.5 is sent as 2 and 3.5 is sent as 4. The curve goes to
-                        // the device as a whole number.
+                        // The curve goes to the device as a whole number.
                         long v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
                         SetValue(v, setheatingcurve);
 
@@ -81,8 +79,8 @@ namespace Caldelio
         {
             try
             {
-                // This uses the same 0 < x <= 4 window as the KeyDown handler.
-                if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+                // This uses the same whole numbers 1 to 4 as the KeyDown handler.
+                if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                 {
                     Monitor.Enter(this);
                     long v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));

@@ -17,17 +17,14 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The XOR holds only when the value is above 0 and at most 4. A value of 0 or
-                    // less makes both sides true, and a value above 4 makes both false. For
-                    // example, 3 passes while 0 and 5 are rejected.
-                    if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
+                    // The check holds only for the whole numbers 1 to 4. A value below 1 makes
+                    // both XOR sides true, and a value above 4 makes both false. For example, 3
+                    // passes while 0, 2.5 and 5 are rejected.
+                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                     {
                         // The form is locked while the value is sent and lastvalue is updated, so
                         // that the write and the remembered text stay together.
                         Monitor.Enter(this);
-                        // Convert.ToInt64 on a double rounds to the nearest whole number, and
-                        // exact halves go to the even neighbour. So 2.5 is sent as 2, 3.5 as 4,
-                        // and 0.2 as 0.
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)); 
                         SetValue(value, setheatingcurve);
                         lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -59,9 +56,9 @@ namespace Caldelio
         {
             try
             {
-                // Same rule as the Enter path: the value must be above 0 and at most 4. Leaving
+                // Same rule as the Enter path: the value must be a whole number 1 to 4. Leaving
                 // the box sends the value without needing Enter.
-                if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
+                if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                 {
                     Monitor.Enter(this);
                     long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));

@@ -290,19 +290,14 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR passes only values that are above 0 and no more than 4. For example,
-                    // 0 and 4.01 are rejected, while 0.3 and 4 pass.
-                    if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4)) ^ ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))) // rozsah 1 .. 4
+                    // The check passes only the whole numbers 1 to 4. For example, 0, 0.3 and 4.01
+                    // are rejected, while 1 and 4 pass.
+                    if ((((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4)) ^ ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1))) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)) // rozsah 1 .. 4
                     {
                         System.Threading.Monitor.Enter(this);
 
-                        // No scaling is applied here; the value is rounded to a whole number with
-                        // ties to even. For example, 2.5 becomes 2, 3.5 becomes 4 and 0.3 becomes
-                        // 0.
+                        // No scaling is applied here; the value is sent as a whole number.
                         var reg_bit = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
-                        // The register receives the rounded integer, not the typed text. Because
-                        // lastvalue still keeps the typed text, the box can show 2.5 while 2 is
-                        // stored.
                         SetValue(reg_bit, setheatingcurve);
 
                         lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -345,7 +340,7 @@ namespace Caldelio
         {
             try
             {
-                if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4)) ^ ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))) // rozsah 1 .. 4
+                if ((((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4)) ^ ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1))) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)) // rozsah 1 .. 4
                 {
                     System.Threading.Monitor.Enter(this);
 

@@ -235,13 +235,12 @@ namespace Caldelio
 				if(e.KeyCode == Keys.Return)
 				{
 					
-					// Accepts 0 < value <= 4. Example: 0 fails, 0.5 and 4 pass, 4.01 fails.
-					if( (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)<=4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)<=0) )
+					// Accepts the whole numbers 1 to 4. Example: 0, 0.5 and 4.01 fail, 1 and 4 pass.
+					if( ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)<=4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)<1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)%1==0) )
 					{
 						
 						Monitor.Enter(this);						
-						// Not scaled, so the register gets a whole number. Convert.ToInt64 rounds
-						// halves to even: 0.5 becomes 0, 2.5 becomes 2 and 3.5 becomes 4.
+						// Not scaled, so the register gets a whole number.
 						long Set_temperature = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
 						SetValue(Set_temperature, setheatingcurve);
 						lastvalue=Tb_Temperature_SetHeatingCurve.Text;
@@ -274,11 +273,10 @@ namespace Caldelio
 		{
 			try
 			{				
-				if( (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)<=4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)<=0) )
+				if( ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)<=4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)<1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)%1==0) )
 				{
 					Monitor.Enter(this);						
-					// Rounds the same way as the Return path, so 0.4 is accepted here and written
-					// as 0.
+					// Written the same way as the Return path.
 					long Set_temperature = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
 					SetValue(Set_temperature, setheatingcurve);
 					lastvalue=Tb_Temperature_SetHeatingCurve.Text;

@@ -298,13 +298,11 @@ namespace Caldelio
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
 
-                    // This passes only when 0 < value <= 4. The message says 1 to 4, but fractions
-                    // above 0 also pass this test.
-                    if ((System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+                    // This passes only the whole numbers 1 to 4 that the message says.
+                    if (((System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                     {
                         System.Threading.Monitor.Enter(this);
-                        // Unlike temperatures this value is not multiplied by 100. Convert.ToInt64
-                        // uses banker's rounding, so 2.5 is sent as 2, 3.5 as 4 and 0.4 as 0.
+                        // Unlike temperatures this value is not multiplied by 100.
                         long sigh1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
                         SetValue(sigh1, setheatingcurve);
                         lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -343,9 +341,8 @@ namespace Caldelio
         {
             try
             {
-                // The rule is 0 < value <= 4, with the same rounding to a whole number as the
-                // Return handler.
-                if ((System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+                // The rule is the whole numbers 1 to 4, as in the Return handler.
+                if (((System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     long sigh1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));

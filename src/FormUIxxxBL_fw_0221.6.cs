@@ -463,13 +463,11 @@ namespace Caldelio
 				
 				if(e.KeyCode == Keys.Enter)
 				{
-					// The XOR here accepts values above 0 and up to 4. The message says 1 to 4,
-					// but values such as 0.5 also pass the check.
-					if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)) {
+					// The check here accepts the whole numbers 1 to 4 that the message says.
+					if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)) {
 						
 						Monitor.Enter(this);
-						// There is no scaling by 100 here; the fraction is rounded to a whole
-						// number. For example 2.5 becomes 2, 3.5 becomes 4, and 0.4 becomes 0.
+						// There is no scaling by 100 here; the value is sent as a whole number.
 						Int64 valforsent = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
 						SetValue(valforsent, setheatingcurve);
 						this.lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -503,7 +501,7 @@ namespace Caldelio
 			try
 			{
 				// Uses the same accepted range and rounding as the KeyDown handler above.
-				if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)) {
+				if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)) {
 
 					Monitor.Enter(this);
 					Int64 valforsent = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));

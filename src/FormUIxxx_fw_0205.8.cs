@@ -71,12 +71,11 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The XOR accepts values above 0 up to and including 4.
-                    if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
+                    // The check accepts the whole numbers 1 up to and including 4.
+                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                     {
                         Monitor.Enter(this);
                         // This value is not scaled, unlike the temperature and humidity values.
-                        // Fractions are rounded, so 2.6 is written as 3 and 2.5 is written as 2.
                         Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
                         SetValue(value, setheatingcurve);
                         lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -102,7 +101,7 @@ namespace Caldelio
             {
                 // The range rule here must stay the same as in the KeyDown handler, because both
                 // handlers write to setheatingcurve.
-                if (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0)
+                if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0)
                 {
                     Monitor.Enter(this);
                     Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));

@@ -96,10 +96,9 @@ namespace Caldelio
                 // parsing, so partly typed text is never checked.
                 if (e.KeyCode == Keys.Return)
                 {
-                    // This accepts values above 0 and up to 4, for example 0.5 gives true ^ false.
-                    // The value is then rounded to a whole number with no scaling, so 2.4 is
-                    // written as 2 and 0.5 as 0.
-                    if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+                    // This accepts the whole numbers 1 to 4, for example 0.5 gives true ^ true and
+                    // fails. The value is then written as a whole number with no scaling.
+                    if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                     {
                         Monitor.Enter(this);
                         long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
@@ -132,7 +131,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0))
+                if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
                 {
                     Monitor.Enter(this);
                     long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));

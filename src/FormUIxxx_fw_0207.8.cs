@@ -82,13 +82,11 @@ namespace Caldelio
 
 			if(e.KeyCode == Keys.Return)
 			{	
-				// Accepts only 0 < value <= 4. The message says 1 to 4, but 0.6 passes here and
-				// rounds to 1.
-				if(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0){
+				// Accepts only the whole numbers 1 to 4 that the message says.
+				if((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0){
 					Monitor.Enter(this);
 					
-					// No scaling is applied to this value. Rounding is half to even, so 2.5
-					// becomes 2 and 3.5 becomes 4.
+					// No scaling is applied to this value.
 					long short_value = Convert.ToInt64( Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
 					SetValue(short_value,setheatingcurve);
 					lastvalue = Tb_Temperature_SetHeatingCurve.Text;
@@ -125,7 +123,7 @@ namespace Caldelio
 		private void Tb_Temperature_SetHeatingCurve_Leave(object sender, System.EventArgs e)
 		{
 			try{
-				if(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 0){
+				if((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4 ^ Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1) && Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0){
 					Monitor.Enter(this);
 					
 					long short_value = Convert.ToInt64( Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
