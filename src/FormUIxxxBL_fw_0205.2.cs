@@ -598,9 +598,8 @@ namespace Caldelio
 			CreateAndRegisterVariables(TPG_minutes);
 			mDriver.UpdateItem(mStatusItem);
 			longvalue = ((CommunicationVariable)mStatus).GetInt64(0, out rvattrs, (ValueTransformation)2);
-			// longvalue / 100 is a long division done before the conversion, so the fraction is
-			// dropped. For example, 1550 shows as 15.00.
-			double Value = Convert.ToDouble(longvalue/100);
+			// The time is stored in hundredths. For example, 1550 shows as 15.50.
+			double Value = Convert.ToDouble(longvalue) / 100.0;
 			Tb_TPG_MinTime.Text = string.Format("{0:F2}", Value);
 
 			const ushort TPG_maximum_minutes = 47;
@@ -608,7 +607,7 @@ namespace Caldelio
 			CreateAndRegisterVariables(TPG_maximum_minutes);
 			mDriver.UpdateItem(mStatusItem);
 			longvalue = ((CommunicationVariable)mStatus).GetInt64(0, out rvattrs, (ValueTransformation)2);
-			Value = Convert.ToDouble(longvalue / 100);
+			Value = Convert.ToDouble(longvalue) / 100.0;
 			Tb_TPG_MaxTime.Text = string.Format("{0:F2}", Value);
 
 			const ushort TPG_number_decimal_places = 55;
