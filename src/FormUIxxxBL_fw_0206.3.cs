@@ -48,6 +48,8 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
 				{
 					System.Threading.Monitor.Enter( this);
+					try
+					{
 					// The entry is stored in hundredths, so 1.25 becomes 125. Convert.ToInt64
 					// rounds to the nearest whole number, with ties going to the even one.
 					UInt16 VALUE = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100));
@@ -57,7 +59,11 @@ namespace Caldelio
 					// lastvalue is updated only after a successful write, so a later rejection
 					// restores the text that was last written.
 					lastvalue = Tb_Temperature_Step.Text;
-					System.Threading.Monitor.Exit( this);
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit( this);
+					}
 				}
 				else
 				{
