@@ -305,6 +305,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// Step1 is a byte inside a larger register, so the current value is read
 						// back first and only that byte is replaced.
 						CreateAndRegisterVariables(step1);
@@ -324,7 +326,11 @@ namespace Caldelio
 						mStatus.SetInt64Value(ValueSelection.ObjectValueNotLatched, num, attr, ValueTransformation.Flushed);
 						mDriver.WriteItem(mStatusItem);
 						lastvalue = Tb_Humidity_Step1.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
