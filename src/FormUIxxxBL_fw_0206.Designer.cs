@@ -581,14 +581,14 @@ namespace Caldelio
             CreateAndRegisterVariables(TPG_MINTIME);    // 0x2E
             mDriver.UpdateItem(mStatusItem);
             long contentTime = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Content, out attributes);
-            double minTime = Convert.ToDouble(contentTime / 100);           
+            double minTime = Convert.ToDouble(contentTime) / 100;           
             Tb_TPG_MinTime.Text = string.Format("{0:F2}", minTime);
 
 
             CreateAndRegisterVariables(TPG_MAXTIME);    // 0x2F
             mDriver.UpdateItem(mStatusItem);
             contentTime = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Content, out attributes);
-            double maxTime = Convert.ToDouble(contentTime/100);
+            double maxTime = Convert.ToDouble(contentTime)/100;
             Tb_TPG_MaxTime.Text = string.Format("{0:F2}", maxTime);
             
             // Nastaveni desetinnych mist pro dobu zamlze; 0x37 
