@@ -24,8 +24,9 @@ namespace Caldelio
                     if(Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text)<=199.99 ^ Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text)<=-200)
                     {
                         // Locks on the form so the register write and the lastvalue update go
-                        // together. If the write throws, the Exit below is skipped.
+                        // together. The finally block releases the lock even if the write throws.
                         System.Threading.Monitor.Enter(this);
+                        try {
                         // Scales to hundredths. Convert.ToInt64 rounds to the nearest integer and
                         // sends ties to even: 21.5 gives 2150, 199.99 gives 19999 even though the
                         // double product is slightly off, and 0.125 gives 12.
@@ -34,7 +35,7 @@ namespace Caldelio
                         // lastvalue is updated only after a successful write, so a later rejected
                         // entry reverts to the last value that was sent.
                         lastvalue = (Tb_Temperature_SetTemp_Max.Text);
-                        System.Threading.Monitor.Exit(this);                     
+                        } finally { System.Threading.Monitor.Exit(this); }
                     }else{
                         // The text is parsed with the current culture, which is why the hint shows
                         // a comma as the decimal mark. A point may parse differently or fail,
