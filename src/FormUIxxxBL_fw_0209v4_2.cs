@@ -34,15 +34,14 @@ namespace Caldelio
             CreateAndRegisterVariables(46);// MIN čas 46d
             mDriver.UpdateItem(mStatusItem);
             long value1 = mStatus.GetInt64(ValueSelection.Scaled, out attributes);
-            // value1 / 100 is integer division on a long, so the fraction is dropped before
-            // conversion; raw 1234 displays as 12.00, not 12.34.
-            double decimalvalue1 = Convert.ToDouble(value1 / 100);
+            // value1 is divided by 100.0, so the fraction is kept; raw 1234 displays as 12.34.
+            double decimalvalue1 = Convert.ToDouble(value1 / 100.0);
             Tb_TPG_MinTime.Text = string.Format("{0:F2}", decimalvalue1);
 
             CreateAndRegisterVariables(47);// MAX čas 47d
             mDriver.UpdateItem(mStatusItem);
             long value2 = mStatus.GetInt64(ValueSelection.Scaled, out attributes);
-            double decimalvalue2 = Convert.ToDouble(value2 / 100);
+            double decimalvalue2 = Convert.ToDouble(value2 / 100.0);
             Tb_TPG_MaxTime.Text = string.Format("{0:F2}", decimalvalue2);
 
             CreateAndRegisterVariables(55);// znaménko času 55d / crop=15
@@ -292,10 +291,6 @@ namespace Caldelio
             if ((sluzba.LongValue & 0x04) > 0) { BtPush.BackColor = Color.LightGreen; sluzbapopis.Update(channel, realadresamoduluUI, "1", 5); }
             else { BtPush.BackColor = Color.Empty; sluzbapopis.Update(channel, realadresamoduluUI, "0", 5); }
 
-            // Relay 1 is taken from bit 0 of the input status register 10, the same bit as DI1.
-            if ((sluzba.LongValue & 0x01) > 0) { BTRelay1.BackColor = Color.LightGreen; sluzbapopis.Update(channel, realadresamoduluUI, "1", 0); }
-            else { BTRelay1.BackColor = Color.Empty; sluzbapopis.Update(channel, realadresamoduluUI, "0", 0); }
-
 
             // Latch bits 0x0100..0x0400 are drawn only while the digital tab (index 2) is visible.
             if (tabControl1.SelectedIndex == 2)//latch stav (digital tab)
@@ -309,6 +304,9 @@ namespace Caldelio
             }
 
             sluzba.Update(channel, realadresamoduluUI, 7);//výstup stav
+            // Relay 1 is taken from bit 0 of the output status register 7.
+            if ((sluzba.LongValue & 0x01) > 0) { BTRelay1.BackColor = Color.LightGreen; sluzbapopis.Update(channel, realadresamoduluUI, "1", 0); }
+            else { BTRelay1.BackColor = Color.Empty; sluzbapopis.Update(channel, realadresamoduluUI, "0", 0); }
             if ((sluzba.LongValue & 0x02) > 0) { BtRelay2.BackColor = Color.LightGreen; sluzbapopis.Update(channel, realadresamoduluUI, "1", 1); }
             else { BtRelay2.BackColor = Color.Empty; sluzbapopis.Update(channel, realadresamoduluUI, "0", 1); }
 
