@@ -22,6 +22,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64 rounds the parsed double to the nearest whole number
                         // before the cast to short, so "1.4" becomes 1.
                         short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
@@ -37,7 +39,11 @@ namespace Caldelio
                         // This is recorded as the restore point only after the write, so a later
                         // invalid entry reverts to the value that was last sent.
                         this.lastvalue = this.Tb_Rem1_ShowPlace.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
