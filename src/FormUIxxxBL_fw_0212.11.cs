@@ -199,6 +199,7 @@ namespace Caldelio
 
 		private void Tb_Rem3_ShowPlace_KeyDown(object sender, KeyEventArgs e)
 		{
+			bool locked = false;
 			try
 			{
 				if (e.KeyCode == Keys.Return)
@@ -209,6 +210,7 @@ namespace Caldelio
 					if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						locked = true;
 						short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
 						// The set-places box is read here as well. If its text does not parse,
 						// this entry is rejected and restored, even when its own value is valid.
@@ -248,6 +250,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
+				if (locked)
+				{
+					Monitor.Exit(this);
+				}
 				string text = "Only number (0 -> 2)";
 				string caption = "Only number (0 -> 2)";
 				DialogResult dialogResult = MessageBox.Show(text, caption, MessageBoxButtons.OK);
@@ -257,12 +263,14 @@ namespace Caldelio
 
 		private void Tb_Rem3_ShowPlace_Leave(object sender, EventArgs e)
 		{
+			bool locked = false;
 			try
 			{
 				long value = 0L;
 				if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					locked = true;
 					// This is the same packing as on Return: set places in the high byte, shown
 					// places in the low byte.
 					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -297,6 +305,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
+				if (locked)
+				{
+					Monitor.Exit(this);
+				}
 				string text = "Only number (0 -> 2)";
 				string caption = "Only number (0 -> 2)";
 				DialogResult dialogResult = MessageBox.Show(text, caption, MessageBoxButtons.OK);
@@ -311,6 +323,7 @@ namespace Caldelio
 
 		private void Tb_Rem3_SetPlace_KeyDown(object sender, KeyEventArgs e)
 		{
+			bool locked = false;
 			try
 			{
 				if (e.KeyCode == Keys.Return)
@@ -319,6 +332,7 @@ namespace Caldelio
 					if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						locked = true;
 						// Both counts are re-read on every edit so that the packed value always
 						// holds the current text of both boxes.
 						short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -339,6 +353,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
+				if (locked)
+				{
+					Monitor.Exit(this);
+				}
 				string text = "Only number (0 -> 2)";
 				string caption = "Only number (0 -> 2)";
 				DialogResult dialogResult = MessageBox.Show(text, caption, MessageBoxButtons.OK);
@@ -348,12 +366,14 @@ namespace Caldelio
 
 		private void Tb_Rem3_SetPlace_Leave(object sender, EventArgs e)
 		{
+			bool locked = false;
 			try
 			{
 				long value = 0L;
 				if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					locked = true;
 					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
 					short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
 					value = (long)(Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
@@ -371,6 +391,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
+				if (locked)
+				{
+					Monitor.Exit(this);
+				}
 				string text = "Only number (0 -> 2)";
 				string caption = "Only number (0 -> 2)";
 				DialogResult dialogResult = MessageBox.Show(text, caption, MessageBoxButtons.OK);
@@ -648,6 +672,7 @@ namespace Caldelio
 
 		private void Tb_Rem4_ShowPlace_KeyDown(object sender, KeyEventArgs e)
 		{
+			bool locked = false;
 			try
 			{
 				if (e.KeyCode == Keys.Return)
@@ -655,6 +680,7 @@ namespace Caldelio
 					if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						locked = true;
 						short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
 						short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
 						// The value is packed as in the third setpoint, but it is written to
@@ -675,6 +701,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
+				if (locked)
+				{
+					Monitor.Exit(this);
+				}
 				string text = "Only number (0 -> 2)";
 				string caption = "Only number (0 -> 2)";
 				DialogResult dialogResult = MessageBox.Show(text, caption, MessageBoxButtons.OK);
@@ -683,11 +713,13 @@ namespace Caldelio
 		}
 		private void Tb_Rem4_ShowPlace_Leave(object sender, EventArgs e)
 		{
+			bool locked = false;
 			try
 			{
 				if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					locked = true;
 					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
 					// A bad set-places text makes this conversion throw, so the shown-places entry
 					// is rejected and restored.
@@ -707,6 +739,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
+				if (locked)
+				{
+					Monitor.Exit(this);
+				}
 				string text = "Only number (0 -> 2)";
 				string caption = "Only number (0 -> 2)";
 				DialogResult dialogResult = MessageBox.Show(text, caption, MessageBoxButtons.OK);
