@@ -43,14 +43,14 @@ namespace Caldelio
             this.CreateAndRegisterVariables(46);
             this.mDriver.UpdateItem(this.mStatusItem);
             long x = this.mStatus.GetInt64(0, out attributes, 2);
-            double minarea = Convert.ToDouble(x / 100);
+            double minarea = Convert.ToDouble(x / 100.0);
             this.Tb_TPG_MinTime.Text = string.Format("{0:F2}", minarea);
 
 
             this.CreateAndRegisterVariables(47);
             this.mDriver.UpdateItem(this.mStatusItem);
             long y = this.mStatus.GetInt64(0, out attributes, 2);
-            double maxarea = Convert.ToDouble(y / 100);
+            double maxarea = Convert.ToDouble(y / 100.0);
             this.Tb_TPG_MaxTime.Text = string.Format("{0:F2}", maxarea);
 
 
@@ -613,6 +613,7 @@ namespace Caldelio
             // Pumps pending UI messages so the form keeps responding between the many register
             // reads of each tick.
             System.Windows.Forms.Application.DoEvents();
+            Monitor.Exit(this);
         }
 
         /// <summary>
