@@ -446,6 +446,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The shown-places value goes into the low byte of the shared register.
                         short digets1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         // The set-places box is read as well, because both counts share one
@@ -458,7 +460,11 @@ namespace Caldelio
                         // therefore rewrites the other from its current text.
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -533,6 +539,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short digets1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         short digets2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                         // The high byte comes from this box and the low byte from the shown-places
@@ -540,7 +548,11 @@ namespace Caldelio
                         long value = Convert.ToInt16(digets2 << 8) + Convert.ToInt16(digets1);
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -612,6 +624,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_Step1.Text) <= 2.55 ^ Convert.ToDouble(Tb_Humidity_Step1.Text) <= -0.01)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Prepares the status item for step1 before it is read and written.
                         CreateAndRegisterVariables(step1);
 
@@ -636,7 +650,11 @@ namespace Caldelio
                         mStatus.SetInt64Value(ValueSelection.RawValue, write_value, value);
                         mDriver.WriteItem(mStatusItem);
                         lastvalue = Tb_Humidity_Step1.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
