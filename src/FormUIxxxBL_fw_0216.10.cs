@@ -22,6 +22,8 @@ namespace Caldelio
                         // The lock is taken on the form itself and spans the device write and the
                         // lastvalue update, so both happen together as one step.
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // The high byte of the packed word holds the SetPlace entry and the low
                         // byte holds ShowPlace. For example, SetPlace 1 and ShowPlace 2 give (1 <<
                         // 8) + 2 = 258, which is 0x0102. Both boxes are read on every write, so
@@ -34,7 +36,11 @@ namespace Caldelio
                         // entry returns to this text rather than to the text from when the box was
                         // entered.
                         lastvalue = Tb_Rem2_ShowPlace.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                         {
