@@ -294,14 +294,14 @@ namespace Caldelio
             try
             {
                 // Both bounds, 0 and 2, are tested here. The value is truncated toward a whole
-                // number and written as the whole of register 55.
+                // number and written to the low byte of register 55.
                 if ((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0))//check if value in correct range
                 {
                     Monitor.Enter(this);
                     // A fractional entry is rounded to the nearest integer by Convert.ToInt64
                     // before the cast to short.
                     short value = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                    SetValue(value, 55);
+                    SetMaskValue(0x00ff, value, 55);
                     lastvalue = Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit(this);
                 }
@@ -335,7 +335,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         short value = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                        SetValue(value, 55);
+                        SetMaskValue(0x00ff, value, 55);
                         lastvalue = Tb_TPG_TimeDecPlaces.Text;
                         Monitor.Exit(this);
                     }
@@ -381,8 +381,8 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Minutes are not scaled. 30 becomes 30 << 8 = 0x1E00.
                         ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(TPG_Step_Minutes.Text)) << 8);
-                        // The masked write sets only the high byte of register 55, unlike the
-                        // decimal places box, which writes the whole register.
+                        // The masked write sets only the high byte of register 55. The decimal
+                        // places box sets only the low byte.
                         SetMaskValue(0xff00, value, 55);
                         lastvalue = TPG_Step_Minutes.Text;
                         Monitor.Exit(this);
@@ -584,8 +584,13 @@ namespace Caldelio
             longvalue = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.PrimaryMasterValue, out attributes, ValueTransformation.Raw);
             double value = Convert.ToDouble(longvalue);
 
-            // Text that will not parse throws here. This handler has no catch.
-            double calib = Convert.ToDouble(Tb_CO2_CO2calib.Text);
+            // Text that will not parse shows a message and nothing is written.
+            double calib;
+            if (!double.TryParse(Tb_CO2_CO2calib.Text, out calib))
+            {
+                MessageBox.Show("Only numbers", "Only numbers", MessageBoxButtons.OK);
+                return;
+            }
             // The correction is the reference minus the reading. For example, a calibration of 800
             // and a reading of 760 give a correction of +40.
             double newcorr = calib - value;
