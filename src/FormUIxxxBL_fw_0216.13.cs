@@ -149,14 +149,26 @@ namespace Caldelio
 
         private void TimeSynchronize()
         {
+            try
+            {
+            // Every field used below is converted once up front, so that empty or non-numeric
+            // text throws before anything is disabled or any register is written.
+            System.Convert.ToInt16(TbSynchronizeYear.Text);
+            if (ChbSynchronizePCTime.Checked == false)
+            {
+                System.Convert.ToInt16(TbSynchronizeMinute.Text);
+                System.Convert.ToInt16(TbSynchronizeSeconds.Text);
+                System.Convert.ToInt16(TbSynchronizeHour.Text);
+                System.Convert.ToInt16(TbSynchronizeMonth.Text);
+                System.Convert.ToInt16(TbSynchronizeDaynumber.Text);
+            }
+
             // The button and the reading timer are switched off so that no polling or second sync
             // interleaves with the register writes. Refresh repaints the disabled state before the
             // thread blocks in Sleep.
             BtSynchronize.Enabled = false;
             ReadingTimer.Enabled = false;
             Refresh();
-            try
-            {
 
             if (ChbSynchronizePCTime.Checked == true)
             {
