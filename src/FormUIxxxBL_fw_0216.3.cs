@@ -472,6 +472,8 @@ namespace Caldelio
 
             #region zbardit status connection, setInit and write protected
             System.Threading.Monitor.Enter(this);
+            try
+            {
             reg.Update(channel, realadresamoduluUI, 3);
             Register initRegister = new Register(channel, realadresamoduluUI, 2);
 
@@ -796,6 +798,11 @@ namespace Caldelio
 
             // DoEvents lets pending UI messages run before the next tick.
             Application.DoEvents();
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
         }
 
         private void ChangeFormSize(int width, int height)
