@@ -767,6 +767,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short tempshow = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                         // The set value is taken from the other box as it stands. If that text is
                         // not a number, the catch rejects this edit as well.
@@ -776,7 +778,11 @@ namespace Caldelio
                         long temp = (Convert.ToInt16(tempset << 8) + Convert.ToInt16(tempshow));
                         SetValue(temp, decplaces1);
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
