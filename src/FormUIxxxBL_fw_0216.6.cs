@@ -25,6 +25,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= 199.99)) ^ ((Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= -200))) // rozsah -199.99 .. 199.99
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The register holds hundredths of a degree, so 21.5 is written as 2150
                         // and -12.34 as -1234. Convert.ToInt64 rounds to the nearest whole number
@@ -36,8 +38,11 @@ namespace Caldelio
                         SetValue(reg_bit, setdhwtemp);
 
                         lastvalue = Tb_Temperature_SetDHWTemp.Text;
-
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                 }
                 else
                 {
@@ -833,6 +838,8 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))) // rozsah 0 .. 2
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // Both texts are parsed again at this point. A non-numeric DecSetPlaces
                         // box throws here, and the catch then reverts this box instead.
@@ -846,8 +853,11 @@ namespace Caldelio
                         SetValue(reg_bit, decplaces2);
 
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
-
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
