@@ -349,6 +349,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Fractions are rounded by Convert.ToInt64 before the cast, so "1.6"
                         // becomes 2.
                         Int16 Valuetoshow = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -363,7 +365,11 @@ namespace Caldelio
                         // values.
                         SetValue(lValueToPLC, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
