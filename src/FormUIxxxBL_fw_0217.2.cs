@@ -291,9 +291,10 @@ namespace Caldelio
                 Cb_Digital_LatchStateDI2Enabled.Text = "Log(0)";
             if ((value1 & 0x0002)>0)
                 Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)";
-            // For PUSH only the cleared bit sets a text; a set bit leaves the previous text in
-            // place.
+            // For PUSH the cleared bit shows Log(0) and a set bit shows Log(1).
             if ((value1 & 0x0004)==0)
+                Cb_Digital_LatchStatePUSHEnabled.Text = "Log(0)";
+            if ((value1 & 0x0004)>0)
                 Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)";
             this.CreateAndRegisterVariables(this.latchenable);
             mDriver.UpdateItem(mStatusItem);
