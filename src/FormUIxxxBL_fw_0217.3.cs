@@ -252,7 +252,7 @@ namespace Caldelio
             CreateAndRegisterVariables(46);
             mDriver.UpdateItem(mStatusItem);
             val = ((CommunicationVariable)this.mStatus).GetInt64(ValueSelection.RawOrActual, out attributes, ValueTransformation.UnsignedToSigned);
-            double realval = Convert.ToDouble(val / 100);
+            double realval = Convert.ToDouble(val / 100.0);
 
             Tb_TPG_MinTime.Text = string.Format("{0:F2}", realval);
 
@@ -260,7 +260,7 @@ namespace Caldelio
             CreateAndRegisterVariables(47);
             mDriver.UpdateItem(mStatusItem);
             val = ((CommunicationVariable)this.mStatus).GetInt64(ValueSelection.RawOrActual, out attributes, ValueTransformation.UnsignedToSigned);
-            double realval1 = Convert.ToDouble(val / 100);
+            double realval1 = Convert.ToDouble(val / 100.0);
 
             Tb_TPG_MaxTime.Text = string.Format("{0:F2}", realval1);
 
@@ -838,6 +838,7 @@ namespace Caldelio
             TbActualExternalTemp.Text = string.Format("{0:F2}", realval9) + "°C";
             p.Update(channel, realadresamoduluUI, string.Format("{0:F2}", realval9), 12);
         //---------------------
+            System.Threading.Monitor.Exit(this);
 
             Application.DoEvents();
         }
