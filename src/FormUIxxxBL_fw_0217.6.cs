@@ -689,6 +689,8 @@ namespace Caldelio
 					if( (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
 					{						
 						Monitor.Enter(this);						
+						try
+						{
 						// Both place counts share one register. Each handler reads the other box
 						// as well, so a non-numeric value in the other box throws and reverts this
 						// box too.
@@ -701,7 +703,11 @@ namespace Caldelio
 						long Set_HumiMerge = (Convert.ToInt16((Set_Humi2 << 8)) + Convert.ToInt16(Set_Humi));
 						SetValue(Set_HumiMerge, decplaces2);
 						lastvalue=Tb_Humidity_DecShowPlace.Text;
-						Monitor.Exit(this);						
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -787,6 +793,8 @@ namespace Caldelio
 					if( (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
 					{
 						Monitor.Enter(this);						
+						try
+						{
 						short Set_Humi = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 						short Set_Humi2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 						// Same byte layout as in the show-places handlers. Example: set 1 and show
@@ -796,7 +804,11 @@ namespace Caldelio
 						// Only this box's lastvalue is updated; the show-places box keeps its own
 						// text.
 						lastvalue=Tb_Humidity_DecSetPlaces.Text;
-						Monitor.Exit(this);						
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
