@@ -207,16 +207,16 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             Int64 minimum;
             minimum = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
-            // The division is an integer division done before the conversion, so the fraction is
-            // dropped: 1234 shows as "12.00", not "12.34".
-            double casMin = Convert.ToDouble(minimum / 100);
+            // The conversion is done before the division, so the fraction is kept: 1234 shows
+            // as "12.34".
+            double casMin = Convert.ToDouble(minimum) / 100;
             Tb_TPG_MinTime.Text = String.Format("{0:F2}", casMin);
 
             CreateAndRegisterVariables(47);
             mDriver.UpdateItem(mStatusItem);
             Int64 maximum;
             maximum = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
-            double casMax = Convert.ToDouble(maximum / 100);
+            double casMax = Convert.ToDouble(maximum) / 100;
             Tb_TPG_MaxTime.Text = String.Format("{0:F2}", casMax);
 
             CreateAndRegisterVariables(55);
@@ -805,6 +805,8 @@ namespace Caldelio
             double casproces7 = Convert.ToDouble(~celkove7 + 1) / -100;
             TbActualExternalTemp.Text = String.Format("{0:F2}", casproces7) + "°C";
             text.Update(channel, realadresamoduluUI, String.Format("{0:F2}", casproces7), 12);
+
+            Monitor.Exit(this);
 
             // Processes pending window messages before the next tick.
             Application.DoEvents();
