@@ -744,7 +744,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
-
+                        try
+                        {
                         short dshowplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                         // The set-places value is read from its own box each time, so that box
                         // must also hold a parsable number. Otherwise this write falls into the
@@ -756,7 +757,11 @@ namespace Caldelio
                         SetValue(i, decplaces1);
 
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
