@@ -93,7 +93,11 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
                 w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
-            });
+                // The TPG minimum time is kept in hundredths (register 46 = 1550; id 0x0920 has the
+                // TPG page).
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPTPG");
+                Assert.Equal("15.50", w.Get<TextBox>("Tb_TPG_MinTime").Text);
+            }, "5:0=0x0920", "5:46=1550");
         }
 
         [Fact]
