@@ -115,7 +115,10 @@ namespace Caldelio.Tests
                 ComboBox stopBits = w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits");
                 stopBits.SelectedIndex = stopBits.Items.IndexOf("One");
                 Assert.True(w.Device.Logged("write 4..4 = 0x0000"));
-            }, "5:208=2", "5:4=2");
+                // On a 0x0920 module the TPG page shows the minimum time in hundredths (register 46).
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPTPG");
+                Assert.Equal("12.34", w.Get<TextBox>("Tb_TPG_MinTime").Text);
+            }, "5:208=2", "5:4=2", "5:0=0x0920", "5:46=1234");
         }
 
         [Fact]
