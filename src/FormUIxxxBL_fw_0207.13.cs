@@ -193,9 +193,9 @@ namespace Caldelio
                 Monitor.Enter(this);
                 Int16 value16;
                 value16 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                // The whole of register 55 is written with SetValue, not a masked byte.
+                // Only the low byte of register 55 is written, through the 0x00ff mask.
                 // TPG_Step_Minutes writes the high byte of the same register through a mask.
-                SetValue(value16, 55);
+                SetMaskValue(0x00ff, value16, 55);
                 lastvalue = Tb_TPG_TimeDecPlaces.Text;
                 Monitor.Exit(this);
             }
@@ -242,7 +242,7 @@ namespace Caldelio
                 Monitor.Enter(this);
                 Int16 value16;
                 value16 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                SetValue(value16, 55);
+                SetMaskValue(0x00ff, value16, 55);
                 lastvalue = Tb_TPG_TimeDecPlaces.Text;
                 Monitor.Exit(this);
             }
@@ -799,7 +799,11 @@ namespace Caldelio
         double conc, calib;
         double corr;
         conc = Convert.ToDouble(longvalue);
-        calib = Convert.ToDouble(Tb_CO2_CO2calib.Text);
+        if (!double.TryParse(Tb_CO2_CO2calib.Text, out calib))
+        {
+            MessageBox.Show("Only numbers", "Only numbers", MessageBoxButtons.OK);
+            return;
+        }
         // The correction is the reference minus the measured value. For example, a reference of
         // 400 and a reading of 430 give -30.
         corr = calib - conc; 
