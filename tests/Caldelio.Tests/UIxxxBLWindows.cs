@@ -133,7 +133,16 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
                 w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
-            });
+                // The TPG decimal places write the low byte of register 55 and keep the step
+                // minutes (30) in its high byte.
+                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "2";
+                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
+                Assert.True(w.Device.Logged("write 55..55 = 0x1E02"));
+                // Calculate with no calibration value is refused, not thrown.
+                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
+                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+            }, "5:55=0x1E01");
         }
 
         [Fact]
