@@ -157,9 +157,9 @@ namespace Caldelio
                     // Fractions are rounded to a whole count of decimal places before the write.
                     // For example, 1.6 becomes 2.
                     short val = (short)(Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)));
-                    // This writes the whole of register 55. The step in minutes lives in the upper
-                    // byte of the same register.
-                    SetValue(val, 55);
+                    // This writes only the lower byte of register 55. The step in minutes lives in
+                    // the upper byte of the same register.
+                    SetMaskValue(0x00FF, val, 55);
                     lastvalue = Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit(this);
                 }
@@ -194,7 +194,7 @@ namespace Caldelio
 
                         Monitor.Enter(this);
                         short val = (short)(Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)));
-                        SetValue(val, 55);
+                        SetMaskValue(0x00FF, val, 55);
                         lastvalue = Tb_TPG_TimeDecPlaces.Text;
                         Monitor.Exit(this);
                     }
@@ -704,8 +704,13 @@ namespace Caldelio
             // value before it is compared with the reference.
             longvalue = mStatus.GetInt64(ValueSelection.LastReceived, out attributes, ValueTransformation.Scale);
             double real = Convert.ToDouble(longvalue);
-            // Text that is not a number throws here, and this handler has no catch for it.
-            double calib = Convert.ToDouble(Tb_CO2_CO2calib.Text);
+            // Text that is not a number shows a message, and nothing is committed.
+            double calib;
+            if (!double.TryParse(Tb_CO2_CO2calib.Text, out calib))
+            {
+                MessageBox.Show("Only numbers", "Only numbers", MessageBoxButtons.OK);
+                return;
+            }
             double co2corr = calib - real;
             Tb_CO2_CO2corr.Text = string.Format("{0:F0}", co2corr); 
             // The computed text is committed through the same path as a manual edit, so the range
