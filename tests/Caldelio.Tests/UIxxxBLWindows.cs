@@ -158,7 +158,20 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_Humidity_Step1").Text = "10";
                 w.Raise("Tb_Humidity_Step1", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
-            }, "5:20=259");
+                // Relay 1 shows bit 0 of the output register 7 (DI1 in register 10 is off).
+                Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("BTRelay1").BackColor);
+                // The TPG page (module id 2336) shows the minimum time with its hundredths; the
+                // time decimal places keep the step minutes (30) in the high byte of register 55.
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPTPG");
+                Assert.Equal("12.34", w.Get<TextBox>("Tb_TPG_MinTime").Text);
+                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
+                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
+                Assert.True(w.Device.Logged("write 55..55 = 0x1E01"));
+                // The CO2 correction with no reference asks for a number.
+                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
+                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+            }, "5:20=259", "5:7=1", "5:46=1234", "5:55=7680", "5:0=2336");
         }
 
         [Fact]
