@@ -66,8 +66,8 @@ namespace Caldelio
         #endregion
         #region BL TPG_TimeDecPlaces
         /// <summary>
-        /// Register 55 is also written by TPG_Step_Minutes. This handler writes the whole word,
-        /// while that one writes only the high byte through a mask.
+        /// Register 55 is also written by TPG_Step_Minutes. This handler writes only the low byte,
+        /// while that one writes only the high byte, each through a mask.
         /// </summary>
         private void TbTPGTimeDecPlaces_Leave(object sender, System.EventArgs e)
         {
@@ -80,7 +80,7 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         short j = (short)System.Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                        SetValue(j, 55);
+                        SetMaskValue(0x00FF, j, 55);
                         lastvalue = Tb_TPG_TimeDecPlaces.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -118,7 +118,7 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         short j = (short)System.Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                        SetValue(j, 55);
+                        SetMaskValue(0x00FF, j, 55);
                         lastvalue = Tb_TPG_TimeDecPlaces.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -500,7 +500,12 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             longvalue = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.FromTransformedData, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Coded);
             double i = Convert.ToDouble(longvalue);
-            double c = Convert.ToDouble(Tb_CO2_CO2calib.Text);
+            double c;
+            if (!Double.TryParse(Tb_CO2_CO2calib.Text, out c))
+            {
+                System.Windows.Forms.MessageBox.Show("Only numbers", "Only numbers", System.Windows.Forms.MessageBoxButtons.OK);
+                return;
+            }
             double calc = c - i;
             // F0 rounds to a whole ppm before the Leave handler validates and sends it.
             Tb_CO2_CO2corr.Text = String.Format("{0:F0}", calc);
