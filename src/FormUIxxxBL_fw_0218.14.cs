@@ -335,15 +335,15 @@ public partial class FormUIxxxBL_fw_0218 : Form
     {
         try
         {
-            // Values from 0 to 2 pass this check. The whole register 55 is then written with the
-            // truncated number.
+            // Values from 0 to 2 pass this check. The low byte of register 55 is then written
+            // with the truncated number.
             if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
             {
                 Monitor.Enter(this);
                 // Convert.ToInt64 rounds the parsed double to the nearest integer (banker's
                 // rounding) before the narrowing to short.
                 var temp = (short) Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                SetValue(temp, 55);
+                SetMaskValue(0xff, temp, 55);
                 lastvalue = Tb_TPG_TimeDecPlaces.Text;
                 Monitor.Exit(this);
             }
@@ -378,7 +378,7 @@ public partial class FormUIxxxBL_fw_0218 : Form
                 {
                     Monitor.Enter(this);
                     var temp = (short) Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                    SetValue(temp, 55);
+                    SetMaskValue(0xff, temp, 55);
                     lastvalue = Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit(this);
                 }
