@@ -714,9 +714,13 @@ private void BtSynchronize_Click(object sender, EventArgs e)
         longvalue = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Raw);
 
         var co2 = Convert.ToDouble(longvalue);
-        var gasmeter = Convert.ToDouble(Tb_CO2_CO2calib.Text);
+        double gasmeter;
+        if (!double.TryParse(Tb_CO2_CO2calib.Text, out gasmeter))
+        {
+            MessageBox.Show("Only numbers", "Only numbers", MessageBoxButtons.OK);
+            return;
+        }
         // The correction is the reference reading minus the device reading, e.g. 850 − 800 = 50.
-        // Non-numeric reference text throws here, and that is not caught in this method.
         var correction = gasmeter - co2;
         // F0 rounds to a whole number, so the value written matches what is shown.
         Tb_CO2_CO2corr.Text = string.Format("{0:F0}", correction);
