@@ -355,11 +355,13 @@ namespace Caldelio
             Bt_Digital_LatchDI1Clear.Enabled = true;
             Bt_Digital_LatchDI2Clear.Enabled = true;
             Bt_Digital_PUSHClear.Enabled = true;
-            // allowwrite stays false for the whole read and is only set back to true at the end.
-            // Filling the controls here therefore runs with writes turned off.
+            // allowwrite stays false for the whole read and is set back to true at the end, also
+            // when a read throws. Filling the controls here therefore runs with writes turned off.
             allowwrite = false;
 
             Monitor.Enter(this);
+            try
+            {
 
             ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes rpv;
 
@@ -383,6 +385,10 @@ namespace Caldelio
                 Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)";
             }
             if ((unity & 4) == 0)
+            {
+                Cb_Digital_LatchStatePUSHEnabled.Text = "Log(0)";
+            }
+            if ((unity & 4) > 0)
             {
                 Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)";
             }
@@ -489,10 +495,13 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             unity = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)mStatus).GetInt64(ValueSelection.Value, out rpv, ValueTransformation.None);
             CbPIRSensorDelay.Text = Convert.ToString(unity);
+            }
+            finally
+            {
+                Monitor.Exit(this);
 
-            Monitor.Exit(this);
-
-            allowwrite = true;
+                allowwrite = true;
+            }
         }
     }
 }
