@@ -321,13 +321,13 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes value;
             Int64 temp = mStatus.GetInt64(0, out value, ValueTransformation.InLowHighLong);
-            // Bits 0 and 1 give the DI1 and DI2 latch levels. For PUSH only a clear bit 2 is
-            // handled, and it is shown as "Log(1)".
+            // Bits 0, 1 and 2 give the DI1, DI2 and PUSH latch levels.
             if ((temp & (Int64)Convert.ToUInt16("0000000000000001", 2)) == 0) { Cb_Digital_LatchStateDI1Enabled.Text = "Log(0)"; }
             if ((temp & (Int64)Convert.ToUInt16("0000000000000001", 2)) > 0) { Cb_Digital_LatchStateDI1Enabled.Text = "Log(1)"; }
             if ((temp & (Int64)Convert.ToUInt16("0000000000000010", 2)) == 0) { Cb_Digital_LatchStateDI2Enabled.Text = "Log(0)"; }
             if ((temp & (Int64)Convert.ToUInt16("0000000000000010", 2)) > 0) { Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)"; }
-            if ((temp & (Int64)Convert.ToUInt16("0000000000000100", 2)) == 0) { Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)"; }
+            if ((temp & (Int64)Convert.ToUInt16("0000000000000100", 2)) == 0) { Cb_Digital_LatchStatePUSHEnabled.Text = "Log(0)"; }
+            if ((temp & (Int64)Convert.ToUInt16("0000000000000100", 2)) > 0) { Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)"; }
 
             CreateAndRegisterVariables(latchenable);
             mDriver.UpdateItem(mStatusItem);
