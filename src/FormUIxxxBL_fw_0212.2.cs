@@ -317,6 +317,8 @@ namespace Caldelio
             allowwrite = false;
 
             Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(latchstate);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes value;
@@ -369,10 +371,14 @@ namespace Caldelio
             temp = mStatus.GetInt64(0, out value, ValueTransformation.InLowHighLong);
             if ((temp & (Int64)Convert.ToUInt16("0000000100000000", 2)) == 0) { Cb_Digital_DO1_OfflineAction.Text = "None"; }
             if ((temp & (Int64)Convert.ToUInt16("0000001000000000", 2)) == 0) { Cb_Digital_DO2_OfflineAction.Text = "None"; }
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
 
 
-            allowwrite = true;
+                allowwrite = true;
+            }
         }
         /// <summary>
         /// Reads the settings tab. Show-mode boxes are only ever ticked here, one for each set bit,
