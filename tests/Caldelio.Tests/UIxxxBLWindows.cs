@@ -188,7 +188,15 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_CO2_CO2set").Text = "900";
                 w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 69..69 = 0x0384"));
-            });
+                // The TPG decimal places keep the step minutes in the high byte of register 55.
+                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
+                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
+                Assert.True(w.Device.Logged("write 55..55 = 0x1E01"));
+                // An empty CO2 calibration value is refused with a message.
+                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
+                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+            }, "5:55=0x1E02");
         }
 
         [Fact]
@@ -238,7 +246,14 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
                 w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
-            });
+                // The TPG decimal places keep the step minutes in the high byte of register 55.
+                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
+                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
+                Assert.True(w.Device.Logged("write 55..55 = 0x1E01"));
+                // An enabled PUSH latch with bit 2 of register 23 set shows Log(1).
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
+                Assert.Equal("Log(1)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
+            }, "5:55=0x1E02", "5:6=0x0400", "5:23=4");
         }
 
         [Fact]
