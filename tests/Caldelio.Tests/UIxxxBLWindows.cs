@@ -221,7 +221,12 @@ namespace Caldelio.Tests
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPModes");
                 Assert.False(w.Get<RadioButton>("Rb_Modes_DayNight_DayAuto").Checked);
                 Assert.True(w.Get<RadioButton>("RbModesPresenceSetComfort").Checked);
-            }, "5:19=0x0101", "5:20=1");
+                // The TPG decimal places are the low byte of register 55; the step minutes (30) in
+                // its high byte stay.
+                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "2";
+                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
+                Assert.True(w.Device.Logged("write 55..55 = 0x1E02"));
+            }, "5:19=0x0101", "5:20=1", "5:55=0x1E01");
         }
 
         [Fact]
