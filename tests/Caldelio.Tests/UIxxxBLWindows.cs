@@ -226,6 +226,17 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "2";
                 w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
                 Assert.True(w.Device.Logged("write 55..55 = 0x1E02"));
+                // A manual sync with an empty hour box is refused before the minutes are written.
+                w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
+                w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
+                w.Get<TextBox>("TbSynchronizeMinute").Text = "10";
+                w.Get<TextBox>("TbSynchronizeSeconds").Text = "20";
+                w.Get<TextBox>("TbSynchronizeHour").Text = "";
+                w.Boxes.Texts.Clear();
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
+                Assert.False(w.Device.Logged("write 76..76"));
+                Assert.True(w.Get<Button>("BtSynchronize").Enabled);
             }, "5:19=0x0101", "5:20=1", "5:55=0x1E01");
         }
 
