@@ -237,6 +237,10 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
                 Assert.False(w.Device.Logged("write 76..76"));
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
+                // An empty CO2 calibration box is refused with a message when calc is clicked.
+                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
+                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
             }, "5:19=0x0101", "5:20=1", "5:55=0x1E01");
         }
 
