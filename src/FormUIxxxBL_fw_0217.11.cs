@@ -290,10 +290,10 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)<=2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0)
 				{
 					Monitor.Enter(this);
-					// The whole register 55 is written here, which overwrites the high byte that
+					// Only the low byte of register 55 is written here, which keeps the high byte that
 					// TPG_Step_Minutes sets through a mask on the same register.
 					Int16	v = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-					SetValue(v,55);
+					SetMaskValue(255,v,55);
 					lastvalue = Tb_TPG_TimeDecPlaces.Text;
 					Monitor.Exit(this);
 				}
@@ -321,7 +321,7 @@ namespace Caldelio
 					{
 						Monitor.Enter(this);
 						Int16	v = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-						SetValue(v,55);
+						SetMaskValue(255,v,55);
 						lastvalue = Tb_TPG_TimeDecPlaces.Text;
 						Monitor.Exit(this);
 					}
