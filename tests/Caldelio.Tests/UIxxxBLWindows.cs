@@ -253,7 +253,14 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_CO2_CO2Hysteresis").Text = "300";
                 w.Raise("Tb_CO2_CO2Hysteresis", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
-            });
+                // The TPG decimal places keep the step minutes (30) in the high byte of register 55.
+                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
+                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
+                Assert.True(w.Device.Logged("write 55..55 = 0x1E01"));
+                // An enabled PUSH latch whose state bit is set shows Log(1).
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
+                Assert.Equal("Log(1)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
+            }, "5:55=0x1E00", "5:6=0x0400", "5:23=4");
         }
 
         [Fact]
