@@ -802,7 +802,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// The decimal-places value is written as a whole value to register 0x37. Register 0x37 is
+        /// The decimal-places value is written to the low byte of register 0x37. Register 0x37 is
         /// the same register whose high byte holds the step in minutes.
         /// </summary>
         private void TbTPGTimeDecPlaces_Leave(object sender, EventArgs e)
@@ -817,7 +817,7 @@ namespace Caldelio
                     // A fractional entry is rounded, so 1.5 is stored as 2 and 0.5 as 0.
                     short value = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
 
-                    SetValue(value, 0x37);
+                    SetMaskValue(0xff, value, 0x37);
                     lastvalue = Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit(this);
                 }
@@ -857,7 +857,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         short value = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
 
-                        SetValue(value, 0x37);
+                        SetMaskValue(0xff, value, 0x37);
                         lastvalue = Tb_TPG_TimeDecPlaces.Text;
                         Monitor.Exit(this);
                     }

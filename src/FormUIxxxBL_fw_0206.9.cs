@@ -495,8 +495,8 @@ namespace Caldelio
 		
 		
 		/// <summary>
-		/// Both bounds, 0 and 2, are checked here. The value is written with SetValue, not
-		/// through a mask.
+		/// Both bounds, 0 and 2, are checked here. The value is written to the low byte of
+		/// register 55; its high byte holds the step in minutes.
 		/// </summary>
 		void TbTPGTimeDecPlaces_Leave(object sender, EventArgs e)
 		{
@@ -506,7 +506,7 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0){
 					Monitor.Enter(this);
 					short TempValue = (short)Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)));
-					SetValue((TempValue) , 55);
+					SetMaskValue(0xff, (TempValue) , 55);
 					lastvalue = Tb_TPG_TimeDecPlaces.Text;
 					Monitor.Exit(this);
 				}else{
@@ -527,7 +527,7 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0){
 						Monitor.Enter(this);
 						short TempValue = (short)Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)));
-						SetValue((TempValue) , 55);
+						SetMaskValue(0xff, (TempValue) , 55);
 						lastvalue = Tb_TPG_TimeDecPlaces.Text;
 						Monitor.Exit(this);
 					}else{
