@@ -640,10 +640,10 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2d)
                 {
                     Monitor.Enter(this);
-                    // Unlike the remote places, this value is written as a whole register (55)
-                    // with no byte packing.
+                    // Only the low byte of register 55 is written; its high byte holds the step
+                    // minutes.
                     short decPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                    SetValue(decPlaces, 55);
+                    SetMaskValue(0x00FF, decPlaces, 55);
                     lastvalue = Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit(this);
                 }

@@ -728,10 +728,10 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text) <= 2.0)
                 {
                     Monitor.Enter((object)this);
-                    // The fraction is cut off, so 1.9 becomes 1. The whole register 55 is written
-                    // with no mask.
+                    // The fraction is cut off, so 1.9 becomes 1. Only the low byte of register 55
+                    // is written, through the 0x00FF mask.
                     short int64 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text));
-                    this.SetValue((long)int64, 55);
+                    this.SetMaskValue(0x00FF, (long)int64, 55);
                     this.lastvalue = this.Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit((object)this);
                 }

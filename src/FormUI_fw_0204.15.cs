@@ -22,7 +22,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     // The range 0 to 2 is checked here. The value is rounded to a whole number
-                    // and written as the whole register, so it replaces both bytes of register 55.
+                    // and written to the low byte of register 55, keeping the step minutes.
                     if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= (double)2)
                     {
                         // Writes are done while holding the form's monitor, so they are serialized
@@ -31,7 +31,7 @@ namespace Caldelio
                         // Convert.ToInt64(double) rounds to the nearest integer, with ties going
                         // to the even number. For example, 1.5 becomes 2 and 2.5 becomes 2.
                         short value = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                        SetValue(value,55);
+                        SetMaskValue(0x00FF, value, 55);
                         // lastvalue is one field shared by every text box. It only holds the right
                         // text because each box's Enter handler refreshes it on focus.
                         this.lastvalue = Tb_TPG_TimeDecPlaces.Text;

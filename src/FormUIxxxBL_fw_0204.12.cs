@@ -738,10 +738,9 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     short tempvalue = (short)(Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text))));
-                    // The whole 16-bit register 55 is written here, and the high byte gets zero.
-                    // Any step-minutes value stored there is cleared, so this field should be sent
-                    // before the step minutes.
-                    SetValue(tempvalue, 55);
+                    // Only the low byte of register 55 is written here; the step minutes in its
+                    // high byte stay.
+                    SetMaskValue(0x00FF, tempvalue, 55);
                     lastvalue = Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit(this);
                 }
@@ -779,9 +778,8 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         short tempvalue = (short)(Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text))));
-                        // This write also replaces all of register 55, including the high byte
-                        // that holds the step minutes.
-                        SetValue(tempvalue, 55);
+                        // This write also keeps the high byte of register 55, the step minutes.
+                        SetMaskValue(0x00FF, tempvalue, 55);
                         lastvalue = Tb_TPG_TimeDecPlaces.Text;
                         Monitor.Exit(this);
                     }

@@ -622,7 +622,7 @@ namespace Caldelio
                     // The double is rounded by Convert.ToInt64 and then cast to Int16 without an
                     // overflow check.
                     Int16 reg = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                    SetValue(reg, 55);
+                    SetMaskValue(0x00FF, reg, 55);
                     lastvalue = Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit(this);
                 }
@@ -655,7 +655,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         Int16 reg = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                        SetValue(reg, 55);
+                        SetMaskValue(0x00FF, reg, 55);
                         lastvalue = Tb_TPG_TimeDecPlaces.Text;
                         Monitor.Exit(this);
                     }

@@ -36,7 +36,7 @@ namespace Caldelio
                         // The form lock serializes this write with any other code that locks the
                         // form. lastvalue is updated only after the write, so a later rejection
                         // falls back to this accepted text.
-                        Monitor.Enter(this); Int16 m = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text))); SetValue(m, 55); lastvalue = Tb_TPG_TimeDecPlaces.Text; Monitor.Exit(this);
+                        Monitor.Enter(this); Int16 m = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text))); SetMaskValue(0x00FF, m, 55); lastvalue = Tb_TPG_TimeDecPlaces.Text; Monitor.Exit(this);
                     }
                     else
                     {

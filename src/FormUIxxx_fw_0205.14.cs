@@ -848,10 +848,10 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    // The number is rounded to a whole number and written on its own to register
-                    // 55.
+                    // The number is rounded to a whole number and written to the low byte of
+                    // register 55.
                     short prumer = (short)(Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)));
-                    SetValue(prumer, 55);
+                    SetMaskValue(0x00FF, prumer, 55);
                     lastvalue = Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit(this);
                 }

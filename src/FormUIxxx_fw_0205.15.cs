@@ -18,13 +18,13 @@ namespace Caldelio
                 {
 
                     // The range 0 to 2 is checked here. The value is truncated to a whole
-                    // number and passed to SetValue for register 55, the same register whose high
-                    // byte the step-minutes handlers write.
+                    // number and written to the low byte of register 55, whose high byte the
+                    // step-minutes handlers write.
                     if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
                     {
                         Monitor.Enter(this);
                         short time = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-                        SetValue(time, 55);
+                        SetMaskValue(0x00FF, time, 55);
                         lastvalue = Tb_TPG_TimeDecPlaces.Text;
                         Monitor.Exit(this);
                     }

@@ -995,7 +995,7 @@ namespace Caldelio
 		   System.Threading.Monitor.Enter(this);
 		   // Uložit novou hodnotu
 	       short number=(short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
-		   SetValue(number,55);
+		   SetMaskValue(0x00FF, number, 55);
 	       // Uložit lastvalue
 		   lastvalue=Tb_TPG_TimeDecPlaces.Text;
 		   // Unlock

@@ -724,7 +724,7 @@ namespace Caldelio
 
     /// <summary>
     /// Only the Leave event writes this value, so pressing Return alone does not reach the device.
-    /// The value is written to register 55 as a plain integer without any byte packing. As with the
+    /// The value is written to the low byte of register 55, below the step minutes. As with the
     /// other decimal-place boxes, the range 0 to 2 is checked.
     /// </summary>
     private void TbTPGTimeDecPlaces_Leave(object sender, EventArgs e)
@@ -743,7 +743,7 @@ namespace Caldelio
         {
           Monitor.Enter((object) this);
           short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text));
-          this.SetValue((long) num, 55);
+          this.SetMaskValue(0x00FF, (long) num, 55);
           this.lastvalue = this.Tb_TPG_TimeDecPlaces.Text;
           Monitor.Exit((object) this);
         }

@@ -20,7 +20,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Enter) // press enter
                 {
                     // The range 0 to 2 is checked here. The value is rounded to a whole
-                    // number and written to register 55 as a whole.
+                    // number and written to the low byte of register 55.
                     if (Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2)
                     {
                         // This locks on the form, so the write and the update of lastvalue do not
@@ -28,7 +28,7 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         short svalue = (short)Convert.ToInt64(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text));
 
-                        SetValue(svalue, 55);
+                        SetMaskValue(0x00FF, svalue, 55);
                         lastvalue = Tb_TPG_TimeDecPlaces.Text;
                         System.Threading.Monitor.Exit(this);
                     }
