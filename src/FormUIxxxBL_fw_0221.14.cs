@@ -137,7 +137,13 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             longvalue = ((CommunicationVariable)mStatus).GetInt64((ValueSelection)0x00, out attributes, (ValueTransformation)0x02);
             double tempAI1 = Convert.ToDouble(longvalue);
-            double tempAO = Convert.ToDouble(Tb_CO2_CO2calib.Text);
+            // Text that is not a number shows a message, and nothing is written.
+            double tempAO;
+            if (!double.TryParse(Tb_CO2_CO2calib.Text, out tempAO))
+            {
+                MessageBox.Show("Only numbers", "Only numbers", MessageBoxButtons.OK);
+                return;
+            }
             double tempResult = tempAO - tempAI1;
 
             Tb_CO2_CO2corr.Text = String.Format("{0:F0}", tempResult);
