@@ -336,9 +336,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes portattributes;
             Int64 portvalue = mStatus.GetInt64(ValueSelection.PresentValue, out portattributes, ValueTransformation.EngineeringUnits);
-            // Only the low two bits set the parity: 1 is Even and 2 is Odd. None is chosen only
-            // when the whole low nibble is zero, so a value of 3, or a zero low pair with higher
-            // nibble bits set, leaves the parity text unchanged.
+            // Only the low two bits set the parity: 1 is Even, 2 is Odd and 0 is None, whatever
+            // the stop bit 0x04 holds. A value of 3 leaves the parity text unchanged.
             if ((portvalue & 0x03) == 1)
             {
                 Cb_Settings_SerialPort_Parity.Text = "Even";
@@ -347,17 +346,17 @@ namespace Caldelio
             {
                 Cb_Settings_SerialPort_Parity.Text = "Odd";
             }
-            if ((portvalue & 0x0F) == 0)
+            if ((portvalue & 0x03) == 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "None";
             }
-            // The stop bit setting follows bit 0x02 alone. One of these two branches always runs,
-            // so the stop bit text is always set.
-            if ((portvalue & 0x02) > 0)
+            // The stop bit setting follows bit 0x04 alone, the bit the stop-bits handler writes.
+            // One of these two branches always runs, so the stop bit text is always set.
+            if ((portvalue & 0x04) > 0)
             {
                 Cb_Settings_SerialPort__StopBits.Text = "Two";
             }
-            if ((portvalue & 0x02) == 0)
+            if ((portvalue & 0x04) == 0)
             {
                 Cb_Settings_SerialPort__StopBits.Text = "One";
             }
