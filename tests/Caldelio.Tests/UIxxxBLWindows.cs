@@ -80,7 +80,11 @@ namespace Caldelio.Tests
                 ComboBox stopBits = w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits");
                 stopBits.SelectedIndex = stopBits.Items.IndexOf("One");
                 Assert.True(w.Device.Logged("write 4 = 0 (0x0000)"));
-            }, "5:4=2");
+                // One decimal place keeps the step minutes (10) in the high byte of register 55.
+                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
+                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
+                Assert.True(w.Device.Logged("write 55 = 2561 (0x0A01)"));
+            }, "5:4=2", "5:55=0x0A00");
         }
 
         [Fact]
@@ -297,7 +301,15 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_Rem0_ShowPlace").Text = "-1";
                 w.Raise("Tb_Rem0_ShowPlace", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
-            }, "5:11=-250", "5:14=4550");
+                // No parity with two stop bits (register 4 = 0x04) shows None and Two.
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPSettings");
+                Assert.Equal("None", w.Get<ComboBox>("Cb_Settings_SerialPort_Parity").Text);
+                Assert.Equal("Two", w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits").Text);
+                // The CO2 correction calc with an empty calibration box says so; nothing throws.
+                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
+                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+            }, "5:11=-250", "5:14=4550", "5:4=4");
         }
     }
 }
