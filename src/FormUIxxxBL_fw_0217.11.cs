@@ -617,7 +617,12 @@ namespace Caldelio
 			mDriver.UpdateItem(mStatusItem);
 			longvalue = ((CommunicationVariable)mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
 			double sensval = System.Convert.ToDouble(longvalue);
-			double setval = System.Convert.ToDouble(Tb_CO2_CO2calib.Text);
+			double setval;
+			if (!double.TryParse(Tb_CO2_CO2calib.Text, out setval))
+			{
+				MessageBox.Show("Only numbers", "Only numbers", MessageBoxButtons.OK);
+				return;
+			}
 			
 			double corrval = setval-sensval;
 			Tb_CO2_CO2corr.Text = String.Format("{0:F0}", corrval);
