@@ -26,8 +26,8 @@ namespace Caldelio
 
         /// <summary>
         /// All eight low bits of register 21 are cleared, so no pattern is selected. The radio
-        /// buttons are cleared after the write; if allowwrite is true, unchecking them raises
-        /// CheckedChanged, and those handlers write the register again.
+        /// buttons are cleared before the write: unchecking them raises CheckedChanged, and those
+        /// handlers write the register first, so the clear comes last.
         /// </summary>
         private void BtModesUserPatternReset_Click(object sender, EventArgs e)
         {
