@@ -67,6 +67,25 @@ namespace Caldelio.Tests
             };
         }
 
+        /// <summary>
+        /// The TPG decimal places with Return write the low byte of register 55 only: the step
+        /// minutes in its high byte stay (logged as write).
+        /// </summary>
+        static void DecimalPlacesKeepStepMinutes(ModuleWindow w, string places, string write)
+        {
+            w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = places;
+            w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
+            Assert.True(w.Device.Logged(write));
+        }
+
+        /// <summary>The CO2 correction calc with an empty calibration box shows "Only numbers".</summary>
+        static void CalcWithEmptyCalibrationRefused(ModuleWindow w)
+        {
+            w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
+            w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
+            Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+        }
+
         [Fact]
         public void FormUIxxxBL_fw_0204_ShowsUptimeAndWritesSetTemp()
         {
@@ -81,9 +100,7 @@ namespace Caldelio.Tests
                 stopBits.SelectedIndex = stopBits.Items.IndexOf("One");
                 Assert.True(w.Device.Logged("write 4 = 0 (0x0000)"));
                 // One decimal place keeps the step minutes (10) in the high byte of register 55.
-                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
-                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
-                Assert.True(w.Device.Logged("write 55 = 2561 (0x0A01)"));
+                DecimalPlacesKeepStepMinutes(w, "1", "write 55 = 2561 (0x0A01)");
             }, "5:4=2", "5:55=0x0A00");
         }
 
@@ -139,13 +156,9 @@ namespace Caldelio.Tests
                 Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
                 // The TPG decimal places write the low byte of register 55 and keep the step
                 // minutes (30) in its high byte.
-                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "2";
-                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
-                Assert.True(w.Device.Logged("write 55..55 = 0x1E02"));
+                DecimalPlacesKeepStepMinutes(w, "2", "write 55..55 = 0x1E02");
                 // Calculate with no calibration value is refused, not thrown.
-                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
-                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+                CalcWithEmptyCalibrationRefused(w);
             }, "5:55=0x1E01");
         }
 
@@ -168,13 +181,9 @@ namespace Caldelio.Tests
                 // time decimal places keep the step minutes (30) in the high byte of register 55.
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPTPG");
                 Assert.Equal("12.34", w.Get<TextBox>("Tb_TPG_MinTime").Text);
-                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
-                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
-                Assert.True(w.Device.Logged("write 55..55 = 0x1E01"));
+                DecimalPlacesKeepStepMinutes(w, "1", "write 55..55 = 0x1E01");
                 // The CO2 correction with no reference asks for a number.
-                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
-                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+                CalcWithEmptyCalibrationRefused(w);
             }, "5:20=259", "5:7=1", "5:46=1234", "5:55=7680", "5:0=2336");
         }
 
@@ -193,13 +202,9 @@ namespace Caldelio.Tests
                 w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 69..69 = 0x0384"));
                 // The TPG decimal places keep the step minutes in the high byte of register 55.
-                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
-                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
-                Assert.True(w.Device.Logged("write 55..55 = 0x1E01"));
+                DecimalPlacesKeepStepMinutes(w, "1", "write 55..55 = 0x1E01");
                 // An empty CO2 calibration value is refused with a message.
-                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
-                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+                CalcWithEmptyCalibrationRefused(w);
             }, "5:55=0x1E02");
         }
 
@@ -227,9 +232,7 @@ namespace Caldelio.Tests
                 Assert.True(w.Get<RadioButton>("RbModesPresenceSetComfort").Checked);
                 // The TPG decimal places are the low byte of register 55; the step minutes (30) in
                 // its high byte stay.
-                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "2";
-                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
-                Assert.True(w.Device.Logged("write 55..55 = 0x1E02"));
+                DecimalPlacesKeepStepMinutes(w, "2", "write 55..55 = 0x1E02");
                 // A manual sync with an empty hour box is refused before the minutes are written.
                 w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
                 w.Get<TextBox>("TbSynchronizeYear").Text = "2026";
@@ -242,9 +245,7 @@ namespace Caldelio.Tests
                 Assert.False(w.Device.Logged("write 76..76"));
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
                 // An empty CO2 calibration box is refused with a message when calc is clicked.
-                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
-                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+                CalcWithEmptyCalibrationRefused(w);
             }, "5:19=0x0101", "5:20=1", "5:55=0x1E01");
         }
 
@@ -258,9 +259,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_CO2_CO2Hysteresis", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
                 // The TPG decimal places keep the step minutes (30) in the high byte of register 55.
-                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
-                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
-                Assert.True(w.Device.Logged("write 55..55 = 0x1E01"));
+                DecimalPlacesKeepStepMinutes(w, "1", "write 55..55 = 0x1E01");
                 // An enabled PUSH latch whose state bit is set shows Log(1).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Log(1)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
@@ -278,9 +277,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
                 // The TPG decimal places keep the step minutes in the high byte of register 55.
-                w.Get<TextBox>("Tb_TPG_TimeDecPlaces").Text = "1";
-                w.Raise("Tb_TPG_TimeDecPlaces", "KeyDown", Return);
-                Assert.True(w.Device.Logged("write 55..55 = 0x1E01"));
+                DecimalPlacesKeepStepMinutes(w, "1", "write 55..55 = 0x1E01");
                 // An enabled PUSH latch with bit 2 of register 23 set shows Log(1).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Log(1)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
@@ -306,9 +303,7 @@ namespace Caldelio.Tests
                 Assert.Equal("None", w.Get<ComboBox>("Cb_Settings_SerialPort_Parity").Text);
                 Assert.Equal("Two", w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits").Text);
                 // The CO2 correction calc with an empty calibration box says so; nothing throws.
-                w.Get<TextBox>("Tb_CO2_CO2calib").Text = "";
-                w.Raise("Bt_CO2_Corr_calc", "Click", EventArgs.Empty);
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
+                CalcWithEmptyCalibrationRefused(w);
             }, "5:11=-250", "5:14=4550", "5:4=4");
         }
     }
