@@ -574,7 +574,8 @@ namespace Caldelio
                 Panel_DI2.Hide();
                 Panel_DO2.Hide();
                 PanelDO2.Hide();
-                GboxDI.Hide();
+                if (!arrayFwPush.Contains(id))
+                    GboxDI.Hide();
                 Gbox_Digital.Hide();
             }
             //Co2 display
