@@ -375,6 +375,8 @@ namespace Caldelio
             if ((int64 & 2) > 0)
                 Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)";
             if ((int64 & 4) == 0)
+                Cb_Digital_LatchStatePUSHEnabled.Text = "Log(0)";
+            if ((int64 & 4) > 0)
                 Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)";
 			// The latch enable bits (8-10) are read after the states on purpose. Their "Disabled"
 			// overwrites the state text and turns off the matching Clear button.
