@@ -23,6 +23,8 @@ public partial class FormUIxxxBL_fw_0221: Form
             // The timer holds the form lock so that the edit handlers, which also take it, do not
             // write while a poll is in progress.
             Monitor.Enter(this);
+            try
+            {
 
             register.Update(channel, realadresamoduluUI, 0x3);
             Register init = new Register(channel, realadresamoduluUI, 2);
@@ -310,6 +312,11 @@ public partial class FormUIxxxBL_fw_0221: Form
             double numberdouble11 = (Convert.ToDouble(~val11 + 1) / -100);
             TbActualExternalTemp.Text = string.Format("{0:F2}", (numberdouble11)) + "°C";
             popis.Update(channel, realadresamoduluUI, string.Format("{0:F2}", (numberdouble11)), 12);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
 
             // DoEvents keeps the form responsive after the many blocking Modbus reads in this
             // tick.
