@@ -25,6 +25,8 @@ namespace Caldelio
                         // another writer cannot change shortvalue between the scaling and
                         // SetMaskValue.
                         Monitor.Enter(this);
+                        try
+                        {
                         // The seconds are stored in tenths and rounded to the nearest whole
                         // number, so 2.5 becomes 25 and 25 becomes 250. The range check keeps the
                         // result inside the low byte that mask 0xFF selects.
@@ -35,7 +37,11 @@ namespace Caldelio
                         // lastvalue is the text restored after a rejected entry, so it is updated
                         // only after a successful write.
                         lastvalue = Tb_Settings_ShowTime.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
