@@ -889,8 +889,8 @@ namespace Caldelio
                 if ((status & 0xFF) == 0x7) { Rb_Settings_InstantEdit_Remote0.Checked = true; }
                 if ((status & 0xFF) == 0x8) { Rb_Settings_InstantEdit_Remote1.Checked = true; }
                 if ((status & 0xFF) == 0x9) { Rb_Settings_InstantEdit_Remote2.Checked = true; }
-                if ((status & 0xFF) == 0x10) { Rb_Settings_InstantEdit_Remote3.Checked = true; }
-                if ((status & 0xFF) == 0x11) { Rb_Settings_InstantEdit_Remote4.Checked = true; }
+                if ((status & 0xFF) == 10) { Rb_Settings_InstantEdit_Remote3.Checked = true; }
+                if ((status & 0xFF) == 11) { Rb_Settings_InstantEdit_Remote4.Checked = true; }
 
                 CreateAndRegisterVariables(longpushtime); //Long Push Time
                 mDriver.UpdateItem(mStatusItem);
