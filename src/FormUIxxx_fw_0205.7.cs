@@ -16,6 +16,7 @@ namespace Caldelio {
                 // test, and -250 passes both tests so the XOR is false.
                 if (Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) <= -200) {
                     Monitor.Enter(this);
+                    try {
                     // The device takes hundredths. Convert.ToInt64 rounds to the nearest whole
                     // number and sends ties to the even one, so 21.5 becomes 2150 and 0.125 * 100
                     // = 12.5 becomes 12.
@@ -23,7 +24,10 @@ namespace Caldelio {
                     // The write to the device runs while holding the form's monitor, so it cannot
                     // interleave with other writes that lock the same form instance.
                     SetValue(value, mintemp);
-                    Monitor.Exit(this);
+                    }
+                    finally {
+                        Monitor.Exit(this);
+                    }
                 }
                 else {
                     // The same text is used for the message and the caption, and it is repeated in
@@ -67,13 +71,17 @@ namespace Caldelio {
                     // 199.99.
                     if (Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= -200) {
                         Monitor.Enter(this);
+                        try {
                         Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) * 100);
                         SetValue(value, maxtemp);
                         // The accepted text becomes the new restore point. That way, a later
                         // rejected edit in this box reverts to what was last sent rather than to
                         // the value shown on focus.
                         lastvalue = Tb_Temperature_SetTemp_Max.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally {
+                            Monitor.Exit(this);
+                        }
                     }
                     else {
                         string message = "Only number (-199,99 -> +199,99)";
@@ -100,12 +108,16 @@ namespace Caldelio {
             try {
                 if (Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= -200) {
                     Monitor.Enter(this);
+                    try {
                     // Scaled by 100 like every other temperature. For example, -12.34 becomes
                     // -1234.
                     Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) * 100);
                     SetValue(value, maxtemp);
                     lastvalue = Tb_Temperature_SetTemp_Max.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally {
+                        Monitor.Exit(this);
+                    }
                 }
                 else {
                     string message = "Only number (-199,99 -> +199,99)";
@@ -198,6 +210,7 @@ namespace Caldelio {
                     // is cast to UInt16 below.
                     if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) {
                         Monitor.Enter(this);
+                        try {
                         // The scaled value is narrowed to 16 bits with an unchecked cast. An
                         // accepted step of at most 2.55 gives at most 255, which
                         // fits. For example, 0.5 becomes 50.
@@ -206,7 +219,10 @@ namespace Caldelio {
                         // the scaled step and step1.
                         SetMaskValue(255, value, step1);
                         lastvalue = Tb_Temperature_Step.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally {
+                            Monitor.Exit(this);
+                        }
                     }
                     else {
                         string message = "Only number (0 -> 2,55)";
@@ -229,12 +245,16 @@ namespace Caldelio {
             try {
                 if (Convert.ToDouble(Tb_Temperature_Step.Text) >= 0 && Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) {
                     Monitor.Enter(this);
+                    try {
                     // Uses the same scaling and 16-bit narrowing as the Return path, so both paths
                     // send identical data. For example, 2.25 becomes 225.
                     UInt16 value = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_Step.Text) * 100);
                     SetMaskValue(255, value, step1);
                     lastvalue = Tb_Temperature_Step.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally {
+                        Monitor.Exit(this);
+                    }
                 }
                 else {
                     string message = "Only number (0 -> 2,55)";
