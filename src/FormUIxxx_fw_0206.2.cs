@@ -46,6 +46,8 @@ namespace Caldelio
         private void readtemperature()
         {
             Monitor.Enter(this);
+            try
+            {
             // Each block registers a group of variables, refreshes the driver, then reads them.
             // The read has to follow UpdateItem, or the previous values are returned.
             this.CreateAndRegisterVariables100(this.settemp, 6);
@@ -153,7 +155,11 @@ namespace Caldelio
             settingsValue = this.mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Raw) & 0xffL;
             double step = Convert.ToDouble(settingsValue) / 100.0;
             this.Tb_Temperature_Step.Text = string.Format("{0:F2}", step);
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
 
         /// <summary>
