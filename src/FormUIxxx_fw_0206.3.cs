@@ -35,6 +35,8 @@ namespace  Caldelio
 			// The lock on this form covers every block read and the sort. It is released before
 			// the editor is given SCHEDULE.
 			Monitor.Enter(this);
+			try
+			{
 			// Schedule registers are read in four blocks: 100+24, 124+24, 148+24 and 172+12. Each
 			// block starts where the previous one ended. Each value lands at SCHEDULE[address -
 			// 46], so SCHEDULE[54..137] holds 84 values.
@@ -144,7 +146,11 @@ namespace  Caldelio
 			// sortprogram runs on the filled SCHEDULE and must come after the last block is
 			// copied.
 			sortprogram();
+			}
+			finally
+			{
 			Monitor.Exit(this);
+			}
 			// These static members are set before any FormTimeprogram is constructed, so the new
 			// form sees this module's address, driver and schedule.
 			Grafy.FormTimeprogram.adresamodulubuffer = realadresamoduluUI;
