@@ -151,6 +151,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text)<=2)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short sp = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 					// If the other box holds unparsable text, this throws. The catch then restores
 					// only the box being edited, and nothing is written.
@@ -162,7 +164,11 @@ namespace Caldelio
 					// halves together.
 					SetValue(CommandValue, decplaces5);
 					lastvalue = Tb_Rem2_ShowPlace.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
