@@ -45,6 +45,7 @@ namespace Caldelio
     		// shared m100Variables or mStatus and then reads them, so another reader must not
     		// re-register in between.
     		Monitor.Enter(this);
+			try {
 			int aux3=settemp;
 			
 			// Registration and UpdateItem must come before any GetInt64. Otherwise the values read
@@ -178,7 +179,9 @@ namespace Caldelio
 	 		Tb_Temperature_Step.Text=step3.ToString("F2");
 
 
+			} finally {
 			Monitor.Exit(this);
+			}
 		}
 		
 		void serialport()
