@@ -123,7 +123,7 @@ namespace Caldelio {
 					}
 					if (Cb_Digital_DO2_StartAction.Text == "Relay On") {
 						longvalue4 = longvalue4 & ~0x0002L;
-						longvalue4 = longvalue4 | 8194;
+						longvalue4 = longvalue4 | 2;
 						longvalue4 = longvalue4 & ~0x0200L;
 						longvalue4 = longvalue4 | 512;
 					}
@@ -214,7 +214,7 @@ namespace Caldelio {
 					}
 					if (Cb_Digital_DO2_StartAction.Text == "Relay On") {
 						longvalue4 = longvalue4 & ~0x0002L;
-						longvalue4 = longvalue4 | 8194;
+						longvalue4 = longvalue4 | 2;
 						longvalue4 = longvalue4 & ~0x0200L;
 						longvalue4 = longvalue4 | 512;
 					}
@@ -301,7 +301,7 @@ namespace Caldelio {
 					}
 					if (Cb_Digital_DO2_StartAction.Text == "Relay On") {
 						longvalue4 = longvalue4 & ~0x0002L;
-						longvalue4 = longvalue4 | 8194;
+						longvalue4 = longvalue4 | 2;
 						longvalue4 = longvalue4 & ~0x0200L;
 						longvalue4 = longvalue4 | 512;
 					}
@@ -388,7 +388,7 @@ namespace Caldelio {
 					}
 					if (Cb_Digital_DO2_StartAction.Text == "Relay On") {
 						longvalue4 = longvalue4 & ~0x0002L;
-						longvalue4 = longvalue4 | 8194;
+						longvalue4 = longvalue4 | 2;
 						longvalue4 = longvalue4 & ~0x0200L;
 						longvalue4 = longvalue4 | 512;
 					}
@@ -475,7 +475,7 @@ namespace Caldelio {
 					}
 					if (Cb_Digital_DO2_StartAction.Text == "Relay On") {
 						longvalue4 = longvalue4 & ~0x0002L;
-						longvalue4 = longvalue4 | 8194;
+						longvalue4 = longvalue4 | 2;
 						longvalue4 = longvalue4 & ~0x0200L;
 						longvalue4 = longvalue4 | 512;
 					}
