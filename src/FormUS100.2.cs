@@ -20,13 +20,19 @@ namespace Caldelio
 					if (Convert.ToDouble(TbBlindRotationTime.Text) <= 25.5 & Convert.ToDouble(TbBlindRotationTime.Text) >= 0)
 					{
 						System.Threading.Monitor.Enter(this);
-						// Convert.ToInt64 rounds to the nearest whole number, so binary noise from
-						// the multiplication is absorbed. For example, 0.6 * 10 is
-						// 6.000000000000001, which becomes 6.
-						ushort num = (ushort)(Convert.ToInt64(Convert.ToDouble(TbBlindRotationTime.Text) * 10) << 8);
-						SetMaskValue(65280L, num, 28);
-						lastvalue = TbBlindRotationTime.Text;
-						System.Threading.Monitor.Exit(this);
+						try
+						{
+							// Convert.ToInt64 rounds to the nearest whole number, so binary noise from
+							// the multiplication is absorbed. For example, 0.6 * 10 is
+							// 6.000000000000001, which becomes 6.
+							ushort num = (ushort)(Convert.ToInt64(Convert.ToDouble(TbBlindRotationTime.Text) * 10) << 8);
+							SetMaskValue(65280L, num, 28);
+							lastvalue = TbBlindRotationTime.Text;
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -394,7 +400,7 @@ namespace Caldelio
 		private void Tb_Outside_Temp_Enter(object sender, EventArgs e)
 		{
 			ReadingTimer.Enabled = false;
-			Tb_Outside_Temp.Text = lastvalue;
+			lastvalue = Tb_Outside_Temp.Text;
 		}
 
 		private void Tb_Outside_Temp_KeyDown(object sender, KeyEventArgs e)
