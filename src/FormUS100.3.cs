@@ -652,7 +652,7 @@ namespace Caldelio
             }
         }
         /// <summary>
-        /// This snapshot is also the only value the range check for this field accepts.
+        /// The setpoint correction's rollback value is captured on focus.
         /// </summary>
         private void TbSetTempCorrection_Enter(object sender, EventArgs e)
         {
@@ -664,7 +664,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(TbSetTempCorrection.Text) <= Convert.ToDouble(lastvalue)) && (Convert.ToDouble(TbSetTempCorrection.Text) >= Convert.ToDouble(lastvalue)))
+                    if ((Convert.ToDouble(TbSetTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(TbSetTempCorrection.Text) <= -200))
                     {
                         Monitor.Enter(this);
                         // An accepted value is written in hundredths to register 11. For example,
@@ -676,9 +676,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        // Both ends of the range shown in this message are lastvalue, which
-                        // matches the equality check above.
-                        string sMessageBoxText = "Only number (" + lastvalue + " ->" + lastvalue + ")";
+                        // The range shown in this message matches the check above.
+                        string sMessageBoxText = "Only number (-199,99 -> +199,99)";
                         string sCaption = "Value out of range";
                         MessageBoxButtons btnMessageBox = MessageBoxButtons.OK;
                         DialogResult dr = MessageBox.Show(sMessageBoxText, sCaption, btnMessageBox);
@@ -689,7 +688,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string sMessageBoxText = "Only number (" + lastvalue + " ->" + lastvalue + ")";
+                string sMessageBoxText = "Only number (-199,99 -> +199,99)";
                 string sCaption = "Value out of range";
                 MessageBoxButtons btnMessageBox = MessageBoxButtons.OK;
                 DialogResult dr = MessageBox.Show(sMessageBoxText, sCaption, btnMessageBox);
@@ -701,7 +700,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(TbSetTempCorrection.Text) <= Convert.ToDouble(lastvalue)) && (Convert.ToDouble(TbSetTempCorrection.Text) >= Convert.ToDouble(lastvalue)))
+                if ((Convert.ToDouble(TbSetTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(TbSetTempCorrection.Text) <= -200))
                 {
                     Monitor.Enter(this);
                     Int64 newval = Convert.ToInt64(Convert.ToDouble(TbSetTempCorrection.Text) * 100);
@@ -711,7 +710,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    string sMessageBoxText = "Only number (" + lastvalue + " ->" + lastvalue + ")";
+                    string sMessageBoxText = "Only number (-199,99 -> +199,99)";
                     string sCaption = "Value out of range";
                     MessageBoxButtons btnMessageBox = MessageBoxButtons.OK;
                     DialogResult dr = MessageBox.Show(sMessageBoxText, sCaption, btnMessageBox);
@@ -721,7 +720,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string sMessageBoxText = "Only number (" + lastvalue + " ->" + lastvalue + ")";
+                string sMessageBoxText = "Only number (-199,99 -> +199,99)";
                 string sCaption = "Value out of range";
                 MessageBoxButtons btnMessageBox = MessageBoxButtons.OK;
                 DialogResult dr = MessageBox.Show(sMessageBoxText, sCaption, btnMessageBox);
