@@ -572,6 +572,7 @@ namespace Caldelio
             {
                 RbSettingsBusError.Show();
             }
+            System.Threading.Monitor.Exit(this);
 
         }
         //############################################################################################
