@@ -588,6 +588,7 @@ namespace Caldelio
 
             if ((register.LongValue & 16384) == 0) { RbSettingsBusError.Hide(); }
             else { RbSettingsBusError.Show(); }
+            Monitor.Exit(this);
             
         }
 
