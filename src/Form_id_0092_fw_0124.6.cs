@@ -45,7 +45,7 @@ namespace Caldelio
                 // Only addresses 1 to 255 fit the low byte and are written. Zero and anything
                 // above 255 put back the last accepted text, which runs this handler again with a
                 // value that passes.
-                if (address > 255 || address == 0)
+                if (address > 255 || address <= 0)
                 {
                     CbNewAddress.Text = lastvalue;
                 }
