@@ -19,7 +19,10 @@ namespace Caldelio {
             // The lock covers all four schedule batches and the sort. Every batch reuses
             // m100Variables from index 0, so its values must be copied into SCHEDULE before the
             // next batch is registered. The setpoint reads below run after the lock is released.
+            Int64 pom16;
+            RuntimeValueAttributes difference;
             Monitor.Enter(this);
+            try {
             // Fill rule: a batch registered at start s with count n lands in SCHEDULE[s + 1]
             // through SCHEDULE[s + n]. Here 53 with 24 fills SCHEDULE[54] to SCHEDULE[77].
             CreateAndRegisterVariables100(53, 24);
@@ -27,8 +30,6 @@ namespace Caldelio {
             // registration and the GetInt64 calls, as every batch here does.
             mDriver.UpdateItem(mStatusItem);
             
-            Int64 pom16;
-            RuntimeValueAttributes difference;
             // Schedule values are stored raw, with no scaling and no cast to short, unlike the
             // setpoints below. The out value difference is overwritten by each read and never
             // checked.
@@ -131,7 +132,9 @@ namespace Caldelio {
             // Sorting runs only after all 84 entries are in place, and while the lock is still
             // held.
             sortprogram();
-            Monitor.Exit(this);
+            } finally {
+                Monitor.Exit(this);
+            }
             
             // The editor's settings are static fields. They are all set here before the form is
             // constructed below, and each click overwrites them.
