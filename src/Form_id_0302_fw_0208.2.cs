@@ -29,7 +29,10 @@ namespace Caldelio
             // Holds the lock on this form while SCHEDULE is filled and sorted, so other code
             // locking the same object does not see a half-loaded table. Monitor.Exit must run on
             // this same thread and be reached on every path out of this block.
+            RuntimeValueAttributes attributes1;
             Monitor.Enter(this);
+            try
+            {
             // Each block's slots start one above the first argument: 53 with 24 values fills
             // SCHEDULE[54] to [77]. The next call starts at 77, so the blocks join without a gap
             // or overlap. In total 24 + 24 + 24 + 12 = 84 slots, 54 through 137.
@@ -37,7 +40,6 @@ namespace Caldelio
             // The reads for each block follow the UpdateItem call made right after that block is
             // registered. Keep registration, update and reads in this order.
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attributes1;
 
             // m100Variables is read from index 0 again after every registration, so each block
             // must be copied into SCHEDULE before the next CreateAndRegisterVariables100 call.
@@ -144,7 +146,11 @@ namespace Caldelio
 
             // Nothing below this point is under the lock. The setpoint reads use mDriver without
             // it.
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             Grafy.FormTimeprogram.programtype = "HeatCool";
             // Nine values are registered from 11, but only indices 3 to 8 are used. In order these
             // are heating comfort, pre-comfort and economy, then the same three for cooling.
