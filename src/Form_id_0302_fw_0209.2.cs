@@ -47,11 +47,12 @@ namespace Caldelio
 			// The lock on this form covers all four schedule blocks and sortprogram. It is
 			// released before the setpoint reads, which therefore run unlocked.
 			Monitor.Enter(this);
+			RuntimeValueAttributes attributes;
+			try {
 		  	// Each block has three steps in a fixed order: register, then update, then read.
 		  	// Values read before UpdateItem would not reflect this request.
 		  	CreateAndRegisterVariables100(53,24);  		  	
 		  	mDriver.UpdateItem(mStatusItem);
-			RuntimeValueAttributes attributes;
 			// Element i of a block goes to SCHEDULE[first argument + 1 + i]. For example, (53,24)
 			// fills 54 to 77.
 			SCHEDULE[54] = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
@@ -159,7 +160,9 @@ namespace Caldelio
 		  	// Runs only after all 84 values are in SCHEDULE and while the lock is still held.
 		  	sortprogram();
 		    
+			} finally {
 		  	Monitor.Exit(this);
+			}
 		  	
 		  	
 		  	Grafy.FormTimeprogram.programtype = "HeatCool";
