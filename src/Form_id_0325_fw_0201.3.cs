@@ -269,14 +269,20 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= Convert.ToDouble(valueminreltempcorr)))
                     {
                         Monitor.Enter(this);
-                        // The value is sent in hundredths as a 16-bit signed value. For example,
-                        // "-1.25" becomes -125. Anything whose hundredths fall outside -32768 to
-                        // 32767 throws an OverflowException, and the catch reports it as out of
-                        // range.
-                        shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
-                        SetValue(shortvalue, 11);
-                        lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // The value is sent in hundredths as a 16-bit signed value. For example,
+                            // "-1.25" becomes -125. Anything whose hundredths fall outside -32768 to
+                            // 32767 throws an OverflowException, and the catch reports it as out of
+                            // range.
+                            shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
+                            SetValue(shortvalue, 11);
+                            lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -313,10 +319,16 @@ namespace Caldelio
                     (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= Convert.ToDouble(valueminreltempcorr)))
                 {
                     Monitor.Enter(this);
-                    shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
-                    SetValue(shortvalue, 11);
-                    lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
+                        SetValue(shortvalue, 11);
+                        lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -353,15 +365,21 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        // Convert.ToInt64 rounds the hundredths to the nearest integer, with ties
-                        // going to the even value. For example, "21.5" is sent as 2150.
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100.0);
-                        // The 0xFFFF mask limits the write to the low 16 bits of register 14. A
-                        // negative setpoint such as -5.00 (-500) therefore lands as its 16-bit
-                        // two's-complement form.
-                        SetMaskValue(0xFFFF, dbv1, 14);
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            // Convert.ToInt64 rounds the hundredths to the nearest integer, with ties
+                            // going to the even value. For example, "21.5" is sent as 2150.
+                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100.0);
+                            // The 0xFFFF mask limits the write to the low 16 bits of register 14. A
+                            // negative setpoint such as -5.00 (-500) therefore lands as its 16-bit
+                            // two's-complement form.
+                            SetMaskValue(0xFFFF, dbv1, 14);
+                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -400,10 +418,16 @@ namespace Caldelio
                     (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100.0);
-                    SetMaskValue(0xFFFF, dbv1, 14);
-                    lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100.0);
+                        SetMaskValue(0xFFFF, dbv1, 14);
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -445,10 +469,16 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100.0);
-                        SetMaskValue(0xFFFF, dbv1, 15);
-                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100.0);
+                            SetMaskValue(0xFFFF, dbv1, 15);
+                            lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -480,10 +510,16 @@ namespace Caldelio
                     (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100.0);
-                    SetMaskValue(0xFFFF, dbv1, 15);
-                    lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100.0);
+                        SetMaskValue(0xFFFF, dbv1, 15);
+                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -524,10 +560,16 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100.0);
-                        SetMaskValue(0xFFFF, dbv1, 16);
-                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100.0);
+                            SetMaskValue(0xFFFF, dbv1, 16);
+                            lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -559,10 +601,16 @@ namespace Caldelio
                     (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100.0);
-                    SetMaskValue(0xFFFF, dbv1, 16);
-                    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100.0);
+                        SetMaskValue(0xFFFF, dbv1, 16);
+                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -603,10 +651,16 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100.0);
-                        SetMaskValue(0xFFFF, dbv1, 17);
-                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100.0);
+                            SetMaskValue(0xFFFF, dbv1, 17);
+                            lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -638,10 +692,16 @@ namespace Caldelio
                     (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100.0);
-                    SetMaskValue(0xFFFF, dbv1, 17);
-                    lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100.0);
+                        SetMaskValue(0xFFFF, dbv1, 17);
+                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -682,10 +742,16 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100.0);
-                        SetMaskValue(0xFFFF, dbv1, 18);
-                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                        Monitor.Exit(this);
+                        try
+                        {
+                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100.0);
+                            SetMaskValue(0xFFFF, dbv1, 18);
+                            lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -717,10 +783,16 @@ namespace Caldelio
                     (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100.0);
-                    SetMaskValue(0xFFFF, dbv1, 18);
-                    lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    try
+                    {
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100.0);
+                        SetMaskValue(0xFFFF, dbv1, 18);
+                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
