@@ -13,13 +13,15 @@ namespace Caldelio
         {
             // The lock on this form is held from the first block read until after the sort, and it
             // is released before the setpoint reads, which run unlocked.
+            RuntimeValueAttributes rva;
             Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables100(53, 24);
             // The same m100Variables indices are reused for every block, so each block's values
             // must be taken after its update and before the next CreateAndRegisterVariables100
             // call.
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes rva;
             // Each block lands one index above its start argument. The block started at 53 fills
             // SCHEDULE[54] to SCHEDULE[77], so m100Variables[i] goes to SCHEDULE[54 + i].
             SCHEDULE[54] = m100Variables[0].GetInt64(ValueSelection.LogicValue, out rva, ValueTransformation.Integer);
@@ -121,7 +123,11 @@ namespace Caldelio
             // Sorting runs only after all 84 entries are in place and while the lock is still
             // held.
             sortprogram();
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             // This and every assignment below happen outside the lock.
             Grafy.FormTimeprogram.programtype = "HeatCool";
             // This block of 9 items starts at 11. Only m100Variables[3] to [8] are used below, and
