@@ -24,13 +24,15 @@ namespace Caldelio
             lUserAddress = 53;
             int lLengthInShorts;
             lLengthInShorts = 24;
+            RuntimeValueAttributes lValueAttributes1;
+            try
+            {
             // The schedule is read as four contiguous blocks: 53 (24), 77 (24), 101 (24) and 125
             // (12). Together they cover addresses 53 to 136, which is 84 registers, filling
             // SCHEDULE[54] to SCHEDULE[137] with no gaps or overlaps. Each block's start must
             // equal the previous start plus its length.
             CreateAndRegisterVariables100(lUserAddress, lLengthInShorts);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes lValueAttributes1;
             // Register address N always lands in SCHEDULE[N + 1]. For example, address 53 goes to
             // SCHEDULE[54] and the last register, 136, goes to SCHEDULE[137]. The editor receives
             // this array, so shifting the offset would move every schedule entry by one slot.
@@ -139,7 +141,11 @@ namespace Caldelio
             // sortprogram runs only after all 84 entries from 54 to 137 have been written, and
             // while the lock is still held.
             sortprogram();
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             // This tells the editor that the loaded schedule is the heating/cooling program.
             Grafy.FormTimeprogram.programtype = "HeatCool";
 
