@@ -22,11 +22,13 @@ namespace Caldelio
         {
             // The lock is taken on the form itself and covers only the four schedule blocks and
             // sortprogram. Everything after the Exit runs without it.
+            RuntimeValueAttributes runtimeValueAttributes;
             Monitor.Enter(this);
+            try
+            {
             #region SCHEDULE1Z3
             //SCHEDULE1Z3(1.den)
             CreateAndRegisterVariables100(53, 24);
-            RuntimeValueAttributes runtimeValueAttributes;
             // In every block the values are read only after UpdateItem. Keep that order when
             // adding or moving a block.
             mDriver.UpdateItem(mStatusItem);
@@ -146,7 +148,11 @@ namespace Caldelio
             // sortprogram runs only once all 84 schedule slots are filled and before the lock is
             // released.
             sortprogram();
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
             //******** samostatne nacitanie supalok
             Grafy.FormTimeprogram.programtype = "HeatCool";
             // Nine variables are registered starting at 11, but only indices 3 to 8 are read, one
