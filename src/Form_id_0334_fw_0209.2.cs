@@ -18,16 +18,17 @@ namespace Caldelio
         {
         // The lock spans every schedule batch and sortprogram, so m100Variables and SCHEDULE are
         // filled as one unit. It is released before the setpoints are read.
+        ValueSelection input = 0;
+        RuntimeValueAttributes attrs;
         Monitor.Enter(this);
+        try
+        {
         // Each batch lands at SCHEDULE[start + 1 + i]. Start 53 with 24 values fills
         // SCHEDULE[54..77], and each later start is the previous one plus 24.
         CreateAndRegisterVariables100(53, 24); //MONDAY
         // Values are read only after this update. m100Variables is re-registered for each batch,
         // so index 0 always means the first value of the latest batch.
         mDriver.UpdateItem(mStatusItem);
-
-        ValueSelection input = 0;
-        RuntimeValueAttributes attrs;
 
 
         SCHEDULE[54] = m100Variables[0].GetInt64(input, out attrs, (ValueTransformation)2); //55
@@ -131,7 +132,11 @@ namespace Caldelio
 
         // Runs once the whole range 54..137 is filled, while the lock is still held.
         sortprogram();
-        Monitor.Exit(this); 
+        }
+        finally
+        {
+        Monitor.Exit(this);
+        }
         Grafy.FormTimeprogram.programtype = "HeatCool"; //"HEAT" nebo "COOL" nebo "HeatCool" 
         // Nine values from start 11, of which only indexes 3..8 are used: heating comfort,
         // pre-comfort and economy, then the same three for cooling.
