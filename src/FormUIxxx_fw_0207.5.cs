@@ -998,6 +998,10 @@ namespace Caldelio
                 {
                     Rb_Modes_DayNight_Automode.Checked = true;
                 }
+                else if ((num67 & 0x4000L) > 0L)
+                {
+                    Rb_Modes_DayNight_Holiday.Checked = true;
+                }
                 CreateAndRegisterVariables(setfanmode);
                 mDriver.UpdateItem(mStatusItem);
                 num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes10, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
