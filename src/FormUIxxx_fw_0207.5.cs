@@ -1310,8 +1310,8 @@ namespace Caldelio
                 CreateAndRegisterVariables(instantedit);
                 mDriver.UpdateItem(mStatusItem);
                 num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                // The instant edit target is the low byte. Values 0 to 9 map in order, and then
-                // 0x10 and 0x11 follow for remotes 3 and 4.
+                // The instant edit target is the low byte. Values 0 to 11 map in order, 10 and 11
+                // being remotes 3 and 4.
                 if ((num69 & 0xffL) == 0L)
                 {
                     Rb_Settings_InstantEdit_Temp.Checked = true;
@@ -1352,11 +1352,11 @@ namespace Caldelio
                 {
                     Rb_Settings_InstantEdit_Remote2.Checked = true;
                 }
-                if ((num69 & 0xffL) == 0x10L)
+                if ((num69 & 0xffL) == 10L)
                 {
                     Rb_Settings_InstantEdit_Remote3.Checked = true;
                 }
-                if ((num69 & 0xffL) == 0x11L)
+                if ((num69 & 0xffL) == 11L)
                 {
                     Rb_Settings_InstantEdit_Remote4.Checked = true;
                 }
