@@ -514,7 +514,7 @@ namespace Caldelio
                     // The lower bound of 5.9 is exclusive, so 6 is the smallest whole value
                     // accepted. The value is stored in tenths: 6 becomes 60, which is written as
                     // 60 << 8 = 15360 into the high byte of register 203.
-                    if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 30 && Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) > 5.9)
+                    if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 25.5 && Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) > 5.9)
                     {
                         System.Threading.Monitor.Enter(this);
                         shortvalue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) * 10) & 255) << 8);
@@ -525,8 +525,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (6 -> 30)";
-                        string caption = "Only number (6 -> 30)";
+                        string message = "Only number (6 -> 25,5)";
+                        string caption = "Only number (6 -> 25,5)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
 
@@ -538,8 +538,8 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message = "Only number (6 -> 30)";
-                string caption = "Only number (6 -> 30)";
+                string message = "Only number (6 -> 25,5)";
+                string caption = "Only number (6 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -552,7 +552,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 30 && Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) > 5.9)
+                if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 25.5 && Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) > 5.9)
                 {
                     System.Threading.Monitor.Enter(this);
                     shortvalue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) * 10) & 255) << 8);
@@ -563,8 +563,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (6 -> 30)";
-                    string caption = "Only number (6 -> 30)";
+                    string message = "Only number (6 -> 25,5)";
+                    string caption = "Only number (6 -> 25,5)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
 
@@ -575,8 +575,8 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message = "Only number (6 -> 30)";
-                string caption = "Only number (6 -> 30)";
+                string message = "Only number (6 -> 25,5)";
+                string caption = "Only number (6 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
