@@ -257,6 +257,16 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0xC350"));
                 PresenceResetDecimalPlacesAndHumidityStep(w);
+                // DO2 start action Relay On sets bits 1 and 9 of register 25, no stray bit 13.
+                w.Get<ComboBox>("Cb_Digital_WaitTime").Text = "5";
+                w.Get<ComboBox>("Cb_Digital_DO2_StartAction").SelectedItem = "Relay On";
+                Assert.True(w.Device.Logged("write 25..25 = 0x0202"));
+                // The waiting time is one byte of tenths in register 203: 30 is refused, not
+                // written as 4.4.
+                w.Get<TextBox>("Tb_SB_WaitingTimeUpDown").Text = "30";
+                w.Raise("Tb_SB_WaitingTimeUpDown", "KeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (6 -> 25,5)"));
+                Assert.False(w.Device.Logged("write 203..203"));
                 // The menu wraps: every entry is shown, the last one too, and the window stays
                 // unscrolled after a click on a tab.
                 foreach (ToolStripItem item in w.Get<MenuStrip>("menuStrip1").Items)
