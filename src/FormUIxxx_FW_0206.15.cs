@@ -19,9 +19,9 @@ namespace Caldelio
 
         #region textboxes
         /// <summary>
-        /// Validates the time decimal-place count on Enter and writes it whole to register 55. Text
-        /// that does not parse, or any value above 2, shows a message and restores the text saved
-        /// on focus.
+        /// Validates the time decimal-place count on Enter and writes it to the low byte of register
+        /// 55, keeping the step minutes in the high byte. Text that does not parse, or any value
+        /// above 2, shows a message and restores the text saved on focus.
         /// </summary>
         private void TbTPGTimeDecPlaces_KeyDown(object sender, KeyEventArgs e)
         {
@@ -438,16 +438,16 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Passes for values above 5.9 and at most 30.
-                    if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 30 ^ Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9)
+                    // Passes for values above 5.9 and at most 25.5, the tenths that fit the high byte.
+                    if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 25.5 ^ Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9)
                     {
                         // Example: 6 becomes 60 tenths (0x3C) and shifts to 0x3C00.
                         Monitor.Enter(this); shortvalue = (UInt16)(Convert.ToInt64((Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text)) * 10) << 8); SetMaskValue(0xFF00, shortvalue, 203); lastvalue = Tb_SB_WaitingTimeUpDown.Text; Monitor.Exit(this);
                     }
                     else
                     {
-                        string message = "Only number (6 -> 30)";
-                        string caption = "Only number (6 -> 30)";
+                        string message = "Only number (6 -> 25,5)";
+                        string caption = "Only number (6 -> 25,5)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_SB_WaitingTimeUpDown.Text = lastvalue;
@@ -456,8 +456,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (6 -> 30)";
-                string caption = "Only number (6 -> 30)";
+                string message = "Only number (6 -> 25,5)";
+                string caption = "Only number (6 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_SB_WaitingTimeUpDown.Text = lastvalue;
@@ -468,14 +468,14 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 30 ^ Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9)
+                if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 25.5 ^ Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9)
                 {
                     Monitor.Enter(this); shortvalue = (UInt16)(Convert.ToInt64((Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text)) * 10) << 8); SetMaskValue(0xFF00, shortvalue, 203); lastvalue = Tb_SB_WaitingTimeUpDown.Text; Monitor.Exit(this);
                 }
                 else
                 {
-                    string message = "Only number (6 -> 30)";
-                    string caption = "Only number (6 -> 30)";
+                    string message = "Only number (6 -> 25,5)";
+                    string caption = "Only number (6 -> 25,5)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_SB_WaitingTimeUpDown.Text = lastvalue;
@@ -483,8 +483,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message = "Only number (6 -> 30)";
-                string caption = "Only number (6 -> 30)";
+                string message = "Only number (6 -> 25,5)";
+                string caption = "Only number (6 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_SB_WaitingTimeUpDown.Text = lastvalue;
