@@ -968,6 +968,10 @@ namespace Caldelio
 				{
 					Rb_Modes_DayNight_Automode.Checked = true;
 				}
+				else if ((int64 & 0x4000) > 0L)
+				{
+					Rb_Modes_DayNight_Holiday.Checked = true;
+				}
 				CreateAndRegisterVariables(setfanmode);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
