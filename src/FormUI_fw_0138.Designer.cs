@@ -703,7 +703,8 @@ namespace Caldelio
                 else if ((val003 & 0x0400) > 0) { this.Rb_Modes_DayNight_DayManual.Checked = true; }
                 else if ((val003 & 0x0800) > 0) { this.Rb_Modes_DayNight_NightManual.Checked = true; }
                 else if ((val003 & 0x1000) > 0) { this.Rb_Modes_DayNight_Off.Checked = true; }
-                else if ((val003 & 0x2000) > 0) { this.Rb_Modes_DayNight_Automode.Checked = true; };
+                else if ((val003 & 0x2000) > 0) { this.Rb_Modes_DayNight_Automode.Checked = true; }
+                else if ((val003 & 0x4000) > 0) { this.Rb_Modes_DayNight_Holiday.Checked = true; };
 
                 CreateAndRegisterVariables(setfanmode);
                 mDriver.UpdateItem(mStatusItem);

@@ -1238,7 +1238,7 @@ namespace Caldelio
                 }
 
                 // The current presence mode is in bits 0–5 and the current day/night mode in bits
-                // 8–13. The nested else chains make the lowest set bit win, so at most one radio
+                // 8–14. The nested else chains make the lowest set bit win, so at most one radio
                 // per group is checked. For example, 0x0006 checks Standby only.
                 CreateAndRegisterVariables(setdaynightmode);//presence and day/night mode
                  mDriver.UpdateItem(mStatusItem);
@@ -1351,6 +1351,16 @@ namespace Caldelio
                                     if (a > 0)
                                     {
                                         Rb_Modes_DayNight_Automode.Checked = true;
+                                    }
+                                    else
+                                    {
+                                        b = 16384;
+                                        a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
+                                        a = a & b;
+                                        if (a > 0)
+                                        {
+                                            Rb_Modes_DayNight_Holiday.Checked = true;
+                                        }
                                     }
                                 }
                             }
