@@ -475,9 +475,9 @@ namespace Caldelio
                 // Determine if key is Return.
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts 5.9 < x <= 30, which matches the "6 -> 30" message for whole
-                    // numbers.
-                    if ((Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= (double)30) ^ (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9))
+                    // Accepts 5.9 < x <= 25.5, which matches the "6 -> 25,5" message; 255 tenths
+                    // fill the high byte.
+                    if ((Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 25.5) ^ (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9))
                     {
                         Monitor.Enter(this);
                         // The scaled value is shifted left by 8 and cast to UInt16, so only its
@@ -490,8 +490,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message = "Only number (6 -> 30)";
-                        string title = "Only number (6 -> 30)";
+                        string message = "Only number (6 -> 25,5)";
+                        string title = "Only number (6 -> 25,5)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result1 = MessageBox.Show(message, title, buttons);
                         Tb_SB_WaitingTimeUpDown.Text = this.lastvalue;
@@ -500,8 +500,8 @@ namespace Caldelio
             }
             catch (Exception error)
             {
-                string message = "Only number (6 -> 30)";
-                string title = "Only number (6 -> 30)";
+                string message = "Only number (6 -> 25,5)";
+                string title = "Only number (6 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result1 = MessageBox.Show(message, title, buttons);
                 Tb_SB_WaitingTimeUpDown.Text = this.lastvalue;
@@ -512,7 +512,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= (double)30) ^ (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9))
+                if ((Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 25.5) ^ (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9))
                 {
                     Monitor.Enter(this);
                     shortvalue = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) * (double)10) << 8);
@@ -522,8 +522,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message = "Only number (6 -> 30)";
-                    string title = "Only number (6 -> 30)";
+                    string message = "Only number (6 -> 25,5)";
+                    string title = "Only number (6 -> 25,5)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result1 = MessageBox.Show(message, title, buttons);
                     Tb_SB_WaitingTimeUpDown.Text = this.lastvalue;
@@ -531,8 +531,8 @@ namespace Caldelio
             }
             catch (Exception error)
             {
-                string message = "Only number (6 -> 30)";
-                string title = "Only number (6 -> 30)";
+                string message = "Only number (6 -> 25,5)";
+                string title = "Only number (6 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result1 = MessageBox.Show(message, title, buttons);
                 Tb_SB_WaitingTimeUpDown.Text = this.lastvalue;
