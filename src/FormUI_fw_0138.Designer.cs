@@ -860,8 +860,8 @@ namespace Caldelio
                 if ((val023 & 0x00FF) == 7) { this.Rb_Settings_InstantEdit_Remote0.Checked = true; }
                 if ((val023 & 0x00FF) == 8) { this.Rb_Settings_InstantEdit_Remote1.Checked = true; }
                 if ((val023 & 0x00FF) == 9) { this.Rb_Settings_InstantEdit_Remote2.Checked = true; }
-                if ((val023 & 0x00FF) == 16) { this.Rb_Settings_InstantEdit_Remote3.Checked = true; }
-                if ((val023 & 0x00FF) == 17) { this.Rb_Settings_InstantEdit_Remote4.Checked = true; }
+                if ((val023 & 0x00FF) == 10) { this.Rb_Settings_InstantEdit_Remote3.Checked = true; }
+                if ((val023 & 0x00FF) == 11) { this.Rb_Settings_InstantEdit_Remote4.Checked = true; }
 
                 CreateAndRegisterVariables(longpushtime);
                 mDriver.UpdateItem(mStatusItem);

@@ -1809,9 +1809,9 @@ namespace Caldelio
                 CreateAndRegisterVariables(instantedit); //instant edit mode
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
-                // The instant edit target is in the low byte. Values 0–9 map to Temp through
-                // Remote2, then 16 and 17 (0x10 and 0x11) map to Remote3 and Remote4. Values 10–15
-                // and everything above 17 check nothing.
+                // The instant edit target is in the low byte. Values 0–11 map to Temp through
+                // Remote4, as the Rb_Settings_InstantEdit handlers write them. Everything above 11
+                // checks nothing.
                 b = 255;
                 a = a & b;
                 if (a == 0)
@@ -1854,11 +1854,11 @@ namespace Caldelio
                 {
                     Rb_Settings_InstantEdit_Remote2.Checked = true;
                 }
-                if (a == 16)
+                if (a == 10)
                 {
                     Rb_Settings_InstantEdit_Remote3.Checked = true;
                 }
-                if (a == 17)
+                if (a == 11)
                 {
                     Rb_Settings_InstantEdit_Remote4.Checked = true;
                 }

@@ -1239,8 +1239,8 @@ namespace Caldelio
 				CreateAndRegisterVariables(instantedit);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				// The instant edit target is in the low byte. It runs 0 to 9, then 16 and 17 for
-				// Remote3 and Remote4. Values 10 to 15 and values above 17 check nothing.
+				// The instant edit target is in the low byte. It runs 0 to 11, Temp to Remote4, as
+				// the Rb_Settings_InstantEdit handlers write it. Values above 11 check nothing.
 				if ((int64 & 0xFF) == 0L)
 				{
 					Rb_Settings_InstantEdit_Temp.Checked = true;
@@ -1281,11 +1281,11 @@ namespace Caldelio
 				{
 					Rb_Settings_InstantEdit_Remote2.Checked = true;
 				}
-				if ((int64 & 0xFF) == 16L)
+				if ((int64 & 0xFF) == 10L)
 				{
 					Rb_Settings_InstantEdit_Remote3.Checked = true;
 				}
-				if ((int64 & 0xFF) == 17L)
+				if ((int64 & 0xFF) == 11L)
 				{
 					Rb_Settings_InstantEdit_Remote4.Checked = true;
 				}
