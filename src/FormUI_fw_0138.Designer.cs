@@ -269,7 +269,7 @@ namespace Caldelio
                 CreateAndRegisterVariables(corrh);
                 mDriver.UpdateItem(mStatusItem);
                 RuntimeValueAttributes ad063;
-                long val063 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Bestvalue, out ad063);
+                long val063 = (short)((CommunicationVariable)mStatus).GetInt64(ValueSelection.Bestvalue, out ad063);
                 double gose063 = Convert.ToDouble((~val063) + 1) / -100;
                 this.Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", gose063);
 
