@@ -21,6 +21,21 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
+        /// The sun blind waiting time is one byte of tenths in the high byte of register 203: 25.5
+        /// is written as 0xFF00, 30 is refused, not written as 4.4 (0x2C00).
+        /// </summary>
+        static void WaitingTimeTakesOneByte(ModuleWindow w)
+        {
+            w.Get<TextBox>("Tb_SB_WaitingTimeUpDown").Text = "25.5";
+            w.Raise("Tb_SB_WaitingTimeUpDown", "KeyDown", new KeyEventArgs(Keys.Return));
+            Assert.True(w.Device.Logged("write 203..203 = 0xFF00"));
+            w.Get<TextBox>("Tb_SB_WaitingTimeUpDown").Text = "30";
+            w.Raise("Tb_SB_WaitingTimeUpDown", "KeyDown", new KeyEventArgs(Keys.Return));
+            Assert.False(w.Device.Logged("write 203..203 = 0x2C00"));
+            Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (6 -> 25,5)"));
+        }
+
+        /// <summary>
         /// Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
         /// low byte of register 19; a negative count of decimal places for remote 2 is refused,
         /// not packed into register 52; the humidity step takes one byte of hundredths: 50 is
@@ -176,6 +191,7 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x4E20"));
                 PresenceResetDecimalPlacesAndHumidityStep(w);
+                WaitingTimeTakesOneByte(w);
             }
         }
 
@@ -202,7 +218,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxx_fw_0206_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0245:00CE", "5:11=2200", "5:17=2250"))
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CE", "5:11=2200", "5:17=2250", "5:63=0x000A"))
             {
                 Assert.Equal("FormUIxxx_fw_0206", w.Form.GetType().Name);
                 w.Read();
@@ -237,6 +253,16 @@ namespace Caldelio.Tests
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
                 // The menu wraps: its last entry is shown, not left out for want of room.
                 Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement);
+                WaitingTimeTakesOneByte(w);
+                // Holiday (bit 14 of register 19) shows as the current day/night mode on page 4,
+                // and the instant edit source 10 in register 63 as Remote3 on page 3.
+                RadioButton holiday = w.Get<RadioButton>("Rb_Modes_DayNight_Holiday");
+                holiday.Checked = true;
+                holiday.Checked = false;
+                w.Get<TabControl>("tabControl1").SelectedIndex = 4;
+                Assert.True(holiday.Checked);
+                w.Get<TabControl>("tabControl1").SelectedIndex = 3;
+                Assert.True(w.Get<RadioButton>("Rb_Settings_InstantEdit_Remote3").Checked);
             }
         }
 
