@@ -529,8 +529,6 @@ namespace Caldelio
             // disconnected.
             Register status = new Register(channel, realadresamodulu, 1);
             Popis lastpopis = new Popis();
-            // The lock is taken here and never released in this method. Monitor locks are
-            // reentrant, so later ticks on the UI thread still enter.
             System.Threading.Monitor.Enter(this);
             status.Update(channel, realadresamodulu, 3);
             Register init = new Register(channel, realadresamodulu, 2);
@@ -593,6 +591,7 @@ namespace Caldelio
             {
                 RbSettingsBusError.Show();
             }
+            System.Threading.Monitor.Exit(this);
         }
 
         private void ChangeFormSize(int width, int height)

@@ -731,6 +731,8 @@ namespace Caldelio
       {
         this.RbSettingsBusError.Show();
       }
+
+      System.Threading.Monitor.Exit(this);
     }
 
     private void ChangeFormSize(int width, int height)
