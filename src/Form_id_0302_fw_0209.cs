@@ -275,6 +275,8 @@ namespace Caldelio
             Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             Chb_ControllerSettings_ShowMode_Time.Checked = false;
             Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = false;
+            Chb_ControllerSettings_ShowMode_Tempcorr.Checked = false;
+            Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
             
             if ((ControllerSettings_PresenceMode & 1) > 0)
             { Chb_ControllerSettings_ShowMode_Temp.Checked = true; }
