@@ -264,12 +264,13 @@ namespace Caldelio
 
             Buff = m100Variables[4].GetInt64(0, out attr, ValueTransformation.Standard);
 
-            // The first four display flags are cleared before the bits are applied, but the
-            // correction and humidity flags are only ever set here, never cleared.
+            // All six display flags are cleared before the bits are applied.
             this.Chb_ControllerSettings_ShowMode_Temp.Checked = false;
             this.Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             this.Chb_ControllerSettings_ShowMode_Time.Checked = false;
             this.Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = false;
+            this.Chb_ControllerSettings_ShowMode_Tempcorr.Checked = false;
+            this.Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
             if ((Buff & 1) > 0)
             {
                 this.Chb_ControllerSettings_ShowMode_Temp.Checked = true;
