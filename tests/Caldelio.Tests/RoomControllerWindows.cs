@@ -184,6 +184,9 @@ namespace Caldelio.Tests
                 // A check box the user ticks sets its bit of register 45.
                 w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
                 Assert.True(w.Device.Logged("write 45..45 = 0x0001"));
+                // A set point correction other than the one shown on entering the box is written.
+                w.Raise("TbSetTempCorrection", "Enter", EventArgs.Empty);
+                WritesAndRefuses(w, "TbSetTempCorrection", "1.5", "write 11..11 = 0x0096", "300", "Only number (-199,99 -> +199,99)");
             }
         }
 
