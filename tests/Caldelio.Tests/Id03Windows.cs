@@ -156,6 +156,12 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+                // Synchronizing with the PC clock writes the PC's year, also with the year box
+                // empty (as before the clock page is first read).
+                w.Get<CheckBox>("ChbSynchronizePCTime").Checked = true;
+                w.Get<TextBox>("TbSynchronizeYear").Text = "";
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 51..51 = 0x00" + (DateTime.Now.Year % 100).ToString("D2")));
             }
             PresencePageWritesNothing("5:0302:00D1");
         }
