@@ -939,9 +939,9 @@ namespace Caldelio
                 SetMaskValue(65535, data, 49);
                 System.Threading.Thread.Sleep(300);
 
-                // The year comes from TbSynchronizeYear even in PC-time mode. Only the two digits
+                // The year comes from the PC clock in PC-time mode. Only the two digits
                 // after 2000 are stored as BCD, for example 2024 becomes 0x24 in register 51.
-                data = ((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + ((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                data = ((System.DateTime.Now.Year - 2000) / 10 << 4) + ((System.DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, data, 51);
                 System.Threading.Thread.Sleep(300);
