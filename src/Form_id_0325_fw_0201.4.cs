@@ -715,9 +715,9 @@ namespace Caldelio
 			    this.SetMaskValue(0xFFFF,val,49);
 			    System.Threading.Thread.Sleep(300);
 
-			    // Even when the PC clock is used, the year comes from the year text box. Only the
-			    // last two digits are written, packed as two nibbles: "2031" gives 0x31.
-			    val = ((System.Convert.ToInt16(this.TbSynchronizeYear.Text)-2000)/10<<4) + (System.Convert.ToInt16(this.TbSynchronizeYear.Text)-2000) % 10;
+			    // The year comes from the PC clock. Only the last two digits are written,
+			    // packed as two nibbles: 2031 gives 0x31.
+			    val = ((System.DateTime.Now.Year-2000)/10<<4) + (System.DateTime.Now.Year-2000) % 10;
 				this.SetMaskValue(1,1,2);	
 			    this.SetMaskValue(0xFFFF,val,51);
 			    System.Threading.Thread.Sleep(300);
