@@ -204,9 +204,8 @@ namespace Caldelio
             {
             if(e.KeyCode == Keys.Return)
             {
-    				   // Accepts 0 < value <= 199.99. Zero itself is rejected, because both tests
-    				   // are true and the XOR gives false.
-    				   if((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<= 199.99)^(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<= 0.0))
+    				   // Accepts 0 <= value <= 199.99.
+    				   if((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<= 199.99)^(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)< 0.0))
     					{
     						   System.Threading.Monitor.Enter(this);
     						   // Register 33 holds hundredths without a sign change: 2.5 becomes
@@ -239,7 +238,7 @@ namespace Caldelio
         {
 				try
 				   {
-				   if((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<= 199.99)^(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<= 0.0))
+				   if((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<= 199.99)^(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)< 0.0))
 					{
 					   System.Threading.Monitor.Enter(this);
 					   long Val = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text)*100);

@@ -213,7 +213,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// The upper correction limit must be greater than 0 and at most 199.99. It is written to
+        /// The upper correction limit must be at least 0 and at most 199.99. It is written to
         /// register 33 as hundredths, for example 3.5 becomes 350.
         /// </summary>
         private void TbMaxRelativeTempCorrection_KeyDown(object sender, KeyEventArgs e)
@@ -222,7 +222,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0)
+                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0)
                     {
                         Monitor.Enter(this);
 
@@ -263,7 +263,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0)
+                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0)
                 {
                     Monitor.Enter(this);
 

@@ -141,11 +141,10 @@ namespace Caldelio
 			{
 			if (e.KeyCode == Keys.Return)
 				{
-					// This accepts values above 0 and up to 199.99, because the XOR is true only
-					// when the value is at most 199.99 but not at most 0. Zero itself is rejected,
-					// even though the message shows 0 as allowed.
+					// This accepts values from 0 up to 199.99, because the XOR is true only
+					// when the value is at most 199.99 but not below 0.
 					if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-					Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+					Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
 					{
 						/* Set new value into driver */
 						Monitor.Enter(this);
@@ -190,7 +189,7 @@ namespace Caldelio
             {
                 // This mirrors the Return key handler, so focus loss writes register 33 as well.
                 if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                 {
                     /* Set new value into driver */
                     Monitor.Enter(this);

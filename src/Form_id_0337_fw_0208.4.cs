@@ -97,9 +97,9 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// The XOR accepts values above 0 up to and including 199.99. Zero and negative
-					// values are rejected. For example, 5.25 is written as 525 to register 33.
-					if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+					// The XOR accepts values from 0 up to and including 199.99. Negative values
+					// are rejected. For example, 5.25 is written as 525 to register 33.
+					if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
 					{
 						Monitor.Enter(this);
 						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
@@ -131,7 +131,7 @@ namespace Caldelio
 			try
 			{
 				// The same range and scaling as the Return handler, applied when focus moves away.
-				if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+				if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
 				{
 					Monitor.Enter(this);
 					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
