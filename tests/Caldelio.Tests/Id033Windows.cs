@@ -88,6 +88,16 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+                // A maximum relative correction of 0, inside the stated range, is written.
+                w.Get<TextBox>("Tb_Temperature_MaxRelativeTempCorrection").Text = "0";
+                w.Raise("Tb_Temperature_MaxRelativeTempCorrection", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 33..33 = 0x0000"));
+                // Synchronizing with the PC time takes the year from the PC clock, not the box.
+                w.Get<CheckBox>("ChbSynchronizePCTime").Checked = true;
+                w.Get<TextBox>("TbSynchronizeYear").Text = "";
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                int year = DateTime.Now.Year - 2000;
+                Assert.True(w.Device.Logged(string.Format("write 51..51 = 0x{0:X4}", (year / 10 << 4) + year % 10)));
             }
         }
 
