@@ -715,6 +715,7 @@ namespace Caldelio
                 else if ((status & 0x800) > 0) { Rb_Modes_DayNight_NightManual.Checked = true; }
                 else if ((status & 0x1000) > 0) { Rb_Modes_DayNight_Off.Checked = true; }
                 else if ((status & 0x2000) > 0) { Rb_Modes_DayNight_Automode.Checked = true; }
+                else if ((status & 0x4000) > 0) { Rb_Modes_DayNight_Holiday.Checked = true; }
 
 
                 CreateAndRegisterVariables(setfanmode); //Set Fan Mode
