@@ -409,8 +409,8 @@ namespace Caldelio
 			if ((operation_mode & 255) == 0x7) Rb_Settings_InstantEdit_Remote0.Checked = true;
 			if ((operation_mode & 255) == 0x8) Rb_Settings_InstantEdit_Remote1.Checked = true;
 			if ((operation_mode & 255) == 0x9) Rb_Settings_InstantEdit_Remote2.Checked = true;
-			if ((operation_mode & 255) == 0x10) Rb_Settings_InstantEdit_Remote3.Checked = true;
-			if ((operation_mode & 255) == 0x11) Rb_Settings_InstantEdit_Remote4.Checked = true;
+			if ((operation_mode & 255) == 10) Rb_Settings_InstantEdit_Remote3.Checked = true;
+			if ((operation_mode & 255) == 11) Rb_Settings_InstantEdit_Remote4.Checked = true;
 
 			CreateAndRegisterVariables(longpushtime);
 			mDriver.UpdateItem(mStatusItem);
