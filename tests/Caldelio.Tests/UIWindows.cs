@@ -61,7 +61,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0290:0064", "5:11=2150", "5:17=2230"))
+            using (ModuleWindow w = new ModuleWindow("5:0290:0064", "5:11=2150", "5:17=2230", "5:63=11"))
             {
                 Assert.Equal("FormUI09x", w.Form.GetType().Name);
                 w.Read();
@@ -80,6 +80,10 @@ namespace Caldelio.Tests
                 w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
                 Assert.Equal(0, w.Device.Count("write 60..60"));
+                // Instant edit source 11 in register 63 is Remote 4: the settings tab checks it.
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedTab = w.Get<TabPage>("TPSettings");
+                Assert.True(w.Get<RadioButton>("Rb_Settings_InstantEdit_Remote4").Checked);
             }
         }
 
@@ -198,7 +202,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxx_fw_0205_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0245:00CD", "5:11=1850", "5:17=1999"))
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CD", "5:11=1850", "5:17=1999", "5:63=10"))
             {
                 Assert.Equal("FormUIxxx_fw_0205", w.Form.GetType().Name);
                 w.Read();
@@ -212,6 +216,17 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x9E58"));
                 PresenceResetDecimalPlacesAndHumidityStep(w);
+                // Instant edit source 10 in register 63 is Remote 3: the settings tab checks it.
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 3;
+                Assert.True(w.Get<RadioButton>("Rb_Settings_InstantEdit_Remote3").Checked);
+                // Holiday (0x4000) in register 19 is shown checked on the modes tab.
+                RadioButton holiday = w.Get<RadioButton>("Rb_Modes_DayNight_Holiday");
+                holiday.Checked = true;
+                holiday.Checked = false;
+                Assert.True(w.Device.Logged("write 19..19 = 0x4000"));
+                tabs.SelectedIndex = 4;
+                Assert.True(holiday.Checked);
             }
         }
 
