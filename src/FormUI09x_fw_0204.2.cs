@@ -498,8 +498,8 @@ namespace Caldelio
             CreateAndRegisterVariables(instantedit);
             mDriver.UpdateItem(mStatusItem);
             tempval = mStatus.GetInt64(ValueSelection.Current, out ss);
-            // The low byte selects the instant-edit target. The values handled are 0 to 9, 16 and
-            // 17. Any other value checks no button.
+            // The low byte selects the instant-edit target. The values handled are 0 to 11, as the
+            // Remote radios write them. Any other value checks no button.
             if ((tempval & 255) == 0)
             {
                 Rb_Settings_InstantEdit_Temp.Checked = true;
@@ -540,11 +540,11 @@ namespace Caldelio
             {
                 Rb_Settings_InstantEdit_Remote2.Checked = true;
             }
-            if ((tempval & 255) == 16)
+            if ((tempval & 255) == 10)
             {
                 Rb_Settings_InstantEdit_Remote3.Checked = true;
             }
-            if ((tempval & 255) == 17)
+            if ((tempval & 255) == 11)
             {
                 Rb_Settings_InstantEdit_Remote4.Checked = true;
             }

@@ -382,8 +382,8 @@ namespace Caldelio {
             CreateAndRegisterVariables(instantedit);
             mDriver.UpdateItem(mStatusItem);
             int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
-            // The instant edit index is the low byte. The literals are hexadecimal, so Remote3
-            // matches 16 and Remote4 matches 17, while 10 to 15 select no button.
+            // The instant edit index is the low byte: Remote3 is 10 and Remote4 is 11, as their
+            // radios write them.
             if ((int57 & 0x00FF) == 0)
                 Rb_Settings_InstantEdit_Temp.Checked = true;
             if ((int57 & 0x00FF) == 0x0001)
@@ -404,9 +404,9 @@ namespace Caldelio {
                 Rb_Settings_InstantEdit_Remote1.Checked = true;
             if ((int57 & 0x00FF) == 0x0009)
                 Rb_Settings_InstantEdit_Remote2.Checked = true;
-            if ((int57 & 0x00FF) == 0x0010)
+            if ((int57 & 0x00FF) == 0x000A)
                 Rb_Settings_InstantEdit_Remote3.Checked = true;
-            if ((int57 & 0x00FF) == 0x0011)
+            if ((int57 & 0x00FF) == 0x000B)
                 Rb_Settings_InstantEdit_Remote4.Checked = true;
 
 
