@@ -499,7 +499,7 @@ namespace Caldelio
             if (RTCknoflikueuzivatele.Contains(id)) { GboxRTC.Show(); } else { GboxRTC.Hide(); tabControl1.TabPages.Remove(TPTPG); }
             if (DOURPstatusuzivatele.Contains(id)) { Panel_DO1.Show(); PanelDO1.Show(); Gb_Digital_DigitalOutputs.Show(); Gbox_Digital.Show(); } else { Panel_DO1.Hide(); PanelDO1.Hide(); }
             if (DOUzivatele.Contains(id)) { Panel_DO2.Show(); PanelDO2.Show(); Gb_Digital_DigitalOutputs.Show(); Gbox_Digital.Show(); } else { Panel_DO2.Hide(); PanelDO2.Hide(); }
-            if (DIuzivatele.Contains(id)) { PanelLatchDI1.Show(); PanelLatchDI2.Show(); Panel_DI1.Show(); Panel_DI2.Show(); GboxDI.Show(); Gbox_Digital.Show(); } else { PanelLatchDI1.Hide(); PanelLatchDI2.Hide(); Panel_DI1.Hide(); Panel_DI2.Hide(); Panel_DO2.Hide(); PanelDO2.Hide(); GboxDI.Hide(); Gbox_Digital.Hide(); }
+            if (DIuzivatele.Contains(id)) { PanelLatchDI1.Show(); PanelLatchDI2.Show(); Panel_DI1.Show(); Panel_DI2.Show(); GboxDI.Show(); Gbox_Digital.Show(); } else { PanelLatchDI1.Hide(); PanelLatchDI2.Hide(); Panel_DI1.Hide(); Panel_DI2.Hide(); Panel_DO2.Hide(); PanelDO2.Hide(); if (!PUSHBUTTONuzivatele.Contains(id)) GboxDI.Hide(); Gbox_Digital.Hide(); }
             if (!CO2.Contains(id)) { GbCO2.Hide(); tabControl1.TabPages.Remove(TPCO2); }
             if (!bezCO2.Contains(id)) { tabControl1.TabPages.Remove(TPBL); }
         }

@@ -553,7 +553,8 @@ namespace Caldelio
 				Panel_DI2.Hide();
 				Panel_DO2.Hide();
 				PanelDO2.Hide();
-				GboxDI.Hide();
+				if (!idlistpush.Contains(id))
+					GboxDI.Hide();
 				Gbox_Digital.Hide();
 
 			}

@@ -511,7 +511,8 @@ namespace Caldelio
 				// Without digital inputs, DO2 is also hidden, even for ids in do2.
 				Panel_DO2.Hide();
 				PanelDO2.Hide();
-				GboxDI.Hide();
+				if (!latch.Contains(id))
+					GboxDI.Hide();
 				Gbox_Digital.Hide();
 			}
 			if (!custom.Contains(id))

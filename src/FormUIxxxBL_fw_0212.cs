@@ -702,7 +702,8 @@ namespace Caldelio
                 Panel_DI2.Hide();
                 Panel_DO2.Hide();
                 PanelDO2.Hide();
-                GboxDI.Hide();
+                if (!pushButtonIds.Contains(id))
+                    GboxDI.Hide();
                 Gbox_Digital.Hide();
             }
 

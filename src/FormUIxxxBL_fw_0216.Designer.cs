@@ -514,7 +514,8 @@ namespace Caldelio
                 Panel_DI2.Hide();
                 Panel_DO2.Hide();
                 PanelDO2.Hide();
-                GboxDI.Hide();
+                if (!pushbutton.Contains(id))
+                    GboxDI.Hide();
                 Gbox_Digital.Hide();
             }
             if (!CO2.Contains(id))

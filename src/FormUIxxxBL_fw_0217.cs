@@ -532,7 +532,8 @@ namespace Caldelio
                 Panel_DI2.Hide();
                 Panel_DO2.Hide();
                 PanelDO2.Hide();
-                GboxDI.Hide();
+                if (!b0.Contains(id))
+                    GboxDI.Hide();
                 Gbox_Digital.Hide();
 
             }

@@ -704,7 +704,8 @@ namespace Caldelio
                 Panel_DI2.Hide();
                 Panel_DO2.Hide();
                 PanelDO2.Hide();
-                GboxDI.Hide();
+                if (!array.Contains(id))
+                    GboxDI.Hide();
                 Gbox_Digital.Hide();
             }
             if (!array7.Contains(id))
