@@ -370,6 +370,7 @@ namespace Caldelio
             Tb_CO2_ActualCO2percent.Text = string.Format("{0:F0}", value43) + " %";
             popis.Update(channel, realadresamoduluUI, string.Format("{0:F2}", value43), 11);                      
 
+            System.Threading.Monitor.Exit(this);
             Application.DoEvents();
       }
 

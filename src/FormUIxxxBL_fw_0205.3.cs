@@ -408,6 +408,7 @@ namespace Caldelio
                     CbSynchronizeDay.Text = System.DateTime.Now.DayOfWeek.ToString();
                     }
 
+                System.Threading.Monitor.Exit(this);
                 // Lets pending UI messages run within the tick. Other handlers can therefore
                 // execute before this method returns.
                 Application.DoEvents(); // update the whole app

@@ -457,6 +457,7 @@ namespace Caldelio
                 CbSynchronizeDay.Text = DateTime.Now.DayOfWeek.ToString();
             }
             
+            System.Threading.Monitor.Exit(this);
             // Pumps pending UI messages so the form stays responsive during the long series of
             // reads in each tick.
             Application.DoEvents();

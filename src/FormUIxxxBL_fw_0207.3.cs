@@ -522,6 +522,7 @@ namespace Caldelio
                 TbSynchronizeYear.Text = DateTime.Now.Year.ToString();
                 CbSynchronizeDay.Text = DateTime.Now.DayOfWeek.ToString();
             }
+            System.Threading.Monitor.Exit(this);
             // Processes pending window messages before the tick returns, because the polling above
             // blocks the UI thread.
             System.Windows.Forms.Application.DoEvents();

@@ -431,6 +431,7 @@ namespace Caldelio
             TbActualExternalTemp.Text = string.Format("{0:F2}", decimalvalue11) + "°C";
             sluzbapopis.Update(channel, realadresamoduluUI, string.Format("{0:F2}", decimalvalue11), 12);//ulozenie do values popisu
 
+            System.Threading.Monitor.Exit(this);
             // DoEvents lets the UI repaint after many blocking bus reads in one tick.
             System.Windows.Forms.Application.DoEvents();
         }
