@@ -261,6 +261,10 @@ namespace Caldelio
             }
             if ((tempval & 4) == 0)
             {
+                Cb_Digital_LatchStatePUSHEnabled.Text = "Log(0)";
+            }
+            if ((tempval & 4) > 0)
+            {
                 Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)";
             }
 

@@ -334,8 +334,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes va;
             long _temp = mStatus.GetInt64(0, out va, ValueTransformation.Absolute);
-            // Bits 0 and 1 are the latch levels for DI1 and DI2. A clear bit 2 sets the PUSH text
-            // to "Log(1)", and a set bit 2 leaves it unchanged.
+            // Bits 0 to 2 are the latch levels for DI1, DI2 and PUSH.
             if ((_temp & 0x1) == 0)
                 Cb_Digital_LatchStateDI1Enabled.Text = "Log(0)";
             if ((_temp & 0x1) > 0)
@@ -345,6 +344,8 @@ namespace Caldelio
             if ((_temp & 0x2) > 0)
                 Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)";
             if ((_temp & 0x4) == 0)
+                Cb_Digital_LatchStatePUSHEnabled.Text = "Log(0)";
+            if ((_temp & 0x4) > 0)
                 Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)";
 
 
