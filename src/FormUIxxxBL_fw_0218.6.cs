@@ -191,9 +191,8 @@ namespace Caldelio
                         // The value is scaled by 100 and rounded half-to-even. For example, 21.5
                         // gives 2150, and -12.345 gives -1234.5, which rounds to -1234.
                         Int64 value = Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100);
-                        // lastvalue is not updated after a successful write here. It keeps the
-                        // text captured on Enter.
                         SetValue(value, mintemp);
+                        lastvalue = Tb_Temperature_SetTemp_Min.Text;
 
                         System.Threading.Monitor.Exit(this);
                     }
@@ -211,7 +210,7 @@ namespace Caldelio
             catch (Exception ex)
             {
                 // Non-numeric or empty text throws FormatException when it is parsed. The box then
-                // falls back to the text saved on Enter.
+                // falls back to the text saved on Enter or after the last accepted write.
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
