@@ -604,6 +604,7 @@ namespace Caldelio
                         // becomes 500.
                         long valuetowrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100);
                         SetValue(valuetowrite, (int)mintemp);
+                        lastvalue = Tb_Temperature_SetTemp_Min.Text;
                         Monitor.Exit(this);
                     }
                     else

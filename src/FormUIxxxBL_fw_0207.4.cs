@@ -630,9 +630,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) <= -200.0) {
 						System.Threading.Monitor.Enter(this);
 						Int64 globalvalueedit = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100.0);
-						// After a successful write lastvalue is not updated here, so it still
-						// holds the text from when the box was entered.
 						SetValue(globalvalueedit, mintemp);
+						lastvalue = Tb_Temperature_SetTemp_Min.Text;
 						System.Threading.Monitor.Exit(this);
 
 					} else {

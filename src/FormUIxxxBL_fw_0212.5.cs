@@ -808,6 +808,7 @@ namespace Caldelio
                         // For example, 5.0 is written as 500.
                         long x = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100));                        
                         SetValue(x, mintemp);
+                        lastvalue = Tb_Temperature_SetTemp_Min.Text;
                         Monitor.Exit(this);
                     }
                     else // chyba zadani neumim prevest float na float.. nebyla vyplnena spravne hodnota

@@ -180,6 +180,7 @@ namespace Caldelio
 							// so extra decimals are rounded, not truncated.
 							long value = (Convert.ToInt64(Convert.ToDouble( Tb_Temperature_SetTemp_Min.Text ) * 100));
 							SetValue( value, mintemp);
+							lastvalue = Tb_Temperature_SetTemp_Min.Text;
 						}
 					}
 					else

@@ -175,6 +175,7 @@ namespace Caldelio
                         // even.
                         long val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100);
                         SetValue(val, mintemp);
+                        lastvalue = Tb_Temperature_SetTemp_Min.Text;
                         System.Threading.Monitor.Exit(this);
                     }
                     else

@@ -506,6 +506,7 @@ namespace Caldelio
                         // For example, a minimum of 5 is sent as 500.
                         i = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100));
                         SetValue(i, mintemp);
+                        lastvalue = Tb_Temperature_SetTemp_Min.Text;
                         System.Threading.Monitor.Exit(this);
                     }
                     else

@@ -704,10 +704,8 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // The minimum temperature uses the same scaling, so 5 becomes 500.
                         Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100);
-                        // Unlike the other setpoints, lastvalue is not updated after sending. A
-                        // later rejected entry therefore restores the text from the moment the
-                        // field was entered.
                         SetValue(value, mintemp);
+                        lastvalue = Tb_Temperature_SetTemp_Min.Text;
                         System.Threading.Monitor.Exit(this);
                     }
                     else
