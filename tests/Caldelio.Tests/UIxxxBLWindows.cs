@@ -281,6 +281,16 @@ namespace Caldelio.Tests
                 // An enabled PUSH latch with bit 2 of register 23 set shows Log(1).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Log(1)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
+                // Id 0x0900 has push buttons but no digital inputs: its push group stays shown.
+                Assert.True(w.Get<GroupBox>("GboxDI").Visible);
+                // A minimum sent with Return is what a later refused entry puts back.
+                TextBox min = w.Get<TextBox>("Tb_Temperature_SetTemp_Min");
+                w.Raise("Tb_Temperature_SetTemp_Min", "Enter", EventArgs.Empty);
+                min.Text = "5";
+                w.Raise("Tb_Temperature_SetTemp_Min", "KeyDown", Return);
+                min.Text = "x";
+                w.Raise("Tb_Temperature_SetTemp_Min", "KeyDown", Return);
+                Assert.Equal("5", min.Text);
             }, "5:55=0x1E02", "5:6=0x0400", "5:23=4");
         }
 
@@ -304,7 +314,10 @@ namespace Caldelio.Tests
                 Assert.Equal("Two", w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits").Text);
                 // The CO2 correction calc with an empty calibration box says so; nothing throws.
                 CalcWithEmptyCalibrationRefused(w);
-            }, "5:11=-250", "5:14=4550", "5:4=4");
+                // An enabled PUSH latch with bit 2 of register 23 clear shows Log(0).
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
+                Assert.Equal("Log(0)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
+            }, "5:11=-250", "5:14=4550", "5:4=4", "5:6=0x0400");
         }
     }
 }
