@@ -806,11 +806,11 @@ namespace Caldelio
             {
                 Rb_Settings_InstantEdit_Remote2.Checked = true;
             }
-            if ((tempval & 255) == 16)
+            if ((tempval & 255) == 10)
             {
                 Rb_Settings_InstantEdit_Remote3.Checked = true;
             }
-            if ((tempval & 255) == 17)
+            if ((tempval & 255) == 11)
             {
                 Rb_Settings_InstantEdit_Remote4.Checked = true;
             }

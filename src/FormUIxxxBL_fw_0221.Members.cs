@@ -619,8 +619,8 @@ namespace Caldelio
             CreateAndRegisterVariables(instantedit);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(0, out value, ValueTransformation.InLowHighLong);
-            // The instant-edit target is the low byte. The codes run 0–9 and then jump to 16 and
-            // 17 for Remote3 and Remote4. Any other code selects nothing.
+            // The instant-edit target is the low byte. The codes run 0–11, as the radios write
+            // them (10 and 11 for Remote3 and Remote4). Any other code selects nothing.
             if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 0) { Rb_Settings_InstantEdit_Temp.Checked = true; }
             if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 1) { Rb_Settings_InstantEdit_Humidity.Checked = true; }
             if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 2) { Rb_Settings_InstantEdit_DayTemp.Checked = true; }
@@ -631,8 +631,8 @@ namespace Caldelio
             if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 7) { Rb_Settings_InstantEdit_Remote0.Checked = true; }
             if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 8) { Rb_Settings_InstantEdit_Remote1.Checked = true; }
             if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 9) { Rb_Settings_InstantEdit_Remote2.Checked = true; }
-            if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 16) { Rb_Settings_InstantEdit_Remote3.Checked = true; }
-            if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 17) { Rb_Settings_InstantEdit_Remote4.Checked = true; }
+            if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 10) { Rb_Settings_InstantEdit_Remote3.Checked = true; }
+            if ((temp & (Int64)Convert.ToUInt16("0000000011111111", 2)) == 11) { Rb_Settings_InstantEdit_Remote4.Checked = true; }
 
             CreateAndRegisterVariables(longpushtime);
             mDriver.UpdateItem(mStatusItem);
