@@ -519,6 +519,7 @@ namespace Caldelio
                 else if((value & 0x800) > 0)     Rb_Modes_DayNight_NightManual.Checked = true;
                 else if((value & 0x1000) > 0)    Rb_Modes_DayNight_Off.Checked = true;
                 else if((value & 0x2000) > 0)    Rb_Modes_DayNight_Automode.Checked = true;
+                else if((value & 0x4000) > 0)    Rb_Modes_DayNight_Holiday.Checked = true;
             CreateAndRegisterVariables(setfanmode); 
             mDriver.UpdateItem(mStatusItem);
             value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
