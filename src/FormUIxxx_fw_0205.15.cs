@@ -379,9 +379,8 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)//If key press is Enter key
                 {
 
-                    // Accepts values above 5.9 up to 30, which matches the 6 to 30 range in the
-                    // message.
-                    if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 30 ^ Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9)
+                    // Accepts values above 5.9 up to 25.5, the tenths that fit the high byte.
+                    if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 25.5 ^ Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9)
                     {
                         Monitor.Enter(this);
                         // The waiting time is scaled to tenths and placed in the high byte of
@@ -394,14 +393,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.MessageBox.Show("Only number (6 -> 30)", "Only number (6 -> 30)", MessageBoxButtons.OK);
+                        System.Windows.Forms.MessageBox.Show("Only number (6 -> 25,5)", "Only number (6 -> 25,5)", MessageBoxButtons.OK);
                         Tb_SB_WaitingTimeUpDown.Text = lastvalue;
                     }
                 }
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show("Only number (6 -> 30)", "Only number (6 -> 30)", MessageBoxButtons.OK);
+                System.Windows.Forms.MessageBox.Show("Only number (6 -> 25,5)", "Only number (6 -> 25,5)", MessageBoxButtons.OK);
                 Tb_SB_WaitingTimeUpDown.Text = lastvalue;
             }
         }
@@ -410,7 +409,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 30 ^ Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9)
+                if (Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 25.5 ^ Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) <= 5.9)
                 {
                     Monitor.Enter(this);
                     shortvalue = (ushort)(Convert.ToInt64((Convert.ToDouble(Tb_SB_WaitingTimeUpDown.Text) * 10)) << 8);
@@ -420,13 +419,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    System.Windows.Forms.MessageBox.Show("Only number (6 -> 30)", "Only number (6 -> 30)", MessageBoxButtons.OK);
+                    System.Windows.Forms.MessageBox.Show("Only number (6 -> 25,5)", "Only number (6 -> 25,5)", MessageBoxButtons.OK);
                     Tb_SB_WaitingTimeUpDown.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show("Only number (6 -> 30)", "Only number (6 -> 30)", MessageBoxButtons.OK);
+                System.Windows.Forms.MessageBox.Show("Only number (6 -> 25,5)", "Only number (6 -> 25,5)", MessageBoxButtons.OK);
                 Tb_SB_WaitingTimeUpDown.Text = lastvalue;
             }
         }
