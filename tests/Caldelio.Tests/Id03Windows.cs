@@ -103,8 +103,13 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0331_fw_0201_ShowsTemperatureAndWritesSuperLongPushTime()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0331:0201", "5:21=2150", "5:26=100"))
+            using (ModuleWindow w = new ModuleWindow("5:0331:0201", "5:21=2150", "5:26=100", "5:22=0x0002", "5:25=0x0011"))
             {
+                // The set-mode page shows the mode word of register 22 that its buttons write
+                // (Night), not the controller settings of register 25 (hotel, valve exercise).
+                w.Get<TabControl>("tabControl2").SelectedIndex = 1;
+                Assert.True(w.Get<RadioButton>("Rb_PresenceMode_SET_Night").Checked);
+                Assert.False(w.Get<RadioButton>("Rb_PresenceMode_SET_Party").Checked);
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
                 Assert.NotEqual(Color.Red, w.Get<Control>("TbModulHexa").BackColor);
                 w.Read();
