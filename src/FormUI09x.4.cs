@@ -224,6 +224,7 @@ namespace Caldelio
             double ff = (Convert.ToDouble(f));
             Tb_CO2_ActualCO2percent.Text = string.Format("{0:F0}", ff) + " %";
             p.Update(channel, realadresamoduluUI, string.Format("{0:F2}", ff), 11);
+            System.Threading.Monitor.Exit(this);
         }
         #endregion
 

@@ -350,6 +350,7 @@ namespace Caldelio
             double co2percent = Convert.ToDouble(rawCo2percent);
             this.Tb_CO2_ActualCO2percent.Text = string.Format("{0:F0}", co2percent) + " %";
             popis.Update(this.channel, this.realadresamoduluUI, string.Format("{0:F2}", co2percent), 11);
+            Monitor.Exit(this);
             // Processes pending UI messages before the next tick.
             Application.DoEvents();
         }

@@ -307,6 +307,7 @@ namespace Caldelio
                 // compares against.
                 CbSynchronizeDay.Text = DateTime.Now.DayOfWeek.ToString();
             }
+            Monitor.Exit(this);
         }
 
         //-----------------------------------------------------------------

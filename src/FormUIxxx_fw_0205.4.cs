@@ -447,6 +447,7 @@ namespace Caldelio
                         // compares CbSynchronizeDay against.
                         CbSynchronizeDay.Text = DateTime.Now.DayOfWeek.ToString();
                     }
+                    Monitor.Exit(this);
 
 
 

@@ -396,6 +396,7 @@ namespace Caldelio
 			}
 			#endregion
 			#endregion
+			System.Threading.Monitor.Exit(this);
 		 }
 		
 		/// <summary>
