@@ -202,10 +202,10 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The lower test is 0.0 here, so only 0 < x <= 199.99 passes. Zero itself is
-                    // rejected, unlike in the minimum correction field.
+                    // The lower test is below 0.0 here, so 0 <= x <= 199.99 passes, as in the
+                    // minimum correction field.
                     if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^
-                        (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0))
+                        (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0))
                     {
                         System.Threading.Monitor.Enter(this);
                         try
@@ -246,7 +246,7 @@ namespace Caldelio
             try
             {
                 if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^
-                    (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0))
+                    (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.00);

@@ -689,9 +689,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts values above 0 up to and including 199.99. Zero is rejected here,
-                    // while the lower limit accepts it.
-                    if (!((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > +199.99) | (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)))
+                    // Accepts values from 0 up to and including 199.99, as the lower limit does.
+                    if (!((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > +199.99) | (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)))
                     {
                         // enter a critical section
                         System.Threading.Monitor.Enter(this);
@@ -734,8 +733,8 @@ namespace Caldelio
         {
             try
             {
-                // Same bounds as the Return path, above 0 up to 199.99.
-                if (!((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > +199.99) | (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)))
+                // Same bounds as the Return path, 0 up to 199.99.
+                if (!((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > +199.99) | (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)))
                 {
                     // enter a critical section
                     System.Threading.Monitor.Enter(this);

@@ -621,7 +621,7 @@ namespace Caldelio
 		}
 
 		/// <summary>
-		/// Commits the upper relative correction limit on Enter. The value must be strictly above 0
+		/// Commits the upper relative correction limit on Enter. The value must be at least 0
 		/// and at most 199.99.
 		/// </summary>
 		private void Tb_Temperature_MaxRelativeTempCorrection_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -630,9 +630,8 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Enter)
 				{
-                    // Zero is rejected here even though the message shows 0 as the lower bound.
-                    // Only values strictly greater than 0 pass.
-                    if ((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0 & System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99))
+                    // Zero is accepted, as the message shows 0 as the lower bound.
+                    if ((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0 & System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99))
 					{
 						Monitor.Enter((object)this);
 						// The upper limit keeps its sign: 3.5 is written as 350. The lower limit
@@ -672,7 +671,7 @@ namespace Caldelio
 		{
 			try
 			{
-                if ((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0 & System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99))
+                if ((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0 & System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99))
 				{
 					Monitor.Enter((object)this);
 					long value = (System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)*100));

@@ -670,10 +670,10 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR is true only for values greater than 0.0 and at most 199.99. Zero
-                    // itself is refused here, while the minimum correction accepts it.
+                    // The XOR is true only for values from 0.0 up to 199.99, as the minimum
+                    // correction accepts them.
                     if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                        Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+                        Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
                     {
                         Monitor.Enter(this);
                         // Scaled without a sign change, so 4.5 becomes 450. The smallest accepted
@@ -716,7 +716,7 @@ namespace Caldelio
             try
             {
                 if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                    Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+                    Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
                 {
                     Monitor.Enter(this);
                     long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);

@@ -610,10 +610,10 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Here the accepted range is above 0 up to 199.99. For 0 both tests are true,
-                    // so the XOR rejects it. For 5 only the first test is true, so it is accepted.
+                    // Here the accepted range is 0 up to 199.99. For 0 or 5 only the first test is
+                    // true, so it is accepted.
                     // For 250 both are false and it is rejected.
-                    if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                    if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
 
                         Monitor.Enter(this);
@@ -652,9 +652,9 @@ namespace Caldelio
         {
             try
             {
-                // Leaving the box uses the same range check as the Return handler, which rejects 0
-                // and anything above 199.99.
-                if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                // Leaving the box uses the same range check as the Return handler, which rejects
+                // negative values and anything above 199.99.
+                if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                 {
 
                     Monitor.Enter(this);

@@ -592,9 +592,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR is true only when 0 < value <= 199.99. An entry of exactly 0 makes
-                    // both tests true and is rejected, and so is any negative number.
-                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    // The XOR is true only when 0 <= value <= 199.99. A negative number makes
+                    // both tests true and is rejected.
+                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         Monitor.Enter(this);
                         // For example, 2.5 becomes 250.
@@ -628,8 +628,8 @@ namespace Caldelio
         {
             try
             {
-                // Accepts 0 < value <= 199.99, the same as the KeyDown path.
-                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                // Accepts 0 <= value <= 199.99, the same as the KeyDown path.
+                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                 {
                     Monitor.Enter(this);
                     Int64 temp = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

@@ -484,10 +484,9 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// True only when the value is above 0 and at most 199.99. Zero makes both
-					// sides true, so it is rejected here even though the message shows 0 as the
-					// low end.
-					if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+					// True only when the value is at least 0 and at most 199.99, as the message
+					// shows.
+					if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
 					{
 						Monitor.Enter(this);
 						// Scaled by a positive 100, unlike the min correction, so 2.5 is sent as
@@ -513,8 +512,8 @@ namespace Caldelio
 		{
 			try
 			{
-				// Same rule as on Return: strictly above 0, up to 199.99.
-				if (!(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0))
+				// Same rule as on Return: 0 up to 199.99.
+				if (!(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0))
 				{
 					MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
 					this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;

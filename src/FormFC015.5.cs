@@ -665,9 +665,8 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// The XOR here accepts 0 < v <= 199.99. Because 0 makes both comparisons true,
-					// zero itself is rejected.
-					if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+					// The XOR here accepts 0 <= v <= 199.99.
+					if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
 					{
 						Monitor.Enter(this);
 						// The scale is +100 here, so 2.75 is sent as 275.
@@ -703,7 +702,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+				if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
 				{
 					Monitor.Enter(this);
 					// This must use the same scale and argument as the KeyDown handler, so that

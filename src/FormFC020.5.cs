@@ -286,9 +286,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts only 0 < x <= 655.35. An entry of exactly 0 makes both tests true,
+                    // Accepts only 0 <= x <= 655.35. A negative entry makes both tests true,
                     // so the XOR rejects it.
-                    if (((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 655.35) ^ ((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 0.00))))
+                    if (((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 655.35) ^ ((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) < 0.00))))
                     {
                         Monitor.Enter(this);
                         // Hundredths of a degree. For example, 1.5 becomes 150 and 655.35 becomes
@@ -318,8 +318,8 @@ namespace Caldelio
             try
             {
                 // The two tests are in swapped order compared with KeyDown, but XOR is symmetric,
-                // so the window is the same: 0 < x <= 655.35.
-                if (((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 0.00) ^ ((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 655.35))))
+                // so the window is the same: 0 <= x <= 655.35.
+                if (((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) < 0.00) ^ ((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 655.35))))
                 {
                     Monitor.Enter(this);
                     value = Convert.ToInt64(Convert.ToDouble(TbMaxRelativeTempCorrection.Text) * 100.0);

@@ -249,7 +249,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) <= 655.35) ^ (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) <= 0.0))
+                    if ((Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) <= 655.35) ^ (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) < 0.0))
                     {
                         Monitor.Enter(this);
                         this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) * 100.0));
@@ -275,7 +275,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) <= 0.0) ^ (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) <= 655.35))
+                if ((Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) < 0.0) ^ (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) <= 655.35))
                 {
                     Monitor.Enter(this);
                     this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) * 100.0));

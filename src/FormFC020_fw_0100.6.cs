@@ -257,9 +257,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // This accepts 0 < x <= 655.35. At exactly 0 both sides are true and the entry
+                    // This accepts 0 <= x <= 655.35. Below 0 both sides are true and the entry
                     // is rejected.
-                    if ((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= (655.35D)) ^ Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= (0.0D))
+                    if ((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= (655.35D)) ^ Convert.ToDouble(TbMaxRelativeTempCorrection.Text) < (0.0D))
                     {
                         Monitor.Enter(this);
                         // The maximum correction is sent in hundredths to register 33, so 2.25
@@ -288,8 +288,8 @@ namespace Caldelio
             try
             {
                 // The operands are in the opposite order from the KeyDown check, but XOR gives the
-                // same result: 0 < x <= 655.35.
-                if ((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= (0.0D)) ^ Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= (655.35D))
+                // same result: 0 <= x <= 655.35.
+                if ((Convert.ToDouble(TbMaxRelativeTempCorrection.Text) < (0.0D)) ^ Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= (655.35D))
                 {
                     Monitor.Enter(this);
                     value = Convert.ToInt64(Convert.ToDouble(TbMaxRelativeTempCorrection.Text) * 100);

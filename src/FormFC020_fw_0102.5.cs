@@ -365,8 +365,8 @@ namespace Caldelio
             {
                 if ((e.KeyCode == Keys.Return))
                 {
-                    // Accepts 0 < x <= 655.35, so zero is rejected for the maximum correction.
-                    if (((System.Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 655.35)) ^ ((System.Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 0)))
+                    // Accepts 0 <= x <= 655.35 for the maximum correction.
+                    if (((System.Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 655.35)) ^ ((System.Convert.ToDouble(TbMaxRelativeTempCorrection.Text) < 0)))
                     {
                         Monitor.Enter(this);
                         // Stored in hundredths, e.g. 2.25 becomes 225; the top value 655.35 gives
@@ -399,13 +399,13 @@ namespace Caldelio
         }
         /// <summary>
         /// The operands are in a different order than in KeyDown, but XOR is symmetric, so the
-        /// accepted range is still 0 &lt; x &lt;= 655.35.
+        /// accepted range is still 0 &lt;= x &lt;= 655.35.
         /// </summary>
         private void TbMaxRelativeTempCorrection_Leave(System.Object sender, EventArgs e)
         {
             try
             {
-                if (((System.Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 0)) ^ ((System.Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 655.35)))
+                if (((System.Convert.ToDouble(TbMaxRelativeTempCorrection.Text) < 0)) ^ ((System.Convert.ToDouble(TbMaxRelativeTempCorrection.Text) <= 655.35)))
                 {
                     Monitor.Enter(this);
                     value = System.Convert.ToInt64(System.Convert.ToDouble(TbMaxRelativeTempCorrection.Text) * 100);

@@ -639,10 +639,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR accepts 0 < x <= 199.99. Unlike the minimum limit, zero is rejected
-                    // here, even though the message shows 0 as the lower bound.
+                    // The XOR accepts 0 <= x <= 199.99, as the message shows.
                     if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                        Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                        Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         Monitor.Enter(this);
                         try
@@ -683,7 +682,7 @@ namespace Caldelio
             try
             {
                 if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                    Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                 {
                     Monitor.Enter(this);
                     try

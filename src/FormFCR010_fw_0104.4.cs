@@ -533,7 +533,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Maximum relative correction. It is confirmed with Return and accepts values above 0 up
+        /// Maximum relative correction. It is confirmed with Return and accepts values from 0 up
         /// to 199.99.
         /// </summary>
         private void Tb_Temperature_MaxRelativeTempCorrection_KeyDown(object sender, KeyEventArgs e)
@@ -542,9 +542,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The lower bound is strict, so 0 itself is rejected and brings up the range
-                    // message. Only values above 0 and up to 199.99 are written.
-                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) && (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0))
+                    // Only values from 0 up to 199.99 are written; others bring up the range
+                    // message.
+                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) && (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         // Positive corrections are scaled by +100, unlike the minimum correction
@@ -570,14 +570,14 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Same strict lower bound as the Return path, so an empty box, 0 or a negative value is
+        /// Same lower bound as the Return path, so an empty box or a negative value is
         /// restored on leaving.
         /// </summary>
         private void Tb_Temperature_MaxRelativeTempCorrection_Leave(object sender, EventArgs e)
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) && (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0))
+                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) && (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 valuesettemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100));

@@ -732,10 +732,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts 0 < x <= 199.99. Zero itself is rejected because both tests are then
-                    // true. Example: 0,01 is accepted and 0 is rejected.
+                    // Accepts 0 <= x <= 199.99. Example: 0 is accepted and -0,01 is rejected.
                     if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                        Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                        Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         try
@@ -781,7 +780,7 @@ namespace Caldelio
             try
             {
                 if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                    Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

@@ -975,9 +975,9 @@ namespace Caldelio
 			{
 				if(e.KeyCode == Keys.Return)
 				{
-					// (x <= 199.99) ^ (x <= 0) holds only for 0 < x <= 199.99, so 0 itself is
-					// rejected. For example, 3 is accepted and written as 300.
-					if(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+					// (x <= 199.99) ^ (x < 0) holds only for 0 <= x <= 199.99. For example, 3 is
+					// accepted and written as 300.
+					if(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
 					{
 						Monitor.Enter(this);
 						

@@ -175,10 +175,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepted only when 0 < value <= 199.99. Zero makes both tests true, so the
-                    // XOR rejects it.
+                    // Accepted only when 0 <= value <= 199.99.
                     if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                             Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                             Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
                         Monitor.Enter(this);
                         // Stored in hundredths in register word 33. For example, 3.25 becomes 325.
@@ -209,7 +208,7 @@ namespace Caldelio
             try
             {
                 if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                              Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                              Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                 {
 
                     Monitor.Enter(this);

@@ -826,10 +826,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR accepts values at most 199.99 and above 0. Zero itself is rejected
-                    // even though the message lists 0. For example, 3 passes, while 0 and 200 are
-                    // rejected.
-                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    // The XOR accepts values at most 199.99 and not below 0, as the message lists.
+                    // For example, 0 and 3 pass, while 200 is rejected.
+                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         {
                             Monitor.Enter(this);

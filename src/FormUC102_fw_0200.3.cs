@@ -257,7 +257,7 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if ((!(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0) || (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0.0))
+					if ((!(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0) || (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0.0))
 					{
 						System.Threading.Monitor.Enter(this);
 						// The maximum correction is sent unflipped, so 3.25 becomes 325.
@@ -290,7 +290,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if ((!(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0) || (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0.0))
+				if ((!(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0) || (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0.0))
 				{
 					System.Threading.Monitor.Enter(this);
 					long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);

@@ -193,9 +193,8 @@ namespace Caldelio
 
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The test passes only for 0 < x <= 199.99. Zero makes both sides true, so
-                    // zero is rejected even though the message shows 0 as the lower end.
-                    if (System.Convert.ToDouble((object)this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ System.Convert.ToDouble((object)this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+                    // The test passes only for 0 <= x <= 199.99, as the message shows.
+                    if (System.Convert.ToDouble((object)this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ System.Convert.ToDouble((object)this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
                     {
                         System.Threading.Monitor.Enter((object)this);
                         // In hundredths, so 2.5 is sent as 250.
@@ -229,8 +228,8 @@ namespace Caldelio
         {
             try
             {
-                // Same range as the Return handler: 0 < x <= 199.99.
-                if (System.Convert.ToDouble((object)this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ System.Convert.ToDouble((object)this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+                // Same range as the Return handler: 0 <= x <= 199.99.
+                if (System.Convert.ToDouble((object)this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ System.Convert.ToDouble((object)this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
                 {
                     System.Threading.Monitor.Enter((object)this);
                     long Value = System.Convert.ToInt64(System.Convert.ToDouble((object)this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);

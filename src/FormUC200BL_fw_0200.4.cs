@@ -188,9 +188,8 @@ namespace Caldelio
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					// Accepts 0 < value <= 199.99, so 0 itself is rejected even though the message
-					// shows it as the lower end.
-					if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+					// Accepts 0 <= value <= 199.99, as the message shows.
+					if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
 					{
 						Monitor.Enter(this);
 						// A positive value is stored as-is in hundredths. For example, 3.25
@@ -226,8 +225,8 @@ namespace Caldelio
 		{
 			try
 			{
-				// Same 0 < value <= 199.99 rule as the Return key path.
-				if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+				// Same 0 <= value <= 199.99 rule as the Return key path.
+				if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
 				{
 					Monitor.Enter(this);
 					Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

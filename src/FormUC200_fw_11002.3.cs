@@ -184,10 +184,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts values above 0 and up to 199.99. Zero itself makes both sides true,
-                    // so it is rejected.
+                    // Accepts values from 0 up to 199.99.
                     if (System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                        System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                        System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         Monitor.Enter(this);
                         Int64 toSet = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text)*100);
@@ -222,7 +221,7 @@ namespace Caldelio
             try
             {
                 if (System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                    System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                 {
                     Monitor.Enter(this);
                     Int64 toSet = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text)*100);

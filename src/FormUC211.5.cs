@@ -70,9 +70,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Because of the exclusive or, this accepts (0, 199.99]. For example, 2,5 is
+                    // Because of the exclusive or, this accepts [0, 199.99]. For example, 2,5 is
                     // written as 250.
-                    if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+                    if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
                     {
                         Monitor.Enter(this);
                         this.ushortvalue = Convert.ToUInt16((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0));
@@ -107,7 +107,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+                if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
                 {
                     Monitor.Enter(this);
                     this.ushortvalue = Convert.ToUInt16((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0));

@@ -214,9 +214,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // This accepts only 0 < x <= 199.99, so 0 itself is rejected here, unlike the
-                    // min correction, which allows 0. For example, 0 gives true^true (rejected).
-                    if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                    // This accepts only 0 <= x <= 199.99, as the min correction does. For example,
+                    // -1 gives true^true (rejected).
+                    if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
                         Monitor.Enter(this);
                         // The value is written unsigned in hundredths. For example, 2.25 is
@@ -250,7 +250,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                 {
                     Monitor.Enter(this);
                     long odpoved = Convert.ToInt64((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100));

@@ -433,9 +433,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The XOR accepts 0 < value <= 199.99. Zero and negative entries make both
+                    // The XOR accepts 0 <= value <= 199.99. Negative entries make both
                     // comparisons true and are rejected.
-                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         Monitor.Enter(this);
                         // The value is scaled by 100, so 2.5 gives 250 for register 33.
@@ -462,8 +462,8 @@ namespace Caldelio
         {
             try
             {
-                // Same range, 0 < value <= 199.99, as the Enter-key path.
-                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                // Same range, 0 <= value <= 199.99, as the Enter-key path.
+                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                 {
                     Monitor.Enter(this);
                     // The value is scaled by 100 as on Enter, so 199.99 gives 19999.

@@ -762,9 +762,8 @@ namespace Caldelio
       {
         if (e.KeyCode == Keys.Return)
         {
-          // The XOR accepts values greater than 0 and at most 199.99. A value of 0 is rejected,
-          // while the message shows 0 as the lower end.
-          if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.00)//max 199,99°C
+          // The XOR accepts values from 0 up to 199.99, as the message shows.
+          if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.00)//max 199,99°C
           {
             System.Threading.Monitor.Enter(this);
             // The limit is sent positive in hundredths. For example, 2.5 becomes 250.
@@ -801,7 +800,7 @@ namespace Caldelio
     {
       try
       {
-        if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.00)//max 199,99°C
+        if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.00)//max 199,99°C
         {
           System.Threading.Monitor.Enter(this);
           Int64 number = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

@@ -97,9 +97,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The XOR accepts 0 < x <= 199.99. Zero itself makes both tests true and is
-                    // therefore rejected.
-                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                    // The XOR accepts 0 <= x <= 199.99.
+                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
                         Monitor.Enter(this);
                         // There is no sign flip here; 45.6 is written as 4560 to register 33.
@@ -129,8 +128,8 @@ namespace Caldelio
             try
             {
 
-                // This is the same rule as the Enter-key path: 0 < x <= 199.99.
-                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                // This is the same rule as the Enter-key path: 0 <= x <= 199.99.
+                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                 {
                     Monitor.Enter(this);
                     ushortvalue = Convert.ToUInt16((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text))*100);

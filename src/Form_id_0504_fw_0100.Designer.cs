@@ -91,7 +91,7 @@ namespace Caldelio
                 if ((e.KeyCode == Keys.Return))
                 {
                     if (((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) 
-                        ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (0))))
+                        ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (0))))
                     {
                         System.Threading.Monitor.Enter(this);
                         {
@@ -126,7 +126,7 @@ namespace Caldelio
             try
             {
                 if (((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) 
-                    ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (0))))
+                    ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (0))))
                 {
                     System.Threading.Monitor.Enter(this);
                     {

@@ -581,9 +581,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // Accepts values above 0 up to 199.99. At 0 both tests are true and the XOR
-                    // fails, so 0 is rejected, while 0.01 passes.
-                    if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    // Accepts values from 0 up to 199.99. Below 0 both tests are true and the XOR
+                    // fails, so -0.01 is rejected, while 0 passes.
+                    if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         Monitor.Enter(this);
                         // A positive scaling factor is used here, so 2.5 is written as 250.
@@ -619,7 +619,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                 {
                     Monitor.Enter(this);
                     long val = System.Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

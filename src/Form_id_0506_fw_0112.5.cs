@@ -535,9 +535,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR accepts values greater than 0 and at most 199.99. Zero is refused,
+                    // The XOR accepts values from 0 up to 199.99. A negative value is refused,
                     // because both comparisons are true for it and the XOR yields false.
-                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 Temperature_MaxRelativeTempCorrection;
@@ -570,8 +570,8 @@ namespace Caldelio
         {
             try
             {
-                // The accepted range is (0, 199.99], the same as the Return handler.
-                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                // The accepted range is [0, 199.99], the same as the Return handler.
+                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 Temperature_MaxRelativeTempCorrection;

@@ -551,10 +551,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    // The XOR accepts values above 0 and at most 199.99. Exactly 0 makes both
-                    // comparisons true and is rejected, even though the message lists 0 as
-                    // allowed.
-                    if (System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (double)0)
+                    // The XOR accepts values from 0 up to 199.99, as the message lists.
+                    if (System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (double)0)
                     {
                         Monitor.Enter(this);
                         // Stored without a sign flip. For example, 2.5 becomes 250.
@@ -587,8 +585,8 @@ namespace Caldelio
         {
             try
             {
-                // Accepted when the value is above 0 and at most 199.99.
-                if (System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (double)0)
+                // Accepted when the value is at least 0 and at most 199.99.
+                if (System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (double)0)
                 {
                     Monitor.Enter(this);
                     long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);

@@ -585,9 +585,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR accepts only (0, 199.99]. Zero itself is rejected here, although the
-                    // message says 0 is allowed. Negative values are rejected too.
-                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.00)
+                    // The XOR accepts only [0, 199.99], as the message says. Negative values are
+                    // rejected.
+                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.00)
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -625,8 +625,8 @@ namespace Caldelio
         {
             try
             {
-                // Same (0, 199.99] range as the Return-key path.
-                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.00)
+                // Same [0, 199.99] range as the Return-key path.
+                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.00)
                 {
                     System.Threading.Monitor.Enter(this);
 

@@ -473,9 +473,9 @@ namespace Caldelio {
         private void Tb_Temperature_MaxRelativeTempCorrection_KeyDown(object sender, KeyEventArgs e) {
             try {
                 if (e.KeyCode == Keys.Return) {
-                    // The max limit must be above 0 and at most 199.99, so 0 is rejected even
-                    // though the message reads "0 -> 199,99".
-                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) & (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0)) {
+                    // The max limit must be at least 0 and at most 199.99, as the message reads
+                    // "0 -> 199,99".
+                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) & (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0)) {
                         System.Threading.Monitor.Enter(this);
                         // The value is stored positive in hundredths, so 2.5 becomes 250.
                         Int64 Hodnota = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
@@ -505,7 +505,7 @@ namespace Caldelio {
         /// </summary>
         private void Tb_Temperature_MaxRelativeTempCorrection_Leave(object sender, EventArgs e) {
             try {
-                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) & (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0)) {
+                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) & (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0)) {
                     System.Threading.Monitor.Enter(this);
                     Int64 Hodnota = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                     SetMaskValue(0xFFFFL, Hodnota, 33);

@@ -710,8 +710,8 @@ namespace Caldelio
             {
                 if (e.KeyValue == (int)Keys.Enter)
                 {
-                    // The upper limit must be above 0 and at most 199.99, so 0 itself is rejected.
-                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) & (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0))
+                    // The upper limit must be at least 0 and at most 199.99.
+                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) & (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0))
                     {
                         Monitor.Enter(this);
                         // For example, 2.5 becomes 250, and the largest accepted value, 199.99,
@@ -753,7 +753,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) & (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0))
+                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) & (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0))
                 {
                     Monitor.Enter(this);
                     long wmodbusvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

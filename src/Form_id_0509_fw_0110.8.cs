@@ -243,10 +243,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    // The XOR accepts values above 0 up to 199.99. Exactly 0 makes both tests true
-                    // and is rejected, even though the message says 0 is allowed.
+                    // The XOR accepts values from 0 up to 199.99, as the message says.
                     if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                      Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (0))
+                      Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (0))
                     {
                         Monitor.Enter(this);
                         // The value is written unchanged in sign, in hundredths: "1.5" becomes 150
@@ -275,10 +274,9 @@ namespace Caldelio
         {
             try
             {
-                // This applies the same range as the Enter handler, above 0 up to 199.99. Zero is
-                // rejected here too.
+                // This applies the same range as the Enter handler, 0 up to 199.99.
                 if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                  Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (0))
+                  Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (0))
                 {
                     Monitor.Enter(this);
                     long lvalue = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)) * (100));

@@ -330,9 +330,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Passes only values in (0, 199.99]. Zero itself is rejected, because both
+                    // Passes only values in [0, 199.99]. A negative value is rejected, because both
                     // sides of the XOR are then true.
-                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.00))
+                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.00))
                     {
                         Monitor.Enter(this);
                         // Written unflipped in hundredths to word 33. For example, 2.25 becomes
@@ -370,9 +370,9 @@ namespace Caldelio
         {
             try
             {
-                // Same range rule as the Return handler. It excludes 0, although the message text
+                // Same range rule as the Return handler. It includes 0, as the message text
                 // shows 0 as a bound.
-                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.00))
+                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.00))
                 {
                     Monitor.Enter(this);
                     long PomLong = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

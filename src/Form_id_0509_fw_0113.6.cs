@@ -260,9 +260,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts 0 < x <= 199.99. Zero is rejected here because both comparisons are
-                    // true and XOR gives false; a negative value fails for the same reason.
-                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0))
+                    // Accepts 0 <= x <= 199.99. A negative value is rejected because both comparisons
+                    // are true and XOR gives false.
+                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0))
                     {
                         Monitor.Enter(this);
                         // Positive scaling: 2.5 becomes 250 and goes to register 33.
@@ -289,8 +289,8 @@ namespace Caldelio
         {
             try
             {
-                // Same 0 < x <= 199.99 window as the Return path.
-                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0))
+                // Same 0 <= x <= 199.99 window as the Return path.
+                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0))
                 {
                     Monitor.Enter(this);
                     long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);

@@ -18,7 +18,7 @@ namespace Caldelio
                     // The text is parsed with the current culture. Depending on the locale, "1,5"
                     // or "1.5" is the decimal form, and empty or non-numeric text throws and ends
                     // in the catch block below.
-                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         // The value is stored in hundredths. For example, 12.34 becomes 1234.

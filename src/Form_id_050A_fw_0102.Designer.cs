@@ -610,7 +610,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0))
+                    if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0))
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 tempSText = Convert.ToInt64(((Double)Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text)) * 100);

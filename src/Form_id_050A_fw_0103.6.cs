@@ -313,9 +313,9 @@ namespace Caldelio
 			{
 				if (e.KeyCode == System.Windows.Forms.Keys.Enter)
 				{
-					// The XOR is true only when 0 < x <= 199.99, so zero itself is rejected here.
+					// The XOR is true only when 0 <= x <= 199.99.
 					// For example, 0.01 is accepted and written as 1.
-					if ((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=199.99)^(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=0))
+					if ((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=199.99)^(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<0))
 					{
 						System.Threading.Monitor.Enter(this);
 						long value ;
@@ -345,7 +345,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if ((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=199.99)^(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=0))
+				if ((System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=199.99)^(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<0))
 				{
 					System.Threading.Monitor.Enter(this);
 					long value ;

@@ -259,9 +259,9 @@ namespace Caldelio
 			if(e.KeyCode==Keys.Return)
 			{
 
-			// This passes only for 0 < value <= 199.99, so an entry of exactly 0 makes both tests
-			// true and is rejected. The message text still names 0 as the lower end.
-			if((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=199.99)^(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=0))
+			// This passes only for 0 <= value <= 199.99, as the message text names 0 as the
+			// lower end.
+			if((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=199.99)^(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<0))
 			{
 				Monitor.Enter(this);
 				Int64 wrtvalue=Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)*(100));
@@ -285,7 +285,7 @@ namespace Caldelio
 		private void Tb_Temperature_MaxRelativeTempCorrection_Leave(object sender, System.EventArgs e)
 		{
 			try{
-			if((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=199.99)^(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=0))
+			if((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<=199.99)^(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)<0))
 			{
 				Monitor.Enter(this);
 				Int64 wrtvalue=Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)*(100));

@@ -441,9 +441,9 @@ namespace Caldelio
             {
                 if ((e.KeyCode == Keys.Return))
                 {
-                    // The maximum correction must be above 0 and at most 199.99. Unlike the
-                    // minimum correction, zero is refused here.
-                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0)
+                    // The maximum correction must be at least 0 and at most 199.99, as the
+                    // minimum correction does.
+                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         // Stored without inversion: 1.5 becomes 150 in register 33.
@@ -480,8 +480,8 @@ namespace Caldelio
         {
             try
             {
-                // Same open lower bound of 0 as the Return path.
-                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0)
+                // Same lower bound of 0 as the Return path.
+                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

@@ -616,11 +616,10 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // This check is true only for values above 0 and at most 199.99. Zero gives
-                    // true ^ true = false and is rejected, unlike the minimum correction, which
-                    // accepts 0.
+                    // This check is true only for values from 0 up to 199.99. Zero gives
+                    // true ^ false = true and is accepted, as in the minimum correction.
                     if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                        Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                        Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                     {
                         Monitor.Enter(this);
                         // Hundredths, not sign-flipped. For example, 1.5 -> 150.
@@ -655,7 +654,7 @@ namespace Caldelio
             try
             {
                 if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
-                    Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+                    Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
                 {
                     Monitor.Enter(this);
                     Int64 number = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

@@ -506,9 +506,8 @@ namespace Caldelio
                 {
                     return;
                 }
-                // The range is open at zero, so zero itself is refused. The smallest value that
-                // can be sent is 0.01, which becomes 1.
-                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0.0)
+                // The range is closed at zero, so zero itself is sent as 0.
+                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     // Unlike the minimum correction, this value keeps its sign, so 3.0 is sent as
@@ -533,7 +532,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0.0)
+                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);

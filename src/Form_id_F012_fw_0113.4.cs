@@ -594,9 +594,8 @@ namespace Caldelio {
         	{
         		if (e.KeyCode == Keys.Return)
         		{
-        			// This accepts 0 < x <= 199.99. Unlike the minimum limit, zero itself is
-        			// refused here, because both comparisons are true for 0.
-        			if ((((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+        			// This accepts 0 <= x <= 199.99, as the minimum limit does.
+        			if ((((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
 )) != false)
         			{
         				System.Threading.Monitor.Enter(this);
@@ -633,8 +632,8 @@ namespace Caldelio {
         {
         	try
         	{
-        		// This uses the same 0 < x <= 199.99 window as the Enter path.
-        		if ((((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0)
+        		// This uses the same 0 <= x <= 199.99 window as the Enter path.
+        		if ((((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
 )) != false)
         		{
         			System.Threading.Monitor.Enter(this);

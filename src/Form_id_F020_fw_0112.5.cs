@@ -839,7 +839,7 @@ namespace Caldelio
 
 
         /// <summary>
-        /// Upper correction limit on Return. It accepts only values strictly above zero.
+        /// Upper correction limit on Return. It accepts only values not below zero.
         /// </summary>
         void Tb_Temperature_MaxRelativeTempCorrection_KeyDown(object sender, KeyEventArgs e)
         {
@@ -847,9 +847,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR is true for 0 < value <= 199.99. Unlike the lower limit, zero is
-                    // rejected here.
-                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                    // The XOR is true for 0 <= value <= 199.99, as for the lower limit.
+                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
                         System.Threading.Monitor.Enter(this);
 
@@ -898,7 +897,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                 {
                     System.Threading.Monitor.Enter(this);
 

@@ -402,10 +402,10 @@ namespace Caldelio
 		{
 			try {
 				if( e.KeyCode == Keys.Return ) {
-					// XOR of "<= 199.99" and "<= 0" accepts 0 < value <= 199.99. A zero entry
+					// XOR of "<= 199.99" and "< 0" accepts 0 <= value <= 199.99. A negative entry
 					// makes both comparisons true, so it is rejected and the saved value comes
 					// back.
-					if(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0) {
+					if(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0) {
 						System.Threading.Monitor.Enter(this);
 						// Positive scaling. For example, 3.25 becomes 325.
 						Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)*100);
@@ -428,7 +428,7 @@ namespace Caldelio
 		{
 			try {
 				// Same range and scaling as the Return handler for this box.
-				if(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0) {
+				if(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0) {
 					System.Threading.Monitor.Enter(this);
 					Int64 val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)*100);
 					SetMaskValue(65535, val,33);

@@ -266,9 +266,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The XOR gives 0 < x <= 199.99. Zero itself is rejected here, unlike the
-                    // minimum box, which accepts zero.
-                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                    // The XOR gives 0 <= x <= 199.99. Zero is accepted, as in the
+                    // minimum box.
+                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
                         Monitor.Enter(this);
                         long value;
@@ -303,8 +303,8 @@ namespace Caldelio
 
             try
             {
-                // Same rule as on Enter: 0 < x <= 199.99, stored as x * 100 in register 33.
-                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                // Same rule as on Enter: 0 <= x <= 199.99, stored as x * 100 in register 33.
+                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                 {
                     Monitor.Enter(this);
                     long value;

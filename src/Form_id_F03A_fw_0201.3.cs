@@ -153,7 +153,7 @@ namespace Caldelio
     }
 
     /// <summary>
-    /// Accepts values above 0.0 and up to 199.99.
+    /// Accepts values from 0.0 up to 199.99.
     /// </summary>
     private void TbMaxRelativeTempCorrection_KeyDown(object sender, KeyEventArgs e)
     {
@@ -161,9 +161,9 @@ namespace Caldelio
       {
         if (e.KeyCode != Keys.Return)
           return;
-        // The XOR is true only for 0 < value <= 199.99. A value of exactly 0 passes both tests and
+        // The XOR is true only for 0 <= value <= 199.99. A negative value passes both tests and
         // is rejected.
-        if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+        if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
         {
           Monitor.Enter((object) this);
           // Example: 2.25 becomes 225 for register 33.
@@ -192,7 +192,7 @@ namespace Caldelio
     {
       try
       {
-        if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0.0)
+        if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
         {
           Monitor.Enter((object) this);
           long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);

@@ -318,9 +318,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // The lower bound is exclusive, so 0 is rejected even though the message shows
-                    // 0 as the start of the range.
-                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0)
+                    // The lower bound is inclusive, as the message shows 0 as the start of the range.
+                    if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
                         // The value is scaled by +100 with no sign flip. For example, 1.5 gives
@@ -357,7 +356,7 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > 0)
+                if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 & Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 ValueToSend = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

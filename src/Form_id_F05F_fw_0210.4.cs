@@ -125,9 +125,9 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    // This accepts 0 < x <= 199.99. A value of exactly 0 makes both tests true, so
+                    // This accepts 0 <= x <= 199.99. A negative value makes both tests true, so
                     // it goes to the message branch.
-                    if ((System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                    if ((System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
                         Monitor.Enter(this);
                         // The value is stored in hundredths. For example, 12.34 becomes 1234.
@@ -168,8 +168,8 @@ namespace Caldelio
         {
             try
             {
-                // This accepts 0 < x <= 199.99, the same as the Enter-key path.
-                if ((System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                // This accepts 0 <= x <= 199.99, the same as the Enter-key path.
+                if ((System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (System.Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                 {
                     Monitor.Enter(this);
                     ushortvalue = System.Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);

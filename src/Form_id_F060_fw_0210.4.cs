@@ -112,11 +112,11 @@ namespace Caldelio
         {
             try
             {
-                // The accepted range is above 0 and at most 199.99, so 0 itself is rejected. The
+                // The accepted range is 0 up to 199.99. The
                 // value is written unsigned in hundredths. For example, 12.5 becomes 1250, which
                 // goes to register 33.
                 if (e.KeyCode == Keys.Return)
-                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                    if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
                         System.Threading.Monitor.Enter(this);
                         ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
@@ -154,7 +154,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 0))
+                if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                 {
                     System.Threading.Monitor.Enter(this);
                     ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
