@@ -789,10 +789,9 @@ namespace Caldelio
 				SetMaskValue((long)65535, (long)inttimer, (int)49);
 				Thread.Sleep(300);
 
-				// The year comes from the text box even in PC-time mode, stored as two BCD digits
-				// counted from 2000. Entering 2024 gives 0x24. Convert.ToInt16 throws on empty or
-				// non-numeric text, and then the remaining writes are skipped.
-				inttimer =  (((Convert.ToInt16(TbSynchronizeYear.Text)-2000) /10) << 4)  + ((Convert.ToInt16(TbSynchronizeYear.Text)-2000) % 10);
+				// The year comes from the PC clock in PC-time mode, stored as two BCD digits
+				// counted from 2000. 2024 gives 0x24.
+				inttimer =  (((DateTime.Now.Year-2000) /10) << 4)  + ((DateTime.Now.Year-2000) % 10);
 				SetMaskValue((long)1, (long)1, (int)2);
 				SetMaskValue((long)65535, (long)inttimer, (int)51);
 				Thread.Sleep(300);

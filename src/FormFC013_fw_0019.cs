@@ -889,7 +889,7 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(300);
 
                 //year
-                cislo = (((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);           
+                cislo = (((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10);           
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, cislo, 51);
                 System.Threading.Thread.Sleep(300);

@@ -568,7 +568,7 @@ namespace Caldelio
 				System.Threading.Thread.Sleep(300);
 
 				//Synchronize Year
-				synchronize_time = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+				synchronize_time = ((DateTime.Now.Year - 2000) / 10 << 4) + ((DateTime.Now.Year - 2000) % 10);
 				SetMaskValue(0x01, 0x01, 2);//nastaveno autorizace switch
 				SetMaskValue(0xFFFF, synchronize_time, 51);
 

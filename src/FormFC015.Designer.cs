@@ -757,7 +757,7 @@ namespace Caldelio
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, temp, 49);
                 System.Threading.Thread.Sleep(300);
-                temp = (((Convert.ToInt16(TbSynchronizeYear.Text)-2000) / 10) << 4) + (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10));
+                temp = (((DateTime.Now.Year-2000) / 10) << 4) + (((DateTime.Now.Year - 2000) % 10));
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, temp, 51);
                 System.Threading.Thread.Sleep(300);

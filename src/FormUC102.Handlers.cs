@@ -1873,7 +1873,7 @@ namespace Caldelio
                 Thread.Sleep(300);
 
                 //rok
-                long timesync_C = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                long timesync_C = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 0x2);
                 // In this branch the year register 0x33 is written before the month and day
                 // register 0x32. The manual branch writes them the other way round.

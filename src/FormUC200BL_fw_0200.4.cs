@@ -861,9 +861,9 @@ namespace Caldelio
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(0xFFFF, value, 49);
 				Thread.Sleep(300);
-				// Even in PC time mode, the year comes from TbSynchronizeYear rather than the PC
-				// clock. It is stored as two BCD digits past 2000, so a year of 2031 gives 0x31.
-				value = ((((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10));
+				// In PC time mode, the year comes from the PC clock, as the other fields do.
+				// It is stored as two BCD digits past 2000, so a year of 2031 gives 0x31.
+				value = ((((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10));
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(0xFFFF, value, 51);
 				Thread.Sleep(300);

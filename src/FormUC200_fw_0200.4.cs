@@ -712,11 +712,9 @@ namespace Caldelio
                 SetMaskValue(0xffff, value, 49);
                 Thread.Sleep(300);
 
-                // The year comes from the text box even when syncing from the PC. The last two
-                // digits are written as BCD, so a year ending in 31 is written as 0x31. A year
-                // below 2000 or text that is not a number gives a negative value or an exception
-                // here.
-                value = ((((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) / 10) << 4) + (((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) % 10);
+                // The year comes from the PC clock when syncing from the PC. The last two
+                // digits are written as BCD, so a year ending in 31 is written as 0x31.
+                value = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x01, 0x01, 2);
                 // In this branch the year (51) is written before month and day (50). The manual
                 // branch writes them in the order 50 then 51.

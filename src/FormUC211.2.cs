@@ -470,9 +470,8 @@ namespace Caldelio
 				System.Threading.Thread.Sleep(300); // for correct writing to device
 
 				// The year is stored as a two-digit BCD offset from 2000, so 2024 gives 0x24. Only
-				// years 2000-2099 produce valid digits, and it always comes from the text box,
-				// even in PC-time mode.
-				int year = (((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) / 0x0A << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) % 0x0A;
+				// years 2000-2099 produce valid digits; in PC-time mode it comes from the PC clock.
+				int year = ((DateTime.Now.Year - 2000) / 0x0A << 4) + (DateTime.Now.Year - 2000) % 0x0A;
 				//unlock writing to real time
 				SetMaskValue(0x0001, 0x0001, 2);
 				//set year

@@ -234,8 +234,8 @@ namespace Caldelio
                 SetMaskValue(0xffff, (ushort)i, 49);
                 Thread.Sleep(300);
                 // The year is stored as two BCD digits counted from 2000. For example, 2024 gives
-                // 0x24. The year is always taken from the text box, even when PC time is chosen.
-                i = ((((Convert.ToInt16(this.TbSynchronizeYear.Text)) - 2000) / 10) << 4) + ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10);
+                // 0x24. When PC time is chosen, the year comes from the PC clock.
+                i = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xffff, (ushort)i, 51);
                 Thread.Sleep(300);

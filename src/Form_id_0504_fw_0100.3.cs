@@ -255,11 +255,10 @@ namespace Caldelio
                 SetMaskValue(65535, buffer, 49);
                 System.Threading.Thread.Sleep(300);
 
-                // The year is taken from the text box even when PC time is chosen. Only the last
-                // two digits are sent as BCD, so 2024 gives 0x24; a year below 2000 gives negative
-                // digits.
-                buffer = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4)
-                + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // The year is taken from the PC clock when PC time is chosen. Only the last
+                // two digits are sent as BCD, so 2024 gives 0x24.
+                buffer = (((DateTime.Now.Year - 2000) / 10) << 4)
+                + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, buffer, 51);
                 System.Threading.Thread.Sleep(300);

@@ -200,9 +200,8 @@ namespace Caldelio {
                 SetMaskValue(0xffff, buf, 49);
                 System.Threading.Thread.Sleep(300);
                 // The year is stored as two BCD digits of the offset from 2000, so 2024 gives
-                // 0x24. Convert.ToInt16 throws FormatException on non-numeric text and
-                // OverflowException outside the Int16 range.
-                buf= (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // 0x24. It comes from the PC clock here.
+                buf= (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, buf, 51);
                 System.Threading.Thread.Sleep(300);

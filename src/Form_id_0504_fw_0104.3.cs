@@ -417,10 +417,9 @@ namespace Caldelio
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, h, 49);//timeday
                 System.Threading.Thread.Sleep(300);
-                // The year is taken from the text box even in PC-time mode, and is written as two
-                // BCD digits after 2000, so 2024 gives 0x24. Convert.ToInt16 throws on text that
-                // is not a number.
-                Int64 e = ((((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10));
+                // The year is taken from the PC clock in PC-time mode, and is written as two
+                // BCD digits after 2000, so 2024 gives 0x24.
+                Int64 e = ((((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10));
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, e, 51);//Yearwrite
                 System.Threading.Thread.Sleep(300);

@@ -1004,10 +1004,9 @@ namespace Caldelio
 
 				System.Threading.Thread.Sleep(300);
 
-				// The year comes from the text box even when PC time is chosen. The year minus
-				// 2000 is written as two BCD digits, so 2024 gives 0x24. Convert.ToInt16 throws on
-				// empty or non-numeric text, which is caught below.
-				Int64 n3 = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+				// The year comes from the PC clock when PC time is chosen. The year minus
+				// 2000 is written as two BCD digits, so 2024 gives 0x24.
+				Int64 n3 = (((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10);
 
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(0xFFFF, n3, 51);

@@ -647,11 +647,9 @@ void TimeSynchronize()
         // den keeps whatever value it held before.
         data=(den<<8)+(((DateTime.Now.Hour/10)<<4)+DateTime.Now.Hour%10);
         SetMaskValue(0x0001,0x0001,2);SetMaskValue(0xffff,data,49);System.Threading.Thread.Sleep(300);
-        // The year is taken from the text box even in PC-time mode and stored as two BCD digits
-        // counted from 2000. Example: 2024 gives 0x24. Non-numeric text makes Convert.ToInt16
-        // throw before the remaining registers are written. Years before 2000 give a negative
-        // value.
-        data =(((Convert.ToInt16(TbSynchronizeYear.Text)-2000)/10)<<4)+((Convert.ToInt16(TbSynchronizeYear.Text)-2000)%10);
+        // The year is taken from the PC clock in PC-time mode and stored as two BCD digits
+        // counted from 2000. Example: 2024 gives 0x24.
+        data =(((DateTime.Now.Year-2000)/10)<<4)+((DateTime.Now.Year-2000)%10);
         SetMaskValue(0x0001,0x0001,2);SetMaskValue(0xffff,data,51);System.Threading.Thread.Sleep(300);
         // Month as BCD in the high byte and day of month in the low byte. Example: 7 March gives
         // 0x0307. This register (50) is written after year register 51 here, but before it in the

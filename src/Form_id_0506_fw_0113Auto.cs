@@ -843,10 +843,9 @@ this.Refresh();
         }
 
         {
-            // Year is written as two BCD digits of the offset from 2000, taken from the year text
-            // box even when the PC clock is chosen. For 2024 the value is (2<<4)+4 = 0x24. Text
-            // that does not parse, or does not fit Int16, throws before anything is written.
-            Int64 year = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+            // Year is written as two BCD digits of the offset from 2000, taken from the PC
+            // clock when the PC clock is chosen. For 2024 the value is (2<<4)+4 = 0x24.
+            Int64 year = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
             SetMaskValue(1, 0x1, 2);
             SetMaskValue(65535, year, 51);
             System.Threading.Thread.Sleep(300);

@@ -918,10 +918,10 @@ namespace Caldelio
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, c, 49);
                 Thread.Sleep(300);
-                // The year is always taken from the text box, even in PC-time mode. It is stored
+                // In PC-time mode the year is taken from the PC clock. It is stored
                 // as two BCD digits of the offset from 2000, so 2024 gives 0x24. Years outside
                 // 2000 to 2099 do not fit these two digits.
-                c = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                c = ((DateTime.Now.Year - 2000) / 10 << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, c, 51);
                 Thread.Sleep(300);

@@ -75,9 +75,9 @@ namespace Caldelio
                 SetMaskValue(65535, SendValue_Minute, 49);
                 Thread.Sleep(300);
 
-                // Only the two-digit BCD year goes to register 51, and it always comes from the
-                // year field. Entering 2024 gives 0x24.
-                SendValue_Minute = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000)/ 10 << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // Only the two-digit BCD year goes to register 51, and here it comes from the
+                // PC clock. 2024 gives 0x24.
+                SendValue_Minute = ((DateTime.Now.Year - 2000)/ 10 << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, SendValue_Minute, 51);
                 Thread.Sleep(300);

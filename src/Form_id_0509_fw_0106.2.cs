@@ -79,11 +79,10 @@ namespace Caldelio
                 SetMaskValue(0x0000FFFF, e, 49);
                 Thread.Sleep(300);
 
-                // The year comes from the text box even on the PC-time path. Only the last two
-                // digits are sent, packed decimal: 2024 gives 0x24. A year below 2000 gives
-                // negative digits.
-                e = (((Convert.ToInt16(TbSynchronizeYear.Text)-2000)/10)<<4) +
-                    ((Convert.ToInt16(TbSynchronizeYear.Text)-2000)%10);
+                // The year comes from the PC clock on the PC-time path. Only the last two
+                // digits are sent, packed decimal: 2024 gives 0x24.
+                e = (((DateTime.Now.Year-2000)/10)<<4) +
+                    ((DateTime.Now.Year-2000)%10);
                 SetMaskValue(0x00000001, 0x00000001, 2);
                 SetMaskValue(0x0000FFFF, e, 51);
                 Thread.Sleep(300);

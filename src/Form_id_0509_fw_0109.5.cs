@@ -64,8 +64,8 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(300);
                 // Only the year offset from 2000 is sent, as two BCD digits in the low byte. Years
                 // below 2000 or above 2099 do not fit this two-digit encoding.
-                input = (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4;
-                input += (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                input = (DateTime.Now.Year - 2000) / 10 << 4;
+                input += (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, input, 51);
                 System.Threading.Thread.Sleep(300);

@@ -372,8 +372,8 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, get, 49);
                 Thread.Sleep(300);
                 // The year is stored as two BCD digits counted from 2000, so 2024 becomes 0x24.
-                // Convert.ToInt16 throws on non-numeric text.
-                get = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // It comes from the PC clock here.
+                get = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, get, 51);
                 Thread.Sleep(300);

@@ -22,7 +22,7 @@ namespace Caldelio
             this.Refresh();
             try
             {
-            // Even in PC mode the year comes from TbSynchronizeYear, not from the PC clock.
+            // In PC mode the year comes from the PC clock, as the other fields do.
             if (ChbSynchronizePCTime.Checked)
             {
                 // Each branch compares against the English day name, so den ends up 1 for Monday
@@ -75,7 +75,7 @@ namespace Caldelio
                 Thread.Sleep(300);
                 // Only the last two digits of the year are kept, as two nibbles. For 2024 this
                 // gives 0x24. A year below 2000 makes the value negative.
-                data = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                data = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, data, 51);
                 Thread.Sleep(300);

@@ -395,9 +395,8 @@ namespace Caldelio
                     System.Threading.Thread.Sleep(300);
 
                     // The year is sent as two BCD digits counted from 2000, so 2024 becomes 0x24.
-                    // The year text box is read even in PC-time mode, because DateTime.Now is not
-                    // used for the year. Non-numeric text makes Convert.ToInt16 throw.
-                    i_r = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                    // In PC-time mode the year comes from DateTime.Now, as the other fields do.
+                    i_r = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                     SetMaskValue(1, 1, 2);
                     // The year goes to register 51 and the date to register 50. In this branch the
                     // year is written before the date, while the manual branch writes the date

@@ -450,9 +450,9 @@ public partial class Form_id_050A_fw_0104 : Form
 	    SetMaskValue(1L, 1L, 2);
 	    SetMaskValue(65535L, mask, 49);
 	    System.Threading.Thread.Sleep(300);
-	    // In PC mode the year still comes from the text box, not from DateTime.Now. Text 2024
-	    // gives BCD 0x24. A non-numeric entry makes Convert.ToInt16 throw.
-	    mask = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+	    // In PC mode the year comes from DateTime.Now, as the other fields do. 2024
+	    // gives BCD 0x24.
+	    mask = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
 	    SetMaskValue(1L, 1L, 2);
 	    SetMaskValue(65535L, mask, 51);
 	    System.Threading.Thread.Sleep(300);

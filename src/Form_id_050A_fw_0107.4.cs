@@ -522,9 +522,9 @@ namespace Caldelio
                 SetMaskValue(0x0001, 0x0001, 0x02);
                 SetMaskValue(0xFFFF, hodnota, 0x31);
                 System.Threading.Thread.Sleep(300);
-                // The year comes from the text box even in PC-time mode. Only the two digits after
-                // 2000 are sent, as BCD: 2024 gives 0x24. A non-numeric entry throws.
-                hodnota = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // The year comes from the PC clock in PC-time mode. Only the two digits after
+                // 2000 are sent, as BCD: 2024 gives 0x24.
+                hodnota = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 0x02);
                 SetMaskValue(0xFFFF, hodnota, 0x33);
                 System.Threading.Thread.Sleep(300);

@@ -787,10 +787,9 @@ namespace Caldelio
                 SetMaskValue(0xffff, vsetko, 49);
                 System.Threading.Thread.Sleep(300);
 
-                // The year is always read from the text box, even when PC time is chosen. Only the
-                // last two digits are sent, as BCD: 2024 gives 0x24. A year below 2000 gives a
-                // negative remainder, and the packed value is not BCD.
-                vsetko = ((((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10));
+                // The year is read from the PC clock when PC time is chosen. Only the
+                // last two digits are sent, as BCD: 2024 gives 0x24.
+                vsetko = ((((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10));
 
                 SetMaskValue(0x1, 0x1, 2);
                 SetMaskValue(0xffff, vsetko, 51);

@@ -866,10 +866,9 @@ namespace Caldelio
                 SetMaskValue(0b0000000000000001, 1, 2);
                 SetMaskValue(0xffff, wrdata, 49);
                 Thread.Sleep(300);
-                // The year is taken from the text box even in the PC-time branch, and stored as
-                // two digits after 2000. For example, 2024 becomes 0x24. Text that is not a number
-                // throws here, after the earlier registers have already been written.
-                wrdata = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                // The year is taken from the PC clock in the PC-time branch, and stored as
+                // two digits after 2000. For example, 2024 becomes 0x24.
+                wrdata = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(0b0000000000000001, 1, 2);
                 SetMaskValue(0xffff, wrdata, 51);
                 Thread.Sleep(300);

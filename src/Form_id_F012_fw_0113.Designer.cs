@@ -429,7 +429,7 @@ namespace Caldelio
                 SetMaskValue(0XFFFF, input, 49);
 
                 System.Threading.Thread.Sleep(300);
-                input = (((Convert.ToInt16(TbSynchronizeYear.Text)-2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                input = (((System.DateTime.Now.Year-2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0X0001, 0X0001, 2);
                 SetMaskValue(0XFFFF, input, 51);
 

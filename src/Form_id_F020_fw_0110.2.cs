@@ -895,10 +895,9 @@ namespace Caldelio
                 SetMaskValue(65535, tempval, 49);
                 Thread.Sleep(300);
 
-                // The year is taken from the text box even in PC mode. It is sent as a two-digit
-                // BCD offset from 2000, so 2024 gives 0x24. A non-numeric entry throws here, after
-                // the minute and hour registers have already been written.
-                tempval = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                // The year is taken from the PC clock in PC mode. It is sent as a two-digit
+                // BCD offset from 2000, so 2024 gives 0x24.
+                tempval = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(1, 1, 0x02);
                 SetMaskValue(65535, tempval, 51);
                 Thread.Sleep(300);

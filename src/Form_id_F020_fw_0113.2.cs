@@ -874,9 +874,9 @@ namespace Caldelio
                 SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, e, 49);
 				System.Threading.Thread.Sleep(300);
-				// The year comes from the text box even in PC-time mode. Only the last two digits
-				// are sent, as BCD: 2024 becomes 0x24. Convert.ToInt16 throws on non-numeric text.
-				e = ((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000)/10<<4) + (System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000)%10;
+				// The year comes from the PC clock in PC-time mode. Only the last two digits
+				// are sent, as BCD: 2024 becomes 0x24.
+				e = ((System.DateTime.Now.Year - 2000)/10<<4) + (System.DateTime.Now.Year - 2000)%10;
                 SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, e, 51);
 				System.Threading.Thread.Sleep(300);

@@ -594,10 +594,9 @@ namespace Caldelio
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, b, 49);
 				Thread.Sleep(300);
-				// The year comes from the text box even in PC-time mode, stored as two BCD digits
-				// of year minus 2000. 2024 gives (2<<4)+4 = 0x24. Non-numeric text makes
-				// Convert.ToInt16 throw before any later register is written.
-				b = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;				
+				// The year comes from the PC clock in PC-time mode, stored as two BCD digits
+				// of year minus 2000. 2024 gives (2<<4)+4 = 0x24.
+				b = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;				
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, b, 51);
 				Thread.Sleep(300);

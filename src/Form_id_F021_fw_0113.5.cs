@@ -599,10 +599,9 @@ namespace Caldelio
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, ty2, 49);
                 Thread.Sleep(300);
-                // The year is taken from TbSynchronizeYear even in the PC-time branch. It is
-                // stored as two BCD digits of year minus 2000, so 2024 gives 0x24. Convert.ToInt16
-                // throws on non-numeric text.
-                Int64 ty3 = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                // The year is taken from the PC clock in the PC-time branch. It is
+                // stored as two BCD digits of year minus 2000, so 2024 gives 0x24.
+                Int64 ty3 = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(1, 1, 2);
                 // In this branch register 51 (year) is written before register 50 (month/day). The
                 // manual branch writes them in the order 50 then 51.

@@ -597,9 +597,9 @@ namespace Caldelio
         this.SetMaskValue(1L, 1L, 2);
         this.SetMaskValue((long) ushort.MaxValue, num2, 49);
         Thread.Sleep(300);
-        // The year is always taken from TbSynchronizeYear, even in PC-time mode, and is sent as
+        // In PC-time mode the year is taken from the PC clock, and is sent as
         // two BCD digits after subtracting 2000. Example: 2024 gives 0x24.
-        long num3 = (long) ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) / 10 << 4) + (long) ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10);
+        long num3 = (long) ((DateTime.Now.Year - 2000) / 10 << 4) + (long) ((DateTime.Now.Year - 2000) % 10);
         this.SetMaskValue(1L, 1L, 2);
         this.SetMaskValue((long) ushort.MaxValue, num3, 51);
         Thread.Sleep(300);

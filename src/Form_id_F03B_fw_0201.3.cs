@@ -721,7 +721,7 @@ namespace Caldelio
                 SetMaskValue(0xffff, value, 49);
                 Thread.Sleep(300);
                 //Register year (lsb)
-                value = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                value = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, value, 51);
                 Thread.Sleep(300);

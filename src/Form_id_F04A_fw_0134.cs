@@ -56,9 +56,9 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, (ushort)writeValue, 49);
                 Thread.Sleep(300);
                 // Only two year digits are stored, as the offset from 2000 in BCD. 2024 gives
-                // (2<<4)+4 = 0x24. The year comes from the text box even in PC-time mode.
-                writeValue = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) +
-                    ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // (2<<4)+4 = 0x24. The year comes from the PC clock in PC-time mode.
+                writeValue = (((DateTime.Now.Year - 2000) / 10) << 4) +
+                    ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, (ushort)writeValue, 51);
                 Thread.Sleep(300);

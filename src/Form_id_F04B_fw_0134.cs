@@ -75,11 +75,10 @@ namespace Caldelio
                 SetMaskValue(65535, (ushort) sync, 49);
                 Thread.Sleep(300);
 
-                // The year comes from TbSynchronizeYear even when the PC clock is used. Only the
-                // last two digits are sent, as BCD: 2024 becomes 24, which packs to 0x24. Text
-                // that does not parse makes Convert.ToInt16 throw.
-                sync = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000)/10 << 4) +
-                       (Convert.ToInt16(TbSynchronizeYear.Text) - 2000)%10;
+                // The year comes from the PC clock when the PC clock is used. Only the
+                // last two digits are sent, as BCD: 2024 becomes 24, which packs to 0x24.
+                sync = ((DateTime.Now.Year - 2000)/10 << 4) +
+                       (DateTime.Now.Year - 2000)%10;
                 // In this branch register 51 (year) is written before register 50 (month and day).
                 // The manual branch writes them in the opposite order.
                 SetMaskValue(1, 1, 2);

@@ -446,8 +446,8 @@ namespace Caldelio
             {
 
             // Both branches send the same four clock words to registers 48, 49, 50 and 51, one
-            // decimal digit per nibble. The PC branch takes the time and date from DateTime.Now
-            // but still takes the year from TbSynchronizeYear.
+            // decimal digit per nibble. The PC branch takes the time, date and year from
+            // DateTime.Now.
             if (ChbSynchronizePCTime.Checked)
             {
 
@@ -500,10 +500,10 @@ namespace Caldelio
                 this.SetMaskValue(0x0001, 0x0001, 2);
                 this.SetMaskValue(0xFFFF, prgTime, 49);
                 System.Threading.Thread.Sleep(300);
-                // The year is sent as two digits after 2000, so 2024 gives 0x24. The text must
-                // parse as an Int16; Convert.ToInt16 throws on anything else.
-                prgTime = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) +
-                                               ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // The year is sent as two digits after 2000, so 2024 gives 0x24. It comes from
+                // the PC clock here.
+                prgTime = (((DateTime.Now.Year - 2000) / 10) << 4) +
+                                               ((DateTime.Now.Year - 2000) % 10);
                 this.SetMaskValue(0x0001, 0x0001, 2);
                 this.SetMaskValue(0xFFFF, prgTime, 51);
                 System.Threading.Thread.Sleep(300);

@@ -81,7 +81,7 @@ namespace Caldelio {
                 SetMaskValue(0xFFFF, (UInt16)denacas, 49);
                 System.Threading.Thread.Sleep(300);
 
-                Int64 rok = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                Int64 rok = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, (UInt16)rok, 51);
                 System.Threading.Thread.Sleep(300);
