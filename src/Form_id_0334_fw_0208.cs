@@ -273,13 +273,13 @@ namespace Caldelio
             
                 long readshmode2 = longvalue;
 
-                // Only the first four boxes are cleared. The Tempcorr and Humidity boxes are only
-                // ever set here, so once checked they stay checked after a later read even if the
-                // bit has cleared.
+                // All six boxes are cleared before the bits are applied.
                 Chb_ControllerSettings_ShowMode_Temp.Checked = false;
                 Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
                 Chb_ControllerSettings_ShowMode_Time.Checked = false;
                 Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = false;
+                Chb_ControllerSettings_ShowMode_Tempcorr.Checked = false;
+                Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
 
                 if ((readshmode2 & 1) > 0) Chb_ControllerSettings_ShowMode_Temp.Checked = true;
                 if ((readshmode2 & 2) > 0) Chb_ControllerSettings_ShowMode_OutTemp.Checked = true;

@@ -299,12 +299,13 @@ namespace Caldelio {
 
             // Available settings throttle - time
             hodnota = ((CommunicationVariable)this.m100Variables[4]).GetInt64(0, out attributes, (ValueTransformation)2);
-            // These four flags are cleared first so that a refresh reflects cleared bits. The
-            // humidity and correction flags below are not cleared this way.
+            // All six flags are cleared first so that a refresh reflects cleared bits.
             this.Chb_ControllerSettings_ShowMode_Temp.Checked = false;
             this.Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             this.Chb_ControllerSettings_ShowMode_Time.Checked = false;
             this.Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = false;
+            this.Chb_ControllerSettings_ShowMode_Tempcorr.Checked = false;
+            this.Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
 
             if ((hodnota & 1L) > 0L)
             {

@@ -229,6 +229,8 @@ namespace Caldelio
             Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             Chb_ControllerSettings_ShowMode_Time.Checked = false;
             Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = false;
+            Chb_ControllerSettings_ShowMode_Tempcorr.Checked = false;
+            Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
             if ((decvalue11 & 0x01) > 0){ Chb_ControllerSettings_ShowMode_Temp.Checked = true;}
             if ((decvalue11 & 0x02) > 0){ Chb_ControllerSettings_ShowMode_OutTemp.Checked = true;}
             if ((decvalue11 & 0x04) > 0){ Chb_ControllerSettings_ShowMode_Time.Checked = true;}

@@ -245,14 +245,15 @@ namespace Caldelio
             double temph2 = Convert.ToDouble((resh2 & 0xFF00) >> 8);
             Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", temph2);
          
-            // Index 3 of this block is not read here. Only the first four display checkboxes are
-            // cleared before the bits are applied. The humidity and correction boxes are only ever
-            // set here, never cleared.
+            // Index 3 of this block is not read here. All six display checkboxes are cleared
+            // before the bits are applied.
             _temp = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[4]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
             Chb_ControllerSettings_ShowMode_Temp.Checked = false;
             Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             Chb_ControllerSettings_ShowMode_Time.Checked = false;
             Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = false;
+            Chb_ControllerSettings_ShowMode_Tempcorr.Checked = false;
+            Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
             if ((_temp & 0x0001) > 0) Chb_ControllerSettings_ShowMode_Temp.Checked = true;
             if ((_temp & 0x0002) > 0) Chb_ControllerSettings_ShowMode_OutTemp.Checked = true;
             if ((_temp & 0x0004) > 0) Chb_ControllerSettings_ShowMode_Time.Checked = true;

@@ -132,6 +132,7 @@ namespace Caldelio
             Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             Chb_ControllerSettings_ShowMode_Time.Checked = false;
             Chb_ControllerSettings_ShowMode_TempCorr.Checked = false;
+            Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
             if ((intValue & 0x0001) > 0)//room temp
                 Chb_ControllerSettings_ShowMode_Temp.Checked = true;
             if ((intValue & 0x0002) > 0)//outdoor temp

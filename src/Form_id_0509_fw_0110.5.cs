@@ -106,11 +106,12 @@ namespace Caldelio
             Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", dbl5);
 
             srbit = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Actual, out attr);
-            // Only these three boxes are cleared first. The TempCorr and RH boxes are only ever
-            // set here, never cleared.
+            // All five boxes are cleared first, before the bits are applied.
             Chb_ControllerSettings_ShowMode_Temp.Checked = false;
             Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             Chb_ControllerSettings_ShowMode_Time.Checked = false;
+            Chb_ControllerSettings_ShowMode_TempCorr.Checked = false;
+            Chb_ControllerSettings_ShowMode_RH.Checked = false;
             if ((srbit & 0x0001) > 0) Chb_ControllerSettings_ShowMode_Temp.Checked = true;
             if ((srbit & 0x0002) > 0) Chb_ControllerSettings_ShowMode_OutTemp.Checked = true;
             if ((srbit & 0x0004) > 0) Chb_ControllerSettings_ShowMode_Time.Checked = true;

@@ -188,11 +188,13 @@ namespace Caldelio
 
 //40
             binary = (m100Variables[4] as CommunicationVariable).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.ConvertToNativeEndian);
-                // These three boxes are cleared first because the bit tests below only ever set
+                // These five boxes are cleared first because the bit tests below only ever set
                 // them.
                 Chb_ControllerSettings_ShowMode_Temp.Checked = false;
                 Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
                 Chb_ControllerSettings_ShowMode_Time.Checked = false;
+                Chb_ControllerSettings_ShowMode_TempCorr.Checked = false;
+                Chb_ControllerSettings_ShowMode_RH.Checked = false;
             if ((binary & (long)1) > 0)
             {
                 Chb_ControllerSettings_ShowMode_Temp.Checked = true;

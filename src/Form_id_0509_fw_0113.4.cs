@@ -211,10 +211,12 @@ namespace Caldelio
 			//================================================================
 			reading = m100Variables[4].GetInt64( ValueSelection.Default, out attributes, ValueTransformation.None );
 
-			// These three boxes are cleared first, so a bit that is now zero unchecks them.
+			// These five boxes are cleared first, so a bit that is now zero unchecks them.
 			Chb_ControllerSettings_ShowMode_Temp.Checked = false;
 			Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
 			Chb_ControllerSettings_ShowMode_Time.Checked = false;
+			Chb_ControllerSettings_ShowMode_TempCorr.Checked = false;
+			Chb_ControllerSettings_ShowMode_RH.Checked = false;
 			if( ( reading & 0x0001 ) > 0 )
 			{
 				Chb_ControllerSettings_ShowMode_Temp.Checked = true;

@@ -151,8 +151,7 @@ public partial class Form_id_050A_fw_0104 : Form
             Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             Chb_ControllerSettings_ShowMode_Time.Checked = false;
             Chb_ControllerSettings_ShowMode_TempCorr.Checked = false;
-	// Humidity is never unchecked beforehand, so it stays checked if bit 0x10 is clear from a
-	// previous read.
+            Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
 	if ((mask & 0x1) > 0)
 	{
             Chb_ControllerSettings_ShowMode_Temp.Checked = true;

@@ -221,11 +221,13 @@ namespace Caldelio
 			
 			//Addr 25
 			w = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Value, out status, ValueTransformation.ReadDirect);
-			// These three boxes are cleared first so that a cleared bit unticks them. The bits
+			// These five boxes are cleared first so that a cleared bit unticks them. The bits
 			// below only ever tick.
 			Chb_ControllerSettings_ShowMode_Temp.Checked = false;
 			Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
 			Chb_ControllerSettings_ShowMode_Time.Checked = false;
+			Chb_ControllerSettings_ShowMode_TempCorr.Checked = false;
+			Chb_ControllerSettings_ShowMode_RH.Checked = false;
 			if ((w & 1) > 0)
             {
                 Chb_ControllerSettings_ShowMode_Temp.Checked = true; 

@@ -197,11 +197,12 @@ namespace Caldelio
 
             //reg 40
             SCHEDULE = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Default, out attributes, ValueTransformation.None);
-            // These three boxes are unticked first, so a cleared bit leaves them unchecked. The
-            // TempCorr and RH boxes are only ever set to true here.
+            // These five boxes are unticked first, so a cleared bit leaves them unchecked.
             Chb_ControllerSettings_ShowMode_Temp.Checked = false;
             Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             Chb_ControllerSettings_ShowMode_Time.Checked = false;
+            Chb_ControllerSettings_ShowMode_TempCorr.Checked = false;
+            Chb_ControllerSettings_ShowMode_RH.Checked = false;
             if ((SCHEDULE & 0x0001) > 0)
             {
                 Chb_ControllerSettings_ShowMode_Temp.Checked = true;
