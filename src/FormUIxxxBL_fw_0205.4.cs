@@ -410,15 +410,15 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // Both decimal-place boxes are read on every commit, because they share
-                            // one register value. Editing either box rewrites the pair together.
-                            short decshowplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
-                            short decsetplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
-                            // The set-place count occupies the high byte and the show-place count the
-                            // low byte. For example, set 2 and show 1 give 0x0201, which is 513.
-                            long valuetowrite = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
-                            SetValue(valuetowrite, (int)decplaces1 );
-                            lastvalue = Tb_Temperature_DecShowPlace.Text;
+                        // Both decimal-place boxes are read on every commit, because they share
+                        // one register value. Editing either box rewrites the pair together.
+                        short decshowplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
+                        short decsetplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
+                        // The set-place count occupies the high byte and the show-place count the
+                        // low byte. For example, set 2 and show 1 give 0x0201, which is 513.
+                        long valuetowrite = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
+                        SetValue(valuetowrite, (int)decplaces1 );
+                        lastvalue = Tb_Temperature_DecShowPlace.Text;
                         }
                         finally
                         {

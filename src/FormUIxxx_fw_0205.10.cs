@@ -22,14 +22,14 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        // Convert.ToInt64 rounds to the nearest whole number, with halves going to the
-                        // even one. "0,01" becomes 0.1 and rounds to 0, so the lower part of the
-                        // allowed range writes a zero byte.
-                        shortvalue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_Settings_EditReturnTime.Text) * 10) << 8);
-                        SetMaskValue(0xFF00, shortvalue, editreturntime);
-                        // lastvalue is updated only after the write, so a later invalid entry falls
-                        // back to the last value that was accepted.
-                        lastvalue = Tb_Settings_EditReturnTime.Text;
+                    // Convert.ToInt64 rounds to the nearest whole number, with halves going to the
+                    // even one. "0,01" becomes 0.1 and rounds to 0, so the lower part of the
+                    // allowed range writes a zero byte.
+                    shortvalue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_Settings_EditReturnTime.Text) * 10) << 8);
+                    SetMaskValue(0xFF00, shortvalue, editreturntime);
+                    // lastvalue is updated only after the write, so a later invalid entry falls
+                    // back to the last value that was accepted.
+                    lastvalue = Tb_Settings_EditReturnTime.Text;
                     }
                     finally
                     {

@@ -336,14 +336,16 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetTemp.Text) <= -200)
                     {
                         Monitor.Enter(this);
+
                         try
                         {
-                            // Sent as hundredths of a degree. For example, 21.5 is sent as 2150 and
-                            // -5.25 as -525. Convert.ToInt64 rounds to the nearest whole number.
-                            Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp.Text) * 100);
-                            SetValue(value, settemp);
-                            // The accepted text becomes the restore value for the next bad entry.
-                            lastvalue = Tb_Temperature_SetTemp.Text;
+                        // Sent as hundredths of a degree. For example, 21.5 is sent as 2150 and
+                        // -5.25 as -525. Convert.ToInt64 rounds to the nearest whole number.
+                        Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp.Text) * 100);
+                        SetValue(value, settemp);
+                        // The accepted text becomes the restore value for the next bad entry.
+                        lastvalue = Tb_Temperature_SetTemp.Text;
+
                         }
                         finally
                         {
@@ -614,18 +616,20 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                     {
                         Monitor.Enter(this);
+
                         try
                         {
-                            // Any fractional part is rounded away before packing.
-                            short aa = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
-                            short vlastnost = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
-                            // Example: set places 2 and show places 1 give (2 << 8) + 1 = 513. An
-                            // empty or non-numeric other box throws here, and the catch restores this
-                            // box.
-                            Int64 value = Convert.ToInt16(vlastnost << 8) + Convert.ToInt16(aa);
+                        // Any fractional part is rounded away before packing.
+                        short aa = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
+                        short vlastnost = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
+                        // Example: set places 2 and show places 1 give (2 << 8) + 1 = 513. An
+                        // empty or non-numeric other box throws here, and the catch restores this
+                        // box.
+                        Int64 value = Convert.ToInt16(vlastnost << 8) + Convert.ToInt16(aa);
 
-                            SetValue(value, decplaces1);
-                            lastvalue = Tb_Temperature_DecShowPlace.Text;
+                        SetValue(value, decplaces1);
+                        lastvalue = Tb_Temperature_DecShowPlace.Text;
+
                         }
                         finally
                         {

@@ -22,12 +22,12 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						try
 						{
-							// Convert.ToInt64 rounds to the nearest whole number, so binary noise from
-							// the multiplication is absorbed. For example, 0.6 * 10 is
-							// 6.000000000000001, which becomes 6.
-							ushort num = (ushort)(Convert.ToInt64(Convert.ToDouble(TbBlindRotationTime.Text) * 10) << 8);
-							SetMaskValue(65280L, num, 28);
-							lastvalue = TbBlindRotationTime.Text;
+						// Convert.ToInt64 rounds to the nearest whole number, so binary noise from
+						// the multiplication is absorbed. For example, 0.6 * 10 is
+						// 6.000000000000001, which becomes 6.
+						ushort num = (ushort)(Convert.ToInt64(Convert.ToDouble(TbBlindRotationTime.Text) * 10) << 8);
+						SetMaskValue(65280L, num, 28);
+						lastvalue = TbBlindRotationTime.Text;
 						}
 						finally
 						{

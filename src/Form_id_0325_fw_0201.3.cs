@@ -271,13 +271,13 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // The value is sent in hundredths as a 16-bit signed value. For example,
-                            // "-1.25" becomes -125. Anything whose hundredths fall outside -32768 to
-                            // 32767 throws an OverflowException, and the catch reports it as out of
-                            // range.
-                            shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
-                            SetValue(shortvalue, 11);
-                            lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                        // The value is sent in hundredths as a 16-bit signed value. For example,
+                        // "-1.25" becomes -125. Anything whose hundredths fall outside -32768 to
+                        // 32767 throws an OverflowException, and the catch reports it as out of
+                        // range.
+                        shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
+                        SetValue(shortvalue, 11);
+                        lastvalue = Tb_Temperature_SetTempCorrection.Text;
                         }
                         finally
                         {
@@ -321,9 +321,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
-                        SetValue(shortvalue, 11);
-                        lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                    shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
+                    SetValue(shortvalue, 11);
+                    lastvalue = Tb_Temperature_SetTempCorrection.Text;
                     }
                     finally
                     {
@@ -367,14 +367,14 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            // Convert.ToInt64 rounds the hundredths to the nearest integer, with ties
-                            // going to the even value. For example, "21.5" is sent as 2150.
-                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100.0);
-                            // The 0xFFFF mask limits the write to the low 16 bits of register 14. A
-                            // negative setpoint such as -5.00 (-500) therefore lands as its 16-bit
-                            // two's-complement form.
-                            SetMaskValue(0xFFFF, dbv1, 14);
-                            lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        // Convert.ToInt64 rounds the hundredths to the nearest integer, with ties
+                        // going to the even value. For example, "21.5" is sent as 2150.
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100.0);
+                        // The 0xFFFF mask limits the write to the low 16 bits of register 14. A
+                        // negative setpoint such as -5.00 (-500) therefore lands as its 16-bit
+                        // two's-complement form.
+                        SetMaskValue(0xFFFF, dbv1, 14);
+                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         }
                         finally
                         {
@@ -420,9 +420,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100.0);
-                        SetMaskValue(0xFFFF, dbv1, 14);
-                        lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100.0);
+                    SetMaskValue(0xFFFF, dbv1, 14);
+                    lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     }
                     finally
                     {
@@ -471,9 +471,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100.0);
-                            SetMaskValue(0xFFFF, dbv1, 15);
-                            lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100.0);
+                        SetMaskValue(0xFFFF, dbv1, 15);
+                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         }
                         finally
                         {
@@ -512,9 +512,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100.0);
-                        SetMaskValue(0xFFFF, dbv1, 15);
-                        lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
+                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100.0);
+                    SetMaskValue(0xFFFF, dbv1, 15);
+                    lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     }
                     finally
                     {
@@ -562,9 +562,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100.0);
-                            SetMaskValue(0xFFFF, dbv1, 16);
-                            lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100.0);
+                        SetMaskValue(0xFFFF, dbv1, 16);
+                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         }
                         finally
                         {
@@ -603,9 +603,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100.0);
-                        SetMaskValue(0xFFFF, dbv1, 16);
-                        lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
+                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100.0);
+                    SetMaskValue(0xFFFF, dbv1, 16);
+                    lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     }
                     finally
                     {
@@ -653,9 +653,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100.0);
-                            SetMaskValue(0xFFFF, dbv1, 17);
-                            lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100.0);
+                        SetMaskValue(0xFFFF, dbv1, 17);
+                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                         }
                         finally
                         {
@@ -694,9 +694,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100.0);
-                        SetMaskValue(0xFFFF, dbv1, 17);
-                        lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
+                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100.0);
+                    SetMaskValue(0xFFFF, dbv1, 17);
+                    lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                     }
                     finally
                     {
@@ -744,9 +744,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                            var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100.0);
-                            SetMaskValue(0xFFFF, dbv1, 18);
-                            lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100.0);
+                        SetMaskValue(0xFFFF, dbv1, 18);
+                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                         }
                         finally
                         {
@@ -785,9 +785,9 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                        var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100.0);
-                        SetMaskValue(0xFFFF, dbv1, 18);
-                        lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
+                    var dbv1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text)*100.0);
+                    SetMaskValue(0xFFFF, dbv1, 18);
+                    lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                     }
                     finally
                     {

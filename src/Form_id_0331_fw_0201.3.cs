@@ -50,12 +50,12 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-							// The value is scaled by ten into a byte and moved to the high byte. For
-							// example, 2.5 becomes 25, and 25 << 8 gives 6400 (0x1900). The mask
-							// 0xFF00 leaves the low byte of register 43 as it is.
-							ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0) << 8);
-							SetMaskValue(65280L, value, 43);
-							lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
+						// The value is scaled by ten into a byte and moved to the high byte. For
+						// example, 2.5 becomes 25, and 25 << 8 gives 6400 (0x1900). The mask
+						// 0xFF00 leaves the low byte of register 43 as it is.
+						ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0) << 8);
+						SetMaskValue(65280L, value, 43);
+						lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
 						}
 						finally
 						{
