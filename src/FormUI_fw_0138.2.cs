@@ -422,10 +422,9 @@ namespace Caldelio
                 SetMaskValue(0xffff, clock, 78); // SetMonht & SetDaynumber
                 Thread.Sleep(300);
 
-                // Even in PC-time mode the year comes from TbSynchronizeYear. The timer tick keeps
-                // that box filled with the PC year while the checkbox is set. The year 2024
-                // becomes 0x24.
-                clock = ((((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10));
+                // In PC-time mode the year comes from the PC clock, as the other fields do. The
+                // year 2024 becomes 0x24.
+                clock = ((((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10));
                 SetMaskValue(0x0001, 0x0001, 2); // Enable Write  
                 SetMaskValue(0xffff, clock, 79); // SetYear                    
                 Thread.Sleep(300);

@@ -372,9 +372,9 @@ namespace Caldelio
                 SetMaskValue(0xffff, (long)s, 78);
                 System.Threading.Thread.Sleep(300);
 
-                // The year is taken from the text box even in PC-time mode, and is stored as two
+                // The year is taken from the PC clock in PC-time mode, and is stored as two
                 // BCD digits offset from 2000. For example, 2024 becomes 0x24.
-                s = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                s = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xffff, (long)s, 79);
                 System.Threading.Thread.Sleep(300);

@@ -564,11 +564,11 @@ namespace Caldelio
                 SetMaskValue(0xffff, vvalue, 78);
                 System.Threading.Thread.Sleep(300);
 
-                // The year is always read from TbSynchronizeYear, even when PC time is chosen.
+                // In PC time the year comes from the PC clock, as the other fields do.
                 // Only the part above 2000 is sent, as two BCD digits: 2024 gives 0x24. A year
                 // below 2000 makes the value negative, and a year of 2100 or later gives a tens
-                // digit above 9. Text that is not a number throws here, and is caught below.
-                vvalue = (((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) / 10 << 4) + (((Convert.ToInt16(TbSynchronizeYear.Text)) - 2000) % 10);
+                // digit above 9.
+                vvalue = ((DateTime.Now.Year - 2000) / 10 << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xffff, vvalue, 79);
                 System.Threading.Thread.Sleep(300);

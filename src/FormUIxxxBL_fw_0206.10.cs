@@ -594,8 +594,8 @@ namespace Caldelio {
                 // The year is two BCD digits counted from 2000, and the upper byte stays zero.
                 // Example: 2024 gives 24, which is sent as 0x24. A year below 2000 or above 2099
                 // does not fit two digits.
-                bitvalue = ((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4)
-                    + (System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                bitvalue = ((System.DateTime.Now.Year - 2000) / 10 << 4)
+                    + (System.DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, bitvalue, 79);
                 System.Threading.Thread.Sleep(300);

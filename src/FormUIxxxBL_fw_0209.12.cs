@@ -68,9 +68,9 @@ namespace Caldelio
 				this.SetMaskValue(1L, 1L, 2);
 				this.SetMaskValue(65535L, val, 78);
 				Thread.Sleep(300);
-				// The year comes from the text box even in PC-time mode and is stored as two
-				// digits past 2000. 2024 gives 0x24. Non-numeric text throws.
-				val = ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10;
+				// The year comes from the PC clock in PC-time mode and is stored as two
+				// digits past 2000. 2024 gives 0x24.
+				val = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
 				this.SetMaskValue(1L, 1L, 2);
 				this.SetMaskValue(65535L, val, 79);
 				Thread.Sleep(300);

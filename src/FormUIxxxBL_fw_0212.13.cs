@@ -853,11 +853,11 @@ namespace Caldelio
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, j, 78);
                 System.Threading.Thread.Sleep(300);
-                // The year is always taken from TbSynchronizeYear, even in PC-time mode. Two BCD
+                // In PC-time mode the year is taken from the PC clock. Two BCD
                 // digits are kept after subtracting 2000, for example 2024 -> 0x24. Only years
                 // 2000..2099 fit into these two digits.
-                j = (((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000)/10) << 4) +
-                    ((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000)%10);
+                j = (((DateTime.Now.Year - 2000)/10) << 4) +
+                    ((DateTime.Now.Year - 2000)%10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, j, 79);
                 System.Threading.Thread.Sleep(300);

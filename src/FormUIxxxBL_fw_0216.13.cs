@@ -153,9 +153,9 @@ namespace Caldelio
             {
             // Every field used below is converted once up front, so that empty or non-numeric
             // text throws before anything is disabled or any register is written.
-            System.Convert.ToInt16(TbSynchronizeYear.Text);
             if (ChbSynchronizePCTime.Checked == false)
             {
+                System.Convert.ToInt16(TbSynchronizeYear.Text);
                 System.Convert.ToInt16(TbSynchronizeMinute.Text);
                 System.Convert.ToInt16(TbSynchronizeSeconds.Text);
                 System.Convert.ToInt16(TbSynchronizeHour.Text);
@@ -231,8 +231,8 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(300);
 
                 // The year is stored as two BCD digits of its offset from 2000. For 2024 the word
-                // is 0x24. The digits are taken from TbSynchronizeYear.
-                xxx = (((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // is 0x24. The digits are taken from the PC clock.
+                xxx = (((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, xxx, 79);
                 System.Threading.Thread.Sleep(300);

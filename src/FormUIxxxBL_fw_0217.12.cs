@@ -181,9 +181,9 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, hodnota, 78);
                 Thread.Sleep(300);
                 // The year is sent as two BCD digits of the offset from 2000 and is read from the
-                // text box even when syncing from the PC. For example, 2024 gives 0x24.
-                hodnota = (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4;
-                hodnota = hodnota + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // PC clock when syncing from the PC. For example, 2024 gives 0x24.
+                hodnota = (DateTime.Now.Year - 2000) / 10 << 4;
+                hodnota = hodnota + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001, 0x0001, 0x0002);
                 SetMaskValue(0xFFFF, hodnota, 79);
                 Thread.Sleep(300);

@@ -281,9 +281,9 @@ namespace Caldelio
                 SetMaskValue(65535, ttime, 78);
                 Thread.Sleep(300);
 
-                // Only the last two digits of the year are sent, as BCD: 2024 gives 0x24. A
-                // non-numeric year throws here, after registers 76-78 have already been written.
-                ttime = (((Convert.ToInt16(TbSynchronizeYear.Text)-2000) / 10) << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+                // Only the last two digits of the PC clock's year are sent, as BCD: 2024 gives
+                // 0x24.
+                ttime = (((DateTime.Now.Year-2000) / 10) << 4) + (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(65535, ttime, 79);
                 Thread.Sleep(300);

@@ -557,9 +557,9 @@ namespace Caldelio
                    
                     Thread.Sleep(300);
 
-                    // The year is sent as two BCD digits of its offset from 2000. The year is
-                    // taken from TbSynchronizeYear even in PC mode. Example: 2024 gives 0x24.
-                    long mesic = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                    // The year is sent as two BCD digits of its offset from 2000. In PC mode it is
+                    // taken from the PC clock. Example: 2024 gives 0x24.
+                    long mesic = ((DateTime.Now.Year - 2000) / 10 << 4) + ((DateTime.Now.Year - 2000) % 10);
                     SetMaskValue(1, 1, 2);
                     SetMaskValue(0xFFFF, mesic, 79);
                     

@@ -457,9 +457,9 @@ namespace Caldelio
                     SetMaskValue(0x0001, 0x0001, 2);
                     SetMaskValue(0xffff, value, 78);
                 System.Threading.Thread.Sleep(300);
-             // The year is taken from the text box even in PC mode, because the tick keeps that
-             // box filled with the PC year. For example, 2024 gives 0x24.
-             value = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000)% 10);
+             // In PC mode the year is taken from the PC clock, as the other fields are. For
+             // example, 2024 gives 0x24.
+             value = (((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000)% 10);
                     SetMaskValue(0x0001, 0x0001, 2);
                     SetMaskValue(0xffff, value, 79);
                 System.Threading.Thread.Sleep(300);

@@ -470,9 +470,8 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(300);
 
                 // The year is stored as two BCD digits counted from 2000, so only 2000-2099 encode
-                // correctly. Example: 2024 gives 0x24. Here the year comes from the text box,
-                // which the timer fills from the PC clock while synchronization is checked.
-                value = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                // correctly. Example: 2024 gives 0x24. Here the year comes from the PC clock.
+                value = ((System.DateTime.Now.Year - 2000) / 10 << 4) + ((System.DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x1, 0x1, 2);//masked zapis//Zadavam spravny kod
                 SetMaskValue(0xFFFF, value, 79);
                 System.Threading.Thread.Sleep(300);
