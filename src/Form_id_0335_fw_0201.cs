@@ -18,6 +18,8 @@ namespace Caldelio
             // Only the schedule reads and sortprogram run under this lock. The setpoint read and
             // the opening of the editor happen after Monitor.Exit.
             System.Threading.Monitor.Enter(this);
+            try
+            {
 
 
             // The schedule is read in four contiguous blocks (53+24, 77+24, 101+24, 125+12),
@@ -134,7 +136,11 @@ namespace Caldelio
             // Runs only after all 84 slots are filled and before the lock is released.
             sortprogram();
 
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(this);
+            }
 
             FormTimeprogram.programtype = "HeatCool";
 
