@@ -26,7 +26,10 @@ namespace Caldelio
         {
             // The monitor on this form is held from the first block until sortprogram returns,
             // across all four read-and-copy steps.
+            RuntimeValueAttributes status;
             Monitor.Enter(this);
+            try
+            {
 
             // Each block's values land one slot above the start argument. Start 53 with 24 values
             // fills SCHEDULE[54..77], and each following block starts where the last one ended.
@@ -36,7 +39,6 @@ namespace Caldelio
             // from this block.
             mDriver.UpdateItem(mStatusItem);
 
-            RuntimeValueAttributes status;
             // The reads below use m100Variables from index 0 after every registration, so they
             // depend on each CreateAndRegisterVariables100 call refilling that list for the new
             // block. The status out value is overwritten on each read.
@@ -147,7 +149,11 @@ namespace Caldelio
             sortprogram();
 
             // From here on, the setpoint block and the editor setup run outside the monitor.
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
 
             Grafy.FormTimeprogram.programtype = "HeatCool";
 
