@@ -38,7 +38,10 @@ namespace Caldelio
             // The lock on this form covers every schedule read and the sort. It is taken here and
             // released only after sortprogram, so no other code locking the form sees SCHEDULE
             // half filled.
+            RuntimeValueAttributes a;
             System.Threading.Monitor.Enter(this);
+            try
+            {
                 
                 // read at once heat+cool prog1+prog2+prog3 = 84/0x54
                 // start 53+1
@@ -50,7 +53,6 @@ namespace Caldelio
                 // before the next CreateAndRegisterVariables100 call, because each block is read
                 // again from m100Variables[0].
                 mDriver.UpdateItem(mStatusItem);
-                RuntimeValueAttributes a;
                 // The 84 heating/cooling values are read in blocks of 24, 24, 24 and 12. SCHEDULE
                 // index = varID + 1 + block index, e.g. varID 53, m100Variables[5] ->
                 // SCHEDULE[59].
@@ -168,7 +170,11 @@ namespace Caldelio
 
                 // Sorting runs only after all 84 values, SCHEDULE[54..137], are in place.
                 sortprogram();
+            }
+            finally
+            {
                 System.Threading.Monitor.Exit(this);
+            }
             // for form timeprogram in heating/cooling , edit double Temp
             FormTimeprogram.programtype = "HeatCool";
             // Nine values are read from varID 11, but only m100Variables[3..8], the six setpoints,
