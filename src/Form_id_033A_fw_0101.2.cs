@@ -19,8 +19,8 @@ namespace Caldelio
         /// 0-10 V, 0-20 mA. Each range sets the range masks in registers 4 and 5, applies a zero
         /// point and starts INIT, applies a full-scale point and starts FACTORY, then reads a
         /// mid-scale point and compares it with the expected count. All waits block the UI thread.
-        /// Any exception ends the run silently, so steps after the failure (disconnect prompt,
-        /// restoring 0-10 V, rereading the ranges) are skipped.
+        /// Any exception ends the run. The error is reported, the calibrator output is opened,
+        /// and the ranges are set back to 0-10 V and reread. The disconnect prompt is skipped.
         /// </summary>
         private void autokalib()
         {
@@ -343,8 +343,28 @@ namespace Caldelio
                 allowwrite = false;
                 try { ReadAIRange(); } finally { allowwrite = true; }
             }
-            catch
+            catch (Exception ex)
             {
+                TbInfo.AppendText("Calibration error: " + ex.Message + "\r\n");
+                try
+                {
+                    if (kalibrator != null)
+                    {
+                        kalibrator.SET("OPEN", 0);
+                    }
+                    SetMaskValue(0xFFFF, 0x2222, 4);
+                    SetMaskValue(0xFFFF, 0x2222, 5);
+                    allowwrite = false;
+                    ReadAIRange();
+                }
+                catch (Exception ex2)
+                {
+                    TbInfo.AppendText("Restore after calibration error failed: " + ex2.Message + "\r\n");
+                }
+                finally
+                {
+                    allowwrite = true;
+                }
             }
         }
 
