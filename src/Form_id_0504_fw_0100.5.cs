@@ -100,11 +100,11 @@ namespace Caldelio
                     // conversion.
                     if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 0xff) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
-                        Monitor.Enter(this);
                         // Convert.ToInt64 on the string only accepts an integer, so "5.5" throws
                         // and falls to the catch block. The address is moved to the high byte: 5
                         // becomes 0x0500.
                         UInt16 value = (UInt16)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                        Monitor.Enter(this);
 
                         // Mask 0xFF00 writes only the high byte of register 28, where the shifted
                         // address sits.
@@ -143,9 +143,9 @@ namespace Caldelio
                 // the address too.
                 if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 0xff) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                 {
-                    Monitor.Enter(this);
                     // Shifted into the high byte to match mask 0xFF00: 255 becomes 0xFF00.
                     UInt16 value = (UInt16)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                    Monitor.Enter(this);
 
                     SetMaskValue(0xFF00, value, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
@@ -285,12 +285,12 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Enter)
                 {
                     // Accepted range is above -200 and up to 199.99, the same XOR rule as the
-                    // sensor correction. Parsing uses the current culture.
-                    if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200))
+                    // sensor correction. Comma or point is accepted as the decimal separator.
+                    if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= -200))
                     {
                         Monitor.Enter(this);
                         // 21.5 becomes 2150 hundredths of a degree.
-                        Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 100);
 
                         // Register 14 holds the day heating setpoint as a whole 16-bit value.
                         SetMaskValue(0xffff, value, 14);
@@ -325,10 +325,10 @@ namespace Caldelio
             try
             {
                 // Same range rule as the Enter-key path: above -200 and up to 199.99.
-                if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200))
+                if ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= -200))
                 {
                     Monitor.Enter(this);
-                    Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 100);
 
                     // Each focus change away from the box rewrites register 14, even when the text
                     // has not changed.
