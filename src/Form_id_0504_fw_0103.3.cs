@@ -1057,13 +1057,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(TbTimedelayswitch.Text) <= 255.0) & (Convert.ToDouble(TbTimedelayswitch.Text) >= 0.0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                             // The largest value fits: 255 << 8 = 0xFF00 (65280), which is within
                             // UInt16. A value such as 255.6 passes the check, but it rounds to
                             // 256, and 256 << 8 overflows UInt16, so it ends in the catch.
                             UInt16 writevaluead5 = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(TbTimedelayswitch.Text)))) << 8);
                             SetMaskValue(0xFF00, writevaluead5, 42);
                             lastvalue = TbTimedelayswitch.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
