@@ -14,7 +14,10 @@ namespace Caldelio
 	{
 		private void timeScheduleToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			RuntimeValueAttributes i;
 			Monitor.Enter(this);
+			try
+			{
 			// Each block starts where the previous one ended (53, 77, 101, 125). Entry n of
 			// m100Variables lands in SCHEDULE[start + 1 + n], so start 53 fills 54 to 77. Changing
 			// a start or count means shifting every index in that block to match.
@@ -22,7 +25,6 @@ namespace Caldelio
 			// Values are read from m100Variables only after this UpdateItem call returns. The same
 			// register-then-update order is repeated for every block.
 			mDriver.UpdateItem(mStatusItem);
-			RuntimeValueAttributes i;
 			// The attributes returned in i are overwritten by each read and never checked. A
 			// failed read still stores whatever value GetInt64 returns.
 			SCHEDULE[54] = m100Variables[0].GetInt64(default(ValueSelection), out i, ValueTransformation.RawValue);
@@ -123,7 +125,11 @@ namespace Caldelio
 			// Sorting happens only after all 84 entries are filled, so it works on the whole
 			// schedule rather than on a partial block.
 			sortprogram();
-			Monitor.Exit(this);
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 			FormTimeprogram.programtype = "HeatCool";
 			// This block is 9 wide, but only entries 3 to 8 are used below, as heating then
 			// cooling setpoints. Entries 0 to 2 are requested and ignored.
