@@ -565,6 +565,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) <= 65535.0 & Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) >= 0.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64(double) rounds to the nearest integer, with ties going
                         // to the even number. For example, 2.5 becomes 2 and 3.5 becomes 4. The
                         // same rounding applies to the tenths values in the other boxes.
@@ -573,7 +575,11 @@ namespace Caldelio
                         // lastvalue is updated only after a successful write. A later rejection
                         // then restores the last value that was actually sent.
                         this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
