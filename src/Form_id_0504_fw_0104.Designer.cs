@@ -12,10 +12,16 @@ namespace Caldelio
                     & (System.Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     ushort num = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
                     SetMaskValue(0xff00, num, 38);
                     lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
-                    System.Threading.Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -49,10 +55,16 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255) ^ (System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         ushort num = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)) << 8);
                         SetMaskValue(0xff00, num, 41);
                         lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -118,10 +130,16 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 2.55) && (System.Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         ushort num = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100);
                         SetMaskValue(0xff, num, 38);
                         lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -188,10 +206,16 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99) ^ (System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         long num = System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100);
                         SetMaskValue(0xffff, num, 36);
                         lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -327,10 +351,16 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= System.Convert.ToDouble(valuemaxreltempcorr)) ^ (System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < System.Convert.ToDouble(valueminreltempcorr)))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         long num = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
                         SetMaskValue(0xffff, num, 11);
                         lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
