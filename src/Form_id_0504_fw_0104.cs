@@ -15,6 +15,8 @@ namespace Caldelio
             // this form cannot run between the batches. The setpoint reads further down happen
             // after the lock is released.
             System.Threading.Monitor.Enter(this);
+            try
+            {
             // The schedule is read as 24 + 24 + 24 + 12 = 84 values in four batches, with the
             // first argument advancing by 24 each time (53, 77, 101, 125). Value k of a batch
             // starting at s lands in SCHEDULE[s + 1 + k], so the 84 values fill SCHEDULE[54]
@@ -127,7 +129,11 @@ namespace Caldelio
             // This runs while the lock is still held and before SCHEDULE is handed to the editor
             // below.
             sortprogram();
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             FormTimeprogram.programtype = "HeatCool";
             // Nine values are read from start 11, but only indexes 3 to 8 are used, as the six
             // setpoints.
