@@ -735,6 +735,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         UInt16 value;
                         // This conversion parses the raw text as an integer, not through the
                         // double. Text such as "3.5" passes the double range check but then throws
@@ -744,7 +746,11 @@ namespace Caldelio
                         // 1024. The mask keeps the low byte unchanged.
                         SetMaskValue(0xFF00, value, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -785,13 +791,19 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     UInt16 value;
                     // Integer-only parse, as in the Return handler. Fractional text ends in the
                     // catch block without a register write.
                     value = Convert.ToUInt16((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)) << 8);
                     SetMaskValue(0xFF00, value, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
