@@ -20,6 +20,8 @@ namespace Caldelio
             // setpoint read. The setpoint read and the editor setup run outside it.
             System.Threading.Monitor.Enter(this);
             RuntimeValueAttributes tempvalRVA;
+            try
+            {
 
             // The schedule is read in four consecutive blocks of 24, 24, 24 and 12 values, 84 in
             // all. Each block's start argument is the previous start plus 24, so the blocks follow
@@ -134,8 +136,11 @@ namespace Caldelio
 
             // Sorting runs only after all 84 entries are in place and before the lock is released.
             sortprogram();
-
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(this);
+            }
 
             Grafy.FormTimeprogram.programtype = "HeatCool";
             
