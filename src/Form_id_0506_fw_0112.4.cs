@@ -609,6 +609,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The text is parsed directly as an integer here, not through a double. A
                         // fractional entry such as 2.5 passes the range check above, then throws
                         // at this line. It ends in the catch warning instead of being rounded. For
@@ -616,8 +618,11 @@ namespace Caldelio
                         ushort valueToSend = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         SetMaskValue(0xff00, valueToSend, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
