@@ -20,6 +20,8 @@ namespace Caldelio
                         // The lock is held across the write and the update of the stored previous
                         // value, so the two change together.
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         Int64 Temperature_SetDayHeatingTemp;
                         // The value is scaled to hundredths and rounded by Convert.ToInt64 to the
                         // nearest integer, with halves going to even. For example, 21.456 becomes
@@ -33,7 +35,11 @@ namespace Caldelio
                         // The accepted text becomes the value restored by a later invalid entry.
                         // This only happens after the write call returns without throwing.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
