@@ -12,7 +12,10 @@ namespace Caldelio
             // runs, so other code locking the same instance waits until SCHEDULE[54..137] is
             // complete. Monitor is reentrant, so code on this same thread is not held back by it.
             // The setpoint reads below run after the release.
+            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes runtimeValueAttributes;
             System.Threading.Monitor.Enter(this);
+            try
+            {
 
             //first 24 registers
             CreateAndRegisterVariables100(53, 24);
@@ -20,8 +23,6 @@ namespace Caldelio
             // m100Variables holds after this call, so every block keeps this register, update,
             // read order.
             mDriver.UpdateItem(mStatusItem);
-
-            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes runtimeValueAttributes;
 
             // Each value lands at SCHEDULE[start + 1 + i], where start is the first argument of
             // CreateAndRegisterVariables100 and i is the m100Variables index. Here start is 53, so
@@ -136,8 +137,12 @@ namespace Caldelio
             // Moving it above the last block would hand it a partly filled schedule.
             sortprogram();
 
-            //Uvolní lock programu
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                //Uvolní lock programu
+                System.Threading.Monitor.Exit(this);
+            }
 
             // These FormTimeprogram members are assigned through the type name, so they are
             // static. They are all set before the editor is created below, and an editor opened by
