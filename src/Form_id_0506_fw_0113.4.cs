@@ -26,6 +26,8 @@ namespace Caldelio
                         // Locking on the form serializes register writes with any other code that
                         // locks on this instance.
                         Monitor.Enter(this);
+                        try
+                        {
                         // Scales to hundredths. For example, 21.5 becomes 2150. Convert.ToInt64
                         // rounds to the nearest integer, with ties to even, so 21.555 typed gives
                         // 2155 or 2156 depending on the double's binary value.
@@ -35,7 +37,11 @@ namespace Caldelio
                         SetMaskValue(65535, number, 14);
                         // The accepted text becomes the restore point for the next invalid entry.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
