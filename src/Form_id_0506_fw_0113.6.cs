@@ -19,6 +19,8 @@ namespace Caldelio
 					if (System.Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text) <= 255 & System.Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// The value lands in the high byte: 30 becomes 30 << 8 = 0x1E00 (7680).
 						// Convert.ToInt64 rounds to the nearest whole number, with halves going to
 						// the even one, so 12.5 is sent as 12. The 0..255 check keeps the result
@@ -29,7 +31,11 @@ namespace Caldelio
 						// Remembered so a later refused entry can be put back to this accepted
 						// text.
 						lastvalue = Tb_ControllerSettings_PresenceOffDelay.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -60,10 +66,16 @@ namespace Caldelio
 				if (System.Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text) <= 255 & System.Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					ushort masknew = Convert.ToUInt16((System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_PresenceOffDelay.Text)) << 8));
 					SetMaskValue(0xFF00, masknew, 37);
 					lastvalue = Tb_ControllerSettings_PresenceOffDelay.Text;
-					Monitor.Exit(this);
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -126,12 +138,18 @@ namespace Caldelio
 					if (System.Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255 & System.Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// Shifted into the high byte like the delay, so 5 becomes 0x0500, then
 						// written to register 42.
 						ushort masknew = Convert.ToUInt16((System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text)) << 8));
 						SetMaskValue(0xFF00, masknew, 42);
 						lastvalue = Tb_ControllerSettings_ChangeOverPeriod.Text;
-						Monitor.Exit(this);
+						}
+						finally
+						{
+							Monitor.Exit(this);
+						}
 					}
 					else
 					{
