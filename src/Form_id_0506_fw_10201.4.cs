@@ -24,7 +24,8 @@ namespace Caldelio
                         // Other code locking on this form therefore never sees a written register
                         // paired with a stale lastvalue.
                         System.Threading.Monitor.Enter(this);
-
+                        try
+                        {
                         // The value is sent as hundredths of a degree. For example, 21.5 becomes
                         // 2150 and -5.25 becomes -525. Convert.ToInt64 rounds to the nearest
                         // integer, so fractions beyond two decimals are rounded, not truncated.
@@ -38,9 +39,13 @@ namespace Caldelio
                         // Only after a successful write does the accepted text become the value to
                         // fall back to on the next invalid entry.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        // Released only after lastvalue is updated, so the write and the fallback
-                        // change together under the lock.
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            // Released only after lastvalue is updated, so the write and the fallback
+                            // change together under the lock.
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -77,12 +82,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
-
+                    try
+                    {
                     Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
                     SetMaskValue(0xffff, v, 14);
 
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -123,14 +133,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
-
+                        try
+                        {
                         Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
                         // Register 15 holds the night heating setpoint. It uses the same range and
                         // the same scaling by 100 as the day value.
                         SetMaskValue(0xffff, v, 15);
 
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -159,12 +174,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
-
+                    try
+                    {
                     Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
                     SetMaskValue(0xffff, v, 15);
 
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -235,12 +255,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
-
+                    try
+                    {
                     Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
                     SetMaskValue(0xffff, v, 16);
 
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -310,12 +335,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
-
+                    try
+                    {
                     Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
                     SetMaskValue(0xffff, v, 17);
 
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                    System.Threading.Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -350,13 +380,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
-
+                        try
+                        {
                         Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
                         // Register 18 holds the night cooling setpoint.
                         SetMaskValue(0xffff, v, 18);
 
                         lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -425,13 +460,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
-
+                        try
+                        {
                         Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
                         // Register 19 holds the setback (depression) cooling setpoint.
                         SetMaskValue(0xffff, v, 19);
 
                         lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -506,7 +546,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0.00 ^ Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
-
+                        try
+                        {
                         // The sign is flipped before sending, so the register receives a
                         // non-negative magnitude in hundredths. For example, -1.5 becomes 150 and
                         // 0 becomes 0.
@@ -516,7 +557,11 @@ namespace Caldelio
                         SetMaskValue(0xffff, v, 32);
 
                         valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -670,13 +715,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
-
+                        try
+                        {
                         Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
                         // Register 34 holds the minimum user temperature, in hundredths.
                         SetMaskValue(0xffff, v, 34);
 
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-                        System.Threading.Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
