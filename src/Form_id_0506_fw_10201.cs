@@ -12,15 +12,17 @@ namespace Caldelio
         private void timeScheduleToolStripMenuItem_Click(object sender, EventArgs e)
         {
              //ZÍSKÁNÍ ASOCIACE A UDĚLÁNÍ TABLU PRO JEDNU ŘÁDKU PROGRAMU DENNÍHO TOPENÍ
+                // The attributes returned through rva are overwritten by every read and never
+                // examined.
+                RuntimeValueAttributes rva;
                 System.Threading.Monitor.Enter(this);
+                try
+                {
                 CreateAndRegisterVariables100(53, 24);
                 // The values are read only after UpdateItem, and each block repeats the call after
                 // registering. Moving a read above it would take the slot before that block's
                 // update.
                 mDriver.UpdateItem(mStatusItem);
-                // The attributes returned through rva are overwritten by every read and never
-                // examined.
-                RuntimeValueAttributes rva;
                 // Each CreateAndRegisterVariables100 call reuses the m100Variables slots from
                 // index 0, so every block must be copied into SCHEDULE before the next call
                 // replaces them. SCHEDULE index = start + 1 + slot: here 53 + 1 + 0 = 54.
@@ -125,7 +127,11 @@ namespace Caldelio
                 // The lock is held from before the first block until after sortprogram. Block
                 // loads and the sort on SCHEDULE happen inside it; the setpoint reads below do
                 // not.
+                }
+                finally
+                {
                 System.Threading.Monitor.Exit(this);
+                }
 
                 FormTimeprogram.programtype = "HeatCool";
 
