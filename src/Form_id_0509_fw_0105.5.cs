@@ -17,6 +17,7 @@ namespace Caldelio {
                 // valuemaxreltempcorr, so whatever those boxes last stored becomes the bound here.
                 if ((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr)) ^ (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < Convert.ToDouble(valueminreltempcorr))) {
                     System.Threading.Monitor.Enter(this);
+                    try {
                     // Convert.ToInt64 on a double rounds half to even. The register holds
                     // hundredths, so 1.25 becomes 125 and -0.5 becomes -50.
                     Int64 Hodnota = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
@@ -26,7 +27,9 @@ namespace Caldelio {
                     // lastvalue is updated only after a successful write, so a later rejection
                     // restores the last value that reached the register.
                     lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                    System.Threading.Monitor.Exit(this);
+                    } finally {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 } else {
                     string hodnotasetraz = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
                     string MessageBoxcaption = "Value out of range";
