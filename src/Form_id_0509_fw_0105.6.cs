@@ -54,6 +54,8 @@ namespace Caldelio
                 if (flag)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Convert.ToInt64 rounds to the nearest whole number, and then the value moves
                     // into the high byte: 50 becomes 50 << 8 = 12800 (0x3200). A small negative
                     // entry such as -0.05 rounds to 0. The checked cast throws on anything outside
@@ -65,7 +67,11 @@ namespace Caldelio
                     // This is saved only on success, and it becomes the value restored after the
                     // next bad entry.
                     lastvalue = Cb_Outputs_ManualDigitalCool_Value.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -290,6 +296,8 @@ namespace Caldelio
                     if (flag2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The value is scaled to hundredths: 12.34 becomes 1234, and -1.5 becomes
                         // -150. Math.Round uses banker's rounding on exact midpoints.
                         long value = checked((long)Math.Round(Convert.ToDouble(TbRHCorr.Text) * 100.0));
@@ -297,7 +305,11 @@ namespace Caldelio
                         // register, and the value may be negative.
                         SetMaskValue(65535L, value, (int)(142 - 1));
                         lastvalue = TbRHCorr.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
