@@ -25,6 +25,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr)) & (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= Convert.ToDouble(valueminreltempcorr)))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // The value is scaled by 100 and rounded to the nearest whole number, with
                     // ties going to even. For example, 1.5 gives 150 and -0.25 gives -25. The
                     // result is a long, so negative corrections stay negative here.
@@ -35,7 +37,11 @@ namespace Caldelio
                     // lastvalue is updated only after the write call returns. If that call throws,
                     // the catch path shows the range message and restores the previous text.
                     lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -91,6 +97,8 @@ namespace Caldelio
                         // The write and the lastvalue update are done while holding the form's
                         // monitor, so other code locking the form sees them together.
                         Monitor.Enter(this);
+                        try
+                        {
                         // A setpoint of 21.5 becomes 2150 and one of -5.25 becomes -525. Rounding
                         // is to the nearest integer, with ties going to even.
                         long wmodbusvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
@@ -99,7 +107,11 @@ namespace Caldelio
                         // Once a write is accepted, lastvalue holds the new text. A later rejected
                         // edit restores this text rather than the value seen on entry.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -622,6 +634,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0) & (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) > -200))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Scaling by -100 sends the magnitude of the limit. For example, -1.5
                         // becomes 150 and 0 becomes 0.
                         long wmodbusvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
@@ -630,7 +644,11 @@ namespace Caldelio
                         // The accepted text becomes the new lower bound used when the correction
                         // is checked.
                         valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -714,13 +732,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) & (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // For example, 2.5 becomes 250, and the largest accepted value, 199.99,
                         // becomes 19999.
                         long wmodbusvalue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                         // The upper correction limit always goes to register 33.
                         SetMaskValue(65535, wmodbusvalue, 33);
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
