@@ -15,11 +15,11 @@ namespace Caldelio
         private void Cb_Outputs_ManualOverFan_Value_Leave(object sender, EventArgs e)
         {
             Control control = this.Cb_Outputs_ManualOverFan_Value;
-            // This path writes the level into the low byte of register 0x94, with shift 0, so 60
-            // is written as 0x003C.
-            long mask = (long) ((UInt16) 255);
-            int reg = 0x94;
-            int shift = 0;
+            // This path writes the level into the high byte of register 9, with shift 8, so 60
+            // is written as 0x3C00.
+            long mask = (long) ((UInt16) 0xFF00);
+            int reg = 9;
+            int shift = 8;
             try
             {
                 // The XOR is true only when -0.1 < x <= 100. A value such as -0.05 passes and
