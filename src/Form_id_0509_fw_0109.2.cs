@@ -16,7 +16,10 @@ namespace Caldelio
         {
             // The lock covers only the four schedule blocks and sortprogram; it is released before
             // the setpoint block at 142 is registered and read.
+            RuntimeValueAttributes stav;
             Monitor.Enter(this);
+            try
+            {
 
             // Each block fills SCHEDULE from start + 1 onward, with m100Variables indices
             // restarting at 0. This block at 53 fills SCHEDULE[54..77], and each later start
@@ -25,7 +28,6 @@ namespace Caldelio
             // UpdateItem is called after every re-registration and before the reads, so the values
             // read belong to the block just registered.
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes stav;
 
             SCHEDULE[54] = m100Variables[0].GetInt64(ValueSelection.RealTime, out stav);
             SCHEDULE[55] = m100Variables[1].GetInt64(ValueSelection.RealTime, out stav);           
@@ -129,7 +131,11 @@ namespace Caldelio
             // sortprogram runs only after all 84 entries are filled, and still inside the lock, so
             // it sees the whole schedule and not a partly loaded one.
             sortprogram();
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
 
             // The editor's inputs are static fields of FormTimeprogram, all assigned here before
             // the instance is created at 163.
