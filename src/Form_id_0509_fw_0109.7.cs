@@ -21,6 +21,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr) ^ Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < Convert.ToDouble(valueminreltempcorr))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
               // The value is scaled by 100 and rounded to a whole number, so 2.5 is written as
               // 250. Convert.ToInt64 rounds halves to the even neighbour, so 0.125 * 100 = 12.5
               // becomes 12.
@@ -32,7 +34,11 @@ namespace Caldelio
                     // lastvalue is updated only after a successful write, so a later rejection
                     // restores the last value that was sent to the controller.
                     lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -81,12 +87,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
               long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
                         // Day heating setpoint goes to register 14. The Leave handler must use the
                         // same register.
                         SetMaskValue(0xFFFF, value, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -507,6 +519,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0.0 ^ Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
               // The sign is flipped here, so the register receives the magnitude. Example: -1.5 is
               // written as 150.
               long value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
@@ -515,7 +529,11 @@ namespace Caldelio
                         // Storing the accepted text here moves the lower bound of the correction
                         // check at once.
                         valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
