@@ -13,9 +13,9 @@ namespace Caldelio
         private void Cb_Outputs_ManualOverFan_Value_Leave(object sender, System.EventArgs e)
         {
             TextBox control = Cb_Outputs_ManualOverFan_Value;
-            int mask = 0x00ff;
-            int reg = 148;
-            int shift = 00;
+            int mask = 0xff00;
+            int reg = 9;
+            int shift = 08;
             try
             {
                 // The lower bound of -0.1 lets entries such as -0.05 through; Convert.ToInt64
@@ -23,8 +23,8 @@ namespace Caldelio
                 if ((double.Parse(control.Text) <= 100) & (double.Parse(control.Text) > -0.1))
                 {
                     // Convert.ToInt64 rounds to the nearest integer, with ties going to the even
-                    // one: 99.6 becomes 100 and 50.5 becomes 50. With shift 0 the value stays in
-                    // the low byte selected by mask 0x00ff.
+                    // one: 99.6 becomes 100 and 50.5 becomes 50. With shift 8 the value moves into
+                    // the high byte selected by mask 0xff00.
                     ushort val = (ushort)((Convert.ToInt64(double.Parse(control.Text)) << shift));
                     SetMaskValue(mask, val, reg);
                     // lastvalue is one field shared by every box on the form. A later rejected
