@@ -19,6 +19,8 @@ namespace Caldelio
             // read. Other code locking the same form cannot change its contents between a register
             // call and the reads that follow.
             System.Threading.Monitor.Enter(this);
+            try
+            {
 
             CreateAndRegisterVariables100(53, 24);
 
@@ -149,8 +151,11 @@ namespace Caldelio
             // Runs only after all 84 entries are in place, and before SCHEDULE is handed to the
             // editor.
             sortprogram();
-
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
 
             Grafy.FormTimeprogram.programtype = "HeatCool";
 
