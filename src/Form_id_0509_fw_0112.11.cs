@@ -186,10 +186,9 @@ namespace Caldelio
                 // Leaving the box uses the same XOR window as the Return path.
                 if ((Convert.ToDouble(box.Text) <= 100.0) ^ (Convert.ToDouble(box.Text) <= -0.1))
                 {
-                    // Unlike the Return path, leaving the box writes the low byte of register
-                    // 0x94, not the high byte of register 9.
-                    ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(box.Text)) << 0);
-                    this.SetMaskValue(0xffL, (long) num, 0x94);
+                    // Like the Return path, leaving the box writes the high byte of register 9.
+                    ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(box.Text)) << 8);
+                    this.SetMaskValue(0xff00L, (long) num, 9);
                     this.lastvalue = box.Text;
                 }
                 else
