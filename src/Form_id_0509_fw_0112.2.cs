@@ -14,6 +14,8 @@ namespace Caldelio
             // Holding the lock on this form across all four batches and the sort keeps other code
             // that locks on the form from seeing SCHEDULE half loaded or unsorted.
             Monitor.Enter(this);
+            try
+            {
             // The schedule is fetched in four batches. Each start register equals the previous
             // start plus its count (53+24=77, 77+24=101, 101+24=125). Values land at
             // SCHEDULE[start + 1 + i], so start 53 fills SCHEDULE[54] through SCHEDULE[77].
@@ -122,8 +124,12 @@ namespace Caldelio
             // sortprogram runs only once all 84 entries are in place and while the lock is still
             // held.
             sortprogram();
-            // Only the schedule is guarded. The set-point reads below run outside the lock.
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                // Only the schedule is guarded. The set-point reads below run outside the lock.
+                Monitor.Exit(this);
+            }
 
             ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes flags2;
 
