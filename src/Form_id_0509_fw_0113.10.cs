@@ -150,15 +150,15 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// On leaving the box, the fan value is written to the low byte of register 148. Enter and
-        /// the checkbox write the high byte of register 9 instead.
+        /// On leaving the box, the fan value is written to the high byte of register 9, the same
+        /// place Enter and the checkbox write it.
         /// </summary>
         private void Cb_Outputs_ManualOverFan_Value_Leave(object sender, EventArgs e)
         {
             System.Windows.Forms.Control theSender = (System.Windows.Forms.TextBox)Cb_Outputs_ManualOverFan_Value;
-            long mask = 0x00FF;
-            int reg = 148;
-            int posbits = 0;
+            long mask = 0xFF00;
+            int reg = 9;
+            int posbits = 8;
 
             try
             {
