@@ -15,15 +15,15 @@ namespace Caldelio
         {
             try
             {
-                // The accepted range is 0 to 25.5. The value is parsed with the current culture,
-                // so the decimal separator must match the system's culture or the parse throws and
-                // the catch below restores the old text.
-                if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) >= 0))
+                // The accepted range is 0 to 25.5. A comma or a period is accepted as the decimal
+                // separator; text that does not parse throws and the catch below restores the old
+                // text.
+                if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0))
                 {
                     Monitor.Enter(this);
                     // Stored in tenths, rounded to the nearest whole. For example, 12.3 becomes
                     // 123 and 25.5 becomes 255, which is the largest value that fits the low byte.
-                    ushort value = Convert.ToUInt16((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10));
+                    ushort value = Convert.ToUInt16((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10));
                     // Only the low byte of register 43 is replaced. The high byte of the same
                     // register holds the super long push time.
                     SetMaskValue(0xFF, value, 43);
@@ -114,10 +114,10 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0))
                 {
                     Monitor.Enter(this);
-                    ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10) << 8);
+                    ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10) << 8);
                     SetMaskValue(0xFF00, value, 43);
                     lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);
@@ -669,12 +669,18 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // For example, 4 << 8 gives 0x0400 and 255 << 8 gives 0xFF00. Both fit in
                         // a ushort.
                         ushort value = Convert.ToUInt16(Convert.ToInt16(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         SetMaskValue(0xFF00, value, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
