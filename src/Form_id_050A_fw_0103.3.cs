@@ -82,7 +82,7 @@ namespace Caldelio
             locvalue = m100Variables[0].GetInt64(ValueSelection.ReadValue, out _, ValueTransformation.RawValue);
 
             // DO1 control
-			if ((locvalue & 0x0L) == 0)
+			if ((locvalue & 0x1L) == 0)
 				Rb_ControllerSettings_DO1control_Manual.Checked = true;
 			else if ((locvalue & 0x4) > 0)
 				Rb_ControllerSettings_DO1control_ManualHeatOutput.Checked = true;
