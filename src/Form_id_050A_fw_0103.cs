@@ -26,14 +26,16 @@ namespace Caldelio
         {
             // The lock covers only the schedule batches and sortprogram. It is released before the
             // setpoint batch, so those reads and the editor setup run outside it.
+            RuntimeValueAttributes mStateSignum;
             Monitor.Enter(this);
+            try
+            {
             // Every batch keeps the same order: register a window of variables, refresh it with
             // UpdateItem, then copy m100Variables into SCHEDULE. The slot is the first argument
             // plus one plus the variable index, so start 53 with index 0 lands in SCHEDULE[54] and
             // index 23 in SCHEDULE[77].
             CreateAndRegisterVariables100(53, 24);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes mStateSignum;
             SCHEDULE[54] = m100Variables[0].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
             SCHEDULE[55] = m100Variables[1].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
             SCHEDULE[56] = m100Variables[2].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
@@ -137,7 +139,11 @@ namespace Caldelio
 
             // Runs only after all 84 slots are filled and while the lock is still held.
             this.sortprogram();
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             Grafy.FormTimeprogram.programtype = "HeatCool";
             // This window holds 9 variables, of which only indices 3 to 8 are read. They are the
             // heating comfort, pre-comfort and economy setpoints followed by the cooling ones in
