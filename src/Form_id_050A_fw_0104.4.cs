@@ -386,6 +386,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Tenths of a second are stored as an integer, so 0 to 25.5 maps to 0 to
                         // 255 and fits the low byte. For example, 12.3 becomes 123.
                         // Convert.ToInt64 rounds to the nearest integer, with ties going to the
@@ -394,7 +396,11 @@ namespace Caldelio
                         // Mask 0xff limits the write to the low byte of register 41.
                         SetMaskValue(0xff, value, 41);
                         lastvalue = Tb_ControllerSettings_ShowTime.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
