@@ -20,12 +20,14 @@ namespace Caldelio
             // The lock on this form covers the four block reads and sortprogram. It is released
             // before the setpoints are read.
             System.Threading.Monitor.Enter(obj1);
+            RuntimeValueAttributes attributes1;
+            try
+            {
             // Reads 0x18 (24) values from the block starting at 0x35. Value i of this block goes
             // to SCHEDULE[0x36 + i], one above the block start, so m100Variables[0] lands in
             // SCHEDULE[0x36] and m100Variables[0x17] in SCHEDULE[0x4d].
             CreateAndRegisterVariables100(0x35, 0x18);
             this.mDriver.UpdateItem(this.mStatusItem);
-            RuntimeValueAttributes attributes1;
             // Each value is read only after UpdateItem for its block has run. Moving these reads
             // above the update would take values from before that update.
             SCHEDULE[0x36] = this.m100Variables[0].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
@@ -129,7 +131,11 @@ namespace Caldelio
             this.sortprogram();
             // The lock is released before the setpoint reads, so those reads and the editor setup
             // run without it.
-            System.Threading.Monitor.Exit(obj1);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(obj1);
+            }
             Grafy.FormTimeprogram.programtype = "HeatCool";
             // Reads a block of 9 values starting at 11. Only indices 3 to 8 are used below, as the
             // six setpoints.
