@@ -19,6 +19,8 @@ namespace Caldelio
                     // updated, so no other path that locks the form can interleave with this pair
                     // of steps.
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     
                     // The step goes into the high byte of the word. For example, 30 becomes 30 <<
                     // 8 = 0x1E00 = 7680. Convert.ToInt64 rounds a fractional entry to the nearest
@@ -32,7 +34,11 @@ namespace Caldelio
                     // Az utolsó érvényes érték lementése.
                     lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -85,6 +91,8 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255) ^ (System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The value is placed in the high byte of register 41. For example, 10
                         // becomes 0x0A00.
@@ -94,7 +102,11 @@ namespace Caldelio
                         // Az utolsó érvényes érték lementése.
                         lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -297,6 +309,8 @@ namespace Caldelio
                     if (((System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99) ^ (System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200)))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The value is scaled to hundredths and kept signed as a long. For
                         // example, 12.34 becomes 1234 and -1.5 becomes -150. The full 16-bit mask
@@ -307,7 +321,11 @@ namespace Caldelio
                         // Az utolsó érvényes érték lementése.
                         lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -515,6 +533,8 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= System.Convert.ToDouble(valuemaxreltempcorr)) ^ (System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < System.Convert.ToDouble(valueminreltempcorr)))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The correction is sent in hundredths. For example, -2.5 becomes -250,
                         // written with mask 0xFFFF to register 11.
@@ -524,7 +544,11 @@ namespace Caldelio
                         // Az utolsó érvényes érték lementése.
                         lastvalue = Tb_Temperature_SetTempCorrection.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -618,6 +642,8 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The setpoint is sent in hundredths. For example, 21.5 becomes 2150,
                         // written with mask 0xFFFF to register 14.
@@ -627,7 +653,11 @@ namespace Caldelio
                         // Az utolsó érvényes érték lementése.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
