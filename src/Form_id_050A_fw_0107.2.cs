@@ -22,6 +22,8 @@ namespace Caldelio
             System.Threading.Monitor.Enter(this);
 
             RuntimeValueAttributes RVA0;
+            try
+            {
             // The SCHEDULE index is always the block start plus one plus the slot. After
             // CreateAndRegisterVariables100(53, 24), m100Variables[0] goes to SCHEDULE[54] and
             // m100Variables[23] to SCHEDULE[77]. The later blocks keep that shift, so start 77
@@ -137,7 +139,11 @@ namespace Caldelio
             // The sort runs before the lock is released and before SCHEDULE is handed to the
             // editor, so the editor receives the schedule only in sorted order.
             sortprogram();
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
 
             // The editor gets its inputs through static fields of Grafy.FormTimeprogram, not
             // through its constructor. All of them are set before the form is created, and each
