@@ -33,6 +33,8 @@ namespace Caldelio
                         // The lock on the form is held around the register write and the update of
                         // lastvalue.
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The value is rounded to a whole number and moved into the high byte. For
                         // example, 12 gives 12 << 8 = 3072 (0x0C00), and 255 gives 0xFF00, which
@@ -46,7 +48,11 @@ namespace Caldelio
                         // restored to.
                         lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
