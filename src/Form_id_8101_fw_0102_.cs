@@ -256,8 +256,14 @@ namespace Caldelio
 				// handler in this file checks it, so the refill doesn't write its own values back
 				// to the module.
 				allowwrite = false;
-				readnastaveni();
-				allowwrite = true;
+				try
+				{
+					readnastaveni();
+				}
+				finally
+				{
+					allowwrite = true;
+				}
 
 				if (CbAnalogOutputsTest.Checked)
 				{
