@@ -18,6 +18,8 @@ namespace Caldelio
             // The lock is taken on the form itself, so any other code that locks this form waits
             // until this settings read is done.
             Monitor.Enter(this);
+            try
+            {
 
             RuntimeValueAttributes attributes;
 
@@ -213,6 +215,11 @@ namespace Caldelio
             CbAO1.Text = String.Format("{0:F2}", ((double)longValue * 0.002442002442002442));
             longValue = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Scaled);
             CbAO2.Text = String.Format("{0:F2}", ((double)longValue * 0.002442002442002442));
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
 
         }
 
