@@ -673,6 +673,8 @@ namespace Caldelio
                         // The lock is held around the shared longvalue and lastvalue while the
                         // output is written.
                         Monitor.Enter(this);
+                        try
+                        {
                         // Converts volts to DAC counts, about 409.5 counts per volt, truncated.
                         // Dividing by 10/4095/100000 and then integer-dividing by 100000 gives
                         // 10.00 -> 4095 (0xfff) and 5 -> 2047. A negative entry makes
@@ -680,7 +682,11 @@ namespace Caldelio
                         longvalue = Convert.ToInt64((Convert.ToDouble(CbAO1.Text)) / (10.0 / 4095 / 100000)) / 100000;
                         SetMaskValue(0xffff, Convert.ToUInt16(longvalue), 9);
                         lastvalue = CbAO1.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -705,11 +711,17 @@ namespace Caldelio
                 if (Convert.ToDouble(CbAO1.Text) <= 10)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Same volts-to-counts scaling as in CbAO1_KeyDown: 10.00 -> 4095.
                     longvalue = Convert.ToInt64((Convert.ToDouble(CbAO1.Text)) / (10.0 / 4095 / 100000)) / 100000;
                     SetMaskValue(0xffff, Convert.ToUInt16(longvalue), 9);
                     lastvalue = CbAO1.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -735,11 +747,17 @@ namespace Caldelio
                     if (Convert.ToDouble(CbAO1.Text) <= 10)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Same scaling: 10.00 -> 4095, 2.5 -> 1023.
                         longvalue = Convert.ToInt64((Convert.ToDouble(CbAO1.Text)) / (10.0 / 4095 / 100000)) / 100000;
                         SetMaskValue(0xffff, Convert.ToUInt16(longvalue), 9);
                         lastvalue = CbAO1.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -766,11 +784,17 @@ namespace Caldelio
                     if (Convert.ToDouble(CbAO2.Text) <= 10)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Same scaling, written to register 10 for the second output.
                         longvalue = Convert.ToInt64((Convert.ToDouble(CbAO2.Text)) / (10.0 / 4095 / 100000)) / 100000;
                         SetMaskValue(0xffff, Convert.ToUInt16(longvalue), 10);
                         lastvalue = CbAO2.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -795,10 +819,16 @@ namespace Caldelio
                 if (Convert.ToDouble(CbAO2.Text) <= 10)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     longvalue = Convert.ToInt64((Convert.ToDouble(CbAO2.Text)) / (10.0 / 4095 / 100000)) / 100000;
                     SetMaskValue(0xffff, Convert.ToUInt16(longvalue), 10);
                     lastvalue = CbAO2.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -824,10 +854,16 @@ namespace Caldelio
                     if (Convert.ToDouble(CbAO2.Text) <= 10)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         longvalue = Convert.ToInt64((Convert.ToDouble(CbAO2.Text)) / (10.0 / 4095 / 100000)) / 100000;
                         SetMaskValue(0xffff, Convert.ToUInt16(longvalue), 10);
                         lastvalue = CbAO2.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
