@@ -30,6 +30,8 @@ namespace Caldelio
                 // The whole read runs while holding this form's monitor, so other code that locks
                 // the form waits until the settings have been read.
                 Monitor.Enter(this);
+                try
+                {
 
                 // Registers the eight consecutive registers starting at rlatchstate and refreshes
                 // them in one update. Indices 0 to 7 of m100Variables below refer to these
@@ -222,6 +224,11 @@ namespace Caldelio
 
                 longvalue1 = m100Variables[1].GetInt64(ValueSelection.Primary, out attributes, ValueTransformation.User);
                 CbAO2.Text = String.Format("{0:F2}", (longvalue1 * 0.002442002442002442));
+                }
+                finally
+                {
+                    Monitor.Exit(this);
+                }
             }
         }
         
