@@ -40,6 +40,10 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+                // A negative maximum external temperature in the range is written.
+                w.Get<TextBox>("Tb_Temperature_MaxExternalTemp").Text = "-5";
+                w.Raise("Tb_Temperature_MaxExternalTemp", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 30..30 = 0xFE0C"));
             }
         }
     }

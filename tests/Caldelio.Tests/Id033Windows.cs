@@ -48,6 +48,10 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+                // A negative maximum external temperature in the range is written.
+                w.Get<TextBox>("Tb_Temperature_MaxExternalTemp").Text = "-5";
+                w.Raise("Tb_Temperature_MaxExternalTemp", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 30..30 = 0xFE0C"));
             }
         }
 
@@ -141,6 +145,14 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
                 w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 6553,5)"));
+                // A negative setpoint in the range is written as 16-bit two's complement, and
+                // entering the outside temperature box keeps its text.
+                w.Get<TextBox>("Tb_Temperature_SetDayCoolingTemp").Text = "-5";
+                w.Raise("Tb_Temperature_SetDayCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 17..17 = 0xFE0C"));
+                w.Get<TextBox>("TbOutsideTemp").Text = "12";
+                w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
+                Assert.Equal("12", w.Get<TextBox>("TbOutsideTemp").Text);
             }
         }
     }
