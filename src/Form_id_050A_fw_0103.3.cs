@@ -90,7 +90,7 @@ namespace Caldelio
 				Rb_ControllerSettings_DO1control_HeatOutput.Checked = true;
 
             // DO2 control
-			if ((locvalue & 0x1) == 0)
+			if ((locvalue & 0x2) == 0)
 				Rb_ControllerSettings_DO2control_Manual.Checked = true;
 			else if ((locvalue & 0x8) > 0)
 				Rb_ControllerSettings_DO2control_ManualCoolOutput.Checked = true;
