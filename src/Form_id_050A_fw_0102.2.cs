@@ -1349,10 +1349,10 @@ namespace Caldelio
                 {
                     // The same 0–25.5 range applies as for the show time. The value goes in tenths
                     // into the low byte of register 43.
-                    if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0))
                     {
                         Monitor.Enter(this);
-                        UInt16 data = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10);
+                        UInt16 data = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10);
                         SetMaskValue(0xFF, data, 43);
                         lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                         Monitor.Exit(this);

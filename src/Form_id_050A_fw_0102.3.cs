@@ -72,13 +72,13 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0))
                     {
                         Monitor.Enter(this);
                         // The value is scaled to tenths and then shifted into the high byte. For
                         // example, 12.3 becomes 123, and 123 << 8 gives 0x7B00. The largest value,
                         // 25.5, gives 0xFF00.
-                        ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10) << 8);
+                        ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10) << 8);
                         // The mask 0xFF00 keeps the long push time in the low byte of register 43.
                         SetMaskValue(0xFF00, value, 43);
                         lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;

@@ -641,14 +641,14 @@ namespace Caldelio
             {
             if (e.KeyCode == Keys.Return)
             {
-                if (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) <= 25.5
-                    & Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) >= 0)
+                if (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5
+                    & Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     // The low byte of register 43 holds the long push time in tenths. The range
                     // check caps it at 25.5, so the value never goes past 255 and never reaches
                     // the super long push time in the high byte. For example, 1.2 gives 12.
-                    ushort value = (ushort)Convert.ToUInt16(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10);
+                    ushort value = (ushort)Convert.ToUInt16(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10);
                     this.SetMaskValue(255, value, 43);
                     this.lastvalue = this.Tb_ControllerSettings_LongPushTime.Text;
 
@@ -656,8 +656,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    // The range text uses a comma, but this box parses with the current culture.
-                    // Whether "25,5" is accepted depends on the system setting.
+                    // The range text uses a comma; the comma is turned into a dot before the
+                    // invariant parse, so "25,5" and "25.5" both read as 25.5.
                     System.Windows.Forms.DialogResult dlgRes = System.Windows.Forms.MessageBox.Show("Only number (0 -> 25,5)", "Long push time", System.Windows.Forms.MessageBoxButtons.OK);
                     this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
                 }
@@ -674,13 +674,13 @@ namespace Caldelio
         {
             try
             {
-            if (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) <= 25.5
-                & Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) >= 0)
+            if (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5
+                & Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0)
             {
                 System.Threading.Monitor.Enter(this);
                 // Same low-byte scaling as the Return path: 0 to 25.5 becomes 0 to 255. The 255
                 // mask keeps the high byte, which holds the super long push time.
-                ushort value = (ushort)Convert.ToUInt16(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10);
+                ushort value = (ushort)Convert.ToUInt16(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10);
                 this.SetMaskValue(255, value, 43);
                 this.lastvalue = this.Tb_ControllerSettings_LongPushTime.Text;
 
@@ -712,15 +712,15 @@ namespace Caldelio
             {
                 // Same 0 to 25.5 limit as the long push time, so the value fits in the one byte
                 // the shift moves up.
-                if (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5
-                    & Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) >= 0)
+                if (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5
+                    & Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
                     // The value is scaled by ten and then moved into the high byte, so it shares
                     // register 43 with the long push time in the low byte. The 0xFF00 mask leaves
                     // that low byte untouched. For example, 2.5 gives 25, and 25 << 8 gives 6400
                     // (0x1900).
-                    ushort value = (ushort)(Convert.ToUInt16(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10) << 8);
+                    ushort value = (ushort)(Convert.ToUInt16(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10) << 8);
                     this.SetMaskValue(0xFF00, value, 43);
                     this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
 
@@ -744,13 +744,13 @@ namespace Caldelio
         {
             try
             {
-            if (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5
-                & Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) >= 0)
+            if (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5
+                & Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0)
             {
                 System.Threading.Monitor.Enter(this);
                 // Same high-byte packing as the Return path. 2.5 gives 25 << 8 = 6400, and the low
                 // byte, which holds the long push time, is left unchanged.
-                ushort value = (ushort)(Convert.ToUInt16(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10) << 8);
+                ushort value = (ushort)(Convert.ToUInt16(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10) << 8);
                 this.SetMaskValue(0xFF00, value, 43);
                 this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
 

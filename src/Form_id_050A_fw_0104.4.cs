@@ -477,10 +477,10 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
                     {
                         Monitor.Enter(this);
-                        ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10));
+                        ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 10));
                         // Mask 0xff keeps the super long push time in the high byte unchanged.
                         SetMaskValue(0xff, value, 43);
                         lastvalue = Tb_ControllerSettings_LongPushTime.Text;
@@ -512,10 +512,10 @@ namespace Caldelio
         {
             try 
             {
-                if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
                 {
                     Monitor.Enter(this);
-                    ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10));
+                    ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 10));
                     SetMaskValue(0xff, value, 43);
                     lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                     Monitor.Exit(this);
@@ -552,12 +552,12 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
                     {
                         Monitor.Enter(this);
                         // The scaled value is shifted into the high byte. For example, 1.5 gives
                         // 15 << 8 = 3840 (0x0F00), and 25.5 gives 255 << 8 = 65280.
-                        ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10) << 8);
+                        ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 10) << 8);
                         // Mask 0xff00 leaves the long push time in the low byte unchanged.
                         SetMaskValue(0xff00, value, 43);
                         lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
@@ -589,11 +589,11 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
                 {
                     Monitor.Enter(this);
                     // Same shift into the high byte as the Return path.
-                    ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10) << 8);
+                    ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 10) << 8);
                     SetMaskValue(0xff00, value, 43);
                     lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);

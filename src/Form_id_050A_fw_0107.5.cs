@@ -745,13 +745,13 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) <= 25.5 && Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) >= 0)
+                    if (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5 && Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0)
                     {
                         Monitor.Enter(this);
                         // The long push time goes into the low byte of register 43 and the super
                         // long push time into the high byte. Mask 0x00FF keeps the high byte
                         // unchanged. For example, 1.5 gives 15, which is 0x000F.
-                        UInt16 val_s = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10));
+                        UInt16 val_s = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10));
                         SetMaskValue(0x00FF, val_s, 43);
                         lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                         Monitor.Exit(this);
@@ -775,10 +775,10 @@ namespace Caldelio
             try
             {
                 // This applies the same low-byte rule as the KeyDown handler.
-                if (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) <= 25.5 && Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) >= 0)
+                if (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5 && Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0)
                 {
                     Monitor.Enter(this);
-                    UInt16 val_s = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10));
+                    UInt16 val_s = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10));
                     SetMaskValue(0x00FF, val_s, 43);
                     lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                     Monitor.Exit(this);
@@ -807,14 +807,14 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5 && Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0)
+                    if (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5 && Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0)
                     {
                         Monitor.Enter(this);
                         // The value in tenths is shifted into the high byte, so 25.5 gives 255,
                         // which becomes 0xFF00. The range check keeps it at 255 or less, so the
                         // shifted value still fits in UInt16 and the low byte, the long push time,
                         // is untouched.
-                        UInt16 val_s = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10) << 8);
+                        UInt16 val_s = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10) << 8);
                         SetMaskValue(0xFF00, val_s, 43);
                         lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
                         Monitor.Exit(this);
@@ -837,13 +837,13 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5 && Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0)
+                if (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 25.5 && Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0)
                 {
                     Monitor.Enter(this);
                     // This is the same high-byte packing as on Enter. Register 43 holds the long
                     // push time in bits 0..7 and this value in bits 8..15, so each of the two
                     // fields must write only its own mask.
-                    UInt16 val_s = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10) << 8);
+                    UInt16 val_s = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10) << 8);
                     SetMaskValue(0xFF00, val_s, 43);
                     lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);
@@ -872,8 +872,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Only this field and its Leave handler normalise the decimal separator. The
-                    // ShowTime and push time fields parse with the current culture, so they accept
+                    // This field, its Leave handler and the push time fields normalise the decimal
+                    // separator. The ShowTime field parses with the current culture, so it accepts
                     // a comma or a dot depending on the locale.
                     if (Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 6553.5 && Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace (",", "."), System.Globalization.CultureInfo.InvariantCulture) >= 0)
                     {
