@@ -196,6 +196,13 @@ namespace Caldelio.Tests
         public void Form_id_050A_fw_0102_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:050A:0066", 4, "21.50");
+            // A comma decimal, as the message "0 -> 25,5" shows, writes tenths: 2,5 is 25.
+            using (ModuleWindow w = new ModuleWindow("5:050A:0066"))
+            {
+                w.Get<TextBox>("Tb_ControllerSettings_LongPushTime").Text = "2,5";
+                w.Raise("Tb_ControllerSettings_LongPushTime", "Leave", EventArgs.Empty);
+                Assert.True(Written(w, "write 43..43 = 0x0019"));
+            }
         }
 
         [Fact]
@@ -224,6 +231,15 @@ namespace Caldelio.Tests
                 Assert.True(day.Checked);
                 Assert.True(w.Get<CheckBox>("Chb_EditModes_NightTemp").Checked);
                 Assert.False(w.Get<CheckBox>("Chb_EditModes_TempCorrection").Checked);
+            }
+            // The outputs page shows register 140: 5 is DO1 manual heat output (bits 0 and 2)
+            // and DO2 manual (bit 1 clear).
+            using (ModuleWindow w = new ModuleWindow("5:050A:0067", "5:140=5"))
+            {
+                w.Get<TabControl>("tabControl1").SelectedIndex = 6;
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_DO1control_ManualHeatOutput").Checked);
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_DO2control_Manual").Checked);
             }
         }
 
