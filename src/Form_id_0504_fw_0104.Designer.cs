@@ -424,10 +424,10 @@ namespace Caldelio
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if ((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200))
+                    if ((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99) ^ (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200))
                     {
                         System.Threading.Monitor.Enter(this);
-                        long num = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        long num = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100);
                         SetMaskValue(0xffff, num, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         System.Threading.Monitor.Exit(this);
@@ -456,10 +456,10 @@ namespace Caldelio
         {
             try
             {
-                if ((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200))
+                if ((System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99) ^ (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    long num = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    long num = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100);
                     SetMaskValue(0xffff, num, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);

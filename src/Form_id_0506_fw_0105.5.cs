@@ -26,7 +26,7 @@ namespace Caldelio
 					// true, so the XOR holds; at -200 or below both tests are true and the XOR
 					// fails. For example, 21.5 passes, 250 fails the first test, and -200 fails
 					// because both tests are true.
-					if (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
+					if (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200)
 					{
 						// The device write and the update of the restore value run while holding a
 						// lock on the form.
@@ -34,7 +34,7 @@ namespace Caldelio
 						// Scales to hundredths for the register, so 21.5 becomes 2150 and -5.25
 						// becomes -525. Convert.ToInt64 rounds halves to even, so 0.125 becomes
 						// 12.5 and then 12.
-						long val = System.Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+						long val = System.Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100);
 						// UInt16.MaxValue is 65535, the same mask the other setpoint writes use.
 						// Register 14 holds the day heating setpoint.
 						SetMaskValue(UInt16.MaxValue, val, 14);
@@ -45,8 +45,8 @@ namespace Caldelio
 					}
 					else
 					{			
-						// The dialog text shows the range with a decimal comma, while parsing
-						// follows the current culture's separator.
+						// The dialog text shows the range with a decimal comma, and parsing
+						// takes a comma or a point.
 						String Message = "Only number (-199,99 -> +199,99)";
 						String Error = "Only number (-199,99 -> +199,99)";
 						System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
@@ -77,10 +77,10 @@ namespace Caldelio
 		{
 			try
 			{
-				if (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
+				if (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99 ^ Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200)
 				{
 					Monitor.Enter(this);
-					long val = System.Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+					long val = System.Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100);
 					SetMaskValue(65535, val, 14);
 					this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
 					Monitor.Exit(this);

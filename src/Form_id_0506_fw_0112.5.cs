@@ -15,7 +15,7 @@ namespace Caldelio
                     // The XOR accepts a value only when it is at most 199.99 and greater than
                     // -200. So -199.995 passes, while -200 and 200 are refused. The same test is
                     // repeated in every setpoint handler below.
-                    if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
+                    if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200)
                     {
                         // The lock is held across the write and the update of the stored previous
                         // value, so the two change together.
@@ -27,7 +27,7 @@ namespace Caldelio
                         // nearest integer, with halves going to even. For example, 21.456 becomes
                         // 2145.6, which is written as 2146. Text that does not parse, including an
                         // empty box, throws here or in the test above and ends in the catch block.
-                        Temperature_SetDayHeatingTemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
+                        Temperature_SetDayHeatingTemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture)) * 100);
                         // The third argument picks the controller parameter for this field. The
                         // KeyDown and Leave handlers of one field must pass the same number, and
                         // each field uses its own.
@@ -72,13 +72,13 @@ namespace Caldelio
             try
             {
                 // The accepted range is (-200, 199.99], the same as the Return handler.
-                if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
+                if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200)
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 Temperature_SetDayHeatingTemp;
-                    // The value is parsed with the current culture. The messages show a comma
-                    // decimal separator, so text must match the Windows regional setting to parse.
-                    Temperature_SetDayHeatingTemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
+                    // The messages show a comma decimal separator; a comma or a point is taken
+                    // as the decimal separator.
+                    Temperature_SetDayHeatingTemp = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture)) * 100);
                     SetMaskValue(65535L, Temperature_SetDayHeatingTemp, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);

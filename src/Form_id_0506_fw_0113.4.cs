@@ -21,7 +21,7 @@ namespace Caldelio
                     // The XOR accepts a value only when exactly one comparison holds, so the
                     // accepted range is above -200 and at most 199.99. For example, 21.5 passes,
                     // -200 fails both tests' XOR (both true), and 250 fails (both false).
-                    if (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= (double)(-200))
+                    if (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)(-200))
                     {
                         // Locking on the form serializes register writes with any other code that
                         // locks on this instance.
@@ -31,7 +31,7 @@ namespace Caldelio
                         // Scales to hundredths. For example, 21.5 becomes 2150. Convert.ToInt64
                         // rounds to the nearest integer, with ties to even, so 21.555 typed gives
                         // 2155 or 2156 depending on the double's binary value.
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100.0);
+                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture)*100.0);
                         // 65535 has all low 16 bits set. The third argument selects the register,
                         // and each setpoint uses its own number: 14 is day heating.
                         SetMaskValue(65535, number, 14);
@@ -45,8 +45,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        // The warning text shows commas as decimal separators, whatever the
-                        // culture used for parsing.
+                        // The warning text shows commas as decimal separators, which the parse
+                        // takes as well as points.
                         System.Windows.Forms.DialogResult msgres = System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
                         // Invalid input is discarded by putting back the last accepted text.
                         Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
@@ -74,10 +74,10 @@ namespace Caldelio
             {
                 // The accepted range is above -200 and at most 199.99. The exclusive lower edge is
                 // -200, not -199.99, so -199.995 is accepted.
-                if (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= (double)(-200))
+                if (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)(-200))
                 {
                     Monitor.Enter(this);
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
+                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100.0);
                     SetMaskValue(65535, number, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     Monitor.Exit(this);

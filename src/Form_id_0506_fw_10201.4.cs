@@ -18,7 +18,7 @@ namespace Caldelio
                     // at or below -200 make both sides true and are rejected, and values above
                     // 199.99 make both sides false. For example, -199.995 passes but -200 does
                     // not.
-                    if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.00)
+                    if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200.00)
                     {
                         // The lock on the form is held around the write and the fallback update.
                         // Other code locking on this form therefore never sees a written register
@@ -29,7 +29,7 @@ namespace Caldelio
                         // The value is sent as hundredths of a degree. For example, 21.5 becomes
                         // 2150 and -5.25 becomes -525. Convert.ToInt64 rounds to the nearest
                         // integer, so fractions beyond two decimals are rounded, not truncated.
-                        Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100);
                         // Register 14 holds the day heating setpoint. The night, setback, cooling
                         // and limit fields below use registers 15 to 19 and 32 to 34. SetMaskValue
                         // is called with a 0xffff mask, so the scaled value has to fit in 16 bits.
@@ -79,12 +79,12 @@ namespace Caldelio
         {
             try
             {
-                if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200.00)
+                if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
                     try
                     {
-                    Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100);
                     SetMaskValue(0xffff, v, 14);
 
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
