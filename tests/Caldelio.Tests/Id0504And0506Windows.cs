@@ -46,6 +46,10 @@ namespace Caldelio.Tests
                 day.Text = "22.5";
                 w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
                 Assert.True(Written(w, "write 14..14 = 0x08CA"));
+                // The decimal comma that the messages show: 1,5 degrees gives 150.
+                day.Text = "1,5";
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
+                Assert.True(Written(w, "write 14..14 = 0x0096"));
                 day.Text = "250";
                 w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
                 Application.DoEvents();
