@@ -556,8 +556,8 @@ namespace Caldelio
 				SetMaskValue( 0xFFFF, result, 49 );
 				System.Threading.Thread.Sleep( 300 );
 				// Only the two digits after 2000 are sent. 2024 gives (2 << 4) + 4 = 0x24. The
-				// year comes from the text box even in PC-time mode.
-				result = ( ( ( Convert.ToInt16( TbSynchronizeYear.Text ) - 2000 ) / 10 ) << 4 ) + ( ( Convert.ToInt16( TbSynchronizeYear.Text ) - 2000 ) % 10 );
+				// year comes from the PC clock in PC-time mode.
+				result = ( ( ( DateTime.Now.Year - 2000 ) / 10 ) << 4 ) + ( ( DateTime.Now.Year - 2000 ) % 10 );
 				SetMaskValue( 1, 1, 2 );
 				SetMaskValue( 0xFFFF, result, 51 );
 				System.Threading.Thread.Sleep( 300 );
