@@ -118,6 +118,11 @@ namespace Caldelio.Tests
                 w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Hotel").Checked = true;
                 Assert.True(Written(w, "write 25..25 = 0x0002") && absolute.Checked);
                 Assert.Equal(1, w.Device.Count("write 25..25"));
+                // Leaving the manual fan box writes the level to the high byte of register 9, as
+                // Return does.
+                w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
+                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
+                Assert.True(Written(w, "write 9..9 = 0x3C00"));
                 // A manual synchronization with an empty hour box is refused and the window goes on.
                 w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
                 w.Get<TextBox>("TbSynchronizeHour").Text = "";
@@ -135,6 +140,14 @@ namespace Caldelio.Tests
         {
             DayHeatingOf("5:0509:006E", 2, "21.50");
             BacklightPageWritesNothing("5:0509:006E", "write 142..142 = 0x000D");
+            using (ModuleWindow w = new ModuleWindow("5:0509:006E"))
+            {
+                // Leaving the manual fan box writes the level to the high byte of register 9, as
+                // Return does.
+                w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
+                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
+                Assert.True(Written(w, "write 9..9 = 0x3C00"));
+            }
         }
 
         [Fact]
@@ -164,6 +177,11 @@ namespace Caldelio.Tests
                 Assert.True(w.Device.Logged("write 48..48 = 0x3500"));
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
                 Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
+                // Leaving the manual fan box writes the level to the high byte of register 9, as
+                // Return does.
+                w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
+                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
+                Assert.True(Written(w, "write 9..9 = 0x3C00"));
             }
         }
 
@@ -172,6 +190,20 @@ namespace Caldelio.Tests
         {
             DayHeatingOf("5:0509:0071", 2, "21.50");
             BacklightPageWritesNothing("5:0509:0071", "write 142..142 = 0x000D");
+            using (ModuleWindow w = new ModuleWindow("5:0509:0071"))
+            {
+                // Leaving the manual fan box writes the level to the high byte of register 9, as
+                // Return does.
+                w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
+                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
+                Assert.True(Written(w, "write 9..9 = 0x3C00"));
+                // With PC time checked the year comes from the PC clock, also when its box is empty.
+                w.Get<CheckBox>("ChbSynchronizePCTime").Checked = true;
+                w.Get<TextBox>("TbSynchronizeYear").Text = "";
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                int year = DateTime.Now.Year % 100;
+                Assert.True(w.Device.Logged("write 51..51 = 0x" + (year / 10 * 16 + year % 10).ToString("X4")));
+            }
         }
 
         [Fact]
