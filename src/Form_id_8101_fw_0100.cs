@@ -279,8 +279,14 @@ namespace Caldelio
                 // while readnastaveni fills the controls. It must be set true again afterwards or
                 // later user changes are ignored.
                 allowwrite = false;
-                readnastaveni();
-                allowwrite = true;
+                try
+                {
+                    readnastaveni();
+                }
+                finally
+                {
+                    allowwrite = true;
+                }
 
                 if (CbAnalogOutputsTest.Checked)
                 {

@@ -1016,8 +1016,14 @@ namespace Caldelio
                 // allowwrite is cleared around the read-back so that it is false while ReadAIRange
                 // runs and true again afterwards.
                 allowwrite = false;
-                ReadAIRange();
-                allowwrite = true;
+                try
+                {
+                    ReadAIRange();
+                }
+                finally
+                {
+                    allowwrite = true;
+                }
                 
                 // Each relay is switched on one at a time, across all 16 bits of mask 23 and then
                 // mask 24, with 101 ms between steps. They are then switched off in the same
