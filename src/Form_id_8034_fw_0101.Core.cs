@@ -152,6 +152,7 @@ namespace Caldelio
             long pwmssron8 = m100Variables[11].GetInt64(ValueSelection.CurrentValue, out attributes, ValueTransformation.None);
             a = pwmssron8;
             CbSSROnTime8.Text = String.Format("{0:F1}", a / 10);
+            System.Threading.Monitor.Exit(this);
 
         }
 

@@ -413,6 +413,7 @@ namespace Caldelio
 
             longvalue = m100Variables[6].GetInt64(ValueSelection.Primary, out attributes);
             CbAO2.Text = string.Format("{0:F2}", longvalue * 0.002442002442002442);
+            Monitor.Exit(this);
         }
 
         /// <summary>

@@ -878,6 +878,7 @@ namespace Caldelio
                 TbStartActionRelay12.Text = "None";
             }
             #endregion
+            Monitor.Exit(this);
         }
         /// <summary>
         /// Sets bit 0 of register 2, which triggers the save to EEPROM. Register 3 is then read and

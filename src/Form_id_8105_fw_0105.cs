@@ -2288,6 +2288,7 @@ namespace Caldelio
             {
                 TbStartActionRelay12.Text = "None";
             }
+            Monitor.Exit(this);
 
 
 

@@ -817,6 +817,7 @@ namespace Caldelio
 			{
 				this.TbStartActionRelay12.Text = "None";
 			}
+			System.Threading.Monitor.Exit(this);
 		}
 
 		/// <summary>

@@ -301,6 +301,7 @@ namespace Caldelio
             CbAO1.Text = string.Format("{0:F2}", value *0.002442002442002442);
             value = m100Variables[7].GetInt64(0, out attributes, ValueTransformation.None);
             CbAO2.Text = string.Format("{0:F2}", value * 0.002442002442002442);
+            System.Threading.Monitor.Exit(this);
 
         }
 

@@ -800,6 +800,7 @@ namespace Caldelio {
 			// The communication-loss timeout is shown as the raw integer, with no scaling applied.
 			dataj = m100Variables[6].GetInt64(0, out attributes, (ValueTransformation)2);
 			CBofflineactiontime.Text =  Convert.ToString(dataj);
+			System.Threading.Monitor.Exit(this);
 
 	
 		}

@@ -646,6 +646,7 @@ namespace Caldelio
             {
                 TbStartActionRelay12.Text = "None";
             }
+            Monitor.Exit(this);
 
         }
 

@@ -566,6 +566,7 @@ namespace Caldelio
             if ((value & 0x0200) == 0) { TbStartActionRelay10.Text = "None"; }
             if ((value & 0x0400) == 0) { TbStartActionRelay11.Text = "None"; }
             if ((value & 0x0800) == 0) { TbStartActionRelay12.Text = "None"; }
+            Monitor.Exit(this);
         }
 
         /// <summary>
