@@ -518,6 +518,7 @@ namespace Caldelio
 		{
 			try
 			{
+				TbOutsideTemp.Text = TbOutsideTemp.Text.Replace("°C", "");
 				// Leaving the field writes the value using the same range rule as pressing Return,
 				// then always resumes polling.
 				if (Convert.ToDouble(TbOutsideTemp.Text) <= 199.99 ^ Convert.ToDouble(TbOutsideTemp.Text) <= -200.0)

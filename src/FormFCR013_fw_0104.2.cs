@@ -378,6 +378,7 @@ namespace Caldelio
         {
             try
             {
+                TbOutsideTemp.Text = TbOutsideTemp.Text.Replace("°C", "");
                 // The same range check and scaling as on Enter, so leaving the field also writes
                 // the value.
                 if (Convert.ToDouble(TbOutsideTemp.Text) <= 199.99 ^ Convert.ToDouble(TbOutsideTemp.Text) <= -200)

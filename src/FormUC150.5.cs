@@ -206,6 +206,7 @@ namespace Caldelio
         {
             try
             {
+                TbOutsideTemp.Text = TbOutsideTemp.Text.Replace("°C", "");
                 if (Convert.ToDouble(TbOutsideTemp.Text) <= 199.99 &
                     Convert.ToDouble(TbOutsideTemp.Text) > -200)
                 {

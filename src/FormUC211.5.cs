@@ -759,6 +759,7 @@ namespace Caldelio
         {
             try
             {
+                this.TbOutsideTemp.Text = this.TbOutsideTemp.Text.Replace("°C", "");
                 if (Convert.ToDouble(this.TbOutsideTemp.Text) <= 199.99 ^ Convert.ToDouble(this.TbOutsideTemp.Text) <= -200.0)
                 {
                     Monitor.Enter(this);

@@ -484,6 +484,7 @@ namespace Caldelio
         {
             try
             {
+                TbOutsideTemp.Text = TbOutsideTemp.Text.Replace("°C", "");
                 // This is the same range check and write as on Return, run when focus leaves the
                 // box. Polling is always resumed afterwards.
                 if ((Convert.ToDouble(TbOutsideTemp.Text) <= 199.99) ^ (Convert.ToDouble(TbOutsideTemp.Text) <= (-200)))

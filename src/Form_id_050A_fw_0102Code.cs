@@ -371,6 +371,7 @@ namespace Caldelio
         {
             try
             {
+                TbOutsideTemp.Text = TbOutsideTemp.Text.Replace("°C", "");
                 if ((System.Convert.ToDouble(TbOutsideTemp.Text) <= 199.99) ^ (System.Convert.ToDouble(TbOutsideTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);

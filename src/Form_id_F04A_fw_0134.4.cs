@@ -299,6 +299,7 @@ namespace Caldelio
         {
             try
             {
+                TbOutsideTemp.Text = TbOutsideTemp.Text.Replace("°C", "");
                 if ((System.Convert.ToDouble(TbOutsideTemp.Text) <= 199.99) && (Convert.ToDouble(TbOutsideTemp.Text) > -200))
                 {
                     System.Threading.Monitor.Enter(this);
