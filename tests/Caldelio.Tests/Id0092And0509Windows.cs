@@ -19,6 +19,15 @@ namespace Caldelio.Tests
             return w.Device.Logged(text);
         }
 
+        // Leaving the manual fan box writes the level to the high byte of register 9, as Return
+        // does.
+        static void ManualFanLeaveWritesRegister9(ModuleWindow w)
+        {
+            w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
+            w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
+            Assert.True(Written(w, "write 9..9 = 0x3C00"));
+        }
+
         // A 0092 window reads its settings straight from the module when it loads; the setpoint
         // of a device (0..100 %) goes to its register as hundredths.
         static void SetpointOf0092(int firmware)
@@ -118,11 +127,7 @@ namespace Caldelio.Tests
                 w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Hotel").Checked = true;
                 Assert.True(Written(w, "write 25..25 = 0x0002") && absolute.Checked);
                 Assert.Equal(1, w.Device.Count("write 25..25"));
-                // Leaving the manual fan box writes the level to the high byte of register 9, as
-                // Return does.
-                w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
-                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
-                Assert.True(Written(w, "write 9..9 = 0x3C00"));
+                ManualFanLeaveWritesRegister9(w);
                 // A manual synchronization with an empty hour box is refused and the window goes on.
                 w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
                 w.Get<TextBox>("TbSynchronizeHour").Text = "";
@@ -142,11 +147,7 @@ namespace Caldelio.Tests
             BacklightPageWritesNothing("5:0509:006E", "write 142..142 = 0x000D");
             using (ModuleWindow w = new ModuleWindow("5:0509:006E"))
             {
-                // Leaving the manual fan box writes the level to the high byte of register 9, as
-                // Return does.
-                w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
-                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
-                Assert.True(Written(w, "write 9..9 = 0x3C00"));
+                ManualFanLeaveWritesRegister9(w);
             }
         }
 
@@ -177,11 +178,7 @@ namespace Caldelio.Tests
                 Assert.True(w.Device.Logged("write 48..48 = 0x3500"));
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
                 Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
-                // Leaving the manual fan box writes the level to the high byte of register 9, as
-                // Return does.
-                w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
-                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
-                Assert.True(Written(w, "write 9..9 = 0x3C00"));
+                ManualFanLeaveWritesRegister9(w);
             }
         }
 
@@ -192,11 +189,7 @@ namespace Caldelio.Tests
             BacklightPageWritesNothing("5:0509:0071", "write 142..142 = 0x000D");
             using (ModuleWindow w = new ModuleWindow("5:0509:0071"))
             {
-                // Leaving the manual fan box writes the level to the high byte of register 9, as
-                // Return does.
-                w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
-                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
-                Assert.True(Written(w, "write 9..9 = 0x3C00"));
+                ManualFanLeaveWritesRegister9(w);
                 // With PC time checked the year comes from the PC clock, also when its box is empty.
                 w.Get<CheckBox>("ChbSynchronizePCTime").Checked = true;
                 w.Get<TextBox>("TbSynchronizeYear").Text = "";
