@@ -109,7 +109,7 @@ namespace Caldelio
 			try{
 				if (e.KeyCode == Keys.Enter){
 					if (Convert.ToDouble(CbAO1.Text) <= 10){
-						Monitor.Enter(this);
+						Monitor.Enter(this); try{
 						// Example: 5 V becomes 5 / (10 / 4095 / 100000) = 204750000 scaled counts,
 						// and integer division by 100000 gives 2047; 10 V gives 4095.
 						// Convert.ToInt64 rounds the scaled value, and the division then
@@ -119,7 +119,7 @@ namespace Caldelio
 						// OverflowException, so the catch restores lastvalue.
 						SetMaskValue((long)(65535), Convert.ToUInt16(longvalue), rvalueofchannelAO1);
 						lastvalue = CbAO1.Text;
-					Monitor.Exit(this);
+					} finally{ Monitor.Exit(this); }
 					}
 					else{
 						MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
@@ -137,13 +137,13 @@ namespace Caldelio
 		{
 			try{
 				if (Convert.ToDouble(CbAO1.Text) <= 10){
-					Monitor.Enter(this);
+					Monitor.Enter(this); try{
 					// Same scaling as the Enter-key path, so leaving the box sends the same count
 					// that pressing Enter would.
 					longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO1.Text) / ((double)10 / 4095 / 100000)) / 100000);
 					SetMaskValue((long)(65535), Convert.ToUInt16(longvalue), rvalueofchannelAO1);
 					lastvalue = CbAO1.Text;
-					Monitor.Exit(this);
+					} finally{ Monitor.Exit(this); }
 				}
 				else{
 					MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
@@ -161,13 +161,13 @@ namespace Caldelio
 			if (allowwrite){
 				try{
 				if (Convert.ToDouble(CbAO1.Text) <= 10){
-					Monitor.Enter(this);
+					Monitor.Enter(this); try{
 					// Same scaling as in the key and leave handlers. Keep all three in step, or
 					// AO1 gets a different count depending on how the value was entered.
 					longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO1.Text) / ((double)10 / 4095 / 100000)) / 100000);
 					SetMaskValue((long)(65535), Convert.ToUInt16(longvalue), rvalueofchannelAO1);
 					lastvalue = CbAO1.Text;
-					Monitor.Exit(this);
+					} finally{ Monitor.Exit(this); }
 				}
 				else{
 					MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
@@ -192,12 +192,12 @@ namespace Caldelio
 			if (allowwrite){
 				try{
 					if (Convert.ToDouble(CbAO2.Text) <= 10){
-						Monitor.Enter(this);
+						Monitor.Enter(this); try{
 						// AO2 uses the same 0-10 to 0-4095 scaling as AO1.
 						longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO2.Text) / ((double)10 / 4095 / 100000)) / 100000);
 						SetMaskValue((long)(65535), Convert.ToUInt16(longvalue), rvalueofchannelAO2);
 						lastvalue = CbAO2.Text;
-						Monitor.Exit(this);
+						} finally{ Monitor.Exit(this); }
 					}
 					else{
 						MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
@@ -216,11 +216,11 @@ namespace Caldelio
 		{
 			try{
 				if (Convert.ToDouble(CbAO2.Text) <= 10){
-					Monitor.Enter(this);
+					Monitor.Enter(this); try{
 					longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO2.Text) / ((double)10 / 4095 / 100000)) / 100000);
 					SetMaskValue((long)(65535), Convert.ToUInt16(longvalue), rvalueofchannelAO2);
 					lastvalue = CbAO2.Text;
-					Monitor.Exit(this);
+					} finally{ Monitor.Exit(this); }
 				}
 				else{
 					MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
@@ -238,11 +238,11 @@ namespace Caldelio
 			try{
 				if (e.KeyCode == Keys.Enter){
 					if (Convert.ToDouble(CbAO2.Text) <= 10){
-						Monitor.Enter(this);
+						Monitor.Enter(this); try{
 						longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO2.Text) / ((double)10 / 4095 / 100000)) / 100000);
 						SetMaskValue((long)(65535), Convert.ToUInt16(longvalue), rvalueofchannelAO2);
 						lastvalue = CbAO2.Text;
-						Monitor.Exit(this);
+						} finally{ Monitor.Exit(this); }
 					}
 					else{
 						MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
