@@ -634,6 +634,7 @@ namespace Caldelio
             TbTimeQuarter.Text = Convert.ToString(longvalue);
             p.Update(channel, realadresamodulu, TbTimeQuarter.Text, 6);
 
+            r.Update(channel, realadresamodulu, status);
             if ((r.LongValue & 0x0100) == 0x0000) toolStripStatusINIT.Visible = false;
             else toolStripStatusINIT.Visible = true;
 
