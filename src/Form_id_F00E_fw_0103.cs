@@ -232,7 +232,7 @@ namespace Caldelio
             RuntimeValueAttributes atrr;
             long status = m100Variables[0].GetInt64(ValueSelection.ReadValue, out atrr, ValueTransformation.None);
             long read_adresamodulu = m100Variables[1].GetInt64(ValueSelection.ReadValue, out atrr, ValueTransformation.None);
-            readadresamodulu = Convert.ToInt32(read_adresamodulu);
+            readadresamodulu = Convert.ToInt32(read_adresamodulu & 0xFF);
             // Bit 0x0100 of register 1002 marks INIT mode. The timer uses the same bit to show the
             // Init status label.
             if ((status & 0x0100) > 0)
@@ -326,20 +326,24 @@ namespace Caldelio
             long setrangevaluemsb = m100Variables[0].GetInt64(ValueSelection.ReadValue, out attributes, ValueTransformation.None);
             // Each range register packs four inputs as 4-bit codes, input 1 in the low nibble.
             // Codes start at 10, so code 10 is list index 0 ("-10 to 10V") and code 15 is index 5
-            // ("-20 to 20mA"). A code below 10 gives a negative index, which the combo box rejects
-            // with an exception.
-            CbRangeAI1.SelectedIndex = Convert.ToInt16(setrangevaluemsb & 0x0F) - 10;
-            CbRangeAI2.SelectedIndex = Convert.ToInt16((setrangevaluemsb & 0xF0) >> 4) - 10;
-            CbRangeAI3.SelectedIndex = Convert.ToInt16((setrangevaluemsb & 0xF00) >> 8) - 10;
-            CbRangeAI4.SelectedIndex = Convert.ToInt16((setrangevaluemsb & 0xF000) >> 12) - 10;
+            // ("-20 to 20mA"). A code below 10 leaves the combo box with no selection.
+            CbRangeAI1.SelectedIndex = RangeIndex(setrangevaluemsb & 0x0F);
+            CbRangeAI2.SelectedIndex = RangeIndex((setrangevaluemsb & 0xF0) >> 4);
+            CbRangeAI3.SelectedIndex = RangeIndex((setrangevaluemsb & 0xF00) >> 8);
+            CbRangeAI4.SelectedIndex = RangeIndex((setrangevaluemsb & 0xF000) >> 12);
             setrangevaluemsb = m100Variables[1].GetInt64(ValueSelection.ReadValue, out attributes, ValueTransformation.None);
-            CbRangeAI5.SelectedIndex = Convert.ToInt16(setrangevaluemsb & 0x0F) - 10;
-            CbRangeAI6.SelectedIndex = Convert.ToInt16((setrangevaluemsb & 0xF0) >> 4) - 10;
-            CbRangeAI7.SelectedIndex = Convert.ToInt16((setrangevaluemsb & 0xF00) >> 8) - 10;
-            CbRangeAI8.SelectedIndex = Convert.ToInt16((setrangevaluemsb & 0xF000) >> 12) - 10;
+            CbRangeAI5.SelectedIndex = RangeIndex(setrangevaluemsb & 0x0F);
+            CbRangeAI6.SelectedIndex = RangeIndex((setrangevaluemsb & 0xF0) >> 4);
+            CbRangeAI7.SelectedIndex = RangeIndex((setrangevaluemsb & 0xF00) >> 8);
+            CbRangeAI8.SelectedIndex = RangeIndex((setrangevaluemsb & 0xF000) >> 12);
             // This sets allowwrite back to true even when readsettings is still running. The
             // writes that follow in readsettings go to no combo box, so nothing is written.
             allowwrite = true;
+        }
+
+        private static int RangeIndex(long code)
+        {
+            return code < 10 ? -1 : Convert.ToInt16(code) - 10;
         }
         #endregion
 
@@ -491,9 +495,9 @@ namespace Caldelio
         {
 
            // Live values come from FormMain.Blocks, which the form reads but does not fill.
-           // Polling here uses readadresamodulu, while the uptime and EEPROM counter lines use
-           // realadresamodulu.
-           Register reg = new Register(channel, readadresamodulu, 1002);
+           // Register lookups here use realadresamodulu, while the resume entries use
+           // readadresamodulu.
+           Register reg = new Register(channel, realadresamodulu, 1002);
            Popis pop = new Popis();
            if (reg.ErrorValue == 1)
            {
@@ -516,7 +520,7 @@ namespace Caldelio
 
             double max = 0, off = 0, newDum, newVal;
             //AI1
-            reg.Update(channel, readadresamodulu, 1);
+            reg.Update(channel, realadresamodulu, 1);
             vyctena = Convert.ToDouble(reg.LongValue);
             if (CbRangeAI1.SelectedIndex == 0) { max = 20; off = 10; LbUnitAI1.Text = "V"; }
             else if (CbRangeAI1.SelectedIndex == 1) { max = 10; off = 5; LbUnitAI1.Text = "V"; }
@@ -534,7 +538,7 @@ namespace Caldelio
              LbHexValueAI1.Text = string.Format("{0:X}", reg.LongValue);
              pop.Update(channel, readadresamodulu, LbValueAI1.Text, 0);
             //AI2
-            reg.Update(channel, readadresamodulu, 2);
+            reg.Update(channel, realadresamodulu, 2);
             vyctena = Convert.ToDouble(reg.LongValue);
             if (CbRangeAI2.SelectedIndex == 0) { max = 20; off = 10; LbUnitAI2.Text = "V"; }
             else if (CbRangeAI2.SelectedIndex == 1) { max = 10; off = 5; LbUnitAI2.Text = "V"; }
@@ -548,7 +552,7 @@ namespace Caldelio
              LbHexValueAI2.Text = string.Format("{0:X}", reg.LongValue);
              pop.Update(channel, readadresamodulu, LbValueAI2.Text, 1);
             //AI3
-            reg.Update(channel, readadresamodulu, 3);
+            reg.Update(channel, realadresamodulu, 3);
             vyctena = Convert.ToDouble(reg.LongValue);
             if (CbRangeAI3.SelectedIndex == 0) { max = 20; off = 10; LbUnitAI3.Text = "V"; }
             else if (CbRangeAI3.SelectedIndex == 1) { max = 10; off = 5; LbUnitAI3.Text = "V"; }
@@ -562,7 +566,7 @@ namespace Caldelio
              LbHexValueAI3.Text = string.Format("{0:X}", reg.LongValue);
              pop.Update(channel, readadresamodulu, LbValueAI3.Text, 2);
             //AI4
-            reg.Update(channel, readadresamodulu, 4);
+            reg.Update(channel, realadresamodulu, 4);
             vyctena = Convert.ToDouble(reg.LongValue);
             if (CbRangeAI4.SelectedIndex == 0) { max = 20; off = 10; LbUnitAI4.Text = "V"; }
             else if (CbRangeAI4.SelectedIndex == 1) { max = 10; off = 5; LbUnitAI4.Text = "V"; }
@@ -576,7 +580,7 @@ namespace Caldelio
              LbHexValueAI4.Text = string.Format("{0:X}", reg.LongValue);
              pop.Update(channel, readadresamodulu, LbValueAI4.Text, 3);
             //AI5
-            reg.Update(channel, readadresamodulu, 5);
+            reg.Update(channel, realadresamodulu, 5);
             vyctena = Convert.ToDouble(reg.LongValue);
             if (CbRangeAI5.SelectedIndex == 0) { max = 20; off = 10; LbUnitAI5.Text = "V"; }
             else if (CbRangeAI5.SelectedIndex == 1) { max = 10; off = 5; LbUnitAI5.Text = "V"; }
@@ -590,7 +594,7 @@ namespace Caldelio
              LbHexValueAI5.Text = string.Format("{0:X}", reg.LongValue);
              pop.Update(channel, readadresamodulu, LbValueAI5.Text, 4);
             //AI6
-            reg.Update(channel, readadresamodulu, 6);
+            reg.Update(channel, realadresamodulu, 6);
             vyctena = Convert.ToDouble(reg.LongValue);
             if (CbRangeAI6.SelectedIndex == 0) { max = 20; off = 10; LbUnitAI6.Text = "V"; }
             else if (CbRangeAI6.SelectedIndex == 1) { max = 10; off = 5; LbUnitAI6.Text = "V"; }
@@ -604,7 +608,7 @@ namespace Caldelio
              LbHexValueAI6.Text = string.Format("{0:X}", reg.LongValue);
              pop.Update(channel, readadresamodulu, LbValueAI6.Text, 5);
             //AI7
-            reg.Update(channel, readadresamodulu, 7);
+            reg.Update(channel, realadresamodulu, 7);
             vyctena = Convert.ToDouble(reg.LongValue);
             if (CbRangeAI7.SelectedIndex == 0) { max = 20; off = 10; LbUnitAI7.Text = "V"; }
             else if (CbRangeAI7.SelectedIndex == 1) { max = 10; off = 5; LbUnitAI7.Text = "V"; }
@@ -618,7 +622,7 @@ namespace Caldelio
              LbHexValueAI7.Text = string.Format("{0:X}", reg.LongValue);
              pop.Update(channel, readadresamodulu, LbValueAI7.Text, 6);
             //AI8
-            reg.Update(channel, readadresamodulu, 8);
+            reg.Update(channel, realadresamodulu, 8);
             vyctena = Convert.ToDouble(reg.LongValue);
             if (CbRangeAI8.SelectedIndex == 0) { max = 20; off = 10; LbUnitAI8.Text = "V"; }
             else if (CbRangeAI8.SelectedIndex == 1) { max = 10; off = 5; LbUnitAI8.Text = "V"; }
