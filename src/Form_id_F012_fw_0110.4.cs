@@ -28,6 +28,8 @@ namespace Caldelio
                         // All setpoint sends and lastvalue updates hold the lock on this form
                         // instance, the same as every other handler in this file.
                         Monitor.Enter(this);
+                        try
+                        {
                         // Converts to hundredths of a degree, for example 21.5 -> 2150 and -5.25
                         // -> -525. Convert.ToInt64 rounds to the nearest integer, with ties going
                         // to even, so any digits past the second decimal are rounded away.
@@ -38,7 +40,11 @@ namespace Caldelio
                         // Stores the accepted text as the value to restore if a later entry is
                         // rejected.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
