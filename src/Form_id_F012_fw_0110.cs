@@ -25,6 +25,8 @@ namespace Caldelio
             // and SCHEDULE. It is released before the setpoint batch below, so that batch runs
             // without it. Any new exit path before the Exit call must release it too.
             System.Threading.Monitor.Enter(this);
+            try
+            {
             // The schedule is read in four batches, and each batch rebuilds m100Variables. Each
             // value lands one slot above the first argument plus its index, so batch start 53
             // fills SCHEDULE[54..77]. The four batches give 24+24+24+12 = 84 values in
@@ -145,7 +147,11 @@ namespace Caldelio
                 sortprogram();
 
                 // The setpoints and editor setup below run without the lock.
+            }
+            finally
+            {
                 System.Threading.Monitor.Exit(this);
+            }
 
             // The editor is set up through static fields on FormTimeprogram. Every one of them
             // must be assigned before the form is constructed below.
