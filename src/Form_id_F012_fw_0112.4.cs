@@ -509,12 +509,18 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // ReSharper disable once RedundantCast
                         ushort value = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         // The 0xFF00 mask leaves the low byte of register 28 unchanged.
                         SetMaskValue(0xFF00, value, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
