@@ -47,6 +47,8 @@ namespace Caldelio
                     // The form instance is the lock object, so this write is serialized only
                     // against other code that also locks this form.
                     Monitor.Enter(this);
+                    try
+                    {
                     // The value is sent as a scaled integer in hundredths, so 21.5 becomes 2150
                     // and -5.25 becomes -525. Convert.ToInt64 rounds the product to the nearest
                     // whole number instead of truncating it, which absorbs small binary errors
@@ -60,7 +62,11 @@ namespace Caldelio
                     // then falls back to the last value that was actually sent, not to a rejected
                     // one.
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 // On a value outside the range, the message box is modal and blocks until it is
@@ -88,10 +94,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
                     SetMaskValue(65535L, val, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 var pot = "Only number (-199,99 -> +199,99)";
@@ -129,12 +141,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
                     // The night heating setpoint goes to register 15, using the same scaling in
                     // hundredths as the day setpoint.
                     SetMaskValue(65535L, val, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
@@ -153,10 +171,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
                     SetMaskValue(65535L, val, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 var pot = "Only number (-199,99 -> +199,99)";
@@ -190,11 +214,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
                     // The setback heating setpoint goes to register 16.
                     SetMaskValue(65535L, val, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
@@ -213,10 +243,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
                     SetMaskValue(65535L, val, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 var pot = "Only number (-199,99 -> +199,99)";
@@ -250,13 +286,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
                     // The day cooling setpoint goes to register 17. It uses the same window as the
                     // heating setpoints, so this form does not enforce any order between the
                     // heating and cooling values.
                     SetMaskValue(65535L, val, 17);
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
@@ -275,10 +317,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
                     SetMaskValue(65535L, val, 17);
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 var pot = "Only number (-199,99 -> +199,99)";
@@ -312,11 +360,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
                     // The night cooling setpoint goes to register 18.
                     SetMaskValue(65535L, val, 18);
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
@@ -335,10 +389,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
                     SetMaskValue(65535L, val, 18);
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 var pot = "Only number (-199,99 -> +199,99)";
@@ -372,11 +432,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
                     // The setback cooling setpoint goes to register 19.
                     SetMaskValue(65535L, val, 19);
                     lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
@@ -395,10 +461,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
                     SetMaskValue(65535L, val, 19);
                     lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 var pot = "Only number (-199,99 -> +199,99)";
@@ -437,6 +509,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0.0 && Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // This setting is kept negative on screen but sent as a positive magnitude,
                     // because the factor is -100 and not 100. For example, -2.5 is sent as 250 and
                     // 0 is sent as 0. Anything above zero is refused by the test above, so this
@@ -446,7 +520,11 @@ namespace Caldelio
                     // The snapshot is updated only after the write, so a later rejected entry
                     // reverts to this accepted value.
                     valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 // This message states the narrower range that applies only to the minimum
@@ -467,12 +545,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0.0 && Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // This is the same negation as in the KeyDown handler, so a value committed by
                     // leaving the box is sent as the same positive magnitude.
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100.0);
                     SetMaskValue(65535L, val, 32);
                     valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 var pot = "Only number (-199,99 -> 0)";
@@ -510,12 +594,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Unlike the minimum correction, this value keeps its sign, so 3.0 is sent as
                     // 300.
                     val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
                     SetMaskValue(65535L, val, 33);
                     valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 // This message states the range that applies only to the maximum correction.
@@ -535,10 +625,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
                     SetMaskValue(65535L, val, 33);
                     valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 var pot = "Only number (0 -> 199,99)";
@@ -578,12 +674,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
                     // The lowest user setpoint goes to register 34, scaled to hundredths, so 16.0
                     // becomes 1600.
                     SetMaskValue(65535L, val, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
@@ -602,12 +704,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) > -200.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // This is the same scaling and register as in the KeyDown handler, so both
                     // ways of committing send an identical value.
                     var val = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
                     SetMaskValue(65535L, val, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                     return;
                 }
                 var pot = "Only number (-199,99 -> +199,99)";
