@@ -587,6 +587,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 00)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Here the text is parsed as an integer, not as a double, so an entry such
                         // as 3.5 passes the range check above but throws a FormatException here.
                         // That exception is handled by the catch below, which restores the
@@ -596,7 +598,11 @@ namespace Caldelio
                         // of register 28 as it was.
                         SetMaskValue(0xFF00, (long)bsNumberOfSlave, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -626,12 +632,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 00)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Same integer parse as the Enter-key path. The count goes into the high byte
                     // of register 28, for example 4 gives 0x0400.
                     ushort bsNumberOfSlave = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xFF00, (long)bsNumberOfSlave, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
