@@ -35,7 +35,8 @@ namespace Caldelio {
         			{
         				// The text is read again inside the lock, so the scaled value and
         				// lastvalue come from the same entry.
-        				System.Threading.Monitor.Enter(this);
+        				lock (this)
+        				{
         				// The setpoint is sent as hundredths of a degree. For example, 21.5
         				// becomes 2150 and -5.25 becomes -525. Convert.ToInt64 rounds the product
         				// rather than truncating it.
@@ -47,7 +48,7 @@ namespace Caldelio {
         				// lastvalue is updated only after a successful write, so it always holds
         				// the last value the unit accepted through this screen.
         				lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-        				System.Threading.Monitor.Exit(this);
+        				}
         			}
         			else
         			{
@@ -84,11 +85,12 @@ namespace Caldelio {
         		if ((((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
 )) != false)
         		{
-        			System.Threading.Monitor.Enter(this);
+        			lock (this)
+        			{
         			System.Int64 val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
         			SetMaskValue(0xFFFFL, val, 14);
         			lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-        			System.Threading.Monitor.Exit(this);
+        			}
         		}
         		else
         		{
@@ -512,7 +514,8 @@ namespace Caldelio {
         			if (((((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0) ^ (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200)
 )) != false))
         			{
-        				System.Threading.Monitor.Enter(this);
+        				lock (this)
+        				{
         				// The sign is flipped while scaling, so the stored number is zero or
         				// positive. For example, -1.5 becomes 150 and -0.25 becomes 25. Any reader
         				// of index 32 must treat it as the magnitude of a downward correction.
@@ -521,7 +524,7 @@ namespace Caldelio {
         				// paths.
         				SetMaskValue(0xFFFFL, val, 32);
         				valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-        				System.Threading.Monitor.Exit(this);
+        				}
         			}
         			else
         			{
@@ -680,13 +683,14 @@ namespace Caldelio {
         			if ((((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)
 )) != false)
         			{
-        				System.Threading.Monitor.Enter(this);
+        				lock (this)
+        				{
         				// For example, 16 becomes 1600.
         				System.Int64 val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
         				// Index 34 holds the minimum user temperature.
         				SetMaskValue(0xFFFFL, val, 34);
         				lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
-        				System.Threading.Monitor.Exit(this);
+        				}
         			}
         			else
         			{
