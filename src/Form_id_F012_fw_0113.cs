@@ -15,7 +15,10 @@ namespace Caldelio
             // Locks on the form instance. Other code that locks this same form waits until the
             // schedule has been read and sorted. The setpoint reads further down run after the
             // lock is released.
+            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes runtimeValueAttributes;
             System.Threading.Monitor.Enter(this);
+            try
+            {
 
             // In each block, the SCHEDULE slot is the first argument plus one plus the
             // m100Variables index. Here the start is 53, so m100Variables[0] goes to SCHEDULE[54]
@@ -25,7 +28,6 @@ namespace Caldelio
             // Every block keeps the same order: register the variables, update mStatusItem, then
             // read. The reads take CurrentReadValue, so they come after the update for that block.
             mDriver.UpdateItem(mStatusItem);
-            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes runtimeValueAttributes;
             // Schedule values are stored exactly as GetInt64 returns them. There is no Int16 cast
             // and no scaling here, unlike the setpoints below.
             SCHEDULE[54] = m100Variables[0].GetInt64(
@@ -390,7 +392,11 @@ namespace Caldelio
 
             // From here on the handler no longer holds the lock on the form. Everything below,
             // including the setpoint reads and the static assignments, runs without it.
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
 
             // These static fields on Grafy.FormTimeprogram are all set before the instance below
             // is created, so the new form starts with values that are already in place.
