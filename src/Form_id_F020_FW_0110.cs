@@ -18,7 +18,10 @@ namespace Caldelio
 		/// </summary>
 		private void timeScheduleToolStripMenuItem_Click(object sender, EventArgs e)
                 {
+                                        RuntimeValueAttributes mValueAttributes;
                                         System.Threading.Monitor.Enter(this);
+                                        try
+                                        {
                                         // Each block follows the same order: set up the block,
                                         // refresh with UpdateItem, then read m100Variables[0] up
                                         // to count - 1. Reading before UpdateItem would not give
@@ -27,7 +30,6 @@ namespace Caldelio
                                         // block (53, 24) fills SCHEDULE[54] to SCHEDULE[77].
                                         CreateAndRegisterVariables100(53, 24);
                                         mDriver.UpdateItem(mStatusItem);
-                                        RuntimeValueAttributes mValueAttributes;
                                         SCHEDULE[54] = (m100Variables[0]).GetInt64(ValueSelection.Value, out mValueAttributes);
                                         SCHEDULE[55] = (m100Variables[1]).GetInt64(ValueSelection.Value, out mValueAttributes);
                                         SCHEDULE[56] = (m100Variables[2]).GetInt64(ValueSelection.Value, out mValueAttributes);
@@ -131,7 +133,11 @@ namespace Caldelio
                                         // still under the lock. Sorting earlier would order a
                                         // partly filled table.
                                         sortprogram();
+                                        }
+                                        finally
+                                        {
                                         System.Threading.Monitor.Exit(this);
+                                        }
                                         Grafy.FormTimeprogram.programtype = "HeatCool";
                                         // The setpoints come from their own block starting at 11,
                                         // with 9 variables. Only indexes 3 to 8 are used here, in
