@@ -19,9 +19,11 @@ namespace Caldelio
         {
            
             // The lock on this form is held through all four schedule blocks and the sort. It is
-            // released only inside the fourth block, so the setpoint read and the window opening
-            // run outside it.
+            // released once the fourth block has finished, so the setpoint read and the window
+            // opening run outside it.
             Monitor.Enter(this);
+            try
+            {
             //mrizka 1
             {
                 // Variable i of a block registered from start n goes to SCHEDULE[n + 1 + i]. Here
@@ -143,13 +145,17 @@ namespace Caldelio
                 // The sort runs only after all 84 values are in SCHEDULE, and while the lock is
                 // still held.
                 sortprogram();
-                // From here on the lock is no longer held. The setpoint block below runs without
-                // it.
-                Monitor.Exit(this);
                 
                 // Settings for Grafy.FormTimeprogram are static fields. They are all assigned
                 // before the form instance is created below.
                 Grafy.FormTimeprogram.programtype = "HeatCool";
+            }
+            }
+            finally
+            {
+                // From here on the lock is no longer held. The setpoint block below runs without
+                // it.
+                Monitor.Exit(this);
             }
 
             {//read hw times temperature
