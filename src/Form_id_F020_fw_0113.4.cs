@@ -17,7 +17,7 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			// The write and the lastvalue update run under a lock on this form, which serializes
 			// them with any other code that locks the same form.
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			// The tenths value is put in the high byte: 12.3 becomes 123, then 0x7B00. The 0xFF00
 			// mask in the next call limits the write to that byte of register 43. The 25.5 limit
 			// keeps the scaled value at 255 or below, so it fits the byte.
@@ -26,7 +26,7 @@ public partial class Form_id_F020_fw_0113: Form
 			// lastvalue is updated only after SetMaskValue returns. If the write throws, lastvalue
 			// keeps the previously accepted text and the catch puts that text back.
 			lastvalue=Tb_ControllerSettings_SuperLongPushTime.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -68,11 +68,11 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)<=25.5 & Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_SuperLongPushTime.Text))*10)<<8);//long
 			SetMaskValue(0xFF00,valmodbus,43);
 			lastvalue=Tb_ControllerSettings_SuperLongPushTime.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -115,13 +115,13 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_PBand.Text)<=6553.5 & Convert.ToDouble(Tb_ControllerSettings_PBand.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			// P band fills the whole 16-bit register 26 in tenths: 6553.5 becomes 65535, which is
 			// the largest value that fits. For example, 120.5 becomes 1205.
 			long valmodbus=Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_PBand.Text))*10);
 			SetMaskValue(0xFFFF,valmodbus,26);
 			lastvalue=Tb_ControllerSettings_PBand.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -154,11 +154,11 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_PBand.Text)<=6553.5 & Convert.ToDouble(Tb_ControllerSettings_PBand.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			long valmodbus=Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_PBand.Text))*10);
 			SetMaskValue(0xFFFF,valmodbus,26);
 			lastvalue=Tb_ControllerSettings_PBand.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -199,11 +199,11 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)<=65535 & Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			long valmodbus=Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)));
 			SetMaskValue(0xFFFF,valmodbus,27);
 			lastvalue=Tb_ControllerSettings_Iconst.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -238,11 +238,11 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)<=65535 & Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			long valmodbus=Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)));
 			SetMaskValue(0xFFFF,valmodbus,27);
 			lastvalue=Tb_ControllerSettings_Iconst.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -282,14 +282,14 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)<=255 & Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			// The time schedule step goes into the high byte of register 38, for example 200
 			// becomes 0xC800. The low byte of the same register holds the temperature step. The
 			// 0xFF00 mask keeps the two values from overwriting each other.
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_TimeSchedStep.Text)))<<8);//long
 			SetMaskValue(0xFF00,valmodbus,38);
 			lastvalue=Tb_ControllerSettings_TimeSchedStep.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -324,11 +324,11 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)<=255 & Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_TimeSchedStep.Text)))<<8);//long
 			SetMaskValue(0xFF00,valmodbus,38);
 			lastvalue=Tb_ControllerSettings_TimeSchedStep.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -369,11 +369,11 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)<=255 ^ Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)<=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_EditReturnTime.Text)))<<8);//long
 			SetMaskValue(0xFF00,valmodbus,41);
 			lastvalue=Tb_ControllerSettings_EditReturnTime.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -408,11 +408,11 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)<=255 ^ Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)<=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_EditReturnTime.Text)))<<8);//long
 			SetMaskValue(0xFF00,valmodbus,41);
 			lastvalue=Tb_ControllerSettings_EditReturnTime.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -451,7 +451,7 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)<=2.55 & Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			// The temperature step is stored in hundredths in the low byte of register 38: 1.25
 			// becomes 125, which is 0x007D. The 2.55 limit keeps the scaled value at 255 or below.
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_TemperatureStep.Text))*100));//long
@@ -459,7 +459,7 @@ public partial class Form_id_F020_fw_0113: Form
 			// untouched.
 			SetMaskValue(0x00FF,valmodbus,38);
 			lastvalue=Tb_ControllerSettings_TemperatureStep.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 
 			}
 			else
@@ -497,11 +497,11 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)<=2.55 & Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_TemperatureStep.Text))*100));//long
 			SetMaskValue(0x00FF,valmodbus,38);
 			lastvalue=Tb_ControllerSettings_TemperatureStep.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -541,13 +541,13 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=199.99 ^ Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=-200)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			// The sensor correction is stored in hundredths across the full register 36, for
 			// example 12.34 becomes 1234 and -5.5 becomes -550.
 			long valmodbus=Convert.ToInt64((Convert.ToDouble((Tb_ControllerSettings_TempSensorCorr.Text))*100));//long
 			SetMaskValue(0xFFFF,valmodbus,36);
 			lastvalue=Tb_ControllerSettings_TempSensorCorr.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -582,11 +582,11 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=199.99 ^ Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=-200)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			long valmodbus=Convert.ToInt64((Convert.ToDouble((Tb_ControllerSettings_TempSensorCorr.Text))*100));//long
 			SetMaskValue(0xFFFF,valmodbus,36);
 			lastvalue=Tb_ControllerSettings_TempSensorCorr.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -625,7 +625,7 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)<=255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			// Unlike the other fields, the text is parsed as an integer. "3.5" passes the double
 			// range check above but throws here, so the field is rolled back and the register is
 			// not changed.
@@ -634,7 +634,7 @@ public partial class Form_id_F020_fw_0113: Form
 			// The 0xFF00 mask leaves the low byte as it was.
 			SetMaskValue(0xFF00,valmodbus,28);
 			lastvalue=Tb_ControllerSettings_NumberOfSlave.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -670,11 +670,11 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)<=255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)>=0)
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
 			SetMaskValue(0xFF00,valmodbus,28);
 			lastvalue=Tb_ControllerSettings_NumberOfSlave.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			
 			}
 			else
@@ -718,12 +718,12 @@ void Tb_Temperature_SetTempCorrection_Enter(object sender,EventArgs e)
 			// converted to a number, the catch below shows the message and rolls back the field.
 			if(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)<=Convert.ToDouble( valuemaxreltempcorr) ^ Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)<Convert.ToDouble(valueminreltempcorr))
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			// The correction is sent in hundredths to all 16 bits of register 11: 1.5 becomes 150.
 			long valmodbus=Convert.ToInt64((Convert.ToDouble((Tb_Temperature_SetTempCorrection.Text))*100));//long
 			SetMaskValue(0xFFFF,valmodbus,11);
 			lastvalue=Tb_Temperature_SetTempCorrection.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
@@ -760,11 +760,11 @@ void Tb_Temperature_SetTempCorrection_Enter(object sender,EventArgs e)
 		{
 			if(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)<=Convert.ToDouble(valuemaxreltempcorr) ^ Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)<Convert.ToDouble(valueminreltempcorr))
 			{
-			Monitor.Enter(this);
+			Monitor.Enter(this); try{
 			long valmodbus=Convert.ToInt64((Convert.ToDouble((Tb_Temperature_SetTempCorrection.Text))*100));//long
 			SetMaskValue(0xFFFF,valmodbus,11);
 			lastvalue=Tb_Temperature_SetTempCorrection.Text;
-			Monitor.Exit(this);
+			} finally { Monitor.Exit(this); }
 			}
 			else
 			{
