@@ -159,17 +159,17 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Writes the manual fan value into the low byte of offset 148. The Enter handler stores
+        /// Writes the manual fan value into the high byte of offset 9. The Enter handler stores
         /// the text shown before editing, so a rejected value restores it.
         /// </summary>
         private void Cb_Outputs_ManualOverFan_Value_Leave(object sender, EventArgs e)
         {
 
             Control textBox = Cb_Outputs_ManualOverFan_Value;
-            long mask_ = 0x00FF;
-            int offset_ = 148;
+            long mask_ = 0xFF00;
+            int offset_ = 9;
 
-            int offsetValue = 0;
+            int offsetValue = 8;
 
             try
             {
@@ -251,7 +251,7 @@ namespace Caldelio
 
         /// <summary>
         /// Return writes the manual value to the high byte of offset 9. The Leave handler writes
-        /// the same text to the low byte of offset 148 instead. Other keys do nothing.
+        /// the same text to the same high byte. Other keys do nothing.
         /// </summary>
         private void Cb_Outputs_ManualOverFan_Value_KeyDown(object sender, KeyEventArgs e)
         {
