@@ -221,6 +221,8 @@ namespace Caldelio
 					else
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// Parsing with Convert.ToInt64 directly from the text means a fraction
 						// like "12.5" passes the range test but throws here. The catch block then
 						// restores the previous text.
@@ -229,7 +231,11 @@ namespace Caldelio
 						// becomes 0x0500.
 						SetMaskValue(65280L, paramrawvalue, 28);
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 				}
 			}
@@ -251,10 +257,16 @@ namespace Caldelio
 				else
 				{
 					Monitor.Enter(this);
+					try
+					{
 					ushort paramrawvalue = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
 					SetMaskValue(65280L, paramrawvalue, 28);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 			}
 			catch (Exception)
