@@ -790,6 +790,8 @@ namespace Caldelio
 			// Polling is stopped so the timer's reads do not interleave with the reset handshake.
 			// It is turned back on at the end on both the success and the failure path.
 			ReadingTimer.Enabled = false;
+			try
+			{
             // Setting bit 0x0002 of register 2 requests the device reset.
             SetMaskValue(0x0002, 0x0002, 2);
             bool resetdone = false;
@@ -828,7 +830,11 @@ namespace Caldelio
                 MessageBoxButtons btns = MessageBoxButtons.OK;
                 DialogResult rs = MessageBox.Show(s1, s2, btns);
             }
-			ReadingTimer.Enabled = true;
+			}
+			finally
+			{
+				ReadingTimer.Enabled = true;
+			}
 		}
         /////  INFO/Alarms/Reset    /////
 
