@@ -81,10 +81,16 @@ namespace Caldelio
                     // The lock on the form is held from the write until lastvalue is updated, so
                     // the stored fallback matches what was sent.
                     Monitor.Enter(this);
+                    try
+                    {
                     // Convert.ToInt64 rounds half to even, so 42.5 is sent as 42 and 43.5 as 44.
                     SetMaskValue(255, (UInt16)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text)), 10);
                     lastvalue = Cb_Outputs_ManualOverHeat_Value.Text; 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -121,12 +127,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text) <= 100 ^ Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text) <= (-0.1))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Manual cool level goes into the high byte of register 10 (mask 65280),
                         // next to the heat level in the low byte. For example, 75 becomes 75 << 8
                         // = 0x4B00 = 19200.
                         SetMaskValue(65280, (UInt16)(Convert.ToInt16(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text)) << 8), 10);
                         lastvalue = Cb_Outputs_ManualOverCool_Value.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -244,11 +256,17 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) <= 2550 ^ Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) <= (-0.1))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Rounding happens after dividing by 10. Steps finer than 10 are lost, so
                         // 15 is sent as 2 (round half to even) and 25 also as 2.
                         SetMaskValue(65280, (UInt16)(Convert.ToInt16(Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) / 10) << 8), 40);
                         lastvalue = Tb_ControllerSettings_FanStartDelay.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -531,12 +549,18 @@ namespace Caldelio
                     if (Convert.ToDouble(TbFanMinimum.Text) <= 10 ^ Convert.ToDouble(TbFanMinimum.Text) <= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The product is rounded half to even before the cast, so 2.345 gives
                         // 234.5, which is sent as 234.
                         long val = Convert.ToInt64(Convert.ToDouble(TbFanMinimum.Text) * 100);
                         SetMaskValue(65535, (UInt16)val, 39);
                         lastvalue = TbFanMinimum.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
