@@ -25,6 +25,8 @@ public partial class Form_id_F021_fw_0110 : System.Windows.Forms.Form
 						// The lock on the form is held across the write and the lastvalue update,
 						// so the two stay paired for any other code that locks the form.
 						Monitor.Enter(this);
+						try
+						{
 						// Shifting left by 8 puts the value in the high byte to match the 0xFF00
 						// mask. For example, 37 becomes 0x2500 (9472), which leaves the low byte
 						// of register 29 unchanged.
@@ -34,7 +36,11 @@ public partial class Form_id_F021_fw_0110 : System.Windows.Forms.Form
 						// invalid entry reverts to this value instead of the text the box had on
 						// entry.
 						lastvalue = Cb_Outputs_ManualDigitalCool_Value.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -745,12 +751,18 @@ public partial class Form_id_F021_fw_0110 : System.Windows.Forms.Form
 				if (Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text) <= 100 & Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text) > -0.1)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					// This is the same high-byte packing as the Enter-key path, so Enter and
 					// leaving the box write identical values to register 29.
 					UInt16 ValueToWrite = (UInt16)(Convert.ToInt64((Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))) << 8);
 					SetMaskValue(0xFF00, ValueToWrite, 29);
 					lastvalue = Cb_Outputs_ManualDigitalCool_Value.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -792,13 +804,19 @@ public partial class Form_id_F021_fw_0110 : System.Windows.Forms.Form
 					{
 						// The lock is held while the period is written and lastvalue is updated.
 						Monitor.Enter(this);
+						try
+						{
 						// The change-over period goes into the high byte of register 42. For
 						// example, 10 << 8 is 0x0A00. The 1..255 range check ensures the shifted
 						// value fits in the byte under the 0xFF00 mask.
 						UInt16 ValueToWrite = (UInt16)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text))) << 8);
 						SetMaskValue(0xFF00, ValueToWrite, 42);
 						lastvalue = Tb_ControllerSettings_ChangeOverPeriod.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -835,10 +853,16 @@ public partial class Form_id_F021_fw_0110 : System.Windows.Forms.Form
 				if (Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					UInt16 ValueToWrite = (UInt16)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text))) << 8);
 					SetMaskValue(0xFF00, ValueToWrite, 42);
 					lastvalue = Tb_ControllerSettings_ChangeOverPeriod.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
