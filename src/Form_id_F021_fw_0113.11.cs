@@ -129,16 +129,16 @@ namespace Caldelio
             }
         }
         /// <summary>
-        /// On leaving the box, the manual fan value goes to the low byte of register 148. The
-        /// checkbox and the Return key write the high byte of register 9 instead.
+        /// On leaving the box, the manual fan value goes to the high byte of register 9, as with
+        /// the checkbox and the Return key.
         /// </summary>
         private void Cb_Outputs_ManualOverFan_Value_Leave(object sender, EventArgs e)
         {
             TextBox textbox = Cb_Outputs_ManualOverFan_Value;
 
-            long mask = 0x00FF;
-            int register = 148;
-            int pos = 0;
+            long mask = 0xFF00;
+            int register = 9;
+            int pos = 8;
 
             try
             {
