@@ -33,6 +33,8 @@ namespace Caldelio
             #region PLANOVAC
 
             RuntimeValueAttributes quality;
+            try
+            {
             // Every schedule batch follows one rule: the first argument is the last SCHEDULE index
             // already filled, and variable i lands in SCHEDULE[first + 1 + i]. For example, (53,
             // 24) fills 54 to 77, so the next batch starts from 77.
@@ -138,8 +140,12 @@ namespace Caldelio
 
             // Runs only once all 84 entries are in place, and before the lock is released.
             sortprogram();
+            }
+            finally
+            {
                         
             Monitor.Exit(this);
+            }
 
             FormTimeprogram.programtype = "HeatCool";
             // Only variables 3 to 8 of this batch of 9 are used. They are heating comfort,
