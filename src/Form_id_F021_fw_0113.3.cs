@@ -596,8 +596,7 @@ namespace Caldelio
 
         private void TbOutsideTemp_Leave(object sender, EventArgs e)
         {
-           
-           
+            ReadingTimer.Enabled = true;
         }
         /// <summary>
         /// This sets bit 0 of register 2 through the mask, leaving the other bits as they are.
