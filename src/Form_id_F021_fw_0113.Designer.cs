@@ -23,10 +23,16 @@ namespace Caldelio
 				if(System.Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255 & System.Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 							ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text))<<8);
 							this.SetMaskValue(0xff00, temp1, 38);
 					lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
