@@ -159,6 +159,7 @@ namespace Caldelio {
             Chb_ControllerSettings_Showmode_Temp.Checked = false;
             Chb_ControllerSettings_Showmode_OutTemp.Checked = false;
             Chb_ControllerSettings_Showmode_Time.Checked = false;
+            Chb_ControllerSettings_Showmode_Rh.Checked = false;
             if ((regmodecode & 0x0001) > 0) { //Bit0==1
                 Chb_ControllerSettings_Showmode_Temp.Checked = true;
             }
@@ -303,6 +304,7 @@ namespace Caldelio {
                         // Holds the form's monitor while the value is converted, sent and stored,
                         // so other code locking on the form does not run in between.
                         System.Threading.Monitor.Enter(this);
+                        try {
                         // The value is sent in hundredths: "1.25" becomes 125. Convert.ToInt16
                         // rounds to the nearest integer and throws OverflowException outside
                         // -32768..32767; that also ends in the catch.
@@ -311,7 +313,10 @@ namespace Caldelio {
                         // lastvalue is updated only after a successful write. This means a later
                         // rejection restores the last value that was sent.
                         lastvalue = Tb_Temperature_SetTempCorrection.Text;
+                        }
+                        finally {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else {
                         // The message shows the limits as stored, so the user sees the same bounds
