@@ -34,13 +34,19 @@ namespace Caldelio
                         // Holds the form's lock around the register write and the lastvalue
                         // update, so both happen together.
                         Monitor.Enter(this);
+                        try
+                        {
 						// convert realvalue to integer value sent to containe
                         ushort temp = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10) << 8);
 						// Only the high byte of register 43 is replaced; the low byte keeps its
 						// current value.
 						SetMaskValue(0xff00, temp, 43);
 						lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -127,13 +133,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_Pband.Text) <= 6553.5 & Convert.ToDouble(Tb_ControllerSettings_Pband.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Scales by ten. For example, 12.3 becomes 123. Convert.ToUInt16 rounds to
                         // the nearest integer rather than truncating.
                         ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_Pband.Text) * 10);
                         // The mask 0xffff replaces all 16 bits of register 26.
                         SetMaskValue(0xffff, ushortvalue, 26);
                         lastvalue = Tb_ControllerSettings_Pband.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -531,6 +543,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) <= 199.99 ^ Convert.ToDouble(Tb_ControllerSettings_TempSensCorr.Text) <= -200)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Signed value scaled by 100. For example, -1.25 becomes -125.
                         // Convert.ToInt16 throws OverflowException past ±32767, and the catch
                         // below handles it.
@@ -538,7 +552,11 @@ namespace Caldelio
                         // SetValue writes the signed value to register 36 without a mask.
                         SetValue(shortvalue, 36);
                         lastvalue = Tb_ControllerSettings_TempSensCorr.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -693,12 +711,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr) & Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) >= Convert.ToDouble(valueminreltempcorr))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Signed value scaled by 100. For example, 1.5 becomes 150, written in
                         // full to register 11.
                         shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
                         SetValue(shortvalue, 11);
                         lastvalue = Tb_Temperature_SetTempCorrection.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
