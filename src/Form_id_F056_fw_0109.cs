@@ -1096,8 +1096,8 @@ namespace Caldelio
         /// bits in register 1002. The check at half scale reads register 1, which is AI1 only,
         /// against the same expected counts as kalibrujnew. When one range fails, the unchecking of
         /// the later range boxes skips those steps. In the current step, 2.5 and 1.25 are requested
-        /// as voltage ("U") with "R" set to 100. The empty catch means a failure at any step ends
-        /// the whole run silently.
+        /// as voltage ("U") with "R" set to 100. A failure at any step ends the whole run, logs
+        /// the error and sets all inputs back to 0-10 V.
         /// </summary>
         private void autokalib()
         {
@@ -1235,7 +1235,21 @@ namespace Caldelio
                 Thread.Sleep(1000);
                 allowwrite = false; try { ReadAIRange(); } finally { allowwrite = true; }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                TbInfo.AppendText("Calibration error: " + ex.Message + "\r\n");
+                try
+                {
+                    SetMaskValue(0xffff, 0x2222, 1102);
+                    SetMaskValue(0xffff, 0x2222, 1103);
+                    ReadAIRange();
+                }
+                catch (Exception ex2)
+                {
+                    TbInfo.AppendText("Inputs not reset: " + ex2.Message + "\r\n");
+                }
+                allowwrite = true;
+            }
         }
         /// <summary>
         /// Writes 0x0010 to register 1002 and tries up to three write pairs, logging each failure.
