@@ -1294,7 +1294,23 @@ namespace Caldelio
                 allowwrite = false;
                 try { ReadAIRange(); } finally { allowwrite = true; }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                TbInfo.AppendText("Calibration error: " + ex.Message + "\r\n");
+                TbInfo.AppendText("Calibration break!" + "\r\n");
+                try
+                {
+                    SetMaskValue(0xffff, 0x2222, 1102);
+                    SetMaskValue(0xffff, 0x2222, 1103);
+                    allowwrite = false;
+                    ReadAIRange();
+                }
+                catch (Exception ex2)
+                {
+                    TbInfo.AppendText("Range restore error: " + ex2.Message + "\r\n");
+                }
+                allowwrite = true;
+            }
         }
         /// <summary>
         /// Writes 0x0010 to register 1002, replacing the whole word; the value read first is
