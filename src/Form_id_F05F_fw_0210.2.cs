@@ -27,7 +27,10 @@ namespace Caldelio
             // The lock spans the four schedule blocks and sortprogram, so the shared m100Variables
             // list and SCHEDULE are filled and sorted under one hold of this form's monitor. The
             // setpoint block below runs after the lock is released.
+            RuntimeValueAttributes attributes;
             System.Threading.Monitor.Enter(this);
+            try
+            {
 
             // Each block copies its variables into SCHEDULE one slot above the start argument, so
             // start 53 with count 24 fills SCHEDULE[54] to SCHEDULE[77]. The four blocks chain
@@ -38,7 +41,6 @@ namespace Caldelio
             // order when adding or moving a block.
             mDriver.UpdateItem(mStatusItem);
             
-            RuntimeValueAttributes attributes;
 
             SCHEDULE[54] =  m100Variables[0].GetInt64(ValueSelection.UCP, out attributes);
             SCHEDULE[55] =  m100Variables[1].GetInt64(ValueSelection.UCP, out attributes);
@@ -138,7 +140,11 @@ namespace Caldelio
 
             // The schedule is sorted before SCHEDULE is handed to the editor further down.
             sortprogram();
-            System.Threading.Monitor.Exit(this);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             Grafy.FormTimeprogram.programtype = "HeatCool";
 
             //heat/cool temp
