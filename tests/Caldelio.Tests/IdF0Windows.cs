@@ -189,6 +189,7 @@ namespace Caldelio.Tests
                 CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
                 tempcorr.Checked = !tempcorr.Checked;
                 Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
+                ParityAndTypedTimeOfF012(w);
                 RefusesNewAddress(w);
             }
         }
@@ -209,6 +210,7 @@ namespace Caldelio.Tests
                 CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
                 tempcorr.Checked = !tempcorr.Checked;
                 Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
+                ParityAndTypedTimeOfF012(w);
                 RefusesNewAddress(w);
             }
         }
@@ -223,8 +225,32 @@ namespace Caldelio.Tests
                 CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
                 tempcorr.Checked = !tempcorr.Checked;
                 Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
+                ParityAndTypedTimeOfF012(w);
                 RefusesNewAddress(w);
             }
+        }
+
+        /// <summary>
+        /// F012: parity None after Even clears the parity bit in register 4; a typed 34:59 is
+        /// sent one second ahead in BCD (0x3500), and a bad hour then shows "Only number" and
+        /// leaves the button and the reading enabled.
+        /// </summary>
+        static void ParityAndTypedTimeOfF012(ModuleWindow w)
+        {
+            ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
+            parity.SelectedItem = "Even";
+            Assert.True(Logged(w, "write 4..4 = 0x0001"));
+            parity.SelectedItem = "None";
+            Assert.True(Logged(w, "write 4..4 = 0x0000"));
+            w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
+            w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
+            w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
+            w.Get<TextBox>("TbSynchronizeHour").Text = "x";
+            w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+            Assert.True(Logged(w, "write 48..48 = 0x3500"));
+            Assert.Contains(w.Boxes.Texts, t => t == "Synchronize: Only number");
+            Assert.True(w.Get<Button>("BtSynchronize").Enabled);
+            Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
         }
 
         internal static void RefusesNewAddress(ModuleWindow w)
