@@ -316,6 +316,15 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_Temperature_MinRelativeTempCorrection").Text = "5";
                 w.Raise("Tb_Temperature_MinRelativeTempCorrection", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Only number (-199,99 -> 0): Only number (-199,99 -> 0)", w.Boxes.Texts);
+                // Rh shown (bit 3 of register 40) ticked, then cleared on the controller: the
+                // regulator page (index 2) shows it unticked when loaded again.
+                tabs.SelectedIndex = 2;
+                w.Get<CheckBox>("Chb_ControllerSettings_Showmode_Rh").Checked = true;
+                Assert.True(w.Device.Logged("write 40..40 = 0x0008"));
+                w.Call("SetMaskValue", 0x0008L, 0L, 40);
+                tabs.SelectedIndex = 0;
+                tabs.SelectedIndex = 2;
+                Assert.False(w.Get<CheckBox>("Chb_ControllerSettings_Showmode_Rh").Checked);
             }
         }
 
