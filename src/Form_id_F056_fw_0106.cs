@@ -1251,8 +1251,8 @@ namespace Caldelio
         /// <summary>
         /// Calibration through the Calib helper rather than the serial port, using the same
         /// register steps as kalibrujnew. A failed check clears the checkboxes of later ranges so
-        /// they are skipped. The surrounding catch swallows every error, so a failure anywhere ends
-        /// the sequence silently.
+        /// they are skipped. A failure anywhere ends the sequence, logs the error and sets all
+        /// inputs back to 0-10 V.
         /// </summary>
         private void autokalib()
         {
@@ -1467,8 +1467,20 @@ namespace Caldelio
                 allowwrite = false;
                 try { ReadAIRange(); } finally { allowwrite = true; }
             }
-            catch
+            catch (Exception ex)
             {
+                TbInfo.AppendText("Calibration error: " + ex.Message + "\r\n");
+                try
+                {
+                    SetMaskValue(65535L, 8738L, 4);
+                    SetMaskValue(65535L, 8738L, 5);
+                    ReadAIRange();
+                }
+                catch (Exception ex2)
+                {
+                    TbInfo.AppendText("Inputs not reset: " + ex2.Message + "\r\n");
+                }
+                allowwrite = true;
             }
         }
 
