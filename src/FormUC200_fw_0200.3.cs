@@ -133,6 +133,7 @@ namespace Caldelio
 			this.Chb_ControllerSettings_Showmode_Temp.Checked = false;
 			this.Chb_ControllerSettings_Showmode_OutTemp.Checked = false;
 			this.Chb_ControllerSettings_Showmode_Time.Checked = false;
+			this.Chb_ControllerSettings_Showmode_Rh.Checked = false;
 			if ((1L & registerValue) > 0)
 			{
 				this.Chb_ControllerSettings_Showmode_Temp.Checked = true;

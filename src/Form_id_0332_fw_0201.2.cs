@@ -83,6 +83,7 @@ namespace Caldelio
             Chb_ControllerSettings_Showmode_Temp.Checked = false;
             Chb_ControllerSettings_Showmode_OutTemp.Checked = false;
             Chb_ControllerSettings_Showmode_Time.Checked = false;
+            Chb_ControllerSettings_Showmode_Rh.Checked = false;
             if ((p_ide & 0x01) > 0) Chb_ControllerSettings_Showmode_Temp.Checked = true;
             if ((p_ide & 0x02) > 0) Chb_ControllerSettings_Showmode_OutTemp.Checked = true;
             if ((p_ide & 0x04) > 0) Chb_ControllerSettings_Showmode_Time.Checked = true;

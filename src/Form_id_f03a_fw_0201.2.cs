@@ -151,12 +151,13 @@ namespace Caldelio
 			double number3=(Convert.ToDouble (HoSetback));
 			Tb_ControllerSettings_TimeSchedStep.Text = String.Format ("{0:F0}", number3);
 		
-			// The three checkboxes are cleared first so that a bit which is now clear is shown
-			// unchecked. The Rh checkbox is not cleared.
+			// The checkboxes are cleared first so that a bit which is now clear is shown
+			// unchecked.
 			i = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Overridden,out returnValues,(ValueTransformation.ScalingAbsolute)|(ValueTransformation.BypassDeadbandFiltering));
 			Chb_ControllerSettings_Showmode_Temp.Checked=false;
 			Chb_ControllerSettings_Showmode_OutTemp.Checked=false;
 			Chb_ControllerSettings_Showmode_Time.Checked=false;
+			Chb_ControllerSettings_Showmode_Rh.Checked=false;
 			if ((i & 1) > 0)
 			{
 				Chb_ControllerSettings_Showmode_Temp.Checked=true;
