@@ -575,8 +575,8 @@ namespace Caldelio
 
         private void TbOutsideTemp_Enter(object sender, EventArgs e)
         {
-            // Polling is stopped while the outside temperature box has focus. Nothing shown here
-            // turns it back on.
+            // Polling is stopped while the outside temperature box has focus; leaving it turns
+            // it back on.
             ReadingTimer.Enabled = false; 
         }
 
@@ -587,8 +587,7 @@ namespace Caldelio
 
         private void TbOutsideTemp_Leave(object sender, EventArgs e)
         {
-
-
+            ReadingTimer.Enabled = true;
         }
 //-----------------------------------------------------------------------------
         

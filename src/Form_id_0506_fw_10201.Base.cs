@@ -515,8 +515,8 @@ namespace Caldelio
 
         private void TbOutsideTemp_Enter(object sender, EventArgs e)
         {
-            // Polling is stopped while the outside temperature box has focus. Nothing shown here
-            // turns it back on.
+            // Polling is stopped while the outside temperature box has focus; leaving it turns
+            // it back on.
             ReadingTimer.Enabled = false; 
         }
 
@@ -527,8 +527,7 @@ namespace Caldelio
 
         private void TbOutsideTemp_Leave(object sender, EventArgs e)
         {
-
-
+            ReadingTimer.Enabled = true;
         }
 
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)

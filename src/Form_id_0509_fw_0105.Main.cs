@@ -1117,6 +1117,7 @@ namespace Caldelio
 
         private void TbOutsideTemp_Leave(object sender, EventArgs e)
         {
+            this.ReadingTimer.Enabled = true;
         }
 
         /// <summary>

@@ -555,6 +555,7 @@ namespace Caldelio
 
         private void TbOutsideTemp_Leave(object sender, EventArgs e)
         {
+            this.ReadingTimer.Enabled = true;
         }
 
         /// <summary>

@@ -465,6 +465,7 @@ namespace Caldelio
         }
         private void TbOutsideTemp_Leave(object sender, EventArgs e)
         {
+            ReadingTimer.Enabled = true;
         }
         private void iniceprom()
         {

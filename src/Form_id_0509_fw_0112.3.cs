@@ -529,7 +529,7 @@ namespace Caldelio
 
         private void TbOutsideTemp_Leave(object sender, EventArgs e)
         {
-    
+            ReadingTimer.Enabled = true;
         }
 
         

@@ -1105,7 +1105,7 @@ namespace Caldelio
 
         private void TbOutsideTemp_Leave(object sender, EventArgs e)
         {
-            
+            ReadingTimer.Enabled = true;
         }
 
         private void iniceprom()
