@@ -190,6 +190,10 @@ namespace Caldelio.Tests
             using (ModuleWindow w = new ModuleWindow("5:0509:0071"))
             {
                 ManualFanLeaveWritesRegister9(w);
+                // Leaving the outside temperature box restarts the reading timer stopped on entry.
+                w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
+                w.Raise("TbOutsideTemp", "Leave", EventArgs.Empty);
+                Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
                 // With PC time checked the year comes from the PC clock, also when its box is empty.
                 w.Get<CheckBox>("ChbSynchronizePCTime").Checked = true;
                 w.Get<TextBox>("TbSynchronizeYear").Text = "";
