@@ -567,8 +567,8 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// The offline action time is written with mask 0xfff here, but with 0xff on Enter and on
-        /// leave. Invalid input resets the box to "1" rather than to lastvalue.
+        /// The offline action time is written with mask 0xff, as on Enter and on leave. Invalid
+        /// input resets the box to "1" rather than to lastvalue.
         /// </summary>
         private void CBofflineactiontime_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -576,8 +576,8 @@ namespace Caldelio
             {
                 try
                 {
-                    // Negative numbers pass this check, and the cast to ushort wraps them. For
-                    // example, -1 becomes 0xFFFF before the mask is applied.
+                    // Negative numbers pass this check, but Convert.ToUInt16 below throws for
+                    // them, and the catch resets the box.
                     if (Convert.ToInt16(CBofflineactiontime.Text) > (255))
                     {
                         MessageBoxButtons buttonswarningtime = MessageBoxButtons.OK;
@@ -587,7 +587,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        SetMaskValue(0xfff, (ushort)Convert.ToInt64(CBofflineactiontime.Text), relaytime);
+                        SetMaskValue(0xff, Convert.ToUInt16(CBofflineactiontime.Text), relaytime);
                     }
                 }
                 catch (Exception) 
