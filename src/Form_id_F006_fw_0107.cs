@@ -279,7 +279,7 @@ namespace Caldelio
             long statevalue = m100Variables[0].GetInt64(ValueSelection.Input, out attributes, ValueTransformation.No);
             long addressvalue = m100Variables[1].GetInt64(ValueSelection.Input, out attributes, ValueTransformation.No);
 
-            readadresamodulu = Convert.ToInt32(addressvalue);
+            readadresamodulu = Convert.ToInt32(addressvalue & 0x00FF);
 
             // Bit 0x0100 of the status register marks INIT. The address is then shown in yellow
             // and not compared with the expected station.

@@ -554,7 +554,7 @@ namespace Caldelio
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes addressAttributes;
             long address = this.mStatus.GetInt64(ValueSelection.LastReadRawValue, out addressAttributes, ValueTransformation.OriginalValueType);
-            this.readadresamodulu = Convert.ToInt32(address);
+            this.readadresamodulu = Convert.ToInt32(address & 0xff);
             TbAddress.Text = Convert.ToString(this.readadresamodulu);
 
             this.CreateAndRegisterVariable(this.status);

@@ -370,7 +370,7 @@ namespace Caldelio
             ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes;
             long status = (m100Variables[0]).GetInt64(ValueSelection.Current, out attributes);
             long value = (m100Variables[1]).GetInt64(ValueSelection.Current, out attributes);
-            readadresamodulu = Convert.ToInt32(value);
+            readadresamodulu = Convert.ToInt32(value & 0xFF);
             if ((status & 256) > 0)
             {
                 TbAddress.Text = Convert.ToString(readadresamodulu) +" (INIT)";
