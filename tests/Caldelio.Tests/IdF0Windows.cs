@@ -63,6 +63,14 @@ namespace Caldelio.Tests
                 Assert.True(Logged(w, "write 0..0 = 0xF00B"));
                 RefusesNewAddress(w);
             }
+
+            // Choosing an offline time replaces only the low byte of register 1107.
+            using (ModuleWindow w = new ModuleWindow("5:F009:0105", "5:1106=0x0300"))
+            {
+                w.Get<ComboBox>("CBofflineactiontime").Text = "10";
+                w.Raise("CBofflineactiontime", "SelectedIndexChanged", EventArgs.Empty);
+                Assert.True(Logged(w, "write 1106..1106 = 0x030A"));
+            }
         }
 
         [Fact]
