@@ -116,6 +116,17 @@ namespace Caldelio.Tests
                 Assert.Equal("5", address.Text);
                 Assert.False(Logged(w, "= 0x012C"));
             }
+
+            // Unset range codes (0), and a stored address 7 with a high byte while the window
+            // polls station 5: the window opens with writes allowed and shows station 5's inputs.
+            using (ModuleWindow w = new ModuleWindow("5:F00E:0103", "5:2=0xFFFF", "5:1002=0x0307", "5:999=103"))
+            {
+                w.Read();
+                Assert.Equal("7", w.Get<Label>("TbAddress").Text);
+                Assert.Equal("FFFF", w.Get<Label>("LbHexValueAI2").Text);
+                w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
+                Assert.True(Logged(w, "write 1101..1101 = 0x000B"));
+            }
         }
 
         [Fact]
