@@ -202,8 +202,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The lower test is below 0.0 here, so 0 <= x <= 199.99 passes, as in the
-                    // minimum correction field.
+                    // The lower test is below 0.0 here, so 0 <= x <= 199.99 passes.
                     if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^
                         (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0))
                     {

@@ -689,7 +689,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts values from 0 up to and including 199.99, as the lower limit does.
+                    // Accepts values from 0 up to and including 199.99.
                     if (!((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) > +199.99) | (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)))
                     {
                         // enter a critical section

@@ -661,7 +661,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Maximum relative correction on Return. Only positive values up to 199.99 are accepted,
+        /// Maximum relative correction on Return. Only values from 0 up to 199.99 are accepted,
         /// and the index is 33.
         /// </summary>
         private void Tb_Temperature_MaxRelativeTempCorrection_KeyDown(object sender, KeyEventArgs e)
@@ -670,14 +670,12 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR is true only for values from 0.0 up to 199.99, as the minimum
-                    // correction accepts them.
+                    // The XOR is true only for values from 0.0 up to 199.99.
                     if (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^
                         Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0)
                     {
                         Monitor.Enter(this);
-                        // Scaled without a sign change, so 4.5 becomes 450. The smallest accepted
-                        // input, 0.001, rounds to 0.
+                        // Scaled without a sign change, so 4.5 becomes 450.
                         long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
                         // Index 33 is the maximum correction slot.
                         this.SetMaskValue((long) ushort.MaxValue, num, 33);
@@ -686,8 +684,6 @@ namespace Caldelio
                     }
                     else
                     {
-                        // The message reads 0 to 199,99, but an entry of exactly 0 still falls
-                        // into this branch.
                         string text = "Only number (0 -> 199,99)";
                         string caption = "Only number (0 -> 199,99)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;

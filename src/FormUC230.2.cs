@@ -214,7 +214,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    // This accepts only 0 <= x <= 199.99, as the min correction does. For example,
+                    // This accepts only 0 <= x <= 199.99. For example,
                     // -1 gives true^true (rejected).
                     if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {

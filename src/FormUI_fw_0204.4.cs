@@ -89,7 +89,7 @@ namespace Caldelio
         {
             Register reg = new Register(channel, realadresamoduluUI, 1);
             Popis p = new Popis();
-            // Takes the form's lock for the whole tick. No matching Exit is shown in this method.
+            // Takes the form's lock for the whole tick; it is released at the end of the method.
             Monitor.Enter(this);
             // Register 3 is a status word. Bit 0x100 of register 2 shows the init picture, 0x800 or
             // 0x1000 shows the write-lock picture.

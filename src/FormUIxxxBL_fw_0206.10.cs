@@ -510,7 +510,6 @@ namespace Caldelio {
             this.Refresh();
             try
             {
-            // The year is always taken from TbSynchronizeYear, even when the PC time is used.
             if (ChbSynchronizePCTime.Checked == true)
             {
                 // Maps the weekday to 1 for Monday through 7 for Sunday. If nothing matches, den

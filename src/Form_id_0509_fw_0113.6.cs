@@ -260,8 +260,8 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Accepts 0 <= x <= 199.99. A negative value is rejected because both comparisons
-                    // are true and XOR gives false.
+                    // Accepts 0 <= x <= 199.99. A negative value is rejected because both
+                    // comparisons are true and XOR gives false.
                     if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0.0))
                     {
                         Monitor.Enter(this);

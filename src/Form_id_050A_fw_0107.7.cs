@@ -441,8 +441,7 @@ namespace Caldelio
             {
                 if ((e.KeyCode == Keys.Return))
                 {
-                    // The maximum correction must be at least 0 and at most 199.99, as the
-                    // minimum correction does.
+                    // The maximum correction must be at least 0 and at most 199.99.
                     if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 && Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);

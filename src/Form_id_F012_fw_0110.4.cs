@@ -614,7 +614,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Maximum relative correction, sent to slot 33. Only positive values pass.
+        /// Maximum relative correction, sent to slot 33. Values from 0 to 199.99 pass.
         /// </summary>
         private void Tb_Temperature_MaxRelativeTempCorrection_KeyDown(object sender, KeyEventArgs e)
         {

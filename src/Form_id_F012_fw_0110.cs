@@ -23,7 +23,7 @@ namespace Caldelio
         {
             // The lock covers the schedule batches and the sort, because they share m100Variables
             // and SCHEDULE. It is released before the setpoint batch below, so that batch runs
-            // without it. Any new exit path before the Exit call must release it too.
+            // without it.
             System.Threading.Monitor.Enter(this);
             try
             {

@@ -847,7 +847,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The XOR is true for 0 <= value <= 199.99, as for the lower limit.
+                    // The XOR is true for 0 <= value <= 199.99.
                     if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
                         System.Threading.Monitor.Enter(this);

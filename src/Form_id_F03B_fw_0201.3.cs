@@ -176,7 +176,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The range is 0 to 199.99, as in the minimum correction.
+                    // The range is 0 to 199.99.
                     if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0))
                     {
                         Monitor.Enter(this);
