@@ -31,6 +31,7 @@ namespace Caldelio
         mDriver.UpdateItem(mStatusItem);
 
 
+
         SCHEDULE[54] = m100Variables[0].GetInt64(input, out attrs, (ValueTransformation)2); //55
         SCHEDULE[55] = m100Variables[1].GetInt64(input, out attrs, (ValueTransformation)2);
         SCHEDULE[56] = m100Variables[2].GetInt64(input, out attrs, (ValueTransformation)2);

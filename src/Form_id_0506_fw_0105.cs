@@ -136,6 +136,7 @@ namespace Caldelio
 
             // Sorting runs only after all 84 entries are in place and before the lock is released.
             sortprogram();
+
             }
             finally
             {

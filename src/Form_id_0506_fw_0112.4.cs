@@ -618,6 +618,7 @@ namespace Caldelio
                         ushort valueToSend = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         SetMaskValue(0xff00, valueToSend, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+
                         }
                         finally
                         {

@@ -7,9 +7,9 @@ namespace Caldelio
     {
         private void Tb_Temperature_SetDayHeatingTemp_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any parse failure lands in the catch below: empty text, letters, or a decimal
-            // separator that the current culture does not accept. The catch shows the same range
-            // message and restores the previous text.
+            // Any parse failure lands in the catch below: empty text, letters, or a malformed
+            // number (comma and point are both taken as the decimal separator). The catch shows the
+            // same range message and restores the previous text.
             try
             {
                 if (e.KeyCode == Keys.Return)
@@ -24,6 +24,7 @@ namespace Caldelio
                         // Other code locking on this form therefore never sees a written register
                         // paired with a stale lastvalue.
                         System.Threading.Monitor.Enter(this);
+
                         try
                         {
                         // The value is sent as hundredths of a degree. For example, 21.5 becomes
@@ -82,6 +83,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
+
                     try
                     {
                     Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100);
@@ -133,6 +135,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
+
                         try
                         {
                         Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
@@ -174,6 +177,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
+
                     try
                     {
                     Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
@@ -255,6 +259,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
+
                     try
                     {
                     Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
@@ -335,6 +340,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
+
                     try
                     {
                     Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
@@ -380,6 +386,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
+
                         try
                         {
                         Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
@@ -460,6 +467,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
+
                         try
                         {
                         Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
@@ -546,6 +554,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0.00 ^ Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
+
                         try
                         {
                         // The sign is flipped before sending, so the register receives a
@@ -715,6 +724,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
+
                         try
                         {
                         Int64 v = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);

@@ -151,6 +151,7 @@ namespace Caldelio
             // Runs only after all 84 entries are in place, and before SCHEDULE is handed to the
             // editor.
             sortprogram();
+
             }
             finally
             {

@@ -109,7 +109,8 @@ namespace Caldelio
 			try{
 				if (e.KeyCode == Keys.Enter){
 					if (Convert.ToDouble(CbAO1.Text) <= 10){
-						Monitor.Enter(this); try{
+						Monitor.Enter(this);
+						try{
 						// Example: 5 V becomes 5 / (10 / 4095 / 100000) = 204750000 scaled counts,
 						// and integer division by 100000 gives 2047; 10 V gives 4095.
 						// Convert.ToInt64 rounds the scaled value, and the division then
@@ -137,7 +138,8 @@ namespace Caldelio
 		{
 			try{
 				if (Convert.ToDouble(CbAO1.Text) <= 10){
-					Monitor.Enter(this); try{
+					Monitor.Enter(this);
+					try{
 					// Same scaling as the Enter-key path, so leaving the box sends the same count
 					// that pressing Enter would.
 					longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO1.Text) / ((double)10 / 4095 / 100000)) / 100000);
@@ -161,7 +163,8 @@ namespace Caldelio
 			if (allowwrite){
 				try{
 				if (Convert.ToDouble(CbAO1.Text) <= 10){
-					Monitor.Enter(this); try{
+					Monitor.Enter(this);
+					try{
 					// Same scaling as in the key and leave handlers. Keep all three in step, or
 					// AO1 gets a different count depending on how the value was entered.
 					longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO1.Text) / ((double)10 / 4095 / 100000)) / 100000);
@@ -192,7 +195,8 @@ namespace Caldelio
 			if (allowwrite){
 				try{
 					if (Convert.ToDouble(CbAO2.Text) <= 10){
-						Monitor.Enter(this); try{
+						Monitor.Enter(this);
+						try{
 						// AO2 uses the same 0-10 to 0-4095 scaling as AO1.
 						longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO2.Text) / ((double)10 / 4095 / 100000)) / 100000);
 						SetMaskValue((long)(65535), Convert.ToUInt16(longvalue), rvalueofchannelAO2);
@@ -216,7 +220,8 @@ namespace Caldelio
 		{
 			try{
 				if (Convert.ToDouble(CbAO2.Text) <= 10){
-					Monitor.Enter(this); try{
+					Monitor.Enter(this);
+					try{
 					longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO2.Text) / ((double)10 / 4095 / 100000)) / 100000);
 					SetMaskValue((long)(65535), Convert.ToUInt16(longvalue), rvalueofchannelAO2);
 					lastvalue = CbAO2.Text;
@@ -238,7 +243,8 @@ namespace Caldelio
 			try{
 				if (e.KeyCode == Keys.Enter){
 					if (Convert.ToDouble(CbAO2.Text) <= 10){
-						Monitor.Enter(this); try{
+						Monitor.Enter(this);
+						try{
 						longvalue = (Convert.ToInt64(Convert.ToDouble(CbAO2.Text) / ((double)10 / 4095 / 100000)) / 100000);
 						SetMaskValue((long)(65535), Convert.ToUInt16(longvalue), rvalueofchannelAO2);
 						lastvalue = CbAO2.Text;

@@ -35,7 +35,8 @@ namespace Caldelio {
         			{
         				// The text is read again inside the lock, so the scaled value and
         				// lastvalue come from the same entry.
-        				lock (this)
+        				System.Threading.Monitor.Enter(this);
+        				try
         				{
         				// The setpoint is sent as hundredths of a degree. For example, 21.5
         				// becomes 2150 and -5.25 becomes -525. Convert.ToInt64 rounds the product
@@ -48,6 +49,10 @@ namespace Caldelio {
         				// lastvalue is updated only after a successful write, so it always holds
         				// the last value the unit accepted through this screen.
         				lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+        				}
+        				finally
+        				{
+        					System.Threading.Monitor.Exit(this);
         				}
         			}
         			else
@@ -85,11 +90,16 @@ namespace Caldelio {
         		if ((((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200)
 )) != false)
         		{
-        			lock (this)
+        			System.Threading.Monitor.Enter(this);
+        			try
         			{
         			System.Int64 val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100));
         			SetMaskValue(0xFFFFL, val, 14);
         			lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+        			}
+        			finally
+        			{
+        				System.Threading.Monitor.Exit(this);
         			}
         		}
         		else
@@ -514,7 +524,8 @@ namespace Caldelio {
         			if (((((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= 0) ^ (Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) <= -200)
 )) != false))
         			{
-        				lock (this)
+        				System.Threading.Monitor.Enter(this);
+        				try
         				{
         				// The sign is flipped while scaling, so the stored number is zero or
         				// positive. For example, -1.5 becomes 150 and -0.25 becomes 25. Any reader
@@ -524,6 +535,10 @@ namespace Caldelio {
         				// paths.
         				SetMaskValue(0xFFFFL, val, 32);
         				valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+        				}
+        				finally
+        				{
+        					System.Threading.Monitor.Exit(this);
         				}
         			}
         			else
@@ -597,7 +612,7 @@ namespace Caldelio {
         	{
         		if (e.KeyCode == Keys.Return)
         		{
-        			// This accepts 0 <= x <= 199.99, as the minimum limit does.
+        			// This accepts 0 <= x <= 199.99.
         			if ((((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < 0)
 )) != false)
         			{
@@ -683,13 +698,18 @@ namespace Caldelio {
         			if ((((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)
 )) != false)
         			{
-        				lock (this)
+        				System.Threading.Monitor.Enter(this);
+        				try
         				{
         				// For example, 16 becomes 1600.
         				System.Int64 val = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
         				// Index 34 holds the minimum user temperature.
         				SetMaskValue(0xFFFFL, val, 34);
         				lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
+        				}
+        				finally
+        				{
+        					System.Threading.Monitor.Exit(this);
         				}
         			}
         			else

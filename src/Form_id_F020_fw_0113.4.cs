@@ -17,7 +17,8 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			// The write and the lastvalue update run under a lock on this form, which serializes
 			// them with any other code that locks the same form.
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			// The tenths value is put in the high byte: 12.3 becomes 123, then 0x7B00. The 0xFF00
 			// mask in the next call limits the write to that byte of register 43. The 25.5 limit
 			// keeps the scaled value at 255 or below, so it fits the byte.
@@ -68,7 +69,8 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)<=25.5 & Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_SuperLongPushTime.Text))*10)<<8);//long
 			SetMaskValue(0xFF00,valmodbus,43);
 			lastvalue=Tb_ControllerSettings_SuperLongPushTime.Text;
@@ -115,7 +117,8 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_PBand.Text)<=6553.5 & Convert.ToDouble(Tb_ControllerSettings_PBand.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			// P band fills the whole 16-bit register 26 in tenths: 6553.5 becomes 65535, which is
 			// the largest value that fits. For example, 120.5 becomes 1205.
 			long valmodbus=Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_PBand.Text))*10);
@@ -154,7 +157,8 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_PBand.Text)<=6553.5 & Convert.ToDouble(Tb_ControllerSettings_PBand.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			long valmodbus=Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_PBand.Text))*10);
 			SetMaskValue(0xFFFF,valmodbus,26);
 			lastvalue=Tb_ControllerSettings_PBand.Text;
@@ -199,7 +203,8 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)<=65535 & Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			long valmodbus=Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)));
 			SetMaskValue(0xFFFF,valmodbus,27);
 			lastvalue=Tb_ControllerSettings_Iconst.Text;
@@ -238,7 +243,8 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)<=65535 & Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			long valmodbus=Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)));
 			SetMaskValue(0xFFFF,valmodbus,27);
 			lastvalue=Tb_ControllerSettings_Iconst.Text;
@@ -282,7 +288,8 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)<=255 & Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			// The time schedule step goes into the high byte of register 38, for example 200
 			// becomes 0xC800. The low byte of the same register holds the temperature step. The
 			// 0xFF00 mask keeps the two values from overwriting each other.
@@ -324,7 +331,8 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)<=255 & Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_TimeSchedStep.Text)))<<8);//long
 			SetMaskValue(0xFF00,valmodbus,38);
 			lastvalue=Tb_ControllerSettings_TimeSchedStep.Text;
@@ -369,7 +377,8 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)<=255 ^ Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)<=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_EditReturnTime.Text)))<<8);//long
 			SetMaskValue(0xFF00,valmodbus,41);
 			lastvalue=Tb_ControllerSettings_EditReturnTime.Text;
@@ -408,7 +417,8 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)<=255 ^ Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)<=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_EditReturnTime.Text)))<<8);//long
 			SetMaskValue(0xFF00,valmodbus,41);
 			lastvalue=Tb_ControllerSettings_EditReturnTime.Text;
@@ -451,7 +461,8 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)<=2.55 & Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			// The temperature step is stored in hundredths in the low byte of register 38: 1.25
 			// becomes 125, which is 0x007D. The 2.55 limit keeps the scaled value at 255 or below.
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_TemperatureStep.Text))*100));//long
@@ -497,7 +508,8 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)<=2.55 & Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Convert.ToDouble((Tb_ControllerSettings_TemperatureStep.Text))*100));//long
 			SetMaskValue(0x00FF,valmodbus,38);
 			lastvalue=Tb_ControllerSettings_TemperatureStep.Text;
@@ -541,7 +553,8 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=199.99 ^ Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=-200)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			// The sensor correction is stored in hundredths across the full register 36, for
 			// example 12.34 becomes 1234 and -5.5 becomes -550.
 			long valmodbus=Convert.ToInt64((Convert.ToDouble((Tb_ControllerSettings_TempSensorCorr.Text))*100));//long
@@ -582,7 +595,8 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=199.99 ^ Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=-200)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			long valmodbus=Convert.ToInt64((Convert.ToDouble((Tb_ControllerSettings_TempSensorCorr.Text))*100));//long
 			SetMaskValue(0xFFFF,valmodbus,36);
 			lastvalue=Tb_ControllerSettings_TempSensorCorr.Text;
@@ -625,7 +639,8 @@ public partial class Form_id_F020_fw_0113: Form
 			{
 			if(Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)<=255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			// Unlike the other fields, the text is parsed as an integer. "3.5" passes the double
 			// range check above but throws here, so the field is rolled back and the register is
 			// not changed.
@@ -670,7 +685,8 @@ public partial class Form_id_F020_fw_0113: Form
 		{
 			if(Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)<=255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)>=0)
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			ushort valmodbus=(ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
 			SetMaskValue(0xFF00,valmodbus,28);
 			lastvalue=Tb_ControllerSettings_NumberOfSlave.Text;
@@ -718,7 +734,8 @@ void Tb_Temperature_SetTempCorrection_Enter(object sender,EventArgs e)
 			// converted to a number, the catch below shows the message and rolls back the field.
 			if(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)<=Convert.ToDouble( valuemaxreltempcorr) ^ Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)<Convert.ToDouble(valueminreltempcorr))
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			// The correction is sent in hundredths to all 16 bits of register 11: 1.5 becomes 150.
 			long valmodbus=Convert.ToInt64((Convert.ToDouble((Tb_Temperature_SetTempCorrection.Text))*100));//long
 			SetMaskValue(0xFFFF,valmodbus,11);
@@ -760,7 +777,8 @@ void Tb_Temperature_SetTempCorrection_Enter(object sender,EventArgs e)
 		{
 			if(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)<=Convert.ToDouble(valuemaxreltempcorr) ^ Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)<Convert.ToDouble(valueminreltempcorr))
 			{
-			Monitor.Enter(this); try{
+			Monitor.Enter(this);
+			try{
 			long valmodbus=Convert.ToInt64((Convert.ToDouble((Tb_Temperature_SetTempCorrection.Text))*100));//long
 			SetMaskValue(0xFFFF,valmodbus,11);
 			lastvalue=Tb_Temperature_SetTempCorrection.Text;
