@@ -83,7 +83,6 @@ namespace Caldelio
             Popis regPopis = new Popis();
 
 
-            // The form is locked here but not released within this method.
             Monitor.Enter(this);
 
             regRegister.Update(channel, realadresamoduluUI, 3);
@@ -379,6 +378,7 @@ namespace Caldelio
 
                 CbSynchronizeDay.Text = System.DateTime.Now.DayOfWeek.ToString();
             }
+            Monitor.Exit(this);
         }
         private void ChangeFormSize(int width, int height)
         {
