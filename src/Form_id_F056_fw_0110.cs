@@ -1297,17 +1297,15 @@ namespace Caldelio
             catch (Exception ex)
             {
                 TbInfo.AppendText("Calibration error: " + ex.Message + "\r\n");
-                TbInfo.AppendText("Calibration break!" + "\r\n");
                 try
                 {
                     SetMaskValue(0xffff, 0x2222, 1102);
                     SetMaskValue(0xffff, 0x2222, 1103);
-                    allowwrite = false;
                     ReadAIRange();
                 }
                 catch (Exception ex2)
                 {
-                    TbInfo.AppendText("Range restore error: " + ex2.Message + "\r\n");
+                    TbInfo.AppendText("Inputs not reset: " + ex2.Message + "\r\n");
                 }
                 allowwrite = true;
             }
