@@ -21,11 +21,19 @@ namespace Caldelio.Tests
 
         // Leaving the manual fan box writes the level to the high byte of register 9, as Return
         // does.
-        static void ManualFanLeaveWritesRegister9(ModuleWindow w)
+        internal static void ManualFanLeaveWritesRegister9(ModuleWindow w)
         {
             w.Get<Control>("Cb_Outputs_ManualOverFan_Value").Text = "60";
             w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
             Assert.True(Written(w, "write 9..9 = 0x3C00"));
+        }
+
+        // Leaving the outside temperature box restarts the reading timer stopped on entry.
+        internal static void OutsideTempLeaveRestartsReading(ModuleWindow w)
+        {
+            w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
+            w.Raise("TbOutsideTemp", "Leave", EventArgs.Empty);
+            Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
         }
 
         // A 0092 window reads its settings straight from the module when it loads; the setpoint
@@ -190,10 +198,7 @@ namespace Caldelio.Tests
             using (ModuleWindow w = new ModuleWindow("5:0509:0071"))
             {
                 ManualFanLeaveWritesRegister9(w);
-                // Leaving the outside temperature box restarts the reading timer stopped on entry.
-                w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
-                w.Raise("TbOutsideTemp", "Leave", EventArgs.Empty);
-                Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
+                OutsideTempLeaveRestartsReading(w);
                 // With PC time checked the year comes from the PC clock, also when its box is empty.
                 w.Get<CheckBox>("ChbSynchronizePCTime").Checked = true;
                 w.Get<TextBox>("TbSynchronizeYear").Text = "";

@@ -97,14 +97,8 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
-                // Leaving the manual fan box writes its value to the high byte of register 9, as
-                // Return does; leaving the outside temperature box starts the reading timer again.
-                w.Get<TextBox>("Cb_Outputs_ManualOverFan_Value").Text = "60";
-                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
-                Assert.True(w.Device.Logged("write 9..9 = 0x3C00"));
-                w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
-                w.Raise("TbOutsideTemp", "Leave", EventArgs.Empty);
-                Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
+                Id0092And0509Windows.ManualFanLeaveWritesRegister9(w);
+                Id0092And0509Windows.OutsideTempLeaveRestartsReading(w);
             }
             Id0092And0509Windows.BacklightPageWritesNothing("5:F021:006E", "write 142..142 = 0x000D");
         }
@@ -134,14 +128,8 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
-                // Leaving the manual fan box writes its value to the high byte of register 9, as
-                // Return does; leaving the outside temperature box starts the reading timer again.
-                w.Get<TextBox>("Cb_Outputs_ManualOverFan_Value").Text = "60";
-                w.Raise("Cb_Outputs_ManualOverFan_Value", "Leave", EventArgs.Empty);
-                Assert.True(w.Device.Logged("write 9..9 = 0x3C00"));
-                w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
-                w.Raise("TbOutsideTemp", "Leave", EventArgs.Empty);
-                Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
+                Id0092And0509Windows.ManualFanLeaveWritesRegister9(w);
+                Id0092And0509Windows.OutsideTempLeaveRestartsReading(w);
             }
             Id0092And0509Windows.BacklightPageWritesNothing("5:F021:0071", "write 142..142 = 0x000D");
         }

@@ -36,6 +36,23 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
+        /// The instant edit source 10 in register 63 shows as Remote 3 on the settings tab (page
+        /// 3); Holiday (0x4000 in register 19) shows as the current day/night mode on page 4.
+        /// </summary>
+        static void Remote3AndHolidayShown(ModuleWindow w)
+        {
+            TabControl tabs = w.Get<TabControl>("tabControl1");
+            tabs.SelectedIndex = 3;
+            Assert.True(w.Get<RadioButton>("Rb_Settings_InstantEdit_Remote3").Checked);
+            RadioButton holiday = w.Get<RadioButton>("Rb_Modes_DayNight_Holiday");
+            holiday.Checked = true;
+            holiday.Checked = false;
+            Assert.True(w.Device.Logged("write 19..19 = 0x4000"));
+            tabs.SelectedIndex = 4;
+            Assert.True(holiday.Checked);
+        }
+
+        /// <summary>
         /// Resetting the presence mode clears every presence radio, Auto too, and writes 0 to the
         /// low byte of register 19; a negative count of decimal places for remote 2 is refused,
         /// not packed into register 52; the humidity step takes one byte of hundredths: 50 is
@@ -216,17 +233,7 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x9E58"));
                 PresenceResetDecimalPlacesAndHumidityStep(w);
-                // Instant edit source 10 in register 63 is Remote 3: the settings tab checks it.
-                TabControl tabs = w.Get<TabControl>("tabControl1");
-                tabs.SelectedIndex = 3;
-                Assert.True(w.Get<RadioButton>("Rb_Settings_InstantEdit_Remote3").Checked);
-                // Holiday (0x4000) in register 19 is shown checked on the modes tab.
-                RadioButton holiday = w.Get<RadioButton>("Rb_Modes_DayNight_Holiday");
-                holiday.Checked = true;
-                holiday.Checked = false;
-                Assert.True(w.Device.Logged("write 19..19 = 0x4000"));
-                tabs.SelectedIndex = 4;
-                Assert.True(holiday.Checked);
+                Remote3AndHolidayShown(w);
             }
         }
 
@@ -269,15 +276,7 @@ namespace Caldelio.Tests
                 // The menu wraps: its last entry is shown, not left out for want of room.
                 Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement);
                 WaitingTimeTakesOneByte(w);
-                // Holiday (bit 14 of register 19) shows as the current day/night mode on page 4,
-                // and the instant edit source 10 in register 63 as Remote3 on page 3.
-                RadioButton holiday = w.Get<RadioButton>("Rb_Modes_DayNight_Holiday");
-                holiday.Checked = true;
-                holiday.Checked = false;
-                w.Get<TabControl>("tabControl1").SelectedIndex = 4;
-                Assert.True(holiday.Checked);
-                w.Get<TabControl>("tabControl1").SelectedIndex = 3;
-                Assert.True(w.Get<RadioButton>("Rb_Settings_InstantEdit_Remote3").Checked);
+                Remote3AndHolidayShown(w);
             }
         }
 
@@ -302,12 +301,7 @@ namespace Caldelio.Tests
                 w.Get<ComboBox>("Cb_Digital_WaitTime").Text = "5";
                 w.Get<ComboBox>("Cb_Digital_DO2_StartAction").SelectedItem = "Relay On";
                 Assert.True(w.Device.Logged("write 25..25 = 0x0202"));
-                // The waiting time is one byte of tenths in register 203: 30 is refused, not
-                // written as 4.4.
-                w.Get<TextBox>("Tb_SB_WaitingTimeUpDown").Text = "30";
-                w.Raise("Tb_SB_WaitingTimeUpDown", "KeyDown", new KeyEventArgs(Keys.Enter));
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (6 -> 25,5)"));
-                Assert.False(w.Device.Logged("write 203..203"));
+                WaitingTimeTakesOneByte(w);
                 // The menu wraps: every entry is shown, the last one too, and the window stays
                 // unscrolled after a click on a tab.
                 foreach (ToolStripItem item in w.Get<MenuStrip>("menuStrip1").Items)
