@@ -24,6 +24,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Outputs_ManualOverHeat_Value.Text) <= 100) ^ (Convert.ToDouble(Tb_Outputs_ManualOverHeat_Value.Text) <= (Double)(-0.1)))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Convert.ToInt64 rounds to the nearest integer, with halves going to even, so
                     // 99.6 becomes 100 and -0.05 becomes 0. The result fits the 0xFF mask of
                     // register 10.
@@ -32,7 +34,11 @@ namespace Caldelio
                     // lastvalue changes only after the write returns, so a thrown write leaves the
                     // previous text for the catch block to restore.
                     lastvalue = Tb_Outputs_ManualOverHeat_Value.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -318,13 +324,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(TbRHCorr.Text) <= 327.67) & (Convert.ToDouble(TbRHCorr.Text) >= -327.67))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Stored in hundredths: 12.34 becomes 1234, and the limit 327.67 becomes
                         // 32767, the largest signed 16-bit value. Rounding instead of truncating
                         // keeps a product like 0.29 * 100 = 28.999... at 29.
                         Int64 corrvalue = (Convert.ToInt64(Convert.ToDouble(TbRHCorr.Text) * 100));
                         SetMaskValue(0xFFFF, corrvalue, 141);
                         lastvalue = TbRHCorr.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally
+                        {
+                            Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -357,10 +369,16 @@ namespace Caldelio
                 if ((Convert.ToDouble(TbRHCorr.Text) <= 327.67) & (Convert.ToDouble(TbRHCorr.Text) >= -327.67))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int64 corrvalue = (Convert.ToInt64(Convert.ToDouble(TbRHCorr.Text) * 100));
                     SetMaskValue(0xFFFF, corrvalue, 141);
                     lastvalue = TbRHCorr.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
                 else
                 {
