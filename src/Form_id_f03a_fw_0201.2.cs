@@ -324,6 +324,8 @@ namespace Caldelio
 					// The write is done while holding the monitor on this form, so it is
 					// serialized with other code that locks the same object.
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					double number = Convert.ToDouble (Tb_Temperature_SetTempCorrection.Text);
 					// The value is sent in hundredths. For example, -1.25 becomes -125. Values
 					// beyond ±327.67 overflow Int16, throw, and are handled by the catch.
@@ -332,7 +334,11 @@ namespace Caldelio
 					// lastvalue is updated only after a successful write, so the next rejection
 					// restores this value.
 					lastvalue=Tb_Temperature_SetTempCorrection.Text;
-					System.Threading.Monitor.Exit(this);
+					}
+					finally
+					{
+						System.Threading.Monitor.Exit(this);
+					}
 
 				}
 				else
