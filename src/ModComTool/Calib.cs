@@ -99,15 +99,19 @@ namespace ModComTool
                                 Founded[cc, 2] = "RS";
                                 MODBUS.Close();
                             }
+                            else
+                            {
+                                MODBUS.Close();
+                            }
                         }
                     }
                 }
                 catch
                 {
+                    MODBUS.Close();
                 }
                 // This Close is reached after both success and failure, so each probe starts with
-                // the shared port closed. The Modbus connection is closed only on a match and
-                // otherwise stays open.
+                // the shared port closed. The Modbus connection is closed on every path as well.
                 Kalibrator.Close();
                 cc++;
             }
