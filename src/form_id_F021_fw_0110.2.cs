@@ -17,8 +17,10 @@ namespace Caldelio
         private void timeScheduleToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            Monitor.Enter(this);
             RuntimeValueAttributes runtimeValueAttributes;
+            Monitor.Enter(this);
+            try
+            {
 
             // Each block maps value i to SCHEDULE[start + 1 + i]. For example, this block starts
             // at 53 and fills SCHEDULE[54] to SCHEDULE[77]. The four blocks (24 + 24 + 24 + 12 =
@@ -128,7 +130,11 @@ namespace Caldelio
             sortprogram();
             // The lock covers only filling and sorting SCHEDULE. The setpoint reads below run
             // outside it.
-            Monitor.Exit(this);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
 
             // temps
             // priznak
