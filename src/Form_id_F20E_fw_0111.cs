@@ -753,6 +753,18 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 				{
 					br = 0x0E;
 				}
+				else if (CbBaudrate.Text == "38400")
+				{
+					br = 0x0F;
+				}
+				else if (CbBaudrate.Text == "57600")
+				{
+					br = 0x10;
+				}
+				else if (CbBaudrate.Text == "115200")
+				{
+					br = 0x11;
+				}
 
 				// The code goes into the high byte, and mask 0xFF00 keeps the address in the low
 				// byte. Example: 9600 gives 0x0D, which is sent as 0x0D00.

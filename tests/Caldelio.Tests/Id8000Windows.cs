@@ -200,6 +200,9 @@ namespace Caldelio.Tests
                 address.Text = "12";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+                w.Get<ComboBox>("CbBaudrate").SelectedItem = "38400";
+                w.Raise("CbBaudrate", "SelectedIndexChanged", EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0F0C"));
             }
         }
 
