@@ -1209,6 +1209,21 @@ namespace Caldelio
                     br = 0x0e;
                 }
 
+                if (this.CbBaudrate.Text == "38400")
+                {
+                    br = 0x0f;
+                }
+
+                if (this.CbBaudrate.Text == "57600")
+                {
+                    br = 0x10;
+                }
+
+                if (this.CbBaudrate.Text == "115200")
+                {
+                    br = 0x11;
+                }
+
                 // The baud code goes into the high byte of index 3 through mask 0xFF00, next to
                 // the address in the low byte. For 9600, code 0x0D becomes 0x0D00. Any text not in
                 // the list reuses the previous br.

@@ -771,7 +771,7 @@ namespace Caldelio
 		}
 		
 		/// <summary>
-		/// Baud rates map to codes 10 to 14, from 1200 up to 19200.
+		/// Baud rates map to codes 10 to 17, from 1200 up to 115200.
 		/// </summary>
 		private void CbBaudrate_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -798,6 +798,18 @@ namespace Caldelio
 				if(CbBaudrate.Text =="19200")
 				{
 					br = 14;
+				}
+				if(CbBaudrate.Text =="38400")
+				{
+					br = 15;
+				}
+				if(CbBaudrate.Text =="57600")
+				{
+					br = 16;
+				}
+				if(CbBaudrate.Text =="115200")
+				{
+					br = 17;
 				}
 				ushort a = 0;
 				// The code is placed in the high byte of register 3, and mask 0xFF00 leaves the

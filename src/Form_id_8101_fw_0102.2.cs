@@ -626,7 +626,7 @@ namespace Caldelio
 
         #region BaudRate
         /// <summary>
-        /// The baud code sits in the high byte of register 3, 0x0A for 1200 up to 0x0E for 19200;
+        /// The baud code sits in the high byte of register 3, 0x0A for 1200 up to 0x11 for 115200;
         /// for example 9600 gives 0x0D &lt;&lt; 8 = 0x0D00 under mask 0xff00, so the low byte keeps
         /// its value.
         /// </summary>
@@ -646,6 +646,12 @@ namespace Caldelio
                 br = 0x000D;
                 if (CbBaudrate.Text == "19200") 
                 br = 0x000E;
+                if (CbBaudrate.Text == "38400") 
+                br = 0x000F;
+                if (CbBaudrate.Text == "57600") 
+                br = 0x0010;
+                if (CbBaudrate.Text == "115200") 
+                br = 0x0011;
                 UInt16 valuebr = (UInt16)(br<<8);
                 SetMaskValue(0xff00,valuebr ,3);
                 // The highlight on the box is cleared once the value has been written.
