@@ -749,7 +749,8 @@ namespace Caldelio
                     den = 7;
                 }
 
-                long temp = ((DateTime.Now.Minute / 10) << 12) + ((DateTime.Now.Minute % 10) << 8) + ((DateTime.Now.Second / 10) << 4) + ((((DateTime.Now.Second) % 10)) + 1);
+                DateTime next = DateTime.Now.AddSeconds(1);
+                long temp = ((next.Minute / 10) << 12) + ((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, temp, 48);
                 System.Threading.Thread.Sleep(300);
@@ -768,7 +769,8 @@ namespace Caldelio
             }
             else
             {
-                long temp = ((Convert.ToInt16(TbSynchronizeMinute.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMinute.Text) % 10) << 8) + ((Convert.ToInt16(TbSynchronizeSeconds.Text) / 10) << 4) + ((((Convert.ToInt16(TbSynchronizeSeconds.Text)) % 10)) + 1);
+                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
+                long temp = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(1, 1, 2);
                 SetMaskValue(0xFFFF, temp, 48);
                 System.Threading.Thread.Sleep(300);
