@@ -492,8 +492,7 @@ namespace Caldelio
 
             long serialsettings = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out quality, ValueTransformation.Full);
             // The parity checks run in order. Mark, bit 0x10, overrides Even, bit 0x01. None is
-            // chosen only when the whole low byte is zero. A nonzero low byte without either bit
-            // leaves the previous text.
+            // chosen when neither bit is set.
             if ((serialsettings & 0x01) > 0)
             {
                 CbSerialPortSettingsParity.Text = ("Even");
@@ -502,7 +501,7 @@ namespace Caldelio
             {
                 CbSerialPortSettingsParity.Text = ("Mark");
             }
-            if ((serialsettings & 0xff) == 0)
+            if ((serialsettings & 0x11) == 0)
             {
                 CbSerialPortSettingsParity.Text = ("None");
             }

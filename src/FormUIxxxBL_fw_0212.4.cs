@@ -102,8 +102,8 @@ namespace Caldelio
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes attributes;
             long j = this.mStatus.GetInt64(0, out attributes, 2);
-            // Parity is in the low two bits: 1 means Even and 2 means Odd. None is chosen only
-            // when the whole low nibble is zero.
+            // Parity is in the low two bits: 1 means Even and 2 means Odd. None is chosen when
+            // both are clear, whatever the stop bit 0x04 holds.
             if ((j & 3L) == 1)
             {
                 this.Cb_Settings_SerialPort_Parity.Text = "Even";
@@ -112,17 +112,17 @@ namespace Caldelio
             {
                 this.Cb_Settings_SerialPort_Parity.Text = "Odd";
             }
-            if ((j & 15L) == 0)
+            if ((j & 3L) == 0)
             {
                 this.Cb_Settings_SerialPort_Parity.Text = "None";
             }
 
-            // Stop bits are taken from bit 1, which is the same bit tested for Odd above.
-            if ((j & 2L) > 0L)
+            // Stop bits are taken from bit 2 (0x04), the bit the stop-bits handler writes.
+            if ((j & 4L) > 0L)
             {
                 this.Cb_Settings_SerialPort__StopBits.Text = "Two";
             }
-            if ((j & 2L) == 0)
+            if ((j & 4L) == 0)
             {
                 this.Cb_Settings_SerialPort__StopBits.Text = "One";
             }

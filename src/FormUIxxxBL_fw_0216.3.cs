@@ -292,20 +292,19 @@ namespace Caldelio
                 this.Cb_Settings_SerialPort_Parity.Text = "Odd"; //Odd
             }
 
-            // None requires the whole low nibble to be zero. If only the upper bits of that nibble
-            // are set, no parity text is written.
-            if ((_longvalue & 0x000F) == 0)
+            // None is shown when both parity bits are clear, whatever the stop bit 0x04 holds.
+            if ((_longvalue & 0x0003) == 0)
             {
                 this.Cb_Settings_SerialPort_Parity.Text = "None"; // None
             }
 
             //stop bity
-            if ((_longvalue & 0x0002) > 0)
+            if ((_longvalue & 0x0004) > 0)
             {
                 this.Cb_Settings_SerialPort__StopBits.Text = "Two";
             }
 
-            if ((_longvalue & 0x0002) == 0)
+            if ((_longvalue & 0x0004) == 0)
             {
                 this.Cb_Settings_SerialPort__StopBits.Text = "One";
             }

@@ -321,17 +321,17 @@ namespace Caldelio
             {
                 Cb_Settings_SerialPort_Parity.Text = "Odd";
             }
-            if ((val & 15) == 0)
+            if ((val & 3) == 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "None";
             }
 
-            // Bit 2 sets the stop bits, so that bit also shares a place with the parity field.
-            if ((val & 2) > 0)/* bity */
+            // Bit 0x04 sets the stop bits, the bit the stop-bits handler writes.
+            if ((val & 4) > 0)/* bity */
             {
                 Cb_Settings_SerialPort__StopBits.Text = "Two";
             }
-            if ((val & 2) == 0)
+            if ((val & 4) == 0)
             {
                 Cb_Settings_SerialPort__StopBits.Text = "One";
             }

@@ -262,9 +262,8 @@ namespace Caldelio
 
             Int64 longval;
             longval = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
-            // Parity sits in the two low bits: 1 is Even and 2 is Odd. "None" is set only when the
-            // whole low nibble is zero. A value of 3 in the low bits, or zero parity with bits 2–3
-            // set, leaves the previous text.
+            // Parity sits in the two low bits: 1 is Even and 2 is Odd. "None" is set when both are
+            // clear, whatever the stop bit 0x04 holds. A value of 3 leaves the previous text.
             if ((longval & 0x03) == 1)
             {
                 Cb_Settings_SerialPort_Parity.Text = "Even";
@@ -273,17 +272,16 @@ namespace Caldelio
             {
                 Cb_Settings_SerialPort_Parity.Text = "Odd";
             }
-            if ((longval & 0x0F) == 0)
+            if ((longval & 0x03) == 0)
             {
                 Cb_Settings_SerialPort_Parity.Text = "None";
             }
-            // Bit 0x02 is tested again here for stop bits, so Odd parity and "Two" stop bits come
-            // from the same bit.
-            if ((longval & 0x02) > 0)
+            // Bit 0x04, the bit the stop-bits handler writes, sets the stop bits.
+            if ((longval & 0x04) > 0)
             {
                 Cb_Settings_SerialPort__StopBits.Text = "Two";
             }
-            if ((longval & 0x02) == 0)
+            if ((longval & 0x04) == 0)
             {
                 Cb_Settings_SerialPort__StopBits.Text = "One";
             }
