@@ -288,7 +288,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC200BL_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200BL_fw_0200", "5:4200:0200", "5:21=0xFF38", "5:14=2150", "5:32=300", "5:33=300"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200BL_fw_0200", "5:4200:0200", "5:21=0xFF38", "5:14=2150", "5:32=300", "5:33=300", "5:4=2"))
             {
                 w.Raise("refreshToolStripMenuItem", "Click", EventArgs.Empty);
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
@@ -306,6 +306,9 @@ namespace Caldelio.Tests
                 polarity.Checked = true;
                 w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)polarity.Parent;
                 Assert.False(polarity.Checked);
+                // No parity with two stop bits (register 4 = 0x02) shows None.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 6;
+                Assert.Equal("None", w.Get<ComboBox>("CbSerialPortSettingsParity").Text);
             }
         }
 

@@ -86,6 +86,17 @@ namespace Caldelio.Tests
             Assert.Contains(w.Boxes.Texts, t => t.Contains("Only numbers"));
         }
 
+        /// <summary>
+        /// No parity with two stop bits (register 4 = 0x04, the stop bit the window writes) shows
+        /// None and Two on the settings page.
+        /// </summary>
+        static void NoParityWithTwoStopBitsShown(ModuleWindow w)
+        {
+            w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPSettings");
+            Assert.Equal("None", w.Get<ComboBox>("Cb_Settings_SerialPort_Parity").Text);
+            Assert.Equal("Two", w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits").Text);
+        }
+
         [Fact]
         public void FormUIxxxBL_fw_0204_ShowsUptimeAndWritesSetTemp()
         {
@@ -205,6 +216,7 @@ namespace Caldelio.Tests
                 DecimalPlacesKeepStepMinutes(w, "1", "write 55..55 = 0x1E01");
                 // An empty CO2 calibration value is refused with a message.
                 CalcWithEmptyCalibrationRefused(w);
+                NoParityWithTwoStopBitsShown(w);
             }, "5:55=0x1E02");
         }
 
@@ -246,7 +258,8 @@ namespace Caldelio.Tests
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
                 // An empty CO2 calibration box is refused with a message when calc is clicked.
                 CalcWithEmptyCalibrationRefused(w);
-            }, "5:19=0x0101", "5:20=1", "5:55=0x1E01");
+                NoParityWithTwoStopBitsShown(w);
+            }, "5:19=0x0101", "5:20=1", "5:55=0x1E01", "5:4=4");
         }
 
         [Fact]
@@ -263,7 +276,8 @@ namespace Caldelio.Tests
                 // An enabled PUSH latch whose state bit is set shows Log(1).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Log(1)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
-            }, "5:55=0x1E00", "5:6=0x0400", "5:23=4");
+                NoParityWithTwoStopBitsShown(w);
+            }, "5:55=0x1E00", "5:6=0x0400", "5:23=4", "5:4=4");
         }
 
         [Fact]
@@ -291,7 +305,8 @@ namespace Caldelio.Tests
                 min.Text = "x";
                 w.Raise("Tb_Temperature_SetTemp_Min", "KeyDown", Return);
                 Assert.Equal("5", min.Text);
-            }, "5:55=0x1E02", "5:6=0x0400", "5:23=4");
+                NoParityWithTwoStopBitsShown(w);
+            }, "5:55=0x1E02", "5:6=0x0400", "5:23=4", "5:4=4");
         }
 
         [Fact]
