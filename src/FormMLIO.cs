@@ -1420,6 +1420,7 @@ namespace Caldelio
                         TbInfo.AppendText(ex.ToString() +"\r\n");
                     }
                 }
+                CalibratorSerialPort.Close();
 
             }
             else
