@@ -354,17 +354,13 @@ namespace Caldelio
                     }
                     SetMaskValue(0xFFFF, 0x2222, 4);
                     SetMaskValue(0xFFFF, 0x2222, 5);
-                    allowwrite = false;
                     ReadAIRange();
                 }
                 catch (Exception ex2)
                 {
-                    TbInfo.AppendText("Restore after calibration error failed: " + ex2.Message + "\r\n");
+                    TbInfo.AppendText("Inputs not reset: " + ex2.Message + "\r\n");
                 }
-                finally
-                {
-                    allowwrite = true;
-                }
+                allowwrite = true;
             }
         }
 
