@@ -137,10 +137,10 @@ namespace Caldelio
             // Moving it above the last block would hand it a partly filled schedule.
             sortprogram();
 
+            //Uvolní lock programu
             }
             finally
             {
-                //Uvolní lock programu
                 System.Threading.Monitor.Exit(this);
             }
 

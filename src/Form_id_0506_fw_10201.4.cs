@@ -40,11 +40,11 @@ namespace Caldelio
                         // Only after a successful write does the accepted text become the value to
                         // fall back to on the next invalid entry.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
+                        // Released only after lastvalue is updated, so the write and the fallback
+                        // change together under the lock.
                         }
                         finally
                         {
-                            // Released only after lastvalue is updated, so the write and the fallback
-                            // change together under the lock.
                             System.Threading.Monitor.Exit(this);
                         }
                     }

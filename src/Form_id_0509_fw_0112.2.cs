@@ -124,10 +124,10 @@ namespace Caldelio
             // sortprogram runs only once all 84 entries are in place and while the lock is still
             // held.
             sortprogram();
+            // Only the schedule is guarded. The set-point reads below run outside the lock.
             }
             finally
             {
-                // Only the schedule is guarded. The set-point reads below run outside the lock.
                 Monitor.Exit(this);
             }
 
