@@ -630,8 +630,8 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// The maximum relative correction is entered as 0 or a positive value and written
-        /// unchanged in sign.
+        /// The maximum relative correction is entered as 0 or more and written unchanged in
+        /// sign.
         /// </summary>
         private void Tb_Temperature_MaxRelativeTempCorrection_KeyDown(object sender, KeyEventArgs e)
         {

@@ -766,7 +766,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             tempval = mStatus.GetInt64(ValueSelection.Current, out ss);
             // The low byte selects the instant-edit target. The values handled are 0 to 11, as the
-            // Remote radios write them. Any other value checks no button.
+            // radios write them. Any other value checks no button.
             if ((tempval & 255) == 0)
             {
                 Rb_Settings_InstantEdit_Temp.Checked = true;

@@ -58,7 +58,7 @@ namespace ModComTool
                         {
                             Founded[cc, 0] = p.ToString();
                             // Substring(0, 25) throws when the reply is shorter than 25
-                            // characters; the empty catch then leaves this port with an empty
+                            // characters; the catch then leaves this port with an empty
                             // model string, so it is left out of the message.
                             Founded[cc, 1] = fcal.Substring(0, 25);
                             // "URIS" makes this instrument match the U, R, S and also R2W lookups
