@@ -24,9 +24,9 @@ namespace Caldelio
         /// </summary>
         private void timeScheduleToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
+            RuntimeValueAttributes status;
             // The monitor on this form is held from the first block until sortprogram returns,
             // across all four read-and-copy steps.
-            RuntimeValueAttributes status;
             Monitor.Enter(this);
             try
             {

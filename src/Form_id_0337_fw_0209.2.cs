@@ -35,10 +35,10 @@ namespace Caldelio
         {
             
 
+            RuntimeValueAttributes a;
             // The lock on this form covers every schedule read and the sort. It is taken here and
             // released only after sortprogram, so no other code locking the form sees SCHEDULE
             // half filled.
-            RuntimeValueAttributes a;
             System.Threading.Monitor.Enter(this);
             try
             {

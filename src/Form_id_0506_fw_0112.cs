@@ -8,11 +8,11 @@ namespace Caldelio
     {
         private void timeScheduleToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes runtimeValueAttributes;
             // Locks this form instance while the four schedule blocks are read and sortprogram
             // runs, so other code locking the same instance waits until SCHEDULE[54..137] is
             // complete. Monitor is reentrant, so code on this same thread is not held back by it.
             // The setpoint reads below run after the release.
-            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes runtimeValueAttributes;
             System.Threading.Monitor.Enter(this);
             try
             {

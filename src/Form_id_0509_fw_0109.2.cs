@@ -14,9 +14,9 @@ namespace Caldelio
     {
         private void timeScheduleToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            RuntimeValueAttributes stav;
             // The lock covers only the four schedule blocks and sortprogram; it is released before
             // the setpoint block at 142 is registered and read.
-            RuntimeValueAttributes stav;
             Monitor.Enter(this);
             try
             {

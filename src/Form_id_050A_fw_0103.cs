@@ -24,9 +24,9 @@ namespace Caldelio
         /// <param name="e">The e<see cref="EventArgs"/></param>
         private void timeScheduleToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            RuntimeValueAttributes mStateSignum;
             // The lock covers only the schedule batches and sortprogram. It is released before the
             // setpoint batch, so those reads and the editor setup run outside it.
-            RuntimeValueAttributes mStateSignum;
             Monitor.Enter(this);
             try
             {

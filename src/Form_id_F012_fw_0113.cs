@@ -12,10 +12,10 @@ namespace Caldelio
         /// </summary>
         private void timeScheduleToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
+            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes runtimeValueAttributes;
             // Locks on the form instance. Other code that locks this same form waits until the
             // schedule has been read and sorted. The setpoint reads further down run after the
             // lock is released.
-            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes runtimeValueAttributes;
             System.Threading.Monitor.Enter(this);
             try
             {

@@ -24,10 +24,10 @@ namespace Caldelio
         /// </summary>
         private void timeScheduleToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
+            RuntimeValueAttributes attributes;
             // The lock spans the four schedule blocks and sortprogram, so the shared m100Variables
             // list and SCHEDULE are filled and sorted under one hold of this form's monitor. The
             // setpoint block below runs after the lock is released.
-            RuntimeValueAttributes attributes;
             System.Threading.Monitor.Enter(this);
             try
             {
