@@ -281,7 +281,7 @@ namespace Caldelio
                 allowwrite = false;
                 try
                 {
-                    readnastaveni();
+                readnastaveni();
                 }
                 finally
                 {

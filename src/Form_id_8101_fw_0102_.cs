@@ -258,7 +258,7 @@ namespace Caldelio
 				allowwrite = false;
 				try
 				{
-					readnastaveni();
+				readnastaveni();
 				}
 				finally
 				{

@@ -1018,7 +1018,7 @@ namespace Caldelio
                 allowwrite = false;
                 try
                 {
-                    ReadAIRange();
+                ReadAIRange();
                 }
                 finally
                 {
