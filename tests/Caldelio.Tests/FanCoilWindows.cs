@@ -190,7 +190,7 @@ namespace Caldelio.Tests
         /// Parity Even, then None, on the serial settings: None clears the parity bit that Even
         /// set in register 4 and keeps its stop bits.
         /// </summary>
-        static void ParityNoneAfterEven(ModuleWindow w, string even, string none)
+        internal static void ParityNoneAfterEven(ModuleWindow w, string even, string none)
         {
             ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
             parity.SelectedItem = "Even";

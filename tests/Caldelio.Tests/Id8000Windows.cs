@@ -201,7 +201,6 @@ namespace Caldelio.Tests
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
                 w.Get<ComboBox>("CbBaudrate").SelectedItem = "38400";
-                w.Raise("CbBaudrate", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0F0C"));
             }
         }

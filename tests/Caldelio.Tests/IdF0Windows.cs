@@ -256,11 +256,7 @@ namespace Caldelio.Tests
         /// </summary>
         static void ParityAndTypedTimeOfF012(ModuleWindow w)
         {
-            ComboBox parity = w.Get<ComboBox>("Cb_SerialPortSettings_Parity");
-            parity.SelectedItem = "Even";
-            Assert.True(Logged(w, "write 4..4 = 0x0001"));
-            parity.SelectedItem = "None";
-            Assert.True(Logged(w, "write 4..4 = 0x0000"));
+            FanCoilWindows.ParityNoneAfterEven(w, "0x0001", "0x0000");
             w.Get<CheckBox>("ChbSynchronizePCTime").Checked = false;
             w.Get<TextBox>("TbSynchronizeMinute").Text = "34";
             w.Get<TextBox>("TbSynchronizeSeconds").Text = "59";
