@@ -17,8 +17,8 @@ namespace Caldelio
         private void timeScheduleToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            RuntimeValueAttributes runtimeValueAttributes;
             Monitor.Enter(this);
+            RuntimeValueAttributes runtimeValueAttributes;
             try
             {
 
