@@ -7,7 +7,7 @@ namespace Caldelio.Tests
     /// <summary>
     /// User interface windows UIxxxBL (display and graph) opened from the channel window against
     /// the device stand-in: the uptime in the status bar, a set temperature written with Return,
-    /// and a value out of range refused; where issue 25 names another box or list of the window,
+    /// and a value out of range refused; where the window has another box or list of that kind,
     /// that one too; on a few, an entry chosen from a list or a radio clicked in a mode group
     /// reaches the stand-in.
     /// </summary>
