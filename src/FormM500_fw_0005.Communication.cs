@@ -10,7 +10,7 @@ using System.Collections.Generic;
 
 namespace Caldelio
 {
-    // The constructor, channel setup, reads and control fields this window lacks, as the sibling FormM500_fw_0107 has them.
+    // The constructor, channel setup, reads and control fields of this window.
     public partial class FormM500_fw_0005
     {
         FormTransferChannel frmTransfer;

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 
 namespace Caldelio
 {
-    // The handlers and reads this window lacks, as the sibling FormM500_fw_0107 has them.
+    // The handlers and reads of this window.
     public partial class FormM500_fw_0106
     {
 

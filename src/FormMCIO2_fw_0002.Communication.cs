@@ -10,8 +10,8 @@ using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
 namespace Caldelio
 {
-    // The constructor, channel setup, reads, loading, closing and reading-timer handlers this window
-    // lacks, as its sibling FormMultiIO (MCIO) has them, with the control fields they use.
+    // The constructor, channel setup, reads, loading, closing and reading-timer handlers of this
+    // window, with the control fields they use.
     public partial class FormMCIO2_fw_0002
     {
 

@@ -22,7 +22,7 @@ namespace Caldelio
 		}
 		private void FormMMIOChangeinputs_Load(object sender, EventArgs e)
 		{
-			// picture indexes imageList1; its images (0 to 19) are not in the project, so the picture is left empty.
+			// picture indexes imageList1; an index past its images leaves the picture empty.
 			if (FormMMIOChangeinputs.picture < imageList1.Images.Count)
 				pictureBox1.BackgroundImage = imageList1.Images[FormMMIOChangeinputs.picture];
 			this.Text = FormMMIOChangeinputs.message;

@@ -6,9 +6,8 @@ using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 
 namespace Caldelio
 {
-    // The reads, the loading, closing and reading-timer handlers and the address handlers this window
-    // lacks, as its sibling Form_id_F001_fw_0105 (MiniMulti IO) has them; the sibling's lines that show
-    // values in controls this window has not are left out.
+    // The reads, the loading, closing and reading-timer handlers and the address handlers of this
+    // window.
     public partial class FormMiniMulti
     {
 
