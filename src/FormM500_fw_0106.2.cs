@@ -70,7 +70,7 @@ namespace Caldelio
                         // errorabs converts counts into the range's units, with span I2 = 2·FS and
                         // I1 = 1.5·FS. For example, on ±10 V a reading of 49150 gives 15 −
                         // (20/65535)·49150 ≈ 0.0003 V.
-                        double errorabs = (double) I1-(I2/65535)*mesvysl;
+                        double errorabs = I1-(I2/65535)*mesvysl;
                         string errorabs_s = String.Format( "{0:F6}", errorabs);
                         // errork is the deviation in raw counts from the ideal half-scale reading,
                         // and the range passes when it is below the tolerance. On ±10 V the limit
@@ -103,7 +103,7 @@ namespace Caldelio
                         hodnotachannelu(6);
                         double mesvysl = System.Convert.ToDouble(vysledek); 
                         double I2 = 10, I1 = 7.5;
-                        double errorabs = (double) I1-(I2/65535)*mesvysl;
+                        double errorabs = I1-(I2/65535)*mesvysl;
                         string errorabs_s = String.Format( "{0:F6}", errorabs);
                         double errork = mesvysl-49150; 
                         errork = Math.Abs(errork);
@@ -216,7 +216,7 @@ namespace Caldelio
                         // input mode, so the ±20 mA range is calibrated with voltages scaled to
                         // 2.5 V full scale. Otherwise the user is asked to switch the hardware and
                         // a real current is sourced.
-                        longvalue = (long) mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
+                        longvalue = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
                         if (longvalue < 2){ // Voltage calibration
                             SetMaskValue(65535, 65535, 4); // Set ranges to -20 +20mA
                             SetMaskValue(65535, 65535, 5);
@@ -345,7 +345,7 @@ namespace Caldelio
                     SetMaskValue(1, 1, 2);
                     CreateAndRegisterVariables(3);
                     mDriver.UpdateItem(mStatusItem);
-                    longvalue = (long) mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
+                    longvalue = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
                     // The new status word keeps br in the high byte and takes the bus address from
                     // CbNewAddress in the low byte. For example, br = 3 and address 5 give 0x0305
                     // = 773. A non-numeric address throws, and the catch below re-enables the
@@ -416,7 +416,7 @@ namespace Caldelio
                             hodnotachannelu(6);
                             double mesvysl = System.Convert.ToDouble(vysledek); //49150
                             double I2 = 20, I1 = 15;
-                            double errorabs = (double) I1-(I2/65535)*mesvysl;
+                            double errorabs = I1-(I2/65535)*mesvysl;
                             string errorabs_s = String.Format( "{0:F6}", errorabs);
                             double errork = mesvysl-49150; //49150
                             errork = Math.Abs(errork);
@@ -445,7 +445,7 @@ namespace Caldelio
                             hodnotachannelu(6);
                             double mesvysl = System.Convert.ToDouble(vysledek); 
                             double I2 = 10, I1 = 7.5;
-                            double errorabs = (double) I1-(I2/65535)*mesvysl;
+                            double errorabs = I1-(I2/65535)*mesvysl;
                             string errorabs_s = String.Format( "{0:F6}", errorabs);
                             double errork = mesvysl-49150; 
                             errork = Math.Abs(errork);
@@ -553,7 +553,7 @@ namespace Caldelio
             if (calibratorOk && ChBRange20_20mA.Checked){ //- 20 + 20mA calibration
                 CreateAndRegisterVariables(2);
                 mDriver.UpdateItem(mStatusItem);
-                longvalue = (long) mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
+                longvalue = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
                 string msg = "Switch current range!";
                 string caption = "Switch current range!";
                 System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
@@ -619,7 +619,7 @@ namespace Caldelio
         /// </summary>
         private void iniceprom(){ //write init value to eeprom
             CreateAndRegisterVariables(2);
-            long initvalue = (long) mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
+            long initvalue = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
             // The value read just above is discarded; only the constant 16 is written, so the read
             // serves only to fill attributes for the write.
             initvalue = 16; //write init value to eeprom
@@ -663,7 +663,7 @@ namespace Caldelio
         /// </summary>
         private void povolenikal(){
             CreateAndRegisterVariables(2);
-            longvalue = (long) mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
+            longvalue = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
             // 42368 is 0xA580; the value read above is overwritten, so the read only supplies
             // attributes for the write.
             longvalue=42368; //Start word 0xA580 for calibration
@@ -679,7 +679,7 @@ namespace Caldelio
         private void offsetkalib(){
             System.Threading.Thread.Sleep(2000);
             CreateAndRegisterVariables(2);
-            longvalue = (long) mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
+            longvalue = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
             // 42272 is 0xA520, the offset command word; spankalib presumably sends its own word,
             // so offset must run at 0 input and span at full scale, in that order.
             longvalue=42272; //Start word 0xA520 for calibration for offset calibration

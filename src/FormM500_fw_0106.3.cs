@@ -91,7 +91,7 @@ namespace Caldelio
                     // r is the full span and d is half of it, in the unit shown. -10..+10 V gives
                     // r = 20 and d = 10.
                     r1 = 20.0; d1 = 10.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000A, 4);
+                    SetMaskValue(0x0000 | 0x000F, 0x000A, 4);
                     AnalogInputsUnit1.Text = "V";
                     // Sets only this channel's bit in register 14, with mask 1 and value 1. Each
                     // channel passes its own bit as the mask.
@@ -101,7 +101,7 @@ namespace Caldelio
                 else if (CbRangeAI1.Text == "-5+5V")
                 {
                     r1 = 10.0; d1 = 5.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000B, 4);
+                    SetMaskValue(0x0000 | 0x000F, 0x000B, 4);
                     AnalogInputsUnit1.Text = "V";
                     SetMaskValue((1 & 0xFFFF), 1, 14);
 
@@ -109,7 +109,7 @@ namespace Caldelio
                 else if (CbRangeAI1.Text == "-1+1V")
                 {
                     r1 = 2.0; d1 = 1.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000C, 4);
+                    SetMaskValue(0x0000 | 0x000F, 0x000C, 4);
                     AnalogInputsUnit1.Text = "V";
                     SetMaskValue((1 & 0xFFFF), 1, 14);
 
@@ -119,7 +119,7 @@ namespace Caldelio
                     // The millivolt ranges keep r and d in mV. ±0.5 V gives r = 1000 and d = 500,
                     // and ±0.15 V gives r = 300 and d = 150.
                     r1 = 1000; d1 = 500.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000D, 4);
+                    SetMaskValue(0x0000 | 0x000F, 0x000D, 4);
                     AnalogInputsUnit1.Text = "mV";
                     SetMaskValue((1 & 0xFFFF), 1, 14);
 
@@ -127,7 +127,7 @@ namespace Caldelio
                 else if (CbRangeAI1.Text == "-0.15+0.15V")
                 {
                     r1 = 300; d1 = 150.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000E, 4);
+                    SetMaskValue(0x0000 | 0x000F, 0x000E, 4);
                     AnalogInputsUnit1.Text = "mV";
                     SetMaskValue((1 & 0xFFFF), 1, 14);
 
@@ -135,7 +135,7 @@ namespace Caldelio
                 else if (CbRangeAI1.Text == "-20+20mA")
                 {
                     r1 = 40.0; d1 = 20.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000F, 4);
+                    SetMaskValue(0x0000 | 0x000F, 0x000F, 4);
                     AnalogInputsUnit1.Text = "mA";
                     SetMaskValue((1 & 0xFFFF), 1, 14);
 
@@ -162,7 +162,7 @@ namespace Caldelio
                 if (CbRangeAI2.Text == "-10+10V")
                 {
                     r2 = 20.0; d2 = 10.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00A0, 4);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00A0, 4);
                     AnalogInputsUnit2.Text = "V";
                     SetMaskValue((2 & 0xFFFF), 2, 14);
 
@@ -170,7 +170,7 @@ namespace Caldelio
                 else if (CbRangeAI2.Text == "-5+5V")
                 {
                     r2 = 10.0; d2 = 5.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00B0, 4);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00B0, 4);
                     AnalogInputsUnit2.Text = "V";
                     SetMaskValue((2 & 0xFFFF), 2, 14);
 
@@ -178,7 +178,7 @@ namespace Caldelio
                 else if (CbRangeAI2.Text == "-1+1V")
                 {
                     r2 = 2.0; d2 = 1.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00C0, 4);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00C0, 4);
                     AnalogInputsUnit2.Text = "V";
                     SetMaskValue((2 & 0xFFFF), 2, 14);
 
@@ -186,7 +186,7 @@ namespace Caldelio
                 else if (CbRangeAI2.Text == "-0.5+0.5V")
                 {
                     r2 = 1000; d2 = 500.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00D0, 4);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00D0, 4);
                     AnalogInputsUnit2.Text = "mV";
                     SetMaskValue((2 & 0xFFFF), 2, 14);
 
@@ -194,7 +194,7 @@ namespace Caldelio
                 else if (CbRangeAI2.Text == "-0.15+0.15V")
                 {
                     r2 = 300; d2 = 150.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00E0, 4);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00E0, 4);
                     AnalogInputsUnit2.Text = "mV";
                     SetMaskValue((2 & 0xFFFF), 2, 14);
 
@@ -202,7 +202,7 @@ namespace Caldelio
                 else if (CbRangeAI2.Text == "-20+20mA")
                 {
                     r2 = 40.0; d2 = 20.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00F0, 4);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00F0, 4);
                     AnalogInputsUnit2.Text = "mA";
                     SetMaskValue((2 & 0xFFFF), 2, 14);
 
@@ -229,7 +229,7 @@ namespace Caldelio
                 if (CbRangeAI3.Text == "-10+10V")
                 {
                     r3 = 20.0; d3 = 10.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0A00, 4);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0A00, 4);
                     AnalogInputsUnit3.Text = "V";
                     SetMaskValue((4 & 0xFFFF), 4, 14);
 
@@ -237,7 +237,7 @@ namespace Caldelio
                 else if (CbRangeAI3.Text == "-5+5V")
                 {
                     r3 = 10.0; d3 = 5.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0B00, 4);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0B00, 4);
                     AnalogInputsUnit3.Text = "V";
                     SetMaskValue((4 & 0xFFFF), 4, 14);
 
@@ -245,7 +245,7 @@ namespace Caldelio
                 else if (CbRangeAI3.Text == "-1+1V")
                 {
                     r3 = 2.0; d3 = 1.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0C00, 4);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0C00, 4);
                     AnalogInputsUnit3.Text = "V";
                     SetMaskValue((4 & 0xFFFF), 4, 14);
 
@@ -253,7 +253,7 @@ namespace Caldelio
                 else if (CbRangeAI3.Text == "-0.5+0.5V")
                 {
                     r3 = 1000; d3 = 500.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0D00, 4);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0D00, 4);
                     AnalogInputsUnit3.Text = "mV";
                     SetMaskValue((4 & 0xFFFF), 4, 14);
 
@@ -261,7 +261,7 @@ namespace Caldelio
                 else if (CbRangeAI3.Text == "-0.15+0.15V")
                 {
                     r3 = 300; d3 = 150.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0E00, 4);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0E00, 4);
                     AnalogInputsUnit3.Text = "mV";
                     SetMaskValue((4 & 0xFFFF), 4, 14);
 
@@ -269,7 +269,7 @@ namespace Caldelio
                 else if (CbRangeAI3.Text == "-20+20mA")
                 {
                     r3 = 40.0; d3 = 20.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0F00, 4);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0F00, 4);
                     AnalogInputsUnit3.Text = "mA";
                     SetMaskValue((4 & 0xFFFF), 4, 14);
 
@@ -299,7 +299,7 @@ namespace Caldelio
                 if (CbRangeAI4.Text == "-10+10V")
                 {
                     r4 = 20.0; d4 = 10.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xA000, 4);
+                    SetMaskValue(0x0000 | 0xF000, 0xA000, 4);
                     AnalogInputsUnit4.Text = "V";
                     SetMaskValue((8 & 0xFFFF), 8, 14);
 
@@ -307,7 +307,7 @@ namespace Caldelio
                 else if (CbRangeAI4.Text == "-5+5V")
                 {
                     r4 = 10.0; d4 = 5.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xB000, 4);
+                    SetMaskValue(0x0000 | 0xF000, 0xB000, 4);
                     AnalogInputsUnit4.Text = "V";
                     SetMaskValue((8 & 0xFFFF), 8, 14);
 
@@ -315,7 +315,7 @@ namespace Caldelio
                 else if (CbRangeAI4.Text == "-1+1V")
                 {
                     r4 = 2.0; d4 = 1.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xC000, 4);
+                    SetMaskValue(0x0000 | 0xF000, 0xC000, 4);
                     AnalogInputsUnit4.Text = "V";
                     SetMaskValue((8 & 0xFFFF), 8, 14);
 
@@ -323,7 +323,7 @@ namespace Caldelio
                 else if (CbRangeAI4.Text == "-0.5+0.5V")
                 {
                     r4 = 1000; d4 = 500.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xD000, 4);
+                    SetMaskValue(0x0000 | 0xF000, 0xD000, 4);
                     AnalogInputsUnit4.Text = "mV";
                     SetMaskValue((8 & 0xFFFF), 8, 14);
 
@@ -331,7 +331,7 @@ namespace Caldelio
                 else if (CbRangeAI4.Text == "-0.15+0.15V")
                 {
                     r4 = 300; d4 = 150.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xE000, 4);
+                    SetMaskValue(0x0000 | 0xF000, 0xE000, 4);
                     AnalogInputsUnit4.Text = "mV";
                     SetMaskValue((8 & 0xFFFF), 8, 14);
 
@@ -339,7 +339,7 @@ namespace Caldelio
                 else if (CbRangeAI4.Text == "-20+20mA")
                 {
                     r4 = 40.0; d4 = 20.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xF000, 4);
+                    SetMaskValue(0x0000 | 0xF000, 0xF000, 4);
                     AnalogInputsUnit4.Text = "mA";
                     SetMaskValue((8 & 0xFFFF), 8, 14);
 
@@ -366,7 +366,7 @@ namespace Caldelio
                 if (CbRangeAI5.Text == "-10+10V")
                 {
                     r5 = 20.0; d5 = 10.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000A, 5);
+                    SetMaskValue(0x0000 | 0x000F, 0x000A, 5);
                     AnalogInputsUnit5.Text = "V";
                     SetMaskValue((16 & 0xFFFF), 16, 14);
 
@@ -374,7 +374,7 @@ namespace Caldelio
                 else if (CbRangeAI5.Text == "-5+5V")
                 {
                     r5 = 10.0; d5 = 5.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000B, 5);
+                    SetMaskValue(0x0000 | 0x000F, 0x000B, 5);
                     AnalogInputsUnit5.Text = "V";
                     SetMaskValue((16 & 0xFFFF), 16, 14);
 
@@ -382,7 +382,7 @@ namespace Caldelio
                 else if (CbRangeAI5.Text == "-1+1V")
                 {
                     r5 = 2.0; d5 = 1.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000C, 5);
+                    SetMaskValue(0x0000 | 0x000F, 0x000C, 5);
                     AnalogInputsUnit5.Text = "V";
                     SetMaskValue((16 & 0xFFFF), 16, 14);
 
@@ -390,7 +390,7 @@ namespace Caldelio
                 else if (CbRangeAI5.Text == "-0.5+0.5V")
                 {
                     r5 = 1000; d5 = 500.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000D, 5);
+                    SetMaskValue(0x0000 | 0x000F, 0x000D, 5);
                     AnalogInputsUnit5.Text = "mV";
                     SetMaskValue((16 & 0xFFFF), 16, 14);
 
@@ -398,7 +398,7 @@ namespace Caldelio
                 else if (CbRangeAI5.Text == "-0.15+0.15V")
                 {
                     r5 = 300; d5 = 150.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000E, 5);
+                    SetMaskValue(0x0000 | 0x000F, 0x000E, 5);
                     AnalogInputsUnit5.Text = "mV";
                     SetMaskValue((16 & 0xFFFF), 16, 14);
 
@@ -406,7 +406,7 @@ namespace Caldelio
                 else if (CbRangeAI5.Text == "-20+20mA")
                 {
                     r5 = 40.0; d5 = 20.0;
-                    SetMaskValue((int)(0x0000 | 0x000F), 0x000F, 5);
+                    SetMaskValue(0x0000 | 0x000F, 0x000F, 5);
                     AnalogInputsUnit5.Text = "mA";
                     SetMaskValue((16 & 0xFFFF), 16, 14);
 
@@ -432,7 +432,7 @@ namespace Caldelio
                 if (CbRangeAI6.Text == "-10+10V")
                 {
                     r6 = 20.0; d6 = 10.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00A0, 5);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00A0, 5);
                     AnalogInputsUnit6.Text = "V";
                     SetMaskValue((32 & 0xFFFF), 32, 14);
 
@@ -440,7 +440,7 @@ namespace Caldelio
                 else if (CbRangeAI6.Text == "-5+5V")
                 {
                     r6 = 10.0; d6 = 5.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00B0, 5);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00B0, 5);
                     AnalogInputsUnit6.Text = "V";
                     SetMaskValue((32 & 0xFFFF), 32, 14);
 
@@ -448,7 +448,7 @@ namespace Caldelio
                 else if (CbRangeAI6.Text == "-1+1V")
                 {
                     r6 = 2.0; d6 = 1.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00C0, 5);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00C0, 5);
                     AnalogInputsUnit6.Text = "V";
                     SetMaskValue((32 & 0xFFFF), 32, 14);
 
@@ -456,7 +456,7 @@ namespace Caldelio
                 else if (CbRangeAI6.Text == "-0.5+0.5V")
                 {
                     r6 = 1000; d6 = 500.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00D0, 5);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00D0, 5);
                     AnalogInputsUnit6.Text = "mV";
                     SetMaskValue((32 & 0xFFFF), 32, 14);
 
@@ -464,7 +464,7 @@ namespace Caldelio
                 else if (CbRangeAI6.Text == "-0.15+0.15V")
                 {
                     r6 = 300; d6 = 150.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00E0, 5);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00E0, 5);
                     AnalogInputsUnit6.Text = "mV";
                     SetMaskValue((32 & 0xFFFF), 32, 14);
 
@@ -472,7 +472,7 @@ namespace Caldelio
                 else if (CbRangeAI6.Text == "-20+20mA")
                 {
                     r6 = 40.0; d6 = 20.0;
-                    SetMaskValue((int)(0x0000 | 0x00F0), 0x00F0, 5);
+                    SetMaskValue(0x0000 | 0x00F0, 0x00F0, 5);
                     AnalogInputsUnit6.Text = "mA";
                     SetMaskValue((32 & 0xFFFF), 32, 14);
 
@@ -497,7 +497,7 @@ namespace Caldelio
                 if (CbRangeAI7.Text == "-10+10V")
                 {
                     r7 = 20.0; d7 = 10.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0A00, 5);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0A00, 5);
                     AnalogInputsUnit7.Text = "V";
                     SetMaskValue((64 & 0xFFFF), 64, 14);
 
@@ -505,7 +505,7 @@ namespace Caldelio
                 else if (CbRangeAI7.Text == "-5+5V")
                 {
                     r7 = 10.0; d7 = 5.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0B00, 5);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0B00, 5);
                     AnalogInputsUnit7.Text = "V";
                     SetMaskValue((64 & 0xFFFF), 64, 14);
 
@@ -513,7 +513,7 @@ namespace Caldelio
                 else if (CbRangeAI7.Text == "-1+1V")
                 {
                     r7 = 2.0; d7 = 1.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0C00, 5);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0C00, 5);
                     AnalogInputsUnit7.Text = "V";
                     SetMaskValue((64 & 0xFFFF), 64, 14);
 
@@ -521,7 +521,7 @@ namespace Caldelio
                 else if (CbRangeAI7.Text == "-0.5+0.5V")
                 {
                     r7 = 1000; d7 = 500.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0D00, 5);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0D00, 5);
                     AnalogInputsUnit7.Text = "mV";
                     SetMaskValue((64 & 0xFFFF), 64, 14);
 
@@ -529,7 +529,7 @@ namespace Caldelio
                 else if (CbRangeAI7.Text == "-0.15+0.15V")
                 {
                     r7 = 300; d7 = 150.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0E00, 5);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0E00, 5);
                     AnalogInputsUnit7.Text = "mV";
                     SetMaskValue((64 & 0xFFFF), 64, 14);
 
@@ -537,7 +537,7 @@ namespace Caldelio
                 else if (CbRangeAI7.Text == "-20+20mA")
                 {
                     r7 = 40.0; d7 = 20.0;
-                    SetMaskValue((int)(0x0000 | 0x0F00), 0x0F00, 5);
+                    SetMaskValue(0x0000 | 0x0F00, 0x0F00, 5);
                     AnalogInputsUnit7.Text = "mA";
                     SetMaskValue((64 & 0xFFFF), 64, 14);
 
@@ -565,7 +565,7 @@ namespace Caldelio
                 if (CbRangeAI8.Text == "-10+10V")
                 {
                     r8 = 20.0; d8 = 10.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xA000, 5);
+                    SetMaskValue(0x0000 | 0xF000, 0xA000, 5);
                     AnalogInputsUnit8.Text = "V";
                     SetMaskValue((128 & 0xFFFF), 128, 14);
 
@@ -573,7 +573,7 @@ namespace Caldelio
                 else if (CbRangeAI8.Text == "-5+5V")
                 {
                     r8 = 10.0; d8 = 5.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xB000, 5);
+                    SetMaskValue(0x0000 | 0xF000, 0xB000, 5);
                     AnalogInputsUnit8.Text = "V";
                     SetMaskValue((128 & 0xFFFF), 128, 14);
 
@@ -581,7 +581,7 @@ namespace Caldelio
                 else if (CbRangeAI8.Text == "-1+1V")
                 {
                     r8 = 2.0; d8 = 1.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xC000, 5);
+                    SetMaskValue(0x0000 | 0xF000, 0xC000, 5);
                     AnalogInputsUnit8.Text = "V";
                     SetMaskValue((128 & 0xFFFF), 128, 14);
 
@@ -589,7 +589,7 @@ namespace Caldelio
                 else if (CbRangeAI8.Text == "-0.5+0.5V")
                 {
                     r8 = 1000; d8 = 500.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xD000, 5);
+                    SetMaskValue(0x0000 | 0xF000, 0xD000, 5);
                     AnalogInputsUnit8.Text = "mV";
                     SetMaskValue((128 & 0xFFFF), 128, 14);
 
@@ -597,7 +597,7 @@ namespace Caldelio
                 else if (CbRangeAI8.Text == "-0.15+0.15V")
                 {
                     r8 = 300; d8 = 150.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xE000, 5);
+                    SetMaskValue(0x0000 | 0xF000, 0xE000, 5);
                     AnalogInputsUnit8.Text = "mV";
                     SetMaskValue((128 & 0xFFFF), 128, 14);
 
@@ -605,7 +605,7 @@ namespace Caldelio
                 else if (CbRangeAI8.Text == "-20+20mA")
                 {
                     r8 = 40.0; d8 = 20.0;
-                    SetMaskValue((int)(0x0000 | 0xF000), 0xF000, 5);
+                    SetMaskValue(0x0000 | 0xF000, 0xF000, 5);
                     AnalogInputsUnit8.Text = "mA";
                     SetMaskValue((128 & 0xFFFF), 128, 14);
 

@@ -24,7 +24,7 @@ namespace Caldelio
                 // Bit 0x400 of the register read back after iniceprom() is the only gate for the
                 // whole calibration. If it is clear, nothing is sent to the calibrator and no
                 // ranges are changed.
-                if ((Convert.ToInt32(vysledek) & (int)0x400)>0)
+                if ((Convert.ToInt32(vysledek) & 0x400)>0)
                 {
                     TbInfo.AppendText("Initialization eeprom: OK!\r\n");
 

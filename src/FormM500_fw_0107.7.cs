@@ -46,7 +46,7 @@ namespace Caldelio
                         // 10, registers 100 to 109 are accepted, and register 105 reads column 5.
                         if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
-                            longvalue = (long)i[1, register - i[0, 1]];
+                            longvalue = i[1, register - i[0, 1]];
                             stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]);
                             errorvalue = System.Convert.ToInt32(i[0, 3]);
                             return;
@@ -69,7 +69,7 @@ namespace Caldelio
                     {
                         if (i[0, 1] <= register & register < i[0, 2] + i[0, 1])
                         {
-                            longvalue = (long)i[1, register - i[0, 1]];
+                            longvalue = i[1, register - i[0, 1]];
                             stringvalue = System.Convert.ToString(i[2, register - i[0, 1]]);
                             errorvalue = System.Convert.ToInt32(i[0, 3]);
                             return;

@@ -407,7 +407,7 @@ namespace Caldelio
 
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text) <= 100) ^ (Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text) <= (double)-0.1))
+                    if ((Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text) <= 100) ^ (Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text) <= -0.1))
                     {
                         Monitor.Enter(this);
                         ushort manualValue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text));
@@ -436,7 +436,7 @@ namespace Caldelio
             try
             {
 
-                if ((Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text) <= 100) ^ (Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text) <= (double)-0.1))
+                if ((Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text) <= 100) ^ (Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
                     ushort manualValue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverheat_Value.Text));

@@ -290,7 +290,7 @@ namespace Caldelio
                         // truncating. Only the upper limit is checked. A negative voltage gives a
                         // negative count, Convert.ToUInt16 then throws OverflowException, and the
                         // catch restores the previous text.
-                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                        this.longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08) / 0x186a0L;
                         // The voltage count fills the whole 16-bit word 9. Any value up to 10 V
                         // stays within 4095, so the full mask never truncates it.
                         this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 9);
@@ -326,7 +326,7 @@ namespace Caldelio
                 {
                     lock (this)
                     {
-                    this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                    this.longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08) / 0x186a0L;
                     this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 9);
                     this.lastvalue = this.CbAO1.Text;
                     }
@@ -358,7 +358,7 @@ namespace Caldelio
                     {
                         lock (this)
                         {
-                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                        this.longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO1.Text) / 2.442002442002442E-08) / 0x186a0L;
                         this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 9);
                         this.lastvalue = this.CbAO1.Text;
                         }
@@ -391,7 +391,7 @@ namespace Caldelio
                     {
                         lock (this)
                         {
-                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                        this.longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08) / 0x186a0L;
                         this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 10);
                         this.lastvalue = this.CbAO2.Text;
                         }
@@ -418,7 +418,7 @@ namespace Caldelio
                 {
                     lock (this)
                     {
-                    this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                    this.longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08) / 0x186a0L;
                     this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 10);
                     this.lastvalue = this.CbAO2.Text;
                     }
@@ -450,7 +450,7 @@ namespace Caldelio
                     {
                         lock (this)
                         {
-                        this.longvalue = Convert.ToInt64((double) (Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08)) / 0x186a0L;
+                        this.longvalue = Convert.ToInt64(Convert.ToDouble(this.CbAO2.Text) / 2.442002442002442E-08) / 0x186a0L;
                         this.SetMaskValue(0xffffL, Convert.ToUInt16(this.longvalue), 10);
                         this.lastvalue = this.CbAO2.Text;
                         }

@@ -194,7 +194,7 @@ namespace Caldelio
 
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes valueAttributes;
-            longvalue = (long)mStatus.GetInt64(ValueSelection.Raw, out valueAttributes, ValueTransformation.None);
+            longvalue = mStatus.GetInt64(ValueSelection.Raw, out valueAttributes, ValueTransformation.None);
 
             // The write is skipped when the preceding read failed, so a register is never written
             // from a stale or default value.
@@ -240,7 +240,7 @@ namespace Caldelio
                 mDriver.UpdateItem(mStatusItem);
 
                 RuntimeValueAttributes valueAttributes;
-                longvalue = (long)mStatus.GetInt64(ValueSelection.Raw, out valueAttributes, ValueTransformation.None);
+                longvalue = mStatus.GetInt64(ValueSelection.Raw, out valueAttributes, ValueTransformation.None);
 
                 if ((valueAttributes.Quality & QualityFlags.Transmission) == QualityFlags.Transmission)//chyba zápisu
                 {
@@ -435,7 +435,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(0, 1);
 
             mDriver.UpdateItem(mStatusItem);
-            long moduletype = (long)m100Variables[0].GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.None);
+            long moduletype = m100Variables[0].GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.None);
             // 0x0102 is the module type this form expects; any other value is shown in red. The
             // label takes the part of the window title before the first '('.
             if (moduletype == 0x0102)
@@ -457,8 +457,8 @@ namespace Caldelio
             CreateAndRegisterVariables100(2, 2);
 
             mDriver.UpdateItem(mStatusItem);
-            long rs485 = (long)m100Variables[0].GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.None);
-            long addressvalue = (long)m100Variables[1].GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.None);
+            long rs485 = m100Variables[0].GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.None);
+            long addressvalue = m100Variables[1].GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.None);
             // Only the low byte of register 3 is the bus address.
             readadresamoduluMiniIO = Convert.ToInt32(addressvalue & 0xff);
             
@@ -489,7 +489,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             CbBaudrate.BackColor = SystemColors.Window;
-            longvalue = (long)m100Variables[0].GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.None);
+            longvalue = m100Variables[0].GetInt64(ValueSelection.Raw, out attributes, ValueTransformation.None);
             // The high byte of register 3 holds a baud-rate code from 10 to 17, each step doubling
             // the rate from 1200 to 115200, with 10 giving 1200. Any other code leaves the combo
             // text unchanged and turns it red.

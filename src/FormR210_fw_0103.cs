@@ -91,7 +91,7 @@ namespace Caldelio
             long statussum = mStatus.GetInt64(0, out attributes);
             // The test is "any masked bit set", not "all set". This only matters for masks with
             // more than one bit; every caller shown passes a single bit.
-            if (((long)(statussum & mask)) > 0)
+            if ((statussum & mask) > 0)
             {
                 statussum &= ~mask;
             }
@@ -278,7 +278,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(0, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes moduleattributes;
-            long module = (Int64)m100Variables[0].GetInt64(0, out moduleattributes);
+            long module = m100Variables[0].GetInt64(0, out moduleattributes);
             if (module == 33029)
             {
                 // The split result is never used.
@@ -304,8 +304,8 @@ namespace Caldelio
             CreateAndRegisterVariables100(2, 2);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes addressattributes;
-            long status = (Int64)m100Variables[0].GetInt64(0, out addressattributes);
-            long address = (Int64)m100Variables[1].GetInt64(0, out addressattributes);
+            long status = m100Variables[0].GetInt64(0, out addressattributes);
+            long address = m100Variables[1].GetInt64(0, out addressattributes);
             readadresamodulu = Convert.ToInt32(address & 0xFF);
             if ((status & 0x100) > 0)
             {
@@ -339,7 +339,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(3, 1);
             mDriver.UpdateItem(mStatusItem);
             CbBaudrate.BackColor = SystemColors.Window;
-            longvalue = (Int64)m100Variables[0].GetInt64(0, out attributes);
+            longvalue = m100Variables[0].GetInt64(0, out attributes);
             br = Convert.ToInt16((longvalue & 0xff00) >> 8);
             if (br == 10)
             {
@@ -426,7 +426,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(6, 4);
             mDriver.UpdateItem(mStatusItem);
             // Register 6, bits 0 to 7: the offline state per relay (1 = On, 0 = Off).
-            long status = (Int64)m100Variables[0].GetInt64(0, out attributes);
+            long status = m100Variables[0].GetInt64(0, out attributes);
             if ((status & 1) > 0) { TbOfflineActionRelay1.Text = "Relay On"; }
             if ((status & 2) > 0) { TbOfflineActionRelay2.Text = "Relay On"; }
             if ((status & 4) > 0) { TbOfflineActionRelay3.Text = "Relay On"; }
@@ -447,7 +447,7 @@ namespace Caldelio
 
             // Register 7, bits 0 to 7: a cleared bit shows the offline action as None. The same
             // bits are then also shown as the start On/Off state.
-            status = (Int64)m100Variables[1].GetInt64(0, out attributes);
+            status = m100Variables[1].GetInt64(0, out attributes);
             if ((status & 1) == 0) { TbOfflineActionRelay1.Text = "None";}
             if ((status & 2) == 0) { TbOfflineActionRelay2.Text = "None"; }
             if ((status & 4) == 0) { TbOfflineActionRelay3.Text = "None"; }
@@ -476,11 +476,11 @@ namespace Caldelio
             if ((status & 128) == 0) { TbStartActionRelay8.Text = "Relay Off"; }
 
             // Register 8, low byte: the offline time, 0 to 255.
-            status = (Int64)m100Variables[2].GetInt64(0, out attributes);
+            status = m100Variables[2].GetInt64(0, out attributes);
             TbOfflineActionRelayTime.Text = Convert.ToString(status & 0xFF);
             // Register 9, bits 0 to 7: a cleared bit shows the start action as None. This runs
             // last, so it overrides the On/Off text set above.
-            status = (Int64)m100Variables[3].GetInt64(0, out attributes);
+            status = m100Variables[3].GetInt64(0, out attributes);
             if ((status & 1) == 0) { TbStartActionRelay1.Text = "None"; }
             if ((status & 2) == 0) { TbStartActionRelay2.Text = "None"; }
             if ((status & 4) == 0) { TbStartActionRelay3.Text = "None"; }
@@ -594,7 +594,7 @@ namespace Caldelio
             TbInitialization.AppendText("Initializating eeprom...\r\n");
             long value = 0x10;
             CreateAndRegisterVariables(2);
-            long initvalue = (Int64)mStatus.GetInt64(0, out attributes);
+            long initvalue = mStatus.GetInt64(0, out attributes);
             initvalue = (Int64)value;
             mStatus.SetInt64Value(ValueSelection.Write, initvalue, attributes);
             mDriver.WriteItem(mStatusItem);

@@ -1041,7 +1041,7 @@ namespace Caldelio
             // The value read here is replaced right away; only the attributes are passed on to the
             // write.
             Int64 lValue = mStatus.GetInt64(0, out attributes);
-            lValue = (Int64)data;
+            lValue = data;
             mStatus.SetInt64Value(ValueSelection.RequestedValue, lValue, attributes, ValueTransformation.None);	// write new value
             mDriver.WriteItem(mStatusItem);
 
