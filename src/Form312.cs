@@ -202,8 +202,7 @@ namespace Caldelio
             longvalue = mStatus.GetInt64(ValueSelection.PrimaryValue, out attributes);
             // The register is read before it is changed. If the driver flags the read as a
             // configuration error, nothing is written and a message box is shown instead.
-            bool netamask = (attributes.Quality & RuntimeValueQuality.ConfigurationError) == RuntimeValueQuality.ConfigurationError;
-            if (netamask)
+            if ((attributes.Quality & RuntimeValueQuality.ConfigurationError) == RuntimeValueQuality.ConfigurationError)
             {
                 string message = "Set error!";
                 string caption = "Set error!";

@@ -52,10 +52,9 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             // The current value is read first so bits outside mask keep what the module holds now.
             longvalue = mStatus.GetInt64(ValueSelection.Raw, out attributes);
-            bool communicationCondition = ((attributes.Quality & CommunicationQualities.HW_ERROR) == CommunicationQualities.HW_ERROR);
             // On a hardware error the write is skipped, so a value built from a failed read never
             // reaches the module.
-            if (communicationCondition)
+            if ((attributes.Quality & CommunicationQualities.HW_ERROR) == CommunicationQualities.HW_ERROR)
             {
                 string message = "Set error!";
                 string caption = "Set error!";

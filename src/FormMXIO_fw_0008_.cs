@@ -59,8 +59,7 @@ namespace Caldelio
             longvalue = mStatus.GetInt64(ValueSelection.Raw, out valueattributes);
             // Quality bit 2 marks a bad read. The write is skipped so a value from a failed read
             // is never written back to the module.
-            bool v_quality = ((int)valueattributes.Quality & 2) == 2;
-            if (v_quality)
+            if (((int)valueattributes.Quality & 2) == 2)
             { MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK); }
             else
             {
@@ -81,8 +80,7 @@ namespace Caldelio
             CreateAndRegisterVariables(adress);
             mDriver.UpdateItem(mStatusItem);
             long longvalue = mStatus.GetInt64(ValueSelection.Raw, out attributes);
-            bool v_quality = ((int)attributes.Quality & 2) == 2;
-            if (v_quality)
+            if (((int)attributes.Quality & 2) == 2)
             { MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK); }
             else
             {

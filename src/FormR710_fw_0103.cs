@@ -62,8 +62,7 @@ namespace Caldelio
 
             // Bit 1 of the quality flags marks a failed read; nothing is written then, so a stale
             // value never goes back to the device.
-            bool valueoperation = (((int)attributes.Quality & 2) == 2);
-            if (valueoperation)
+            if (((int)attributes.Quality & 2) == 2)
             {
                 // update error
                 MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
