@@ -1354,8 +1354,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    ushort ne2 = (ushort)Convert.ToInt16(CbNewAddress.Text);
-                    SetMaskValue(0xFF, ne2, 3);
+                    ushort newaddress = (ushort)Convert.ToInt16(CbNewAddress.Text);
+                    SetMaskValue(0xFF, newaddress, 3);
                     lastvalue = CbNewAddress.Text;
                 }
             }
@@ -1382,8 +1382,8 @@ namespace Caldelio
                 if (CbBaudrate.Text == "38400") br = 0x0F;
                 if (CbBaudrate.Text == "57600") br = 0x10;
                 if (CbBaudrate.Text == "115200") br = 0x11;
-                ushort ne2 = (ushort)(br << 8);
-                SetMaskValue(0xFF00, ne2, 3);
+                ushort baudvalue = (ushort)(br << 8);
+                SetMaskValue(0xFF00, baudvalue, 3);
                 CbBaudrate.BackColor = System.Drawing.SystemColors.Window;
             }
         }

@@ -290,8 +290,8 @@ namespace Caldelio
                     // clearing the field while typing raises no warning and writes nothing.
                     if (!(this.CbPWMTime.Text == ""))
                     {
-                        MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                        DialogResult dialogResult2 = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons2);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult dialogResult = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons);
                         this.CbPWMTime.Text = this.lastvalue;
                     }
                 }

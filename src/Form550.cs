@@ -2081,8 +2081,8 @@ namespace Caldelio
                         CalibratorSerialPort.Open();
                         CalibratorSerialPort.ReadTimeout = 250;
                         CalibratorSerialPort.Write("*IDN?\n");
-                        string datacom2 = CalibratorSerialPort.ReadLine();
-                        if (datacom2.Contains("MEATE"))
+                        string datacom = CalibratorSerialPort.ReadLine();
+                        if (datacom.Contains("MEATE"))
                         {
                             CalibratorSerialPort.Close();
                             TbInfo.AppendText("Meatest M-622 connected! (" + s + ")\r\n");

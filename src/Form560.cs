@@ -1508,9 +1508,9 @@ private void Form560_Load(object sender, EventArgs e)
         private void iniceprom()
         {
             CreateAndRegisterVariables(2);
-            long value0 = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes);
-            value0 = 0x0010;
-            mStatus.SetInt64Value(ValueSelection.NewValue, value0, attributes);
+            long value = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes);
+            value = 0x0010;
+            mStatus.SetInt64Value(ValueSelection.NewValue, value, attributes);
             mDriver.WriteItem(mStatusItem);
 
             bool comerr = !mDriver.WriteItem(mStatusItem);

@@ -1131,11 +1131,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             //registry
             RuntimeValueAttributes mAttrValue;
-            Int64 ins0 = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
+            Int64 rawvalue = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
             // The raw value is scaled by 10/4095, so a raw 4095 shows as "10.00" and a raw 819 as
             // "2.00". This matches the counts that kalibruj10 writes to the same registers 10 to
             // 14.
-            CbValueAO1.Text = String.Format("{0:F2}", ins0 * 0.002442002442002442);
+            CbValueAO1.Text = String.Format("{0:F2}", rawvalue * 0.002442002442002442);
 
             // Each block registers a new variable for the next register. Reading mStatus
             // afterwards only returns the register most recently passed to
@@ -1144,29 +1144,29 @@ namespace Caldelio
             CreateAndRegisterVariables(11);
             mDriver.UpdateItem(mStatusItem);
             //registry
-            ins0 = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
-            CbValueAO2.Text = String.Format("{0:F2}", ins0 * 0.002442002442002442);
+            rawvalue = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
+            CbValueAO2.Text = String.Format("{0:F2}", rawvalue * 0.002442002442002442);
 
             Monitor.Enter(this);
             CreateAndRegisterVariables(12);
             mDriver.UpdateItem(mStatusItem);
             //registry
-            ins0 = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
-            CbValueAO3.Text = String.Format("{0:F2}", ins0 * 0.002442002442002442);
+            rawvalue = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
+            CbValueAO3.Text = String.Format("{0:F2}", rawvalue * 0.002442002442002442);
 
             Monitor.Enter(this);
             CreateAndRegisterVariables(13);
             mDriver.UpdateItem(mStatusItem);
             //registry
-            ins0 = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
-            CbValueAO4.Text = String.Format("{0:F2}", ins0 * 0.002442002442002442);
+            rawvalue = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
+            CbValueAO4.Text = String.Format("{0:F2}", rawvalue * 0.002442002442002442);
 
             Monitor.Enter(this);
             CreateAndRegisterVariables(14);
             mDriver.UpdateItem(mStatusItem);
             //registry
-            ins0 = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
-            CbValueAO5.Text = String.Format("{0:F2}", ins0 * 0.002442002442002442);
+            rawvalue = mStatus.GetInt64(ValueSelection.Current, out mAttrValue, ValueTransformation.Raw);
+            CbValueAO5.Text = String.Format("{0:F2}", rawvalue * 0.002442002442002442);
         }
 
         private void readextra()

@@ -421,10 +421,10 @@ namespace Caldelio
             CreateAndRegisterVariables100(11, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
-            long m220 = m100Variables[0].GetInt64(ValueSelection.Module, out attributes, ValueTransformation.SCADARuntimeStandard);
+            long rawvalue = m100Variables[0].GetInt64(ValueSelection.Module, out attributes, ValueTransformation.SCADARuntimeStandard);
             // Register 11 holds tenths of a volt: 50 is shown as "5,00" or "5.00", depending on
             // culture.
-            CbAO1.Text = String.Format("{0:F2}", m220 / 10.0, 2);            
+            CbAO1.Text = String.Format("{0:F2}", rawvalue / 10.0, 2);            
         }//readnastaveni
 
         #endregion
@@ -775,84 +775,84 @@ namespace Caldelio
             TempRegister.Update(channel, realadresamoduluMiniIO, 14);
             // Voltage registers 14 to 17 hold millivolts: 5000 is shown as 5.000 V.
             Double d = Convert.ToDouble(TempRegister.LongValue);
-            Double e1 = d / 1000;
-            LbAI1_Voltage.Text = String.Format("{0:F3}", e1, 3);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F3}", e1, 3), 3);
+            Double value = d / 1000;
+            LbAI1_Voltage.Text = String.Format("{0:F3}", value, 3);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F3}", value, 3), 3);
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 18);
             // Resistance registers 18 to 21 hold tenths of an ohm: 25000 is shown as 2500.00 Ohm.
             d = Convert.ToDouble(TempRegister.LongValue);
-            e1 = d / 10;
-            LbAI1_Resistance.Text = String.Format("{0:F2}", e1, 2);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", e1, 2), 4);
+            value = d / 10;
+            LbAI1_Resistance.Text = String.Format("{0:F2}", value, 2);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", value, 2), 4);
 
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 22);
             // Pt1000 registers 22 to 25 are signed hundredths of a degree; the Int16 cast makes
             // 65036 read as -500, or -5.00 °C.
-            e1 = (Int16) TempRegister.LongValue;
-            e1 = e1 / 100;
-            LbAI1_Pt1000.Text = String.Format("{0:F2}", e1, 2);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", e1, 2), 5);
+            value = (Int16) TempRegister.LongValue;
+            value = value / 100;
+            LbAI1_Pt1000.Text = String.Format("{0:F2}", value, 2);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", value, 2), 5);
 
 
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 15);
             d = Convert.ToDouble(TempRegister.LongValue);
-            e1 = d / 1000;
-            LbAI2_Voltage.Text = String.Format("{0:F3}", e1, 3);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F3}", e1, 3), 6);
+            value = d / 1000;
+            LbAI2_Voltage.Text = String.Format("{0:F3}", value, 3);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F3}", value, 3), 6);
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 19);
             d = Convert.ToDouble(TempRegister.LongValue);
-            e1 = d / 10;
-            LbAI2_Resistance.Text = String.Format("{0:F2}", e1, 2);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", e1, 2), 7);
+            value = d / 10;
+            LbAI2_Resistance.Text = String.Format("{0:F2}", value, 2);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", value, 2), 7);
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 23);
-            e1 = (Int16)TempRegister.LongValue;
-            e1 = e1 / 100;
-            LbAI2_Pt1000.Text = String.Format("{0:F2}", e1, 2);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", e1, 2), 8);
+            value = (Int16)TempRegister.LongValue;
+            value = value / 100;
+            LbAI2_Pt1000.Text = String.Format("{0:F2}", value, 2);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", value, 2), 8);
 
 
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 16);
             d = Convert.ToDouble(TempRegister.LongValue);
-            e1 = d / 1000;
-            LbAI3_Voltage.Text = String.Format("{0:F3}", e1, 3);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F3}", e1, 3), 9);
+            value = d / 1000;
+            LbAI3_Voltage.Text = String.Format("{0:F3}", value, 3);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F3}", value, 3), 9);
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 20);
             d = Convert.ToDouble(TempRegister.LongValue);
-            e1 = d / 10;
-            LbAI3_Resistance.Text = String.Format("{0:F2}", e1, 3);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", e1, 3), 10);
+            value = d / 10;
+            LbAI3_Resistance.Text = String.Format("{0:F2}", value, 3);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", value, 3), 10);
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 24);
-            e1 = (Int16)TempRegister.LongValue;
-            e1 = e1 / 100;
-            LbAI3_Pt1000.Text = String.Format("{0:F2}", e1, 2);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", e1, 2), 11);
+            value = (Int16)TempRegister.LongValue;
+            value = value / 100;
+            LbAI3_Pt1000.Text = String.Format("{0:F2}", value, 2);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", value, 2), 11);
 
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 17);
             d = Convert.ToDouble(TempRegister.LongValue);
-            e1 = d / 1000;
-            LbAI4_Voltage.Text = String.Format("{0:F3}", e1, 3);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F3}", e1, 3), 12);
+            value = d / 1000;
+            LbAI4_Voltage.Text = String.Format("{0:F3}", value, 3);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F3}", value, 3), 12);
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 21);
             d = Convert.ToDouble(TempRegister.LongValue);
-            e1 = d / 10;
-            LbAI4_Resistance.Text = String.Format("{0:F2}", e1, 2);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", e1, 2), 13);
+            value = d / 10;
+            LbAI4_Resistance.Text = String.Format("{0:F2}", value, 2);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", value, 2), 13);
             //vytvoření prakticky vodicího reg - pro aktualizaci registru - kvůli jiným funkcím
             TempRegister.Update(channel, realadresamoduluMiniIO, 25);
-            e1 = (Int16)TempRegister.LongValue;
-            e1 = e1 / 100;
-            LbAI4_Pt1000.Text = String.Format("{0:F2}", e1, 2);
-            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", e1, 2), 14);
+            value = (Int16)TempRegister.LongValue;
+            value = value / 100;
+            LbAI4_Pt1000.Text = String.Format("{0:F2}", value, 2);
+            pop.Update(channel, realadresamoduluMiniIO, String.Format("{0:F2}", value, 2), 14);
         }//ReadingTimer_Tick
 
         #endregion

@@ -460,58 +460,58 @@ namespace Caldelio {
 			this.mDriver.UpdateItem(this.mStatusItem);
 
 			RuntimeValueAttributes attributes1;
-			Int64 registers1 = this.m100Variables[0].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
+			Int64 registervalue = this.m100Variables[0].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
 			// Register 13 low byte gives the short push count and the high byte the long push
 			// count; for example 0x0305 gives 5 short and 3 long.
-			this.TbUpShortPushes.Text = System.Convert.ToString(registers1 & 0x00FF);
-			this.TbUpLongPushes.Text = System.Convert.ToString((registers1 & 0xFF00) >> 8);
+			this.TbUpShortPushes.Text = System.Convert.ToString(registervalue & 0x00FF);
+			this.TbUpLongPushes.Text = System.Convert.ToString((registervalue & 0xFF00) >> 8);
 
-			registers1 = this.m100Variables[1].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
-			this.TbDownShortPushes.Text = System.Convert.ToString(registers1 & 0x00FF);
-			this.TbDownLongPushes.Text = System.Convert.ToString((registers1 & 0xFF00) >> 8);
+			registervalue = this.m100Variables[1].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
+			this.TbDownShortPushes.Text = System.Convert.ToString(registervalue & 0x00FF);
+			this.TbDownLongPushes.Text = System.Convert.ToString((registervalue & 0xFF00) >> 8);
 
-			registers1 = this.m100Variables[2].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
-			this.TbActualPosition.Text = System.Convert.ToString(registers1 & 0x00FF);
+			registervalue = this.m100Variables[2].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
+			this.TbActualPosition.Text = System.Convert.ToString(registervalue & 0x00FF);
 
-			registers1 = this.m100Variables[3].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
-			if ((registers1 & 1)>0) {
+			registervalue = this.m100Variables[3].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
+			if ((registervalue & 1)>0) {
 				this.CbManualControl.Text = "Remote";
 			} else {
 				this.CbManualControl.Text = "User";
 			}
 			// Register 16 packs the manual control flag in bit 0 and the position command in the
 			// high byte.
-			this.TbPositionCommand.Text = System.Convert.ToString((registers1 & 0xFF00) >> 8);
+			this.TbPositionCommand.Text = System.Convert.ToString((registervalue & 0xFF00) >> 8);
 
-			registers1 = this.m100Variables[4].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
+			registervalue = this.m100Variables[4].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
 			// A value of 3 in the low two bits matches no branch, so CbStartAction keeps its
 			// earlier text.
-			if ((registers1 & 3) == 0) {
+			if ((registervalue & 3) == 0) {
 				this.CbStartAction.Text = "None";
-			} else if ((registers1 & 3) == 1) {
+			} else if ((registervalue & 3) == 1) {
 				this.CbStartAction.Text = "Up";
-			} else if ((registers1 & 3) == 2) {
+			} else if ((registervalue & 3) == 2) {
 				this.CbStartAction.Text = "Down";
 			}
 			// High byte in tenths of a second: 0x7B00 is 123, shown as "12.3". The "F1" format
 			// follows the current culture, so the separator may be a comma.
-			double value = System.Convert.ToDouble((registers1 & 0xFF00) >> 8);
+			double value = System.Convert.ToDouble((registervalue & 0xFF00) >> 8);
 			value = value / 10;
 			this.TbRotationTime.Text = string.Format(string.Format("{0:F1}", value));
 
-			registers1 = this.m100Variables[5].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
+			registervalue = this.m100Variables[5].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
 			// Whole position time is stored in whole seconds in the low byte and is not scaled,
 			// unlike the other times.
-			this.TbWholePositionTime.Text = System.Convert.ToString(registers1 & 0x00FF);
-			value = System.Convert.ToDouble((registers1 & 0xFF00) >> 8);
+			this.TbWholePositionTime.Text = System.Convert.ToString(registervalue & 0x00FF);
+			value = System.Convert.ToDouble((registervalue & 0xFF00) >> 8);
 			value = value / 10;
 			this.TbSwitchShortTime.Text = string.Format(string.Format("{0:F1}", value));
 
-			registers1 = this.m100Variables[6].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
-			value = System.Convert.ToDouble(registers1 & 0x00FF);
+			registervalue = this.m100Variables[6].GetInt64(0, out attributes1, ValueTransformation.DisplayValue);
+			value = System.Convert.ToDouble(registervalue & 0x00FF);
 			value = value / 10;
 			this.MoveShortTime.Text = string.Format(string.Format("{0:F1}", value));
-			value = System.Convert.ToDouble((registers1 & 0xFF00) >> 8);
+			value = System.Convert.ToDouble((registervalue & 0xFF00) >> 8);
 			value = value / 10;
 			this.TbWaitTimeUpDown.Text = string.Format(string.Format("{0:F1}", value));
 

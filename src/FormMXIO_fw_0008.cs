@@ -780,10 +780,10 @@ namespace Caldelio {
 
                                 // The operator is asked to rewire only after a CALYS10 has been
                                 // identified. A port that does not answer produces no dialog.
-                                String message1 = "Plug current range!";
-                                String caption1 = "Plug current range!";
-                                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                                DialogResult plugnotice1 = MessageBox.Show(message1, caption1, buttons1);
+                                String message = "Plug current range!";
+                                String caption = "Plug current range!";
+                                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                                DialogResult plugnotice = MessageBox.Show(message, caption, buttons);
 
                                 // zmena dane range az behem mereni
                                 CalibratorSerialPort.Write("REM\n"); SetMaskValue(0xFFFF, 17476, 8); SetMaskValue(0xFFFF, 17476, 9); // 17476 = HI/LOW: 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2
@@ -843,9 +843,9 @@ namespace Caldelio {
 
                                 // Shown only after a successful measurement. When no calibrator is
                                 // found, only the log line appears.
-                                message1 = "Unplug current range!";
-                                caption1 = "Unplug current range!";
-                                plugnotice1 = MessageBox.Show(message1, caption1, buttons1);
+                                message = "Unplug current range!";
+                                caption = "Unplug current range!";
+                                plugnotice = MessageBox.Show(message, caption, buttons);
 
                                 goto Range6Done;
 
@@ -876,10 +876,10 @@ namespace Caldelio {
 
                                 // The plug prompt appears only once a Calys 75 has been
                                 // identified.
-                                String message1 = "Plug current range!";
-                                String caption1 = "Plug current range!";
-                                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                                DialogResult plugnotice1 = MessageBox.Show(message1, caption1, buttons1);
+                                String message = "Plug current range!";
+                                String caption = "Plug current range!";
+                                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                                DialogResult plugnotice = MessageBox.Show(message, caption, buttons);
 
                                 // zmena dane range az behem mereni
                                 CalibratorSerialPort.Write("REM\n"); TbInfo.AppendText("Calys 75 connected! (" + port + ")\r\n"); SetMaskValue(0xFFFF, 17476, 8); SetMaskValue(0xFFFF, 17476, 9); // 17476 = HI/LOW: 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2
@@ -928,11 +928,11 @@ namespace Caldelio {
                                 // reply, before the port is closed later.
                                 CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.DiscardInBuffer();
                                 CalibratorSerialPort.DiscardOutBuffer();
-                                message1 = "Unplug current range!";
-                                caption1 = "Unplug current range!";
+                                message = "Unplug current range!";
+                                caption = "Unplug current range!";
 
-                                buttons1 = MessageBoxButtons.OK;
-                                plugnotice1 = MessageBox.Show(message1, caption1, buttons1);
+                                buttons = MessageBoxButtons.OK;
+                                plugnotice = MessageBox.Show(message, caption, buttons);
                                 // Skips the remaining ports and the "None connected" message.
                                 goto Range6Done;
                             }
@@ -1110,11 +1110,11 @@ namespace Caldelio {
                 // and the remaining steps are skipped.
                 TbInfo.AppendText(ex.Message + "\r\n");
 
-                String message1 = ex.Message;
-                String caption1 = "Exception!";
+                String message = ex.Message;
+                String caption = "Exception!";
 
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult plugnotice1 = MessageBox.Show(message1, caption1, buttons1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult plugnotice = MessageBox.Show(message, caption, buttons);
 
                 // Re-enables the timer on the exception path. Line 984 sets it again, which has no
                 // further effect.

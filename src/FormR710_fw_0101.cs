@@ -1226,8 +1226,8 @@ namespace Caldelio
                 { CbNewAddress.Text = lastvalue; }
                 else
                 {
-                    System.UInt16 valuereg2 = (System.UInt16)(System.Convert.ToInt16(CbNewAddress.Text));
-                    SetMaskValue(0xFF, valuereg2, 3);
+                    System.UInt16 newaddress = (System.UInt16)(System.Convert.ToInt16(CbNewAddress.Text));
+                    SetMaskValue(0xFF, newaddress, 3);
                     lastvalue = CbNewAddress.Text;
                 }
             }
@@ -1250,8 +1250,8 @@ namespace Caldelio
                     { CbNewAddress.Text = lastvalue; }
                     else
                     {
-                        System.UInt16 valuereg2 = (System.UInt16)(System.Convert.ToInt16(CbNewAddress.Text));
-                        SetMaskValue(0xFF, valuereg2, 3);
+                        System.UInt16 newaddress = (System.UInt16)(System.Convert.ToInt16(CbNewAddress.Text));
+                        SetMaskValue(0xFF, newaddress, 3);
                         lastvalue = CbNewAddress.Text;
                     }
                 }
@@ -1267,8 +1267,8 @@ namespace Caldelio
                 { CbNewAddress.Text = lastvalue; }
                 else
                 {
-                    System.UInt16 valuereg2 = (System.UInt16)(System.Convert.ToInt16(CbNewAddress.Text));
-                    SetMaskValue(0xFF, valuereg2, 3);
+                    System.UInt16 newaddress = (System.UInt16)(System.Convert.ToInt16(CbNewAddress.Text));
+                    SetMaskValue(0xFF, newaddress, 3);
                     lastvalue = CbNewAddress.Text;
                 }
             }
@@ -1534,8 +1534,8 @@ namespace Caldelio
             }
             // If the text matches none of the entries, br keeps its last value, which is then
             // written again.
-            System.UInt16 valuereg2 = (System.UInt16)(br << 8);
-            SetMaskValue(0xFF00, valuereg2, 3);
+            System.UInt16 baudvalue = (System.UInt16)(br << 8);
+            SetMaskValue(0xFF00, baudvalue, 3);
             CbBaudrate.BackColor = System.Drawing.SystemColors.Window;
         }
         void ChangeFormSize(int width, int height)

@@ -466,10 +466,10 @@ namespace Caldelio
                 }
                 else
                 {
-                    ushort value1 = (ushort)Convert.ToInt16(CbNewAddress.Text);
+                    ushort newaddress = (ushort)Convert.ToInt16(CbNewAddress.Text);
                     // Only the low byte of register 3 is changed, so the baud code in the high
                     // byte stays.
-                    SetMaskValue(0xFF, value1, 3);
+                    SetMaskValue(0xFF, newaddress, 3);
                     lastvalue = CbNewAddress.Text;
                 }
             }
@@ -496,8 +496,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        ushort value1 = (ushort)Convert.ToInt16(CbNewAddress.Text);
-                        SetMaskValue(0xFF, value1, 3);
+                        ushort newaddress = (ushort)Convert.ToInt16(CbNewAddress.Text);
+                        SetMaskValue(0xFF, newaddress, 3);
                         lastvalue = CbNewAddress.Text;
                     }
                 }
@@ -518,8 +518,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    ushort value1 = (ushort)Convert.ToInt16(CbNewAddress.Text);
-                    SetMaskValue(0xFF, value1, 3);
+                    ushort newaddress = (ushort)Convert.ToInt16(CbNewAddress.Text);
+                    SetMaskValue(0xFF, newaddress, 3);
                     lastvalue = CbNewAddress.Text;
                 }
             }
@@ -803,8 +803,8 @@ namespace Caldelio
             }
             // The code goes to the high byte, matching how readbaudrate decodes it; e.g. 9600 is
             // code 13 and writes 0x0D00 under mask 0xFF00.
-            ushort value1 = (ushort)(br << 8);
-            SetMaskValue(0xFF00, value1, 3);
+            ushort baudvalue = (ushort)(br << 8);
+            SetMaskValue(0xFF00, baudvalue, 3);
             CbBaudrate.BackColor = System.Drawing.SystemColors.Window;
         }
 
@@ -921,8 +921,8 @@ namespace Caldelio
              }
              if (!resetok)
              {
-                 DialogResult result1;
-                 result1 = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
+                 DialogResult result;
+                 result = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
              }
              this.ReadingTimer.Enabled = true;
         }

@@ -393,7 +393,7 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(1,1);
             mDriver.UpdateItem(mStatusItem);
-            int fw1 = (int)m100Variables[0].GetInt64(0, out attributes);
+            int firmware = (int)m100Variables[0].GetInt64(0, out attributes);
             if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
             {
                 MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
@@ -403,7 +403,7 @@ namespace Caldelio
                 return;
             }
 
-            if (fwlist.Contains(fw1))
+            if (fwlist.Contains(firmware))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;
                 toolTip1.SetToolTip(this.TbFirmwareHex, "Firmware supported");
@@ -421,7 +421,7 @@ namespace Caldelio
             }
             LbFirmware.Text = "Firmware: ";
             // The value is shown in decimal followed by hex, e.g. 1 is shown as "1 (1)".
-            TbFirmwareHex.Text = Convert.ToString(fw1)+" ("+string.Format("{0:X}", fw1)+")";
+            TbFirmwareHex.Text = Convert.ToString(firmware)+" ("+string.Format("{0:X}", firmware)+")";
         }
 
         /// <summary>
