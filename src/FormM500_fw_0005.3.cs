@@ -22,8 +22,8 @@ namespace Caldelio
         {
             try
             {
-                const int cas1 = 3000;
-                const int cas2 = 3000;
+                const int delkapovoleni = 3000;
+                const int delkakalibrace = 3000;
                 // The periodic reading is paused so it does not share the Modbus link with the
                 // calibration writes. Every exit path turns it back on, including the catch block.
                 ReadingTimer.Enabled = false;
@@ -81,11 +81,11 @@ namespace Caldelio
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 20V\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
 
-                        // cas1 lets the calibrator output settle before the module samples it.
-                        // cas2 gives the module time to finish the calibration step before the
+                        // delkapovoleni lets the calibrator output settle before the module samples it.
+                        // delkakalibrace gives the module time to finish the calibration step before the
                         // source changes. Shortening either can make the module calibrate on a
                         // value that is still moving.
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         // Calibration is enabled again before each offset and before each span
                         // step. Each command needs its own enable write.
                         povolenikal();
@@ -93,16 +93,16 @@ namespace Caldelio
                         // positive full scale of the range, so swapping the two changes what the
                         // module stores.
                         offsetkalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
                         
                         CalibratorSerialPort.Write("SOUR:VOLT 10.0\n");
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
 
                         CalibratorSerialPort.Write("SOUR:VOLT 5.0\n");
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         double result1 = Convert.ToDouble(vysledek);
                         double nominal1 = 20;
@@ -142,19 +142,19 @@ namespace Caldelio
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 20V\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
 
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         povolenikal();
                         offsetkalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
 
                         CalibratorSerialPort.Write("SOUR:VOLT 5.0\n");
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
 
                         CalibratorSerialPort.Write("SOUR:VOLT 2.5\n");
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         double result22 = Convert.ToDouble(vysledek);
                         double nominal2 = 10;
@@ -187,22 +187,22 @@ namespace Caldelio
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 2V\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
 
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         povolenikal();
                         offsetkalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
 
 
                      
                         
                         CalibratorSerialPort.Write("SOUR:VOLT 1.0\n");
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
 
                         CalibratorSerialPort.Write("SOUR:VOLT 0.5\n");
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         double result3 = Convert.ToDouble(vysledek);
                         double nominal3 = 2;
@@ -232,19 +232,19 @@ namespace Caldelio
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 2V\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
 
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         povolenikal();
                         offsetkalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
 
                         CalibratorSerialPort.Write("SOUR:VOLT 0.5\n");
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 0.25\n");
 
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         double result4 = Convert.ToDouble(vysledek);
                         double nominal4 = 1;
@@ -275,22 +275,22 @@ namespace Caldelio
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 2V\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
 
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         povolenikal();
                         offsetkalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
 
                         CalibratorSerialPort.Write("SOUR:VOLT 0.15\n");
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        Thread.Sleep(cas2);
+                        Thread.Sleep(delkakalibrace);
 
                         //tady zmena range
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 100mV\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.075\n");
 
-                        Thread.Sleep(cas1);
+                        Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         double result5 = Convert.ToDouble(vysledek);
                         double nominal5 = 0.3;
@@ -332,22 +332,22 @@ namespace Caldelio
                             CalibratorSerialPort.Write("SOUR:VOLT:RANG 20V\n");
                             CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
 
-                            Thread.Sleep(cas1);
+                            Thread.Sleep(delkapovoleni);
                             povolenikal();
                             offsetkalib();
-                            Thread.Sleep(cas2);
+                            Thread.Sleep(delkakalibrace);
 
                             CalibratorSerialPort.Write("SOUR:VOLT 2.5\n");
-                            Thread.Sleep(cas1);
+                            Thread.Sleep(delkapovoleni);
                             povolenikal();
                             spankalib();
-                            Thread.Sleep(cas2);
+                            Thread.Sleep(delkakalibrace);
                             //tady zmena range
 
                             CalibratorSerialPort.Write("SOUR:VOLT:RANG 2V\n");
                             CalibratorSerialPort.Write("SOUR:VOLT 1.25\n");
 
-                            Thread.Sleep(cas1);
+                            Thread.Sleep(delkapovoleni);
                             hodnotachannelu(6);
                             double result66 = Convert.ToDouble(vysledek);
                             // nominal66 is the 40 mA span from -20 to +20 mA, and spratas66 is the
@@ -399,16 +399,16 @@ namespace Caldelio
                             CalibratorSerialPort.Write("SOUR:CURR:RANG 24mA\n");
                             CalibratorSerialPort.Write("SOUR:CURR 0.0\n");
 
-                            Thread.Sleep(cas1);
+                            Thread.Sleep(delkapovoleni);
                             povolenikal();
                             offsetkalib();
-                            Thread.Sleep(cas2);
+                            Thread.Sleep(delkakalibrace);
 
                             CalibratorSerialPort.Write("SOUR:CURR 0.02\n");
-                            Thread.Sleep(cas1);
+                            Thread.Sleep(delkapovoleni);
                             povolenikal();
                             spankalib();
-                            Thread.Sleep(cas2);
+                            Thread.Sleep(delkakalibrace);
 
                             // The check point is 0.01 A (10 mA), half of positive full scale,
                             // matching the 49150-count target.
@@ -416,7 +416,7 @@ namespace Caldelio
 
                             
 
-                            Thread.Sleep(cas1);
+                            Thread.Sleep(delkapovoleni);
                             hodnotachannelu(6);
                             double result67 = Convert.ToDouble(vysledek);
                             double nominal67 = 40;
@@ -479,7 +479,7 @@ namespace Caldelio
 
                   
                     Refresh();
-                    Thread.Sleep(cas1);
+                    Thread.Sleep(delkapovoleni);
                     
 
                     CalibratorSerialPort.Write("DISP:LIGH OFF\n");

@@ -14,8 +14,8 @@ namespace Caldelio
         {
             try
             {
-                int cekacicas = 3000;
-                int cekacicas2 = 3000;
+                int delkapovoleni = 3000;
+                int delkakalibrace = 3000;
                 ReadingTimer.Enabled=false;
                 this.Refresh();
                 iniceprom();
@@ -61,20 +61,20 @@ namespace Caldelio
                         // This wait gives the source time to settle before povolenikal() arms
                         // calibration and offsetkalib() captures zero. offsetkalib() already adds
                         // 2 s before and 4 s after its own command.
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         // Calibration has to be armed again (0xA580) before every zero and before
                         // every span capture. Arming once per range is not enough.
                         povolenikal();
                         offsetkalib();
                         
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 10.0\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 5.0\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         Double cislo2 = Convert.ToDouble(vysledek);
                         //-10 10     -15 15
@@ -115,17 +115,17 @@ namespace Caldelio
                         SetMaskValue(0xFFFF, 48059, 5);
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 20V\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         povolenikal();
                         offsetkalib();
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 5.0\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 2.5\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         Double cislo2 = Convert.ToDouble(vysledek);
 
@@ -156,17 +156,17 @@ namespace Caldelio
                         SetMaskValue(0xFFFF, 52428, 5);
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 2V\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         povolenikal();
                         offsetkalib();
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 1.0\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 0.5\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         Double cislo2 = Convert.ToDouble(vysledek);
 
@@ -197,17 +197,17 @@ namespace Caldelio
                         SetMaskValue(0xFFFF, 56797, 5);
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 2V\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         povolenikal();
                         offsetkalib();
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 0.5\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 0.25\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         Double cislo2 = Convert.ToDouble(vysledek);
 
@@ -238,21 +238,21 @@ namespace Caldelio
                         SetMaskValue(0xFFFF, 61166, 5);
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 2V\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         povolenikal();
                         offsetkalib();
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         CalibratorSerialPort.Write("SOUR:VOLT 0.15\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         povolenikal();
                         spankalib();
-                        System.Threading.Thread.Sleep(cekacicas2);
+                        System.Threading.Thread.Sleep(delkakalibrace);
                         // The source drops to the 100 mV range for the 0.075 V check point. Finer
                         // resolution is needed here, because 150 counts on a 0.3 span is only
                         // about 0.7 mV.
                         CalibratorSerialPort.Write("SOUR:VOLT:RANG 100mV\n");
                         CalibratorSerialPort.Write("SOUR:VOLT 0.075\n");
-                        System.Threading.Thread.Sleep(cekacicas);
+                        System.Threading.Thread.Sleep(delkapovoleni);
                         hodnotachannelu(6);
                         Double cislo2 = Convert.ToDouble(vysledek);
 
@@ -296,19 +296,19 @@ namespace Caldelio
                             SetMaskValue(0xFFFF, 65535, 5);
                             CalibratorSerialPort.Write("SOUR:VOLT:RANG 20V\n");
                             CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
-                            System.Threading.Thread.Sleep(cekacicas);
+                            System.Threading.Thread.Sleep(delkapovoleni);
                             povolenikal();
                             offsetkalib();
-                            System.Threading.Thread.Sleep(cekacicas2);
+                            System.Threading.Thread.Sleep(delkakalibrace);
                             CalibratorSerialPort.Write("SOUR:VOLT 2.5\n");
-                            System.Threading.Thread.Sleep(cekacicas);
+                            System.Threading.Thread.Sleep(delkapovoleni);
                             povolenikal();
                             spankalib();
               
-                            System.Threading.Thread.Sleep(cekacicas2);
+                            System.Threading.Thread.Sleep(delkakalibrace);
                             CalibratorSerialPort.Write("SOUR:VOLT:RANG 2V\n");
                             CalibratorSerialPort.Write("SOUR:VOLT 1.25\n");
-                            System.Threading.Thread.Sleep(cekacicas);
+                            System.Threading.Thread.Sleep(delkapovoleni);
                             hodnotachannelu(6);
                             Double cislo2 = Convert.ToDouble(vysledek);
 
@@ -353,18 +353,18 @@ namespace Caldelio
                             // 10 mA.
                             CalibratorSerialPort.Write("SOUR:CURR:RANG 24mA\n");
                             CalibratorSerialPort.Write("SOUR:CURR 0.0\n");
-                            System.Threading.Thread.Sleep(cekacicas);
+                            System.Threading.Thread.Sleep(delkapovoleni);
                             povolenikal();
                             offsetkalib();
-                            System.Threading.Thread.Sleep(cekacicas2);
+                            System.Threading.Thread.Sleep(delkakalibrace);
                             CalibratorSerialPort.Write("SOUR:CURR 0.02\n");
-                            System.Threading.Thread.Sleep(cekacicas);
+                            System.Threading.Thread.Sleep(delkapovoleni);
                             povolenikal();
                             spankalib();
 
-                            System.Threading.Thread.Sleep(cekacicas2);
+                            System.Threading.Thread.Sleep(delkakalibrace);
                             CalibratorSerialPort.Write("SOUR:CURR 0.01\n");
-                            System.Threading.Thread.Sleep(cekacicas);
+                            System.Threading.Thread.Sleep(delkapovoleni);
                             hodnotachannelu(6);
                             Double cislo2 = Convert.ToDouble(vysledek);
 
@@ -417,7 +417,7 @@ namespace Caldelio
                     CalibratorSerialPort.Write("SOUR:VOLT:RANG 20V\n");
                     CalibratorSerialPort.Write("SOUR:VOLT 0.0\n");
                     this.Refresh();
-                    System.Threading.Thread.Sleep(cekacicas2);
+                    System.Threading.Thread.Sleep(delkakalibrace);
                     CalibratorSerialPort.Write("DISP:LIGH OFF\n");
                     CalibratorSerialPort.Write("LOC\n");
                     CalibratorSerialPort.Close();
