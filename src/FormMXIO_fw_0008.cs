@@ -1116,7 +1116,7 @@ namespace Caldelio {
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult plugnotice = MessageBox.Show(message, caption, buttons);
 
-                // Re-enables the timer on the exception path. Line 984 sets it again, which has no
+                // Re-enables the timer on the exception path. The line after the catch sets it again, which has no
                 // further effect.
                 ReadingTimer.Enabled = true;
             }
