@@ -255,8 +255,8 @@ namespace Caldelio
                     CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
                 }
                 // Everything from here on runs even when no range was ticked.
-                string messageBoxText2 = "Disconnect calibrator!"; string caption2 = "Disconnect calibrator"; MessageBoxButtons button2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(messageBoxText2, caption2, button2);
+                string messageBoxText2 = "Disconnect calibrator!"; string caption2 = "Disconnect calibrator"; MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result2 = MessageBox.Show(messageBoxText2, caption2, buttons);
                 this.Refresh();
                 TbInfo.AppendText("Calibrator disconnected!\r\n");
 

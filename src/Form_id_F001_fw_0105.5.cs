@@ -603,11 +603,11 @@ namespace Caldelio
             // this path.
             if (!resetOk)
             {
-                string message1 = "Reset error!";
-                string caption1 = "Reset error!";
-                System.Windows.Forms.MessageBoxButtons buttons1 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result1;
-                result1 = System.Windows.Forms.MessageBox.Show(message1, caption1, buttons1);
+                string message = "Reset error!";
+                string caption = "Reset error!";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result;
+                result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
 

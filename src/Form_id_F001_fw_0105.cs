@@ -426,8 +426,8 @@ namespace Caldelio
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes attributes1;
             long num = this.m100Variables[0].GetInt64(ValueSelection.External, out attributes1, ValueTransformation.User);
-            long num2 = this.m100Variables[1].GetInt64(ValueSelection.External, out attributes1, ValueTransformation.User);
-            this.readadresamodulu = Convert.ToInt32((long)(num2 & 0xffL));
+            long addressRegister = this.m100Variables[1].GetInt64(ValueSelection.External, out attributes1, ValueTransformation.User);
+            this.readadresamodulu = Convert.ToInt32((long)(addressRegister & 0xffL));
             // In INIT state the address is shown in yellow and is not checked against the one in
             // use. Outside INIT, a stored address that differs from the one being used to reach
             // the module is shown in red.

@@ -295,8 +295,8 @@ namespace Caldelio
                     // overflow.
                     if ((Convert.ToDouble(CbPWMTime.Text) > 6553.5) || (Convert.ToDouble(CbPWMTime.Text) < 0.1))
                     {
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons);
                         CbPWMTime.Text = lastvalue;
                     }
                     else
@@ -316,8 +316,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons);
                         // Any other unparsable text is reverted to lastvalue after the warning.
                         CbPWMTime.Text = lastvalue;
                     }

@@ -977,7 +977,7 @@ namespace Caldelio
                 const string m = "Unsupported version of firmware! Some functions may not be available.";
                 const string t = "Unsupported version of firmware!";
                 var b = MessageBoxButtons.OK;
-                var result1 = MessageBox.Show(m, t, b);
+                var result = MessageBox.Show(m, t, b);
                 this.TbFirmwareHex.BackColor = Color.Red;
                 toolTip1.SetToolTip(this.TbFirmwareHex, "Unsupported version of firmware!");
 
@@ -1249,7 +1249,7 @@ namespace Caldelio
             var m = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
             const string t = "Writing to EEPROM finished";
             var b = MessageBoxButtons.OK;
-            var result1 = MessageBox.Show(m, t, b);
+            var result = MessageBox.Show(m, t, b);
 
             ReadingTimer.Enabled = true;
         }
@@ -1681,13 +1681,13 @@ namespace Caldelio
                 // cannot parse lands in the catch and reverts the same way.
                 if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
                 {
-                    var result1 = MessageBox.Show("Only number <1 - 255>", "Warning", MessageBoxButtons.OK);
+                    var result = MessageBox.Show("Only number <1 - 255>", "Warning", MessageBoxButtons.OK);
                     CbNewAddress.Text = Convert.ToString(realadresamoduluMW240);
                 }
             }
             catch (Exception)
             {
-                var result1 = MessageBox.Show("Only number <1 - 255>", "Warning", MessageBoxButtons.OK);
+                var result = MessageBox.Show("Only number <1 - 255>", "Warning", MessageBoxButtons.OK);
                 CbNewAddress.Text = Convert.ToString(realadresamoduluMW240);
             }
         }

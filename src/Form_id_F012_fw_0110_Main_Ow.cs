@@ -50,7 +50,7 @@ namespace Caldelio
                         {
                             // An out-of-range entry is refused and the field goes back to the last
                             // accepted text, so nothing is written to the device.
-                            System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", System.Windows.Forms.MessageBoxButtons.OK);
+                            System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", System.Windows.Forms.MessageBoxButtons.OK);
                             Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
                         }
                 }
@@ -59,7 +59,7 @@ namespace Caldelio
             {
                 // Text that cannot be parsed, such as empty or non-numeric input, lands here and
                 // is handled the same way as an out-of-range entry.
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -84,13 +84,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
                     }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -122,14 +122,14 @@ namespace Caldelio
                         }
                         else
                         {
-                            System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 6553,5)", "P band", System.Windows.Forms.MessageBoxButtons.OK);
+                            System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 6553,5)", "P band", System.Windows.Forms.MessageBoxButtons.OK);
                             Tb_ControllerSettings_PBand.Text = lastvalue;
                         }
                 }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "P band", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "P band", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -150,13 +150,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 6553,5)", "P band", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 6553,5)", "P band", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_ControllerSettings_PBand.Text = lastvalue;
                     }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "P band", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "P band", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -182,14 +182,14 @@ namespace Caldelio
                         }
                         else
                         {
-                            System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "I const", System.Windows.Forms.MessageBoxButtons.OK);
+                            System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "I const", System.Windows.Forms.MessageBoxButtons.OK);
                             Tb_ControllerSettings_Iconst.Text = lastvalue;
                         }
                 }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "I const", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "I const", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -208,13 +208,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "I const", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "I const", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_ControllerSettings_Iconst.Text = lastvalue;
                     }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "I const", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 65535)", "I const", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -244,14 +244,14 @@ namespace Caldelio
                         }
                         else
                         {
-                            System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Time sched. step", System.Windows.Forms.MessageBoxButtons.OK);
+                            System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Time sched. step", System.Windows.Forms.MessageBoxButtons.OK);
                             Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
                         }
                 }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Time sched. step", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Time sched. step", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -271,13 +271,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Time sched. step", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Time sched. step", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
                     }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Time sched. step", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Time sched. step", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -308,14 +308,14 @@ namespace Caldelio
                         }
                         else
                         {
-                            System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Edit return time", System.Windows.Forms.MessageBoxButtons.OK);
+                            System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Edit return time", System.Windows.Forms.MessageBoxButtons.OK);
                             Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
                         }
                 }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Edit return time", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Edit return time", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -336,13 +336,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Edit return time", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Edit return time", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
                     }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Edit return time", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Edit return time", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -374,14 +374,14 @@ namespace Caldelio
                         }
                         else
                         {
-                            System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
+                            System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
                             Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
                         }
                 }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -403,13 +403,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
                     }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -440,14 +440,14 @@ namespace Caldelio
                         }
                         else
                         {
-                            System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
+                            System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
                             Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
                         }
                 }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -468,13 +468,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
                     }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -503,14 +503,14 @@ namespace Caldelio
                         }
                         else
                         {
-                            System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Number of slave", System.Windows.Forms.MessageBoxButtons.OK);
+                            System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Number of slave", System.Windows.Forms.MessageBoxButtons.OK);
                             Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
                         }
                 }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Number of slave", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Number of slave", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -531,13 +531,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Number of slave", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Number of slave", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
                     }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Number of slave", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (0 -> 255)", "Number of slave", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -570,14 +570,14 @@ namespace Caldelio
                         }
                         else
                         {
-                            System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", System.Windows.Forms.MessageBoxButtons.OK);
+                            System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", System.Windows.Forms.MessageBoxButtons.OK);
                             Tb_Temperature_SetTempCorrection.Text = lastvalue;
                         }
                 }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -598,13 +598,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", System.Windows.Forms.MessageBoxButtons.OK);
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", System.Windows.Forms.MessageBoxButtons.OK);
                         Tb_Temperature_SetTempCorrection.Text = lastvalue;
                     }
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.DialogResult result6 = System.Windows.Forms.MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", System.Windows.Forms.MessageBoxButtons.OK);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }

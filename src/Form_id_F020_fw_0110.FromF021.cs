@@ -1608,7 +1608,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }
@@ -1633,7 +1633,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }
@@ -1665,7 +1665,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -1690,7 +1690,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -1801,7 +1801,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -1826,7 +1826,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -1956,7 +1956,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -1981,7 +1981,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
         }

@@ -49,7 +49,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
 				Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		}
@@ -76,7 +76,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
 				Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		}
@@ -114,7 +114,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
 				Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		}
@@ -138,7 +138,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
 				Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		}
@@ -173,7 +173,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
 				Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 			}
 		}
@@ -197,7 +197,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
 				Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 			}
 		}
@@ -241,7 +241,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		}
@@ -271,7 +271,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
 				Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		}
@@ -309,7 +309,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", MessageBoxButtons.OK);
 				Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		}
@@ -333,7 +333,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", MessageBoxButtons.OK);
 				Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		}
@@ -368,7 +368,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -392,7 +392,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -425,7 +425,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -449,7 +449,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+				DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
         }
@@ -482,7 +482,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -506,7 +506,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -539,7 +539,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }
@@ -563,7 +563,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult dialogResult = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }

@@ -609,10 +609,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 25.5)";
-				string caption2 = "Show time";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 25.5)";
+				string caption = "Show time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_ShowTime.Text = lastvalue;
 			}
 		}
@@ -644,10 +644,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 25.5)";
-				string caption2 = "Show time";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 25.5)";
+				string caption = "Show time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_ShowTime.Text = lastvalue;
 			}
 		}
@@ -686,10 +686,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 25,5)";
-				string caption2 = "Long push time";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 25,5)";
+				string caption = "Long push time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_LongPushTime.Text = lastvalue;
 			}
 		}
@@ -717,10 +717,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 25,5)";
-				string caption2 = "Long push time";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 25,5)";
+				string caption = "Long push time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_LongPushTime.Text = lastvalue;
 			}
 		}
@@ -760,10 +760,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 25,5)";
-				string caption2 = "Super long push time";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 25,5)";
+				string caption = "Super long push time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
 			}
 		}
@@ -791,10 +791,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 25,5)";
-				string caption2 = "Super long push time";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 25,5)";
+				string caption = "Super long push time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
 			}
 		}
@@ -832,10 +832,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 65535)";
-				string caption2 = "P band";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 65535)";
+				string caption = "P band";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_PBand.Text = lastvalue;
 			}
 		}
@@ -863,10 +863,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 65535)";
-				string caption2 = "P band";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 65535)";
+				string caption = "P band";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_PBand.Text = lastvalue;
 			}
 		}
@@ -905,10 +905,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 65535)";
-				string caption2 = "I const";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 65535)";
+				string caption = "I const";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_Iconst.Text = lastvalue;
 			}
 		}
@@ -936,10 +936,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 65535)";
-				string caption2 = "I const";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 65535)";
+				string caption = "I const";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_Iconst.Text = lastvalue;
 			}
 		}
@@ -978,10 +978,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 255)";
-				string caption2 = "Time sched. step";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 255)";
+				string caption = "Time sched. step";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 			}
 		}

@@ -656,20 +656,20 @@ namespace Caldelio
             this.SetMaskValue(2L, 2L, 2);
             // The counter starts at 2 and the loop runs while it is at most 4, giving three
             // attempts (2, 3, 4).
-            int num2 = 2;
+            int attempt = 2;
             do
             {
                 // Registering the variables and updating the status item again on each pass makes
                 // every check use a fresh device value.
                 this.CreateAndRegisterVariables100(2, 1);
                 this.mDriver.UpdateItem(this.mStatusItem);
-                long num3 = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)this.m100Variables[0]).GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+                long status = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)this.m100Variables[0]).GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
                 // Bit 0x2000 is the confirmation. While it is clear, the loop waits 100 ms and
                 // counts one attempt. The value is read raw, so no scaling hides the bit.
-                if ((num3 & 0x2000L) <= 0L)
+                if ((status & 0x2000L) <= 0L)
                 {
                     Thread.Sleep(100);
-                    num2++;
+                    attempt++;
                     continue;
                 }
                 // On confirmation, 0x3e9 is written to index 1 before the success message appears.
@@ -679,9 +679,9 @@ namespace Caldelio
                 MessageBox.Show("Reset OK!", "Reset", MessageBoxButtons.OK);
                 break;
             }
-            while (num2 <= 4L);
+            while (attempt <= 4L);
             // The counter reaches 5 only when all three reads saw the confirmation bit clear.
-            if ((num2 >= 5))
+            if ((attempt >= 5))
             {
                 MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
             }

@@ -587,27 +587,27 @@ namespace Caldelio
         // The word is minutes then seconds, one BCD digit per nibble, one second ahead.
         // Example: 37:45 gives 0x3746.
         DateTime ahead = DateTime.Now.AddSeconds(1);
-        long num1 = (long) (ahead.Minute / 10 << 12) + (long) (ahead.Minute % 10 << 8) + (long) (ahead.Second / 10 << 4) + (long) (ahead.Second % 10);
+        long minuteSecond = (long) (ahead.Minute / 10 << 12) + (long) (ahead.Minute % 10 << 8) + (long) (ahead.Second / 10 << 4) + (long) (ahead.Second % 10);
         this.SetMaskValue(1L, 1L, 2);
-        this.SetMaskValue((long) ushort.MaxValue, num1, 48);
+        this.SetMaskValue((long) ushort.MaxValue, minuteSecond, 48);
         Thread.Sleep(300);
         // The day number goes in the high byte and the BCD hour in the low byte. Example: Tuesday
         // 14 h gives 0x0214.
-        long num2 = (long) (this.den << 8) + (long) (DateTime.Now.Hour / 10 << 4) + (long) (DateTime.Now.Hour % 10);
+        long dayHour = (long) (this.den << 8) + (long) (DateTime.Now.Hour / 10 << 4) + (long) (DateTime.Now.Hour % 10);
         this.SetMaskValue(1L, 1L, 2);
-        this.SetMaskValue((long) ushort.MaxValue, num2, 49);
+        this.SetMaskValue((long) ushort.MaxValue, dayHour, 49);
         Thread.Sleep(300);
         // In PC-time mode the year is taken from the PC clock, and is sent as
         // two BCD digits after subtracting 2000. Example: 2024 gives 0x24.
-        long num3 = (long) ((DateTime.Now.Year - 2000) / 10 << 4) + (long) ((DateTime.Now.Year - 2000) % 10);
+        long year = (long) ((DateTime.Now.Year - 2000) / 10 << 4) + (long) ((DateTime.Now.Year - 2000) % 10);
         this.SetMaskValue(1L, 1L, 2);
-        this.SetMaskValue((long) ushort.MaxValue, num3, 51);
+        this.SetMaskValue((long) ushort.MaxValue, year, 51);
         Thread.Sleep(300);
         // The word is month then day in BCD. Example: 3 March gives 0x0309. In this branch
         // register 51 is written before register 50.
-        long num4 = (long) (DateTime.Now.Month / 10 << 12) + (long) (DateTime.Now.Month % 10 << 8) + (long) (DateTime.Now.Day / 10 << 4) + (long) (DateTime.Now.Day % 10);
+        long monthDay = (long) (DateTime.Now.Month / 10 << 12) + (long) (DateTime.Now.Month % 10 << 8) + (long) (DateTime.Now.Day / 10 << 4) + (long) (DateTime.Now.Day % 10);
         this.SetMaskValue(1L, 1L, 2);
-        this.SetMaskValue((long) ushort.MaxValue, num4, 50);
+        this.SetMaskValue((long) ushort.MaxValue, monthDay, 50);
         Thread.Sleep(300);
       }
       else
@@ -615,9 +615,9 @@ namespace Caldelio
         // Same layout as the PC branch, taken from the text boxes. Convert.ToInt16 throws on
         // non-numeric text.
         TimeSpan entered = new TimeSpan(0, Convert.ToInt16(this.TbSynchronizeMinute.Text), Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
-        long num1 = (long) (entered.Minutes / 10 << 12) + (long) (entered.Minutes % 10 << 8) + (long) (entered.Seconds / 10 << 4) + (long) (entered.Seconds % 10);
+        long minuteSecond = (long) (entered.Minutes / 10 << 12) + (long) (entered.Minutes % 10 << 8) + (long) (entered.Seconds / 10 << 4) + (long) (entered.Seconds % 10);
         this.SetMaskValue(1L, 1L, 2);
-        this.SetMaskValue((long) ushort.MaxValue, num1, 48);
+        this.SetMaskValue((long) ushort.MaxValue, minuteSecond, 48);
         Thread.Sleep(300);
         // If the combo text matches no weekday, den keeps its previous value.
         if (Convert.ToString(this.CbSynchronizeDay.Text) == "Monday")
@@ -634,19 +634,19 @@ namespace Caldelio
           this.den = 6;
         else if (Convert.ToString(this.CbSynchronizeDay.Text) == "Sunday")
           this.den = 7;
-        long num2 = (long) (this.den << 8) + (long) (Convert.ToInt16(this.TbSynchronizeHour.Text) / 10 << 4) + (long) (Convert.ToInt16(this.TbSynchronizeHour.Text) % 10);
+        long dayHour = (long) (this.den << 8) + (long) (Convert.ToInt16(this.TbSynchronizeHour.Text) / 10 << 4) + (long) (Convert.ToInt16(this.TbSynchronizeHour.Text) % 10);
         this.SetMaskValue(1L, 1L, 2);
-        this.SetMaskValue((long) ushort.MaxValue, num2, 49);
+        this.SetMaskValue((long) ushort.MaxValue, dayHour, 49);
         // The manual branch waits 500 ms between words, where the PC branch waits 300 ms.
         Thread.Sleep(500);
         // Month and day number are sent to register 50 before the year goes to register 51.
-        long num3 = (long) (Convert.ToInt16(this.TbSynchronizeMonth.Text) / 10 << 12) + (long) (Convert.ToInt16(this.TbSynchronizeMonth.Text) % 10 << 8) + (long) (Convert.ToInt16(this.TbSynchronizeDaynumber.Text) / 10 << 4) + (long) (Convert.ToInt16(this.TbSynchronizeDaynumber.Text) % 10);
+        long monthDay = (long) (Convert.ToInt16(this.TbSynchronizeMonth.Text) / 10 << 12) + (long) (Convert.ToInt16(this.TbSynchronizeMonth.Text) % 10 << 8) + (long) (Convert.ToInt16(this.TbSynchronizeDaynumber.Text) / 10 << 4) + (long) (Convert.ToInt16(this.TbSynchronizeDaynumber.Text) % 10);
         this.SetMaskValue(1L, 1L, 2);
-        this.SetMaskValue((long) ushort.MaxValue, num3, 50);
+        this.SetMaskValue((long) ushort.MaxValue, monthDay, 50);
         Thread.Sleep(500);
-        long num4 = (long) ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) / 10 << 4) + (long) ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10);
+        long year = (long) ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) / 10 << 4) + (long) ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10);
         this.SetMaskValue(1L, 1L, 2);
-        this.SetMaskValue((long) ushort.MaxValue, num4, 51);
+        this.SetMaskValue((long) ushort.MaxValue, year, 51);
         Thread.Sleep(500);
       }
       }

@@ -126,10 +126,10 @@ namespace Caldelio
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -154,10 +154,10 @@ namespace Caldelio
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -183,10 +183,10 @@ namespace Caldelio
             // On a transmission error nothing is written and only the message box is shown.
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -345,10 +345,10 @@ namespace Caldelio
             // mark the field red. The value is still displayed.
             if (this.longvalue < 0x201L)
             {
-                string text1 = "Old version of firmware! Some functions may not be available.";
-                string text2 = "Old version of firmware!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Old version of firmware! Some functions may not be available.";
+                string caption = "Old version of firmware!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.TbFirmwareHex.BackColor = Color.Red;
             }
             this.LbFirmware.Text = "Firmware: ";
@@ -389,9 +389,9 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(2, 2);
             this.mDriver.UpdateItem(this.mStatusItem);
             long int2 = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
-            long num2 = this.m100Variables[1].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
+            long addressRegister = this.m100Variables[1].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             // Example: register 3 = 0x0D05 gives address 5.
-            this.readadresamoduluUC200 = Convert.ToInt32((long) (num2 & 0xffL));
+            this.readadresamoduluUC200 = Convert.ToInt32((long) (addressRegister & 0xffL));
             // Bit 0x100 of register 2 switches the display to the "(INIT)" form on yellow. In that
             // state no comparison against the configured address is made.
             if ((int2 & 0x100L) > 0L)

@@ -511,10 +511,10 @@ namespace Caldelio
                 {
                     SetMaskValue(15, 1, 1011);//END RESET
 
-                    string messageBoxText5 = "SW reset OK!";
-                    string caption5 = "SW reset";
-                    MessageBoxButtons button5 = MessageBoxButtons.OK;
-                    DialogResult result5 = MessageBox.Show(messageBoxText5, caption5, button5, MessageBoxIcon.Asterisk);
+                    string messageBoxText = "SW reset OK!";
+                    string caption = "SW reset";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(messageBoxText, caption, buttons, MessageBoxIcon.Asterisk);
 
                     break;
                 }
@@ -522,10 +522,10 @@ namespace Caldelio
 
                 if (i == 2)
                 {
-                    string messageBoxText1 = "Reset error!";
-                    string caption1 = "Reset error!";
-                    MessageBoxButtons button1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+                    string messageBoxText = "Reset error!";
+                    string caption = "Reset error!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(messageBoxText, caption, buttons);
                 }
             }
 

@@ -40,10 +40,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 25,5)";
-                string caption2 = "Long push time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TbLongPushTime.Text = lastvalue;
             }
         }
@@ -91,10 +91,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 25,5)";
-                string caption2 = "Super long push time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -122,10 +122,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 25,5)";
-                string caption2 = "Super long push time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -166,10 +166,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string caption2 = "P band";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_Pband.Text = lastvalue;
             }
         }
@@ -198,10 +198,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string caption2 = "P band";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_Pband.Text = lastvalue;
             }
         }
@@ -238,10 +238,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string caption2 = "I const";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -269,10 +269,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string caption2 = "I const";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -313,10 +313,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Time sched. step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -344,10 +344,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Time sched. step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -387,10 +387,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Edit return time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 255)";
+                string caption = "Edit return time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -418,10 +418,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Edit return time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 255)";
+                string caption = "Edit return time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -461,10 +461,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 2,55)";
-                string caption2 = "Temperature step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Temperature step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TempStep.Text = lastvalue;
             }
         }
@@ -492,10 +492,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 2,55)";
-                string caption2 = "Temperature step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Temperature step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TempStep.Text = lastvalue;
             }
         }
@@ -535,10 +535,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Temp sensor corr.";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Temp sensor corr.";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
             }
         }
@@ -566,10 +566,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Temp sensor corr.";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Temp sensor corr.";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
             }
         }
@@ -608,10 +608,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (1 -> 255)";
-                string caption2 = "Change over period";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (1 -> 255)";
+                string caption = "Change over period";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
             }
         }
@@ -639,10 +639,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (1 -> 255)";
-                string caption2 = "Change over period";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (1 -> 255)";
+                string caption = "Change over period";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
             }
         }
@@ -685,10 +685,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string caption2 = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -720,10 +720,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string caption2 = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }

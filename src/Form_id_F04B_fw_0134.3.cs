@@ -60,10 +60,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -96,10 +96,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -136,10 +136,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -167,10 +167,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -207,10 +207,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -238,10 +238,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -278,10 +278,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -309,10 +309,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -349,10 +349,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -380,10 +380,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -420,10 +420,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -451,10 +451,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -497,10 +497,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> 0)";
-				string caption2 = "Only number (-199,99 -> 0)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> 0)";
+				string caption = "Only number (-199,99 -> 0)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 			}
 		}
@@ -528,10 +528,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> 0)";
-				string caption2 = "Only number (-199,99 -> 0)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> 0)";
+				string caption = "Only number (-199,99 -> 0)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 			}
 		}
@@ -571,10 +571,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 199,99)";
-				string caption2 = "Only number (0 -> 199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 199,99)";
+				string caption = "Only number (0 -> 199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 			}
 		}
@@ -602,10 +602,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 199,99)";
-				string caption2 = "Only number (0 -> 199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 199,99)";
+				string caption = "Only number (0 -> 199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 			}
 		}
@@ -645,10 +645,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
 			}
 		}

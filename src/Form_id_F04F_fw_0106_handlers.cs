@@ -244,10 +244,10 @@ namespace Caldelio
                 {
                     // The value 1 is written to register 1001 only after the reset bit was seen.
                     SetValue(1, 1001);
-                    string message1 = "Reset OK!";
+                    string message = "Reset OK!";
                     string mess = "Reset";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message1, mess, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, mess, buttons);
                     break;
                 }
                 else Thread.Sleep(100);

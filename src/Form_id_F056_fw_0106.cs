@@ -153,9 +153,9 @@ namespace Caldelio
             if ((((int)attributes.Quality) & 2) == 2)
             {
                 string text = "Set error!";
-                string text2 = "Set error!";
+                string caption = "Set error!";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(text, text2, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 return;
             }
 
@@ -304,9 +304,9 @@ namespace Caldelio
             else
             {
                 string text = "Unsupported version of firmware! Some functions may not be available.";
-                string text2 = "Unsupported version of firmware!";
+                string caption = "Unsupported version of firmware!";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(text, text2, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 TbFirmwareHex.BackColor = Color.Red;
                 toolTip1.SetToolTip(this.TbFirmwareHex, "Unsupported version of firmware!");
             }
@@ -515,9 +515,9 @@ namespace Caldelio
             SetMaskValue(1L, 1L, 2);
             SetMaskValue(0L, 0L, 3);
             string text = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
-            string text2 = "Writing to EEPROM finished";
+            string caption = "Writing to EEPROM finished";
             MessageBoxButtons buttons = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(text, text2, buttons);
+            DialogResult result = MessageBox.Show(text, caption, buttons);
             ReadingTimer.Enabled = true;
         }
 

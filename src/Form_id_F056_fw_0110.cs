@@ -938,11 +938,11 @@ namespace Caldelio
                             if (device.Contains("CALYS10"))
                             {
                                 CalibratorSerialPort.Write("REM\n");
-                                string message1 = "Plug current range!";
-                                string caption1 = "Plug current range!";
-                                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                                DialogResult result1;
-                                result1 = MessageBox.Show(message1, caption1, buttons1);
+                                string message = "Plug current range!";
+                                string caption = "Plug current range!";
+                                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                                DialogResult result;
+                                result = MessageBox.Show(message, caption, buttons);
                                 // 0x4444 selects "0-20 mA" on all inputs. The check expects 10 mA
                                 // = 10000 counts. The user is asked to plug in and later unplug
                                 // the current range.
@@ -980,9 +980,9 @@ namespace Caldelio
                                 CalibratorSerialPort.Write("RANGE_OUT V5\n");
                                 CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
                                 CalibratorSerialPort.Write("LOC\n");
-                                message1 = "Unplug current range!";
-                                caption1 = "Unplug current range!";
-                                result1 = MessageBox.Show(message1, caption1, buttons1);
+                                message = "Unplug current range!";
+                                caption = "Unplug current range!";
+                                result = MessageBox.Show(message, caption, buttons);
                                 calibratorfound = true;
                                 break;
                             }
@@ -1007,11 +1007,11 @@ namespace Caldelio
                             string device = this.CalibratorSerialPort.ReadLine();
                             if (device.Contains("Calys 75"))
                             {
-                                string message1 = "Plug current range!";
-                                string caption1 = "Plug current range!";
-                                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                                DialogResult result1;
-                                result1 = MessageBox.Show(message1, caption1, buttons1);
+                                string message = "Plug current range!";
+                                string caption = "Plug current range!";
+                                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                                DialogResult result;
+                                result = MessageBox.Show(message, caption, buttons);
                                 CalibratorSerialPort.Write("REM\n");
                                 SetMaskValue(0xffff, 0x4444,4);
                                 SetMaskValue(0xffff, 0x4444,5);
@@ -1047,9 +1047,9 @@ namespace Caldelio
                                 CalibratorSerialPort.Write("RANGE_OUT V5\n");
                                 CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
                                 CalibratorSerialPort.Write("LOC\n");
-                                message1 = "Unplug current range!";
-                                caption1 = "Unplug current range!";
-                                result1 = MessageBox.Show(message1, caption1, buttons1);
+                                message = "Unplug current range!";
+                                caption = "Unplug current range!";
+                                result = MessageBox.Show(message, caption, buttons);
                                 calibratorfound = true;
                                 break;
                             }
@@ -1923,11 +1923,11 @@ namespace Caldelio
                 // Index 3 is "0-20 mA", which needs the current range plugged in.
                 if (CbRangeAI1.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -1939,11 +1939,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf0, value, 1102);
                 if (CbRangeAI2.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -1970,11 +1970,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf00, value, 1102);
                 if (CbRangeAI3.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -1986,11 +1986,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf000, value, 1102);
                 if (CbRangeAI4.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -2002,11 +2002,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf, value, 1103);
                 if (CbRangeAI5.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -2018,11 +2018,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf0, value, 1103);
                 if (CbRangeAI6.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -2034,11 +2034,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf00, value, 1103);
                 if (CbRangeAI7.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -2050,11 +2050,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf000, value, 1103);
                 if (CbRangeAI8.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }

@@ -320,7 +320,7 @@ namespace Caldelio
             {
                 const string message = "Unsupported version of firmware! Some functions may not be available.";
                 const string caption = "Unsupported version of firmware!";
-                var result2 = MessageBox.Show(message, caption,
+                var result = MessageBox.Show(message, caption,
                                MessageBoxButtons.OK);
                 TbFirmwareHex.BackColor = System.Drawing.Color.Red;                            
                 toolTip1.SetToolTip(this.TbFirmwareHex, "Unsupported version of firmware!");

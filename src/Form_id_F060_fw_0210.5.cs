@@ -501,11 +501,11 @@ namespace Caldelio
 
             if (!resetdone)
             {
-                string message2 = "Reset error!";
-                string caption2 = "Reset error!";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2;
-                result2 = System.Windows.Forms.MessageBox.Show(message2, caption2, buttons2);
+                string message = "Reset error!";
+                string caption = "Reset error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
         }

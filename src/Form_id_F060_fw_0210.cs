@@ -330,9 +330,9 @@ namespace Caldelio
         private void kalibruj() {
             string poveda1 = "Connect calibrator on AI1.";
             string poveda2 = "Connect calibrator on AI1.";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
             DialogResult result;
-            result = MessageBox.Show(poveda1, poveda2, buttons1);
+            result = MessageBox.Show(poveda1, poveda2, buttons);
 
             // Opening the port throws if it is already open or absent. The one-second pause gives
             // the calibrator time before REM is sent.

@@ -1443,12 +1443,12 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 
 			if (!resetok)
 			{
-				string message1 = ("Reset error!");
-				string caption1 = ("Reset error!");
-				System.Windows.Forms.MessageBoxButtons buttons1 = System.Windows.Forms.MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult result1;
+				string message = ("Reset error!");
+				string caption = ("Reset error!");
+				System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+				System.Windows.Forms.DialogResult result;
 
-				result1 = System.Windows.Forms.MessageBox.Show(message1, caption1, buttons1);
+				result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
 			}
 
 			ReadingTimer.Enabled = true;
