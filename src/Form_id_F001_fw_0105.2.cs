@@ -411,7 +411,7 @@ namespace Caldelio
                     ushort newadress = (ushort)Convert.ToInt16(CbNewAddress.Text);
                     // Only the low byte is written to the command register for the new address. It
                     // takes effect after the settings are stored and the controller reboots.
-                    SetMaskValue(0x0ff, (ushort)newadress, 3);
+                    SetMaskValue(0x0ff, newadress, 3);
                     lastvalue = CbNewAddress.Text;
                 }
             }
@@ -443,7 +443,7 @@ namespace Caldelio
                     else
                     {
                         ushort newadress = (ushort)Convert.ToInt16(CbNewAddress.Text);
-                        SetMaskValue(0x0ff, (ushort)newadress, 3);
+                        SetMaskValue(0x0ff, newadress, 3);
                         lastvalue = CbNewAddress.Text;
                     }
                 }
@@ -466,7 +466,7 @@ namespace Caldelio
                 else
                 {
                     ushort newadress = (ushort)Convert.ToInt16(CbNewAddress.Text);
-                    SetMaskValue(0x0ff, (ushort)newadress, 3);
+                    SetMaskValue(0x0ff, newadress, 3);
                     lastvalue = CbNewAddress.Text;
                 }
             }

@@ -579,7 +579,7 @@ namespace Caldelio
                 // m100Variables[0] holds a fresh read of that address.
                 CreateAndRegisterVariables100(1002, 1);
                 mDriver.UpdateItem(mStatusItem);
-                Int64 d = (Int64)m100Variables[0].GetInt64(0, out attributes, ValueTransformation.EngineeringUnits);
+                Int64 d = m100Variables[0].GetInt64(0, out attributes, ValueTransformation.EngineeringUnits);
 
                 // Bit 0x2000 set counts as success. For example, a read of 0x2002 passes and
                 // 0x0002 does not.

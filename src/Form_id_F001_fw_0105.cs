@@ -399,7 +399,7 @@ namespace Caldelio
         {
             this.CreateAndRegisterVariables100(1001, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long longmodule = (long)this.m100Variables[0].GetInt64(ValueSelection.External, out attributes, ValueTransformation.User);
+            long longmodule = this.m100Variables[0].GetInt64(ValueSelection.External, out attributes, ValueTransformation.User);
             // 61441 is 0xF001, the module id this form is written for. Any other id is shown in
             // red but still accepted.
             if (longmodule == 61441)
@@ -427,7 +427,7 @@ namespace Caldelio
             RuntimeValueAttributes attributes1;
             long num = this.m100Variables[0].GetInt64(ValueSelection.External, out attributes1, ValueTransformation.User);
             long addressRegister = this.m100Variables[1].GetInt64(ValueSelection.External, out attributes1, ValueTransformation.User);
-            this.readadresamodulu = Convert.ToInt32((long)(addressRegister & 0xffL));
+            this.readadresamodulu = Convert.ToInt32(addressRegister & 0xffL);
             // In INIT state the address is shown in yellow and is not checked against the one in
             // use. Outside INIT, a stored address that differs from the one being used to reach
             // the module is shown in red.

@@ -238,9 +238,9 @@ namespace Caldelio
             CreateAndRegisterVariables100(2, 2);
             mDriver.UpdateItem(mStatusItem);
             
-            var m200data1 = (long)m100Variables[0].GetInt64(ValueSelection.CurrentValue,
+            var m200data1 = m100Variables[0].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
-            var m200data2 = (long)m100Variables[1].GetInt64(ValueSelection.CurrentValue,
+            var m200data2 = m100Variables[1].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
 
             
@@ -279,7 +279,7 @@ namespace Caldelio
             AllowWrite = false;
             CreateAndRegisterVariables(6);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            longvalue = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                  ValueTransformation.None);
             // Latch state for each input comes from two registers. Register 6, bits 0 and 1, gives
             // Log(1) when set and Log(0) when clear. Register 10, bits 8 and 9, overrides that
@@ -309,7 +309,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(10);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            longvalue = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                  ValueTransformation.None);
             if ((longvalue & 0x100) == 0)
             {
@@ -326,7 +326,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(8);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            longvalue = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                  ValueTransformation.None);
             // Start action: register 8, bits 8 and 9, selects "Relay On" or "Relay Off". Bits 0
             // and 1 enable the action, and when clear they force "None". The enable check runs
@@ -366,7 +366,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(7);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            longvalue = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                  ValueTransformation.None);
             // Offline action: register 7, bits 0 and 1, selects On or Off. Register 6, bits 8 and
             // 9, enable the action and are applied afterwards, giving "None" when clear.
@@ -398,7 +398,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(6);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            longvalue = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                  ValueTransformation.None);
             if ((longvalue & 0x100) == 0)
             {
@@ -431,7 +431,7 @@ namespace Caldelio
             // selects Relay1 and the second Relay2, and both together give index 3.
             CreateAndRegisterVariables(4);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            longvalue = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                  ValueTransformation.None);
             // Every combo is reset to "None" and enabled first, because the checks below only ever
             // raise an index or disable a control.
@@ -582,7 +582,7 @@ namespace Caldelio
             // Bit 0 of register 5 selects the edge direction: 0 is rising, 1 is falling.
             CreateAndRegisterVariables(5);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            longvalue = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                  ValueTransformation.None);
 
 
@@ -612,23 +612,23 @@ namespace Caldelio
             CreateAndRegisterVariables100(13, 7);
             mDriver.UpdateItem(mStatusItem);
 
-            var m200data1 = (long)m100Variables[0].GetInt64(ValueSelection.CurrentValue,
+            var m200data1 = m100Variables[0].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
             // Register 13: the low byte counts short pushes up and the high byte long pushes up.
             // Register 14 holds the same pair for down.
             this.TbUpShortPushes.Text = Convert.ToString(m200data1 & 0x00FF);
             this.TbUpLongPushes.Text = Convert.ToString((m200data1 & 0xFF00) >> 8);
 
-            m200data1 = (long)m100Variables[1].GetInt64(ValueSelection.CurrentValue,
+            m200data1 = m100Variables[1].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
             this.TbDownShortPushes.Text = Convert.ToString(m200data1 & 0x00FF);
             this.TbDownLongPushes.Text = Convert.ToString((m200data1 & 0xFF00) >> 8);
 
-            m200data1 = (long)m100Variables[2].GetInt64(ValueSelection.CurrentValue,
+            m200data1 = m100Variables[2].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
             this.TbActualPosition.Text = Convert.ToString(m200data1 & 0x00FF);
 
-            m200data1 = (long)m100Variables[3].GetInt64(ValueSelection.CurrentValue,
+            m200data1 = m100Variables[3].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
 
             // Register 16: bit 0 selects Remote (set) or User (clear), and the high byte is the
@@ -644,7 +644,7 @@ namespace Caldelio
             }
             this.TbPositionCommand.Text = Convert.ToString((m200data1 & 0xFF00) >> 8);
 
-            m200data1 = (long)m100Variables[4].GetInt64(ValueSelection.CurrentValue,
+            m200data1 = m100Variables[4].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
 
             // The low two bits of register 17 give the start action: 0 is None, 1 is Up, 2 is
@@ -668,7 +668,7 @@ namespace Caldelio
             m /= 10;
             this.TbRotationTime.Text = string.Format(string.Format("{0:F1}", m));
 
-            m200data1 = (long)m100Variables[5].GetInt64(ValueSelection.CurrentValue,
+            m200data1 = m100Variables[5].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
             // The low byte of register 18 is the whole-position time in whole seconds and is not
             // scaled. The high byte is the switch short time in tenths.
@@ -678,7 +678,7 @@ namespace Caldelio
             m /= 10;
             this.TbSwitchShortTime.Text = string.Format(string.Format("{0:F1}", m));
 
-            m200data1 = (long)m100Variables[6].GetInt64(ValueSelection.CurrentValue,
+            m200data1 = m100Variables[6].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
 
             m = Convert.ToDouble(m200data1 & 0x00FF);
@@ -700,7 +700,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(adress);
             mDriver.UpdateItem(mStatusItem);
-            var value = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            var value = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                ValueTransformation.None);
             // NoContact in the read quality means the module did not answer. In that case nothing
             // is written, and a message box is shown instead.
@@ -825,7 +825,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(adress);
             mDriver.UpdateItem(mStatusItem);
-            var value = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            var value = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                 ValueTransformation.None);
             var ok = ((attributes.Quality & HardwareQuality.NoContact) == HardwareQuality.NoContact);
             if (ok)
@@ -902,7 +902,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(3, 1);
             mDriver.UpdateItem(mStatusItem);
             CbBaudrate.BackColor = SystemColors.Window;
-            longvalue = (long)m100Variables[0].GetInt64(ValueSelection.CurrentValue,
+            longvalue = m100Variables[0].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
             // The high byte of register 3 is a baudrate code from 10 to 17: 10 is 1200 and 17 is
             // 115200, each code doubling the rate, except 16, which is 57600. Any other code
@@ -926,7 +926,7 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(0, 1);
             mDriver.UpdateItem(mStatusItem);
-            var m200data = (long)m100Variables[0].GetInt64(ValueSelection.CurrentValue,
+            var m200data = m100Variables[0].GetInt64(ValueSelection.CurrentValue,
                                                      out attributes, ValueTransformation.None);
 
 
@@ -1185,7 +1185,7 @@ namespace Caldelio
             // This local hides the field of the same name, so these attributes are used only for
             // this write.
             var attributes = default(RuntimeValueAttributes);
-            m = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            m = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                             ValueTransformation.None);
 
             m = 0x0010;
@@ -1234,7 +1234,7 @@ namespace Caldelio
             Monitor.Enter(this); // ochrana proti blikani pro trend
             CreateAndRegisterVariables(3);
             mDriver.UpdateItem(mStatusItem);
-            var value = (long)mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
+            var value = mStatus.GetInt64(ValueSelection.CurrentValue, out attributes,
                                                ValueTransformation.None);
             // Register 3 packs the baudrate code in the high byte and the new station address in
             // the low byte. For example, br 13 (9600) with address 5 gives (13 << 8) + 5 = 3333 =

@@ -173,7 +173,7 @@ namespace Caldelio
                 // The code goes into the high byte of register 3 under mask 0xFF00, leaving the
                 // low byte untouched. For example, 9600 gives 13 << 8 = 0x0D00.
                 UInt16 select = (UInt16)(br <<8);
-                this.SetMaskValue(0xFF00, (UInt16)select, 3);
+                this.SetMaskValue(0xFF00, select, 3);
 
                 this.CbBaudrate.BackColor = SystemColors.Window;
             }
@@ -800,8 +800,8 @@ namespace Caldelio
 
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
-            Register main = new Register((int)channel, realadresamoduluFC010, 3);
-            Register init = new Register((int)channel, realadresamoduluFC010, 2);
+            Register main = new Register(channel, realadresamoduluFC010, 3);
+            Register init = new Register(channel, realadresamoduluFC010, 2);
             Popis metoda = new Popis();
             
             // An ErrorValue of 1 on the first read marks the controller as unreachable for the
@@ -842,7 +842,7 @@ namespace Caldelio
             // In register 7, the high byte carries digital inputs DI1 (0x0100) and DI2 (0x0200),
             // and the low byte carries the heat (0x0001) and cool (0x0002) outputs. Each state is
             // also pushed to metoda at a fixed slot index (0 to 3) as "1" or "0".
-            main.Update((int)channel, realadresamoduluFC010, 7);
+            main.Update(channel, realadresamoduluFC010, 7);
             if ((main.LongValue & 0x0100) > 0)
             {
                 btdi1.BackColor = Color.LightGreen;
@@ -905,7 +905,7 @@ namespace Caldelio
             // of every other pass.
             if (tabControl1.SelectedIndex == 3)
             {
-                main.Update((int)channel, realadresamoduluFC010, 32);
+                main.Update(channel, realadresamoduluFC010, 32);
                 if ((main.LongValue & 0x0001) > 0)
                 {
                     BtLatchDI1.BackColor = Color.LightGreen;
@@ -929,7 +929,7 @@ namespace Caldelio
             // Clock registers hold packed BCD, one decimal digit per nibble. Register 49 has
             // seconds in the low byte and minutes in the high byte; for example, 0x4537 gives sec
             // = 7 + 3*10 = 37 and min = 5 + 4*10 = 45.
-            main.Update((int)channel, realadresamoduluFC010, 49);
+            main.Update(channel, realadresamoduluFC010, 49);
 
             double sec = ((main.LongValue & 0x000F)) + (((main.LongValue & 0x00F0) >> 4) * 10);
 
@@ -957,17 +957,17 @@ namespace Caldelio
             // Register 50 holds hours in the low byte. Register 51 holds the day number in the low
             // byte and the month in the high byte. Register 52 holds the year within the century
             // in the low byte, which is shown as 2000 + year.
-            main.Update((int)channel, realadresamoduluFC010, 50);
+            main.Update(channel, realadresamoduluFC010, 50);
             double hour = ((main.LongValue & 0x000F)) + (((main.LongValue & 0x00F0) >> 4) * 10);
             Tb_RTC_Time.Text = Convert.ToString(hour) + ":" + casmin + ":" + cassec;
             
             // This reads the high byte of register 50, because the read of 51 only comes on the
             // next line.
             double day = ((main.LongValue & 0x0F00) >> 8) + (((main.LongValue & 0xF000) >> 12) * 10);
-            main.Update((int)channel, realadresamoduluFC010, 51);
+            main.Update(channel, realadresamoduluFC010, 51);
             double daynumber = ((main.LongValue & 0x000F)) + (((main.LongValue & 0x00F0) >> 4) * 10);
             double month = ((main.LongValue & 0x0F00) >> 8) + (((main.LongValue & 0xF000) >> 12) * 10);
-            main.Update((int)channel, realadresamoduluFC010, 52);
+            main.Update(channel, realadresamoduluFC010, 52);
             double year = ((main.LongValue & 0x000F)) + (((main.LongValue & 0x00F0) >> 4) * 10);
 
 
@@ -1022,7 +1022,7 @@ namespace Caldelio
             // In register 8, the low byte is the heating PID output and the high byte is the
             // cooling PID output, each a signed 8-bit percent. For example, a low byte of 0xFF
             // gives (SByte)0xFF = -1, shown as "-1%".
-            main.Update((int)channel, realadresamoduluFC010, 8);
+            main.Update(channel, realadresamoduluFC010, 8);
             Int64 testpidh = (Int16)main.LongValue & 0x00FF;            
             SByte convertpidh = (SByte)testpidh;
             TbPIDHeat.Text = Convert.ToString(convertpidh)+"%";
@@ -1030,7 +1030,7 @@ namespace Caldelio
             metoda.Update(channel, realadresamoduluFC010, Convert.ToString(convertpidh), 7);
 
 
-            main.Update((int)channel, realadresamoduluFC010, 8);
+            main.Update(channel, realadresamoduluFC010, 8);
             // The high byte is masked and then shifted down by 8 before the signed cast, so 0x3200
             // becomes 0x32 = 50.
             Int64 testpidc = (Int16)main.LongValue & 0xFF00;
@@ -1043,7 +1043,7 @@ namespace Caldelio
 
             // In register 9, the low byte is the fan speed percent. The text pushed to slot 9
             // keeps the "%" suffix, unlike the other slots.
-            main.Update((int)channel, realadresamoduluFC010, 9);
+            main.Update(channel, realadresamoduluFC010, 9);
             Int64 testfan = (Int16)main.LongValue & 0x00FF;
             SByte convertfanspeed = (SByte)testfan;
             TbFanspeed.Text = Convert.ToString(convertfanspeed) + "%";
@@ -1081,14 +1081,14 @@ namespace Caldelio
             // The cast to Int16 sign-extends the 16-bit register. ~x + 1 is -x in two's
             // complement, so dividing by -100 gives x / 100. For example, raw 0xF830 = -2000 gives
             // -20.00 °C.
-            main.Update((int)channel, realadresamoduluFC010, 21);
+            main.Update(channel, realadresamoduluFC010, 21);
             Int64 AT = (Int16)main.LongValue;
             double curtemp = ((Convert.ToDouble(~AT + 1))/(-100));
             TbActTemp.Text=String.Format("{0:F2}",(curtemp)) + "°C";
             
             metoda.Update(channel, realadresamoduluFC010, String.Format("{0:F2}", (curtemp)), 11);
 
-            main.Update((int)channel, realadresamoduluFC010, 22);
+            main.Update(channel, realadresamoduluFC010, 22);
             Int64 AOT = (Int16)main.LongValue;
             double extempc = ((Convert.ToDouble(~AOT + 1))/(-100));
             TbOutsideTemp.Text=String.Format("{0:F2}",(extempc)) + "°C";
@@ -1097,7 +1097,7 @@ namespace Caldelio
             
             // Humidity in register 140 uses the same hundredths scaling, so 4550 is shown as
             // 45.50%.
-            main.Update((int)channel, realadresamoduluFC010, 140);
+            main.Update(channel, realadresamoduluFC010, 140);
             Int64 ARH = (Int16)main.LongValue;
             double rhtemp = ((Convert.ToDouble(~ARH + 1)) / (-100));
 
@@ -1105,10 +1105,10 @@ namespace Caldelio
             // Register 26 bit 0 selects which naming applies to the mode bits in register 25. When
             // it is clear, the names are Comfort, Precomfort and Economy; when it is set, they are
             // Day, Night and Depress. The lowest set bit wins.
-            main.Update((int)channel, realadresamoduluFC010, 26);
+            main.Update(channel, realadresamoduluFC010, 26);
             if ((main.LongValue & 0x0001) == 0)
             {
-                main.Update((int)channel, realadresamoduluFC010, 25);
+                main.Update(channel, realadresamoduluFC010, 25);
                 if ((main.LongValue & 0x0001) > 0)
                 {
                     TbActMode.Text = "Comfort";
@@ -1124,7 +1124,7 @@ namespace Caldelio
             }
             else if ((main.LongValue & 0x0001) > 0)
             {
-                main.Update((int)channel, realadresamoduluFC010, 25);
+                main.Update(channel, realadresamoduluFC010, 25);
                 if ((main.LongValue & 0x0001) > 0)
                 {
                     TbActMode.Text = "Day";
@@ -1152,34 +1152,34 @@ namespace Caldelio
 
             // Setpoints in registers 13 and 14 and the temperature correction in register 12 are
             // signed hundredths of a degree, like the measured temperatures.
-            main.Update((int)channel, realadresamoduluFC010, 13);
+            main.Update(channel, realadresamoduluFC010, 13);
             Int64 SPH = (Int16)main.LongValue;
             double setpoint1 = ((Convert.ToDouble(~SPH + 1))/(-100));
             TbSetptHeat.Text=String.Format("{0:F2}",(setpoint1)) + "°C";
             
 
-            main.Update((int)channel, realadresamoduluFC010, 14);
+            main.Update(channel, realadresamoduluFC010, 14);
             Int64 SPC = (Int16)main.LongValue;
             double setpoint2= ((Convert.ToDouble(~SPC + 1))/(-100));
             TbSetptCool.Text=String.Format("{0:F2}",(setpoint2)) + "°C";
             
 
-            main.Update((int)channel, realadresamoduluFC010, 12);
+            main.Update(channel, realadresamoduluFC010, 12);
             Int64 STC = (Int16)main.LongValue;
             double settempc=((Convert.ToDouble(~STC + 1))/(-100));
             TbSetTempCorr.Text= String.Format("{0:F2}",(settempc)) + "°C";
             
 
-            main.Update((int)channel, realadresamoduluFC010, 6);
+            main.Update(channel, realadresamoduluFC010, 6);
             PictureEepromWrite.Text = (main.LongValue.ToString());
 
             // Uptime is a 32-bit value split over two registers, with 1000 as the low word and
             // 1001 as the high word. For example, 1001 = 2 and 1000 = 5 gives 2*65536 + 5 =
             // 131077.
-            main.Update((int)channel, realadresamoduluFC010, 1000);
+            main.Update(channel, realadresamoduluFC010, 1000);
             Int64 uph = main.LongValue;
 
-            main.Update((int)channel, realadresamoduluFC010, 1001);
+            main.Update(channel, realadresamoduluFC010, 1001);
             Int64 uplO = main.LongValue << 16;
            
             toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uph + uplO); 
@@ -1189,7 +1189,7 @@ namespace Caldelio
             // Register 153 carries AO1 in the low byte and AO2 in the high byte. Register 154
             // carries AO3 in the low byte. Each is a signed 8-bit percent, pushed to slots 13 to
             // 15.
-            main.Update((int)channel, realadresamoduluFC010, 153);
+            main.Update(channel, realadresamoduluFC010, 153);
             Int64 testao1 = (Int16)main.LongValue & 0x00FF;
             SByte convertao1 = (SByte)testao1;
 
@@ -1204,7 +1204,7 @@ namespace Caldelio
             metoda.Update(channel, realadresamoduluFC010, Convert.ToString(convertao2), 14);
 
 
-            main.Update((int)channel, realadresamoduluFC010, 154);
+            main.Update(channel, realadresamoduluFC010, 154);
             Int64 testao3 = (Int16)main.LongValue & 0x00FF;
             SByte convertao3 = (SByte)testao3;
 

@@ -25,7 +25,7 @@ namespace Caldelio
 						// The full 0xFFFF mask replaces all 16 bits of the target, and 14 selects
 						// which target SetMaskValue writes. Each field on this form passes its own
 						// number here.
-						SetMaskValue(0xFFFF, (ushort)ushortvalue, 14);
+						SetMaskValue(0xFFFF, ushortvalue, 14);
                         // The accepted text becomes the value that later invalid input falls back
                         // to.
                         lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
@@ -72,7 +72,7 @@ namespace Caldelio
 					Monitor.Enter(this);
 					// Hundredths of a degree, so 19.75 is sent as 1975.
 					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 14);
+					SetMaskValue(0xFFFF, ushortvalue, 14);
 					lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
 					Monitor.Exit(this);	
 				}
@@ -118,7 +118,7 @@ namespace Caldelio
 						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100);
 						// Night heating uses target 15. The scaling and range are the same as day
 						// heating.
-						SetMaskValue(0xFFFF, (ushort)ushortvalue, 15);
+						SetMaskValue(0xFFFF, ushortvalue, 15);
                         lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
 						Monitor.Exit(this);	
 				}
@@ -152,7 +152,7 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 15);
+					SetMaskValue(0xFFFF, ushortvalue, 15);
 					lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
 					Monitor.Exit(this);	
 				}
@@ -193,7 +193,7 @@ namespace Caldelio
 						Monitor.Enter(this);
 						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
 						// Setback heating uses target 16.
-						SetMaskValue(0xFFFF, (ushort)ushortvalue, 16);
+						SetMaskValue(0xFFFF, ushortvalue, 16);
                         lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
 						Monitor.Exit(this);	
 				}
@@ -226,7 +226,7 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 16);
+					SetMaskValue(0xFFFF, ushortvalue, 16);
 					lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
 					Monitor.Exit(this);	
 				}
@@ -267,7 +267,7 @@ namespace Caldelio
 						Monitor.Enter(this);
 						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100);
 						// Day cooling uses target 17.
-						SetMaskValue(0xFFFF, (ushort)ushortvalue, 17);
+						SetMaskValue(0xFFFF, ushortvalue, 17);
                         lastvalue = this.Tb_Temperature_SetDayCoolingTemp.Text;
 						Monitor.Exit(this);	
 				}
@@ -300,7 +300,7 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 17);
+					SetMaskValue(0xFFFF, ushortvalue, 17);
 					lastvalue = this.Tb_Temperature_SetDayCoolingTemp.Text;
 					Monitor.Exit(this);	
 				}
@@ -341,7 +341,7 @@ namespace Caldelio
 						Monitor.Enter(this);
 						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100);
 						// Night cooling uses target 18.
-						SetMaskValue(0xFFFF, (ushort)ushortvalue, 18);
+						SetMaskValue(0xFFFF, ushortvalue, 18);
                         lastvalue = this.Tb_Temperature_SetNightCoolingTemp.Text;
 						Monitor.Exit(this);	
 				}
@@ -374,7 +374,7 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 18);
+					SetMaskValue(0xFFFF, ushortvalue, 18);
 					lastvalue = this.Tb_Temperature_SetNightCoolingTemp.Text;
 					Monitor.Exit(this);	
 				}
@@ -415,7 +415,7 @@ namespace Caldelio
 						Monitor.Enter(this);
 						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
 						// Setback cooling uses target 19.
-						SetMaskValue(0xFFFF, (ushort)ushortvalue, 19);
+						SetMaskValue(0xFFFF, ushortvalue, 19);
 			
                         lastvalue = this.Tb_Temperature_SetDepressionCoolingTemp.Text;
 						Monitor.Exit(this);	
@@ -449,7 +449,7 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 19);
+					SetMaskValue(0xFFFF, ushortvalue, 19);
 			
 					lastvalue = this.Tb_Temperature_SetDepressionCoolingTemp.Text;
 					Monitor.Exit(this);	
@@ -500,7 +500,7 @@ namespace Caldelio
 					// therefore receives the size of the correction, not its sign.
 					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
 					// The lower correction limit uses target 32.
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 32);
+					SetMaskValue(0xFFFF, ushortvalue, 32);
 					// The value is only recorded after the write has been issued, so the restore
 					// text always matches what was last sent.
 					valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
@@ -537,7 +537,7 @@ namespace Caldelio
 					Monitor.Enter(this);
 					// Sign is flipped as on Enter, so -0.25 is sent as 25.
 					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 32);
+					SetMaskValue(0xFFFF, ushortvalue, 32);
 					valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
 					Monitor.Exit(this);	
 				}
@@ -579,7 +579,7 @@ namespace Caldelio
 					// Positive hundredths, so 199.99 becomes 19999.
 					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
 					// The upper correction limit uses target 33.
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 33);
+					SetMaskValue(0xFFFF, ushortvalue, 33);
 					valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
 					Monitor.Exit(this);	
 				}
@@ -613,7 +613,7 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
-					SetMaskValue(0xFFFF, (ushort)ushortvalue, 33);
+					SetMaskValue(0xFFFF, ushortvalue, 33);
 					valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
 					Monitor.Exit(this);	
 				}
@@ -658,7 +658,7 @@ namespace Caldelio
 						// Hundredths of a degree, so 16 becomes 1600.
 						ushortvalue = (ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100);
 						// The minimum user temperature uses target 34.
-						SetMaskValue(0xFFFF, (ushort)ushortvalue,34);
+						SetMaskValue(0xFFFF, ushortvalue,34);
 						lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
 						Monitor.Exit(this);	
 				}

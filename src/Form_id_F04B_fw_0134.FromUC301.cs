@@ -552,7 +552,7 @@ namespace Caldelio
             long int2 = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             long addressRegister = this.m100Variables[1].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             // Example: register 3 = 0x0D05 gives address 5.
-            this.readadresamoduluUC220 = Convert.ToInt32((long) (addressRegister & 0xffL));
+            this.readadresamoduluUC220 = Convert.ToInt32(addressRegister & 0xffL);
             // Bit 0x100 of register 2 switches the display to the "(INIT)" form on yellow. In that
             // state no comparison against the configured address is made.
             if ((int2 & 0x100L) > 0L)

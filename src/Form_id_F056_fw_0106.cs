@@ -2384,7 +2384,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 value = (CbRangeAI8.SelectedIndex + 1) << 12;
-                SetMaskValue(0xF000, (long)value, 5);
+                SetMaskValue(0xF000, value, 5);
                 if (CbRangeAI8.SelectedIndex == 3)
                 {
                     string message = "Plug current range!";

@@ -377,8 +377,8 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 		{
 			CreateAndRegisterVariables100(2, 2);
 			mDriver.UpdateItem(mStatusItem);
-			long value = (long)m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-			long adresa = (long)m100Variables[1].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+			long value = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+			long adresa = m100Variables[1].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
 
 			// The address is the low byte of register 3, and the high byte is the baud code.
 			readadresamodulu100 = (Convert.ToInt32(adresa & 0xFF));
@@ -494,7 +494,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 		{
 			CreateAndRegisterVariables100(6, 1);
 			mDriver.UpdateItem(mStatusItem);
-			long userid = (long)m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+			long userid = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
 			TbUserID.Text = string.Format("0x{0:X}", userid);
 		}
 
@@ -768,7 +768,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 
 				// The code goes into the high byte, and mask 0xFF00 keeps the address in the low
 				// byte. Example: 9600 gives 0x0D, which is sent as 0x0D00.
-				ushort value = (ushort)((int)br << 8);
+				ushort value = (ushort)(br << 8);
 				this.SetMaskValue(0xFF00, value, 3);
 				CbBaudrate.BackColor = System.Drawing.SystemColors.Window;
 			}
@@ -952,7 +952,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 			// Register 12 is the low word and 13 the high word, in hundredths. Example: 13 = 1 and
 			// 12 = 35789 give 101325, which is 1013.25. The label shows three decimals and the
 			// summary shows a whole number.
-			double value4 = (Convert.ToDouble(value3 + Convert.ToInt64((long)pressure << 16))) / 100;
+			double value4 = (Convert.ToDouble(value3 + Convert.ToInt64(pressure << 16))) / 100;
 
 
 			LbPRESSURE.Text = string.Format("{0:F3}", value4) + " hpa";
@@ -1424,7 +1424,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 			{
 				CreateAndRegisterVariables100(2, 1);
 				mDriver.UpdateItem(mStatusItem);
-				long vyraz = (long)m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+				long vyraz = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
 				if ((vyraz & 0x2000) > 0)
 				{
 					// Register 1001 is written only after the reset bit has been seen.
@@ -1600,7 +1600,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 			CreateAndRegisterVariables100(3, 2);
 			mDriver.UpdateItem(mStatusItem);
 			CbBaudrate.BackColor = System.Drawing.SystemColors.Window;
-			long vyraz = (long)m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+			long vyraz = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
 			// The baud code is the high byte of register 3, and the low byte is the station
 			// address. Codes 10..17 map to 1200..115200. Any other code keeps the old text and
 			// turns the box red.
@@ -1638,7 +1638,7 @@ public partial class Form_id_F20E_fw_0111 :System.Windows.Forms.Form
 					break;
 			}
 
-			long vyraz2 = (long)m100Variables[1].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+			long vyraz2 = m100Variables[1].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
 			// Even is tested before odd, so a register with both parity bits set shows Even.
 			if ((vyraz2 & 0x11) == 0)
 			{
