@@ -152,7 +152,7 @@ namespace Caldelio
 					CbAO1.Text = lastvalue;
 				}
 			}
-			catch(Exception e1){
+			catch(Exception ex){
 				MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
 				CbAO1.Text = lastvalue;
 			}
@@ -177,7 +177,7 @@ namespace Caldelio
 					CbAO1.Text = lastvalue;
 				}
 			}
-			catch(Exception e1){
+			catch(Exception ex){
 				MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
 				CbAO1.Text = lastvalue;
 			}
@@ -208,7 +208,7 @@ namespace Caldelio
 						CbAO2.Text = lastvalue;
 					}
 				}
-				catch(Exception e1){
+				catch(Exception ex){
 					MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
 					CbAO2.Text = lastvalue;
 				}
@@ -232,7 +232,7 @@ namespace Caldelio
 					CbAO2.Text = lastvalue;
 				}
 			}
-			catch(Exception e1){
+			catch(Exception ex){
 				MessageBox.Show("Only number (0-10)","Only number (0-10)", MessageBoxButtons.OK);
 				CbAO2.Text = lastvalue;
 			}
@@ -605,7 +605,7 @@ namespace Caldelio
 					CbWaitTime.Text = lastvalue;
 				}
 			}
-			catch (Exception e1){
+			catch (Exception ex){
 				CbWaitTime.Text = lastvalue;
 			}
 		}
@@ -625,7 +625,7 @@ namespace Caldelio
 					CbWaitTime.Text = lastvalue;
 				}
 			}
-			catch (Exception e1){
+			catch (Exception ex){
 				CbWaitTime.Text = lastvalue;
 			}
 		}

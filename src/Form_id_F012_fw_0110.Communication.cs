@@ -412,7 +412,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -444,7 +444,7 @@ namespace Caldelio
                     Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -500,7 +500,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -533,7 +533,7 @@ namespace Caldelio
                     Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -1330,7 +1330,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2550)";
                 string title = "Fan start delay";
@@ -1361,7 +1361,7 @@ namespace Caldelio
                     Tb_ControllerSettings_FanStartDelay.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2550)";
                 string title = "Fan start delay";
@@ -1408,7 +1408,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 255)";
                 string title = "Presence off delay";
@@ -1439,7 +1439,7 @@ namespace Caldelio
                         Tb_ControllerSettings_PresenceOffDelay.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 255)";
                 string title = "Presence off delay";
@@ -1542,7 +1542,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (-200.00 -> 199.99)";
                 string title = "Value out of range";
@@ -1576,7 +1576,7 @@ namespace Caldelio
                     Tb_Temperature_SetExternalTemp.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (-200.00 -> 199.99)";
                 string title = "Value out of range";

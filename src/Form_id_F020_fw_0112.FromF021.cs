@@ -1122,10 +1122,10 @@ namespace Caldelio
             // The error is shown only if none of the three reads saw the done bit.
             if (!resetdone)
             {
-                string s1 = "Reset error!";
-                string s2 = "Reset error!";
+                string message = "Reset error!";
+                string caption = "Reset error!";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
             }
 			ReadingTimer.Enabled = true;
 		}

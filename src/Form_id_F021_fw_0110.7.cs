@@ -37,24 +37,24 @@ namespace Caldelio
                     }
                     else
                     {
-                        string s1 = "Only number (-199,99 -> +199,99)";
-                        string s2 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons btns = MessageBoxButtons.OK;
-                        DialogResult rs = MessageBox.Show(s1, s2, btns);
+                        DialogResult rs = MessageBox.Show(message, caption, btns);
                         // Out-of-range input is never written. The box reverts to the last
                         // accepted or entered text.
                         Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
                     }
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 // This catch covers empty or non-numeric text (FormatException) and overflow from
                 // the parse. In each case nothing is written and the old text comes back.
-                string s1 = "Only number (-199,99 -> +199,99)";
-                string s2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
 
@@ -78,19 +78,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string s1 = "Only number (-199,99 -> +199,99)";
-                    string s2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons btns = MessageBoxButtons.OK;
-                    DialogResult rs = MessageBox.Show(s1, s2, btns);
+                    DialogResult rs = MessageBox.Show(message, caption, btns);
                     Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (-199,99 -> +199,99)";
-                string s2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
         } // end function
@@ -123,20 +123,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string s1 = "Only number (-199,99 -> +199,99)";
-                        string s2 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons btns = MessageBoxButtons.OK;
-                        DialogResult rs = MessageBox.Show(s1, s2, btns);
+                        DialogResult rs = MessageBox.Show(message, caption, btns);
                         Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
                     }
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (-199,99 -> +199,99)";
-                string s2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         } //koniec funkcie
@@ -155,19 +155,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string s1 = "Only number (-199,99 -> +199,99)";
-                    string s2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons btns = MessageBoxButtons.OK;
-                    DialogResult rs = MessageBox.Show(s1, s2, btns);
+                    DialogResult rs = MessageBox.Show(message, caption, btns);
                     Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (-199,99 -> +199,99)";
-                string s2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         } // end function
@@ -202,20 +202,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string s1 = "Only number (-199,99 -> 0)";
-                        string s2 = "Only number (-199,99 -> 0)";
+                        string message = "Only number (-199,99 -> 0)";
+                        string caption = "Only number (-199,99 -> 0)";
                         MessageBoxButtons btns = MessageBoxButtons.OK;
-                        DialogResult rs = MessageBox.Show(s1, s2, btns);
+                        DialogResult rs = MessageBox.Show(message, caption, btns);
                         Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                     }
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (-199,99 -> 0)";
-                string s2 = "Only number (-199,99 -> 0)";
+                string message = "Only number (-199,99 -> 0)";
+                string caption = "Only number (-199,99 -> 0)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         } //koniec funkcie
@@ -236,19 +236,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string s1 = "Only number (-199,99 -> 0)";
-                    string s2 = "Only number (-199,99 -> 0)";
+                    string message = "Only number (-199,99 -> 0)";
+                    string caption = "Only number (-199,99 -> 0)";
                     MessageBoxButtons btns = MessageBoxButtons.OK;
-                    DialogResult rs = MessageBox.Show(s1, s2, btns);
+                    DialogResult rs = MessageBox.Show(message, caption, btns);
                     Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (-199,99 -> 0)";
-                string s2 = "Only number (-199,99 -> 0)";
+                string message = "Only number (-199,99 -> 0)";
+                string caption = "Only number (-199,99 -> 0)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         } // end function
@@ -281,20 +281,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string s1 = "Only number (0 -> 199,99)";
-                        string s2 = "Only number (0 -> 199,99)";
+                        string message = "Only number (0 -> 199,99)";
+                        string caption = "Only number (0 -> 199,99)";
                         MessageBoxButtons btns = MessageBoxButtons.OK;
-                        DialogResult rs = MessageBox.Show(s1, s2, btns);
+                        DialogResult rs = MessageBox.Show(message, caption, btns);
                         Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                     }
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (0 -> 199,99)";
-                string s2 = "Only number (0 -> 199,99)";
+                string message = "Only number (0 -> 199,99)";
+                string caption = "Only number (0 -> 199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         } //koniec funkcie
@@ -315,19 +315,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string s1 = "Only number (0 -> 199,99)";
-                    string s2 = "Only number (0 -> 199,99)";
+                    string message = "Only number (0 -> 199,99)";
+                    string caption = "Only number (0 -> 199,99)";
                     MessageBoxButtons btns = MessageBoxButtons.OK;
-                    DialogResult rs = MessageBox.Show(s1, s2, btns);
+                    DialogResult rs = MessageBox.Show(message, caption, btns);
                     Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (0 -> 199,99)";
-                string s2 = "Only number (0 -> 199,99)";
+                string message = "Only number (0 -> 199,99)";
+                string caption = "Only number (0 -> 199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         } // end function
@@ -358,20 +358,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string s1 = "Only number (-199,99 -> +199,99)";
-                        string s2 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons btns = MessageBoxButtons.OK;
-                        DialogResult rs = MessageBox.Show(s1, s2, btns);
+                        DialogResult rs = MessageBox.Show(message, caption, btns);
                         Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                     }
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (-199,99 -> +199,99)";
-                string s2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         } //koniec funkcie
@@ -391,19 +391,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string s1 = "Only number (-199,99 -> +199,99)";
-                    string s2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons btns = MessageBoxButtons.OK;
-                    DialogResult rs = MessageBox.Show(s1, s2, btns);
+                    DialogResult rs = MessageBox.Show(message, caption, btns);
                     Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (-199,99 -> +199,99)";
-                string s2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         } // end function
@@ -434,20 +434,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string s1 = "Only number (-199,99 -> +199,99)";
-                        string s2 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons btns = MessageBoxButtons.OK;
-                        DialogResult rs = MessageBox.Show(s1, s2, btns);
+                        DialogResult rs = MessageBox.Show(message, caption, btns);
                         Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                     }
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (-199,99 -> +199,99)";
-                string s2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
 
@@ -468,19 +468,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string s1 = "Only number (-199,99 -> +199,99)";
-                    string s2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons btns = MessageBoxButtons.OK;
-                    DialogResult rs = MessageBox.Show(s1, s2, btns);
+                    DialogResult rs = MessageBox.Show(message, caption, btns);
                     Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                string s1 = "Only number (-199,99 -> +199,99)";
-                string s2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         } // end function
@@ -825,10 +825,10 @@ namespace Caldelio
             // The error is shown only if none of the three reads saw the done bit.
             if (!resetdone)
             {
-                string s1 = "Reset error!";
-                string s2 = "Reset error!";
+                string message = "Reset error!";
+                string caption = "Reset error!";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
             }
 			}
 			finally
@@ -867,22 +867,22 @@ namespace Caldelio
                     }
                     else
                     {
-                        string s1 = "Only number (0 -> 100)";
-                        string s2 = "Only number (0 -> 100)";
+                        string message = "Only number (0 -> 100)";
+                        string caption = "Only number (0 -> 100)";
                         MessageBoxButtons btns = MessageBoxButtons.OK;
-                        DialogResult rs = MessageBox.Show(s1, s2, btns);
+                        DialogResult rs = MessageBox.Show(message, caption, btns);
                         Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                     }
                 }
             }//koniec try
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 // Non-numeric or empty text lands here. Nothing is written and the previous text
                 // is restored.
-                string s1 = "Only number (0 -> 100)";
-                string s2 = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
                 MessageBoxButtons btns = MessageBoxButtons.OK;
-                DialogResult rs = MessageBox.Show(s1, s2, btns);
+                DialogResult rs = MessageBox.Show(message, caption, btns);
                 Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         } //koniec funkcie        

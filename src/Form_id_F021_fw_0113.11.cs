@@ -40,7 +40,7 @@ namespace Caldelio
                     textbox.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -81,7 +81,7 @@ namespace Caldelio
                     textbox.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -118,7 +118,7 @@ namespace Caldelio
                     textbox.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -159,7 +159,7 @@ namespace Caldelio
                     textbox.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -240,7 +240,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -289,7 +289,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (-327.67 ->327.67)";
                 string title = "Value out of range";
@@ -326,7 +326,7 @@ namespace Caldelio
                     TbRHCorr.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (-327.67 ->327.67)";
                 string title = "Value out of range";
@@ -383,7 +383,7 @@ namespace Caldelio
                     control.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
                 string title = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
@@ -470,7 +470,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (-200.00 -> 199.99)";
                 string title = "Value out of range";
@@ -506,7 +506,7 @@ namespace Caldelio
                     Tb_Temperature_SetExternalTemp.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string msgboxstr = "Only number (-200.00 -> 199.99)";
                 string title = "Value out of range";

@@ -50,7 +50,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -87,7 +87,7 @@ namespace Caldelio
                     Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -141,7 +141,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -176,7 +176,7 @@ namespace Caldelio
                     Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -320,7 +320,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2550)";
                 string title = "Fan start delay";
@@ -359,7 +359,7 @@ namespace Caldelio
                     Tb_ControllerSettings_FanStartDelay.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2550)";
                 string title = "Fan start delay";
@@ -404,7 +404,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 255)";
                 string title = "Presence off delay";
@@ -438,7 +438,7 @@ namespace Caldelio
                         Tb_ControllerSettings_PresenceOffDelay.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 255)";
                 string title = "Presence off delay";
@@ -514,7 +514,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -550,7 +550,7 @@ namespace Caldelio
                     Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -600,7 +600,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -635,7 +635,7 @@ namespace Caldelio
                     Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -691,7 +691,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 10)";
                 string title = "Only number (0 -> 10)";
@@ -726,7 +726,7 @@ namespace Caldelio
                     TbFanMinimum.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 10)";
                 string title = "Only number (0 -> 10)";
@@ -761,7 +761,7 @@ namespace Caldelio
                     Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
@@ -857,7 +857,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";

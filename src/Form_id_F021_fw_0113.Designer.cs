@@ -37,12 +37,12 @@ namespace Caldelio
 				else
 				{
 					string tempStr;
-					string tempStr2;
+					string caption;
 					MessageBoxButtons ok;
 					tempStr = "Only number (0 -> 255)";
-					tempStr2 = "Time sched. step";
+					caption = "Time sched. step";
 					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 						Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 				}
 			}
@@ -50,11 +50,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (0 -> 255)";
-				tempStr2 = "Time sched. step";
+				caption = "Time sched. step";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 			}
 			
@@ -86,12 +86,12 @@ namespace Caldelio
 					else
 					{
 						string tempStr;
-						string tempStr2;
+						string caption;
 						MessageBoxButtons ok;
 						tempStr = "Only number (0 -> 255)";
-						tempStr2 = "Edit return time";
+						caption = "Edit return time";
 						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 							Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 					}
 				}
@@ -100,11 +100,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (0 -> 255)";
-				tempStr2 = "Edit return time";
+				caption = "Edit return time";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		}
@@ -126,12 +126,12 @@ namespace Caldelio
 				else
 				{
 					string tempStr;
-					string tempStr2;
+					string caption;
 					MessageBoxButtons ok;
 					tempStr = "Only number (0 -> 255)";
-					tempStr2 = "Edit return time";
+					caption = "Edit return time";
 					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 						Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 				}
 			}
@@ -139,11 +139,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (0 -> 255)";
-				tempStr2 = "Edit return time";
+				caption = "Edit return time";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		}
@@ -174,12 +174,12 @@ namespace Caldelio
 					else
 					{
 						string tempStr;
-						string tempStr2;
+						string caption;
 						MessageBoxButtons ok;
 						tempStr = "Only number (0 -> 2,55)";
-						tempStr2 = "Only number (0 -> 2,55)";
+						caption = "Only number (0 -> 2,55)";
 						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 							Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 					}
 				}
@@ -188,11 +188,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (0 -> 2,55)";
-				tempStr2 = "Only number (0 -> 2,55)";
+				caption = "Only number (0 -> 2,55)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		}
@@ -214,12 +214,12 @@ namespace Caldelio
 				else
 				{
 					string tempStr;
-					string tempStr2;
+					string caption;
 					MessageBoxButtons ok;
 					tempStr = "Only number (0 -> 2,55)";
-					tempStr2 = "Only number (0 -> 2,55)";
+					caption = "Only number (0 -> 2,55)";
 					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 						Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 				}
 			}
@@ -227,11 +227,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (0 -> 2,55)";
-				tempStr2 = "Only number (0 -> 2,55)";
+				caption = "Only number (0 -> 2,55)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		}
@@ -262,12 +262,12 @@ namespace Caldelio
 					else
 					{
 						string tempStr;
-						string tempStr2;
+						string caption;
 						MessageBoxButtons ok;
 						tempStr = "Only number (-199,99 -> +199,99)";
-						tempStr2 = "Only number (-199,99 -> +199,99)";
+						caption = "Only number (-199,99 -> +199,99)";
 						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 							Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 					}
 				}
@@ -276,11 +276,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (-199,99 -> +199,99)";
-				tempStr2 = "Only number (-199,99 -> +199,99)";
+				caption = "Only number (-199,99 -> +199,99)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 			}
 			
@@ -303,12 +303,12 @@ namespace Caldelio
 				else
 				{
 					string tempStr;
-					string tempStr2;
+					string caption;
 					MessageBoxButtons ok;
 					tempStr = "Only number (-199,99 -> +199,99)";
-					tempStr2 = "Only number (-199,99 -> +199,99)";
+					caption = "Only number (-199,99 -> +199,99)";
 					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 						Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 				}
 			}
@@ -316,11 +316,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (-199,99 -> +199,99)";
-				tempStr2 = "Only number (-199,99 -> +199,99)";
+				caption = "Only number (-199,99 -> +199,99)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 			}
 		}
@@ -351,12 +351,12 @@ namespace Caldelio
 					else
 					{
 						string tempStr;
-						string tempStr2;
+						string caption;
 						MessageBoxButtons ok;
 						tempStr = "Only number (0 -> 255)";
-						tempStr2 = "Number of slave";
+						caption = "Number of slave";
 						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 							Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 					}
 				}
@@ -365,11 +365,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (0 -> 255)";
-				tempStr2 = "Number of slave";
+				caption = "Number of slave";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		}
@@ -391,12 +391,12 @@ namespace Caldelio
 				else
 				{
 					string tempStr;
-					string tempStr2;
+					string caption;
 					MessageBoxButtons ok;
 					tempStr = "Only number (0 -> 255)";
-					tempStr2 = "Number of slave";
+					caption = "Number of slave";
 					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 						Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 				}
 			}
@@ -404,11 +404,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (0 -> 255)";
-				tempStr2 = "Number of slave";
+				caption = "Number of slave";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		}
@@ -439,12 +439,12 @@ namespace Caldelio
 					else
 					{
 						string tempStr;
-						string tempStr2;
+						string caption;
 						MessageBoxButtons ok;
 						tempStr = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-						tempStr2 = "Value out of range";
+						caption = "Value out of range";
 						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 							Tb_Temperature_SetTempCorrection.Text = lastvalue;
 					}
 				}
@@ -453,11 +453,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				tempStr2 = "Value out of range";
+				caption = "Value out of range";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		}
@@ -479,12 +479,12 @@ namespace Caldelio
 				else
 				{
 					string tempStr;
-					string tempStr2;
+					string caption;
 					MessageBoxButtons ok;
 					tempStr = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-					tempStr2 = "Value out of range";
+					caption = "Value out of range";
 					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 						Tb_Temperature_SetTempCorrection.Text = lastvalue;
 				}
 			}
@@ -492,11 +492,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				tempStr2 = "Value out of range";
+				caption = "Value out of range";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		}
@@ -527,12 +527,12 @@ namespace Caldelio
 					else
 					{
 						string tempStr;
-						string tempStr2;
+						string caption;
 						MessageBoxButtons ok;
 						tempStr = "Only number (-199,99 -> +199,99)";
-						tempStr2 = "Only number (-199,99 -> +199,99)";
+						caption = "Only number (-199,99 -> +199,99)";
 						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 							Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 					}
 				}
@@ -541,11 +541,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (-199,99 -> +199,99)";
-				tempStr2 = "Only number (-199,99 -> +199,99)";
+				caption = "Only number (-199,99 -> +199,99)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -567,12 +567,12 @@ namespace Caldelio
 				else
 				{
 					string tempStr;
-					string tempStr2;
+					string caption;
 					MessageBoxButtons ok;
 					tempStr = "Only number (-199,99 -> +199,99)";
-					tempStr2 = "Only number (-199,99 -> +199,99)";
+					caption = "Only number (-199,99 -> +199,99)";
 					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 						Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 				}
 			}
@@ -580,11 +580,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (-199,99 -> +199,99)";
-				tempStr2 = "Only number (-199,99 -> +199,99)";
+				caption = "Only number (-199,99 -> +199,99)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -615,12 +615,12 @@ namespace Caldelio
 					else
 					{
 						string tempStr;
-						string tempStr2;
+						string caption;
 						MessageBoxButtons ok;
 						tempStr = "Only number (-199,99 -> +199,99)";
-						tempStr2 = "Only number (-199,99 -> +199,99)";
+						caption = "Only number (-199,99 -> +199,99)";
 						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 							Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 					}
 				}
@@ -629,11 +629,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (-199,99 -> +199,99)";
-				tempStr2 = "Only number (-199,99 -> +199,99)";
+				caption = "Only number (-199,99 -> +199,99)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 			
@@ -656,12 +656,12 @@ namespace Caldelio
 				else
 				{
 					string tempStr;
-					string tempStr2;
+					string caption;
 					MessageBoxButtons ok;
 					tempStr = "Only number (-199,99 -> +199,99)";
-					tempStr2 = "Only number (-199,99 -> +199,99)";
+					caption = "Only number (-199,99 -> +199,99)";
 					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 						Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 				}
 			}
@@ -669,11 +669,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (-199,99 -> +199,99)";
-				tempStr2 = "Only number (-199,99 -> +199,99)";
+				caption = "Only number (-199,99 -> +199,99)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -704,12 +704,12 @@ namespace Caldelio
 					else
 					{
 						string tempStr;
-						string tempStr2;
+						string caption;
 						MessageBoxButtons ok;
 						tempStr = "Only number (-199,99 -> +199,99)";
-						tempStr2 = "Only number (-199,99 -> +199,99)";
+						caption = "Only number (-199,99 -> +199,99)";
 						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 							Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 					}
 				}
@@ -718,11 +718,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (-199,99 -> +199,99)";
-				tempStr2 = "Only number (-199,99 -> +199,99)";
+				caption = "Only number (-199,99 -> +199,99)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 			
@@ -745,12 +745,12 @@ namespace Caldelio
 				else
 				{
 					string tempStr;
-					string tempStr2;
+					string caption;
 					MessageBoxButtons ok;
 					tempStr = "Only number (-199,99 -> +199,99)";
-					tempStr2 = "Only number (-199,99 -> +199,99)";
+					caption = "Only number (-199,99 -> +199,99)";
 					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 						Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 				}
 			}
@@ -758,11 +758,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (-199,99 -> +199,99)";
-				tempStr2 = "Only number (-199,99 -> +199,99)";
+				caption = "Only number (-199,99 -> +199,99)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -793,12 +793,12 @@ namespace Caldelio
 					else
 					{
 						string tempStr;
-						string tempStr2;
+						string caption;
 						MessageBoxButtons ok;
 						tempStr = "Only number (-199,99 -> +199,99)";
-						tempStr2 = "Only number (-199,99 -> +199,99)";
+						caption = "Only number (-199,99 -> +199,99)";
 						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 							Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 					}
 				}
@@ -807,11 +807,11 @@ namespace Caldelio
 			{
 				MessageBoxButtons ok;
 				string tempStr;
-				string tempStr2;
+				string caption;
 				tempStr = "Only number (-199,99 -> +199,99)";
-				tempStr2 = "Only number (-199,99 -> +199,99)";
+				caption = "Only number (-199,99 -> +199,99)";
 				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,tempStr2,ok);
+				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
 					Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 			}
 			

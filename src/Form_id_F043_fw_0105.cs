@@ -207,7 +207,7 @@ namespace Caldelio
                     lastvalue = CbNewAddress.Text;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 CbNewAddress.Text = lastvalue;
                 return;
@@ -239,7 +239,7 @@ namespace Caldelio
                         lastvalue = CbNewAddress.Text;
                     }
                 }
-                catch (Exception e1)
+                catch (Exception ex)
                 {
                     CbNewAddress.Text = lastvalue;
                     return;
@@ -264,7 +264,7 @@ namespace Caldelio
                     lastvalue = CbNewAddress.Text;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 CbNewAddress.Text = lastvalue;
                 return;
