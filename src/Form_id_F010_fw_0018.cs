@@ -1812,8 +1812,8 @@ namespace Caldelio
                 try
                 {
                     var byt = Convert.ToByte(TbUpShortPushes.Text);
-                    ushort byt2 = byt;
-                    SetMaskValue(0xFF, byt2, 13);
+                    ushort registerValue = byt;
+                    SetMaskValue(0xFF, registerValue, 13);
                     lastvalue = TbUpShortPushes.Text;
 
                 }
@@ -1837,8 +1837,8 @@ namespace Caldelio
             try
             {
                 var byt = Convert.ToByte(TbUpShortPushes.Text);
-                ushort byt2 = byt;
-                SetMaskValue(0xFF, byt2, 13);
+                ushort registerValue = byt;
+                SetMaskValue(0xFF, registerValue, 13);
                 lastvalue = TbUpShortPushes.Text;
             }
             catch
@@ -1858,8 +1858,8 @@ namespace Caldelio
                 try
                 {
                     var byt = Convert.ToByte(TbUpLongPushes.Text);
-                    ushort byt2 = (ushort)(byt << 8);
-                    SetMaskValue(0xFF00, byt2, 13);
+                    ushort registerValue = (ushort)(byt << 8);
+                    SetMaskValue(0xFF00, registerValue, 13);
                     lastvalue = TbUpShortPushes.Text;
                 }
                 catch
@@ -1882,8 +1882,8 @@ namespace Caldelio
             try
             {
                 var byt = Convert.ToUInt16(TbUpLongPushes.Text);
-                ushort byt2 = (ushort)(byt << 8);
-                SetMaskValue(0xFF00, byt2, 13);
+                ushort registerValue = (ushort)(byt << 8);
+                SetMaskValue(0xFF00, registerValue, 13);
                 lastvalue = TbUpShortPushes.Text;
             }
             catch
@@ -1904,8 +1904,8 @@ namespace Caldelio
                 try
                 {
                     var byt = Convert.ToByte(TbDownShortPushes.Text);
-                    ushort byt2 = byt;
-                    SetMaskValue(0xFF, byt2, 14);
+                    ushort registerValue = byt;
+                    SetMaskValue(0xFF, registerValue, 14);
                     lastvalue = TbDownShortPushes.Text;
                 }
                 catch
@@ -1928,8 +1928,8 @@ namespace Caldelio
             try
             {
                 var byt = Convert.ToByte(TbDownShortPushes.Text);
-                ushort byt2 = byt;
-                SetMaskValue(0xFF, byt2, 14);
+                ushort registerValue = byt;
+                SetMaskValue(0xFF, registerValue, 14);
                 lastvalue = TbDownShortPushes.Text;
             }
             catch
@@ -1950,8 +1950,8 @@ namespace Caldelio
                 try
                 {
                     var byt = Convert.ToByte(TbDownLongPushes.Text);
-                    ushort byt2 = (ushort)(byt << 8);
-                    SetMaskValue(0xFF00, byt2, 14);
+                    ushort registerValue = (ushort)(byt << 8);
+                    SetMaskValue(0xFF00, registerValue, 14);
                     lastvalue = TbDownLongPushes.Text;
                 }
                 catch
@@ -1974,8 +1974,8 @@ namespace Caldelio
             try
             {
                 var byt = Convert.ToByte(TbDownLongPushes.Text);
-                ushort byt2 = (ushort)(byt << 8);
-                SetMaskValue(0xFF00, byt2, 14);
+                ushort registerValue = (ushort)(byt << 8);
+                SetMaskValue(0xFF00, registerValue, 14);
                 lastvalue = TbDownLongPushes.Text;
             }
             catch
@@ -2067,8 +2067,8 @@ namespace Caldelio
             try
             {
                 var byt = Convert.ToByte(TbPositionCommand.Text);
-                ushort byt2 = (ushort)(byt << 8);
-                SetMaskValue(0xFF00, byt2, 16);
+                ushort registerValue = (ushort)(byt << 8);
+                SetMaskValue(0xFF00, registerValue, 16);
                 lastvalue = TbPositionCommand.Text;
             }
             catch
@@ -2095,8 +2095,8 @@ namespace Caldelio
                         // and land in the catch. Only the exact text "0" is rejected; "0.0" passes
                         // and writes zero.
                         var protoc = Convert.ToByte(Convert.ToDouble(TbRotationTime.Text) * 10);
-                        ushort byt2 = (ushort)(protoc << 8);
-                        SetMaskValue(0xFF00, byt2, 17);
+                        ushort registerValue = (ushort)(protoc << 8);
+                        SetMaskValue(0xFF00, registerValue, 17);
                         lastvalue = TbRotationTime.Text;
                     }
                     else
@@ -2129,8 +2129,8 @@ namespace Caldelio
                 if (TbRotationTime.Text != "0")
                 {
                     var protoc = Convert.ToByte(Convert.ToDouble(TbRotationTime.Text) * 10);
-                    ushort byt2 = (ushort)(protoc << 8);
-                    SetMaskValue(0xFF00, byt2, 17);
+                    ushort registerValue = (ushort)(protoc << 8);
+                    SetMaskValue(0xFF00, registerValue, 17);
                     lastvalue = TbRotationTime.Text;
                 }
                 else
@@ -2161,8 +2161,8 @@ namespace Caldelio
                     if (TbWholePositionTime.Text != "0")
                     {
                         var protoc = Convert.ToByte(TbWholePositionTime.Text);
-                        ushort byt2 = protoc;
-                        SetMaskValue(0xFF, byt2, 18);
+                        ushort registerValue = protoc;
+                        SetMaskValue(0xFF, registerValue, 18);
                         lastvalue = TbWholePositionTime.Text;
                     }
                     else
@@ -2197,8 +2197,8 @@ namespace Caldelio
                 if (TbWholePositionTime.Text != "0")
                 {
                     var protoc = Convert.ToByte(TbWholePositionTime.Text);
-                    ushort byt2 = protoc;
-                    SetMaskValue(0xFF, byt2, 18);
+                    ushort registerValue = protoc;
+                    SetMaskValue(0xFF, registerValue, 18);
                     lastvalue = TbWholePositionTime.Text;
                 }
                 else
@@ -2230,8 +2230,8 @@ namespace Caldelio
                     if (TbSwitchShortTime.Text != "0")
                     {
                         var protoc = Convert.ToByte(Convert.ToDouble(TbSwitchShortTime.Text) * 10);
-                        ushort byt2 = (ushort)(protoc << 8);
-                        SetMaskValue(0xFF00, byt2, 18);
+                        ushort registerValue = (ushort)(protoc << 8);
+                        SetMaskValue(0xFF00, registerValue, 18);
                         lastvalue = TbSwitchShortTime.Text;
                     }
                     else
@@ -2264,8 +2264,8 @@ namespace Caldelio
                 if (TbSwitchShortTime.Text != "0")
                 {
                     var protoc = Convert.ToByte(Convert.ToDouble(TbSwitchShortTime.Text) * 10);
-                    ushort byt2 = (ushort)(protoc << 8);
-                    SetMaskValue(0xFF00, byt2, 18);
+                    ushort registerValue = (ushort)(protoc << 8);
+                    SetMaskValue(0xFF00, registerValue, 18);
                     lastvalue = TbSwitchShortTime.Text;
                 }
                 else
@@ -2296,8 +2296,8 @@ namespace Caldelio
                     if (MoveShortTime.Text != "0")
                     {
                         var protoc = Convert.ToByte(Convert.ToDouble(MoveShortTime.Text) * 10);
-                        ushort byt2 = protoc;
-                        SetMaskValue(0xFF, byt2, 19);
+                        ushort registerValue = protoc;
+                        SetMaskValue(0xFF, registerValue, 19);
                         lastvalue = MoveShortTime.Text;
                     }
                     else
@@ -2330,8 +2330,8 @@ namespace Caldelio
                 if (MoveShortTime.Text != "0")
                 {
                     var protoc = Convert.ToByte(Convert.ToDouble(MoveShortTime.Text) * 10);
-                    ushort byt2 = protoc;
-                    SetMaskValue(0xFF, byt2, 19);
+                    ushort registerValue = protoc;
+                    SetMaskValue(0xFF, registerValue, 19);
                     lastvalue = MoveShortTime.Text;
                 }
                 else
@@ -2367,8 +2367,8 @@ namespace Caldelio
                     if (Convert.ToDouble(TbWaitTimeUpDown.Text) > 0 & Convert.ToDouble(TbWaitTimeUpDown.Text) < 3.001)
                     {
                         var protoc = Convert.ToByte(Convert.ToDouble(TbWaitTimeUpDown.Text) * 10);
-                        ushort byt2 = (ushort)(protoc << 8);
-                        SetMaskValue(0xFF00, byt2, 19);
+                        ushort registerValue = (ushort)(protoc << 8);
+                        SetMaskValue(0xFF00, registerValue, 19);
                         lastvalue = TbWaitTimeUpDown.Text;
                     }
                     else
@@ -2401,8 +2401,8 @@ namespace Caldelio
                 if (TbWaitTimeUpDown.Text != "0")
                 {
                     var protoc = Convert.ToByte(Convert.ToDouble(TbWaitTimeUpDown.Text) * 10);
-                    ushort byt2 = (ushort)(protoc << 8);
-                    SetMaskValue(0xFF00, byt2, 19);
+                    ushort registerValue = (ushort)(protoc << 8);
+                    SetMaskValue(0xFF00, registerValue, 19);
                     lastvalue = TbWaitTimeUpDown.Text;
                 }
                 else

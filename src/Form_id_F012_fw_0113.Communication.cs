@@ -1767,8 +1767,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes Attribute;
 
-            long CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x01) > 0)
+            long registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x01) > 0)
             {
                 Chb_Outputs_ManualOverFan.Checked = true;
             }
@@ -1777,35 +1777,35 @@ namespace Caldelio
                 Chb_Outputs_ManualOverFan.Checked = false;
 
             }
-            if ((CisloProm1 & 0x02) > 0)
+            if ((registerValue & 0x02) > 0)
             {
             }
             else
             {
 
             }
-            if ((CisloProm1 & 0x04) > 0)
+            if ((registerValue & 0x04) > 0)
             {
             }
             else
             {
 
             }
-            if ((CisloProm1 & 0x08) > 0)
+            if ((registerValue & 0x08) > 0)
             {
             }
             else
             {
 
             }
-            if ((CisloProm1 & 0x10) > 0)
+            if ((registerValue & 0x10) > 0)
             {
             }
             else
             {
 
             }
-            if ((CisloProm1 & 0x20) > 0)
+            if ((registerValue & 0x20) > 0)
             {
                 ChbOutputsManualSWCO.Checked = true;
             }
@@ -1816,18 +1816,18 @@ namespace Caldelio
             // The high byte is shifted down to give 0 to 255. For example, 0x3201 shows 50 here
             // and sets only the ManualOverFan box.
 
-            CisloProm1 = m100Variables[1].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[1].GetInt64(ValueSelection.Value, out Attribute);
             // In the second register of the block, the low byte is the heat value and the high
             // byte is the cool value. For example, 0x1E64 gives heat 100 and cool 30.
-            Cb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_ManualOverCool_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
+            Cb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_ManualOverCool_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
 
 
             // Register 29 is read alone because it is not next to 9 and 10. Its low and high bytes
             // are the digital heat and cool values.
             CreateAndRegisterVariables100(29, 1);
             mDriver.UpdateItem(mStatusItem);
-            CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
 
 
             // Only indexes 0 to 4 and 7 to 9 of this ten-register block are shown. Indexes 5 and 6
@@ -1836,15 +1836,15 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             // Bit 0 enables split mode for AO1 and bit 1 for AO2. The other bits are ignored.
-            CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x01) > 0)
+            registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x01) > 0)
             {
             }
             else
             {
 
             }
-            if ((CisloProm1 & 0x02) > 0)
+            if ((registerValue & 0x02) > 0)
             {
             }
             else
@@ -1852,22 +1852,22 @@ namespace Caldelio
 
             }
 
-            CisloProm1 = m100Variables[1].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[1].GetInt64(ValueSelection.Value, out Attribute);
             // Each split register packs two bytes. The low byte is the value at 100 and the high
             // byte is the value at 0, for heat or cool of one output.
-            CisloProm1 = m100Variables[2].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[2].GetInt64(ValueSelection.Value, out Attribute);
 
-            CisloProm1 = m100Variables[3].GetInt64(ValueSelection.Value, out Attribute);
-            CisloProm1 = m100Variables[4].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[3].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[4].GetInt64(ValueSelection.Value, out Attribute);
 
 
             // These three registers hold the min and max for AO1 to AO3, min in the low byte and
             // max in the high byte.
-            CisloProm1 = m100Variables[7].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[7].GetInt64(ValueSelection.Value, out Attribute);
 
-            CisloProm1 = m100Variables[8].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[8].GetInt64(ValueSelection.Value, out Attribute);
 
-            CisloProm1 = m100Variables[9].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[9].GetInt64(ValueSelection.Value, out Attribute);
             return;
         }
 
@@ -1895,30 +1895,30 @@ namespace Caldelio
 
             // The parity checks run in order. If both bit 0 and bit 4 are set, Mark is shown over
             // Even.
-            long CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x01) > 0)
+            long registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x01) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
             }
 
 
-            if ((CisloProm1 & 0x10) > 0)
+            if ((registerValue & 0x10) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
             // None is shown when neither parity bit is set.
-            if ((CisloProm1 & 0x11) == 0)
+            if ((registerValue & 0x11) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
 
             // Bit 1 alone decides the stop bits. The two checks cover both of its states, so the
             // text is always set.
-            if ((CisloProm1 & 0x02) > 0)
+            if ((registerValue & 0x02) > 0)
             {
                 Cb_SerialPortSettings_StopBits.Text = "Two";
             }
-            if ((CisloProm1 & 0x02) == 0)
+            if ((registerValue & 0x02) == 0)
             {
                 Cb_SerialPortSettings_StopBits.Text = "One";
             }

@@ -25,8 +25,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes Attribute;
 
-            long CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x01) > 0)
+            long registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x01) > 0)
             {
                 Chb_Outputs_ManualOverFan.Checked = true;
             }
@@ -35,7 +35,7 @@ namespace Caldelio
                 Chb_Outputs_ManualOverFan.Checked = false;
 
             }
-            if ((CisloProm1 & 0x02) > 0)
+            if ((registerValue & 0x02) > 0)
             {
                 Chb_Outputs_Manual_DO1.Checked = true;
             }
@@ -44,7 +44,7 @@ namespace Caldelio
                 Chb_Outputs_Manual_DO1.Checked = false;
 
             }
-            if ((CisloProm1 & 0x04) > 0)
+            if ((registerValue & 0x04) > 0)
             {
                 Chb_Outputs_Manual_DO2.Checked = true;
             }
@@ -53,7 +53,7 @@ namespace Caldelio
                 Chb_Outputs_Manual_DO2.Checked = false;
 
             }
-            if ((CisloProm1 & 0x08) > 0)
+            if ((registerValue & 0x08) > 0)
             {
                 Chb_Outputs_ManualHeatDigitalOutput.Checked = true;
             }
@@ -62,7 +62,7 @@ namespace Caldelio
                 Chb_Outputs_ManualHeatDigitalOutput.Checked = false;
 
             }
-            if ((CisloProm1 & 0x10) > 0)
+            if ((registerValue & 0x10) > 0)
             {
                 Chb_Outputs_ManualCoolDigitalOutput.Checked = true;
             }
@@ -71,7 +71,7 @@ namespace Caldelio
                 Chb_Outputs_ManualCoolDigitalOutput.Checked = false;
 
             }
-            if ((CisloProm1 & 0x20) > 0)
+            if ((registerValue & 0x20) > 0)
             {
                 ChbOutputsManualSWCO.Checked = true;
             }
@@ -81,22 +81,22 @@ namespace Caldelio
             }
             // The high byte is shifted down to give 0 to 255. For example, 0x3201 shows 50 here
             // and sets only the ManualOverFan box.
-            Cb_Outputs_ManualOverFan_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
+            Cb_Outputs_ManualOverFan_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
 
-            CisloProm1 = m100Variables[1].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[1].GetInt64(ValueSelection.Value, out Attribute);
             // In the second register of the block, the low byte is the heat value and the high
             // byte is the cool value. For example, 0x1E64 gives heat 100 and cool 30.
-            Cb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_ManualOverCool_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
+            Cb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_ManualOverCool_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
 
 
             // Register 29 is read alone because it is not next to 9 and 10. Its low and high bytes
             // are the digital heat and cool values.
             CreateAndRegisterVariables100(29, 1);
             mDriver.UpdateItem(mStatusItem);
-            CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            Cb_Outputs_ManualDigitalHeat_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_ManualDigitalCool_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
+            registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            Cb_Outputs_ManualDigitalHeat_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_ManualDigitalCool_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
 
 
             // Only indexes 0 to 4 and 7 to 9 of this ten-register block are shown. Indexes 5 and 6
@@ -105,8 +105,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             // Bit 0 enables split mode for AO1 and bit 1 for AO2. The other bits are ignored.
-            CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x01) > 0)
+            registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x01) > 0)
             {
                 ChbOutputsSplitAO1.Checked = true;
             }
@@ -115,7 +115,7 @@ namespace Caldelio
                 ChbOutputsSplitAO1.Checked = false;
 
             }
-            if ((CisloProm1 & 0x02) > 0)
+            if ((registerValue & 0x02) > 0)
             {
                 ChbOutputsSplitAO2.Checked = true;
             }
@@ -125,36 +125,36 @@ namespace Caldelio
 
             }
 
-            CisloProm1 = m100Variables[1].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[1].GetInt64(ValueSelection.Value, out Attribute);
             // Each split register packs two bytes. The low byte is the value at 100 and the high
             // byte is the value at 0, for heat or cool of one output.
-            Cb_Outputs_SplitAO1_Heat_100_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_SplitAO1_Heat_0_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
-            CisloProm1 = m100Variables[2].GetInt64(ValueSelection.Value, out Attribute);
-            Cb_Outputs_SplitAO1_Cool_100_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_SplitAO1_Cool_0_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
+            Cb_Outputs_SplitAO1_Heat_100_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_SplitAO1_Heat_0_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
+            registerValue = m100Variables[2].GetInt64(ValueSelection.Value, out Attribute);
+            Cb_Outputs_SplitAO1_Cool_100_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_SplitAO1_Cool_0_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
 
-            CisloProm1 = m100Variables[3].GetInt64(ValueSelection.Value, out Attribute);
-            Cb_Outputs_SplitAO2_Heat_100_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_SplitAO2_Heat_0_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
-            CisloProm1 = m100Variables[4].GetInt64(ValueSelection.Value, out Attribute);
-            Cb_Outputs_SplitAO2_Cool_100_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_SplitAO2_Cool_0_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
+            registerValue = m100Variables[3].GetInt64(ValueSelection.Value, out Attribute);
+            Cb_Outputs_SplitAO2_Heat_100_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_SplitAO2_Heat_0_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
+            registerValue = m100Variables[4].GetInt64(ValueSelection.Value, out Attribute);
+            Cb_Outputs_SplitAO2_Cool_100_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_SplitAO2_Cool_0_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
 
 
             // These three registers hold the min and max for AO1 to AO3, min in the low byte and
             // max in the high byte.
-            CisloProm1 = m100Variables[7].GetInt64(ValueSelection.Value, out Attribute);
-            Cb_Outputs_AO1_Min_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_AO1_Max_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
+            registerValue = m100Variables[7].GetInt64(ValueSelection.Value, out Attribute);
+            Cb_Outputs_AO1_Min_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_AO1_Max_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
 
-            CisloProm1 = m100Variables[8].GetInt64(ValueSelection.Value, out Attribute);
-            Cb_Outputs_AO2_Min_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_AO2_Max_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
+            registerValue = m100Variables[8].GetInt64(ValueSelection.Value, out Attribute);
+            Cb_Outputs_AO2_Min_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_AO2_Max_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
 
-            CisloProm1 = m100Variables[9].GetInt64(ValueSelection.Value, out Attribute);
-            Cb_Outputs_AO3_Min_Value.Text = Convert.ToString(CisloProm1 & 0x00FF);
-            Cb_Outputs_AO3_Max_Value.Text = Convert.ToString((CisloProm1 & 0xFF00) >> 8);
+            registerValue = m100Variables[9].GetInt64(ValueSelection.Value, out Attribute);
+            Cb_Outputs_AO3_Min_Value.Text = Convert.ToString(registerValue & 0x00FF);
+            Cb_Outputs_AO3_Max_Value.Text = Convert.ToString((registerValue & 0xFF00) >> 8);
             return;
         }
         /// <summary>
@@ -171,30 +171,30 @@ namespace Caldelio
 
             // The parity checks run in order. If both bit 0 and bit 4 are set, Mark is shown over
             // Even.
-            long CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x01) > 0)
+            long registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x01) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Even";
             }
 
 
-            if ((CisloProm1 & 0x10) > 0)
+            if ((registerValue & 0x10) > 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "Mark";
             }
             // None is shown when neither parity bit is set.
-            if ((CisloProm1 & 0x11) == 0)
+            if ((registerValue & 0x11) == 0)
             {
                 Cb_SerialPortSettings_Parity.Text = "None";
             }
 
             // Bit 1 alone decides the stop bits. The two checks cover both of its states, so the
             // text is always set.
-            if ((CisloProm1 & 0x02) > 0)
+            if ((registerValue & 0x02) > 0)
             {
                 Cb_SerialPortSettings_StopBits.Text = "Two";
             }
-            if ((CisloProm1 & 0x02) == 0)
+            if ((registerValue & 0x02) == 0)
             {
                 Cb_SerialPortSettings_StopBits.Text = "One";
             }
@@ -212,11 +212,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes Attribute;
 
-            long CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            long registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
             // One bit enables two radio buttons, a Day/Night/Depression one and a
             // Comfort/Precomfort/Economy one, together with their picture boxes. This mapping must
             // match the one in allowedmodes and in the checked pass below.
-            if ((CisloProm1 & 0x0001) > 0)
+            if ((registerValue & 0x0001) > 0)
             {
                 Rb_PresenceMode_SET_Day.Enabled = true;
                 pictureBox10.Enabled = true;
@@ -237,7 +237,7 @@ namespace Caldelio
                 pictureBox1.Enabled = false;
             }
 
-            if ((CisloProm1 & 0x0002) > 0)
+            if ((registerValue & 0x0002) > 0)
             {
                 Rb_PresenceMode_SET_Night.Enabled = true;
                 pictureBox27.Enabled = true;
@@ -257,7 +257,7 @@ namespace Caldelio
                 pictureBox3.Enabled = false;
             }
 
-            if ((CisloProm1 & 0x0004) > 0)
+            if ((registerValue & 0x0004) > 0)
             {
                 Rb_PresenceMode_SET_Depression.Enabled = true;
                 pictureBox9.Enabled = true;
@@ -272,7 +272,7 @@ namespace Caldelio
                 pictureBox2.Enabled = false;
             }
 
-            if ((CisloProm1 & 0x0008) > 0)
+            if ((registerValue & 0x0008) > 0)
             {
                 Rb_PresenceMode_SET_Auto.Enabled = true;
                 pictureBox8.Enabled = true;
@@ -283,7 +283,7 @@ namespace Caldelio
                 pictureBox8.Enabled = false;
             }
 
-            if ((CisloProm1 & 0x0010) > 0)
+            if ((registerValue & 0x0010) > 0)
             {
                 Rb_PresenceMode_SET_Party.Enabled = true;
                 pictureBox7.Enabled = true;
@@ -305,9 +305,9 @@ namespace Caldelio
 
             mDriver.UpdateItem(mStatusItem);
 
-            CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
             // Both radio buttons of a pair take the same state. Bits above 4 are ignored.
-            if ((CisloProm1 & 0x0001) > 0)
+            if ((registerValue & 0x0001) > 0)
             {
 
                 Rb_PresenceMode_SET_Comfort.Checked = true;
@@ -319,7 +319,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Day.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0002) > 0)
+            if ((registerValue & 0x0002) > 0)
             {
                 Rb_PresenceMode_SET_Precomfort.Checked = true;
                 Rb_PresenceMode_SET_Night.Checked = true;
@@ -331,7 +331,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Night.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0004) > 0)
+            if ((registerValue & 0x0004) > 0)
             {
                 Rb_PresenceMode_SET_Economy.Checked = true;
                 Rb_PresenceMode_SET_Depression.Checked = true;
@@ -342,7 +342,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Depression.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0008) > 0)
+            if ((registerValue & 0x0008) > 0)
             {
 
                 Rb_PresenceMode_SET_Auto.Checked = true;
@@ -352,7 +352,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Auto.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0010) > 0)
+            if ((registerValue & 0x0010) > 0)
             {
                 Rb_PresenceMode_SET_Party.Checked = true;
 
@@ -375,8 +375,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes Attribute;
 
-            long CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x0001) > 0)
+            long registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x0001) > 0)
             {
                 Chb_PresenceMode_Allowed_Comfort.Checked = true;
                 Chb_PresenceMode_Allowed_Day.Checked = true;
@@ -387,7 +387,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Day.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0002) > 0)
+            if ((registerValue & 0x0002) > 0)
             {
                 Chb_PresenceMode_Allowed_Night.Checked = true;
                 Chb_PresenceMode_Allowed_Precomfort.Checked = true;
@@ -399,7 +399,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Precomfort.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0004) > 0)
+            if ((registerValue & 0x0004) > 0)
             {
                 Chb_PresenceMode_Allowed_Depression.Checked = true;
                 Chb_PresenceMode_Allowed_Economy.Checked = true;
@@ -410,7 +410,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Economy.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0008) > 0)
+            if ((registerValue & 0x0008) > 0)
             {
                 Chb_PresenceMode_Allowed_Auto.Checked = true;
             }
@@ -419,7 +419,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Auto.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0010) > 0)
+            if ((registerValue & 0x0010) > 0)
             {
                 Chb_PresenceMode_Allowed_Party.Checked = true;
 
@@ -441,8 +441,8 @@ namespace Caldelio
 
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes Attribute;
-            long CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x0001) > 0)
+            long registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x0001) > 0)
             {
                 Chb_EditModes_TempCorrection.Checked = true;
             }
@@ -451,7 +451,7 @@ namespace Caldelio
                 Chb_EditModes_TempCorrection.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0002) > 0)
+            if ((registerValue & 0x0002) > 0)
             {
                 Chb_EditModes_DayTemp.Checked = true;
             }
@@ -460,7 +460,7 @@ namespace Caldelio
                 Chb_EditModes_DayTemp.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0004) > 0)
+            if ((registerValue & 0x0004) > 0)
             {
                 Chb_EditModes_NightTemp.Checked = true;
             }
@@ -469,7 +469,7 @@ namespace Caldelio
                 Chb_EditModes_NightTemp.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0008) > 0)
+            if ((registerValue & 0x0008) > 0)
             {
                 Chb_EditModes_DepressTemp.Checked = true;
             }
@@ -478,7 +478,7 @@ namespace Caldelio
                 Chb_EditModes_DepressTemp.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0010) > 0)
+            if ((registerValue & 0x0010) > 0)
             {
                 Chb_EditModes_CoolingDayTemp.Checked = true;
             }
@@ -487,7 +487,7 @@ namespace Caldelio
                 Chb_EditModes_CoolingDayTemp.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0020) > 0)
+            if ((registerValue & 0x0020) > 0)
             {
                 Chb_EditModes_CoolingNightTemp.Checked = true;
             }
@@ -496,7 +496,7 @@ namespace Caldelio
                 Chb_EditModes_CoolingNightTemp.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0040) > 0)
+            if ((registerValue & 0x0040) > 0)
             {
                 Chb_EditModes_CoolingDepressTemp.Checked = true;
             }
@@ -505,7 +505,7 @@ namespace Caldelio
                 Chb_EditModes_CoolingDepressTemp.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0080) > 0)
+            if ((registerValue & 0x0080) > 0)
             {
                 Chb_EditModes_Time.Checked = true;
             }
@@ -514,7 +514,7 @@ namespace Caldelio
                 Chb_EditModes_Time.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0100) > 0)
+            if ((registerValue & 0x0100) > 0)
             {
                 Chb_EditModes_PresenceMode.Checked = true;
             }
@@ -523,7 +523,7 @@ namespace Caldelio
                 Chb_EditModes_PresenceMode.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0200) > 0)
+            if ((registerValue & 0x0200) > 0)
             {
                 Chb_EditModes_FanMode.Checked = true;
             }
@@ -532,7 +532,7 @@ namespace Caldelio
                 Chb_EditModes_FanMode.Checked = false;
             }
 
-            if ((CisloProm1 & 0x0400) > 0)
+            if ((registerValue & 0x0400) > 0)
             {
                 Chb_EditModes_TimeProgram.Checked = true;
             }
@@ -557,8 +557,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes Attribute;
 
-            long CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x0001) > 0)
+            long registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x0001) > 0)
             {
                 groupBox10.Enabled = true;
                 groupBox9.Enabled = false;
@@ -591,10 +591,10 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes Attribute;
 
-            long CisloProm1 = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
+            long registerValue = m100Variables[0].GetInt64(ValueSelection.Value, out Attribute);
             // Bits 8 and 9 are regulation enable for DI1 and DI2. Bits 10 and 11 give open or
             // closed normal state. The low byte used by presencemode is not read here.
-            if ((CisloProm1 & 0x0100) > 0)
+            if ((registerValue & 0x0100) > 0)
             {
                 Cb_Inputs_DI1_regulation.Text = "Regulation enable";
             }
@@ -603,7 +603,7 @@ namespace Caldelio
                 Cb_Inputs_DI1_regulation.Text = "Regulation disable";
             }
 
-            if ((CisloProm1 & 0x0200) > 0)
+            if ((registerValue & 0x0200) > 0)
             {
                 Cb_Inputs_DI2_regulation.Text = "Regulation enable";
             }
@@ -611,7 +611,7 @@ namespace Caldelio
             {
                 Cb_Inputs_DI2_regulation.Text = "Regulation disable";
             }
-            if ((CisloProm1 & 0x0400) > 0)
+            if ((registerValue & 0x0400) > 0)
             {
                 Cb_Inputs_DI1_NormalState.Text = "Normally open";
             }
@@ -620,7 +620,7 @@ namespace Caldelio
                 Cb_Inputs_DI1_NormalState.Text = "Normally close";
             }
 
-            if ((CisloProm1 & 0x0800) > 0)
+            if ((registerValue & 0x0800) > 0)
             {
                 Cb_Inputs_DI2_NormalState.Text = "Normally open";
             }
@@ -634,20 +634,20 @@ namespace Caldelio
             // m100Variables. Bit 0 is the DI1 latch state and bit 1 is the DI2 latch state.
             CreateAndRegisterVariables(37);
             mDriver.UpdateItem(mStatusItem);
-            CisloProm1 = mStatus.GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x0001) == 0)
+            registerValue = mStatus.GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x0001) == 0)
             {
                 Cb_Digital_LatchStateDI1Enabled.Text = "Log(0)";
             }
-            if ((CisloProm1 & 0x0001) > 0)
+            if ((registerValue & 0x0001) > 0)
             {
                 Cb_Digital_LatchStateDI1Enabled.Text = "Log(1)";
             }
-            if ((CisloProm1 & 0x0002) == 0)
+            if ((registerValue & 0x0002) == 0)
             {
                 Cb_Digital_LatchStateDI2Enabled.Text = "Log(0)";
             }
-            if ((CisloProm1 & 0x0002) > 0)
+            if ((registerValue & 0x0002) > 0)
             {
                 Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)";
             }
@@ -658,8 +658,8 @@ namespace Caldelio
             // enabled. When a latch is enabled, the state text from 37 stays.
             CreateAndRegisterVariables(30);
             mDriver.UpdateItem(mStatusItem);
-            CisloProm1 = mStatus.GetInt64(ValueSelection.Value, out Attribute);
-            if ((CisloProm1 & 0x0001) == 0)
+            registerValue = mStatus.GetInt64(ValueSelection.Value, out Attribute);
+            if ((registerValue & 0x0001) == 0)
             {
                 Cb_Digital_LatchStateDI1Enabled.Text = "Disabled";
                 Bt_Digital_LatchDI1Clear.Enabled = false;
@@ -669,7 +669,7 @@ namespace Caldelio
                 Bt_Digital_LatchDI1Clear.Enabled = true;
 
             }
-            if ((CisloProm1 & 0x0002) == 0)
+            if ((registerValue & 0x0002) == 0)
             {
                 Cb_Digital_LatchStateDI2Enabled.Text = "Disabled";
                 Bt_Digital_LatchDI2Clear.Enabled = false;
