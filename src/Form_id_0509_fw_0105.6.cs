@@ -29,8 +29,7 @@ namespace Caldelio
         private void Tb_Backlight_KNOBAfterglow_KeyDown(object sender, KeyEventArgs e)
         {
             // Only the Return key commits the value. Other keys pass through as normal typing.
-            bool flag = e.KeyCode == Keys.Return;
-            if (flag)
+            if (e.KeyCode == Keys.Return)
             {
                 // The afterglow uses the full byte range 0 through 255, and only the high byte of
                 // register 146 is written.
@@ -50,8 +49,7 @@ namespace Caldelio
                 // The XOR accepts only values above -0.1 and up to 100. For 50, the first test is
                 // true and the second false, so it passes. For -5, both tests are true and it
                 // fails. For 120, both are false and it fails.
-                bool flag = Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text) <= 100.0 ^ Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text) <= -0.1;
-                if (flag)
+                if (Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text) <= 100.0 ^ Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text) <= -0.1)
                 {
                     Monitor.Enter(this);
                     try
@@ -105,13 +103,11 @@ namespace Caldelio
         {
             try
             {
-                bool flag = e.KeyCode == Keys.Return;
-                if (flag)
+                if (e.KeyCode == Keys.Return)
                 {
                     // Values from 1 to 255 fit in the high byte, and zero is rejected. For
                     // example, 255 << 8 = 65280 (0xFF00).
-                    bool flag2 = Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255.0 && Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1.0;
-                    if (flag2)
+                    if (Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255.0 && Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1.0)
                     {
                         Monitor.Enter(this);
                         // The period is rounded to a whole number and moved into the high byte of
@@ -145,8 +141,7 @@ namespace Caldelio
         {
             try
             {
-                bool flag = Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255.0 && Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1.0;
-                if (flag)
+                if (Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255.0 && Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1.0)
                 {
                     Monitor.Enter(this);
                     ushort value = checked((ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text)) << 8));
@@ -177,8 +172,7 @@ namespace Caldelio
         {
             try
             {
-                bool flag = Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text) <= 100.0 ^ Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text) <= -0.1;
-                if (flag)
+                if (Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text) <= 100.0 ^ Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text) <= -0.1)
                 {
                     Monitor.Enter(this);
                     ushort value = checked((ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text)) << 8));
@@ -217,13 +211,11 @@ namespace Caldelio
         {
             // Nothing is written unless allowwrite is set, so changing the checkbox while the flag
             // is off never reaches the device.
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 // Turning the override on sets bit 0 first and then forces the level to 100.
                 // Turning it off clears only bit 0 and leaves the level byte as it was.
-                bool _checked = Chb_Outputs_ManualOverFan.Checked;
-                if (_checked)
+                if (Chb_Outputs_ManualOverFan.Checked)
                 {
                     SetMaskValue(1L, 1L, (int)(10 - 1));
                     // The text box is set before it is read back. The write below therefore sends
@@ -246,11 +238,9 @@ namespace Caldelio
         {
             try
             {
-                bool flag = e.KeyCode == Keys.Return;
-                if (flag)
+                if (e.KeyCode == Keys.Return)
                 {
-                    bool flag2 = Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text) <= 100.0 ^ Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text) <= -0.1;
-                    if (flag2)
+                    if (Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text) <= 100.0 ^ Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text) <= -0.1)
                     {
                         Monitor.Enter(this);
                         ushort value = checked((ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text)) << 8));
@@ -287,13 +277,11 @@ namespace Caldelio
         {
             try
             {
-                bool flag = e.KeyCode == Keys.Return;
-                if (flag)
+                if (e.KeyCode == Keys.Return)
                 {
                     // The limits keep the value times 100 within a signed 16-bit range: 327.67
                     // gives 32767, and -327.67 gives -32767.
-                    bool flag2 = Convert.ToDouble(TbRHCorr.Text) <= 327.67 && Convert.ToDouble(TbRHCorr.Text) >= -327.67;
-                    if (flag2)
+                    if (Convert.ToDouble(TbRHCorr.Text) <= 327.67 && Convert.ToDouble(TbRHCorr.Text) >= -327.67)
                     {
                         Monitor.Enter(this);
                         try
@@ -335,8 +323,7 @@ namespace Caldelio
         {
             try
             {
-                bool flag = Convert.ToDouble(TbRHCorr.Text) <= 327.67 && Convert.ToDouble(TbRHCorr.Text) >= -327.67;
-                if (flag)
+                if (Convert.ToDouble(TbRHCorr.Text) <= 327.67 && Convert.ToDouble(TbRHCorr.Text) >= -327.67)
                 {
                     Monitor.Enter(this);
                     long value = checked((long)Math.Round(Convert.ToDouble(TbRHCorr.Text) * 100.0));
@@ -382,16 +369,14 @@ namespace Caldelio
                 {
                     if (flag)
                     {
-                        bool flag2 = pos == "MSB";
-                        if (flag2)
+                        if (pos == "MSB")
                         {
                             this.ushortvalue = (ushort)(Convert.ToInt64(Convert.ToDouble(control.Text)) << 8);
                             SetMaskValue(65280L, (long)((ulong)this.ushortvalue), (int)(reg - 1));
                         }
                         else
                         {
-                            bool flag3 = pos == "LSB";
-                            if (flag3)
+                            if (pos == "LSB")
                             {
                                 this.ushortvalue = (ushort)Convert.ToInt64(Convert.ToDouble(control.Text));
                                 // With mask 0xFF only the low byte is targeted, so the value

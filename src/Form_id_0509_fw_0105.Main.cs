@@ -579,8 +579,7 @@ namespace Caldelio
             this.ChangeFormSize(715, 515);
             this.PbMaxSize.Visible = false;
             this.PbMinSize.Visible = true;
-            bool flag = FormMain.programuser == "service";
-            if (flag)
+            if (FormMain.programuser == "service")
             {
                 this.ChangeFormSize(715, 640);
                 this.GbInitialization.Visible = true;
@@ -608,8 +607,7 @@ namespace Caldelio
             Form_id_0509_fw_0105.Popis popis = new Form_id_0509_fw_0105.Popis();
             // An ErrorValue of 1 on the status read turns the status bar red. The remaining reads
             // still run on the same tick.
-            bool flag = register.ErrorValue == 1;
-            if (flag)
+            if (register.ErrorValue == 1)
             {
                 this.toolStripStatusSTATUS.BackColor = Color.Red;
                 this.toolStripStatusSTATUS.Text = "Disconnected!";
@@ -621,8 +619,7 @@ namespace Caldelio
             }
             // Register 2 bit 0x100 shows the initialization indicator, register 3 bit 0x8000 the
             // commissioning indicator.
-            bool flag2 = (init.LongValue & 256L) == 0L;
-            if (flag2)
+            if ((init.LongValue & 256L) == 0L)
             {
                 this.toolStripStatusINIT.Visible = false;
             }
@@ -630,8 +627,7 @@ namespace Caldelio
             {
                 this.toolStripStatusINIT.Visible = true;
             }
-            bool flag3 = (register.LongValue & 32768L) > 0L;
-            if (flag3)
+            if ((register.LongValue & 32768L) > 0L)
             {
                 this.toolStripStatusCOMMISSIONING.Visible = true;
             }
@@ -643,8 +639,7 @@ namespace Caldelio
             // are the heat and cool outputs. The last argument of popis.Update is the slot index:
             // 0 to 3 here, 7 to 14 further down.
             register.Update(channel, realadresamoduluFC010, 7);
-            bool flag4 = (register.LongValue & 256L) > 0L;
-            if (flag4)
+            if ((register.LongValue & 256L) > 0L)
             {
                 this.btdi1.BackColor = Color.LightGreen;
                 this.BtInputsDI1.BackColor = Color.LightGreen;
@@ -656,8 +651,7 @@ namespace Caldelio
                 this.BtInputsDI1.BackColor = Color.Empty;
                 popis.Update(channel, realadresamoduluFC010, "0", 0);
             }
-            bool flag5 = (register.LongValue & 512L) > 0L;
-            if (flag5)
+            if ((register.LongValue & 512L) > 0L)
             {
                 this.btdi2.BackColor = Color.LightGreen;
                 this.BtInputsDI2.BackColor = Color.LightGreen;
@@ -669,8 +663,7 @@ namespace Caldelio
                 this.BtInputsDI2.BackColor = Color.Empty;
                 popis.Update(channel, realadresamoduluFC010, "0", 1);
             }
-            bool flag6 = (register.LongValue & 1L) > 0L;
-            if (flag6)
+            if ((register.LongValue & 1L) > 0L)
             {
                 this.btoutheat.BackColor = Color.LightGreen;
                 popis.Update(channel, realadresamoduluFC010, "1", 2);
@@ -680,8 +673,7 @@ namespace Caldelio
                 this.btoutheat.BackColor = Color.Empty;
                 popis.Update(channel, realadresamoduluFC010, "0", 2);
             }
-            bool flag7 = (register.LongValue & 2L) > 0L;
-            if (flag7)
+            if ((register.LongValue & 2L) > 0L)
             {
                 this.btoutcool.BackColor = Color.LightGreen;
                 popis.Update(channel, realadresamoduluFC010, "1", 3);
@@ -693,12 +685,10 @@ namespace Caldelio
             }
             // The latch register 32 is read only while tab index 3 is selected, which saves one
             // bus read per tick on the other tabs.
-            bool flag8 = this.tabControl1.SelectedIndex == 3;
-            if (flag8)
+            if (this.tabControl1.SelectedIndex == 3)
             {
                 register.Update(channel, realadresamoduluFC010, 32);
-                bool flag9 = (register.LongValue & 1L) > 0L;
-                if (flag9)
+                if ((register.LongValue & 1L) > 0L)
                 {
                     this.BtLatchDI1.BackColor = Color.LightGreen;
                 }
@@ -706,8 +696,7 @@ namespace Caldelio
                 {
                     this.BtLatchDI1.BackColor = Color.Empty;
                 }
-                bool flag10 = (register.LongValue & 2L) > 0L;
-                if (flag10)
+                if ((register.LongValue & 2L) > 0L)
                 {
                     this.BtLatchDI2.BackColor = Color.LightGreen;
                 }
@@ -720,8 +709,7 @@ namespace Caldelio
             // and the next nibble is the tens digit, so byte 0x59 decodes as 9 + 5*10 = 59.
             register.Update(channel, realadresamoduluFC010, 49);
             double num = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
-            bool flag11 = num < 10.0;
-            if (flag11)
+            if (num < 10.0)
             {
                 // The leading zero keeps minutes and seconds two digits wide, so 7 shows as "07".
                 // Hours are not padded.
@@ -734,8 +722,7 @@ namespace Caldelio
             // The high byte of register 49 holds the minutes. Nibble 0x0F00 gives the units and
             // nibble 0xF000 gives the tens.
             double num2 = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
-            bool flag12 = num2 < 10.0;
-            if (flag12)
+            if (num2 < 10.0)
             {
                 this.casmin = "0" + Convert.ToString(num2);
             }
@@ -755,50 +742,43 @@ namespace Caldelio
             register.Update(channel, realadresamoduluFC010, 52);
             double num7 = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
             // A weekday outside 1 to 7 leaves Tb_RTC_Day showing its previous text.
-            bool flag13 = num4 == 1.0;
-            if (flag13)
+            if (num4 == 1.0)
             {
                 this.Tb_RTC_Day.Text = "Monday";
             }
             else
             {
-                bool flag14 = num4 == 2.0;
-                if (flag14)
+                if (num4 == 2.0)
                 {
                     this.Tb_RTC_Day.Text = "Tuesday";
                 }
                 else
                 {
-                    bool flag15 = num4 == 3.0;
-                    if (flag15)
+                    if (num4 == 3.0)
                     {
                         this.Tb_RTC_Day.Text = "Wednesday";
                     }
                     else
                     {
-                        bool flag16 = num4 == 4.0;
-                        if (flag16)
+                        if (num4 == 4.0)
                         {
                             this.Tb_RTC_Day.Text = "Thursday";
                         }
                         else
                         {
-                            bool flag17 = num4 == 5.0;
-                            if (flag17)
+                            if (num4 == 5.0)
                             {
                                 this.Tb_RTC_Day.Text = "Friday";
                             }
                             else
                             {
-                                bool flag18 = num4 == 6.0;
-                                if (flag18)
+                                if (num4 == 6.0)
                                 {
                                     this.Tb_RTC_Day.Text = "Saturday";
                                 }
                                 else
                                 {
-                                    bool flag19 = num4 == 7.0;
-                                    if (flag19)
+                                    if (num4 == 7.0)
                                     {
                                         this.Tb_RTC_Day.Text = "Sunday";
                                     }
@@ -811,8 +791,7 @@ namespace Caldelio
             // The date is shown as day.month.year, and the year register holds only two digits.
             // For example, day 5, month 3 and year 24 show as "5.3.2024".
             this.Tb_RTC_Date.Text = Convert.ToString(num5.ToString() + "." + num6.ToString() + ".") + Convert.ToString(2000.0 + num7);
-            bool flag20 = this.ChbSynchronizePCTime.Checked;
-            if (flag20)
+            if (this.ChbSynchronizePCTime.Checked)
             {
                 // While synchronization is ticked, the fields are refilled from the PC clock on
                 // every tick. Manual edits are therefore overwritten within one timer interval.
@@ -846,8 +825,7 @@ namespace Caldelio
             sbyte b3 = (sbyte)num10;
             this.TbFanspeed.Text = Convert.ToString(b3) + "%";
             popis.Update(channel, realadresamoduluFC010, this.TbFanspeed.Text, 9);
-            bool flag21 = (register.LongValue & 0L) >> 8 == 0L;
-            if (flag21)
+            if ((register.LongValue & 0L) >> 8 == 0L)
             {
                 this.TbUCcommstate.Text = "OK";
                 popis.Update(channel, realadresamoduluFC010, "0", 10);
@@ -855,20 +833,17 @@ namespace Caldelio
             // The high byte of register 9 gives the communication state: 1 is a timeout, 2 is an
             // exception and 3 is an error. Any other value leaves the text set by the earlier
             // check.
-            bool flag22 = (register.LongValue & 65280L) >> 8 == 1L;
-            if (flag22)
+            if ((register.LongValue & 65280L) >> 8 == 1L)
             {
                 this.TbUCcommstate.Text = "Timeout";
                 popis.Update(channel, realadresamoduluFC010, "1", 10);
             }
-            bool flag23 = (register.LongValue & 65280L) >> 8 == 2L;
-            if (flag23)
+            if ((register.LongValue & 65280L) >> 8 == 2L)
             {
                 this.TbUCcommstate.Text = "MB exception";
                 popis.Update(channel, realadresamoduluFC010, "2", 10);
             }
-            bool flag24 = (register.LongValue & 65280L) >> 8 == 3L;
-            if (flag24)
+            if ((register.LongValue & 65280L) >> 8 == 3L)
             {
                 this.TbUCcommstate.Text = "MB error";
                 popis.Update(channel, realadresamoduluFC010, "3", 10);
@@ -894,26 +869,22 @@ namespace Caldelio
             // is clear, bits 1, 2 and 4 mean Comfort, Precomfort and Economy. When it is set, the
             // same bits mean Day, Night and Depress.
             register.Update(channel, realadresamoduluFC010, 26);
-            bool flag25 = (register.LongValue & 1L) == 0L;
-            if (flag25)
+            if ((register.LongValue & 1L) == 0L)
             {
                 register.Update(channel, realadresamoduluFC010, 25);
-                bool flag26 = (register.LongValue & 1L) != 0L;
-                if (flag26)
+                if ((register.LongValue & 1L) != 0L)
                 {
                     this.TbActMode.Text = "Comfort";
                 }
                 else
                 {
-                    bool flag27 = (register.LongValue & 2L) != 0L;
-                    if (flag27)
+                    if ((register.LongValue & 2L) != 0L)
                     {
                         this.TbActMode.Text = "Precomfort";
                     }
                     else
                     {
-                        bool flag28 = (register.LongValue & 4L) != 0L;
-                        if (flag28)
+                        if ((register.LongValue & 4L) != 0L)
                         {
                             this.TbActMode.Text = "Economy";
                         }
@@ -923,22 +894,19 @@ namespace Caldelio
             else
             {
                 register.Update(channel, realadresamoduluFC010, 25);
-                bool flag29 = (register.LongValue & 1L) != 0L;
-                if (flag29)
+                if ((register.LongValue & 1L) != 0L)
                 {
                     this.TbActMode.Text = "Day";
                 }
                 else
                 {
-                    bool flag30 = (register.LongValue & 2L) != 0L;
-                    if (flag30)
+                    if ((register.LongValue & 2L) != 0L)
                     {
                         this.TbActMode.Text = "Night";
                     }
                     else
                     {
-                        bool flag31 = (register.LongValue & 4L) != 0L;
-                        if (flag31)
+                        if ((register.LongValue & 4L) != 0L)
                         {
                             this.TbActMode.Text = "Depress";
                         }
@@ -947,8 +915,7 @@ namespace Caldelio
             }
             // Register 25 was the last register read, so this is the high byte of register 25. It
             // is appended to the communication text as ",OK" or ",ERRn".
-            bool flag32 = (register.LongValue & 65280L) >> 8 == 0L;
-            if (flag32)
+            if ((register.LongValue & 65280L) >> 8 == 0L)
             {
                 this.TbUCcommstate.Text = this.TbUCcommstate.Text + ",OK";
             }
@@ -997,48 +964,39 @@ namespace Caldelio
         /// </summary>
         private void CbBaudrate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool allowwrite = this.allowwrite;
-            if (allowwrite)
+            if (this.allowwrite)
             {
                 // Baud rates map to codes 10 to 17 in ascending order, so 9600 becomes 13. Text
                 // that matches no entry keeps the previous br.
-                bool flag = this.CbBaudrate.Text == "1200";
-                if (flag)
+                if (this.CbBaudrate.Text == "1200")
                 {
                     this.br = 10;
                 }
-                bool flag2 = this.CbBaudrate.Text == "2400";
-                if (flag2)
+                if (this.CbBaudrate.Text == "2400")
                 {
                     this.br = 11;
                 }
-                bool flag3 = this.CbBaudrate.Text == "4800";
-                if (flag3)
+                if (this.CbBaudrate.Text == "4800")
                 {
                     this.br = 12;
                 }
-                bool flag4 = this.CbBaudrate.Text == "9600";
-                if (flag4)
+                if (this.CbBaudrate.Text == "9600")
                 {
                     this.br = 13;
                 }
-                bool flag5 = this.CbBaudrate.Text == "19200";
-                if (flag5)
+                if (this.CbBaudrate.Text == "19200")
                 {
                     this.br = 14;
                 }
-                bool flag6 = this.CbBaudrate.Text == "38400";
-                if (flag6)
+                if (this.CbBaudrate.Text == "38400")
                 {
                     this.br = 15;
                 }
-                bool flag7 = this.CbBaudrate.Text == "57600";
-                if (flag7)
+                if (this.CbBaudrate.Text == "57600")
                 {
                     this.br = 16;
                 }
-                bool flag8 = this.CbBaudrate.Text == "115200";
-                if (flag8)
+                if (this.CbBaudrate.Text == "115200")
                 {
                     this.br = 17;
                 }
@@ -1083,8 +1041,7 @@ namespace Caldelio
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes runtimeValueAttributes;
             long status = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
-            bool flag = (status & 1024L) > 0L;
-            if (flag)
+            if ((status & 1024L) > 0L)
             {
                 // After a successful initialization, the settings are reloaded so that the form
                 // shows the controller's new values.
@@ -1182,8 +1139,7 @@ namespace Caldelio
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes runtimeValueAttributes;
             long num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
-            bool flag = (num & 1L) != 0L;
-            if (flag)
+            if ((num & 1L) != 0L)
             {
                 this.Chb_FanMode_Allowed_Auto.Checked = true;
                 this.Rb_FanMode_Set_Auto.Enabled = true;
@@ -1197,8 +1153,7 @@ namespace Caldelio
                 this.pictureBox40.Enabled = false;
                 this.pictureBox41.Enabled = false;
             }
-            bool flag2 = (num & 2L) != 0L;
-            if (flag2)
+            if ((num & 2L) != 0L)
             {
                 this.Chb_FanMode_Allowed_Off.Checked = true;
                 this.Rb_FanMode_Set_Off.Enabled = true;
@@ -1212,8 +1167,7 @@ namespace Caldelio
                 this.pictureBox38.Enabled = false;
                 this.pictureBox36.Enabled = false;
             }
-            bool flag3 = (num & 4L) != 0L;
-            if (flag3)
+            if ((num & 4L) != 0L)
             {
                 this.Chb_FanMode_Allowed_Man1.Checked = true;
                 this.Rb_FanMode_Set_Man1.Enabled = true;
@@ -1229,8 +1183,7 @@ namespace Caldelio
                 this.pictureBox35.Enabled = false;
                 this.pictureBox37.Enabled = false;
             }
-            bool flag4 = (num & 8L) != 0L;
-            if (flag4)
+            if ((num & 8L) != 0L)
             {
                 this.Chb_FanMode_Allowed_Man2.Checked = true;
                 this.Rb_FanMode_Set_Man2.Enabled = true;
@@ -1248,8 +1201,7 @@ namespace Caldelio
                 this.pictureBox33.Enabled = false;
                 this.pictureBox39.Enabled = false;
             }
-            bool flag5 = (num & 16L) != 0L;
-            if (flag5)
+            if ((num & 16L) != 0L)
             {
                 this.Chb_FanMode_Allowed_Man3.Checked = true;
                 this.Rb_FanMode_Set_Man3.Enabled = true;
@@ -1274,8 +1226,7 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(23, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
-            bool flag6 = (num & 1L) != 0L;
-            if (flag6)
+            if ((num & 1L) != 0L)
             {
                 this.Rb_FanMode_Set_Auto.Checked = true;
             }
@@ -1283,8 +1234,7 @@ namespace Caldelio
             {
                 this.Rb_FanMode_Set_Auto.Checked = false;
             }
-            bool flag7 = (num & 2L) != 0L;
-            if (flag7)
+            if ((num & 2L) != 0L)
             {
                 this.Rb_FanMode_Set_Off.Checked = true;
             }
@@ -1292,8 +1242,7 @@ namespace Caldelio
             {
                 this.Rb_FanMode_Set_Off.Checked = false;
             }
-            bool flag8 = (num & 4L) != 0L;
-            if (flag8)
+            if ((num & 4L) != 0L)
             {
                 this.Rb_FanMode_Set_Man1.Checked = true;
             }
@@ -1301,8 +1250,7 @@ namespace Caldelio
             {
                 this.Rb_FanMode_Set_Man1.Checked = false;
             }
-            bool flag9 = (num & 8L) != 0L;
-            if (flag9)
+            if ((num & 8L) != 0L)
             {
                 this.Rb_FanMode_Set_Man2.Checked = true;
             }
@@ -1310,8 +1258,7 @@ namespace Caldelio
             {
                 this.Rb_FanMode_Set_Man2.Checked = false;
             }
-            bool flag10 = (num & 16L) != 0L;
-            if (flag10)
+            if ((num & 16L) != 0L)
             {
                 this.Rb_FanMode_Set_Man3.Checked = true;
             }
@@ -1332,8 +1279,7 @@ namespace Caldelio
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes runtimeValueAttributes;
             long num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
-            bool flag = (num & 1L) != 0L;
-            if (flag)
+            if ((num & 1L) != 0L)
             {
                 this.Chb_Outputs_ManualOverFan.Checked = true;
             }
@@ -1341,8 +1287,7 @@ namespace Caldelio
             {
                 this.Chb_Outputs_ManualOverFan.Checked = false;
             }
-            bool flag2 = (num & 2L) != 0L;
-            if (flag2)
+            if ((num & 2L) != 0L)
             {
                 this.Chb_Outputs_Manual_DO1.Checked = true;
             }
@@ -1350,8 +1295,7 @@ namespace Caldelio
             {
                 this.Chb_Outputs_Manual_DO1.Checked = false;
             }
-            bool flag3 = (num & 4L) != 0L;
-            if (flag3)
+            if ((num & 4L) != 0L)
             {
                 this.Chb_Outputs_Manual_DO2.Checked = true;
             }
@@ -1359,8 +1303,7 @@ namespace Caldelio
             {
                 this.Chb_Outputs_Manual_DO2.Checked = false;
             }
-            bool flag4 = (num & 8L) != 0L;
-            if (flag4)
+            if ((num & 8L) != 0L)
             {
                 this.Chb_Outputs_ManualHeatDigitalOutput.Checked = true;
             }
@@ -1368,8 +1311,7 @@ namespace Caldelio
             {
                 this.Chb_Outputs_ManualHeatDigitalOutput.Checked = false;
             }
-            bool flag5 = (num & 16L) != 0L;
-            if (flag5)
+            if ((num & 16L) != 0L)
             {
                 this.Chb_Outputs_ManualCoolDigitalOutput.Checked = true;
             }
@@ -1377,8 +1319,7 @@ namespace Caldelio
             {
                 this.Chb_Outputs_ManualCoolDigitalOutput.Checked = false;
             }
-            bool flag6 = (num & 32L) != 0L;
-            if (flag6)
+            if ((num & 32L) != 0L)
             {
                 this.ChbOutputsManualSWCO.Checked = true;
             }
@@ -1403,8 +1344,7 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(147, 5);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
-            bool flag7 = (num & 1L) != 0L;
-            if (flag7)
+            if ((num & 1L) != 0L)
             {
                 this.ChbOutputsSplitAO1.Checked = true;
             }
@@ -1412,8 +1352,7 @@ namespace Caldelio
             {
                 this.ChbOutputsSplitAO1.Checked = false;
             }
-            bool flag8 = (num & 2L) != 0L;
-            if (flag8)
+            if ((num & 2L) != 0L)
             {
                 this.ChbOutputsSplitAO2.Checked = true;
             }
