@@ -46,10 +46,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Cb_Outputs_ManualOverHeat_Value.Text = this.lastvalue;
 			}
 		}
@@ -82,10 +82,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Cb_Outputs_ManualOverHeat_Value.Text = this.lastvalue;
 			}
 		}
@@ -125,10 +125,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Cb_Outputs_ManualOverCool_Value.Text = this.lastvalue;
 			}
 		}
@@ -155,10 +155,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Cb_Outputs_ManualOverCool_Value.Text = this.lastvalue;
 			}
 		}
@@ -197,10 +197,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 10)";
-				string caption2 = "Only number (0 -> 10)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 10)";
+				string caption = "Only number (0 -> 10)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				this.TbFanMinimum.Text = this.lastvalue;
 			}
 		}
@@ -228,10 +228,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 10)";
-				string caption2 = "Only number (0 -> 10)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 10)";
+				string caption = "Only number (0 -> 10)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				this.TbFanMinimum.Text = this.lastvalue;
 			}
 		}
@@ -260,10 +260,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Cb_Outputs_ManualDigitalHeat_Value.Text = this.lastvalue;
 			}
 		}
@@ -351,10 +351,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Cb_Outputs_ManualDigitalHeat_Value.Text = this.lastvalue;
 			}
 		}
@@ -390,10 +390,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(message, caption, buttons);
 				Cb_Outputs_ManualDigitalCool_Value.Text = this.lastvalue;
 			}
 		}

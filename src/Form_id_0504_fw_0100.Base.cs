@@ -123,10 +123,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string userMessage2 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
-				string otherMessage2 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
-				MessageBoxButtons warningButtons2 = MessageBoxButtons.OK;
-				DialogResult msgdialog2 = MessageBox.Show(userMessage2, otherMessage2, warningButtons2);
+				string message = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+				string caption = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(message, caption, buttons);
 				control.Text = lastvalue;
 			}
 		}

@@ -25,20 +25,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string refString1 = "Only number (-199,99 -> 0)";
-                        string refString2 = "Only number (-199,99 -> 0)";
-                        MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                        DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                        string message = "Only number (-199,99 -> 0)";
+                        string caption = "Only number (-199,99 -> 0)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                     }
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (-199,99 -> 0)";
-                string refString2 = "Only number (-199,99 -> 0)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (-199,99 -> 0)";
+                string caption = "Only number (-199,99 -> 0)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
 
@@ -61,19 +61,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string refString1 = "Only number (-199,99 -> 0)";
-                    string refString2 = "Only number (-199,99 -> 0)";
-                    MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                    DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                    string message = "Only number (-199,99 -> 0)";
+                    string caption = "Only number (-199,99 -> 0)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (-199,99 -> 0)";
-                string refString2 = "Only number (-199,99 -> 0)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (-199,99 -> 0)";
+                string caption = "Only number (-199,99 -> 0)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
             
@@ -103,20 +103,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string refString1 = "Only number (0 -> 199,99)";
-                        string refString2 = "Only number (0 -> 199,99)";
-                        MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                        DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                        string message = "Only number (0 -> 199,99)";
+                        string caption = "Only number (0 -> 199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                     }
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (0 -> 199,99)";
-                string refString2 = "Only number (0 -> 199,99)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (0 -> 199,99)";
+                string caption = "Only number (0 -> 199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -138,19 +138,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string refString1 = "Only number (0 -> 199,99)";
-                    string refString2 = "Only number (0 -> 199,99)";
-                    MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                    DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                    string message = "Only number (0 -> 199,99)";
+                    string caption = "Only number (0 -> 199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (0 -> 199,99)";
-                string refString2 = "Only number (0 -> 199,99)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (0 -> 199,99)";
+                string caption = "Only number (0 -> 199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -179,20 +179,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string refString1 = "Only number (-199,99 -> +199,99)";
-                        string refString2 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                        DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (-199,99 -> +199,99)";
-                string refString2 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -214,19 +214,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string refString1 = "Only number (-199,99 -> +199,99)";
-                    string refString2 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                    DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (-199,99 -> +199,99)";
-                string refString2 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -255,20 +255,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string refString1 = "Only number (-199,99 -> +199,99)";
-                        string refString2 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                        DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (-199,99 -> +199,99)";
-                string refString2 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -291,19 +291,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string refString1 = "Only number (-199,99 -> +199,99)";
-                    string refString2 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                    DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (-199,99 -> +199,99)";
-                string refString2 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -461,20 +461,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string refString1 = "Only number (0 -> 100)";
-                        string refString2 = "Only number (0 -> 100)";
-                        MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                        DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                        string message = "Only number (0 -> 100)";
+                        string caption = "Only number (0 -> 100)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (0 -> 100)";
-                string refString2 = "Only number (0 -> 100)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
             
@@ -499,19 +499,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string refString1 = "Only number (0 -> 100)";
-                    string refString2 = "Only number (0 -> 100)";
-                    MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                    DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                    string message = "Only number (0 -> 100)";
+                    string caption = "Only number (0 -> 100)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (0 -> 100)";
-                string refString2 = "Only number (0 -> 100)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
             
@@ -541,20 +541,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string refString1 = "Only number (0 -> 100)";
-                        string refString2 = "Only number (0 -> 100)";
-                        MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                        DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                        string message = "Only number (0 -> 100)";
+                        string caption = "Only number (0 -> 100)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (0 -> 100)";
-                string refString2 = "Only number (0 -> 100)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
         }
@@ -576,19 +576,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string refString1 = "Only number (0 -> 100)";
-                    string refString2 = "Only number (0 -> 100)";
-                    MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                    DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                    string message = "Only number (0 -> 100)";
+                    string caption = "Only number (0 -> 100)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string refString1 = "Only number (0 -> 100)";
-                string refString2 = "Only number (0 -> 100)";
-                MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
             
@@ -765,10 +765,10 @@ namespace Caldelio
                 if ((((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)this.m100Variables[0]).GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.OriginalValue, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ApplySourceMasks) & 0x2000) > 0)
                 {
                     this.SetValue(1, 0x03E9);
-                    string refString1 = "Reset OK!";
-                    string refString2 = "Reset";
-                    MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                    DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                    string message = "Reset OK!";
+                    string caption = "Reset";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     break;
                 }
                 else
@@ -776,10 +776,10 @@ namespace Caldelio
                     Thread.Sleep(100);
                     if (i == 2)
                     {
-                        string refString1 = "Reset error!";
-                        string refString2 = "Reset error!";
-                        MessageBoxButtons refButtons1 = MessageBoxButtons.OK;
-                        DialogResult refAnswer1 = MessageBox.Show(refString1, refString2, refButtons1);
+                        string message = "Reset error!";
+                        string caption = "Reset error!";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                     }
                 }
             }

@@ -595,10 +595,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 65535)";
-                string text4 = "I const";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
             }
         }
@@ -633,10 +633,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 65535)";
-                string text4 = "I const";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
             }
         }
@@ -680,10 +680,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 25,5)";
-                string text4 = "Long push time";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
             }
         }
@@ -712,10 +712,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 25,5)";
-                string text4 = "Long push time";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
             }
         }
@@ -760,10 +760,10 @@ namespace Caldelio
             {
                 // This text is shown when parsing throws. The message shown for an out-of-range
                 // value is in the branch above.
-                string text3 = "Only number (0 -> 65535)";
-                string text4 = "P band";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 65535)";
+                string caption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
             }
         }
@@ -794,10 +794,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 65535)";
-                string text4 = "P band";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 65535)";
+                string caption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
             }
         }
@@ -837,10 +837,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 25.5)";
-                string text4 = "Show time";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 25.5)";
+                string caption = "Show time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
             }
         }
@@ -869,10 +869,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 25.5)";
-                string text4 = "Show time";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 25.5)";
+                string caption = "Show time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
             }
         }
@@ -913,10 +913,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 25,5)";
-                string text4 = "Super long push time";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
             }
         }
@@ -947,10 +947,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 25,5)";
-                string text4 = "Super long push time";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
             }
         }
@@ -991,10 +991,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 255)";
-                string text4 = "Time sched. step";
-                MessageBoxButtons buttons4 = MessageBoxButtons.OK;
-                DialogResult result4 = MessageBox.Show(text3, text4, buttons4);
+                string message = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
             }
         }

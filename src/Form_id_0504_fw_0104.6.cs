@@ -407,10 +407,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string userMessage2 = "Only number (0 -> 100)";
-				string otherMessage2 = "Only number (0 -> 100)";
-				MessageBoxButtons warningButtons2 = MessageBoxButtons.OK;
-				DialogResult msgdialog2 = MessageBox.Show(userMessage2, otherMessage2, warningButtons2);
+				string message = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(message, caption, buttons);
 				Cb_Outputs_DIDVolumeSetpoint.Text = lastvalue;
 			}
 		}
@@ -438,10 +438,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string userMessage2 = "Only number (0 -> 100)";
-				string otherMessage2 = "Only number (0 -> 100)";
-				MessageBoxButtons warningButtons2 = MessageBoxButtons.OK;
-				DialogResult msgdialog2 = MessageBox.Show(userMessage2, otherMessage2, warningButtons2);
+				string message = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(message, caption, buttons);
 				Cb_Outputs_DIDVolumeSetpoint.Text = lastvalue;
 			}
 		}
@@ -594,10 +594,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string userMessage2 = "Only number (0 -> 255)";
-				string otherMessage2 = "Only number (0 -> 255)";
-				MessageBoxButtons warningButtons2 = MessageBoxButtons.OK;
-				DialogResult msgdialog2 = MessageBox.Show(userMessage2, otherMessage2, warningButtons2);
+				string message = "Only number (0 -> 255)";
+				string caption = "Only number (0 -> 255)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(message, caption, buttons);
 				TbTimedelayswitch.Text = lastvalue;
 			}
 		}
@@ -623,10 +623,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string userMessage2 = "Only number (0 -> 255)";
-				string otherMessage2 = "Only number (0 -> 255)";
-				MessageBoxButtons warningButtons2 = MessageBoxButtons.OK;
-				DialogResult msgdialog2 = MessageBox.Show(userMessage2, otherMessage2, warningButtons2);
+				string message = "Only number (0 -> 255)";
+				string caption = "Only number (0 -> 255)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(message, caption, buttons);
 				TbTimedelayswitch.Text = lastvalue;
 			}
 		}
@@ -665,10 +665,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string userMessage2 = "Only number (-5000 -> +5000)";
-				string otherMessage2 = "Only number (-5000 -> +5000)";
-				MessageBoxButtons warningButtons2 = MessageBoxButtons.OK;
-				DialogResult msgdialog2 = MessageBox.Show(userMessage2, otherMessage2, warningButtons2);
+				string message = "Only number (-5000 -> +5000)";
+				string caption = "Only number (-5000 -> +5000)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(message, caption, buttons);
 				TbCO2sensorcorr.Text = lastvalue;
 			}
 		}
@@ -696,10 +696,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string userMessage2 = "Only number (-5000 -> +5000)";
-				string otherMessage2 = "Only number (-5000 -> +5000)";
-				MessageBoxButtons warningButtons2 = MessageBoxButtons.OK;
-				DialogResult msgdialog2 = MessageBox.Show(userMessage2, otherMessage2, warningButtons2);
+				string message = "Only number (-5000 -> +5000)";
+				string caption = "Only number (-5000 -> +5000)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(message, caption, buttons);
 				TbCO2sensorcorr.Text = lastvalue;
 			}
 		}
@@ -789,10 +789,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string userMessage2 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
-				string otherMessage2 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
-				MessageBoxButtons warningButtons2 = MessageBoxButtons.OK;
-				DialogResult msgdialog2 = MessageBox.Show(userMessage2, otherMessage2, warningButtons2);
+				string message = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+				string caption = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(message, caption, buttons);
 				control.Text = lastvalue;
 			}
 		}

@@ -34,10 +34,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Time sched. step";
+                string message = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -78,10 +78,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Edit return time";
+                string message = "Only number (0 -> 255)";
+                string caption = "Edit return time";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -109,10 +109,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Edit return time";
+                string message = "Only number (0 -> 255)";
+                string caption = "Edit return time";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -153,10 +153,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (0 -> 2,55)";
-                string caption2 = "Only number (0 -> 2,55)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -184,10 +184,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (0 -> 2,55)";
-                string caption2 = "Only number (0 -> 2,55)";
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -229,10 +229,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -260,10 +260,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -299,10 +299,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Number of slave";
+                string message = "Only number (0 -> 255)";
+                string caption = "Number of slave";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -330,10 +330,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Number of slave";
+                string message = "Only number (0 -> 255)";
+                string caption = "Number of slave";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -374,10 +374,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string caption2 = "Value out of range";
+                string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -405,10 +405,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string caption2 = "Value out of range";
+                string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -444,10 +444,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -475,10 +475,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -514,10 +514,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
         }
@@ -545,10 +545,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
         }
@@ -584,10 +584,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -615,10 +615,10 @@ namespace Caldelio
             }
             catch (System.Exception exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }

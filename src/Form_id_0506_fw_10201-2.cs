@@ -938,9 +938,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 25.5)";
-						string text2 = "Show time";
+						string caption = "Show time";
 						MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-						MessageBox.Show(text, text2, messageBoxButtons);
+						MessageBox.Show(text, caption, messageBoxButtons);
 						// An out-of-range number is rejected and the box shows the last accepted
 						// text again.
 						this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
@@ -949,10 +949,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text3 = "Only number (0 -> 25.5)";
-				string text4 = "Show time";
+				string message = "Only number (0 -> 25.5)";
+				string caption = "Show time";
 				MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-				MessageBox.Show(text3, text4, messageBoxButtons);
+				MessageBox.Show(message, caption, messageBoxButtons);
 				this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
 			}
 		}
@@ -976,18 +976,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (0 -> 25.5)";
-					string text2 = "Show time";
+					string caption = "Show time";
 					MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-					MessageBox.Show(text, text2, messageBoxButtons);
+					MessageBox.Show(text, caption, messageBoxButtons);
 					this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string text3 = "Only number (0 -> 25.5)";
-				string text4 = "Show time";
+				string message = "Only number (0 -> 25.5)";
+				string caption = "Show time";
 				MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-				MessageBox.Show(text3, text4, messageBoxButtons);
+				MessageBox.Show(message, caption, messageBoxButtons);
 				this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
 			}
 		}
@@ -1018,19 +1018,19 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 25,5)";
-						string text2 = "Long push time";
+						string caption = "Long push time";
 						MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-						MessageBox.Show(text, text2, messageBoxButtons);
+						MessageBox.Show(text, caption, messageBoxButtons);
 						this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				string text3 = "Only number (0 -> 25,5)";
-				string text4 = "Long push time";
+				string message = "Only number (0 -> 25,5)";
+				string caption = "Long push time";
 				MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-				MessageBox.Show(text3, text4, messageBoxButtons);
+				MessageBox.Show(message, caption, messageBoxButtons);
 				this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
 			}
 		}
@@ -1050,18 +1050,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (0 -> 25,5)";
-					string text2 = "Long push time";
+					string caption = "Long push time";
 					MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-					MessageBox.Show(text, text2, messageBoxButtons);
+					MessageBox.Show(text, caption, messageBoxButtons);
 					this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string text3 = "Only number (0 -> 25,5)";
-				string text4 = "Long push time";
+				string message = "Only number (0 -> 25,5)";
+				string caption = "Long push time";
 				MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-				MessageBox.Show(text3, text4, messageBoxButtons);
+				MessageBox.Show(message, caption, messageBoxButtons);
 				this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
 			}
 		}

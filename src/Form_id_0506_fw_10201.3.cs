@@ -37,19 +37,19 @@ namespace Caldelio
                 else if (e.KeyCode == Keys.Return)
                 {
                     string messageText = "Only number (0 -> 25,5)";
-                    string messageText1 = "Super long push time";
+                    string caption = "Super long push time";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     // Restores the text saved on focus entry or after the last accepted write.
                     this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 25,5)";
-                string messageText3 = "Super long push time";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
             }
         }
@@ -75,18 +75,18 @@ namespace Caldelio
                 else
                 {
                     string messageText = "Only number (0 -> 25,5)";
-                    string messageText1 = "Super long push time";
+                    string caption = "Super long push time";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 25,5)";
-                string messageText3 = "Super long push time";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
             }
         }
@@ -119,9 +119,9 @@ namespace Caldelio
                 else if (e.KeyCode == Keys.Return)
                 {
                     string messageText = "Only number (0 -> 6553,5)";
-                    string messageText1 = "P band";
+                    string caption = "P band";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
                 }
             }
@@ -129,10 +129,10 @@ namespace Caldelio
             {
                 // This text gives 65535 as the upper limit, while the check above accepts up to
                 // 6553.5 in the entered units.
-                string messageText2 = "Only number (0 -> 65535)";
-                string messageText3 = "P band";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 65535)";
+                string caption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
             }
         }
@@ -153,18 +153,18 @@ namespace Caldelio
                 else
                 {
                     string messageText = "Only number (0 -> 6553,5)";
-                    string messageText1 = "P band";
+                    string caption = "P band";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 65535)";
-                string messageText3 = "P band";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 65535)";
+                string caption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
             }
         }
@@ -191,18 +191,18 @@ namespace Caldelio
                 else if (e.KeyCode == Keys.Return)
                 {
                     string messageText = "Only number (0 -> 65535)";
-                    string messageText1 = "I const";
+                    string caption = "I const";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 65535)";
-                string messageText3 = "I const";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
             }
         }
@@ -224,18 +224,18 @@ namespace Caldelio
                 else
                 {
                     string messageText = "Only number (0 -> 65535)";
-                    string messageText1 = "I const";
+                    string caption = "I const";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 65535)";
-                string messageText3 = "I const";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
             }
         }
@@ -266,18 +266,18 @@ namespace Caldelio
                 else if (e.KeyCode == Keys.Return)
                 {
                     string messageText = "Only number (0 -> 255)";
-                    string messageText1 = "Time sched. step";
+                    string caption = "Time sched. step";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 255)";
-                string messageText3 = "Time sched. step";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
             }
         }
@@ -298,18 +298,18 @@ namespace Caldelio
                 else
                 {
                     string messageText = "Only number (0 -> 255)";
-                    string messageText1 = "Time sched. step";
+                    string caption = "Time sched. step";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 255)";
-                string messageText3 = "Time sched. step";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
             }
         }
@@ -337,18 +337,18 @@ namespace Caldelio
                 else if (e.KeyCode == Keys.Return)
                 {
                     string messageText = "Only number (0 -> 255)";
-                    string messageText1 = "Edit return time";
+                    string caption = "Edit return time";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 255)";
-                string messageText3 = "Edit return time";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 255)";
+                string caption = "Edit return time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -369,18 +369,18 @@ namespace Caldelio
                 else
                 {
                     string messageText = "Only number (0 -> 255)";
-                    string messageText1 = "Edit return time";
+                    string caption = "Edit return time";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 255)";
-                string messageText3 = "Edit return time";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 255)";
+                string caption = "Edit return time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -412,18 +412,18 @@ namespace Caldelio
                 {
                     string messageText = "Only number (0 -> 2,55)";
                     // The caption repeats the range text instead of a field name.
-                    string messageText1 = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 2,55)";
-                string messageText3 = "Only number (0 -> 2,55)";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
             }
         }
@@ -446,18 +446,18 @@ namespace Caldelio
                 else
                 {
                     string messageText = "Only number (0 -> 2,55)";
-                    string messageText1 = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 2,55)";
-                string messageText3 = "Only number (0 -> 2,55)";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
             }
         }
@@ -485,18 +485,18 @@ namespace Caldelio
                 else if (e.KeyCode == Keys.Return)
                 {
                     string messageText = "Only number (-199,99 -> +199,99)";
-                    string messageText1 = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (-199,99 -> +199,99)";
-                string messageText3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
             }
         }
@@ -517,18 +517,18 @@ namespace Caldelio
                 else
                 {
                     string messageText = "Only number (-199,99 -> +199,99)";
-                    string messageText1 = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (-199,99 -> +199,99)";
-                string messageText3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
             }
         }
@@ -561,18 +561,18 @@ namespace Caldelio
                 else if (e.KeyCode == Keys.Return)
                 {
                     string messageText = "Only number (0 -> 255)";
-                    string messageText1 = "Number of slave";
+                    string caption = "Number of slave";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 255)";
-                string messageText3 = "Number of slave";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 255)";
+                string caption = "Number of slave";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
             }
         }
@@ -594,18 +594,18 @@ namespace Caldelio
                 else
                 {
                     string messageText = "Only number (0 -> 255)";
-                    string messageText1 = "Number of slave";
+                    string caption = "Number of slave";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = "Only number (0 -> 255)";
-                string messageText3 = "Number of slave";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = "Only number (0 -> 255)";
+                string caption = "Number of slave";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
             }
         }
@@ -636,18 +636,18 @@ namespace Caldelio
                     // The message is built from the current limit fields, so it shows whatever
                     // range the check used.
                     string messageText = string.Concat("Only number (", this.valueminreltempcorr, " ->", this.valuemaxreltempcorr, ")");
-                    string messageText1 = "Value out of range";
+                    string caption = "Value out of range";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = string.Concat("Only number (", this.valueminreltempcorr, " ->", this.valuemaxreltempcorr, ")");
-                string messageText3 = "Value out of range";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = string.Concat("Only number (", this.valueminreltempcorr, " ->", this.valuemaxreltempcorr, ")");
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
             }
         }
@@ -667,18 +667,18 @@ namespace Caldelio
                 else
                 {
                     string messageText = string.Concat("Only number (", this.valueminreltempcorr, " ->", this.valuemaxreltempcorr, ")");
-                    string messageText1 = "Value out of range";
+                    string caption = "Value out of range";
                     MessageBoxButtons messageBoxButton = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(messageText, messageText1, messageBoxButton);
+                    DialogResult dialogResult = MessageBox.Show(messageText, caption, messageBoxButton);
                     this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
                 }
             }
             catch (Exception exception)
             {
-                string messageText2 = string.Concat("Only number (", this.valueminreltempcorr, " ->", this.valuemaxreltempcorr, ")");
-                string messageText3 = "Value out of range";
-                MessageBoxButtons messageBoxButton1 = MessageBoxButtons.OK;
-                DialogResult dialogResult1 = MessageBox.Show(messageText2, messageText3, messageBoxButton1);
+                string message = string.Concat("Only number (", this.valueminreltempcorr, " ->", this.valuemaxreltempcorr, ")");
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
             }
         }

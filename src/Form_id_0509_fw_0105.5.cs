@@ -33,15 +33,15 @@ namespace Caldelio {
                 } else {
                     string hodnotasetraz = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
                     string MessageBoxcaption = "Value out of range";
-                    MessageBoxButtons message1 = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                     Tb_Temperature_SetTempCorrection.Text = lastvalue;
                 }
             } catch (Exception) {
                 string hodnotasetraz = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
                 string MessageBoxcaption = "Value out of range";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -89,8 +89,8 @@ namespace Caldelio {
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -108,15 +108,15 @@ namespace Caldelio {
                 } else {
                     string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                     string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons message1 = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                     Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
                 }
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -148,8 +148,8 @@ namespace Caldelio {
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
         }
@@ -164,15 +164,15 @@ namespace Caldelio {
                 } else {
                     string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                     string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons message1 = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                     Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
                 }
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
         }
@@ -204,8 +204,8 @@ namespace Caldelio {
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -220,15 +220,15 @@ namespace Caldelio {
                 } else {
                     string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                     string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons message1 = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                     Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
                 }
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -260,8 +260,8 @@ namespace Caldelio {
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }
@@ -276,15 +276,15 @@ namespace Caldelio {
                 } else {
                     string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                     string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons message1 = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                     Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
                 }
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }
@@ -315,8 +315,8 @@ namespace Caldelio {
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
         }
@@ -331,15 +331,15 @@ namespace Caldelio {
                 } else {
                     string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                     string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons message1 = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                     Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
                 }
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
         }
@@ -370,8 +370,8 @@ namespace Caldelio {
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         }
@@ -386,15 +386,15 @@ namespace Caldelio {
                 } else {
                     string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                     string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons message1 = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                     Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
                 }
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                 string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         }
@@ -435,8 +435,8 @@ namespace Caldelio {
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> 0)";
                 string MessageBoxcaption = "Only number (-199,99 -> 0)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         }
@@ -454,15 +454,15 @@ namespace Caldelio {
                 } else {
                     string hodnotasetraz = "Only number (-199,99 -> 0)";
                     string MessageBoxcaption = "Only number (-199,99 -> 0)";
-                    MessageBoxButtons message1 = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                     Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                 }
             } catch (Exception) {
                 string hodnotasetraz = "Only number (-199,99 -> 0)";
                 string MessageBoxcaption = "Only number (-199,99 -> 0)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         }
@@ -498,8 +498,8 @@ namespace Caldelio {
             } catch (Exception) {
                 string hodnotasetraz = "Only number (0 -> 199,99)";
                 string MessageBoxcaption = "Only number (0 -> 199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }

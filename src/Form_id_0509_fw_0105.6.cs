@@ -84,10 +84,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 100)";
-                string caption2 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
             }
         }
@@ -120,19 +120,19 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (1 -> 255)";
-                        string text2 = "Change over period";
+                        string caption = "Change over period";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+                        DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
                         Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (1 -> 255)";
+                string message = "Only number (1 -> 255)";
                 string caption = "Change over period";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text3, caption, buttons2);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
             }
         }
@@ -160,10 +160,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (1 -> 255)";
-                string caption2 = "Change over period";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (1 -> 255)";
+                string caption = "Change over period";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
             }
         }
@@ -194,10 +194,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 100)";
-                string caption2 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Cb_Outputs_ManualOverFan_Value.Text = lastvalue;
             }
         }
@@ -260,10 +260,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 100)";
-                string caption2 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Cb_Outputs_ManualOverFan_Value.Text = lastvalue;
             }
         }
@@ -302,19 +302,19 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (-327.67 ->327.67)";
-                        string text2 = "Value out of range";
+                        string caption = "Value out of range";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+                        DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
                         TbRHCorr.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-327.67 ->327.67)";
+                string message = "Only number (-327.67 ->327.67)";
                 string caption = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text3, caption, buttons2);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 TbRHCorr.Text = lastvalue;
             }
         }
@@ -342,10 +342,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (-327.67 ->327.67)";
-                string caption2 = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-327.67 ->327.67)";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 TbRHCorr.Text = lastvalue;
             }
         }
@@ -406,10 +406,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
-                string caption2 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+                string caption = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 control.Text = lastvalue;
             }
         }

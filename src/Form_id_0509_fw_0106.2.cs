@@ -1246,8 +1246,8 @@ namespace Caldelio
                     {
                         String mea1 = "Only number (0 -> 25.5)";
                         String title1 = "Show time";
-                        MessageBoxButtons but1 = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(mea1, title1, but1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(mea1, title1, buttons);
                         Tb_ControllerSettings_ShowTime.Text = lastvalue;
                     }
                 }
@@ -1256,8 +1256,8 @@ namespace Caldelio
             {
                     String mea1 = "Only number (0 -> 25.5)";
                     String title1 = "Show time";
-                    MessageBoxButtons but1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(mea1, title1, but1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(mea1, title1, buttons);
                     Tb_ControllerSettings_ShowTime.Text = lastvalue;
             }
         }
@@ -1282,8 +1282,8 @@ namespace Caldelio
                 {
                     String mea1 = "Only number (0 -> 25.5)";
                     String title1 = "Show time";
-                    MessageBoxButtons but1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(mea1, title1, but1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(mea1, title1, buttons);
                     Tb_ControllerSettings_ShowTime.Text = lastvalue;
                 }
             }
@@ -1291,8 +1291,8 @@ namespace Caldelio
             {
                 String mea1 = "Only number (0 -> 25.5)";
                 String title1 = "Show time";
-                MessageBoxButtons but1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(mea1, title1, but1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(mea1, title1, buttons);
                 Tb_ControllerSettings_ShowTime.Text = lastvalue;
             }
 

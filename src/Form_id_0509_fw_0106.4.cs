@@ -58,9 +58,9 @@ namespace Caldelio
                 // follows the current culture, so the decimal separator depends on the system
                 // settings.
                 string str = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -89,9 +89,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -130,9 +130,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Temperature_MaxUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -161,9 +161,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Temperature_MaxUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -446,10 +446,10 @@ namespace Caldelio
             }
             if (!resetDone)
             {
-                string str2 = "Reset error!";
-                string str3 = "Reset error!";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string message = "Reset error!";
+                string caption = "Reset error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             this.ReadingTimer.Enabled = true;
         }
@@ -490,9 +490,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 100)";
-                string str3 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Cb_Outputs_ManualOverHeat_Value.Text = this.lastvalue;
             }
         }
@@ -521,9 +521,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 100)";
-                string str3 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Cb_Outputs_ManualOverHeat_Value.Text = this.lastvalue;
             }
         }
@@ -562,9 +562,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 100)";
-                string str3 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Cb_Outputs_ManualOverCool_Value.Text = this.lastvalue;
             }
         }
@@ -593,9 +593,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 100)";
-                string str3 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Cb_Outputs_ManualOverCool_Value.Text = this.lastvalue;
             }
         }
@@ -717,9 +717,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2550)";
-                string str3 = "Fan start delay";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Fan start delay";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_ControllerSettings_FanStartDelay.Text = this.lastvalue;
             }
         }
@@ -753,9 +753,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2550)";
-                string str3 = "Fan start delay";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Fan start delay";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_ControllerSettings_FanStartDelay.Text = this.lastvalue;
             }
         }
@@ -792,9 +792,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 255)";
-                string str3 = "Presence off delay";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Presence off delay";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_ControllerSettings_PresenceOffDelay.Text = this.lastvalue;
             }
         }
@@ -823,9 +823,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 255)";
-                string str3 = "Presence off delay";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(str, str3, buttons3);
+                string caption = "Presence off delay";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_ControllerSettings_PresenceOffDelay.Text = this.lastvalue;
             }
         }

@@ -64,20 +64,20 @@ namespace Caldelio
                 }
                 else
                 {
-                    string Text1 = "Only number (0 -> 100)";
-                    string Text2 = "Only number (0 -> 100)";
+                    string message = "Only number (0 -> 100)";
+                    string caption = "Only number (0 -> 100)";
                     MessageBoxButtons Button = MessageBoxButtons.OK;
-                    DialogResult id = MessageBox.Show(Text1, Text2, Button);                 
+                    DialogResult id = MessageBox.Show(message, caption, Button);                 
 
                     Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                string Text1 = "Only number (0 -> 100)";
-                string Text2 = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
                 MessageBoxButtons Button = MessageBoxButtons.OK;
-                DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                DialogResult id = MessageBox.Show(message, caption, Button);
 
                 Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
             }
@@ -113,10 +113,10 @@ namespace Caldelio
                     else
                     {
 
-                        string Text1 = "Only number (1 -> 255)";
-                        string Text2 = "Change over period";
+                        string message = "Only number (1 -> 255)";
+                        string caption = "Change over period";
                         MessageBoxButtons Button = MessageBoxButtons.OK;
-                        DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                        DialogResult id = MessageBox.Show(message, caption, Button);
                         
                         Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
                     }
@@ -124,10 +124,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text1 = "Only number (1 -> 255)";
-                string Text2 = "Change over period";
+                string message = "Only number (1 -> 255)";
+                string caption = "Change over period";
                 MessageBoxButtons Button = MessageBoxButtons.OK;
-                DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                DialogResult id = MessageBox.Show(message, caption, Button);
                                  
 
                 Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
@@ -149,20 +149,20 @@ namespace Caldelio
                 else
                 {
 
-                    string Text1 = "Only number (1 -> 255)";
-                    string Text2 = "Change over period";
+                    string message = "Only number (1 -> 255)";
+                    string caption = "Change over period";
                     MessageBoxButtons Button = MessageBoxButtons.OK;
-                    DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                    DialogResult id = MessageBox.Show(message, caption, Button);
 
                     Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                string Text1 = "Only number (1 -> 255)";
-                string Text2 = "Change over period";
+                string message = "Only number (1 -> 255)";
+                string caption = "Change over period";
                 MessageBoxButtons Button = MessageBoxButtons.OK;
-                DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                DialogResult id = MessageBox.Show(message, caption, Button);
 
 
                 Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
@@ -187,20 +187,20 @@ namespace Caldelio
                 }
                 else
                 {
-                    string Text1 = "Only number (0 -> 100)";
-                    string Text2 = "Only number (0 -> 100)";
+                    string message = "Only number (0 -> 100)";
+                    string caption = "Only number (0 -> 100)";
                     MessageBoxButtons Button = MessageBoxButtons.OK;
-                    DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                    DialogResult id = MessageBox.Show(message, caption, Button);
 
                     Cb_Outputs_ManualOverFan_Value.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                string Text1 = "Only number (0 -> 100)";
-                string Text2 = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
                 MessageBoxButtons Button = MessageBoxButtons.OK;
-                DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                DialogResult id = MessageBox.Show(message, caption, Button);
 
                 Cb_Outputs_ManualOverFan_Value.Text = lastvalue;
             }
@@ -258,10 +258,10 @@ namespace Caldelio
                     }
                     else
                     {
-                        string Text1 = "Only number (0 -> 100)";
-                        string Text2 = "Only number (0 -> 100)";
+                        string message = "Only number (0 -> 100)";
+                        string caption = "Only number (0 -> 100)";
                         MessageBoxButtons Button = MessageBoxButtons.OK;
-                        DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                        DialogResult id = MessageBox.Show(message, caption, Button);
 
                         Cb_Outputs_ManualOverFan_Value.Text = lastvalue;
                     }
@@ -269,10 +269,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text1 = "Only number (0 -> 100)";
-                string Text2 = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
                 MessageBoxButtons Button = MessageBoxButtons.OK;
-                DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                DialogResult id = MessageBox.Show(message, caption, Button);
 
                 Cb_Outputs_ManualOverFan_Value.Text = lastvalue;
             }
@@ -303,10 +303,10 @@ namespace Caldelio
                     }
                     else
                     {
-                        string Text1 = "Only number (-327.67 ->327.67)";
-                        string Text2 = "Value out of range";
+                        string message = "Only number (-327.67 ->327.67)";
+                        string caption = "Value out of range";
                         MessageBoxButtons Button = MessageBoxButtons.OK;
-                        DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                        DialogResult id = MessageBox.Show(message, caption, Button);
 
                         TbRHCorr.Text = lastvalue;
                     }
@@ -314,10 +314,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text1 = "Only number (-327.67 ->327.67)";
-                string Text2 = "Value out of range";
+                string message = "Only number (-327.67 ->327.67)";
+                string caption = "Value out of range";
                 MessageBoxButtons Button = MessageBoxButtons.OK;
-                DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                DialogResult id = MessageBox.Show(message, caption, Button);
 
                 TbRHCorr.Text = lastvalue;
             }
@@ -339,20 +339,20 @@ namespace Caldelio
                 }
                 else
                 {
-                    string Text1 = "Only number (-327.67 ->327.67)";
-                    string Text2 = "Value out of range";
+                    string message = "Only number (-327.67 ->327.67)";
+                    string caption = "Value out of range";
                     MessageBoxButtons Button = MessageBoxButtons.OK;
-                    DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                    DialogResult id = MessageBox.Show(message, caption, Button);
 
                     TbRHCorr.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                string Text1 = "Only number (-327.67 ->327.67)";
-                string Text2 = "Value out of range";
+                string message = "Only number (-327.67 ->327.67)";
+                string caption = "Value out of range";
                 MessageBoxButtons Button = MessageBoxButtons.OK;
-                DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                DialogResult id = MessageBox.Show(message, caption, Button);
 
                 TbRHCorr.Text = lastvalue;
             }
@@ -402,10 +402,10 @@ namespace Caldelio
                 }
                 else
                 {
-                    string Text1 = "Only number (" + min.ToString()+ " -> " + max.ToString() + ")";
-                    string Text2 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+                    string message = "Only number (" + min.ToString()+ " -> " + max.ToString() + ")";
+                    string caption = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
                     MessageBoxButtons Button = MessageBoxButtons.OK;
-                    DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                    DialogResult id = MessageBox.Show(message, caption, Button);
 
 
                     // An out-of-range entry is never written. The box just shows the last accepted
@@ -415,10 +415,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text1 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
-                string Text2 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+                string message = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+                string caption = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
                 MessageBoxButtons Button = MessageBoxButtons.OK;
-                DialogResult id = MessageBox.Show(Text1, Text2, Button);
+                DialogResult id = MessageBox.Show(message, caption, Button);
 
 
                 control.Text = lastvalue;

@@ -55,8 +55,8 @@ namespace Caldelio
           {
             string Prompt = "Only number (0 -> 255)";
             string Title = "Edit return time";
-            MessageBoxButtons _Button147750854 = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(Prompt, Title, _Button147750854);
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result = MessageBox.Show(Prompt, Title, buttons);
             // Puts back the text saved on Enter or from the last accepted write, so an invalid
             // entry never stays in the box.
             this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
@@ -67,8 +67,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (0 -> 255)";
         string Title = "Edit return time";
-        MessageBoxButtons _Button147750819 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147750819);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
       }
     }
@@ -92,8 +92,8 @@ namespace Caldelio
         {
           string Prompt = "Only number (0 -> 255)";
           string Title = "Edit return time";
-          MessageBoxButtons _Button147750904 = MessageBoxButtons.OK;
-          DialogResult result = MessageBox.Show(Prompt, Title, _Button147750904);
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result = MessageBox.Show(Prompt, Title, buttons);
           this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
         }
       }
@@ -101,8 +101,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (0 -> 255)";
         string Title = "Edit return time";
-        MessageBoxButtons _Button147750869 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147750869);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
       }
     }
@@ -135,8 +135,8 @@ namespace Caldelio
           {
             string Prompt = "Only number (0 -> 2,55)";
             string Title = Prompt;
-            MessageBoxButtons _Button147751525 = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(Prompt, Title, _Button147751525);
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result = MessageBox.Show(Prompt, Title, buttons);
             this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
           }
         }
@@ -145,8 +145,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (0 -> 2,55)";
         string Title = Prompt;
-        MessageBoxButtons _Button147751490 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147751490);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
       }
     }
@@ -167,8 +167,8 @@ namespace Caldelio
         {
           string Prompt = "Only number (0 -> 2,55)";
           string Title = Prompt;
-          MessageBoxButtons _Button147751629 = MessageBoxButtons.OK;
-          DialogResult result = MessageBox.Show(Prompt, Title, _Button147751629);
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result = MessageBox.Show(Prompt, Title, buttons);
           this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
         }
       }
@@ -176,8 +176,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (0 -> 2,55)";
         string Title = Prompt;
-        MessageBoxButtons _Button147751594 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147751594);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
       }
     }
@@ -210,8 +210,8 @@ namespace Caldelio
           {
             string Prompt = "Only number (-199,99 -> +199,99)";
             string Title = Prompt;
-            MessageBoxButtons _Button147751955 = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(Prompt, Title, _Button147751955);
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result = MessageBox.Show(Prompt, Title, buttons);
             this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
           }
         }
@@ -220,8 +220,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147751920 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147751920);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
       }
     }
@@ -242,8 +242,8 @@ namespace Caldelio
         {
           string Prompt = "Only number (-199,99 -> +199,99)";
           string Title = Prompt;
-          MessageBoxButtons _Button147752050 = MessageBoxButtons.OK;
-          DialogResult result = MessageBox.Show(Prompt, Title, _Button147752050);
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result = MessageBox.Show(Prompt, Title, buttons);
           this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
         }
       }
@@ -251,8 +251,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147752014 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147752014);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
       }
     }
@@ -285,8 +285,8 @@ namespace Caldelio
           {
             string Prompt = "Only number (0 -> 255)";
             string Title = "Number of slave";
-            MessageBoxButtons _Button147752406 = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(Prompt, Title, _Button147752406);
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result = MessageBox.Show(Prompt, Title, buttons);
             this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
           }
         }
@@ -295,8 +295,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (0 -> 255)";
         string Title = "Number of slave";
-        MessageBoxButtons _Button147752371 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147752371);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
       }
     }
@@ -317,8 +317,8 @@ namespace Caldelio
         {
           string Prompt = "Only number (0 -> 255)";
           string Title = "Number of slave";
-          MessageBoxButtons _Button147752505 = MessageBoxButtons.OK;
-          DialogResult result = MessageBox.Show(Prompt, Title, _Button147752505);
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result = MessageBox.Show(Prompt, Title, buttons);
           this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
         }
       }
@@ -326,8 +326,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (0 -> 255)";
         string Title = "Number of slave";
-        MessageBoxButtons _Button147752470 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147752470);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
       }
     }
@@ -359,8 +359,8 @@ namespace Caldelio
             // that were actually checked.
             string Prompt = "Only number (" + this.valueminreltempcorr + " ->" + this.valuemaxreltempcorr + ")";
             string Title = "Value out of range";
-            MessageBoxButtons _Button147752260 = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(Prompt, Title, _Button147752260);
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result = MessageBox.Show(Prompt, Title, buttons);
             this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
           }
         }
@@ -369,8 +369,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (" + this.valueminreltempcorr + " ->" + this.valuemaxreltempcorr + ")";
         string Title = "Value out of range";
-        MessageBoxButtons _Button147752225 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147752225);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
       }
     }
@@ -391,8 +391,8 @@ namespace Caldelio
         {
           string Prompt = "Only number (" + this.valueminreltempcorr + " ->" + this.valuemaxreltempcorr + ")";
           string Title = "Value out of range";
-          MessageBoxButtons _Button147752359 = MessageBoxButtons.OK;
-          DialogResult result = MessageBox.Show(Prompt, Title, _Button147752359);
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result = MessageBox.Show(Prompt, Title, buttons);
           this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
         }
       }
@@ -400,8 +400,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (" + this.valueminreltempcorr + " ->" + this.valuemaxreltempcorr + ")";
         string Title = "Value out of range";
-        MessageBoxButtons _Button147752324 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147752324);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
       }
     }
@@ -431,8 +431,8 @@ namespace Caldelio
           {
             string Prompt = "Only number (-199,99 -> +199,99)";
             string Title = Prompt;
-            MessageBoxButtons _Button147752695 = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(Prompt, Title, _Button147752695);
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result = MessageBox.Show(Prompt, Title, buttons);
             this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
           }
         }
@@ -441,8 +441,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147752660 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147752660);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
       }
     }
@@ -463,8 +463,8 @@ namespace Caldelio
         {
           string Prompt = "Only number (-199,99 -> +199,99)";
           string Title = Prompt;
-          MessageBoxButtons _Button147752794 = MessageBoxButtons.OK;
-          DialogResult result = MessageBox.Show(Prompt, Title, _Button147752794);
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result = MessageBox.Show(Prompt, Title, buttons);
           this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
         }
       }
@@ -472,8 +472,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147752759 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147752759);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
       }
     }
@@ -502,8 +502,8 @@ namespace Caldelio
           {
             string Prompt = "Only number (-199,99 -> +199,99)";
             string Title = Prompt;
-            MessageBoxButtons _Button147753100 = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(Prompt, Title, _Button147753100);
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result = MessageBox.Show(Prompt, Title, buttons);
             this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
           }
         }
@@ -512,8 +512,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147753065 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147753065);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
       }
     }
@@ -534,8 +534,8 @@ namespace Caldelio
         {
           string Prompt = "Only number (-199,99 -> +199,99)";
           string Title = Prompt;
-          MessageBoxButtons _Button147753199 = MessageBoxButtons.OK;
-          DialogResult result = MessageBox.Show(Prompt, Title, _Button147753199);
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result = MessageBox.Show(Prompt, Title, buttons);
           this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
         }
       }
@@ -543,8 +543,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147753164 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147753164);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
       }
     }
@@ -573,8 +573,8 @@ namespace Caldelio
           {
             string Prompt = "Only number (-199,99 -> +199,99)";
             string Title = Prompt;
-            MessageBoxButtons _Button147753504 = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(Prompt, Title, _Button147753504);
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result = MessageBox.Show(Prompt, Title, buttons);
             this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
           }
         }
@@ -583,8 +583,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147753469 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147753469);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
       }
     }
@@ -605,8 +605,8 @@ namespace Caldelio
         {
           string Prompt = "Only number (-199,99 -> +199,99)";
           string Title = Prompt;
-          MessageBoxButtons _Button147753603 = MessageBoxButtons.OK;
-          DialogResult result = MessageBox.Show(Prompt, Title, _Button147753603);
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result = MessageBox.Show(Prompt, Title, buttons);
           this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
         }
       }
@@ -614,8 +614,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147753568 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147753568);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
       }
     }
@@ -644,8 +644,8 @@ namespace Caldelio
           {
             string Prompt = "Only number (-199,99 -> +199,99)";
             string Title = Prompt;
-            MessageBoxButtons _Button147753909 = MessageBoxButtons.OK;
-            DialogResult result = MessageBox.Show(Prompt, Title, _Button147753909);
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result = MessageBox.Show(Prompt, Title, buttons);
             this.Tb_Temperature_SetDayCoolingTemp.Text = this.lastvalue;
           }
         }
@@ -654,8 +654,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147753874 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147753874);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetDayCoolingTemp.Text = this.lastvalue;
       }
     }
@@ -676,8 +676,8 @@ namespace Caldelio
         {
           string Prompt = "Only number (-199,99 -> +199,99)";
           string Title = Prompt;
-          MessageBoxButtons _Button147753998 = MessageBoxButtons.OK;
-          DialogResult result = MessageBox.Show(Prompt, Title, _Button147753998);
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result = MessageBox.Show(Prompt, Title, buttons);
           this.Tb_Temperature_SetDayCoolingTemp.Text = this.lastvalue;
         }
       }
@@ -685,8 +685,8 @@ namespace Caldelio
       {
         string Prompt = "Only number (-199,99 -> +199,99)";
         string Title = Prompt;
-        MessageBoxButtons _Button147753963 = MessageBoxButtons.OK;
-        DialogResult result = MessageBox.Show(Prompt, Title, _Button147753963);
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons);
         this.Tb_Temperature_SetDayCoolingTemp.Text = this.lastvalue;
       }
     }

@@ -52,10 +52,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 100)";
-                string str4 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 box.Text = this.lastvalue;
             }
         }
@@ -86,10 +86,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 100)";
-                string str4 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 box.Text = this.lastvalue;
             }
         }
@@ -119,10 +119,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 100)";
-                string str4 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 box.Text = this.lastvalue;
             }
         }
@@ -168,12 +168,12 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 100)";
+                string message = "Only number (0 -> 100)";
                 // Any parse or conversion failure, including empty text or an unparsable number,
                 // shows this message and restores lastvalue.
-                string str4 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Cb_Outputs_ManualOverFan_Value.Text = this.lastvalue;
             }
         }
@@ -202,10 +202,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 100)";
-                string str4 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 box.Text = this.lastvalue;
             }
         }
@@ -360,10 +360,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
-                string str4 = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string message = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+                string caption = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 control.Text = this.lastvalue;
             }
         }
@@ -404,10 +404,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (-327.67 ->327.67)";
-                string str4 = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string message = "Only number (-327.67 ->327.67)";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.TbRHCorr.Text = this.lastvalue;
             }
         }
@@ -437,10 +437,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (-327.67 ->327.67)";
-                string str4 = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string message = "Only number (-327.67 ->327.67)";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.TbRHCorr.Text = this.lastvalue;
             }
         }
@@ -482,10 +482,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (-200.00 -> 199.99)";
-                string str4 = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string message = "Only number (-200.00 -> 199.99)";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_SetExternalTemp.Text = this.lastvalue;
             }
         }
@@ -515,10 +515,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (-200.00 -> 199.99)";
-                string str4 = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string message = "Only number (-200.00 -> 199.99)";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_SetExternalTemp.Text = this.lastvalue;
             }
         }

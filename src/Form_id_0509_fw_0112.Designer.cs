@@ -567,10 +567,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 25.5)";
-                string text2 = "Show time";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 25.5)";
+                string caption = "Show time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
             }
         }
@@ -602,10 +602,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 25.5)";
-                string text2 = "Show time";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 25.5)";
+                string caption = "Show time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
             }
         }
@@ -646,10 +646,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 25,5)";
-                string text2 = "Long push time";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
             }
         }
@@ -681,10 +681,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 25,5)";
-                string text2 = "Long push time";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
             }
         }
@@ -725,10 +725,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 25,5)";
-                string text2 = "Super long push time";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
             }
         }
@@ -760,10 +760,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 25,5)";
-                string text2 = "Super long push time";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
             }
         }
@@ -804,10 +804,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 6553,5)";
-                string text2 = "P band";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 6553,5)";
+                string caption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
             }
         }
@@ -839,10 +839,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 6553,5)";
-                string text2 = "P band";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 6553,5)";
+                string caption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
             }
         }
@@ -883,10 +883,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 65535)";
-                string text2 = "I const";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
             }
         }
@@ -918,10 +918,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 65535)";
-                string text2 = "I const";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
             }
         }
@@ -962,10 +962,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text1 = "Only number (0 -> 255)";
-                string text2 = "Time sched. step";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
             }
         }

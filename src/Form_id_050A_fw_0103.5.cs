@@ -39,18 +39,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (0 -> 255)";
-					string text2 = "Time sched. step";
+					string caption = "Time sched. step";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
 				string text = "Only number (0 -> 255)";
-				string text2 = "Time sched. step";
+				string caption = "Time sched. step";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 			}
 		}
@@ -88,9 +88,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 255)";
-						string text2 = "Edit return time";
+						string caption = "Edit return time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 					}
 				}
@@ -98,9 +98,9 @@ namespace Caldelio
 			catch (Exception ex)
 			{
 				string text = "Only number (0 -> 255)";
-				string text2 = "Edit return time";
+				string caption = "Edit return time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		}
@@ -124,18 +124,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (0 -> 255)";
-					string text2 = "Edit return time";
+					string caption = "Edit return time";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
 				string text = "Only number (0 -> 255)";
-				string text2 = "Edit return time";
+				string caption = "Edit return time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		}
@@ -172,9 +172,9 @@ namespace Caldelio
 						// The range in this text is written with a comma, matching the form in
 						// which staff are expected to type it.
 						string text = "Only number (0 -> 2,55)";
-						string text2 = "Only number (0 -> 2,55)";
+						string caption = "Only number (0 -> 2,55)";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 					}
 				}
@@ -182,9 +182,9 @@ namespace Caldelio
 			catch (Exception ex)
 			{
 				string text = "Only number (0 -> 2,55)";
-				string text2 = "Only number (0 -> 2,55)";
+				string caption = "Only number (0 -> 2,55)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		}
@@ -208,18 +208,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (0 -> 2,55)";
-					string text2 = "Only number (0 -> 2,55)";
+					string caption = "Only number (0 -> 2,55)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
 				string text = "Only number (0 -> 2,55)";
-				string text2 = "Only number (0 -> 2,55)";
+				string caption = "Only number (0 -> 2,55)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		}
@@ -254,9 +254,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (-199,99 -> +199,99)";
-						string text2 = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 					}
 				}
@@ -264,9 +264,9 @@ namespace Caldelio
 			catch (Exception ex)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 			}
 		}
@@ -286,18 +286,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (-199,99 -> +199,99)";
-					string text2 = "Only number (-199,99 -> +199,99)";
+					string caption = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 			}
 		}
@@ -329,9 +329,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 255)";
-						string text2 = "Number of slave";
+						string caption = "Number of slave";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 					}
 				}
@@ -339,9 +339,9 @@ namespace Caldelio
 			catch (Exception ex)
 			{
 				string text = "Only number (0 -> 255)";
-				string text2 = "Number of slave";
+				string caption = "Number of slave";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		}
@@ -361,18 +361,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (0 -> 255)";
-					string text2 = "Number of slave";
+					string caption = "Number of slave";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
 				string text = "Only number (0 -> 255)";
-				string text2 = "Number of slave";
+				string caption = "Number of slave";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		}
@@ -406,9 +406,9 @@ namespace Caldelio
 						// The warning is built from the same two limit fields, so the text shows
 						// the limits that were actually checked.
 						string text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-						string text2 = "Value out of range";
+						string caption = "Value out of range";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						Tb_Temperature_SetTempCorrection.Text = lastvalue;
 					}
 				}
@@ -416,9 +416,9 @@ namespace Caldelio
 			catch (Exception ex)
 			{
 				string text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				string text2 = "Value out of range";
+				string caption = "Value out of range";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		}
@@ -438,18 +438,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-					string text2 = "Value out of range";
+					string caption = "Value out of range";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetTempCorrection.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
 				string text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				string text2 = "Value out of range";
+				string caption = "Value out of range";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		}
@@ -478,9 +478,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (-199,99 -> +199,99)";
-						string text2 = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 					}
 				}
@@ -488,9 +488,9 @@ namespace Caldelio
 			catch (Exception ex)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -510,18 +510,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (-199,99 -> +199,99)";
-					string text2 = "Only number (-199,99 -> +199,99)";
+					string caption = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -550,9 +550,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (-199,99 -> +199,99)";
-						string text2 = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 					}
 				}
@@ -560,9 +560,9 @@ namespace Caldelio
 			catch (Exception ex)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -582,18 +582,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (-199,99 -> +199,99)";
-					string text2 = "Only number (-199,99 -> +199,99)";
+					string caption = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -622,9 +622,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (-199,99 -> +199,99)";
-						string text2 = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 					}
 				}
@@ -632,9 +632,9 @@ namespace Caldelio
 			catch (Exception ex)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -654,18 +654,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (-199,99 -> +199,99)";
-					string text2 = "Only number (-199,99 -> +199,99)";
+					string caption = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}

@@ -1249,10 +1249,10 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageboxVarable0 = "Only number (0 -> 25.5)";
-						string messageboxVarable1 = "Show time";
-						MessageBoxButtons messageboxVarable2 = MessageBoxButtons.OK;
-						System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( messageboxVarable0,messageboxVarable1,messageboxVarable2);
+						string message = "Only number (0 -> 25.5)";
+						string caption = "Show time";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
 						// An out-of-range value is not written; the box goes back to the last
 						// accepted text.
 						Tb_ControllerSettings_ShowTime.Text=lastvalue;
@@ -1261,10 +1261,10 @@ namespace Caldelio
 			}
 			catch(Exception)
 			{
-				string messageboxVarable0 = "Only number (0 -> 25.5)";
-				string messageboxVarable1 = "Show time";
-				MessageBoxButtons messageboxVarable2 = MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( messageboxVarable0,messageboxVarable1,messageboxVarable2);
+				string message = "Only number (0 -> 25.5)";
+				string caption = "Show time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
 				Tb_ControllerSettings_ShowTime.Text=lastvalue;
 			}
 		}
@@ -1288,19 +1288,19 @@ namespace Caldelio
 						}
 					}else
 					{
-						string messageboxVarable0 = "Only number (0 -> 25.5)";
-						string messageboxVarable1 = "Show time";
-						MessageBoxButtons messageboxVarable2 = MessageBoxButtons.OK;
-						System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( messageboxVarable0,messageboxVarable1,messageboxVarable2);
+						string message = "Only number (0 -> 25.5)";
+						string caption = "Show time";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
 						Tb_ControllerSettings_ShowTime.Text=lastvalue;
 					}
 				}
 			catch(Exception)
 				{
-				string messageboxVarable0 = "Only number (0 -> 25.5)";
-				string messageboxVarable1 = "Show time";
-				MessageBoxButtons messageboxVarable2 = MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( messageboxVarable0,messageboxVarable1,messageboxVarable2);
+				string message = "Only number (0 -> 25.5)";
+				string caption = "Show time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
 				Tb_ControllerSettings_ShowTime.Text=lastvalue;
 				}
 			}
@@ -1333,20 +1333,20 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageboxVarable0 = "Only number (0 -> 25,5)";
-						string messageboxVarable1 = "Long push time";
-						MessageBoxButtons messageboxVarable2 = MessageBoxButtons.OK;
-						System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( messageboxVarable0,messageboxVarable1,messageboxVarable2);
+						string message = "Only number (0 -> 25,5)";
+						string caption = "Long push time";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
 						Tb_ControllerSettings_LongPushTime.Text=lastvalue;
 					}
 				}
 			}
 			catch(Exception)
 			{
-				 string messageboxVarable0 = "Only number (0 -> 25,5)";
-				 string messageboxVarable1 = "Long push time";
-				 MessageBoxButtons messageboxVarable2 = MessageBoxButtons.OK;
-				 System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( messageboxVarable0,messageboxVarable1,messageboxVarable2);
+				 string message = "Only number (0 -> 25,5)";
+				 string caption = "Long push time";
+				 MessageBoxButtons buttons = MessageBoxButtons.OK;
+				 System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
 			 Tb_ControllerSettings_LongPushTime.Text=lastvalue;
 			}
 		}
@@ -1368,19 +1368,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageboxVarable0 = "Only number (0 -> 25,5)";
-					string messageboxVarable1 = "Long push time";
-					MessageBoxButtons messageboxVarable2 = MessageBoxButtons.OK;
-					System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( messageboxVarable0,messageboxVarable1,messageboxVarable2);
+					string message = "Only number (0 -> 25,5)";
+					string caption = "Long push time";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
 					Tb_ControllerSettings_LongPushTime.Text=lastvalue;
 				}
 			}
 			catch(Exception)
 			{
-				string messageboxVarable0 = "Only number (0 -> 25,5)";
-				string messageboxVarable1 = "Long push time";
-				MessageBoxButtons messageboxVarable2 = MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( messageboxVarable0,messageboxVarable1,messageboxVarable2);
+				string message = "Only number (0 -> 25,5)";
+				string caption = "Long push time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
 				Tb_ControllerSettings_LongPushTime.Text=lastvalue;
 			}
 		}
