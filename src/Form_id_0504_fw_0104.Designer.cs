@@ -36,8 +36,8 @@ namespace Caldelio
             {
                 string message = "Only number (0 -> 255)";
                 string caption = "Time sched. step";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -80,8 +80,8 @@ namespace Caldelio
             {
                 string message = "Only number (0 -> 255)";
                 string caption = "Edit return time";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -111,8 +111,8 @@ namespace Caldelio
             {
                 string message = "Only number (0 -> 255)";
                 string caption = "Edit return time";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -155,8 +155,8 @@ namespace Caldelio
             {
                 string message = "Only number (0 -> 2,55)";
                 string caption = "Only number (0 -> 2,55)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -186,8 +186,8 @@ namespace Caldelio
             {
                 string message = "Only number (0 -> 2,55)";
                 string caption = "Only number (0 -> 2,55)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -231,8 +231,8 @@ namespace Caldelio
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -262,8 +262,8 @@ namespace Caldelio
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -301,8 +301,8 @@ namespace Caldelio
             {
                 string message = "Only number (0 -> 255)";
                 string caption = "Number of slave";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -332,8 +332,8 @@ namespace Caldelio
             {
                 string message = "Only number (0 -> 255)";
                 string caption = "Number of slave";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -376,8 +376,8 @@ namespace Caldelio
             {
                 string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
                 string caption = "Value out of range";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -407,8 +407,8 @@ namespace Caldelio
             {
                 string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
                 string caption = "Value out of range";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -446,8 +446,8 @@ namespace Caldelio
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -477,8 +477,8 @@ namespace Caldelio
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -516,8 +516,8 @@ namespace Caldelio
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
         }
@@ -547,8 +547,8 @@ namespace Caldelio
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
         }
@@ -586,8 +586,8 @@ namespace Caldelio
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -617,8 +617,8 @@ namespace Caldelio
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons2);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }

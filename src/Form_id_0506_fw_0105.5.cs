@@ -49,8 +49,8 @@ namespace Caldelio
 						// takes a comma or a point.
 						String Message = "Only number (-199,99 -> +199,99)";
 						String Error = "Only number (-199,99 -> +199,99)";
-						System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+						System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
 						// Puts back the last accepted text, so the box never keeps a value that
 						// was not written.
 						this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
@@ -63,8 +63,8 @@ namespace Caldelio
 			{
 				String Message = "Only number (-199,99 -> +199,99)";
 				String Error = "Only number (-199,99 -> +199,99)";
-				System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+				System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
 				this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
 			}
 		}
@@ -89,8 +89,8 @@ namespace Caldelio
 				{			
 					String Message = "Only number (-199,99 -> +199,99)";
 					String Error = "Only number (-199,99 -> +199,99)";
-					System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-					System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+					System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+					System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
 					this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
 				}
 			}
@@ -98,8 +98,8 @@ namespace Caldelio
 			{
 				String Message = "Only number (-199,99 -> +199,99)";
 				String Error = "Only number (-199,99 -> +199,99)";
-				System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+				System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
 				this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
 			}
 		}
@@ -136,8 +136,8 @@ namespace Caldelio
                     {
                         String Message = "Only number (-199,99 -> +199,99)";
                         String Error = "Only number (-199,99 -> +199,99)";
-                        System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                        System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                         this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
                     }
                 }
@@ -148,8 +148,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -170,8 +170,8 @@ namespace Caldelio
                 {
                     String Message = "Only number (-199,99 -> +199,99)";
                     String Error = "Only number (-199,99 -> +199,99)";
-                    System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                    System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                     this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
                 }
             }
@@ -179,8 +179,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -212,8 +212,8 @@ namespace Caldelio
                     {
                         String Message = "Only number (-199,99 -> +199,99)";
                         String Error = "Only number (-199,99 -> +199,99)";
-                        System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                        System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                         this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
                     }
                 }
@@ -224,8 +224,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -246,8 +246,8 @@ namespace Caldelio
                 {
                     String Message = "Only number (-199,99 -> +199,99)";
                     String Error = "Only number (-199,99 -> +199,99)";
-                    System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                    System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                     this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
                 }
             }
@@ -255,8 +255,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -288,8 +288,8 @@ namespace Caldelio
                     {
                         String Message = "Only number (-199,99 -> +199,99)";
                         String Error = "Only number (-199,99 -> +199,99)";
-                        System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                        System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                         this.Tb_Temperature_SetDayCoolingTemp.Text = this.lastvalue;
                     }
                 }
@@ -300,8 +300,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetDayCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -322,8 +322,8 @@ namespace Caldelio
                 {
                     String Message = "Only number (-199,99 -> +199,99)";
                     String Error = "Only number (-199,99 -> +199,99)";
-                    System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                    System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                     this.Tb_Temperature_SetDayCoolingTemp.Text = this.lastvalue;
                 }
             }
@@ -331,8 +331,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetDayCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -361,8 +361,8 @@ namespace Caldelio
                     {
                         String Message = "Only number (-199,99 -> +199,99)";
                         String Error = "Only number (-199,99 -> +199,99)";
-                        System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                        System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                         this.Tb_Temperature_SetNightCoolingTemp.Text = this.lastvalue;
                     }
                 }
@@ -373,8 +373,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetNightCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -395,8 +395,8 @@ namespace Caldelio
                 {
                     String Message = "Only number (-199,99 -> +199,99)";
                     String Error = "Only number (-199,99 -> +199,99)";
-                    System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                    System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                     this.Tb_Temperature_SetNightCoolingTemp.Text = this.lastvalue;
                 }
             }
@@ -404,8 +404,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetNightCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -434,8 +434,8 @@ namespace Caldelio
                     {
                         String Message = "Only number (-199,99 -> +199,99)";
                         String Error = "Only number (-199,99 -> +199,99)";
-                        System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                        System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                         this.Tb_Temperature_SetDepressionCoolingTemp.Text = this.lastvalue;
                     }
                 }
@@ -446,8 +446,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetDepressionCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -468,8 +468,8 @@ namespace Caldelio
                 {
                     String Message = "Only number (-199,99 -> +199,99)";
                     String Error = "Only number (-199,99 -> +199,99)";
-                    System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                    System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                     this.Tb_Temperature_SetDepressionCoolingTemp.Text = this.lastvalue;
                 }
             }
@@ -477,8 +477,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> +199,99)";
                 String Error = "Only number (-199,99 -> +199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_SetDepressionCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -518,8 +518,8 @@ namespace Caldelio
                     {
                         String Message = "Only number (-199,99 -> 0)";
                         String Error = "Only number (-199,99 -> 0)";
-                        System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                        System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                         this.Tb_Temperature_MinRelativeTempCorrection.Text = this.valueminreltempcorr;
                     }
                 }
@@ -530,8 +530,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> 0)";
                 String Error = "Only number (-199,99 -> 0)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_MinRelativeTempCorrection.Text = this.valueminreltempcorr;
             }
         }
@@ -552,8 +552,8 @@ namespace Caldelio
                 {
                     String Message = "Only number (-199,99 -> 0)";
                     String Error = "Only number (-199,99 -> 0)";
-                    System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                    System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                     this.Tb_Temperature_MinRelativeTempCorrection.Text = this.valueminreltempcorr;
                 }
             }
@@ -561,8 +561,8 @@ namespace Caldelio
             {
                 String Message = "Only number (-199,99 -> 0)";
                 String Error = "Only number (-199,99 -> 0)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_MinRelativeTempCorrection.Text = this.valueminreltempcorr;
             }
         }
@@ -597,8 +597,8 @@ namespace Caldelio
                     {
                         String Message = "Only number (0 -> 199,99)";
                         String Error = "Only number (0 -> 199,99)";
-                        System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                        System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                         this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;
                     }
                 }
@@ -609,8 +609,8 @@ namespace Caldelio
             {
                 String Message = "Only number (0 -> 199,99)";
                 String Error = "Only number (0 -> 199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;
             }
         }
@@ -631,8 +631,8 @@ namespace Caldelio
                 {
                     String Message = "Only number (0 -> 199,99)";
                     String Error = "Only number (0 -> 199,99)";
-                    System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                    System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                     this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;
                 }
             }
@@ -640,8 +640,8 @@ namespace Caldelio
             {
                 String Message = "Only number (0 -> 199,99)";
                 String Error = "Only number (0 -> 199,99)";
-                System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
                 this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;
             }
         }
@@ -675,8 +675,8 @@ namespace Caldelio
 					{
 						String Message = "Only number (-199,99 -> +199,99)";
 						String Error = "Only number (-199,99 -> +199,99)";
-						System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+						System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
 						this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
 					}
 				}
@@ -687,8 +687,8 @@ namespace Caldelio
 			{
 				String Message = "Only number (-199,99 -> +199,99)";
 				String Error = "Only number (-199,99 -> +199,99)";
-				System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+				System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
 				this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
 			}
 		}
@@ -709,8 +709,8 @@ namespace Caldelio
 				{
 					String Message = "Only number (-199,99 -> +199,99)";
 					String Error = "Only number (-199,99 -> +199,99)";
-					System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-					System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+					System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+					System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
 					this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
 				}
 			}
@@ -718,8 +718,8 @@ namespace Caldelio
 			{
 				String Message = "Only number (-199,99 -> +199,99)";
 				String Error = "Only number (-199,99 -> +199,99)";
-				System.Windows.Forms.MessageBoxButtons x6 = System.Windows.Forms.MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, x6);
+				System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Message, Error, buttons);
 				this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
 			}
 		}

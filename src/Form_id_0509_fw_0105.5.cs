@@ -80,8 +80,8 @@ namespace Caldelio {
                         // to the technician rather than the literals in the check.
                         string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                         string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons message1 = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                         // Restores the value remembered on Enter or on the last successful write.
                         Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
                     }
@@ -140,8 +140,8 @@ namespace Caldelio {
                     } else {
                         string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                         string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons message1 = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                         Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
                     }
                 }
@@ -196,8 +196,8 @@ namespace Caldelio {
                     } else {
                         string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                         string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons message1 = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                         Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
                     }
                 }
@@ -252,8 +252,8 @@ namespace Caldelio {
                     } else {
                         string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                         string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons message1 = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                         Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
                     }
                 }
@@ -307,8 +307,8 @@ namespace Caldelio {
                     } else {
                         string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                         string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons message1 = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                         Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
                     }
                 }
@@ -362,8 +362,8 @@ namespace Caldelio {
                     } else {
                         string hodnotasetraz = "Only number (-199,99 -> +199,99)";
                         string MessageBoxcaption = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons message1 = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                         Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
                     }
                 }
@@ -427,8 +427,8 @@ namespace Caldelio {
                     } else {
                         string hodnotasetraz = "Only number (-199,99 -> 0)";
                         string MessageBoxcaption = "Only number (-199,99 -> 0)";
-                        MessageBoxButtons message1 = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                         Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                     }
                 }
@@ -490,8 +490,8 @@ namespace Caldelio {
                     } else {
                         string hodnotasetraz = "Only number (0 -> 199,99)";
                         string MessageBoxcaption = "Only number (0 -> 199,99)";
-                        MessageBoxButtons message1 = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                         Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                     }
                 }
@@ -517,15 +517,15 @@ namespace Caldelio {
                 } else {
                     string hodnotasetraz = "Only number (0 -> 199,99)";
                     string MessageBoxcaption = "Only number (0 -> 199,99)";
-                    MessageBoxButtons message1 = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                     Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                 }
             } catch (Exception) {
                 string hodnotasetraz = "Only number (0 -> 199,99)";
                 string MessageBoxcaption = "Only number (0 -> 199,99)";
-                MessageBoxButtons message1 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, message1);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(hodnotasetraz, MessageBoxcaption, buttons);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }

@@ -1244,20 +1244,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String mea1 = "Only number (0 -> 25.5)";
-                        String title1 = "Show time";
+                        String message = "Only number (0 -> 25.5)";
+                        String caption = "Show time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(mea1, title1, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_ControllerSettings_ShowTime.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                    String mea1 = "Only number (0 -> 25.5)";
-                    String title1 = "Show time";
+                    String message = "Only number (0 -> 25.5)";
+                    String caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(mea1, title1, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_ControllerSettings_ShowTime.Text = lastvalue;
             }
         }
@@ -1280,19 +1280,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String mea1 = "Only number (0 -> 25.5)";
-                    String title1 = "Show time";
+                    String message = "Only number (0 -> 25.5)";
+                    String caption = "Show time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(mea1, title1, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_ControllerSettings_ShowTime.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                String mea1 = "Only number (0 -> 25.5)";
-                String title1 = "Show time";
+                String message = "Only number (0 -> 25.5)";
+                String caption = "Show time";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(mea1, title1, buttons);
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_ShowTime.Text = lastvalue;
             }
 

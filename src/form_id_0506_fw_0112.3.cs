@@ -1252,7 +1252,7 @@ namespace Caldelio
 						string message = "Only number (0 -> 25.5)";
 						string caption = "Show time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
+						System.Windows.Forms.DialogResult result = MessageBox.Show( message,caption,buttons);
 						// An out-of-range value is not written; the box goes back to the last
 						// accepted text.
 						Tb_ControllerSettings_ShowTime.Text=lastvalue;
@@ -1264,7 +1264,7 @@ namespace Caldelio
 				string message = "Only number (0 -> 25.5)";
 				string caption = "Show time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
+				System.Windows.Forms.DialogResult result = MessageBox.Show( message,caption,buttons);
 				Tb_ControllerSettings_ShowTime.Text=lastvalue;
 			}
 		}
@@ -1291,7 +1291,7 @@ namespace Caldelio
 						string message = "Only number (0 -> 25.5)";
 						string caption = "Show time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
+						System.Windows.Forms.DialogResult result = MessageBox.Show( message,caption,buttons);
 						Tb_ControllerSettings_ShowTime.Text=lastvalue;
 					}
 				}
@@ -1300,7 +1300,7 @@ namespace Caldelio
 				string message = "Only number (0 -> 25.5)";
 				string caption = "Show time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
+				System.Windows.Forms.DialogResult result = MessageBox.Show( message,caption,buttons);
 				Tb_ControllerSettings_ShowTime.Text=lastvalue;
 				}
 			}
@@ -1336,7 +1336,7 @@ namespace Caldelio
 						string message = "Only number (0 -> 25,5)";
 						string caption = "Long push time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
+						System.Windows.Forms.DialogResult result = MessageBox.Show( message,caption,buttons);
 						Tb_ControllerSettings_LongPushTime.Text=lastvalue;
 					}
 				}
@@ -1346,7 +1346,7 @@ namespace Caldelio
 				 string message = "Only number (0 -> 25,5)";
 				 string caption = "Long push time";
 				 MessageBoxButtons buttons = MessageBoxButtons.OK;
-				 System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
+				 System.Windows.Forms.DialogResult result = MessageBox.Show( message,caption,buttons);
 			 Tb_ControllerSettings_LongPushTime.Text=lastvalue;
 			}
 		}
@@ -1371,7 +1371,7 @@ namespace Caldelio
 					string message = "Only number (0 -> 25,5)";
 					string caption = "Long push time";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
+					System.Windows.Forms.DialogResult result = MessageBox.Show( message,caption,buttons);
 					Tb_ControllerSettings_LongPushTime.Text=lastvalue;
 				}
 			}
@@ -1380,7 +1380,7 @@ namespace Caldelio
 				string message = "Only number (0 -> 25,5)";
 				string caption = "Long push time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				System.Windows.Forms.DialogResult messageboxVarable3 = MessageBox.Show( message,caption,buttons);
+				System.Windows.Forms.DialogResult result = MessageBox.Show( message,caption,buttons);
 				Tb_ControllerSettings_LongPushTime.Text=lastvalue;
 			}
 		}
