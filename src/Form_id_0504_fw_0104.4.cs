@@ -820,8 +820,8 @@ namespace Caldelio
                         // The show time is stored in tenths in the low byte of register 0x29. For
                         // example, 3.2 becomes 32. The range check keeps the value at or below
                         // 255, so the ushort cast does not truncate it.
-                        ushort num2 = (ushort) Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0));
-                        this.SetMaskValue(0xff, (long) num2, 0x29);
+                        ushort registerValue = (ushort) Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0));
+                        this.SetMaskValue(0xff, (long) registerValue, 0x29);
                         this.lastvalue = this.Tb_ControllerSettings_ShowTime.Text;
                         Monitor.Exit(this);
                     }
@@ -853,8 +853,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) <= 25.5 & Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    ushort num2 = (ushort) Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0));
-                    this.SetMaskValue(0xff, (long) num2, 0x29);
+                    ushort registerValue = (ushort) Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0));
+                    this.SetMaskValue(0xff, (long) registerValue, 0x29);
                     this.lastvalue = this.Tb_ControllerSettings_ShowTime.Text;
                     Monitor.Exit(this);
                 }
@@ -974,8 +974,8 @@ namespace Caldelio
                         // The time schedule step is a whole number written to the high byte of
                         // register 0x26. For example, 15 becomes 0x0F00. The largest value, 255 <<
                         // 8 = 0xFF00, still fits the ushort.
-                        ushort num2 = (ushort) (Convert.ToInt64((double) Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
-                        this.SetMaskValue(0xff00, (long) num2, 0x26);
+                        ushort registerValue = (ushort) (Convert.ToInt64((double) Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
+                        this.SetMaskValue(0xff00, (long) registerValue, 0x26);
                         this.lastvalue = this.Tb_ControllerSettings_TimeSchedStep.Text;
                         Monitor.Exit(this);
                     }

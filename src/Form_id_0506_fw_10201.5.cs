@@ -627,7 +627,7 @@ namespace Caldelio
              }
              if (!resetDone)
              {
-                 DialogResult dialogResult1 = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
+                 DialogResult result = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
              }
              ReadingTimer.Enabled = true;
          }

@@ -1171,7 +1171,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult ans1 = MessageBox.Show("Only number (0 -> 25.5)", "Show time",
+                        DialogResult result = MessageBox.Show("Only number (0 -> 25.5)", "Show time",
                  MessageBoxButtons.OK);
                         Tb_ControllerSettings_ShowTime.Text = lastvalue;
                     }
@@ -1179,7 +1179,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult ans1 = MessageBox.Show("Only number (0 -> 25.5)", "Show time",
+                DialogResult result = MessageBox.Show("Only number (0 -> 25.5)", "Show time",
                  MessageBoxButtons.OK);
                 Tb_ControllerSettings_ShowTime.Text = lastvalue;
             }
@@ -1203,14 +1203,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult ans1 = MessageBox.Show("Only number (0 -> 25.5)", "Show time",
+                    DialogResult result = MessageBox.Show("Only number (0 -> 25.5)", "Show time",
                  MessageBoxButtons.OK);
                     Tb_ControllerSettings_ShowTime.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult ans1 = MessageBox.Show("Only number (0 -> 25.5)", "Show time",
+                DialogResult result = MessageBox.Show("Only number (0 -> 25.5)", "Show time",
                  MessageBoxButtons.OK);
                 Tb_ControllerSettings_ShowTime.Text = lastvalue;
             }

@@ -135,21 +135,21 @@ namespace Caldelio
       // The cast to short keeps the low 16 bits as a signed value, so a raw 65486 becomes -50
       // instead of a large positive number. Dividing by 100 then gives two decimals: 2150 gives
       // 21.50 and -50 gives -0.50.
-      long num1 = (long) (short) this.m100Variables[3].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
-      Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(num1) / 100.0;
+      long dayHeating = (long) (short) this.m100Variables[3].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
+      Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100.0;
       // The same conversion applies to the other five setpoints. Indices 4 and 5 feed the heating
       // pre-comfort and economy values, and indices 6 to 8 feed the cooling comfort, pre-comfort
       // and economy values.
-      long num2 = (long) (short) this.m100Variables[4].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
-      Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(num2) / 100.0;
-      long num3 = (long) (short) this.m100Variables[5].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
-      Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(num3) / 100.0;
-      long num4 = (long) (short) this.m100Variables[6].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
-      Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(num4) / 100.0;
-      long num5 = (long) (short) this.m100Variables[7].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
-      Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(num5) / 100.0;
-      long num6 = (long) (short) this.m100Variables[8].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
-      Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(num6) / 100.0;
+      long nightHeating = (long) (short) this.m100Variables[4].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
+      Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100.0;
+      long depressionHeating = (long) (short) this.m100Variables[5].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
+      Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100.0;
+      long dayCooling = (long) (short) this.m100Variables[6].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
+      Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100.0;
+      long nightCooling = (long) (short) this.m100Variables[7].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
+      Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100.0;
+      long depressionCooling = (long) (short) this.m100Variables[8].GetInt64(ValueSelection.curCtrlValue, out pValues, ValueTransformation.None);
+      Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100.0;
       // The editor receives this module's address and the same driver instance, so it uses this
       // form's connection.
       Grafy.FormTimeprogram.adresamodulubuffer = this.realadresamoduluFC010;

@@ -427,10 +427,10 @@ namespace Caldelio
                 // current device status rather than a value cached from an earlier pass.
                 this.CreateAndRegisterVariables100(2, 1);
                 this.mDriver.UpdateItem(this.mStatusItem);
-                long num2 = ((CommunicationVariable) this.m100Variables[0]).GetInt64(ValueSelection.ProcessValue, out this.attributes, ValueTransformation.User);
+                long status = ((CommunicationVariable) this.m100Variables[0]).GetInt64(ValueSelection.ProcessValue, out this.attributes, ValueTransformation.User);
                 // Success is decided only by bit 0x2000 of the first status word. Any other bits
                 // are ignored.
-                if ((num2 & 0x2000L) > 0L)
+                if ((status & 0x2000L) > 0L)
                 {
                     // This write is issued only after the status bit confirms the reset. A failed
                     // reset never reaches it.

@@ -38,7 +38,7 @@ namespace Caldelio
                     {
                         // A rejected value is not sent, and the text goes back to the last
                         // accepted one.
-                        DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                     }
                 }
@@ -46,7 +46,7 @@ namespace Caldelio
             catch (Exception f)
             {
                 // Text that cannot be parsed lands here and is handled like an out-of-range value.
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }
@@ -69,14 +69,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                     Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                 }
             }
             catch (Exception f)
             {
 
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }
@@ -108,14 +108,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception f)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
         }
@@ -137,14 +137,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                     Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                 }
             }
             catch (Exception f)
             {
 
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
         }
@@ -179,14 +179,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (0 -> 10)", "Only number (0 -> 10)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 10)", "Only number (0 -> 10)", MessageBoxButtons.OK);
                         TbFanMinimum.Text = lastvalue;
                     }
                 }
             }
             catch (Exception f)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 10)", "Only number (0 -> 10)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 10)", "Only number (0 -> 10)", MessageBoxButtons.OK);
                 TbFanMinimum.Text = lastvalue;
             }
         }
@@ -206,14 +206,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (0 -> 10)", "Only number (0 -> 10)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 10)", "Only number (0 -> 10)", MessageBoxButtons.OK);
                     TbFanMinimum.Text = lastvalue;
                 }
             }
             catch (Exception f)
             {
 
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 10)", "Only number (0 -> 10)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 10)", "Only number (0 -> 10)", MessageBoxButtons.OK);
                 TbFanMinimum.Text = lastvalue;
             }
         }
@@ -236,14 +236,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                     Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
                 }
             }
             catch (Exception f)
             {
 
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
             }
         }
@@ -324,14 +324,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception f)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
             }
         }
@@ -361,14 +361,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception f)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
             }
         }

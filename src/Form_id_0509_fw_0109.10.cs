@@ -67,9 +67,9 @@ namespace Caldelio
                     // Convert.ToInt64 rounds to the nearest whole number, with halves going to the
                     // even one, before the shift. For example, 37 becomes 37 << 8 = 0x2500 = 9472,
                     // and 99.6 becomes 100, giving 0x6400.
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(this.Cb_Outputs_ManualDigitalCool_Value.Text)) << 8);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(this.Cb_Outputs_ManualDigitalCool_Value.Text)) << 8);
                     // Mask 0xFF00 limits the write to bits 8 to 15 of register 29.
-                    SetMaskValue(0xFF00, value1, 29);
+                    SetMaskValue(0xFF00, newValue, 29);
                     // The accepted text becomes the restore point for the next invalid entry.
                     lastvalue = this.Cb_Outputs_ManualDigitalCool_Value.Text;
                     System.Threading.Monitor.Exit(this);
@@ -122,10 +122,10 @@ namespace Caldelio
                         // The period goes to the high byte of register 42. For example, 30 becomes
                         // 30 << 8 = 0x1E00 = 7680. The upper limit of 255 keeps the shifted value
                         // inside the ushort.
-                        ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_ControllerSettings_ChangeOverPeriod.Text)) << 8);
+                        ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_ControllerSettings_ChangeOverPeriod.Text)) << 8);
                         // Only bits 8 to 15 of register 42 change. The low byte keeps its device
                         // value.
-                        SetMaskValue(0xFF00, value1, 42);
+                        SetMaskValue(0xFF00, newValue, 42);
                         lastvalue = this.Tb_ControllerSettings_ChangeOverPeriod.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -164,9 +164,9 @@ namespace Caldelio
                 if (System.Convert.ToDouble(this.Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255 & System.Convert.ToDouble(this.Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1)
                 {
                     System.Threading.Monitor.Enter(this);
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_ControllerSettings_ChangeOverPeriod.Text)) << 8);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_ControllerSettings_ChangeOverPeriod.Text)) << 8);
                     // The write uses the same high-byte mask on register 42 as the KeyDown path.
-                    SetMaskValue(0xFF00, value1, 42);
+                    SetMaskValue(0xFF00, newValue, 42);
                     lastvalue = this.Tb_ControllerSettings_ChangeOverPeriod.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -294,8 +294,8 @@ namespace Caldelio
                     {
                         // With a shift of 0, 45 is written as 0x002D. The mask keeps the high byte
                         // of register 148 unchanged.
-                        ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                        SetMaskValue(i_mask, value1, i_rg);
+                        ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                        SetMaskValue(i_mask, newValue, i_rg);
                         lastvalue = sender_contrl.Text;
                     }
                     else
@@ -333,8 +333,8 @@ namespace Caldelio
                 {
                     if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                     {
-                        ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                        SetMaskValue(i_mask, value1, i_rg);
+                        ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                        SetMaskValue(i_mask, newValue, i_rg);
                         lastvalue = sender_contrl.Text;
                     }
                     else
@@ -371,8 +371,8 @@ namespace Caldelio
                 {
                     if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                     {
-                        ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                        SetMaskValue(i_mask, value1, i_rg);
+                        ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                        SetMaskValue(i_mask, newValue, i_rg);
                         lastvalue = sender_contrl.Text;
                     }
                     else
@@ -410,8 +410,8 @@ namespace Caldelio
                 {
                     if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                     {
-                        ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                        SetMaskValue(i_mask, value1, i_rg);
+                        ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                        SetMaskValue(i_mask, newValue, i_rg);
                         lastvalue = sender_contrl.Text;
                     }
                     else
@@ -448,8 +448,8 @@ namespace Caldelio
                 {
                     if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                     {
-                        ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                        SetMaskValue(i_mask, value1, i_rg);
+                        ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                        SetMaskValue(i_mask, newValue, i_rg);
                         lastvalue = sender_contrl.Text;
                     }
                     else
@@ -486,8 +486,8 @@ namespace Caldelio
                 {
                     if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                     {
-                        ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                        SetMaskValue(i_mask, value1, i_rg);
+                        ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                        SetMaskValue(i_mask, newValue, i_rg);
                         lastvalue = sender_contrl.Text;
                     }
                     else
@@ -524,8 +524,8 @@ namespace Caldelio
                 {
                     if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                     {
-                        ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                        SetMaskValue(i_mask, value1, i_rg);
+                        ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                        SetMaskValue(i_mask, newValue, i_rg);
                         lastvalue = sender_contrl.Text;
                     }
                     else
@@ -562,8 +562,8 @@ namespace Caldelio
                 {
                     if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                     {
-                        ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                        SetMaskValue(i_mask, value1, i_rg);
+                        ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                        SetMaskValue(i_mask, newValue, i_rg);
                         lastvalue = sender_contrl.Text;
                     }
                     else
@@ -600,8 +600,8 @@ namespace Caldelio
             {
                 if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                 {
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                    SetMaskValue(i_mask, value1, i_rg);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                    SetMaskValue(i_mask, newValue, i_rg);
                     lastvalue = sender_contrl.Text;
                 }
                 else
@@ -635,8 +635,8 @@ namespace Caldelio
             {
                 if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                 {
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                    SetMaskValue(i_mask, value1, i_rg);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                    SetMaskValue(i_mask, newValue, i_rg);
                     lastvalue = sender_contrl.Text;
                 }
                 else
@@ -670,8 +670,8 @@ namespace Caldelio
             {
                 if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                 {
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                    SetMaskValue(i_mask, value1, i_rg);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                    SetMaskValue(i_mask, newValue, i_rg);
                     lastvalue = sender_contrl.Text;
                 }
                 else
@@ -705,8 +705,8 @@ namespace Caldelio
             {
                 if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                 {
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                    SetMaskValue(i_mask, value1, i_rg);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                    SetMaskValue(i_mask, newValue, i_rg);
                     lastvalue = sender_contrl.Text;
                 }
                 else
@@ -740,8 +740,8 @@ namespace Caldelio
             {
                 if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                 {
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                    SetMaskValue(i_mask, value1, i_rg);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                    SetMaskValue(i_mask, newValue, i_rg);
                     lastvalue = sender_contrl.Text;
                 }
                 else
@@ -775,8 +775,8 @@ namespace Caldelio
             {
                 if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                 {
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                    SetMaskValue(i_mask, value1, i_rg);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                    SetMaskValue(i_mask, newValue, i_rg);
                     lastvalue = sender_contrl.Text;
                 }
                 else
@@ -810,8 +810,8 @@ namespace Caldelio
             {
                 if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                 {
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                    SetMaskValue(i_mask, value1, i_rg);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                    SetMaskValue(i_mask, newValue, i_rg);
                     lastvalue = sender_contrl.Text;
                 }
                 else
@@ -845,8 +845,8 @@ namespace Caldelio
             {
                 if (System.Convert.ToDouble(sender_contrl.Text) <= 100 & System.Convert.ToDouble(sender_contrl.Text) > -0.1)
                 {
-                    ushort value1 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
-                    SetMaskValue(i_mask, value1, i_rg);
+                    ushort newValue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(sender_contrl.Text)) << i_bits);
+                    SetMaskValue(i_mask, newValue, i_rg);
                     lastvalue = sender_contrl.Text;
                 }
                 else

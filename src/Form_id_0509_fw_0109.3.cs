@@ -146,77 +146,77 @@ namespace Caldelio
             // Clock registers 49 to 52 pack two BCD bytes each. The low nibble is the units digit
             // and the next nibble is the tens digit, so byte 0x59 decodes as 9 + 5*10 = 59.
             register.Update(channel, realadresamoduluFC010, 49);
-            double num = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
-            if (num < 10.0)
+            double seconds = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
+            if (seconds < 10.0)
             {
                 // The leading zero keeps minutes and seconds two digits wide, so 7 shows as "07".
                 // Hours are not padded.
-                this.cassec = "0" + Convert.ToString(num);
+                this.cassec = "0" + Convert.ToString(seconds);
             }
             else
             {
-                this.cassec = Convert.ToString(num);
+                this.cassec = Convert.ToString(seconds);
             }
             // The high byte of register 49 holds the minutes. Nibble 0x0F00 gives the units and
             // nibble 0xF000 gives the tens.
-            double num2 = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
-            if (num2 < 10.0)
+            double minutes = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
+            if (minutes < 10.0)
             {
-                this.casmin = "0" + Convert.ToString(num2);
+                this.casmin = "0" + Convert.ToString(minutes);
             }
             else
             {
-                this.casmin = Convert.ToString(num2);
+                this.casmin = Convert.ToString(minutes);
             }
             register.Update(channel, realadresamoduluFC010, 50);
-            double num3 = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
-            this.Tb_RTC_Time.Text = Convert.ToString(num3) + ":" + this.casmin + ":" + this.cassec;
+            double hours = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
+            this.Tb_RTC_Time.Text = Convert.ToString(hours) + ":" + this.casmin + ":" + this.cassec;
             // The high byte of register 50 is the weekday, 1 to 7 for Monday to Sunday. It is
             // matched below after registers 51 and 52 have been read.
-            double num4 = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
+            double weekday = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
             register.Update(channel, realadresamoduluFC010, 51);
-            double num5 = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
-            double num6 = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
+            double day = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
+            double month = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
             register.Update(channel, realadresamoduluFC010, 52);
-            double num7 = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
+            double year = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
             // A weekday outside 1 to 7 leaves Tb_RTC_Day showing its previous text.
-            if (num4 == 1.0)
+            if (weekday == 1.0)
             {
                 this.Tb_RTC_Day.Text = "Monday";
             }
             else
             {
-                if (num4 == 2.0)
+                if (weekday == 2.0)
                 {
                     this.Tb_RTC_Day.Text = "Tuesday";
                 }
                 else
                 {
-                    if (num4 == 3.0)
+                    if (weekday == 3.0)
                     {
                         this.Tb_RTC_Day.Text = "Wednesday";
                     }
                     else
                     {
-                        if (num4 == 4.0)
+                        if (weekday == 4.0)
                         {
                             this.Tb_RTC_Day.Text = "Thursday";
                         }
                         else
                         {
-                            if (num4 == 5.0)
+                            if (weekday == 5.0)
                             {
                                 this.Tb_RTC_Day.Text = "Friday";
                             }
                             else
                             {
-                                if (num4 == 6.0)
+                                if (weekday == 6.0)
                                 {
                                     this.Tb_RTC_Day.Text = "Saturday";
                                 }
                                 else
                                 {
-                                    if (num4 == 7.0)
+                                    if (weekday == 7.0)
                                     {
                                         this.Tb_RTC_Day.Text = "Sunday";
                                     }
@@ -228,7 +228,7 @@ namespace Caldelio
             }
             // The date is shown as day.month.year, and the year register holds only two digits.
             // For example, day 5, month 3 and year 24 show as "5.3.2024".
-            this.Tb_RTC_Date.Text = Convert.ToString(num5.ToString() + "." + num6.ToString() + ".") + Convert.ToString(2000.0 + num7);
+            this.Tb_RTC_Date.Text = Convert.ToString(day.ToString() + "." + month.ToString() + ".") + Convert.ToString(2000.0 + year);
             if (this.ChbSynchronizePCTime.Checked)
             {
                 // While synchronization is ticked, the fields are refilled from the PC clock on
@@ -246,22 +246,22 @@ namespace Caldelio
             register.Update(channel, realadresamoduluFC010, 8);
             // The low byte of register 8 is the heat output and is cast to sbyte. Raw values above
             // 127 therefore display as negative, so 200 shows as -56.
-            long num8 = (short)register.LongValue & 255;
-            sbyte b = (sbyte)num8;
-            this.TbPIDHeat.Text = Convert.ToString(b) + "%";
-            popis.Update(channel, realadresamoduluFC010, Convert.ToString(b), 7);
+            long heatRaw = (short)register.LongValue & 255;
+            sbyte heat = (sbyte)heatRaw;
+            this.TbPIDHeat.Text = Convert.ToString(heat) + "%";
+            popis.Update(channel, realadresamoduluFC010, Convert.ToString(heat), 7);
             // Register 8 is read a second time so that its high byte, the cool output, comes from
             // a fresh read.
             register.Update(channel, realadresamoduluFC010, 8);
-            long num9 = (short)register.LongValue & 65280;
-            num9 >>= 8;
-            sbyte b2 = (sbyte)num9;
-            this.TbPIDCool.Text = Convert.ToString(b2) + "%";
-            popis.Update(channel, realadresamoduluFC010, Convert.ToString(b2), 8);
+            long coolRaw = (short)register.LongValue & 65280;
+            coolRaw >>= 8;
+            sbyte cool = (sbyte)coolRaw;
+            this.TbPIDCool.Text = Convert.ToString(cool) + "%";
+            popis.Update(channel, realadresamoduluFC010, Convert.ToString(cool), 8);
             register.Update(channel, realadresamoduluFC010, 9);
-            long num10 = (short)register.LongValue & 255;
-            sbyte b3 = (sbyte)num10;
-            this.TbFanspeed.Text = Convert.ToString(b3) + "%";
+            long fanRaw = (short)register.LongValue & 255;
+            sbyte fanSpeed = (sbyte)fanRaw;
+            this.TbFanspeed.Text = Convert.ToString(fanSpeed) + "%";
             popis.Update(channel, realadresamoduluFC010, this.TbFanspeed.Text, 9);
             if ((register.LongValue & 0L) >> 8 == 0L)
             {
@@ -287,22 +287,22 @@ namespace Caldelio
                 popis.Update(channel, realadresamoduluFC010, "3", 10);
             }
             register.Update(channel, realadresamoduluFC010, 21);
-            long num11 = (short)register.LongValue;
+            long actualRaw = (short)register.LongValue;
             // For any signed 16-bit raw value, ~n + 1 is -n, and dividing by -100 restores the
             // sign. The result is the raw value in hundredths. For example, raw 0xFF38 becomes
             // (short) -200, then 200, then -2.00 °C.
-            double num12 = Convert.ToDouble(~num11 + 1L) / -100.0;
-            this.TbActTemp.Text = num12.ToString("F2") + "°C";
-            popis.Update(channel, realadresamoduluFC010, num12.ToString("F2"), 11);
+            double actualTemp = Convert.ToDouble(~actualRaw + 1L) / -100.0;
+            this.TbActTemp.Text = actualTemp.ToString("F2") + "°C";
+            popis.Update(channel, realadresamoduluFC010, actualTemp.ToString("F2"), 11);
             register.Update(channel, realadresamoduluFC010, 22);
-            long num13 = (short)register.LongValue;
-            double num14 = Convert.ToDouble(~num13 + 1L) / -100.0;
-            this.TbOutsideTemp.Text = num14.ToString("F2") + "°C";
-            popis.Update(channel, realadresamoduluFC010, num14.ToString("F2"), 12);
+            long outsideRaw = (short)register.LongValue;
+            double outsideTemp = Convert.ToDouble(~outsideRaw + 1L) / -100.0;
+            this.TbOutsideTemp.Text = outsideTemp.ToString("F2") + "°C";
+            popis.Update(channel, realadresamoduluFC010, outsideTemp.ToString("F2"), 12);
             register.Update(channel, realadresamoduluFC010, 140);
-            long num15 = (short)register.LongValue;
-            double num16 = Convert.ToDouble(~num15 + 1L) / -100.0;
-            this.TbActRH.Text = num16.ToString("F2") + "%";
+            long humidityRaw = (short)register.LongValue;
+            double humidity = Convert.ToDouble(~humidityRaw + 1L) / -100.0;
+            this.TbActRH.Text = humidity.ToString("F2") + "%";
             // Bit 0 of register 26 selects which set of mode names applies to register 25. When it
             // is clear, bits 1, 2 and 4 mean Comfort, Precomfort and Economy. When it is set, the
             // same bits mean Day, Night and Depress.
@@ -362,38 +362,38 @@ namespace Caldelio
                 this.TbUCcommstate.Text = this.TbUCcommstate.Text + ",ERR" + Convert.ToString((register.LongValue & 65280L) >> 8);
             }
             register.Update(channel, realadresamoduluFC010, 13);
-            long num17 = (short)register.LongValue;
-            double num18 = Convert.ToDouble(~num17 + 1L) / -100.0;
-            this.TbSetptHeat.Text = num18.ToString("F2") + "°C";
+            long heatSetpointRaw = (short)register.LongValue;
+            double heatSetpoint = Convert.ToDouble(~heatSetpointRaw + 1L) / -100.0;
+            this.TbSetptHeat.Text = heatSetpoint.ToString("F2") + "°C";
             register.Update(channel, realadresamoduluFC010, 14);
-            long num19 = (short)register.LongValue;
-            double num20 = Convert.ToDouble(~num19 + 1L) / -100.0;
-            this.TbSetptCool.Text = num20.ToString("F2") + "°C";
+            long coolSetpointRaw = (short)register.LongValue;
+            double coolSetpoint = Convert.ToDouble(~coolSetpointRaw + 1L) / -100.0;
+            this.TbSetptCool.Text = coolSetpoint.ToString("F2") + "°C";
             register.Update(channel, realadresamoduluFC010, 12);
-            long num21 = (short)register.LongValue;
-            double num22 = Convert.ToDouble(~num21 + 1L) / -100.0;
-            this.TbSetTempCorr.Text = num22.ToString("F2") + "°C";
+            long correctionRaw = (short)register.LongValue;
+            double correction = Convert.ToDouble(~correctionRaw + 1L) / -100.0;
+            this.TbSetTempCorr.Text = correction.ToString("F2") + "°C";
             register.Update(channel, realadresamoduluFC010, 6);
             this.PictureEepromWrite.Text = register.LongValue.ToString();
             // Uptime is 32 bits split over two registers, with 1000 as the low word and 1001 as
             // the high word. For example, low 5 and high 2 give 5 + (2 << 16) = 131077.
             register.Update(channel, realadresamoduluFC010, 1000);
-            long num23 = register.LongValue;
+            long uptimeLow = register.LongValue;
             register.Update(channel, realadresamoduluFC010, 1001);
             long longValue = register.LongValue << 16;
-            this.toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(num23 + longValue);
+            this.toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uptimeLow + longValue);
             // Register 153 packs analog output 1 in its low byte and analog output 2 in its high
             // byte. Each byte is shown signed, as with the PID outputs.
             register.Update(channel, realadresamoduluFC010, 153);
-            long num24 = (short)register.LongValue & 255;
-            sbyte b4 = (sbyte)num24;
-            this.TbAO1.Text = Convert.ToString(b4) + "%";
-            popis.Update(channel, realadresamoduluFC010, Convert.ToString(b4), 13);
-            long num25 = (short)register.LongValue & 65280;
-            num25 >>= 8;
-            sbyte b5 = (sbyte)num25;
-            this.TbAO2.Text = Convert.ToString(b5) + "%";
-            popis.Update(channel, realadresamoduluFC010, Convert.ToString(b5), 14);
+            long ao1Raw = (short)register.LongValue & 255;
+            sbyte ao1 = (sbyte)ao1Raw;
+            this.TbAO1.Text = Convert.ToString(ao1) + "%";
+            popis.Update(channel, realadresamoduluFC010, Convert.ToString(ao1), 13);
+            long ao2Raw = (short)register.LongValue & 65280;
+            ao2Raw >>= 8;
+            sbyte ao2 = (sbyte)ao2Raw;
+            this.TbAO2.Text = Convert.ToString(ao2) + "%";
+            popis.Update(channel, realadresamoduluFC010, Convert.ToString(ao2), 14);
         }
 
         /// <summary>
@@ -535,35 +535,35 @@ namespace Caldelio
             RuntimeValueAttributes runtimeValueAttributes;
             // The cast to short must come before the division. Without it, a negative raw value
             // such as 0xFFCE would read as 65486.
-            double num = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_SetTempCorrection.Text = num.ToString("F2");
-            double num2 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[3]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_SetDayHeatingTemp.Text = num2.ToString("F2");
-            double num3 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[4]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_SetNightHeatingTemp.Text = num3.ToString("F2");
-            double num4 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[5]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_SetDepressionHeatingTemp.Text = num4.ToString("F2");
-            double num5 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[6]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_SetDayCoolingTemp.Text = num5.ToString("F2");
-            double num6 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[7]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_SetNightCoolingTemp.Text = num6.ToString("F2");
-            double num7 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[8]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_SetDepressionCoolingTemp.Text = num7.ToString("F2");
+            double tempCorrection = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetTempCorrection.Text = tempCorrection.ToString("F2");
+            double dayHeating = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[3]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetDayHeatingTemp.Text = dayHeating.ToString("F2");
+            double nightHeating = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[4]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetNightHeatingTemp.Text = nightHeating.ToString("F2");
+            double depressionHeating = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[5]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Text = depressionHeating.ToString("F2");
+            double dayCooling = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[6]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetDayCoolingTemp.Text = dayCooling.ToString("F2");
+            double nightCooling = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[7]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetNightCoolingTemp.Text = nightCooling.ToString("F2");
+            double depressionCooling = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[8]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetDepressionCoolingTemp.Text = depressionCooling.ToString("F2");
             this.CreateAndRegisterVariables100(32, 7);
             this.mDriver.UpdateItem(this.mStatusItem);
             // The minimum relative correction is divided by -100, so its sign is inverted from the
             // stored value. For example, raw 150 shows as -1.50.
-            double num8 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / -100.0;
-            this.Tb_Temperature_MinRelativeTempCorrection.Text = num8.ToString("F2");
+            double minRelativeCorrection = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / -100.0;
+            this.Tb_Temperature_MinRelativeTempCorrection.Text = minRelativeCorrection.ToString("F2");
             // The displayed text is kept in a field alongside the text box.
             this.valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
-            double num9 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[1]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_MaxRelativeTempCorrection.Text = num9.ToString("F2");
+            double maxRelativeCorrection = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[1]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Text = maxRelativeCorrection.ToString("F2");
             this.valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
-            double num10 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[2]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_MinUserSettingsTemp.Text = num10.ToString("F2");
-            double num11 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[3]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
-            this.Tb_Temperature_MaxUserSettingsTemp.Text = num11.ToString("F2");
+            double minUserTemp = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[2]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_MinUserSettingsTemp.Text = minUserTemp.ToString("F2");
+            double maxUserTemp = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[3]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_MaxUserSettingsTemp.Text = maxUserTemp.ToString("F2");
         }
 
         /// <summary>

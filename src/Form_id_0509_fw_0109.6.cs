@@ -30,13 +30,13 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 25,5)", "Long push time", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 25,5)", "Long push time", MessageBoxButtons.OK);
                         Tb_ControllerSettings_LongPushTime.Text = lastvalue;
                     }
                 }
             }
             catch(Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 25,5)", "Long push time", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 25,5)", "Long push time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_LongPushTime.Text = lastvalue;
             }
         }
@@ -56,12 +56,12 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 25,5)", "Long push time", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 25,5)", "Long push time", MessageBoxButtons.OK);
                     Tb_ControllerSettings_LongPushTime.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 25,5)", "Long push time", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 25,5)", "Long push time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_LongPushTime.Text = lastvalue;
             }
         }
@@ -89,13 +89,13 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", MessageBoxButtons.OK);
                         Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
                     }
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -111,12 +111,12 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", MessageBoxButtons.OK);
                     Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 25,5)", "Super long push time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -139,13 +139,13 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 6553,5)", "P band", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 6553,5)", "P band", MessageBoxButtons.OK);
                         Tb_ControllerSettings_PBand.Text = lastvalue;
                     }
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 6553,5)", "P band", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 6553,5)", "P band", MessageBoxButtons.OK);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -161,12 +161,12 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 6553,5)", "P band", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 6553,5)", "P band", MessageBoxButtons.OK);
                     Tb_ControllerSettings_PBand.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 6553,5)", "P band", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 6553,5)", "P band", MessageBoxButtons.OK);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -187,13 +187,13 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 65535)", "I const", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 65535)", "I const", MessageBoxButtons.OK);
                         Tb_ControllerSettings_Iconst.Text = lastvalue;
                     }
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 65535)", "I const", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 65535)", "I const", MessageBoxButtons.OK);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -209,12 +209,12 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 65535)", "I const", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 65535)", "I const", MessageBoxButtons.OK);
                     Tb_ControllerSettings_Iconst.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 65535)", "I const", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 65535)", "I const", MessageBoxButtons.OK);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -239,13 +239,13 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
                         Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
                     }
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -261,12 +261,12 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
                     Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -291,13 +291,13 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
                         Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
                     }
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -313,12 +313,12 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
                     Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -344,13 +344,13 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                         Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
                     }
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -366,12 +366,12 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                     Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -396,14 +396,14 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        DialogResult result1 =
+                        DialogResult result =
                         MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
                     }
                 }
             }
             catch (Exception err) {
-                DialogResult result1 =
+                DialogResult result =
                 MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
@@ -420,13 +420,13 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    DialogResult result1 =
+                    DialogResult result =
                     MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                DialogResult result1 =
+                DialogResult result =
                 MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
@@ -453,13 +453,13 @@ namespace Caldelio {
                         Monitor.Exit(this);
                     }
                     else {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
                         Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
                     }
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -475,12 +475,12 @@ namespace Caldelio {
                     Monitor.Exit(this);
                 }
                 else {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
                     Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -509,14 +509,14 @@ namespace Caldelio {
                     else {
                         // The warning text is built from the current limit strings, so it shows
                         // the same bounds the check used.
-                        DialogResult result1 = MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", MessageBoxButtons.OK);
                         Tb_Temperature_SetTempCorrection.Text = lastvalue;
                     }
 
                 }
             }
             catch (Exception err) {
-                DialogResult result1 = MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")", "Value out of range", MessageBoxButtons.OK);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }

@@ -403,8 +403,8 @@ namespace Caldelio
                 // to that byte, leaving the low byte of register 3 untouched. For example, 9600
                 // maps to 13, which is written as 0x0D00. If the text matches no entry, br keeps
                 // its previous value.
-                ushort value1 = (ushort) (br << 8);
-                SetMaskValue(65280, value1, 3);
+                ushort newValue = (ushort) (br << 8);
+                SetMaskValue(65280, newValue, 3);
                 CbBaudrate.BackColor = SystemColors.Window;
             }
         }

@@ -735,7 +735,7 @@ namespace Caldelio
             // This path is reached only when none of the three reads showed bit 0x2000.
             if (!resetok)
             {
-                DialogResult dlgresult1 = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
             }
 
             ReadingTimer.Enabled = true;

@@ -221,7 +221,7 @@ namespace Caldelio
 			RuntimeValueAttributes mAttribute;
 			// The read refreshes mAttribute. Its quality decides whether the write may proceed,
 			// and the same attribute is passed back with the new value.
-			long value1 = mStatus.GetInt64(ValueSelection.While, out mAttribute, ValueTransformation.Force);
+			long newValue = mStatus.GetInt64(ValueSelection.While, out mAttribute, ValueTransformation.Force);
 			bool transferError1 = (((int) mAttribute.Quality & 2) == 2);
             if (transferError1)
 			{

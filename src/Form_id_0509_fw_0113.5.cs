@@ -38,7 +38,7 @@ namespace Caldelio
             {
                 // Empty or non-numeric text ends up here. The previous text is restored in the
                 // same way as for an out-of-range value.
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
                 this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
             }
         }
@@ -80,7 +80,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
                 this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -108,7 +108,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
                 this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -148,7 +148,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                 this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
             }
         }
@@ -175,7 +175,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                 this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
             }
         }
@@ -214,7 +214,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
             }
         }
@@ -241,7 +241,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
             }
         }
@@ -281,7 +281,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
                 this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
             }
         }
@@ -308,7 +308,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
                 this.Tb_ControllerSettings_NumberOfSlave.Text = this.lastvalue;
             }
         }
@@ -352,7 +352,7 @@ namespace Caldelio
             {
                 // A parse failure of the entry or of either limit shows the same range message.
                 string[] textArray2 = new string[] { "Only number (", this.valueminreltempcorr, " ->", this.valuemaxreltempcorr, ")" };
-                DialogResult result2 = MessageBox.Show(string.Concat(textArray2), "Value out of range", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show(string.Concat(textArray2), "Value out of range", MessageBoxButtons.OK);
                 this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
             }
         }
@@ -380,7 +380,7 @@ namespace Caldelio
             catch (Exception)
             {
                 string[] textArray2 = new string[] { "Only number (", this.valueminreltempcorr, " ->", this.valuemaxreltempcorr, ")" };
-                DialogResult result2 = MessageBox.Show(string.Concat(textArray2), "Value out of range", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show(string.Concat(textArray2), "Value out of range", MessageBoxButtons.OK);
                 this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
             }
         }
@@ -416,7 +416,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -442,7 +442,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -477,7 +477,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -503,7 +503,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -538,7 +538,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -564,7 +564,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -601,7 +601,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.Tb_Temperature_SetDayCoolingTemp.Text = this.lastvalue;
             }
         }

@@ -46,7 +46,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }
@@ -89,7 +89,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
         }
@@ -116,7 +116,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
         }
@@ -151,7 +151,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         }
@@ -176,7 +176,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         }
@@ -218,7 +218,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         }
@@ -244,7 +244,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         }
@@ -280,7 +280,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -306,7 +306,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -341,7 +341,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -366,7 +366,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -401,7 +401,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -426,7 +426,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -721,7 +721,7 @@ namespace Caldelio
             }
             if (!resetDone)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
             }
             // Reading resumes whether or not the reset was confirmed.
             ReadingTimer.Enabled = true;

@@ -1395,7 +1395,7 @@ namespace Caldelio
             }
             if (!resetOk)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
             }
             ReadingTimer.Enabled = true;
         }

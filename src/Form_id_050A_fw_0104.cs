@@ -16,10 +16,10 @@ namespace Caldelio
         /// </summary>
         private void timeScheduleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            object obj1 = this;
+            object lockObject = this;
             // The lock on this form covers the four block reads and sortprogram. It is released
             // before the setpoints are read.
-            System.Threading.Monitor.Enter(obj1);
+            System.Threading.Monitor.Enter(lockObject);
             RuntimeValueAttributes attributes1;
             try
             {
@@ -134,7 +134,7 @@ namespace Caldelio
             }
             finally
             {
-                System.Threading.Monitor.Exit(obj1);
+                System.Threading.Monitor.Exit(lockObject);
             }
             Grafy.FormTimeprogram.programtype = "HeatCool";
             // Reads a block of 9 values starting at 11. Only indices 3 to 8 are used below, as the
@@ -143,22 +143,22 @@ namespace Caldelio
             this.mDriver.UpdateItem(this.mStatusItem);
             // The cast to short keeps only the low 16 bits and treats them as signed. A raw 0xFFCE
             // becomes -50 rather than 65486, so setpoints below zero come through as negatives.
-            long num5 = (short)this.m100Variables[3].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
+            long dayHeating = (short)this.m100Variables[3].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
             // Setpoints arrive in hundredths of a degree. For example, 2150 / 100.0 gives 21.5 and
             // -50 gives -0.5.
-            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble((long)num5) / 100.0;
-            long num6 = (short)this.m100Variables[4].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble((long)num6) / 100.0;
-            long num7 = (short)this.m100Variables[5].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble((long)num7) / 100.0;
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble((long)dayHeating) / 100.0;
+            long nightHeating = (short)this.m100Variables[4].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble((long)nightHeating) / 100.0;
+            long depressionHeating = (short)this.m100Variables[5].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble((long)depressionHeating) / 100.0;
             // Indices 3 to 5 hold the heating setpoints and indices 6 to 8 the cooling setpoints.
             // They follow the same comfort, pre-comfort, economy order.
-            long num8 = (short)this.m100Variables[6].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble((long)num8) / 100.0;
-            long num9 = (short)this.m100Variables[7].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble((long)num9) / 100.0;
-            long num10 = (short)this.m100Variables[8].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble((long)num10) / 100.0;
+            long dayCooling = (short)this.m100Variables[6].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble((long)dayCooling) / 100.0;
+            long nightCooling = (short)this.m100Variables[7].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble((long)nightCooling) / 100.0;
+            long depressionCooling = (short)this.m100Variables[8].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble((long)depressionCooling) / 100.0;
             // All static buffers on Grafy.FormTimeprogram are assigned before the editor instance
             // is constructed below. The instance is created only after the fields hold this
             // module's address, driver, schedule and setpoints.

@@ -357,7 +357,7 @@ namespace Caldelio
             }
             if (!resetOk)
             {
-                DialogResult dialogResult2 = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
             }
             ReadingTimer.Enabled = true;
         }
@@ -460,9 +460,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The value is scaled by 100 and written as a whole 16-bit register. For
                         // example, 2.5 becomes 250, and the maximum 10 becomes 1000.
-                        ushort num2 = (ushort)Convert.ToInt64(Convert.ToDouble(num) * 100.0);
+                        ushort registerValue = (ushort)Convert.ToInt64(Convert.ToDouble(num) * 100.0);
                         // Mask 65535 replaces all 16 bits of register 137.
-                        SetMaskValue(65535, num2, 137);
+                        SetMaskValue(65535, registerValue, 137);
                         lastvalue = TbVAVminimum.Text;
                         Monitor.Exit(this);
                     }
@@ -474,7 +474,7 @@ namespace Caldelio
                 }
                 catch (Exception)
                 {
-                    DialogResult dialogResult2 = MessageBox.Show("Only number (0-10)", "Only number (0-10)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0-10)", "Only number (0-10)", MessageBoxButtons.OK);
                     TbVAVminimum.Text = lastvalue;
                 }
             }
@@ -503,7 +503,7 @@ namespace Caldelio
                 }
                 catch (Exception)
                 {
-                    DialogResult dialogResult2 = MessageBox.Show("Only number (0-10)", "Only number (0-10)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0-10)", "Only number (0-10)", MessageBoxButtons.OK);
                     TbVAVminimum.Text = lastvalue;
                 }
             }
@@ -547,7 +547,7 @@ namespace Caldelio
                 }
                 catch (Exception)
                 {
-                    DialogResult dialogResult2 = MessageBox.Show("Only number (0-5000)", "Only number (0-5000)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0-5000)", "Only number (0-5000)", MessageBoxButtons.OK);
                     TbAQPband.Text = lastvalue;
                 }
             }
@@ -576,7 +576,7 @@ namespace Caldelio
                 }
                 catch (Exception)
                 {
-                    DialogResult dialogResult2 = MessageBox.Show("Only number (0-5000)", "Only number (0-5000)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0-5000)", "Only number (0-5000)", MessageBoxButtons.OK);
                     TbAQPband.Text = lastvalue;
                 }
             }
@@ -612,7 +612,7 @@ namespace Caldelio
                 }
                 catch (Exception)
                 {
-                    DialogResult dialogResult2 = MessageBox.Show("Only number (0-5000)", "Only number (0-5000)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0-5000)", "Only number (0-5000)", MessageBoxButtons.OK);
                     TbAQsetpoint.Text = lastvalue;
                 }
             }
@@ -715,7 +715,7 @@ namespace Caldelio
                 }
                 catch (Exception)
                 {
-                    DialogResult dialogResult2 = MessageBox.Show("Only number (0-5000)", "Only number (0-5000)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0-5000)", "Only number (0-5000)", MessageBoxButtons.OK);
                     TbAQsetpoint.Text = lastvalue;
                 }
             }
