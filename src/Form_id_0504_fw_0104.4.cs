@@ -661,7 +661,7 @@ namespace Caldelio
                         // The long push time is stored in tenths in the low byte of register 0x2b.
                         // For example, 2.5 becomes 25, and the upper limit of 25.5 gives 255, the
                         // largest byte.
-                        long c = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0));
+                        long c = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0);
                         // Mask 0xff leaves the high byte of 0x2b untouched. That byte holds the
                         // super long push time.
                         this.SetMaskValue(0xff, c, 0x2b);
@@ -696,7 +696,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) <= 25.5 & Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    long c = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0));
+                    long c = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0);
                     this.SetMaskValue(0xff, c, 0x2b);
                     this.lastvalue = this.Tb_ControllerSettings_LongPushTime.Text;
                     Monitor.Exit(this);
@@ -741,7 +741,7 @@ namespace Caldelio
                         // The P band is stored in tenths across the full 16-bit register 0x1a. For
                         // example, 12.5 is written as 125, and the upper limit of 6553.5 gives
                         // 65535.
-                        long c = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 10.0));
+                        long c = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 10.0);
                         this.SetMaskValue(0xffff, c, 0x1a);
                         this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
                         Monitor.Exit(this);
@@ -778,7 +778,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 6553.5 & Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    long c = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 10.0));
+                    long c = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) * 10.0);
                     this.SetMaskValue(0xffff, c, 0x1a);
                     this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
                     Monitor.Exit(this);
@@ -820,7 +820,7 @@ namespace Caldelio
                         // The show time is stored in tenths in the low byte of register 0x29. For
                         // example, 3.2 becomes 32. The range check keeps the value at or below
                         // 255, so the ushort cast does not truncate it.
-                        ushort registerValue = (ushort) Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0));
+                        ushort registerValue = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0);
                         this.SetMaskValue(0xff, (long) registerValue, 0x29);
                         this.lastvalue = this.Tb_ControllerSettings_ShowTime.Text;
                         Monitor.Exit(this);
@@ -853,7 +853,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) <= 25.5 & Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    ushort registerValue = (ushort) Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0));
+                    ushort registerValue = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0);
                     this.SetMaskValue(0xff, (long) registerValue, 0x29);
                     this.lastvalue = this.Tb_ControllerSettings_ShowTime.Text;
                     Monitor.Exit(this);
@@ -894,7 +894,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The super long push time is stored in tenths in the high byte of
                         // register 0x2b. For example, 2.5 becomes 25, which is shifted to 0x1900.
-                        long c = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0)) << 8;
+                        long c = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0) << 8;
                         // Mask 0xff00 leaves the low byte untouched. That byte holds the long push
                         // time.
                         this.SetMaskValue(0xff00, c, 0x2b);
@@ -931,7 +931,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This is the same high-byte encoding as in the KeyDown handler. 25.5 becomes
                     // 255, which is shifted to 0xFF00.
-                    long c = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0)) << 8;
+                    long c = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0) << 8;
                     this.SetMaskValue(0xff00, c, 0x2b);
                     this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);
@@ -974,7 +974,7 @@ namespace Caldelio
                         // The time schedule step is a whole number written to the high byte of
                         // register 0x26. For example, 15 becomes 0x0F00. The largest value, 255 <<
                         // 8 = 0xFF00, still fits the ushort.
-                        ushort registerValue = (ushort) (Convert.ToInt64((double) Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
+                        ushort registerValue = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
                         this.SetMaskValue(0xff00, (long) registerValue, 0x26);
                         this.lastvalue = this.Tb_ControllerSettings_TimeSchedStep.Text;
                         Monitor.Exit(this);

@@ -21,7 +21,7 @@ namespace Caldelio
                     // The XOR accepts a value only when exactly one comparison holds, so the
                     // accepted range is above -200 and at most 199.99. For example, 21.5 passes,
                     // -200 fails both tests' XOR (both true), and 250 fails (both false).
-                    if (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)(-200))
+                    if (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)(-200))
                     {
                         // Locking on the form serializes register writes with any other code that
                         // locks on this instance.
@@ -31,7 +31,7 @@ namespace Caldelio
                         // Scales to hundredths. For example, 21.5 becomes 2150. Convert.ToInt64
                         // rounds to the nearest integer, with ties to even, so 21.555 typed gives
                         // 2155 or 2156 depending on the double's binary value.
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture)*100.0);
+                        long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture)*100.0);
                         // 65535 has all low 16 bits set. The third argument selects the register,
                         // and each setpoint uses its own number: 14 is day heating.
                         SetMaskValue(65535, number, 14);
@@ -74,10 +74,10 @@ namespace Caldelio
             {
                 // The accepted range is above -200 and at most 199.99. The exclusive lower edge is
                 // -200, not -199.99, so -199.995 is accepted.
-                if (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)(-200))
+                if (System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) <= (double)(-200))
                 {
                     Monitor.Enter(this);
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100.0);
+                    long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100.0);
                     SetMaskValue(65535, number, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -118,11 +118,11 @@ namespace Caldelio
                 {
                     // The accepted range is above -200 and at most 199.99, for the same XOR reason
                     // as the day setpoint.
-                    if (System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= (double)(-200))
+                    if (System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= (double)(-200))
                     {
                         Monitor.Enter(this);
                         // For example, -5.25 becomes -525.
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+                        long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
                         SetMaskValue(65535, number, 15);
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -151,10 +151,10 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= (double)(-200))
+                if (System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= (double)(-200))
                 {
                     Monitor.Enter(this);
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
+                    long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
                     SetMaskValue(65535, number, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -192,10 +192,10 @@ namespace Caldelio
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // Accepted when the value is above -200 and at most 199.99.
-                    if (System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= (double)(-200))
+                    if (System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= (double)(-200))
                     {
                         Monitor.Enter(this);
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+                        long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
                         SetMaskValue(65535, number, 16);
                         lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;                       
                         Monitor.Exit(this);
@@ -223,10 +223,10 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= (double)(-200))
+                if (System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= (double)(-200))
                 {
                     Monitor.Enter(this);
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
+                    long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
                     SetMaskValue(65535, number, 16);                   
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -264,10 +264,10 @@ namespace Caldelio
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // Accepted when the value is above -200 and at most 199.99.
-                    if (System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= (double)(-200))
+                    if (System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= (double)(-200))
                     {
                         Monitor.Enter(this);
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
+                        long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
                         SetMaskValue(65535, number, 17);                        
                         lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                         Monitor.Exit(this);
@@ -295,10 +295,10 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= (double)(-200))
+                if (System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= (double)(-200))
                 {
                     Monitor.Enter(this);
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
+                    long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
                     SetMaskValue(65535, number, 17);                   
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                     Monitor.Exit(this);
@@ -336,10 +336,10 @@ namespace Caldelio
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // Accepted when the value is above -200 and at most 199.99.
-                    if (System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= (double)(-200))
+                    if (System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= (double)(-200))
                     {
                         Monitor.Enter(this);
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
+                        long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
                         SetMaskValue(65535, number, 18);                        
                         lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                         Monitor.Exit(this);
@@ -367,10 +367,10 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= (double)(-200))
+                if (System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) <= (double)(-200))
                 {
                     Monitor.Enter(this);
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
+                    long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100.0);
                     SetMaskValue(65535, number, 18);                   
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                     Monitor.Exit(this);
@@ -408,10 +408,10 @@ namespace Caldelio
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // Accepted when the value is above -200 and at most 199.99.
-                    if (System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= (double)(-200))
+                    if (System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= (double)(-200))
                     {
                         Monitor.Enter(this);
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
+                        long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
                         SetMaskValue(65535, number, 19);                        
                         lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                         Monitor.Exit(this);
@@ -439,10 +439,10 @@ namespace Caldelio
         {
             try
             {
-                if (System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= (double)(-200))
+                if (System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) <= (double)(-200))
                 {
                     Monitor.Enter(this);
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
+                    long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100.0);
                     SetMaskValue(65535, number, 19);                   
                     lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                     Monitor.Exit(this);
@@ -486,7 +486,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The negative factor stores the magnitude. For example, -3.5 becomes 350
                         // and 0 becomes 0, so the register holds a value of 0 or more.
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100.0);
+                        long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100.0);
                         SetMaskValue(65535, number, 32);                        
                         valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
                         Monitor.Exit(this);
@@ -520,7 +520,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this); 
                     // Sign flip as on Return. For example, -1.25 is stored as 125.
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100.0);
+                    long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100.0);
                     SetMaskValue(65535, number, 32);
                     valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
                     Monitor.Exit(this);
@@ -558,11 +558,11 @@ namespace Caldelio
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // The XOR accepts values from 0 up to 199.99, as the message lists.
-                    if (System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (double)0)
+                    if (System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (double)0)
                     {
                         Monitor.Enter(this);
                         // Stored without a sign flip. For example, 2.5 becomes 250.
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
+                        long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
                         SetMaskValue(65535, number, 33);                        
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
                         Monitor.Exit(this);
@@ -592,10 +592,10 @@ namespace Caldelio
             try
             {
                 // Accepted when the value is at least 0 and at most 199.99.
-                if (System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (double)0)
+                if (System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) < (double)0)
                 {
                     Monitor.Enter(this);
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
+                    long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
                     SetMaskValue(65535, number, 33);                   
                     valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
                     Monitor.Exit(this);
@@ -633,11 +633,11 @@ namespace Caldelio
                 if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // Accepted when the value is above -200 and at most 199.99.
-                    if (System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= (double)(-200))
+                    if (System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= (double)(-200))
                     {
                         Monitor.Enter(this);
                         // For example, 16 becomes 1600.
-                        long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
+                        long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
                         SetMaskValue(65535, number, 34);
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         Monitor.Exit(this);
@@ -666,10 +666,10 @@ namespace Caldelio
             try
             {
                 // Accepted when the value is above -200 and at most 199.99.
-                if (System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= (double)199.99 ^ System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= (double)(-200))
+                if (System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= (double)(-200))
                 {
                     Monitor.Enter(this);
-                    long number = System.Convert.ToInt64((double)System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
+                    long number = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
                     SetMaskValue(65535, number, 34);                   
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     Monitor.Exit(this);

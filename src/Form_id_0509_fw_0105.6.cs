@@ -61,7 +61,7 @@ namespace Caldelio
                     ushort value = checked((ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text)) << 8));
                     // Mask 0xFF00 limits the write to the high byte of zero-based register 29,
                     // which is register 30 counted from one.
-                    SetMaskValue(65280L, (long)((ulong)value), (int)(30 - 1));
+                    SetMaskValue(65280L, (long)((ulong)value), 30 - 1);
                     // This is saved only on success, and it becomes the value restored after the
                     // next bad entry.
                     lastvalue = Cb_Outputs_ManualDigitalCool_Value.Text;
@@ -113,7 +113,7 @@ namespace Caldelio
                         // The period is rounded to a whole number and moved into the high byte of
                         // zero-based register 42.
                         ushort value = checked((ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text)) << 8));
-                        SetMaskValue(65280L, (long)((ulong)value), (int)(43 - 1));
+                        SetMaskValue(65280L, (long)((ulong)value), 43 - 1);
                         lastvalue = Tb_ControllerSettings_ChangeOverPeriod.Text;
                         Monitor.Exit(this);
                     }
@@ -145,7 +145,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     ushort value = checked((ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text)) << 8));
-                    SetMaskValue(65280L, (long)((ulong)value), (int)(43 - 1));
+                    SetMaskValue(65280L, (long)((ulong)value), 43 - 1);
                     lastvalue = Tb_ControllerSettings_ChangeOverPeriod.Text;
                     Monitor.Exit(this);
                 }
@@ -179,7 +179,7 @@ namespace Caldelio
                     // This is the same high-byte write as the cooling override, but to zero-based
                     // register 9, which is the register where the fan override also keeps its
                     // enable bit in bit 0.
-                    SetMaskValue(65280L, (long)((ulong)value), (int)(10 - 1));
+                    SetMaskValue(65280L, (long)((ulong)value), 10 - 1);
                     lastvalue = Cb_Outputs_ManualOverFan_Value.Text;
                     Monitor.Exit(this);
                 }
@@ -217,19 +217,19 @@ namespace Caldelio
                 // Turning it off clears only bit 0 and leaves the level byte as it was.
                 if (Chb_Outputs_ManualOverFan.Checked)
                 {
-                    SetMaskValue(1L, 1L, (int)(10 - 1));
+                    SetMaskValue(1L, 1L, 10 - 1);
                     // The text box is set before it is read back. The write below therefore sends
                     // 100 << 8 = 25600 (0x6400), and lastvalue becomes "100".
                     Cb_Outputs_ManualOverFan_Value.Text = "100";
                     Monitor.Enter(this);
                     ushort value = checked((ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text)) << 8));
-                    SetMaskValue(65280L, (long)((ulong)value), (int)(10 - 1));
+                    SetMaskValue(65280L, (long)((ulong)value), 10 - 1);
                     lastvalue = Cb_Outputs_ManualOverFan_Value.Text;
                     Monitor.Exit(this);
                 }
                 else
                 {
-                    SetMaskValue(1L, 0L, (int)(10 - 1));
+                    SetMaskValue(1L, 0L, 10 - 1);
                 }
             }
         }
@@ -244,7 +244,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         ushort value = checked((ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text)) << 8));
-                        SetMaskValue(65280L, (long)((ulong)value), (int)(10 - 1));
+                        SetMaskValue(65280L, (long)((ulong)value), 10 - 1);
                         lastvalue = Cb_Outputs_ManualOverFan_Value.Text;
                         Monitor.Exit(this);
                     }
@@ -291,7 +291,7 @@ namespace Caldelio
                         long value = checked((long)Math.Round(Convert.ToDouble(TbRHCorr.Text) * 100.0));
                         // The full 16-bit mask is used because the scaled value fills the whole
                         // register, and the value may be negative.
-                        SetMaskValue(65535L, value, (int)(142 - 1));
+                        SetMaskValue(65535L, value, 142 - 1);
                         lastvalue = TbRHCorr.Text;
                         }
                         finally
@@ -327,7 +327,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     long value = checked((long)Math.Round(Convert.ToDouble(TbRHCorr.Text) * 100.0));
-                    SetMaskValue(65535L, value, (int)(142 - 1));
+                    SetMaskValue(65535L, value, 142 - 1);
                     lastvalue = TbRHCorr.Text;
                     Monitor.Exit(this);
                 }

@@ -30,7 +30,7 @@ namespace Caldelio
                         // The value is stored in hundredths, so 21.5 is written as 2150 and -5.25
                         // as -525. Convert.ToInt64 rounds to the nearest integer rather than
                         // truncating.
-                        long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
                         // The 0xffff mask replaces the whole 16-bit contents of register 0x22 with
                         // the scaled value.
                         this.SetMaskValue(0xffffL, value, 0x22);
@@ -72,7 +72,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    long mask = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0));
+                    long mask = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MinUserSettingsTemp.Text) * 100.0);
                     this.SetMaskValue(0xffffL, mask, 0x22);
                     this.lastvalue = this.Tb_Temperature_MinUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -112,7 +112,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0);
                         this.SetMaskValue(0xffffL, value, 0x23);
                         this.lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
                         Monitor.Exit(this);
@@ -144,7 +144,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    long mask = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0));
+                    long mask = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_MaxUserSettingsTemp.Text) * 100.0);
                     this.SetMaskValue(0xffffL, mask, 0x23);
                     this.lastvalue = this.Tb_Temperature_MaxUserSettingsTemp.Text;
                     Monitor.Exit(this);
@@ -472,7 +472,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The manual heat override goes in the low byte of register 10. The 0xff
                         // mask leaves the cool override in the high byte untouched.
-                        ushort mask = (ushort) Convert.ToInt64((double) Convert.ToDouble(this.Cb_Outputs_ManualOverHeat_Value.Text));
+                        ushort mask = (ushort) Convert.ToInt64(Convert.ToDouble(this.Cb_Outputs_ManualOverHeat_Value.Text));
                         this.SetMaskValue(0xffL, (long) mask, 10);
                         this.lastvalue = this.Cb_Outputs_ManualOverHeat_Value.Text;
                         Monitor.Exit(this);
@@ -504,7 +504,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Cb_Outputs_ManualOverHeat_Value.Text) <= 100.0) ^ (Convert.ToDouble(this.Cb_Outputs_ManualOverHeat_Value.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
-                    ushort mask = (ushort) Convert.ToInt64((double) Convert.ToDouble(this.Cb_Outputs_ManualOverHeat_Value.Text));
+                    ushort mask = (ushort) Convert.ToInt64(Convert.ToDouble(this.Cb_Outputs_ManualOverHeat_Value.Text));
                     this.SetMaskValue(0xffL, (long) mask, 10);
                     this.lastvalue = this.Cb_Outputs_ManualOverHeat_Value.Text;
                     Monitor.Exit(this);
@@ -544,7 +544,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The manual cool override goes in the high byte of register 10. For
                         // example, 100 becomes 100 << 8 = 0x6400, and the heat byte is kept.
-                        ushort mask = (ushort) (Convert.ToInt64((double) Convert.ToDouble(this.Cb_Outputs_ManualOverCool_Value.Text)) << 8);
+                        ushort mask = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Cb_Outputs_ManualOverCool_Value.Text)) << 8);
                         this.SetMaskValue(0xff00L, (long) mask, 10);
                         this.lastvalue = this.Cb_Outputs_ManualOverCool_Value.Text;
                         Monitor.Exit(this);
@@ -576,7 +576,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Cb_Outputs_ManualOverCool_Value.Text) <= 100.0) ^ (Convert.ToDouble(this.Cb_Outputs_ManualOverCool_Value.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
-                    ushort mask = (ushort) (Convert.ToInt64((double) Convert.ToDouble(this.Cb_Outputs_ManualOverCool_Value.Text)) << 8);
+                    ushort mask = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Cb_Outputs_ManualOverCool_Value.Text)) << 8);
                     this.SetMaskValue(0xff00L, (long) mask, 10);
                     this.lastvalue = this.Cb_Outputs_ManualOverCool_Value.Text;
                     Monitor.Exit(this);
@@ -620,7 +620,7 @@ namespace Caldelio
                     this.SetMaskValue(2L, 2L, 9);
                     this.Cb_Outputs_ManualOverHeat_Value.Text = "100";
                     Monitor.Enter(this);
-                    ushort mask = (ushort) Convert.ToInt64((double) Convert.ToDouble(this.Cb_Outputs_ManualOverHeat_Value.Text));
+                    ushort mask = (ushort) Convert.ToInt64(Convert.ToDouble(this.Cb_Outputs_ManualOverHeat_Value.Text));
                     this.SetMaskValue(0xffL, (long) mask, 10);
                     // lastvalue is updated so that a later rejected entry in the heat box is
                     // restored to 100 and not to an older value.
@@ -647,7 +647,7 @@ namespace Caldelio
                     this.SetMaskValue(4L, 4L, 9);
                     this.Cb_Outputs_ManualOverCool_Value.Text = "100";
                     Monitor.Enter(this);
-                    ushort mask = (ushort) (Convert.ToInt64((double) Convert.ToDouble(this.Cb_Outputs_ManualOverCool_Value.Text)) << 8);
+                    ushort mask = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Cb_Outputs_ManualOverCool_Value.Text)) << 8);
                     this.SetMaskValue(0xff00L, (long) mask, 10);
                     this.lastvalue = this.Cb_Outputs_ManualOverCool_Value.Text;
                     Monitor.Exit(this);
@@ -699,7 +699,7 @@ namespace Caldelio
                         // The delay is stored in tens in the high byte of register 40. 2550 / 10 =
                         // 255 gives 0xFF00, the largest value the byte can hold. 125 becomes 12.5,
                         // which rounds to 12 because Convert.ToInt64 rounds halves to even.
-                        ushort mask = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_FanStartDelay.Text) / 10.0)) << 8);
+                        ushort mask = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_FanStartDelay.Text) / 10.0) << 8);
                         this.SetMaskValue(0xff00L, (long) mask, 40);
                         this.lastvalue = this.Tb_ControllerSettings_FanStartDelay.Text;
                         Monitor.Exit(this);
@@ -736,7 +736,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_FanStartDelay.Text) <= 2550.0) ^ (Convert.ToDouble(this.Tb_ControllerSettings_FanStartDelay.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
-                    ushort mask = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_FanStartDelay.Text) / 10.0)) << 8);
+                    ushort mask = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_FanStartDelay.Text) / 10.0) << 8);
                     this.SetMaskValue(0xff00L, (long) mask, 40);
                     this.lastvalue = this.Tb_ControllerSettings_FanStartDelay.Text;
                     Monitor.Exit(this);
@@ -774,7 +774,7 @@ namespace Caldelio
                         // The delay is written to the high byte of register 0x25. For example, 30
                         // becomes 0x1E00. The low bits of that register hold the DI latch levels,
                         // which the 0xff00 mask leaves untouched.
-                        ushort mask = (ushort) (Convert.ToInt64((double) Convert.ToDouble(this.Tb_ControllerSettings_PresenceOffDelay.Text)) << 8);
+                        ushort mask = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PresenceOffDelay.Text)) << 8);
                         this.SetMaskValue(0xff00L, (long) mask, 0x25);
                         this.lastvalue = this.Tb_ControllerSettings_PresenceOffDelay.Text;
                         Monitor.Exit(this);
@@ -806,7 +806,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_PresenceOffDelay.Text) <= 255.0) & (Convert.ToDouble(this.Tb_ControllerSettings_PresenceOffDelay.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    ushort mask = (ushort) (Convert.ToInt64((double) Convert.ToDouble(this.Tb_ControllerSettings_PresenceOffDelay.Text)) << 8);
+                    ushort mask = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PresenceOffDelay.Text)) << 8);
                     this.SetMaskValue(0xff00L, (long) mask, 0x25);
                     this.lastvalue = this.Tb_ControllerSettings_PresenceOffDelay.Text;
                     Monitor.Exit(this);

@@ -386,7 +386,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The value is scaled to hundredths: 12.34 becomes 1234 and -1.5 becomes
                         // -150. The negative value is passed to SetMaskValue as a long.
-                        long num = Convert.ToInt64((double) (Convert.ToDouble(this.TbRHCorr.Text) * 100.0));
+                        long num = Convert.ToInt64(Convert.ToDouble(this.TbRHCorr.Text) * 100.0);
                         // The correction occupies the full 16-bit word of register 0x8d.
                         this.SetMaskValue(0xffffL, num, 0x8d);
                         this.lastvalue = this.TbRHCorr.Text;
@@ -421,7 +421,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.TbRHCorr.Text) <= 327.67) & (Convert.ToDouble(this.TbRHCorr.Text) >= -327.67))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.TbRHCorr.Text) * 100.0));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.TbRHCorr.Text) * 100.0);
                     this.SetMaskValue(0xffffL, num, 0x8d);
                     this.lastvalue = this.TbRHCorr.Text;
                     Monitor.Exit(this);
@@ -463,7 +463,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Temperatures are stored in hundredths: 21.5 becomes 2150 and -10.25
                         // becomes -1025.
-                        long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Temperature_SetExternalTemp.Text) * 100.0));
+                        long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetExternalTemp.Text) * 100.0);
                         // The external temperature occupies the full word of register 0x15. The
                         // ExternalTemp flag that enables it is bit 0x4 of register 0x93.
                         this.SetMaskValue(0xffffL, num, 0x15);
@@ -499,7 +499,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Temperature_SetExternalTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetExternalTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Temperature_SetExternalTemp.Text) * 100.0));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetExternalTemp.Text) * 100.0);
                     this.SetMaskValue(0xffffL, num, 0x15);
                     this.lastvalue = this.Tb_Temperature_SetExternalTemp.Text;
                     Monitor.Exit(this);

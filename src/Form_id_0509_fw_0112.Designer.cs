@@ -551,7 +551,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    ushort num = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0));
+                    ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0);
                     this.SetMaskValue(0xffL, (long) num, 0x29);
                     this.lastvalue = this.Tb_ControllerSettings_ShowTime.Text;
                     Monitor.Exit(this);
@@ -586,7 +586,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    ushort num = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0));
+                    ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0);
                     this.SetMaskValue(0xffL, (long) num, 0x29);
                     this.lastvalue = this.Tb_ControllerSettings_ShowTime.Text;
                     Monitor.Exit(this);
@@ -630,7 +630,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    ushort num = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0));
+                    ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0);
                     this.SetMaskValue(0xffL, (long) num, 0x2b);
                     this.lastvalue = this.Tb_ControllerSettings_LongPushTime.Text;
                     Monitor.Exit(this);
@@ -665,7 +665,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    ushort num = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0));
+                    ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0);
                     this.SetMaskValue(0xffL, (long) num, 0x2b);
                     this.lastvalue = this.Tb_ControllerSettings_LongPushTime.Text;
                     Monitor.Exit(this);
@@ -709,7 +709,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    ushort num = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0)) << 8);
+                    ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0) << 8);
                     this.SetMaskValue(0xff00L, (long) num, 0x2b);
                     this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);
@@ -744,7 +744,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    ushort num = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0)) << 8);
+                    ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0) << 8);
                     this.SetMaskValue(0xff00L, (long) num, 0x2b);
                     this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);
@@ -788,7 +788,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) <= 6553.5) & (Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10.0));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10.0);
                     this.SetMaskValue(0xffffL, num, 0x1a);
                     this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
                     Monitor.Exit(this);
@@ -823,7 +823,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) <= 6553.5) & (Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10.0));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10.0);
                     this.SetMaskValue(0xffffL, num, 0x1a);
                     this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
                     Monitor.Exit(this);
@@ -867,7 +867,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) <= 65535.0) & (Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
                     this.SetMaskValue(0xffffL, num, 0x1b);
                     this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
                     Monitor.Exit(this);
@@ -902,7 +902,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) <= 65535.0) & (Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
                     this.SetMaskValue(0xffffL, num, 0x1b);
                     this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
                     Monitor.Exit(this);

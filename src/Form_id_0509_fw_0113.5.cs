@@ -132,7 +132,7 @@ namespace Caldelio
                         // The step is stored in hundredths. For example, 0.5 becomes 50 and 2.55
                         // becomes 255. Products such as 0.125 * 100 = 12.5 are rounded to 12 by
                         // Convert.ToInt64.
-                        ushort num = (ushort) Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100.0));
+                        ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100.0);
                         // Mask 0xff limits the write to the low byte of register 0x26. The high
                         // byte there holds the time schedule step.
                         this.SetMaskValue(0xffL, (long) num, 0x26);
@@ -162,7 +162,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This is the same hundredths scaling and low-byte write as in the Return
                     // handler.
-                    ushort num = (ushort) Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100.0));
+                    ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100.0);
                     this.SetMaskValue(0xffL, (long) num, 0x26);
                     this.lastvalue = this.Tb_ControllerSettings_TemperatureStep.Text;
                     Monitor.Exit(this);
@@ -199,7 +199,7 @@ namespace Caldelio
                         // The correction is stored in signed hundredths. For example, -1.5 becomes
                         // -150 and 199.99 becomes 19999. The value is kept as a long and not cast
                         // to ushort, so the sign reaches SetMaskValue.
-                        long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_TempSensorCorr.Text) * 100.0));
+                        long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TempSensorCorr.Text) * 100.0);
                         // Mask 0xffff lets the whole register 0x24 take the scaled correction.
                         this.SetMaskValue(0xffffL, num, 0x24);
                         this.lastvalue = this.Tb_ControllerSettings_TempSensorCorr.Text;
@@ -228,7 +228,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This is the same signed hundredths scaling as on Return. For example, 0.25
                     // becomes 25.
-                    long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_TempSensorCorr.Text) * 100.0));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TempSensorCorr.Text) * 100.0);
                     this.SetMaskValue(0xffffL, num, 0x24);
                     this.lastvalue = this.Tb_ControllerSettings_TempSensorCorr.Text;
                     Monitor.Exit(this);
@@ -333,7 +333,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The correction is stored in signed hundredths across the full register
                         // 11. For example, -0.3 becomes -30.
-                        long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100.0));
+                        long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100.0);
                         this.SetMaskValue(0xffffL, num, 11);
                         this.lastvalue = this.Tb_Temperature_SetTempCorrection.Text;
                         Monitor.Exit(this);
@@ -365,7 +365,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(this.valuemaxreltempcorr)) ^ (Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) < Convert.ToDouble(this.valueminreltempcorr)))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100.0));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100.0);
                     this.SetMaskValue(0xffffL, num, 11);
                     this.lastvalue = this.Tb_Temperature_SetTempCorrection.Text;
                     Monitor.Exit(this);
@@ -402,7 +402,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The setpoint is stored in hundredths. For example, 21.5 becomes 2150.
                         // Register 14 holds the day heating setpoint.
-                        long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
+                        long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
                         this.SetMaskValue(0xffffL, num, 14);
                         this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -428,7 +428,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0);
                     // This is the same scaling and register 14 write as the Return handler.
                     this.SetMaskValue(0xffffL, num, 14);
                     this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
@@ -461,7 +461,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
+                        long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
                         // Register 15 holds the night setpoint, scaled to hundredths. For example,
                         // 18 becomes 1800.
                         this.SetMaskValue(0xffffL, num, 15);
@@ -489,7 +489,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0);
                     // This is the same register 15 write as on Return.
                     this.SetMaskValue(0xffffL, num, 15);
                     this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
@@ -522,7 +522,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
+                        long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
                         // Register 0x10 holds the depression setpoint in hundredths. For example,
                         // 16.25 becomes 1625.
                         this.SetMaskValue(0xffffL, num, 0x10);
@@ -550,7 +550,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
+                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0);
                     // This is the same register 0x10 write as on Return.
                     this.SetMaskValue(0xffffL, num, 0x10);
                     this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
@@ -585,7 +585,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The cooling setpoint is stored in hundredths. For example, 24 becomes
                         // 2400. Register 0x11 holds the day cooling setpoint.
-                        long num = Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100.0));
+                        long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDayCoolingTemp.Text) * 100.0);
                         // Mask 0xffff replaces the whole register, and the value carries its sign
                         // as a long.
                         this.SetMaskValue(0xffffL, num, 0x11);

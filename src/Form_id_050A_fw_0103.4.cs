@@ -789,7 +789,7 @@ namespace Caldelio
                         // Tenths over the full 16-bit register: 0 to 6553.5 becomes 0 to 65535.
                         // For example, 12,5 gives 125. Convert.ToInt64 rounds to the nearest whole
                         // number.
-                        long value = (long)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10);
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10);
                         this.SetMaskValue(65535, value, 26);
                         this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
 
@@ -820,7 +820,7 @@ namespace Caldelio
             {
                 System.Threading.Monitor.Enter(this);
                 // 0 to 6553.5 in tenths fills the 65535 mask exactly. 6553.5 gives 65535.
-                long value = (long)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10);
+                long value = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 10);
                 this.SetMaskValue(65535, value, 26);
                 this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
 
@@ -858,7 +858,7 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         // No scaling: the number entered is the register value, 0 to 65535.
-                        long value = (long)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
                         this.SetMaskValue(65535, value, 27);
                         this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
 
@@ -887,7 +887,7 @@ namespace Caldelio
             {
                 System.Threading.Monitor.Enter(this);
                 // Stored unscaled, as in the Return path. 100 gives 100.
-                long value = (long)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
+                long value = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
                 this.SetMaskValue(65535, value, 27);
                 this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
 

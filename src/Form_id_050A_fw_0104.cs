@@ -146,19 +146,19 @@ namespace Caldelio
             long dayHeating = (short)this.m100Variables[3].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
             // Setpoints arrive in hundredths of a degree. For example, 2150 / 100.0 gives 21.5 and
             // -50 gives -0.5.
-            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble((long)dayHeating) / 100.0;
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100.0;
             long nightHeating = (short)this.m100Variables[4].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble((long)nightHeating) / 100.0;
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100.0;
             long depressionHeating = (short)this.m100Variables[5].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble((long)depressionHeating) / 100.0;
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100.0;
             // Indices 3 to 5 hold the heating setpoints and indices 6 to 8 the cooling setpoints.
             // They follow the same comfort, pre-comfort, economy order.
             long dayCooling = (short)this.m100Variables[6].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble((long)dayCooling) / 100.0;
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100.0;
             long nightCooling = (short)this.m100Variables[7].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble((long)nightCooling) / 100.0;
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100.0;
             long depressionCooling = (short)this.m100Variables[8].GetInt64(ValueSelection.New, out attributes1, ValueTransformation.Public);
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble((long)depressionCooling) / 100.0;
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100.0;
             // All static buffers on Grafy.FormTimeprogram are assigned before the editor instance
             // is constructed below. The instance is created only after the fields hold this
             // module's address, driver, schedule and setpoints.
