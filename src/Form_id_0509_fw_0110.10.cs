@@ -66,11 +66,11 @@ namespace Caldelio
 			{
 				if (Chb_ControllerSettings_ShowMode_TempCorr.Checked==true)
 				{
-					this.SetMaskValue(8, 8, 40);
+					this.SetMaskValue(8, 8, (int)RegistersToBeWritten.ControllerSettings2);
 				}
 				else
 				{
-					this.SetMaskValue(8, 0, 40);
+					this.SetMaskValue(8, 0, (int)RegistersToBeWritten.ControllerSettings2);
 				}
 			}
 		}
@@ -85,11 +85,11 @@ namespace Caldelio
 			{
 				if (Chb_ControllerSettings_ShowMode_RH.Checked==true)
 				{
-					this.SetMaskValue(16,16, 40);
+					this.SetMaskValue(16,16, (int)RegistersToBeWritten.ControllerSettings2);
 				}
 				else
 				{
-					this.SetMaskValue(16,0, 40);
+					this.SetMaskValue(16,0, (int)RegistersToBeWritten.ControllerSettings2);
 				}
 			}
 		}

@@ -753,8 +753,8 @@ namespace Caldelio
             if (allowwrite)
             {
                 if (Chb_EditModes_TempCorrection.Checked)
-                    SetMaskValue(0x1, 0x1, 44);
-                else SetMaskValue(0x1, 0x0, 44);
+                    SetMaskValue(0x1, 0x1, (int)RegistersToBeWritten.EditModes);
+                else SetMaskValue(0x1, 0x0, (int)RegistersToBeWritten.EditModes);
             }
         }
 
@@ -763,8 +763,8 @@ namespace Caldelio
             if (allowwrite)
             {
                 if (Chb_EditModes_DayTemp.Checked)
-                    SetMaskValue(0x2, 0x2, 44);
-                else SetMaskValue(0x2, 0x0, 44);
+                    SetMaskValue(0x2, 0x2, (int)RegistersToBeWritten.EditModes);
+                else SetMaskValue(0x2, 0x0, (int)RegistersToBeWritten.EditModes);
             }
         }
 
@@ -773,8 +773,8 @@ namespace Caldelio
             if (allowwrite)
             {
                 if (Chb_EditModes_NightTemp.Checked)
-                    SetMaskValue(0x4, 0x4, 44);
-                else SetMaskValue(0x4, 0x0, 44);
+                    SetMaskValue(0x4, 0x4, (int)RegistersToBeWritten.EditModes);
+                else SetMaskValue(0x4, 0x0, (int)RegistersToBeWritten.EditModes);
             }
         }
 
@@ -783,8 +783,8 @@ namespace Caldelio
             if (allowwrite)
             {
                 if (Chb_EditModes_DepressTemp.Checked)
-                    SetMaskValue(0x8, 0x8, 44);
-                else SetMaskValue(0x8, 0x0, 44);
+                    SetMaskValue(0x8, 0x8, (int)RegistersToBeWritten.EditModes);
+                else SetMaskValue(0x8, 0x0, (int)RegistersToBeWritten.EditModes);
             }
         }
     }

@@ -45,7 +45,7 @@ namespace Caldelio
             ushort number = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_EditReturnTime.Text)) * 256L);
             // Mask 65280 is 0xFF00, so only the high byte of register 41 is meant to change. This
             // matches the shift by 256 on the line above.
-            this.SetMaskValue(65280L, number, 41);
+            this.SetMaskValue(65280L, number, (int)RegistersToBeWritten.HighLoWByte2);
             // The accepted text becomes the new fallback, so a later invalid entry reverts to this
             // value and not to the text held at focus time.
             this.lastvalue = this.Tb_ControllerSettings_EditReturnTime.Text;
@@ -84,7 +84,7 @@ namespace Caldelio
         {
           Monitor.Enter(this);
           ushort number = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_EditReturnTime.Text)) * 256L);
-          this.SetMaskValue(65280L, number, 41);
+          this.SetMaskValue(65280L, number, (int)RegistersToBeWritten.HighLoWByte2);
           this.lastvalue = this.Tb_ControllerSettings_EditReturnTime.Text;
           Monitor.Exit(this);
         }
@@ -277,7 +277,7 @@ namespace Caldelio
             // catch's message and restore. A whole value n is written as n*256 into the high byte
             // of register 28, so 5 becomes 1280.
             ushort number = (ushort)(Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) * 256L);
-            this.SetMaskValue(65280L, number, 28);
+            this.SetMaskValue(65280L, number, (int)RegistersToBeWritten.HighLoWByte);
             this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
             Monitor.Exit(this);
           }
@@ -309,7 +309,7 @@ namespace Caldelio
         {
           Monitor.Enter(this);
           ushort number = (ushort)(Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) * 256L);
-          this.SetMaskValue(65280L, number, 28);
+          this.SetMaskValue(65280L, number, (int)RegistersToBeWritten.HighLoWByte);
           this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
           Monitor.Exit(this);
         }

@@ -515,11 +515,11 @@ namespace Caldelio
                 // not checked.
                 if (Rb_ControllerType_FancoilType_2pipe.Checked)
                 {
-                    SetMaskValue(0x0080, 0x0, 28);
+                    SetMaskValue(0x0080, 0x0, (int)RegistersToBeWritten.HighLoWByte);
                 }
                 else
                 {
-                    SetMaskValue(0x0080, 0x0080, 28);
+                    SetMaskValue(0x0080, 0x0080, (int)RegistersToBeWritten.HighLoWByte);
                 }
             }
         }

@@ -270,7 +270,7 @@ namespace Caldelio
                             // 2550 becomes 255 (0xFF00). Any resolution finer than 10 is lost.
                             UInt16 value = (UInt16)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) / 10) << 8);
                             // The mask 0xFF00 leaves the low byte of register 40 unchanged.
-                            SetMaskValue(0xFF00, value, 40);
+                            SetMaskValue(0xFF00, value, (int)RegistersToBeWritten.ControllerSettings2);
                             lastvalue = Tb_ControllerSettings_FanStartDelay.Text;
                             Monitor.Exit(this);
                         }
@@ -313,7 +313,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     UInt16 value = (UInt16)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_FanStartDelay.Text) / 10) << 8);
-                    SetMaskValue(0xFF00, value, 40);
+                    SetMaskValue(0xFF00, value, (int)RegistersToBeWritten.ControllerSettings2);
                     lastvalue = Tb_ControllerSettings_FanStartDelay.Text;
                     Monitor.Exit(this);
                 }
@@ -434,12 +434,12 @@ namespace Caldelio
                 {
                     // Bit 0x40 of register 28 selects the input level mode. The logical option
                     // clears the bit, and any other selection sets it.
-                    SetMaskValue(0x40, 0x00, 28);
+                    SetMaskValue(0x40, 0x00, (int)RegistersToBeWritten.HighLoWByte);
                    
                 }
                 else
                 {
-                    SetMaskValue(0x40, 0x40, 28);
+                    SetMaskValue(0x40, 0x40, (int)RegistersToBeWritten.HighLoWByte);
                 }
             }
         }
