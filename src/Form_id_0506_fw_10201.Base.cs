@@ -739,47 +739,47 @@ namespace Caldelio
             RuntimeValueAttributes flags;
 
             //setting temperature correction
-            var regValue = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert = (Int16)regValue;
+            var tempCorrectionRaw = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 tempCorrectionSigned = (Int16)tempCorrectionRaw;
             // These values are signed hundredths of a degree. Example: raw 2150 gives 21.50.
-            double pom = Convert.ToDouble(convert)/100;
-            Tb_Temperature_SetTempCorrection.Text = pom.ToString("F2");
+            double tempCorrection = Convert.ToDouble(tempCorrectionSigned)/100;
+            Tb_Temperature_SetTempCorrection.Text = tempCorrection.ToString("F2");
 
             //setting heat day
-            var regValue1 = ((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert1 = (Int16)regValue1;
-            double pom1 = Convert.ToDouble(convert1) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = pom1.ToString("F2");
+            var dayHeatingRaw = ((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 dayHeatingSigned = (Int16)dayHeatingRaw;
+            double dayHeating = Convert.ToDouble(dayHeatingSigned) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = dayHeating.ToString("F2");
 
             //setting heat night
-            var regValue2 = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert2 = (Int16)regValue2;
-            double pom2 = Convert.ToDouble(convert2) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = pom2.ToString("F2");
+            var nightHeatingRaw = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 nightHeatingSigned = (Int16)nightHeatingRaw;
+            double nightHeating = Convert.ToDouble(nightHeatingSigned) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = nightHeating.ToString("F2");
 
             //setting heat depression
-            var regValue3 = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert3 = (Int16)regValue3;
-            double pom3 = Convert.ToDouble(convert3) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = pom3.ToString("F2");
+            var depressionHeatingRaw = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 depressionHeatingSigned = (Int16)depressionHeatingRaw;
+            double depressionHeating = Convert.ToDouble(depressionHeatingSigned) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = depressionHeating.ToString("F2");
 
             //setting cool day
-            var regValue4 = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert4 = (Int16)regValue4;
-            double pom4 = Convert.ToDouble(convert4) / 100;
-            Tb_Temperature_SetDayCoolingTemp.Text = pom4.ToString("F2");
+            var dayCoolingRaw = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 dayCoolingSigned = (Int16)dayCoolingRaw;
+            double dayCooling = Convert.ToDouble(dayCoolingSigned) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = dayCooling.ToString("F2");
 
             //setting cool night
-            var regValue5 = ((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert5 = (Int16)regValue5;
-            double pom5 = Convert.ToDouble(convert5) / 100;
-            Tb_Temperature_SetNightCoolingTemp.Text = pom5.ToString("F2");
+            var nightCoolingRaw = ((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 nightCoolingSigned = (Int16)nightCoolingRaw;
+            double nightCooling = Convert.ToDouble(nightCoolingSigned) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = nightCooling.ToString("F2");
 
             //setting cool depression
-            var regValue6 = ((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert6 = (Int16)regValue6;
-            double pom6 = Convert.ToDouble(convert6) / 100;
-            Tb_Temperature_SetDepressionCoolingTemp.Text = pom6.ToString("F2");
+            var depressionCoolingRaw = ((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 depressionCoolingSigned = (Int16)depressionCoolingRaw;
+            double depressionCooling = Convert.ToDouble(depressionCoolingSigned) / 100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = depressionCooling.ToString("F2");
 
 
             //read temperature min's and max's
@@ -787,34 +787,34 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             //setting temperature correction limits
-            var regValue7 = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert7 = (Int16)regValue7;
+            var minRelativeCorrectionRaw = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 minRelativeCorrectionSigned = (Int16)minRelativeCorrectionRaw;
             // Dividing by -100 shows the minimum correction with its sign flipped, so raw 300 is
             // shown as -3.00.
-            double pom7 = Convert.ToDouble(convert7) / -100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = pom7.ToString("F2");
+            double minRelativeCorrection = Convert.ToDouble(minRelativeCorrectionSigned) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = minRelativeCorrection.ToString("F2");
             // The displayed text is stored, so later comparisons are made against the formatted
             // string, not the raw value.
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
             //setting temperature correction
-            var regValue9 = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert9 = (Int16)regValue9;
-            double pom9 = Convert.ToDouble(convert9) / 100;
-            Tb_Temperature_MaxRelativeTempCorrection.Text = pom9.ToString("F2");
+            var maxRelativeCorrectionRaw = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 maxRelativeCorrectionSigned = (Int16)maxRelativeCorrectionRaw;
+            double maxRelativeCorrection = Convert.ToDouble(maxRelativeCorrectionSigned) / 100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = maxRelativeCorrection.ToString("F2");
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
             //setting user settings temperature minimum
-            var regValue10 = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert10 = (Int16)regValue10;
-            double pom10 = Convert.ToDouble(convert10) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = pom10.ToString("F2");
+            var minUserTempRaw = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 minUserTempSigned = (Int16)minUserTempRaw;
+            double minUserTemp = Convert.ToDouble(minUserTempSigned) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = minUserTemp.ToString("F2");
 
             //setting user settings temperature maximum
-            var regValue11 = ((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
-            Int16 convert11 = (Int16)regValue11;
-            double pom11 = Convert.ToDouble(convert11) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = pom11.ToString("F2");
+            var maxUserTempRaw = ((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.Value, out flags, ValueTransformation.Raw);
+            Int16 maxUserTempSigned = (Int16)maxUserTempRaw;
+            double maxUserTemp = Convert.ToDouble(maxUserTempSigned) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = maxUserTemp.ToString("F2");
   
         }
 
