@@ -142,18 +142,18 @@ namespace Caldelio
             RuntimeValueAttributes a;
             // The cast to short keeps the low 16 bits as a signed value, so a raw 65486 becomes
             // -50 while 2150 stays 2150. Dividing by 100 then gives -0.5 and 21.5.
-            long t = (short)(m100Variables[3].GetInt64(ValueSelection.CurrentValue, out a));
-            FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(t) / 100;
-            long t1 = (short)(m100Variables[4].GetInt64(ValueSelection.CurrentValue, out a));
-            FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(t1) / 100;
-            long t2 = (short)(m100Variables[5].GetInt64(ValueSelection.CurrentValue, out a));
-            FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(t2) / 100;
-            long t3 = (short)(m100Variables[6].GetInt64(ValueSelection.CurrentValue, out a));
-            FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(t3) / 100;
-            long t4 = (short)(m100Variables[7].GetInt64(ValueSelection.CurrentValue, out a));
-            FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(t4) / 100;
-            long t5 = (short)(m100Variables[8].GetInt64(ValueSelection.CurrentValue, out a));
-            FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(t5) / 100;
+            long dayHeating = (short)(m100Variables[3].GetInt64(ValueSelection.CurrentValue, out a));
+            FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100;
+            long nightHeating = (short)(m100Variables[4].GetInt64(ValueSelection.CurrentValue, out a));
+            FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;
+            long depressionHeating = (short)(m100Variables[5].GetInt64(ValueSelection.CurrentValue, out a));
+            FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100;
+            long dayCooling = (short)(m100Variables[6].GetInt64(ValueSelection.CurrentValue, out a));
+            FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100;
+            long nightCooling = (short)(m100Variables[7].GetInt64(ValueSelection.CurrentValue, out a));
+            FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100;
+            long depressionCooling = (short)(m100Variables[8].GetInt64(ValueSelection.CurrentValue, out a));
+            FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100;
             // These static fields are assigned before the form is constructed, so the editor opens
             // with this module's address, driver, type and schedule.
             FormTimeprogram.adresamodulubuffer = realadresamodulu;

@@ -490,12 +490,12 @@ namespace Caldelio
 
             //read UpTime
             sreadstatus.Update(channel, realadresamoduluFC010, 1000);
-            long temp1 = sreadstatus.LongValue;
+            long uptimeLow = sreadstatus.LongValue;
             sreadstatus.Update(channel, realadresamoduluFC010, 1001);
             // Register 1001 is the high word and register 1000 the low word of a 32-bit uptime.
             // Example: high 1, low 5 gives 65536 + 5 = 65541.
-            long temp2 = (sreadstatus.LongValue)<<16;
-            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(temp1 + temp2);
+            long uptimeHigh = (sreadstatus.LongValue)<<16;
+            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uptimeLow + uptimeHigh);
 
         }
 

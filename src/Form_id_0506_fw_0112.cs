@@ -157,20 +157,20 @@ namespace Caldelio
             // The raw value is narrowed to Int16, so its low 16 bits read as signed and a setpoint
             // below zero comes through. For example, raw 65436 becomes -100, which gives -1.00
             // after the division; read as unsigned it would give 654.36.
-            Int64 temp1 = ((Int16)(m100Variables[3].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
-            FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(temp1) / 100;
-            Int64 temp2 = ((Int16)(m100Variables[4].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
-            FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(temp2) / 100;
-            Int64 temp3 = ((Int16)(m100Variables[5].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
-            FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(temp3) / 100;
-            Int64 temp4 = ((Int16)(m100Variables[6].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
+            Int64 dayHeating = ((Int16)(m100Variables[3].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
+            FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100;
+            Int64 nightHeating = ((Int16)(m100Variables[4].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
+            FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;
+            Int64 depressionHeating = ((Int16)(m100Variables[5].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
+            FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100;
+            Int64 dayCooling = ((Int16)(m100Variables[6].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
             // Cooling uses indices 6..8 in the same comfort, pre-comfort, economy order as heating
             // at 3..5, with the same Int16 cast and division by 100.
-            FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(temp4) / 100;
-            Int64 temp5 = ((Int16)(m100Variables[7].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
-            FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(temp5) / 100;
-            Int64 temp6 = ((Int16)(m100Variables[8].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
-            FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(temp6) / 100;
+            FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100;
+            Int64 nightCooling = ((Int16)(m100Variables[7].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
+            FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100;
+            Int64 depressionCooling = ((Int16)(m100Variables[8].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.SetpointAndActualValue, out runtimeValueAttributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw)));
+            FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100;
 
             // The editor receives this form's module address, the module type "FC" and the same
             // mDriver, so it is given the controller whose values were read above.

@@ -142,20 +142,20 @@ namespace Caldelio
                 // The Int64 is narrowed to Int16 so the low 16 bits are read as a signed value.
                 // For example 65486 becomes -50, giving -0.5 after scaling; without the cast it
                 // would give 654.86.
-                Int16 Seat3 = (short)m100Variables[3].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
+                Int16 dayHeating = (short)m100Variables[3].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
                 // Setpoints are stored in hundredths, so 2150 becomes 21.5. Only slots 3 to 8 of
                 // the nine registered are used; slots 0 to 2 are ignored.
-                FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(Seat3) / 100;
-                Int16 Seat4 = (short)m100Variables[4].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
-                FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(Seat4) / 100;
-                Int16 Seat5 = (short)m100Variables[5].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
-                FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(Seat5) / 100;
-                Int16 Seat6 = (short)m100Variables[6].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
-                FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(Seat6) / 100;
-                Int16 Seat7 = (short)m100Variables[7].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
-                FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(Seat7) / 100;
-                Int16 Seat8 = (short)m100Variables[8].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
-                FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(Seat8) / 100;
+                FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100;
+                Int16 nightHeating = (short)m100Variables[4].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
+                FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;
+                Int16 depressionHeating = (short)m100Variables[5].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
+                FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100;
+                Int16 dayCooling = (short)m100Variables[6].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
+                FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100;
+                Int16 nightCooling = (short)m100Variables[7].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
+                FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100;
+                Int16 depressionCooling = (short)m100Variables[8].GetInt64(ValueSelection.Detailed, out rva, ValueTransformation.None);
+                FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100;
 
                 // FormTimeprogram gets its inputs through static fields, and its constructor takes
                 // no arguments. All of them must be assigned before the form is created below; any

@@ -142,19 +142,19 @@ namespace Caldelio
             // The cast to short sign-extends the 16-bit register so that below-zero set-points
             // keep their sign. Values are in hundredths of a degree: raw 2150 gives 21.50, and raw
             // 65036 becomes -500, giving -5.00.
-            long Numbersignday = (short)m100Variables[3].GetInt64(ValueSelection.ReadFromSource, out flags2);
-            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(Numbersignday) / 100.0;
-            long Numbersignnpre = (short)m100Variables[4].GetInt64(ValueSelection.ReadFromSource, out flags2);
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(Numbersignnpre) / 100.0;
-            long Numbersignnight = (short)m100Variables[5].GetInt64(ValueSelection.ReadFromSource, out flags2);
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(Numbersignnight) / 100.0;
+            long dayHeating = (short)m100Variables[3].GetInt64(ValueSelection.ReadFromSource, out flags2);
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100.0;
+            long nightHeating = (short)m100Variables[4].GetInt64(ValueSelection.ReadFromSource, out flags2);
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100.0;
+            long depressionHeating = (short)m100Variables[5].GetInt64(ValueSelection.ReadFromSource, out flags2);
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100.0;
 
-            long Numbersignday1 = (short)m100Variables[6].GetInt64(ValueSelection.ReadFromSource, out flags2);
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(Numbersignday1) / 100.0;
-            long Numbersignnpre1 = (short)m100Variables[7].GetInt64(ValueSelection.ReadFromSource, out flags2);
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(Numbersignnpre1) / 100.0;
-            long Numbersignnight1 = (short)m100Variables[8].GetInt64(ValueSelection.ReadFromSource, out flags2);
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(Numbersignnight1) / 100.0;
+            long dayCooling = (short)m100Variables[6].GetInt64(ValueSelection.ReadFromSource, out flags2);
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100.0;
+            long nightCooling = (short)m100Variables[7].GetInt64(ValueSelection.ReadFromSource, out flags2);
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100.0;
+            long depressionCooling = (short)m100Variables[8].GetInt64(ValueSelection.ReadFromSource, out flags2);
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100.0;
 
 
             // The editor receives its inputs through static fields, so all of them are assigned

@@ -153,25 +153,25 @@ namespace Caldelio
             // The (short) cast keeps only the low 16 bits and reads them as signed. A register
             // holding 65036 therefore becomes -500; without the cast it would stay 65036 and scale
             // to 650.36 instead of -5.00.
-            long switchfrequency = (short)m100Variables[3].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
+            long dayHeating = (short)m100Variables[3].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
             // Setpoints arrive in hundredths, so 2150 gives 21.50 and -500 gives -5.00. The five
             // reads below use the same cast and scaling.
-            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(switchfrequency) / 100;
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100;
 
-            long switchfrequency1 = (short)m100Variables[4].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(switchfrequency1) / 100;
+            long nightHeating = (short)m100Variables[4].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;
 
-            long switchfrequency2 = (short)m100Variables[5].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(switchfrequency2) / 100;
+            long depressionHeating = (short)m100Variables[5].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100;
 
-            long switchfrequency3 = (short)m100Variables[6].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(switchfrequency3) / 100;
+            long dayCooling = (short)m100Variables[6].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100;
 
-            long switchfrequency4 = (short)m100Variables[7].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(switchfrequency4) / 100;
+            long nightCooling = (short)m100Variables[7].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100;
 
-            long switchfrequency5 = (short)m100Variables[8].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(switchfrequency5) / 100;
+            long depressionCooling = (short)m100Variables[8].GetInt64(ValueSelection.Unknown, out mStateSignum, ValueTransformation.ReadWrite);
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100;
 
             // The editor receives its module address, module kind, driver and schedule through
             // static members of Grafy.FormTimeprogram. All of them, together with programtype and
