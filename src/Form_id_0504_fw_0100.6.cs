@@ -65,9 +65,9 @@ namespace Caldelio {
                         // even number. For example, 55 becomes 55 << 8 = 0x3700 (14080), 54.5
                         // becomes 54, and -0.05 passes the > -0.1 test and becomes 0. Values up to
                         // 100 fit in the upper byte.
-                        ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( Cb_Outputs_ManualOverVAV_Value.Text ) ) << 8 );
+                        ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( Cb_Outputs_ManualOverVAV_Value.Text ) ) << 8 );
                         // Mask 0xFF00 limits this write to the upper byte of register 9.
-                        SetMaskValue( 0xFF00, new0, 9 );
+                        SetMaskValue( 0xFF00, registerValue, 9 );
                         // lastvalue is updated only after the write call, so a later rejection
                         // restores the last accepted text.
                         lastvalue = Cb_Outputs_ManualOverVAV_Value.Text;
@@ -107,8 +107,8 @@ namespace Caldelio {
                 if ( ( System.Convert.ToDouble( Cb_Outputs_ManualOverVAV_Value.Text ) <= 100 ) & ( System.Convert.ToDouble( Cb_Outputs_ManualOverVAV_Value.Text ) > -0.1 ) ) {
                     System.Threading.Monitor.Enter( this );
 
-                    ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( Cb_Outputs_ManualOverVAV_Value.Text ) ) << 8 );
-                    SetMaskValue( 0xFF00, new0, 9 );
+                    ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( Cb_Outputs_ManualOverVAV_Value.Text ) ) << 8 );
+                    SetMaskValue( 0xFF00, registerValue, 9 );
                     lastvalue = Cb_Outputs_ManualOverVAV_Value.Text;
                     System.Threading.Monitor.Exit( this );
                 } else {
@@ -157,9 +157,9 @@ namespace Caldelio {
                             // The value is stored as hundredths: 2.5 becomes 250 and 10 becomes
                             // 1000. Rounding uses the binary double, so 1.005 * 100 = 100.4999…
                             // gives 100.
-                            ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) * 100 ) );
+                            ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) * 100 ) );
                             // Mask 0xFFFF replaces the whole register 137.
-                            SetMaskValue( 0xFFFF, new0, 137 );
+                            SetMaskValue( 0xFFFF, registerValue, 137 );
                             lastvalue = TbVAVminimum.Text;
 
                             System.Threading.Monitor.Exit( this );
@@ -197,8 +197,8 @@ namespace Caldelio {
 
                     if ( ( valuec <= 10 ) & ( valuec > -0.01 ) ) {
                         System.Threading.Monitor.Enter( this );
-                        ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) * 100 ) );
-                        SetMaskValue( 0xFFFF, new0, 137 );
+                        ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) * 100 ) );
+                        SetMaskValue( 0xFFFF, registerValue, 137 );
                         lastvalue = TbVAVminimum.Text;
 
                         System.Threading.Monitor.Exit( this );
@@ -248,8 +248,8 @@ namespace Caldelio {
                         // integer, so 1200.6 becomes 1201.
                         if ( ( valuec <= 5000 ) & ( valuec > -0.01 ) ) {
                             System.Threading.Monitor.Enter( this );
-                            ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) ) );
-                            SetMaskValue( 0xFFFF, new0, 138 );
+                            ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) ) );
+                            SetMaskValue( 0xFFFF, registerValue, 138 );
                             lastvalue = TbAQPband.Text;
 
                             System.Threading.Monitor.Exit( this );
@@ -287,8 +287,8 @@ namespace Caldelio {
 
                     if ( ( valuec <= 5000 ) & ( valuec > -0.01 ) ) {
                         System.Threading.Monitor.Enter( this );
-                        ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) ) );
-                        SetMaskValue( 0xFFFF, new0, 138 );
+                        ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) ) );
+                        SetMaskValue( 0xFFFF, registerValue, 138 );
                         lastvalue = TbAQPband.Text;
 
                         System.Threading.Monitor.Exit( this );
@@ -332,8 +332,8 @@ namespace Caldelio {
 
                         if ( ( valuec <= 5000 ) & ( valuec > -0.01 ) ) {
                             System.Threading.Monitor.Enter( this );
-                            ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) ) );
-                            SetMaskValue( 0xFFFF, new0, 139 );
+                            ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) ) );
+                            SetMaskValue( 0xFFFF, registerValue, 139 );
                             lastvalue = TbAQsetpoint.Text;
 
                             System.Threading.Monitor.Exit( this );
@@ -438,8 +438,8 @@ namespace Caldelio {
 
                     if ( ( valuec <= 5000 ) & ( valuec > -0.01 ) ) {
                         System.Threading.Monitor.Enter( this );
-                        ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) ) );
-                        SetMaskValue( 0xFFFF, new0, 139 );
+                        ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( valuec ) ) );
+                        SetMaskValue( 0xFFFF, registerValue, 139 );
                         lastvalue = TbAQsetpoint.Text;
 
                         System.Threading.Monitor.Exit( this );
@@ -831,8 +831,8 @@ namespace Caldelio {
 
                         // Same rounding and shift as the manual VAV field: 40 becomes 40 << 8 =
                         // 0x2800 (10240).
-                        ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( Cb_Outputs_DIDVolumeSetpoint.Text ) ) << 8 );
-                        SetMaskValue( 0xFF00, new0, 154 );
+                        ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( Cb_Outputs_DIDVolumeSetpoint.Text ) ) << 8 );
+                        SetMaskValue( 0xFF00, registerValue, 154 );
                         lastvalue = Cb_Outputs_DIDVolumeSetpoint.Text;
                         System.Threading.Monitor.Exit( this );
                     } else {
@@ -870,8 +870,8 @@ namespace Caldelio {
                 if ( ( System.Convert.ToDouble( Cb_Outputs_DIDVolumeSetpoint.Text ) <= 100 ) & ( System.Convert.ToDouble( Cb_Outputs_DIDVolumeSetpoint.Text ) > -0.1 ) ) {
                     System.Threading.Monitor.Enter( this );
 
-                    ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( Cb_Outputs_DIDVolumeSetpoint.Text ) ) << 8 );
-                    SetMaskValue( 0xFF00, new0, 154 );
+                    ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( Cb_Outputs_DIDVolumeSetpoint.Text ) ) << 8 );
+                    SetMaskValue( 0xFF00, registerValue, 154 );
                     lastvalue = Cb_Outputs_DIDVolumeSetpoint.Text;
                     System.Threading.Monitor.Exit( this );
                 } else {
@@ -917,8 +917,8 @@ namespace Caldelio {
                     if ( ( System.Convert.ToDouble( TbTimedelayswitch.Text ) <= 255 ) & ( System.Convert.ToDouble( TbTimedelayswitch.Text ) >= 0 ) ) {
                         System.Threading.Monitor.Enter( this );
 
-                        ushort new0 = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( TbTimedelayswitch.Text ) ) << 8 );
-                        SetMaskValue( 0xFF00, new0, 42 );
+                        ushort registerValue = (ushort)( System.Convert.ToInt64( System.Convert.ToDouble( TbTimedelayswitch.Text ) ) << 8 );
+                        SetMaskValue( 0xFF00, registerValue, 42 );
                         lastvalue = TbTimedelayswitch.Text;
 
                         System.Threading.Monitor.Exit( this );

@@ -322,33 +322,33 @@ namespace Caldelio
 
             //read PIDFanSpeedHeat
             sreadstatus.Update(channel, realadresamodulu, 8);
-            sbyte tempx;
+            sbyte heat;
 
             // The low byte is cast to sbyte, so raw values from 0x80 to 0xFF show as negative
             // percentages, e.g. 0xF6 shows as -10%.
-            var renvarx = (long)((Int16)(sreadstatus.LongValue)) & 0x00FF;
-            tempx = (sbyte) renvarx;
-            TbPIDHeat.Text = Convert.ToString(tempx)+ "%";
+            var heatRaw = (long)((Int16)(sreadstatus.LongValue)) & 0x00FF;
+            heat = (sbyte) heatRaw;
+            TbPIDHeat.Text = Convert.ToString(heat)+ "%";
 
-            d.Update(channel, realadresamodulu, Convert.ToString(tempx), 7);
+            d.Update(channel, realadresamodulu, Convert.ToString(heat), 7);
 
             //read PIDFanSpeedCool
             sreadstatus.Update(channel, realadresamodulu, 8);
             // Masking keeps bits 8-15 and the shift by 8 moves them down. Example: 0x3200 gives
             // 0x32, which is 50%.
-            var renvarx1 = (long)((Int16)(sreadstatus.LongValue)) & 0xFF00;
-            renvarx1 >>= 8;
-            sbyte tempx1 = (sbyte)renvarx1;
+            var coolRaw = (long)((Int16)(sreadstatus.LongValue)) & 0xFF00;
+            coolRaw >>= 8;
+            sbyte cool = (sbyte)coolRaw;
 
-            TbPIDCool.Text = Convert.ToString(tempx1) + "%";
-            d.Update(channel, realadresamodulu, Convert.ToString(tempx1), 8);
+            TbPIDCool.Text = Convert.ToString(cool) + "%";
+            d.Update(channel, realadresamodulu, Convert.ToString(cool), 8);
 
             //read Fanspeed
             sreadstatus.Update(channel, realadresamodulu, 9);
 
-            var renvarx2 = (long)((Int16)(sreadstatus.LongValue)) & 0x00FF;
-            sbyte tempx2 = (sbyte)renvarx2;
-            TbFanspeed.Text = Convert.ToString(tempx2);
+            var fanRaw = (long)((Int16)(sreadstatus.LongValue)) & 0x00FF;
+            sbyte fanSpeed = (sbyte)fanRaw;
+            TbFanspeed.Text = Convert.ToString(fanSpeed);
             // TbFanspeed.Text is passed on as is, so it carries the same signed value that is
             // shown.
             d.Update(channel, realadresamodulu, TbFanspeed.Text, 9);
@@ -383,22 +383,22 @@ namespace Caldelio
             sreadstatus.Update(channel, realadresamodulu, 21);
             
             //****************************
-            Int16 rconvert1 = ((Int16)sreadstatus.LongValue);
+            Int16 actualRaw = ((Int16)sreadstatus.LongValue);
            // ~x + 1 is the two's-complement negation, -x. Dividing by -100 undoes that, so the
            // result is x / 100 in °C. Example: raw 0xF830 (-2000) gives -20.00.
-           var rpom1 = Convert.ToDouble(~rconvert1 + 1) / -100;
-            TbActTemp.Text = string.Format("{0:F2}", rpom1) + "°C";
-            d.Update(channel, realadresamodulu, string.Format("{0:F2}", rpom1), 11);
+           var actualTemp = Convert.ToDouble(~actualRaw + 1) / -100;
+            TbActTemp.Text = string.Format("{0:F2}", actualTemp) + "°C";
+            d.Update(channel, realadresamodulu, string.Format("{0:F2}", actualTemp), 11);
             //****************************
 
             //read outsite temperature
             sreadstatus.Update(channel, realadresamodulu, 22);
                     
             //****************************
-            Int16 rconvert = ((Int16)sreadstatus.LongValue);
-            var rpom = Convert.ToDouble(~rconvert + 1) / -100;
-            TbOutsideTemp.Text = string.Format("{0:F2}", rpom) + "°C";
-            d.Update(channel, realadresamodulu, string.Format("{0:F2}", rpom), 12);
+            Int16 outsideRaw = ((Int16)sreadstatus.LongValue);
+            var outsideTemp = Convert.ToDouble(~outsideRaw + 1) / -100;
+            TbOutsideTemp.Text = string.Format("{0:F2}", outsideTemp) + "°C";
+            d.Update(channel, realadresamodulu, string.Format("{0:F2}", outsideTemp), 12);
             //****************************
             //read actual operating mode    
             sreadstatus.Update(channel, realadresamodulu, 26);
@@ -459,29 +459,29 @@ namespace Caldelio
             sreadstatus.Update(channel, realadresamodulu, 13);
             
             //****************************
-            Int16 rconvert5 = ((Int16)sreadstatus.LongValue);
+            Int16 heatSetpointRaw = ((Int16)sreadstatus.LongValue);
             // This uses the same negate-then-divide-by-minus-100 step as above, so the result
             // equals the signed raw value / 100.
-            var rpom5 = Convert.ToDouble(~rconvert5 + 1) / -100;
-            TbSetptHeat.Text = string.Format("{0:F2}", rpom5) + "°C";
+            var heatSetpoint = Convert.ToDouble(~heatSetpointRaw + 1) / -100;
+            TbSetptHeat.Text = string.Format("{0:F2}", heatSetpoint) + "°C";
 
             //read settemperaturecool
 
             sreadstatus.Update(channel, realadresamodulu, 14);
             
             //****************************
-            Int16 rconvert4 = ((Int16)sreadstatus.LongValue);
-            var rpom4 = Convert.ToDouble(~rconvert4 + 1) / -100;
-            TbSetptCool.Text = string.Format("{0:F2}", rpom4) + "°C";
+            Int16 coolSetpointRaw = ((Int16)sreadstatus.LongValue);
+            var coolSetpoint = Convert.ToDouble(~coolSetpointRaw + 1) / -100;
+            TbSetptCool.Text = string.Format("{0:F2}", coolSetpoint) + "°C";
 
             //read settemperaturecorrection
 
             sreadstatus.Update(channel, realadresamodulu, 12);
             
             //****************************
-            Int16 rconvert3 = ((Int16)sreadstatus.LongValue);
-            var rpom3 = Convert.ToDouble(~rconvert3 + 1) / -100;
-            TbSetTempCorr.Text = string.Format("{0:F2}", rpom3) + "°C";
+            Int16 correctionRaw = ((Int16)sreadstatus.LongValue);
+            var correction = Convert.ToDouble(~correctionRaw + 1) / -100;
+            TbSetTempCorr.Text = string.Format("{0:F2}", correction) + "°C";
             //****************************
 
             sreadstatus.Update(channel, realadresamodulu, 6);
@@ -1058,20 +1058,20 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(0, 1);
             mDriver.UpdateItem(mStatusItem);
-            Int64 registr0 = m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
+            Int64 moduleId = m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
             // 1284 is the only module id accepted as matching; any other value is shown in red and
             // LbModul keeps its previous text.
-            if (registr0 == 1284)
+            if (moduleId == 1284)
             {
                 LbModul.Text = "Module id:";
-                TbModulHexa.Text = Convert.ToString(registr0) + "(" + string.Format("{0:X}", registr0) + ")";
-                toolTip1.SetToolTip(this.TbModulHexa, Convert.ToString(registr0) + "(" + string.Format("{0:X}", registr0) + ")");
+                TbModulHexa.Text = Convert.ToString(moduleId) + "(" + string.Format("{0:X}", moduleId) + ")";
+                toolTip1.SetToolTip(this.TbModulHexa, Convert.ToString(moduleId) + "(" + string.Format("{0:X}", moduleId) + ")");
                 TbModulHexa.BackColor = SystemColors.Control;
             }
             else
             {
-                TbModulHexa.Text = Convert.ToString(registr0) + "(" + string.Format("{0:X}", registr0) + ")";
-                toolTip1.SetToolTip(this.TbModulHexa, Convert.ToString(registr0) + "(" + string.Format("{0:X}", registr0) + ")");
+                TbModulHexa.Text = Convert.ToString(moduleId) + "(" + string.Format("{0:X}", moduleId) + ")";
+                toolTip1.SetToolTip(this.TbModulHexa, Convert.ToString(moduleId) + "(" + string.Format("{0:X}", moduleId) + ")");
                 TbModulHexa.BackColor = Color.Red;
             }
 

@@ -245,20 +245,20 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(0, 1);
             mDriver.UpdateItem(mStatusItem);
-            Int64 registr0 = m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
+            Int64 moduleId = m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
             // 1286 is the only module id accepted as matching; any other value is shown in red and
             // LbModul keeps its previous text.
-            if (registr0 == 1286)
+            if (moduleId == 1286)
             {
                 LbModul.Text = "Module id:";
-                TbModulHexa.Text = Convert.ToString(registr0) + "(" + string.Format("{0:X}", registr0) + ")";
-                toolTip1.SetToolTip(this.TbModulHexa, Convert.ToString(registr0) + "(" + string.Format("{0:X}", registr0) + ")");
+                TbModulHexa.Text = Convert.ToString(moduleId) + "(" + string.Format("{0:X}", moduleId) + ")";
+                toolTip1.SetToolTip(this.TbModulHexa, Convert.ToString(moduleId) + "(" + string.Format("{0:X}", moduleId) + ")");
                 TbModulHexa.BackColor = SystemColors.Control;
             }
             else
             {
-                TbModulHexa.Text = Convert.ToString(registr0) + "(" + string.Format("{0:X}", registr0) + ")";
-                toolTip1.SetToolTip(this.TbModulHexa, Convert.ToString(registr0) + "(" + string.Format("{0:X}", registr0) + ")");
+                TbModulHexa.Text = Convert.ToString(moduleId) + "(" + string.Format("{0:X}", moduleId) + ")";
+                toolTip1.SetToolTip(this.TbModulHexa, Convert.ToString(moduleId) + "(" + string.Format("{0:X}", moduleId) + ")");
                 TbModulHexa.BackColor = Color.Red;
             }
 

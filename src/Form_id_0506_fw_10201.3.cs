@@ -27,8 +27,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Tenths go in the high byte of register 43, for example 2.5 -> 25 -> 25 << 8
                     // = 6400. The 25.5 upper limit is what keeps 255 tenths within one byte.
-                    ushort unit16 = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10d) << 8);
-                    this.SetMaskValue(65280L, (long)unit16, 43);
+                    ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10d) << 8);
+                    this.SetMaskValue(65280L, (long)registerValue, 43);
                     // lastvalue is only moved forward after a successful write, so a later invalid
                     // entry restores the last value that was sent.
                     this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
@@ -67,8 +67,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // Same tenths-in-high-byte encoding as the key handler: 25.5 -> 255 -> 65280.
-                    ushort unit16 = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10d) << 8);
-                    this.SetMaskValue(65280L, (long)unit16, 43);
+                    ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10d) << 8);
+                    this.SetMaskValue(65280L, (long)registerValue, 43);
                     this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);
                 }
@@ -111,8 +111,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Tenths across the full 16-bit register 26, for example 12.3 -> 123. The
                     // 6553.5 limit maps to 65535, the largest value the 0xFFFF mask holds.
-                    long unit16 = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10);
-                    this.SetMaskValue(65535L, unit16, 26);
+                    long registerValue = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10);
+                    this.SetMaskValue(65535L, registerValue, 26);
                     this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
                     Monitor.Exit(this);
                 }
@@ -145,8 +145,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // Tenths scaling, same as the key handler: 6553.5 -> 65535.
-                    long unit16 = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10);
-                    this.SetMaskValue(65535L, unit16, 26);
+                    long registerValue = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10);
+                    this.SetMaskValue(65535L, registerValue, 26);
                     this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
                     Monitor.Exit(this);
                 }
@@ -183,8 +183,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Written unscaled across all 16 bits of register 27. A fractional entry is
                     // rounded to the nearest whole number, ties to even.
-                    long unit16 = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
-                    this.SetMaskValue(65535L, unit16, 27);
+                    long registerValue = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
+                    this.SetMaskValue(65535L, registerValue, 27);
                     this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
                     Monitor.Exit(this);
                 }
@@ -216,8 +216,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Unscaled 16-bit write to register 27. Values up to 65535 fit the 0xFFFF
                     // mask.
-                    long unit16 = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
-                    this.SetMaskValue(65535L, unit16, 27);
+                    long registerValue = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
+                    this.SetMaskValue(65535L, registerValue, 27);
                     this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
                     Monitor.Exit(this);
                 }
@@ -256,10 +256,10 @@ namespace Caldelio
                     // Whole steps go in the high byte of register 38, for example 10 -> 2560
                     // (0x0A00). Fractions are rounded by Convert.ToInt64 (to nearest, ties to
                     // even), so 2.5 -> 2.
-                    ushort unit16 = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
+                    ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
                     // Mask 65280 writes only the high byte. The low byte of register 38 holds
                     // TemperatureStep.
-                    this.SetMaskValue(65280L, (long)unit16, 38);
+                    this.SetMaskValue(65280L, (long)registerValue, 38);
                     this.lastvalue = this.Tb_ControllerSettings_TimeSchedStep.Text;
                     Monitor.Exit(this);
                 }
@@ -290,8 +290,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // High-byte placement in register 38, same as the key handler: 255 -> 65280.
-                    ushort unit16 = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
-                    this.SetMaskValue(65280L, (long)unit16, 38);
+                    ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
+                    this.SetMaskValue(65280L, (long)registerValue, 38);
                     this.lastvalue = this.Tb_ControllerSettings_TimeSchedStep.Text;
                     Monitor.Exit(this);
                 }
@@ -329,8 +329,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Whole units in the high byte of register 41, for example 30 -> 7680
                     // (0x1E00).
-                    ushort unit16 = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_EditReturnTime.Text)) << 8);
-                    this.SetMaskValue(65280L, (long)unit16, 41);
+                    ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_EditReturnTime.Text)) << 8);
+                    this.SetMaskValue(65280L, (long)registerValue, 41);
                     this.lastvalue = this.Tb_ControllerSettings_EditReturnTime.Text;
                     Monitor.Exit(this);
                 }
@@ -361,8 +361,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // High-byte write to register 41, same as the key handler.
-                    ushort unit16 = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_EditReturnTime.Text)) << 8);
-                    this.SetMaskValue(65280L, (long)unit16, 41);
+                    ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_EditReturnTime.Text)) << 8);
+                    this.SetMaskValue(65280L, (long)registerValue, 41);
                     this.lastvalue = this.Tb_ControllerSettings_EditReturnTime.Text;
                     Monitor.Exit(this);
                 }
@@ -401,10 +401,10 @@ namespace Caldelio
                     // Scaled to hundredths into the low byte of register 38, for example 1.5 ->
                     // 150 and 2.55 -> 255. 2.55 * 100 is slightly below 255 in binary floating
                     // point, and Convert.ToInt64 rounds to nearest, so the result is still 255.
-                    ushort unit16 = (ushort)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100d);
+                    ushort registerValue = (ushort)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100d);
                     // Register 38 is shared: mask 255 writes only the low byte. The high byte
                     // belongs to TimeSchedStep, which writes it with mask 65280.
-                    this.SetMaskValue(255L, (long)unit16, 38);
+                    this.SetMaskValue(255L, (long)registerValue, 38);
                     this.lastvalue = this.Tb_ControllerSettings_TemperatureStep.Text;
                     Monitor.Exit(this);
                 }
@@ -436,10 +436,10 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // Hundredths scaling into the low byte, same as the key handler: 0.5 -> 50.
-                    ushort unit16 = (ushort)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100d);
+                    ushort registerValue = (ushort)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100d);
                     // Low byte only, so the TimeSchedStep value in the high byte of register 38 is
                     // kept apart.
-                    this.SetMaskValue(255L, (long)unit16, 38);
+                    this.SetMaskValue(255L, (long)registerValue, 38);
                     this.lastvalue = this.Tb_ControllerSettings_TemperatureStep.Text;
                     Monitor.Exit(this);
                 }
@@ -477,8 +477,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Hundredths scaling, for example -1.5 -> -150 and 199.99 -> 19999. Negative
                     // corrections are passed on as negative longs under the 0xFFFF mask.
-                    long unit16 = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TempSensorCorr.Text) * 100d);
-                    this.SetMaskValue(65535L, unit16, 36);
+                    long registerValue = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TempSensorCorr.Text) * 100d);
+                    this.SetMaskValue(65535L, registerValue, 36);
                     this.lastvalue = this.Tb_ControllerSettings_TempSensorCorr.Text;
                     Monitor.Exit(this);
                 }
@@ -509,8 +509,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // Hundredths scaling, same as the key handler: 12.34 -> 1234.
-                    long unit16 = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TempSensorCorr.Text) * 100d);
-                    this.SetMaskValue(65535L, unit16, 36);
+                    long registerValue = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TempSensorCorr.Text) * 100d);
+                    this.SetMaskValue(65535L, registerValue, 36);
                     this.lastvalue = this.Tb_ControllerSettings_TempSensorCorr.Text;
                     Monitor.Exit(this);
                 }
@@ -550,11 +550,11 @@ namespace Caldelio
                     // above. A decimal entry such as "3.5" passes the check and then throws
                     // FormatException, so it ends in the catch warning and the old value is
                     // restored.
-                    ushort unit16 = (ushort)(Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                    ushort registerValue = (ushort)(Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     // The count goes in the high byte of register 28, for example 5 -> 5 << 8 =
                     // 1280 (0x0500). Mask 65280 should leave the low byte to whatever else the
                     // register holds.
-                    this.SetMaskValue(65280L, (long)unit16, 28);
+                    this.SetMaskValue(65280L, (long)registerValue, 28);
                     this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
                     Monitor.Exit(this);
                 }
@@ -586,8 +586,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Integer parse of the text: "3.5" passes the range test but throws here and
                     // is reset through the catch block.
-                    ushort unit16 = (ushort)(Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) << 8);
-                    this.SetMaskValue(65280L, (long)unit16, 28);
+                    ushort registerValue = (ushort)(Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) << 8);
+                    this.SetMaskValue(65280L, (long)registerValue, 28);
                     this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
                     Monitor.Exit(this);
                 }
@@ -626,8 +626,8 @@ namespace Caldelio
                     // Scaled to hundredths before writing, for example 1.25 -> 125 and -0.5 ->
                     // -50. A negative result goes to SetMaskValue as a negative long with the full
                     // 16-bit mask.
-                    long unit16 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100d);
-                    this.SetMaskValue(65535L, unit16, 11);
+                    long registerValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100d);
+                    this.SetMaskValue(65535L, registerValue, 11);
                     this.lastvalue = this.Tb_Temperature_SetTempCorrection.Text;
                     Monitor.Exit(this);
                 }
@@ -659,8 +659,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(this.valuemaxreltempcorr) ^ Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) < Convert.ToDouble(this.valueminreltempcorr))
                 {
                     Monitor.Enter(this);
-                    long unit16 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100d);
-                    this.SetMaskValue(65535L, unit16, 11);
+                    long registerValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100d);
+                    this.SetMaskValue(65535L, registerValue, 11);
                     this.lastvalue = this.Tb_Temperature_SetTempCorrection.Text;
                     Monitor.Exit(this);
                 }

@@ -246,10 +246,10 @@ namespace Caldelio
 						Monitor.Enter(this); 
 						// The value is scaled to hundredths and passed as a signed Int64 under the
 						// full 16-bit mask. For example, -1.5 becomes -150 and 21.5 becomes 2150.
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)*100);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)*100);
 						// Register 36 holds the whole correction value, so no other field shares
 						// it.
-						SetMaskValue(0xFFFF,myInt64,36);
+						SetMaskValue(0xFFFF,registerValue,36);
 						lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
 						Monitor.Exit(this);
 					}
@@ -284,8 +284,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=+199.99 ^ Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)<=-200)
 					{
 						Monitor.Enter(this); 
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)*100);
-						SetMaskValue(0xFFFF,myInt64,36);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)*100);
+						SetMaskValue(0xFFFF,registerValue,36);
 						lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
 						Monitor.Exit(this);
 					}
@@ -423,8 +423,8 @@ namespace Caldelio
 			
 						// The correction is scaled to hundredths and written in full to register
 						// 11. For example, -0.75 becomes -75.
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
-						SetMaskValue(0xFFFF,myInt64,11);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
+						SetMaskValue(0xFFFF,registerValue,11);
 						lastvalue = Tb_Temperature_SetTempCorrection.Text;
 						Monitor.Exit(this);
 					}
@@ -464,8 +464,8 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);  
 
-					Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
-					SetMaskValue(0xFFFF,myInt64,11);
+					Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
+					SetMaskValue(0xFFFF,registerValue,11);
 					lastvalue = Tb_Temperature_SetTempCorrection.Text;
 					Monitor.Exit(this);
 				}
@@ -509,8 +509,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)<=+199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)<=-200)
 					{
 						Monitor.Enter(this);  
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
-						SetMaskValue(0xFFFF,myInt64,14);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
+						SetMaskValue(0xFFFF,registerValue,14);
 						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 						Monitor.Exit(this);
 					}
@@ -545,8 +545,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)<=+199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)<=-200)
 					{
 						Monitor.Enter(this);  
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
-						SetMaskValue(0xFFFF,myInt64,14);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)*100);
+						SetMaskValue(0xFFFF,registerValue,14);
 						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
 						Monitor.Exit(this);
 					}
@@ -591,8 +591,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)<=+199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)<=-200)
 					{
 						Monitor.Enter(this);  
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
-						SetMaskValue(0xFFFF,myInt64,15);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
+						SetMaskValue(0xFFFF,registerValue,15);
 						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 						Monitor.Exit(this);
 					}
@@ -627,8 +627,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)<=+199.99 ^ Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)<=-200)
 					{
 						Monitor.Enter(this);  
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
-						SetMaskValue(0xFFFF,myInt64,15);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
+						SetMaskValue(0xFFFF,registerValue,15);
 						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
 						Monitor.Exit(this);
 					}
@@ -670,8 +670,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)<=+199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)<=-200)
 					{
 						Monitor.Enter(this);  
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
-						SetMaskValue(0xFFFF,myInt64,16);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
+						SetMaskValue(0xFFFF,registerValue,16);
 						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 						Monitor.Exit(this);
 					}
@@ -706,8 +706,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)<=+199.99 ^ Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)<=-200)
 					{
 						Monitor.Enter(this);  
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
-						SetMaskValue(0xFFFF,myInt64,16);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
+						SetMaskValue(0xFFFF,registerValue,16);
 						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
 						Monitor.Exit(this);
 					}
@@ -752,8 +752,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)<=+199.99 ^ Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)<=-200)
 						{
 						Monitor.Enter(this);  
-						Int64 myInt64 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
-						SetMaskValue(0xFFFF,myInt64,17);
+						Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
+						SetMaskValue(0xFFFF,registerValue,17);
 						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
 						Monitor.Exit(this);
 					}

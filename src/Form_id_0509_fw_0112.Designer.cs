@@ -545,7 +545,7 @@ namespace Caldelio
                     return;
                 }
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) >= 0.0))
@@ -559,9 +559,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 25.5)";
-                    str2 = "Show time";
+                    caption = "Show time";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
                 }
             }
@@ -580,7 +580,7 @@ namespace Caldelio
             try
             {
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) >= 0.0))
@@ -594,9 +594,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 25.5)";
-                    str2 = "Show time";
+                    caption = "Show time";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
                 }
             }
@@ -624,7 +624,7 @@ namespace Caldelio
                     return;
                 }
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) >= 0.0))
@@ -638,9 +638,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 25,5)";
-                    str2 = "Long push time";
+                    caption = "Long push time";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
                 }
             }
@@ -659,7 +659,7 @@ namespace Caldelio
             try
             {
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) >= 0.0))
@@ -673,9 +673,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 25,5)";
-                    str2 = "Long push time";
+                    caption = "Long push time";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
                 }
             }
@@ -703,7 +703,7 @@ namespace Caldelio
                     return;
                 }
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) >= 0.0))
@@ -717,9 +717,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 25,5)";
-                    str2 = "Super long push time";
+                    caption = "Super long push time";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
                 }
             }
@@ -738,7 +738,7 @@ namespace Caldelio
             try
             {
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) >= 0.0))
@@ -752,9 +752,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 25,5)";
-                    str2 = "Super long push time";
+                    caption = "Super long push time";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
                 }
             }
@@ -782,7 +782,7 @@ namespace Caldelio
                     return;
                 }
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) <= 6553.5) & (Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) >= 0.0))
@@ -796,9 +796,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 6553,5)";
-                    str2 = "P band";
+                    caption = "P band";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
                 }
             }
@@ -817,7 +817,7 @@ namespace Caldelio
             try
             {
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) <= 6553.5) & (Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) >= 0.0))
@@ -831,9 +831,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 6553,5)";
-                    str2 = "P band";
+                    caption = "P band";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
                 }
             }
@@ -861,7 +861,7 @@ namespace Caldelio
                     return;
                 }
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) <= 65535.0) & (Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) >= 0.0))
@@ -875,9 +875,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 65535)";
-                    str2 = "I const";
+                    caption = "I const";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
                 }
             }
@@ -896,7 +896,7 @@ namespace Caldelio
             try
             {
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) <= 65535.0) & (Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) >= 0.0))
@@ -910,9 +910,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 65535)";
-                    str2 = "I const";
+                    caption = "I const";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
                 }
             }
@@ -940,7 +940,7 @@ namespace Caldelio
                     return;
                 }
                 string str;
-                string str2;
+                string caption;
                 MessageBoxButtons buttons;
                 DialogResult result;
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text) <= 255.0) & (Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text) >= 0.0))
@@ -954,9 +954,9 @@ namespace Caldelio
                 else
                 {
                     str = "Only number (0 -> 255)";
-                    str2 = "Time sched. step";
+                    caption = "Time sched. step";
                     buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, str2, buttons);
+                    result = MessageBox.Show(str, caption, buttons);
                     this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
                 }
             }
