@@ -17,8 +17,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         {
-                            long refNum1 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * (-100)));
-                            this.SetMaskValue(0xffff, refNum1, 32);
+                            long registerValue = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * (-100)));
+                            this.SetMaskValue(0xffff, registerValue, 32);
                             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
                         }
                         System.Threading.Monitor.Exit(this);
@@ -53,8 +53,8 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     {
-                        long refNum2 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * (-100)));
-                        this.SetMaskValue(0xffff, refNum2, 32);
+                        long registerValue = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * (-100)));
+                        this.SetMaskValue(0xffff, registerValue, 32);
                         valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
                     }
                     System.Threading.Monitor.Exit(this);
@@ -95,8 +95,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         {
-                            long refNum3 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100));
-                            this.SetMaskValue(0xffff, refNum3, 33);
+                            long registerValue = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100));
+                            this.SetMaskValue(0xffff, registerValue, 33);
                             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
                         }
                         System.Threading.Monitor.Exit(this);
@@ -130,8 +130,8 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     {
-                        long refNum4 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100));
-                        this.SetMaskValue(0xffff, refNum4, 33);
+                        long registerValue = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100));
+                        this.SetMaskValue(0xffff, registerValue, 33);
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
                     }
                     System.Threading.Monitor.Exit(this);
@@ -171,8 +171,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         {
-                            long refNum5 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
-                            this.SetMaskValue(0xffff, refNum5, 34);
+                            long registerValue = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
+                            this.SetMaskValue(0xffff, registerValue, 34);
                             lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         }
                         System.Threading.Monitor.Exit(this);
@@ -206,8 +206,8 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     {
-                        long refNum6 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
-                        this.SetMaskValue(0xffff, refNum6, 34);
+                        long registerValue = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100));
+                        this.SetMaskValue(0xffff, registerValue, 34);
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     }
                     System.Threading.Monitor.Exit(this);
@@ -247,8 +247,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         {
-                            long refNum7 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
-                            this.SetMaskValue(0xffff, refNum7, 35);
+                            long registerValue = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
+                            this.SetMaskValue(0xffff, registerValue, 35);
                             lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                         }
                         System.Threading.Monitor.Exit(this);
@@ -283,8 +283,8 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     {
-                        long refNum8 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
-                        this.SetMaskValue(0xffff, refNum8, 35);
+                        long registerValue = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100));
+                        this.SetMaskValue(0xffff, registerValue, 35);
                         lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                     }
                     System.Threading.Monitor.Exit(this);
@@ -378,8 +378,8 @@ namespace Caldelio
                     Cb_Outputs_ManualOverVAV_Value.Text = "100";
                     System.Threading.Monitor.Enter(this);
                     {
-                        ushort refNum9 = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverVAV_Value.Text)) << 8);
-                        this.SetMaskValue(0xff00, refNum9, 9);
+                        ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverVAV_Value.Text)) << 8);
+                        this.SetMaskValue(0xff00, registerValue, 9);
                         lastvalue = Cb_Outputs_ManualOverVAV_Value.Text;
                     }
                     System.Threading.Monitor.Exit(this);
@@ -401,8 +401,8 @@ namespace Caldelio
                     Cb_Outputs_ManualOverHeat_Value.Text = "100";
                     System.Threading.Monitor.Enter(this);
                     {
-                        ushort refNum10 = (ushort)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
-                        this.SetMaskValue(0xff, refNum10, 10);
+                        ushort registerValue = (ushort)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
+                        this.SetMaskValue(0xff, registerValue, 10);
                         lastvalue = Cb_Outputs_ManualOverHeat_Value.Text;
                     }
                     System.Threading.Monitor.Exit(this);
@@ -424,8 +424,8 @@ namespace Caldelio
                     Cb_Outputs_ManualOverCool_Value.Text = "100";
                     System.Threading.Monitor.Enter(this);
                     {
-                        ushort refNum11 = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text)) << 8);
-                        this.SetMaskValue(0xff00, refNum11, 10);
+                        ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text)) << 8);
+                        this.SetMaskValue(0xff00, registerValue, 10);
                         lastvalue = Cb_Outputs_ManualOverCool_Value.Text;
                     }
                     System.Threading.Monitor.Exit(this);
@@ -453,8 +453,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         {
-                            ushort refNum12 = (ushort)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
-                            this.SetMaskValue(0xff, refNum12, 10);
+                            ushort registerValue = (ushort)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
+                            this.SetMaskValue(0xff, registerValue, 10);
                             lastvalue = Cb_Outputs_ManualOverHeat_Value.Text;
                         }
                         System.Threading.Monitor.Exit(this);
@@ -491,8 +491,8 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     {
-                        ushort refNum13 = (ushort)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
-                        this.SetMaskValue(0xff, refNum13, 10);
+                        ushort registerValue = (ushort)Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverHeat_Value.Text));
+                        this.SetMaskValue(0xff, registerValue, 10);
                         lastvalue = Cb_Outputs_ManualOverHeat_Value.Text;
                     }
                     System.Threading.Monitor.Exit(this);
@@ -533,8 +533,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         {
-                            ushort refNum14 = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text)) << 8);
-                            this.SetMaskValue(0xff00, refNum14, 10);
+                            ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text)) << 8);
+                            this.SetMaskValue(0xff00, registerValue, 10);
                             lastvalue = Cb_Outputs_ManualOverCool_Value.Text;
                         }
                         System.Threading.Monitor.Exit(this);
@@ -568,8 +568,8 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     {
-                        ushort refNum15 = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text)) << 8);
-                        this.SetMaskValue(0xff00, refNum15, 10);
+                        ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverCool_Value.Text)) << 8);
+                        this.SetMaskValue(0xff00, registerValue, 10);
                         lastvalue = Cb_Outputs_ManualOverCool_Value.Text;
                     }
                     System.Threading.Monitor.Exit(this);

@@ -78,10 +78,10 @@ namespace Caldelio
                             // The value is rounded to a whole number and moved into the high byte.
                             // For example, 55 becomes 55 << 8 = 0x3700 (14080). Convert.ToInt64
                             // rounds halves to even, so 2.5 becomes 2.
-                            UInt16 writevaluead305 = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(Cb_Outputs_ManualOverVAV_Value.Text))))<<8);                                                       
+                            UInt16 registerValue = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(Cb_Outputs_ManualOverVAV_Value.Text))))<<8);                                                       
                             // The 0xFF00 mask limits the change to the high byte and leaves the
                             // low byte of register 9 alone.
-                            SetMaskValue(0xFF00, writevaluead305, 9);
+                            SetMaskValue(0xFF00, registerValue, 9);
                             // lastvalue is updated only after the write, so a later rejected entry
                             // falls back to the last accepted text.
                             lastvalue = Cb_Outputs_ManualOverVAV_Value.Text;
@@ -120,8 +120,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Cb_Outputs_ManualOverVAV_Value.Text) <= 100.0) ^ (Convert.ToDouble(Cb_Outputs_ManualOverVAV_Value.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
-                        UInt16 writevaluead305 = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(Cb_Outputs_ManualOverVAV_Value.Text)))) << 8);                                                       
-                        SetMaskValue(0xFF00, writevaluead305, 9);
+                        UInt16 registerValue = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(Cb_Outputs_ManualOverVAV_Value.Text)))) << 8);                                                       
+                        SetMaskValue(0xFF00, registerValue, 9);
                         lastvalue = Cb_Outputs_ManualOverVAV_Value.Text;
                     Monitor.Exit(this);
                 }
@@ -170,9 +170,9 @@ namespace Caldelio
                             Monitor.Enter(this);
                                 // The value is scaled by 100. For example, 2.5 becomes 250, and 10
                                 // becomes 1000. Anything below 0.01 ends up as 0 after rounding.
-                                UInt16 writevaluead311 = (UInt16)Convert.ToInt64((Convert.ToDouble(testv) * 100.0));
+                                UInt16 registerValue = (UInt16)Convert.ToInt64((Convert.ToDouble(testv) * 100.0));
                                 // The mask 0xFFFF replaces the whole register.
-                                SetMaskValue(0xFFFF, writevaluead311, 137);
+                                SetMaskValue(0xFFFF, registerValue, 137);
                                 lastvalue = TbVAVminimum.Text;
                             Monitor.Exit(this);
                         }
@@ -212,8 +212,8 @@ namespace Caldelio
                     if ((testv <= 10.0) ^ (testv <= -0.01))
                     {
                         Monitor.Enter(this);
-                            UInt16 writevaluead311 = (UInt16)Convert.ToInt64((Convert.ToDouble(testv) * 100.0));
-                            SetMaskValue(0xFFFF, writevaluead311, 137);
+                            UInt16 registerValue = (UInt16)Convert.ToInt64((Convert.ToDouble(testv) * 100.0));
+                            SetMaskValue(0xFFFF, registerValue, 137);
                             lastvalue = TbVAVminimum.Text;
                         Monitor.Exit(this);
                     }
@@ -272,8 +272,8 @@ namespace Caldelio
                             Monitor.Enter(this);
                                 // Rounds to a whole number. For example, 1200.6 becomes 1201. A
                                 // small negative value that passed the check rounds to 0.
-                                UInt16 writevaluead312 = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(testv)));
-                                SetMaskValue(0xFFFF, writevaluead312, 138);
+                                UInt16 registerValue = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(testv)));
+                                SetMaskValue(0xFFFF, registerValue, 138);
                                 lastvalue = TbAQPband.Text;
                             Monitor.Exit(this);
                         }
@@ -313,8 +313,8 @@ namespace Caldelio
                     if ((testv <= 5000.0) ^ (testv <= -0.01))
                     {
                         Monitor.Enter(this);
-                            UInt16 writevaluead312 = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(testv)));
-                            SetMaskValue(0xFFFF, writevaluead312, 138);
+                            UInt16 registerValue = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(testv)));
+                            SetMaskValue(0xFFFF, registerValue, 138);
                             lastvalue = TbAQPband.Text;
                         Monitor.Exit(this);
                     }
@@ -363,8 +363,8 @@ namespace Caldelio
                         if ((testv <= 5000.0) ^ (testv <= -0.01))
                         {
                             Monitor.Enter(this);
-                                UInt16 writevaluead313 = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(testv)));
-                                SetMaskValue(0xFFFF, writevaluead313, 139);
+                                UInt16 registerValue = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(testv)));
+                                SetMaskValue(0xFFFF, registerValue, 139);
                                 lastvalue = TbAQsetpoint.Text;
                             Monitor.Exit(this);
                         }
@@ -496,8 +496,8 @@ namespace Caldelio
                     if ((testv <= 5000.0) ^ (testv <= -0.01))
                     {
                         Monitor.Enter(this);
-                            UInt16 writevaluead313 = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(testv)));
-                            SetMaskValue(0xFFFF, writevaluead313, 139);
+                            UInt16 registerValue = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(testv)));
+                            SetMaskValue(0xFFFF, registerValue, 139);
                             lastvalue = TbAQsetpoint.Text;
                         Monitor.Exit(this);
                     }
@@ -973,8 +973,8 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                             // For example, 80 becomes 80 << 8 = 0x5000 (20480).
-                            UInt16 writevaluead305 = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(Cb_Outputs_DIDVolumeSetpoint.Text)))) << 8);
-                            SetMaskValue(0xFF00, writevaluead305, 154);
+                            UInt16 registerValue = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(Cb_Outputs_DIDVolumeSetpoint.Text)))) << 8);
+                            SetMaskValue(0xFF00, registerValue, 154);
                             lastvalue = Cb_Outputs_DIDVolumeSetpoint.Text;
                         Monitor.Exit(this);
                     }
@@ -1011,8 +1011,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Cb_Outputs_DIDVolumeSetpoint.Text) <= 100.0) ^ (Convert.ToDouble(Cb_Outputs_DIDVolumeSetpoint.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
-                        UInt16 writevaluead305 = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(Cb_Outputs_DIDVolumeSetpoint.Text)))) << 8);
-                        SetMaskValue(0xFF00, writevaluead305, 154);
+                        UInt16 registerValue = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(Cb_Outputs_DIDVolumeSetpoint.Text)))) << 8);
+                        SetMaskValue(0xFF00, registerValue, 154);
                         lastvalue = Cb_Outputs_DIDVolumeSetpoint.Text;
                     Monitor.Exit(this);
                 }
@@ -1062,8 +1062,8 @@ namespace Caldelio
                             // The largest value fits: 255 << 8 = 0xFF00 (65280), which is within
                             // UInt16. A value such as 255.6 passes the check, but it rounds to
                             // 256, and 256 << 8 overflows UInt16, so it ends in the catch.
-                            UInt16 writevaluead5 = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(TbTimedelayswitch.Text)))) << 8);
-                            SetMaskValue(0xFF00, writevaluead5, 42);
+                            UInt16 registerValue = Convert.ToUInt16((Convert.ToInt64((Convert.ToDouble(TbTimedelayswitch.Text)))) << 8);
+                            SetMaskValue(0xFF00, registerValue, 42);
                             lastvalue = TbTimedelayswitch.Text;
                         }
                         finally

@@ -451,9 +451,9 @@ namespace Caldelio
                 if (CbBaudrate.Text == "115200") { br = 17; }
                 // The code goes into the high byte of register 3. For example, 9600 gives 13,
                 // which becomes 0x0D00, and the 0xFF00 mask leaves the low byte alone.
-                UInt16 i123 = (UInt16)(br << 8);
+                UInt16 registerValue = (UInt16)(br << 8);
 
-                this.SetMaskValue(0xFF00, i123, 3);
+                this.SetMaskValue(0xFF00, registerValue, 3);
 
                 CbBaudrate.BackColor = SystemColors.Window;
             }

@@ -24,10 +24,10 @@ namespace Caldelio
 					// The value goes into the high byte of register 38. The mask 0xFF00 leaves the
 					// low byte alone, and that low byte holds the temperature step. For example,
 					// 10 becomes 0x0A00.
-					ushort Parameter1 = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text))<<8);
+					ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text))<<8);
 					// Registers 38 and 41 share this high-byte layout. Changing the mask or shift
 					// here without the matching change would overwrite the other byte.
-					SetMaskValue(0xFF00,Parameter1,38);
+					SetMaskValue(0xFF00,registerValue,38);
 					lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
 					Monitor.Exit(this);
 				}
@@ -77,8 +77,8 @@ namespace Caldelio
 						// The value is shifted into the high byte of register 41, and the mask
 						// keeps the low byte. Convert.ToInt64 rounds half to even, so 12.5 becomes
 						// 12 and 13.5 becomes 14.
-						ushort Parameter1 = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))<<8);
-						SetMaskValue(0xFF00,Parameter1,41);
+						ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))<<8);
+						SetMaskValue(0xFF00,registerValue,41);
 						lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
 						Monitor.Exit(this);
 					}
@@ -115,8 +115,8 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0xff ^ Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0)
 					{
 						Monitor.Enter(this);  
-						ushort Parameter1 = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))<<8);
-						SetMaskValue(0xFF00,Parameter1,41);
+						ushort registerValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))<<8);
+						SetMaskValue(0xFF00,registerValue,41);
 						lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
 						Monitor.Exit(this);
 					}
@@ -162,10 +162,10 @@ namespace Caldelio
 						Monitor.Enter(this);  
 						// The value is scaled to hundredths. For example, 0.5 becomes 50. A value
 						// like 0.125 gives 12.5, which rounds half to even to 12.
-						ushort Parameter1 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)*100);
+						ushort registerValue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)*100);
 						// The mask 0xFF writes only the low byte of register 38. The high byte
 						// keeps the time schedule step.
-						SetMaskValue(0xFF,Parameter1,38);
+						SetMaskValue(0xFF,registerValue,38);
 						lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
 						Monitor.Exit(this);
 					}
@@ -199,8 +199,8 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)<=2.55 && Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)>=0)
 				{
 					Monitor.Enter(this);  
-					ushort Parameter1 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)*100);
-					SetMaskValue(0xFF,Parameter1,38);
+					ushort registerValue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)*100);
+					SetMaskValue(0xFF,registerValue,38);
 					lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
 					Monitor.Exit(this);
 				}
@@ -334,8 +334,8 @@ namespace Caldelio
 						// fractional entry such as 3.5 throws a FormatException and ends in the
 						// catch branch with the warning. A valid count goes into the high byte of
 						// register 28.
-						ushort Parameter1 = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
-						SetMaskValue(0xFF00,Parameter1,28);
+						ushort registerValue = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
+						SetMaskValue(0xFF00,registerValue,28);
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
 						Monitor.Exit(this);
 					}
@@ -371,8 +371,8 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)<=0xff && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)>=0)
 				{
 					Monitor.Enter(this);  
-					ushort Parameter1 = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
-					SetMaskValue(0xFF00,Parameter1,28);
+					ushort registerValue = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
+					SetMaskValue(0xFF00,registerValue,28);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
 					Monitor.Exit(this);
 				}

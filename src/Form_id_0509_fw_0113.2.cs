@@ -474,63 +474,63 @@ namespace Caldelio
             CreateAndRegisterVariables100(11, 11);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            Int64 temp0 = (Int16)m100Variables[0].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp00 = (Convert.ToDouble(temp0) / 100);
-            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", temp00);
+            Int64 tempCorrectionRaw = (Int16)m100Variables[0].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double tempCorrection = (Convert.ToDouble(tempCorrectionRaw) / 100);
+            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", tempCorrection);
             
-            Int64 temp3 = (Int16)m100Variables[3].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp33 = (Convert.ToDouble(temp3) / 100);
-            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", temp33);
+            Int64 dayHeatingRaw = (Int16)m100Variables[3].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double dayHeating = (Convert.ToDouble(dayHeatingRaw) / 100);
+            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", dayHeating);
             
-            Int64 temp4 = (Int16)m100Variables[4].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp44 = (Convert.ToDouble(temp4) / 100);
-            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", temp44);
+            Int64 nightHeatingRaw = (Int16)m100Variables[4].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double nightHeating = (Convert.ToDouble(nightHeatingRaw) / 100);
+            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", nightHeating);
 
-            Int64 temp5 = (Int16)m100Variables[5].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp55 = (Convert.ToDouble(temp5) / 100);
-            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", temp55);
+            Int64 depressionHeatingRaw = (Int16)m100Variables[5].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double depressionHeating = (Convert.ToDouble(depressionHeatingRaw) / 100);
+            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", depressionHeating);
 
-            Int64 temp6 = (Int16)m100Variables[6].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp66 = (Convert.ToDouble(temp6) / 100);
-            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", temp66);
+            Int64 dayCoolingRaw = (Int16)m100Variables[6].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double dayCooling = (Convert.ToDouble(dayCoolingRaw) / 100);
+            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", dayCooling);
 
-            Int64 temp7 = (Int16)m100Variables[7].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp77 = (Convert.ToDouble(temp7) / 100);
-            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", temp77);
+            Int64 nightCoolingRaw = (Int16)m100Variables[7].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double nightCooling = (Convert.ToDouble(nightCoolingRaw) / 100);
+            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", nightCooling);
 
-            Int64 temp8 = (Int16)m100Variables[8].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp88 = (Convert.ToDouble(temp8) / 100);
-            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", temp88);
+            Int64 depressionCoolingRaw = (Int16)m100Variables[8].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double depressionCooling = (Convert.ToDouble(depressionCoolingRaw) / 100);
+            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", depressionCooling);
 
-            Int64 temp10 = (Int16)m100Variables[10].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp100 = (Convert.ToDouble(temp10) / 100);
-            Tb_Temperature_SetExternalTemp.Text = string.Format("{0:F2}", temp100);
+            Int64 externalTempRaw = (Int16)m100Variables[10].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double externalTemp = (Convert.ToDouble(externalTempRaw) / 100);
+            Tb_Temperature_SetExternalTemp.Text = string.Format("{0:F2}", externalTemp);
 
             //min and max temeperature settigns
 
             CreateAndRegisterVariables100(32, 7);
             mDriver.UpdateItem(mStatusItem);
 
-            Int64 temp11 = (Int16)m100Variables[0].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            Int64 minRelativeCorrectionRaw = (Int16)m100Variables[0].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
             // This minimum is divided by -100, so a stored positive value shows as negative.
             // Example: 150 shows as -1.50. The text is also kept in valueminreltempcorr and
             // valuemaxreltempcorr.
-            double temp111 = (Convert.ToDouble(temp11) / -100);
-            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", temp111);
+            double minRelativeCorrection = (Convert.ToDouble(minRelativeCorrectionRaw) / -100);
+            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", minRelativeCorrection);
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
-            Int64 temp12 = (Int16)m100Variables[1].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp122 = (Convert.ToDouble(temp12) / 100);
-            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", temp122);
+            Int64 maxRelativeCorrectionRaw = (Int16)m100Variables[1].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double maxRelativeCorrection = (Convert.ToDouble(maxRelativeCorrectionRaw) / 100);
+            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", maxRelativeCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
-            Int64 temp13 = (Int16)m100Variables[2].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp133 = (Convert.ToDouble(temp13) / 100);
-            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", temp133);
+            Int64 minUserTempRaw = (Int16)m100Variables[2].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double minUserTemp = (Convert.ToDouble(minUserTempRaw) / 100);
+            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", minUserTemp);
 
-            Int64 temp14 = (Int16)m100Variables[3].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
-            double temp144 = (Convert.ToDouble(temp14) / 100);
-            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", temp144);
+            Int64 maxUserTempRaw = (Int16)m100Variables[3].GetInt64(ValueSelection.CurrentValue, out attr, ValueTransformation.DecodedValue);
+            double maxUserTemp = (Convert.ToDouble(maxUserTempRaw) / 100);
+            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", maxUserTemp);
         }
         
         private void fanmode()

@@ -79,8 +79,8 @@ namespace Caldelio
                             System.Threading.Monitor.Enter(this);
                             // The value is stored in hundredths. For example, -5.5 becomes -550,
                             // and the 0xFFFF mask sets the full word.
-                            Int64 val2 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
-                            SetMaskValue((UInt32)0xFFFF, val2, (ushort)34);
+                            Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                            SetMaskValue((UInt32)0xFFFF, registerValue, (ushort)34);
                             lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                             System.Threading.Monitor.Exit(this);
                         }
@@ -113,8 +113,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) <= -200)
                 {
                     System.Threading.Monitor.Enter(this);
-                    Int64 val2 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
-                    SetMaskValue((UInt32)0xFFFF, val2, (ushort)34);
+                    Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                    SetMaskValue((UInt32)0xFFFF, registerValue, (ushort)34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -154,8 +154,8 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // This uses the same hundredths scaling as the minimum, for example 25.75
                         // becomes 2575, but it is written with the third argument 35.
-                        Int64 val3 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
-                        SetMaskValue((UInt32)0xFFFF, val3, (ushort)35);
+                        Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                        SetMaskValue((UInt32)0xFFFF, registerValue, (ushort)35);
                         lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -187,8 +187,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) <= -200)
                 {
                     System.Threading.Monitor.Enter(this);
-                    Int64 val3 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
-                    SetMaskValue((UInt32)0xFFFF, val3, (ushort)35);
+                    Int64 registerValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxUserSettingsTemp.Text) * 100);
+                    SetMaskValue((UInt32)0xFFFF, registerValue, (ushort)35);
                     lastvalue = Tb_Temperature_MaxUserSettingsTemp.Text;
                     System.Threading.Monitor.Exit(this);
                 }

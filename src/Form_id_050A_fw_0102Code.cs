@@ -418,39 +418,39 @@ namespace Caldelio
             RuntimeValueAttributes attr1;
 
             //TEMP CORRECTION
-            long p1 = (short)((CommunicationVariable)m100Variables[0]).GetInt64(0, out attr1, FullScale);
-            double d1 = System.Convert.ToDouble(p1) / 100;
-            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", d1);
+            long tempCorrectionRaw = (short)((CommunicationVariable)m100Variables[0]).GetInt64(0, out attr1, FullScale);
+            double tempCorrection = System.Convert.ToDouble(tempCorrectionRaw) / 100;
+            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", tempCorrection);
 
             //TEMP DAY HEATING
-            long p2 = (short)((CommunicationVariable)m100Variables[3]).GetInt64(0, out attr1, FullScale);
-            double d2 = System.Convert.ToDouble(p2) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", d2);
+            long dayHeatingRaw = (short)((CommunicationVariable)m100Variables[3]).GetInt64(0, out attr1, FullScale);
+            double dayHeating = System.Convert.ToDouble(dayHeatingRaw) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", dayHeating);
 
             //TEMP NIGHT HEATING
-            long p3 = (short)((CommunicationVariable)m100Variables[4]).GetInt64(0, out attr1, FullScale);
-            double d3 = System.Convert.ToDouble(p3) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", d3);
+            long nightHeatingRaw = (short)((CommunicationVariable)m100Variables[4]).GetInt64(0, out attr1, FullScale);
+            double nightHeating = System.Convert.ToDouble(nightHeatingRaw) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", nightHeating);
 
             //TEMP DEPRESSION HEATING
-            long p4 = (short)((CommunicationVariable)m100Variables[5]).GetInt64(0, out attr1, FullScale);
-            double d4 = System.Convert.ToDouble(p4) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", d4);
+            long depressionHeatingRaw = (short)((CommunicationVariable)m100Variables[5]).GetInt64(0, out attr1, FullScale);
+            double depressionHeating = System.Convert.ToDouble(depressionHeatingRaw) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", depressionHeating);
 
             //TEMP DAY COOLING
-            long p5 = (short)((CommunicationVariable)m100Variables[6]).GetInt64(0, out attr1, FullScale);
-            double d5 = System.Convert.ToDouble(p5) / 100;
-            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", d5);
+            long dayCoolingRaw = (short)((CommunicationVariable)m100Variables[6]).GetInt64(0, out attr1, FullScale);
+            double dayCooling = System.Convert.ToDouble(dayCoolingRaw) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", dayCooling);
 
             //TEMP NIGHT COOLING
-            long p6 = (short)((CommunicationVariable)m100Variables[7]).GetInt64(0, out attr1, FullScale);
-            double d6 = System.Convert.ToDouble(p6) / 100;
-            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", d6);
+            long nightCoolingRaw = (short)((CommunicationVariable)m100Variables[7]).GetInt64(0, out attr1, FullScale);
+            double nightCooling = System.Convert.ToDouble(nightCoolingRaw) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", nightCooling);
 
             //TEMP DEPRESSION COOLING
-            long p7 = (short)((CommunicationVariable)m100Variables[8]).GetInt64(0, out attr1, FullScale);
-            double d7 = System.Convert.ToDouble(p7) / 100;
-            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", d7);
+            long depressionCoolingRaw = (short)((CommunicationVariable)m100Variables[8]).GetInt64(0, out attr1, FullScale);
+            double depressionCooling = System.Convert.ToDouble(depressionCoolingRaw) / 100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", depressionCooling);
 
             // This reloads m100Variables from register 32, so indexes 0 to 3 below refer to
             // registers 32 to 35, not the earlier block.
