@@ -174,42 +174,42 @@ namespace Caldelio
             double hh = ((reg.LongValue) & 15) + ((((reg.LongValue) & 240) >> 4) * 10);
             // Hours are not zero-padded, unlike minutes and seconds.
             Tb_RTC_Time.Text = Convert.ToString(hh) + ":" + casmin + ":" + cassec;
-            double d1 = (((reg.LongValue) & 3840) >> 8) + ((((reg.LongValue) & 61440) >> 12) * 10);
+            double weekday = (((reg.LongValue) & 3840) >> 8) + ((((reg.LongValue) & 61440) >> 12) * 10);
             reg.Update(channel, realadresamoduluFC010, 51);
-            double d2 = ((reg.LongValue) & 15) + ((((reg.LongValue) & 240) >> 4) * 10);
-            double m2 = (((reg.LongValue) & 3840) >> 8) + ((((reg.LongValue) & 61440) >> 12) * 10);
+            double day = ((reg.LongValue) & 15) + ((((reg.LongValue) & 240) >> 4) * 10);
+            double month = (((reg.LongValue) & 3840) >> 8) + ((((reg.LongValue) & 61440) >> 12) * 10);
             reg.Update(channel, realadresamoduluFC010, 52);
             double y = ((reg.LongValue) & 15) + ((((reg.LongValue) & 240) >> 4) * 10);
             //day number
-            if (d1 == 1)
+            if (weekday == 1)
             {
                 Tb_RTC_Day.Text = "Monday";
             }
-            else if (d1 == 2)
+            else if (weekday == 2)
             {
                 Tb_RTC_Day.Text = "Tuesday";
             }
-            else if (d1 == 3)
+            else if (weekday == 3)
             {
                 Tb_RTC_Day.Text = "Wednesday";
             }
-            else if (d1 == 4)
+            else if (weekday == 4)
             {
                 Tb_RTC_Day.Text = "Thursday";
             }
-            else if (d1 == 5)
+            else if (weekday == 5)
             {
                 Tb_RTC_Day.Text = "Friday";
             }
-            else if (d1 == 6)
+            else if (weekday == 6)
             {
                 Tb_RTC_Day.Text = "Saturday";
             }
-            else if (d1 == 7)
+            else if (weekday == 7)
             {
                 Tb_RTC_Day.Text = "Sunday";
             }
-            Tb_RTC_Date.Text = Convert.ToString(Convert.ToString(d2.ToString() + "." + m2.ToString() + ".") + Convert.ToString(Convert.ToDouble(2000) + y));
+            Tb_RTC_Date.Text = Convert.ToString(Convert.ToString(day.ToString() + "." + month.ToString() + ".") + Convert.ToString(Convert.ToDouble(2000) + y));
 
             //synchronize time and date
             if (ChbSynchronizePCTime.Checked == true)
@@ -226,27 +226,27 @@ namespace Caldelio
             reg.Update(channel, realadresamoduluFC010, 8);
             //get lo byte - pid heat
 
-            Int64 shortvalue = ((Int16)reg.LongValue) & 0xff;
+            Int64 heatRaw = ((Int16)reg.LongValue) & 0xff;
             // Each output byte is cast to SByte, so byte values above 127 show as negative
             // percentages. For example, 0xFF shows as -1%.
-            SByte sbvalue = (SByte)shortvalue;
-            TbPIDHeat.Text = Convert.ToString(sbvalue) + "%";
-            pop.Update(channel, realadresamoduluFC010, Convert.ToString(sbvalue), 7);
+            SByte heat = (SByte)heatRaw;
+            TbPIDHeat.Text = Convert.ToString(heat) + "%";
+            pop.Update(channel, realadresamoduluFC010, Convert.ToString(heat), 7);
             //get hi byte - pid cool
             reg.Update(channel, realadresamoduluFC010, 8);
             // Casting to Int16 first sign-extends the value, but the 0xff00 mask then keeps only
             // bits 8..15. Shifting right by 8 gives the high byte as 0..255, which is then
             // reinterpreted as SByte.
-            Int64 shortvalue2 = ((Int16)reg.LongValue) & 0xff00;
-            shortvalue2 = shortvalue2 >> 8;
-            SByte sbvalue2 = (SByte)shortvalue2;
-            TbPIDCool.Text = Convert.ToString(sbvalue2) + "%";
-            pop.Update(channel, realadresamoduluFC010, Convert.ToString(sbvalue2), 8);
+            Int64 coolRaw = ((Int16)reg.LongValue) & 0xff00;
+            coolRaw = coolRaw >> 8;
+            SByte cool = (SByte)coolRaw;
+            TbPIDCool.Text = Convert.ToString(cool) + "%";
+            pop.Update(channel, realadresamoduluFC010, Convert.ToString(cool), 8);
             //get lo byte - fanspeed
             reg.Update(channel, realadresamoduluFC010, 9);
-            Int64 shortvalue3 = ((Int16)reg.LongValue) & 0xff;
-            SByte sbvalue3 = (SByte)shortvalue3;
-            TbFanspeed.Text = Convert.ToString(sbvalue3) + "%";
+            Int64 fanRaw = ((Int16)reg.LongValue) & 0xff;
+            SByte fanSpeed = (SByte)fanRaw;
+            TbFanspeed.Text = Convert.ToString(fanSpeed) + "%";
             // Unlike the other Popis slots, slot 9 receives the formatted text including the "%"
             // suffix.
             pop.Update(channel, realadresamoduluFC010, TbFanspeed.Text, 9);
@@ -276,26 +276,26 @@ namespace Caldelio
 
             //get algtemperature
             reg.Update(channel, realadresamoduluFC010, 21);
-            Int64 shortvalue4 = (Int16)reg.LongValue;
+            Int64 actualRaw = (Int16)reg.LongValue;
             // The register is read as a signed 16-bit value in hundredths. ~x + 1 is -x, and
             // dividing by -100 cancels the sign, so the result equals x / 100. Example: raw 0xF830
             // is -2000 as Int16, which shows as -20.00°C.
-            double diveractualtemper = (Convert.ToDouble((~(shortvalue4)) + 1) / -100);
-            TbActTemp.Text = string.Format("{0:F2}", diveractualtemper) + "°C";
-            pop.Update(channel, realadresamoduluFC010, string.Format("{0:F2}", diveractualtemper), 11);
+            double actualTemp = (Convert.ToDouble((~(actualRaw)) + 1) / -100);
+            TbActTemp.Text = string.Format("{0:F2}", actualTemp) + "°C";
+            pop.Update(channel, realadresamoduluFC010, string.Format("{0:F2}", actualTemp), 11);
 
             //outside temperature
             reg.Update(channel, realadresamoduluFC010, 22);
-            Int64 shortvalue5 = (Int16)reg.LongValue;
-            double diveractualtemper4 = (Convert.ToDouble((~(shortvalue5)) + 1) / -100);
-            TbOutsideTemp.Text = string.Format("{0:F2}", diveractualtemper4) + "°C";
-            pop.Update(channel, realadresamoduluFC010, string.Format("{0:F2}", diveractualtemper4), 12);
+            Int64 outsideRaw = (Int16)reg.LongValue;
+            double outsideTemp = (Convert.ToDouble((~(outsideRaw)) + 1) / -100);
+            TbOutsideTemp.Text = string.Format("{0:F2}", outsideTemp) + "°C";
+            pop.Update(channel, realadresamoduluFC010, string.Format("{0:F2}", outsideTemp), 12);
 
             //actual rh
             reg.Update(channel, realadresamoduluFC010, 140);
-            Int64 shortvalue6 = (Int16)reg.LongValue;
-            double diveractualRH = (Convert.ToDouble((~(shortvalue6)) + 1) / -100);
-            TbActRH.Text = string.Format("{0:F2}", diveractualRH) + "%";
+            Int64 humidityRaw = (Int16)reg.LongValue;
+            double humidity = (Convert.ToDouble((~(humidityRaw)) + 1) / -100);
+            TbActRH.Text = string.Format("{0:F2}", humidity) + "%";
 
             //mode
             reg.Update(channel, realadresamoduluFC010, 26);
@@ -322,20 +322,20 @@ namespace Caldelio
             else TbUCcommstate.Text = TbUCcommstate.Text + ",ERR" + Convert.ToString((reg.LongValue & Convert.ToInt64(65280)) >> 8);
             //setpoint heat
             reg.Update(channel, realadresamoduluFC010, 13);
-            Int64 shortvalue7 = (Int16)reg.LongValue;
-            double diveractualSP = (Convert.ToDouble((~(shortvalue7)) + 1) / -100);
-            TbSetptHeat.Text = string.Format("{0:F2}", diveractualSP) + "°C";
+            Int64 heatSetpointRaw = (Int16)reg.LongValue;
+            double heatSetpoint = (Convert.ToDouble((~(heatSetpointRaw)) + 1) / -100);
+            TbSetptHeat.Text = string.Format("{0:F2}", heatSetpoint) + "°C";
 
             //setpoint cool
             reg.Update(channel, realadresamoduluFC010, 14);
-            Int64 shortvalue8 = (Int16)reg.LongValue;
-            double diveractualSP2 = (Convert.ToDouble((~(shortvalue8)) + 1) / -100);
-            TbSetptCool.Text = string.Format("{0:F2}", diveractualSP2) + "°C";
+            Int64 coolSetpointRaw = (Int16)reg.LongValue;
+            double coolSetpoint = (Convert.ToDouble((~(coolSetpointRaw)) + 1) / -100);
+            TbSetptCool.Text = string.Format("{0:F2}", coolSetpoint) + "°C";
             //setting corection
             reg.Update(channel, realadresamoduluFC010, 12);
-            Int64 shortvalue9 = (Int16)reg.LongValue;
-            double diveractualSP3 = (Convert.ToDouble((~(shortvalue9)) + 1) / -100);
-            TbSetTempCorr.Text = string.Format("{0:F2}", diveractualSP3) + "°C";
+            Int64 correctionRaw = (Int16)reg.LongValue;
+            double correction = (Convert.ToDouble((~(correctionRaw)) + 1) / -100);
+            TbSetTempCorr.Text = string.Format("{0:F2}", correction) + "°C";
 
             //check of eeprom restart counter
             reg.Update(channel, realadresamoduluFC010, 6);
