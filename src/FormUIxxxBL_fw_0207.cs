@@ -133,8 +133,7 @@ namespace Caldelio
 			longvalue = mStatus.GetInt64(ValueSelection.ReadValue, out attributes, ValueTransformation.Raw);
 			// On bad read quality nothing is written, so a stale or zero value can never overwrite
 			// the other bits of the register.
-			bool attributeBad = (attributes.Quality & RuntimeQualities.Bad) == RuntimeQualities.Bad;
-            if (attributeBad)
+            if ((attributes.Quality & RuntimeQualities.Bad) == RuntimeQualities.Bad)
             {
 				string message = "Set error!";
 				string title = "Set error!";

@@ -138,8 +138,7 @@ namespace Caldelio
 			longvalue = mStatus.GetInt64(ValueSelection.Value, out attributes);
 			// Any Bad quality bit on the read aborts the write, so a register that could not be
 			// read is never overwritten with a guessed value.
-			bool flag = (attributes.Quality & ValueQuality.Bad) > 0U;
-			if (flag)
+			if ((attributes.Quality & ValueQuality.Bad) > 0U)
 			{
 				MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
 			}

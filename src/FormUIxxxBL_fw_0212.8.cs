@@ -6,9 +6,7 @@ namespace Caldelio
     {
         private void Cb_Digital_DO1_StartAction_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-
-            if (flag)
+            if (this.allowwrite)
             {
                 System.Threading.Monitor.Enter(this);
                 try
@@ -16,21 +14,17 @@ namespace Caldelio
                     // The start action uses two bits of register 25: 256 selects on or off, and 1
                     // enables the action. "None" clears both, and the two relay choices set bit 1
                     // and differ only in bit 256.
-                    bool flag2 = this.Cb_Digital_DO1_StartAction.Text == "None";
-
-                    if (flag2)
+                    if (this.Cb_Digital_DO1_StartAction.Text == "None")
                     {
                         this.SetMaskValue(1L, 0L, 25);
                         this.SetMaskValue(256L, 0L, 25);
                     }
-                    bool flag3 = this.Cb_Digital_DO1_StartAction.Text == "Relay On";
-                    if (flag3)
+                    if (this.Cb_Digital_DO1_StartAction.Text == "Relay On")
                     {
                         this.SetMaskValue(256L, 256L, 25);
                         this.SetMaskValue(1L, 1L, 25);
                     }
-                    bool flag4 = this.Cb_Digital_DO1_StartAction.Text == "Relay Off";
-                    if (flag4)
+                    if (this.Cb_Digital_DO1_StartAction.Text == "Relay Off")
                     {
                         this.SetMaskValue(256L, 0L, 25);
                         this.SetMaskValue(1L, 1L, 25);
@@ -53,8 +47,7 @@ namespace Caldelio
 
         private void Cb_Digital_WaitTime_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 System.Threading.Monitor.Enter(this);
                 try
@@ -79,8 +72,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_Temperature_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 // Each show mode box owns one bit of the showmode register, from 1 for temperature
                 // up to 32768 for set temperature. The boxes can be combined freely.
@@ -98,8 +90,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_Humidity_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_Humidity.Checked;
                 if (@checked)
@@ -115,8 +106,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_Time_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_Time.Checked;
                 if (@checked)
@@ -132,8 +122,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_DayTemp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_DayTemp.Checked;
                 if (@checked)
@@ -149,8 +138,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_NightTemp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_NightTemp.Checked;
                 if (@checked)
@@ -166,8 +154,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_OutsideTemp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_OutsideTemp.Checked;
                 if (@checked)
@@ -183,8 +170,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_DHWTemp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_DHWTemp.Checked;
                 if (@checked)
@@ -200,8 +186,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_HeatingCurve_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_HeatingCurve.Checked;
                 if (@checked)
@@ -217,8 +202,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_Remote0_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_Remote0.Checked;
                 if (@checked)
@@ -234,8 +218,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_Remote1_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_Remote1.Checked;
                 if (@checked)
@@ -251,8 +234,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_Remote2_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_Remote2.Checked;
                 if (@checked)
@@ -268,8 +250,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_Remote3_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_Remote3.Checked;
                 if (@checked)
@@ -285,8 +266,7 @@ namespace Caldelio
 
         private void Chb_Settings_ShowMode_Remote4_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_Remote4.Checked;
                 if (@checked)
@@ -301,8 +281,7 @@ namespace Caldelio
         }
         private void Chb_Settings_ShowMode_TPO_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_TPO.Checked;
                 if (@checked)
@@ -317,8 +296,7 @@ namespace Caldelio
         }
         private void Chb_Settings_ShowMode_CO2_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_CO2.Checked;
                 if (@checked)
@@ -333,8 +311,7 @@ namespace Caldelio
         }
         private void Chb_Settings_ShowMode_SetTemp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_ShowMode_SetTemp.Checked;
                 if (@checked)
@@ -354,8 +331,7 @@ namespace Caldelio
         /// </summary>
         private void Chb_Settings_KnobSettings_InstantEdit_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 // There is no try block here, so a non-numeric text or a result above 65535 throws
                 // straight out of the event handler.
@@ -366,8 +342,7 @@ namespace Caldelio
 
         private void Chb_Settings_KnobSettings_LongEdit_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 // The long edit value takes bits 12 to 15 of register 22, so it shares that
                 // register with the instant edit bits. For example, 3 << 12 = 12288. Values above
@@ -379,8 +354,7 @@ namespace Caldelio
 
         private void Rb_Settings_QuickEditMode_None_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 // The quick edit mode is a single number in the high byte: 0 for none, then 1 to 6
                 // shifted by 8, from 256 up to 1536. Only one mode can be active.
@@ -389,48 +363,42 @@ namespace Caldelio
         }
         private void Rb_Settings_QuickEditMode_PresenceMode_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(65280L, 256L, this.quckeditmodenumber);
             }
         }
         private void Rb_Settings_QuickEditMode_DayNIghtMode_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(65280L, 512L, this.quckeditmodenumber);
             }
         }
         private void Rb_Settings_QuickEditMode_Fan_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(65280L, 768L, this.quckeditmodenumber);
             }
         }
         private void Rb_Settings_QuickEditMode_HeatCoolMode_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(65280L, 1024L, this.quckeditmodenumber);
             }
         }
         private void Rb_Settings_QuickEditMode_ChangeShowMode_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(65280L, 1280L, this.quckeditmodenumber);
             }
         }
         private void Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 // The value 1536 is 6 << 8, which continues the quick edit mode sequence.
                 this.shortvalue = 1536;
@@ -440,23 +408,19 @@ namespace Caldelio
 
         private void Cb_Settings_SerialPort_Parity_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 // Parity uses the two low bits of register 4: 0 for None, 1 for Even, 2 for Odd.
                 // Text that matches none of these writes nothing.
-                bool flag2 = this.Cb_Settings_SerialPort_Parity.Text == "None";
-                if (flag2)
+                if (this.Cb_Settings_SerialPort_Parity.Text == "None")
                 {
                     this.SetMaskValue(3L, 0L, 4);
                 }
-                bool flag3 = this.Cb_Settings_SerialPort_Parity.Text == "Even";
-                if (flag3)
+                if (this.Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
                     this.SetMaskValue(3L, 1L, 4);
                 }
-                bool flag4 = this.Cb_Settings_SerialPort_Parity.Text == "Odd";
-                if (flag4)
+                if (this.Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
                     this.SetMaskValue(3L, 2L, 4);
                 }
@@ -465,18 +429,15 @@ namespace Caldelio
 
         private void Cb_Settings_SerialPort__StopBits_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 // Stop bits use bit value 4 of register 4, so this never disturbs the parity bits
                 // under mask 3.
-                bool flag2 = this.Cb_Settings_SerialPort__StopBits.Text == "One";
-                if (flag2)
+                if (this.Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
                     this.SetMaskValue(4L, 0L, 4);
                 }
-                bool flag3 = this.Cb_Settings_SerialPort__StopBits.Text == "Two";
-                if (flag3)
+                if (this.Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
                     this.SetMaskValue(4L, 4L, 4);
                 }
@@ -491,13 +452,11 @@ namespace Caldelio
         {
             try
             {
-                bool flag = e.KeyCode == System.Windows.Forms.Keys.Return;
-                if (flag)
+                if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // The ^ accepts exactly 0 to 25. A negative value makes both sides true,
                     // giving false, and a value above 25 makes both sides false.
-                    bool flag2 = System.Convert.ToDouble(this.Tb_Settings_ShowTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_ShowTime.Text) < 0.0;
-                    if (flag2)
+                    if (System.Convert.ToDouble(this.Tb_Settings_ShowTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_ShowTime.Text) < 0.0)
                     {
                         // The Monitor is held only around the register write. If SetMaskValue
                         // throws, Exit is skipped while the lock stays held by this thread.
@@ -537,8 +496,7 @@ namespace Caldelio
             {
                 // This is the same 0 to 25 check as the Enter key path, run when focus leaves the
                 // box.
-                bool flag = System.Convert.ToDouble(this.Tb_Settings_ShowTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_ShowTime.Text) < 0.0;
-                if (flag)
+                if (System.Convert.ToDouble(this.Tb_Settings_ShowTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_ShowTime.Text) < 0.0)
                 {
                     System.Threading.Monitor.Enter(this);
                     this.shortvalue = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Settings_ShowTime.Text) * 10.0);
@@ -574,13 +532,11 @@ namespace Caldelio
         {
             try
             {
-                bool flag = e.KeyCode == System.Windows.Forms.Keys.Return;
-                if (flag)
+                if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // Here zero is excluded as well: the ^ uses <= 0.0, so 0 gives true ^ true and
                     // is rejected. The range is above 0 up to 25.
-                    bool flag2 = System.Convert.ToDouble(this.Tb_Settings_EditReturnTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_EditReturnTime.Text) <= 0.0;
-                    if (flag2)
+                    if (System.Convert.ToDouble(this.Tb_Settings_EditReturnTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_EditReturnTime.Text) <= 0.0)
                     {
                         System.Threading.Monitor.Enter(this);
                         // Tenths are shifted into the high byte. For example, 1.5 gives 15, and 15
@@ -617,8 +573,7 @@ namespace Caldelio
         {
             try
             {
-                bool flag = System.Convert.ToDouble(this.Tb_Settings_EditReturnTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_EditReturnTime.Text) <= 0.0;
-                if (flag)
+                if (System.Convert.ToDouble(this.Tb_Settings_EditReturnTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_EditReturnTime.Text) <= 0.0)
                 {
                     System.Threading.Monitor.Enter(this);
                     this.shortvalue = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Settings_EditReturnTime.Text) * 10.0) << 8);
@@ -653,13 +608,11 @@ namespace Caldelio
         {
             try
             {
-                bool flag = e.KeyCode == System.Windows.Forms.Keys.Return;
-                if (flag)
+                if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // The range is greater than 0 up to 25, the same as the edit return time
                     // check, but the value goes to the low byte.
-                    bool flag2 = System.Convert.ToDouble(this.Tb_Settings_LongPushTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_LongPushTime.Text) <= 0.0;
-                    if (flag2)
+                    if (System.Convert.ToDouble(this.Tb_Settings_LongPushTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_LongPushTime.Text) <= 0.0)
                     {
                         System.Threading.Monitor.Enter(this);
                         // A value of 0.04 passes the check yet rounds to 0 tenths, so the device
@@ -693,8 +646,7 @@ namespace Caldelio
         {
             try
             {
-                bool flag = System.Convert.ToDouble(this.Tb_Settings_LongPushTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_LongPushTime.Text) <= 0.0;
-                if (flag)
+                if (System.Convert.ToDouble(this.Tb_Settings_LongPushTime.Text) <= 25.0 ^ System.Convert.ToDouble(this.Tb_Settings_LongPushTime.Text) <= 0.0)
                 {
                     System.Threading.Monitor.Enter(this);
                     this.shortvalue = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Settings_LongPushTime.Text) * 10.0);
@@ -729,12 +681,10 @@ namespace Caldelio
         {
             try
             {
-                bool flag = e.KeyCode == System.Windows.Forms.Keys.Return;
-                if (flag)
+                if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // Here & is an ordinary both-bounds check, so 0 and 255 are both allowed.
-                    bool flag2 = System.Convert.ToDouble(this.Tb_Settings_DelayTime.Text) <= 255.0 & System.Convert.ToDouble(this.Tb_Settings_DelayTime.Text) >= 0.0;
-                    if (flag2)
+                    if (System.Convert.ToDouble(this.Tb_Settings_DelayTime.Text) <= 255.0 & System.Convert.ToDouble(this.Tb_Settings_DelayTime.Text) >= 0.0)
                     {
                         System.Threading.Monitor.Enter(this);
                         // Whole units with no scaling: the double is rounded to a whole number and
@@ -769,8 +719,7 @@ namespace Caldelio
         {
             try
             {
-                bool flag = System.Convert.ToDouble(this.Tb_Settings_DelayTime.Text) <= 255.0 & System.Convert.ToDouble(this.Tb_Settings_DelayTime.Text) >= 0.0;
-                if (flag)
+                if (System.Convert.ToDouble(this.Tb_Settings_DelayTime.Text) <= 255.0 & System.Convert.ToDouble(this.Tb_Settings_DelayTime.Text) >= 0.0)
                 {
                     System.Threading.Monitor.Enter(this);
                     // This is the same storage as the Enter key path; leaving the box writes the
@@ -804,8 +753,7 @@ namespace Caldelio
         /// </summary>
         private void Rb_Settings_InstantEdit_Temp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 // The instant edit target is an index from 0 to 11 in the low byte of the
                 // instantedit register, so exactly one target is selected.
@@ -814,56 +762,49 @@ namespace Caldelio
         }
         private void Rb_Settings_InstantEdit_Humidity_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 1L, this.instantedit);
             }
         }
         private void Rb_Settings_InstantEdit_DayTemp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 2L, this.instantedit);
             }
         }
         private void Rb_Settings_InstantEdit_NightTemp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 3L, this.instantedit);
             }
         }
         private void Rb_Settings_InstantEdit_OutsideTemp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 4L, this.instantedit);
             }
         }
         private void Rb_Settings_InstantEdit_DHWTemp_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 5L, this.instantedit);
             }
         }
         private void Rb_Settings_InstantEdit_HeatingCurve_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 6L, this.instantedit);
             }
         }
         private void Rb_Settings_InstantEdit_Remote0_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 7L, this.instantedit);
             }
@@ -871,8 +812,7 @@ namespace Caldelio
 
         private void Rb_Settings_InstantEdit_Remote1_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 8L, this.instantedit);
             }
@@ -880,8 +820,7 @@ namespace Caldelio
 
         private void Rb_Settings_InstantEdit_Remote2_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 9L, this.instantedit);
             }
@@ -889,8 +828,7 @@ namespace Caldelio
 
         private void Rb_Settings_InstantEdit_Remote3_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 10L, this.instantedit);
             }
@@ -898,16 +836,14 @@ namespace Caldelio
 
         private void Rb_Settings_InstantEdit_Remote4_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 this.SetMaskValue(255L, 11L, this.instantedit);
             }
         }
         private void Chb_Settings_MBReceive_PerPartes_CheckedChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 bool @checked = this.Chb_Settings_MBReceive_PerPartes.Checked;
                 if (@checked)
@@ -936,11 +872,9 @@ namespace Caldelio
             // saved text.
             try
             {
-                bool flag = e.KeyCode == System.Windows.Forms.Keys.Return;
-                if (flag)
+                if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    bool flag2 = System.Convert.ToDouble(this.Cb_Settings_MBReceive_Timeout.Text) <= 180.0 ^ System.Convert.ToDouble(this.Cb_Settings_MBReceive_Timeout.Text) < 0.0;
-                    if (flag2)
+                    if (System.Convert.ToDouble(this.Cb_Settings_MBReceive_Timeout.Text) <= 180.0 ^ System.Convert.ToDouble(this.Cb_Settings_MBReceive_Timeout.Text) < 0.0)
                     {
                         // The timeout is kept in units of 5. For example, 37 / 5 = 7 is stored in
                         // the low byte, and the box then shows 35. The range 0 to 180 fits in the
@@ -985,15 +919,13 @@ namespace Caldelio
         /// </summary>
         private void Cb_Settings_MBReceive_Timeout_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            bool flag = this.allowwrite;
-            if (flag)
+            if (this.allowwrite)
             {
                 try
                 {
                     // This is the same ^ range check as the Enter key path: only values from 0 to
                     // 180 pass.
-                    bool flag2 = System.Convert.ToDouble(this.Cb_Settings_MBReceive_Timeout.Text) <= 180.0 ^ System.Convert.ToDouble(this.Cb_Settings_MBReceive_Timeout.Text) < 0.0;
-                    if (flag2)
+                    if (System.Convert.ToDouble(this.Cb_Settings_MBReceive_Timeout.Text) <= 180.0 ^ System.Convert.ToDouble(this.Cb_Settings_MBReceive_Timeout.Text) < 0.0)
                     {
                         // This applies the same divide-by-5 storage as the Enter key path, e.g.
                         // 180 becomes 36 in the low byte of the mbtimeout register. The low byte
@@ -1035,14 +967,12 @@ namespace Caldelio
         {
             try
             {
-                bool flag = e.KeyCode == System.Windows.Forms.Keys.Return;
-                if (flag)
+                if (e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
                     // The ^ works as a range check. A value of 180 or less that is not negative
                     // passes (true ^ false). A negative value gives true ^ true = false, and a
                     // value above 180 gives false ^ false = false. Both are rejected.
-                    bool flag2 = System.Convert.ToDouble(this.Cb_Settings_MBReceive_AnswerDelay.Text) <= 180.0 ^ System.Convert.ToDouble(this.Cb_Settings_MBReceive_AnswerDelay.Text) < 0.0;
-                    if (flag2)
+                    if (System.Convert.ToDouble(this.Cb_Settings_MBReceive_AnswerDelay.Text) <= 180.0 ^ System.Convert.ToDouble(this.Cb_Settings_MBReceive_AnswerDelay.Text) < 0.0)
                     {
                         // The register byte counts in steps of 5: the entry is divided by 5 with
                         // integer division, then shifted into the high byte. For example, 47 gives

@@ -180,8 +180,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             longvalue = 0;
             longvalue = mStatus.GetInt64(0, out attributes);
-            bool setfailed = (attributes.Quality & (ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueQualityFlags.BadQuality)) == (ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueQualityFlags.BadQuality);
-            if (setfailed)
+            if ((attributes.Quality & (ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueQualityFlags.BadQuality)) == (ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueQualityFlags.BadQuality))
             {
                 MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
                 return longvalue;

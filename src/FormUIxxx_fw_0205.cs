@@ -161,8 +161,7 @@ namespace Caldelio
             CreateAndRegisterVariables(adress);
             mDriver.UpdateItem(mStatusItem);
             longvalue = mStatus.GetInt64(ValueSelection.Runtime, out attributes);
-            bool badquality = ((attributes.Quality & QualityCodes.OPCBad) == QualityCodes.OPCBad);
-            if (badquality)
+            if (((attributes.Quality & QualityCodes.OPCBad) == QualityCodes.OPCBad))
             {
                 DialogResult setresult1 = MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
             }
