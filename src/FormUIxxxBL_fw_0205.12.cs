@@ -47,13 +47,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 65535)";
-                string str4 = "Only number (0 -> 65535)";
+                DialogResult result;
+                string text = "Only number (0 -> 65535)";
+                string caption = "Only number (0 -> 65535)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_CO2_100percentCO2.Text = lastvalue;
             }
         }
@@ -103,13 +103,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 65535)";
-                string str4 = "Only number (0 -> 65535)";
+                DialogResult result;
+                string text = "Only number (0 -> 65535)";
+                string caption = "Only number (0 -> 65535)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_CO2_0percentCO2.Text = lastvalue;
             }
         }
@@ -144,13 +144,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 65535)";
-                string str4 = "Only number (0 -> 65535)";
+                DialogResult result;
+                string text = "Only number (0 -> 65535)";
+                string caption = "Only number (0 -> 65535)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_CO2_0percentCO2.Text = lastvalue;
             }
         }
@@ -199,13 +199,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (-32766 -> +32767)";
-                string str4 = "Only number (-32766 -> +32767)";
+                DialogResult result;
+                string text = "Only number (-32766 -> +32767)";
+                string caption = "Only number (-32766 -> +32767)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_CO2_CO2corr.Text = lastvalue;
             }
         }
@@ -241,13 +241,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (-32766 -> +32767)";
-                string str4 = "Only number (-32766 -> +32767)";
+                DialogResult result;
+                string text = "Only number (-32766 -> +32767)";
+                string caption = "Only number (-32766 -> +32767)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_CO2_CO2corr.Text = lastvalue;
             }
         }
@@ -290,13 +290,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 65535)";
-                string str4 = "Only number (0 -> 65535)";
+                DialogResult result;
+                string text = "Only number (0 -> 65535)";
+                string caption = "Only number (0 -> 65535)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_CO2_CO2set.Text = lastvalue;
             }
         }
@@ -331,13 +331,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 65535)";
-                string str4 = "Only number (0 -> 65535)";
+                DialogResult result;
+                string text = "Only number (0 -> 65535)";
+                string caption = "Only number (0 -> 65535)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_CO2_CO2set.Text = lastvalue;
             }
         }
@@ -406,13 +406,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 255)";
-                string str4 = "Only number (0 -> 255)";
+                DialogResult result;
+                string text = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;
             }
         }
@@ -444,13 +444,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 255)";
-                string str4 = "Only number (0 -> 255)";
+                DialogResult result;
+                string text = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_CO2_CO2Hysteresis.Text = lastvalue;
             }
         }
@@ -564,13 +564,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 655)";
-                string str4 = "Only number (0 -> 655)";
+                DialogResult result;
+                string text = "Only number (0 -> 655)";
+                string caption = "Only number (0 -> 655)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_TPG_MinTime.Text = lastvalue;
             }
         }
@@ -604,13 +604,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 655)";
-                string str4 = "Only number (0 -> 655)";
+                DialogResult result;
+                string text = "Only number (0 -> 655)";
+                string caption = "Only number (0 -> 655)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_TPG_MinTime.Text = lastvalue;
             }
         }
@@ -654,13 +654,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 655)";
-                string str4 = "Only number (0 -> 655)";
+                DialogResult result;
+                string text = "Only number (0 -> 655)";
+                string caption = "Only number (0 -> 655)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_TPG_MaxTime.Text = lastvalue;
             }
         }
@@ -691,13 +691,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 655)";
-                string str4 = "Only number (0 -> 655)";
+                DialogResult result;
+                string text = "Only number (0 -> 655)";
+                string caption = "Only number (0 -> 655)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_TPG_MaxTime.Text = lastvalue;
             }
         }
@@ -747,13 +747,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 2,55)";
-                string str4 = "Only number (0 -> 2,55)";
+                DialogResult result;
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_TPG_TimeStep.Text = lastvalue;
             }
         }
@@ -785,13 +785,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 2,55)";
-                string str4 = "Only number (0 -> 2,55)";
+                DialogResult result;
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_TPG_TimeStep.Text = lastvalue;
             }
         }
@@ -835,13 +835,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 2)";
-                string str4 = "Only number (0 -> 2)";
+                DialogResult result;
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_TPG_TimeDecPlaces.Text = lastvalue;
             }
         }
@@ -876,13 +876,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 2)";
-                string str4 = "Only number (0 -> 2)";
+                DialogResult result;
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 Tb_TPG_TimeDecPlaces.Text = lastvalue;
             }
         }
@@ -934,13 +934,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 255)";
-                string str4 = "Only number (0 -> 255)";
+                DialogResult result;
+                string text = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 TPG_Step_Minutes.Text = lastvalue;
             }
         }
@@ -972,13 +972,13 @@ namespace Caldelio
             }
             catch (Exception exception)
             {
-                DialogResult result2;
-                string str3 = "Only number (0 -> 255)";
-                string str4 = "Only number (0 -> 255)";
+                DialogResult result;
+                string text = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
 
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
 
-                result2 = MessageBox.Show(str3, str4, buttons2);
+                result = MessageBox.Show(text, caption, buttons);
                 TPG_Step_Minutes.Text = lastvalue;
             }
         }

@@ -245,8 +245,8 @@ namespace Caldelio
                         tlacitko_text = "Only number (0 -> 25)";
                         tlacitko_titulek = "Only number (0 -> 25)";
                         tlacitko = MessageBoxButtons.OK;
-                        DialogResult result2;
-                        result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                        DialogResult result;
+                        result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                         // A rejected entry restores the text from before the edit. No register is
                         // written.
                         Tb_Settings_ShowTime.Text = lastvalue;
@@ -265,8 +265,8 @@ namespace Caldelio
                 tlacitko_text = "Only number (0 -> 25)";
                 tlacitko_titulek = "Only number (0 -> 25)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                DialogResult result;
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Tb_Settings_ShowTime.Text = lastvalue;
             }
         }
@@ -296,8 +296,8 @@ namespace Caldelio
                     tlacitko_text = "Only number (0 -> 25)";
                     tlacitko_titulek = "Only number (0 -> 25)";
                     tlacitko = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                    DialogResult result;
+                    result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                     Tb_Settings_ShowTime.Text = lastvalue;
                 }
 
@@ -311,9 +311,9 @@ namespace Caldelio
                 tlacitko_text = "Only number (0 -> 25)";
                 tlacitko_titulek = "Only number (0 -> 25)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
+                DialogResult result;
 
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Tb_Settings_ShowTime.Text = lastvalue;
             }
         }
@@ -351,8 +351,8 @@ namespace Caldelio
                         tlacitko_text = "Only number (0,01 -> 25)";
                         tlacitko_titulek = "Only number (0,01 -> 25)";
                         tlacitko = MessageBoxButtons.OK;
-                        DialogResult result2;
-                        result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                        DialogResult result;
+                        result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                         Tb_Settings_EditReturnTime.Text = lastvalue;
                     }
                 }
@@ -367,8 +367,8 @@ namespace Caldelio
                 tlacitko_text = "Only number (0,01 -> 25)";
                 tlacitko_titulek = "Only number (0,01 -> 25)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                DialogResult result;
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Tb_Settings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -395,8 +395,8 @@ namespace Caldelio
                     tlacitko_text = "Only number (0,01 -> 25)";
                     tlacitko_titulek = "Only number (0,01 -> 25)";
                     tlacitko = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                    DialogResult result;
+                    result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                     Tb_Settings_EditReturnTime.Text = lastvalue;
                 }
 
@@ -410,9 +410,9 @@ namespace Caldelio
                 tlacitko_text = "Only number (0,01 -> 25)";
                 tlacitko_titulek = "Only number (0,01 -> 25)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
+                DialogResult result;
 
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Tb_Settings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -449,8 +449,8 @@ namespace Caldelio
                         tlacitko_text = "Only number (0,01 -> 25)";
                         tlacitko_titulek = "Only number (0,01 -> 25)";
                         tlacitko = MessageBoxButtons.OK;
-                        DialogResult result2;
-                        result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                        DialogResult result;
+                        result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                         Tb_Settings_LongPushTime.Text = lastvalue;
                     }
                 }
@@ -465,8 +465,8 @@ namespace Caldelio
                 tlacitko_text = "Only number (0,01 -> 25)";
                 tlacitko_titulek = "Only number (0,01 -> 25)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                DialogResult result;
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Tb_Settings_LongPushTime.Text = lastvalue;
             }
         }
@@ -493,8 +493,8 @@ namespace Caldelio
                     tlacitko_text = "Only number (0,01 -> 25)";
                     tlacitko_titulek = "Only number (0,01 -> 25)";
                     tlacitko = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                    DialogResult result;
+                    result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                     Tb_Settings_LongPushTime.Text = lastvalue;
                 }
 
@@ -508,9 +508,9 @@ namespace Caldelio
                 tlacitko_text = "Only number (0,01 -> 25)";
                 tlacitko_titulek = "Only number (0,01 -> 25)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
+                DialogResult result;
 
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Tb_Settings_LongPushTime.Text = lastvalue;
             }
         }
@@ -548,8 +548,8 @@ namespace Caldelio
                         tlacitko_text = "Only number (0 -> 255)";
                         tlacitko_titulek = "Only number (0 -> 255)";
                         tlacitko = MessageBoxButtons.OK;
-                        DialogResult result2;
-                        result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                        DialogResult result;
+                        result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                         Tb_Settings_DelayTime.Text = lastvalue;
                     }
                 }
@@ -564,8 +564,8 @@ namespace Caldelio
                 tlacitko_text = "Only number (0 -> 255)";
                 tlacitko_titulek = "Only number (0 -> 255)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                DialogResult result;
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Tb_Settings_DelayTime.Text = lastvalue;
             }
         }
@@ -593,8 +593,8 @@ namespace Caldelio
                     tlacitko_text = "Only number (0 -> 255)";
                     tlacitko_titulek = "Only number (0 -> 255)";
                     tlacitko = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                    DialogResult result;
+                    result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                     Tb_Settings_DelayTime.Text = lastvalue;
                 }
 
@@ -608,9 +608,9 @@ namespace Caldelio
                 tlacitko_text = "Only number (0 -> 255)";
                 tlacitko_titulek = "Only number (0 -> 255)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
+                DialogResult result;
 
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Tb_Settings_DelayTime.Text = lastvalue;
             }
         }
@@ -771,8 +771,8 @@ namespace Caldelio
                         tlacitko_text = "Only number (0 -> 180)";
                         tlacitko_titulek = "Only number (0 -> 180)";
                         tlacitko = MessageBoxButtons.OK;
-                        DialogResult result2;
-                        result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                        DialogResult result;
+                        result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                         Cb_Settings_MBReceive_Timeout.Text = lastvalue;
                     }
                 }
@@ -787,8 +787,8 @@ namespace Caldelio
                 tlacitko_text = "Only number (0 -> 180)";
                 tlacitko_titulek = "Only number (0 -> 180)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                DialogResult result;
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Cb_Settings_MBReceive_Timeout.Text = lastvalue;
             }
         }
@@ -821,8 +821,8 @@ namespace Caldelio
                         tlacitko_text = "Only number (0 -> 180)";
                         tlacitko_titulek = "Only number (0 -> 180)";
                         tlacitko = MessageBoxButtons.OK;
-                        DialogResult result2;
-                        result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                        DialogResult result;
+                        result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                         Cb_Settings_MBReceive_Timeout.Text = lastvalue;
                     }
 
@@ -836,9 +836,9 @@ namespace Caldelio
                     tlacitko_text = "Only number (0 -> 180)";
                     tlacitko_titulek = "Only number (0 -> 180)";
                     tlacitko = MessageBoxButtons.OK;
-                    DialogResult result2;
+                    DialogResult result;
 
-                    result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                    result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                     Cb_Settings_MBReceive_Timeout.Text = lastvalue;
                 }
             }
@@ -880,8 +880,8 @@ namespace Caldelio
                         tlacitko_text = "Only number (0 -> 180)";
                         tlacitko_titulek = "Only number (0 -> 180)";
                         tlacitko = MessageBoxButtons.OK;
-                        DialogResult result2;
-                        result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                        DialogResult result;
+                        result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                         Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
                     }
                 }
@@ -896,8 +896,8 @@ namespace Caldelio
                 tlacitko_text = "Only number (0 -> 180)";
                 tlacitko_titulek = "Only number (0 -> 180)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                DialogResult result;
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
             }
         }
@@ -923,8 +923,8 @@ namespace Caldelio
                     tlacitko_text = "Only number (0 -> 180)";
                     tlacitko_titulek = "Only number (0 -> 180)";
                     tlacitko = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                    DialogResult result;
+                    result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                     Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
                 }
 
@@ -938,9 +938,9 @@ namespace Caldelio
                 tlacitko_text = "Only number (0 -> 180)";
                 tlacitko_titulek = "Only number (0 -> 180)";
                 tlacitko = MessageBoxButtons.OK;
-                DialogResult result2;
+                DialogResult result;
 
-                result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                 Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
             }
         }
@@ -969,8 +969,8 @@ namespace Caldelio
                         tlacitko_text = "Only number (0 -> 180)";
                         tlacitko_titulek = "Only number (0 -> 180)";
                         tlacitko = MessageBoxButtons.OK;
-                        DialogResult result2;
-                        result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                        DialogResult result;
+                        result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                         Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
                     }
 
@@ -984,9 +984,9 @@ namespace Caldelio
                     tlacitko_text = "Only number (0 -> 180)";
                     tlacitko_titulek = "Only number (0 -> 180)";
                     tlacitko = MessageBoxButtons.OK;
-                    DialogResult result2;
+                    DialogResult result;
 
-                    result2 = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
+                    result = MessageBox.Show(tlacitko_text, tlacitko_titulek, tlacitko);
                     Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
                 }
             }

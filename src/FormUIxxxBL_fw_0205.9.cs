@@ -52,7 +52,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -91,7 +91,7 @@ namespace Caldelio
                     Tb_Rem0_Min.Text = lastvalue;
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -139,7 +139,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -174,7 +174,7 @@ namespace Caldelio
                     Tb_Rem0_Max.Text = lastvalue;
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -228,7 +228,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -263,7 +263,7 @@ namespace Caldelio
                     Tb_Rem0_ShowPlace.Text = lastvalue;
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -308,7 +308,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -343,7 +343,7 @@ namespace Caldelio
                     Tb_Rem0_SetPlace.Text = lastvalue;
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -386,7 +386,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -419,7 +419,7 @@ namespace Caldelio
                     Tb_Rem1_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -465,7 +465,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2,55)";
                 string caption = "Only number (0 -> 2,55)";
@@ -501,7 +501,7 @@ namespace Caldelio
                     Tb_Rem1_Step.Text = lastvalue;
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2,55)";
                 string caption = "Only number (0 -> 2,55)";
@@ -540,7 +540,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -572,7 +572,7 @@ namespace Caldelio
                     Tb_Rem1_Min.Text = lastvalue;
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -611,7 +611,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -644,7 +644,7 @@ namespace Caldelio
                     Tb_Rem1_Max.Text = lastvalue;
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -688,7 +688,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -723,7 +723,7 @@ namespace Caldelio
                     Tb_Rem1_ShowPlace.Text = lastvalue;
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -784,7 +784,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";

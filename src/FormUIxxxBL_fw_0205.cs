@@ -298,7 +298,7 @@ namespace Caldelio
                     control.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string messageBoxText = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";
                 string caption = "Only number (" + min.ToString() + " -> " + max.ToString() + ")";

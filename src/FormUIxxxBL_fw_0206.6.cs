@@ -35,13 +35,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (-199,99 -> +199,99)";
-                        caption2 = "Only number (-199,99 -> +199,99)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (-199,99 -> +199,99)";
+                        caption = "Only number (-199,99 -> +199,99)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                         // A single lastvalue field is shared by every box on this form. The
                         // restored text is whatever was saved when a box last gained focus or was
                         // last accepted.
@@ -49,7 +49,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -82,17 +82,17 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message2, caption2;
-                    MessageBoxButtons buttons2;
-                    DialogResult result2;
-                    message2 = "Only number (-199,99 -> +199,99)";
-                    caption2 = "Only number (-199,99 -> +199,99)";
-                    buttons2 = MessageBoxButtons.OK;
-                    result2 = MessageBox.Show(message2, caption2, buttons2);
+                    string message, caption;
+                    MessageBoxButtons buttons;
+                    DialogResult result;
+                    message = "Only number (-199,99 -> +199,99)";
+                    caption = "Only number (-199,99 -> +199,99)";
+                    buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem0_Min.Text = lastvalue;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -136,18 +136,18 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (-199,99 -> +199,99)";
-                        caption2 = "Only number (-199,99 -> +199,99)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (-199,99 -> +199,99)";
+                        caption = "Only number (-199,99 -> +199,99)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem0_Max.Text = lastvalue;
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -177,17 +177,17 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message2, caption2;
-                    MessageBoxButtons buttons2;
-                    DialogResult result2;
-                    message2 = "Only number (-199,99 -> +199,99)";
-                    caption2 = "Only number (-199,99 -> +199,99)";
-                    buttons2 = MessageBoxButtons.OK;
-                    result2 = MessageBox.Show(message2, caption2, buttons2);
+                    string message, caption;
+                    MessageBoxButtons buttons;
+                    DialogResult result;
+                    message = "Only number (-199,99 -> +199,99)";
+                    caption = "Only number (-199,99 -> +199,99)";
+                    buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem0_Max.Text = lastvalue;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -239,18 +239,18 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (0 -> 2)";
-                        caption2 = "Only number (0 -> 2)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (0 -> 2)";
+                        caption = "Only number (0 -> 2)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem0_ShowPlace.Text = lastvalue;
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -283,17 +283,17 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message2, caption2;
-                    MessageBoxButtons buttons2;
-                    DialogResult result2;
-                    message2 = "Only number (0 -> 2)";
-                    caption2 = "Only number (0 -> 2)";
-                    buttons2 = MessageBoxButtons.OK;
-                    result2 = MessageBox.Show(message2, caption2, buttons2);
+                    string message, caption;
+                    MessageBoxButtons buttons;
+                    DialogResult result;
+                    message = "Only number (0 -> 2)";
+                    caption = "Only number (0 -> 2)";
+                    buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem0_ShowPlace.Text = lastvalue;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -338,18 +338,18 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (0 -> 2)";
-                        caption2 = "Only number (0 -> 2)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (0 -> 2)";
+                        caption = "Only number (0 -> 2)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem0_SetPlace.Text = lastvalue;
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -381,17 +381,17 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message2, caption2;
-                    MessageBoxButtons buttons2;
-                    DialogResult result2;
-                    message2 = "Only number (0 -> 2)";
-                    caption2 = "Only number (0 -> 2)";
-                    buttons2 = MessageBoxButtons.OK;
-                    result2 = MessageBox.Show(message2, caption2, buttons2);
+                    string message, caption;
+                    MessageBoxButtons buttons;
+                    DialogResult result;
+                    message = "Only number (0 -> 2)";
+                    caption = "Only number (0 -> 2)";
+                    buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem0_SetPlace.Text = lastvalue;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -432,18 +432,18 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (-199,99 -> +199,99)";
-                        caption2 = "Only number (-199,99 -> +199,99)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (-199,99 -> +199,99)";
+                        caption = "Only number (-199,99 -> +199,99)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem1_Value.Text = lastvalue;
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -474,17 +474,17 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message2, caption2;
-                    MessageBoxButtons buttons2;
-                    DialogResult result2;
-                    message2 = "Only number (-199,99 -> +199,99)";
-                    caption2 = "Only number (-199,99 -> +199,99)";
-                    buttons2 = MessageBoxButtons.OK;
-                    result2 = MessageBox.Show(message2, caption2, buttons2);
+                    string message, caption;
+                    MessageBoxButtons buttons;
+                    DialogResult result;
+                    message = "Only number (-199,99 -> +199,99)";
+                    caption = "Only number (-199,99 -> +199,99)";
+                    buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_Value.Text = lastvalue;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -535,18 +535,18 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (0 -> 2,55)";
-                        caption2 = "Only number (0 -> 2,55)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (0 -> 2,55)";
+                        caption = "Only number (0 -> 2,55)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
 
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -577,18 +577,18 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message2, caption2;
-                    MessageBoxButtons buttons2;
-                    DialogResult result2;
-                    message2 = "Only number (0 -> 2,55)";
-                    caption2 = "Only number (0 -> 2,55)";
-                    buttons2 = MessageBoxButtons.OK;
-                    result2 = MessageBox.Show(message2, caption2, buttons2);
+                    string message, caption;
+                    MessageBoxButtons buttons;
+                    DialogResult result;
+                    message = "Only number (0 -> 2,55)";
+                    caption = "Only number (0 -> 2,55)";
+                    buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_Step.Text = lastvalue;
 
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -630,17 +630,17 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (-199,99 -> +199,99)";
-                        caption2 = "Only number (-199,99 -> +199,99)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (-199,99 -> +199,99)";
+                        caption = "Only number (-199,99 -> +199,99)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -670,17 +670,17 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message2, caption2;
-                    MessageBoxButtons buttons2;
-                    DialogResult result2;
-                    message2 = "Only number (-199,99 -> +199,99)";
-                    caption2 = "Only number (-199,99 -> +199,99)";
-                    buttons2 = MessageBoxButtons.OK;
-                    result2 = MessageBox.Show(message2, caption2, buttons2);
+                    string message, caption;
+                    MessageBoxButtons buttons;
+                    DialogResult result;
+                    message = "Only number (-199,99 -> +199,99)";
+                    caption = "Only number (-199,99 -> +199,99)";
+                    buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_Min.Text = lastvalue;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -721,17 +721,17 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (-199,99 -> +199,99)";
-                        caption2 = "Only number (-199,99 -> +199,99)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (-199,99 -> +199,99)";
+                        caption = "Only number (-199,99 -> +199,99)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -762,17 +762,17 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message2, caption2;
-                    MessageBoxButtons buttons2;
-                    DialogResult result2;
-                    message2 = "Only number (-199,99 -> +199,99)";
-                    caption2 = "Only number (-199,99 -> +199,99)";
-                    buttons2 = MessageBoxButtons.OK;
-                    result2 = MessageBox.Show(message2, caption2, buttons2);
+                    string message, caption;
+                    MessageBoxButtons buttons;
+                    DialogResult result;
+                    message = "Only number (-199,99 -> +199,99)";
+                    caption = "Only number (-199,99 -> +199,99)";
+                    buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_Max.Text = lastvalue;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -818,18 +818,18 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (0 -> 2)";
-                        caption2 = "Only number (0 -> 2)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (0 -> 2)";
+                        caption = "Only number (0 -> 2)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem1_ShowPlace.Text = lastvalue;
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -863,17 +863,17 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message2, caption2;
-                    MessageBoxButtons buttons2;
-                    DialogResult result2;
-                    message2 = "Only number (0 -> 2)";
-                    caption2 = "Only number (0 -> 2)";
-                    buttons2 = MessageBoxButtons.OK;
-                    result2 = MessageBox.Show(message2, caption2, buttons2);
+                    string message, caption;
+                    MessageBoxButtons buttons;
+                    DialogResult result;
+                    message = "Only number (0 -> 2)";
+                    caption = "Only number (0 -> 2)";
+                    buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_ShowPlace.Text = lastvalue;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;
@@ -934,18 +934,18 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message2, caption2;
-                        MessageBoxButtons buttons2;
-                        DialogResult result2;
-                        message2 = "Only number (0 -> 2)";
-                        caption2 = "Only number (0 -> 2)";
-                        buttons2 = MessageBoxButtons.OK;
-                        result2 = MessageBox.Show(message2, caption2, buttons2);
+                        string message, caption;
+                        MessageBoxButtons buttons;
+                        DialogResult result;
+                        message = "Only number (0 -> 2)";
+                        caption = "Only number (0 -> 2)";
+                        buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem1_SetPlace.Text = lastvalue;
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 string message2taka, caption2taka;
                 MessageBoxButtons buttons2taka;

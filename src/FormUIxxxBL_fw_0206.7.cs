@@ -67,10 +67,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 2)";
-				string caption2 = "Only number (0 -> 2)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 2)";
+				string caption = "Only number (0 -> 2)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem1_SetPlace.Text = this.lastvalue;
 			}
 		}
@@ -115,10 +115,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_Value.Text = this.lastvalue;
 			}
 		}
@@ -149,10 +149,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_Value.Text = this.lastvalue;
 			}
 		}
@@ -190,10 +190,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 2,55)";
-				string caption2 = "Only number (0 -> 2,55)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 2,55)";
+				string caption = "Only number (0 -> 2,55)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_Step.Text = this.lastvalue;
 			}
 		}
@@ -220,10 +220,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 2,55)";
-				string caption2 = "Only number (0 -> 2,55)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 2,55)";
+				string caption = "Only number (0 -> 2,55)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_Step.Text = this.lastvalue;
 			}
 		}
@@ -260,10 +260,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_Min.Text = this.lastvalue;
 			}
 		}
@@ -290,10 +290,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_Min.Text = this.lastvalue;
 			}
 		}
@@ -326,10 +326,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_Max.Text = this.lastvalue;
 			}
 		}
@@ -356,10 +356,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_Max.Text = this.lastvalue;
 			}
 		}
@@ -396,10 +396,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 2)";
-				string caption2 = "Only number (0 -> 2)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 2)";
+				string caption = "Only number (0 -> 2)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_ShowPlace.Text = this.lastvalue;
 			}
 		}
@@ -428,10 +428,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 2)";
-				string caption2 = "Only number (0 -> 2)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 2)";
+				string caption = "Only number (0 -> 2)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_ShowPlace.Text = this.lastvalue;
 			}
 		}
@@ -466,10 +466,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 2)";
-				string caption2 = "Only number (0 -> 2)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 2)";
+				string caption = "Only number (0 -> 2)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_SetPlace.Text = this.lastvalue;
 			}
 		}
@@ -498,10 +498,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 2)";
-				string caption2 = "Only number (0 -> 2)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 2)";
+				string caption = "Only number (0 -> 2)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem2_SetPlace.Text = this.lastvalue;
 			}
 		}
@@ -536,10 +536,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem3_Value.Text = this.lastvalue;
 			}
 		}
@@ -566,10 +566,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem3_Value.Text = this.lastvalue;
 			}
 		}
@@ -609,10 +609,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 2,55)";
-				string caption2 = "Only number (0 -> 2,55)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 2,55)";
+				string caption = "Only number (0 -> 2,55)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem3_Step.Text = this.lastvalue;
 			}
 		}
@@ -644,10 +644,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (0 -> 2,55)";
-				string caption2 = "Only number (0 -> 2,55)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 2,55)";
+				string caption = "Only number (0 -> 2,55)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				this.Tb_Rem3_Step.Text = this.lastvalue;
 			}
 		}
@@ -680,10 +680,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 			}
 		}
 		/// <summary>
@@ -710,10 +710,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 			}
 		}
 		private void Tb_Rem3_Max_Enter(object sender, EventArgs e)
@@ -745,10 +745,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 			}
 		}
 	}

@@ -35,9 +35,9 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                         // Puts back the text saved on entry or after the last successful write.
                         Tb_Rem3_Value.Text = lastvalue;
                     }
@@ -45,10 +45,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem3_Value.Text = lastvalue;
             }
         }
@@ -71,18 +71,18 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                     Tb_Rem3_Value.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem3_Value.Text = lastvalue;
             }
         }
@@ -120,19 +120,19 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (0 -> 2,55)";
-                        string text2 = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                         Tb_Rem3_Step.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 2,55)";
-                string text4 = "Only number (0 -> 2,55)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem3_Step.Text = lastvalue;
             }
         }
@@ -154,18 +154,18 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (0 -> 2,55)";
-                    string text2 = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                     Tb_Rem3_Step.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 2,55)";
-                string text4 = "Only number (0 -> 2,55)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem3_Step.Text = lastvalue;
             }
         }
@@ -196,18 +196,18 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
             }
         }
 
@@ -225,17 +225,17 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
             }
         }
 
@@ -263,18 +263,18 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
             }
         }
 
@@ -292,17 +292,17 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
             }
         }
 
@@ -357,19 +357,19 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (0 -> 2)";
-                        string text2 = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                         Tb_Rem3_ShowPlace.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem3_ShowPlace.Text = lastvalue;
             }
         }
@@ -403,18 +403,18 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (0 -> 2)";
-                    string text2 = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                     Tb_Rem3_ShowPlace.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem3_ShowPlace.Text = lastvalue;
             }
         }
@@ -447,19 +447,19 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (0 -> 2)";
-                        string text2 = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                         Tb_Rem3_SetPlace.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem3_SetPlace.Text = lastvalue;
             }
         }
@@ -481,18 +481,18 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (0 -> 2)";
-                    string text2 = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                     Tb_Rem3_SetPlace.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem3_SetPlace.Text = lastvalue;
             }
         }
@@ -519,19 +519,19 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                         Tb_Rem4_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem4_Value.Text = lastvalue;
             }
         }
@@ -551,18 +551,18 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                     Tb_Rem4_Value.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem4_Value.Text = lastvalue;
             }
         }
@@ -592,19 +592,19 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (0 -> 2,55)";
-                        string text2 = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                         Tb_Rem4_Step.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 2,55)";
-                string text4 = "Only number (0 -> 2,55)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem4_Step.Text = lastvalue;
             }
         }
@@ -625,18 +625,18 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (0 -> 2,55)";
-                    string text2 = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                     Tb_Rem4_Step.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (0 -> 2,55)";
-                string text4 = "Only number (0 -> 2,55)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Rem4_Step.Text = lastvalue;
             }
         }
@@ -662,18 +662,18 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
             }
         }
 
@@ -691,17 +691,17 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
             }
         }
 
@@ -726,18 +726,18 @@ namespace Caldelio
                     else
                     {
                         string text = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons oK = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(text, text2, oK);
+                        DialogResult result = MessageBox.Show(text, caption, oK);
                     }
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
             }
         }
 
@@ -755,17 +755,17 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons oK = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(text, text2, oK);
+                    DialogResult result = MessageBox.Show(text, caption, oK);
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons oK2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, oK2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
             }
         }
 

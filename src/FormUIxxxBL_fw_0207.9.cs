@@ -244,7 +244,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -279,7 +279,7 @@ namespace Caldelio
                     Tb_Rem0_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -323,7 +323,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2,55)";
                 string caption = "Only number (0 -> 2,55)";
@@ -358,7 +358,7 @@ namespace Caldelio
                     Tb_Rem0_Step.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2,55)";
                 string caption = "Only number (0 -> 2,55)";
@@ -400,7 +400,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -432,7 +432,7 @@ namespace Caldelio
                     Tb_Rem0_Min.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -474,7 +474,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -506,7 +506,7 @@ namespace Caldelio
                     Tb_Rem0_Max.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -558,7 +558,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -595,7 +595,7 @@ namespace Caldelio
                     Tb_Rem0_ShowPlace.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -639,7 +639,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -675,7 +675,7 @@ namespace Caldelio
                     Tb_Rem0_SetPlace.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2)";
                 string caption = "Only number (0 -> 2)";
@@ -720,7 +720,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -753,7 +753,7 @@ namespace Caldelio
                     Tb_Rem1_Value.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";
@@ -795,7 +795,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2,55)";
                 string caption = "Only number (0 -> 2,55)";
@@ -829,7 +829,7 @@ namespace Caldelio
                     Tb_Rem1_Step.Text = lastvalue;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (0 -> 2,55)";
                 string caption = "Only number (0 -> 2,55)";
@@ -868,7 +868,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 string message = "Only number (-199,99 -> +199,99)";
                 string caption = "Only number (-199,99 -> +199,99)";

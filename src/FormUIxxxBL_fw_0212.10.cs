@@ -47,22 +47,22 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2)";
-                        string text2 = "Only number (0 -> 2)";
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         // A value out of range is not written. The box reverts to the text
                         // captured when it gained focus or was last accepted.
                         this.Tb_Rem1_ShowPlace.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem1_ShowPlace.Text = this.lastvalue;
             }
         }
@@ -87,19 +87,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 2)";
-                    string text2 = "Only number (0 -> 2)";
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     this.Tb_Rem1_ShowPlace.Text = this.lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem1_ShowPlace.Text = this.lastvalue;
             }
         }
@@ -153,20 +153,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2)";
-                        string text2 = "Only number (0 -> 2)";
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         this.Tb_Rem1_SetPlace.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem1_SetPlace.Text = this.lastvalue;
             }
         }
@@ -191,19 +191,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 2)";
-                    string text2 = "Only number (0 -> 2)";
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     this.Tb_Rem1_SetPlace.Text = this.lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem1_SetPlace.Text = this.lastvalue;
             }
         }
@@ -245,20 +245,20 @@ namespace Caldelio
                         // The message shows a comma as the decimal separator. Parsing follows the
                         // current culture, so the accepted separator depends on the machine's
                         // regional settings.
-                        string text1 = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         this.Tb_Rem2_Value.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_Value.Text = this.lastvalue;
             }
         }
@@ -280,19 +280,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     this.Tb_Rem2_Value.Text = this.lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_Value.Text = this.lastvalue;
             }
         }
@@ -331,20 +331,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2,55)";
-                        string text2 = "Only number (0 -> 2,55)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         this.Tb_Rem2_Step.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2,55)";
-                string text4 = "Only number (0 -> 2,55)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_Step.Text = this.lastvalue;
             }
         }
@@ -366,19 +366,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 2,55)";
-                    string text2 = "Only number (0 -> 2,55)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     this.Tb_Rem2_Step.Text = this.lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2,55)";
-                string text4 = "Only number (0 -> 2,55)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_Step.Text = this.lastvalue;
             }
         }
@@ -413,20 +413,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         this.Tb_Rem2_Min.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_Min.Text = this.lastvalue;
             }
         }
@@ -448,19 +448,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     this.Tb_Rem2_Min.Text = this.lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_Min.Text = this.lastvalue;
             }
         }
@@ -493,20 +493,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         this.Tb_Rem2_Max.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_Max.Text = this.lastvalue;
             }
         }
@@ -528,19 +528,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     this.Tb_Rem2_Max.Text = this.lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_Max.Text = this.lastvalue;
             }
         }
@@ -576,20 +576,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2)";
-                        string text2 = "Only number (0 -> 2)";
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         this.Tb_Rem2_ShowPlace.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_ShowPlace.Text = this.lastvalue;
             }
         }
@@ -613,19 +613,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 2)";
-                    string text2 = "Only number (0 -> 2)";
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     this.Tb_Rem2_ShowPlace.Text = this.lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_ShowPlace.Text = this.lastvalue;
             }
         }
@@ -660,20 +660,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2)";
-                        string text2 = "Only number (0 -> 2)";
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         this.Tb_Rem2_SetPlace.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_SetPlace.Text = this.lastvalue;
             }
         }
@@ -697,19 +697,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 2)";
-                    string text2 = "Only number (0 -> 2)";
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     this.Tb_Rem2_SetPlace.Text = this.lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2)";
-                string text4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem2_SetPlace.Text = this.lastvalue;
             }
         }
@@ -742,20 +742,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         this.Tb_Rem3_Value.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem3_Value.Text = this.lastvalue;
             }
         }
@@ -777,19 +777,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     this.Tb_Rem3_Value.Text = this.lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (-199,99 -> +199,99)";
-                string text4 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem3_Value.Text = this.lastvalue;
             }
         }
@@ -827,20 +827,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2,55)";
-                        string text2 = "Only number (0 -> 2,55)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         this.Tb_Rem3_Step.Text = this.lastvalue;
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                string text3 = "Only number (0 -> 2,55)";
-                string text4 = "Only number (0 -> 2,55)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Rem3_Step.Text = this.lastvalue;
             }
         }

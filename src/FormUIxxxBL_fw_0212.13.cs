@@ -39,20 +39,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2,55)";
-                        string text2 = "Only number (0 -> 2,55)";
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
                         System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                         Tb_TPG_TimeStep.Text = lastvalue;
                     }
 
                 }
                 catch (System.Exception ex)
                 {
-                    string text1 = "Only number (0 -> 2,55)";
-                    string text2 = "Only number (0 -> 2,55)";
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
                     System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                     Tb_TPG_TimeStep.Text = lastvalue;
                 }
             }
@@ -86,20 +86,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2)";
-                        string text2 = "Only number (0 -> 2)";
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
                         System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                         Tb_TPG_TimeDecPlaces.Text = lastvalue;
                     }
 
                 }
                 catch (System.Exception ex)
                 {
-                    string text1 = "Only number (0 -> 2)";
-                    string text2 = "Only number (0 -> 2)";
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                     Tb_TPG_TimeDecPlaces.Text = lastvalue;
                 }
             }
@@ -124,20 +124,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2)";
-                        string text2 = "Only number (0 -> 2)";
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
                         System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                         Tb_TPG_TimeDecPlaces.Text = lastvalue;
                     }
 
                 }
                 catch (System.Exception ex)
                 {
-                    string text1 = "Only number (0 -> 2)";
-                    string text2 = "Only number (0 -> 2)";
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
                     System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                     Tb_TPG_TimeDecPlaces.Text = lastvalue;
                 }
             }
@@ -179,20 +179,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 255)";
-                        string text2 = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 255)";
+                        string caption = "Only number (0 -> 255)";
                         System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                         TPG_Step_Minutes.Text = lastvalue;
                     }
 
                 }
                 catch (System.Exception ex)
                 {
-                    string text1 = "Only number (0 -> 255)";
-                    string text2 = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 255)";
+                    string caption = "Only number (0 -> 255)";
                     System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                     TPG_Step_Minutes.Text = lastvalue;
                 }
             }
@@ -212,20 +212,20 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 255)";
-                    string text2 = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 255)";
+                    string caption = "Only number (0 -> 255)";
                     System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                     TPG_Step_Minutes.Text = lastvalue;
                 }
 
             }
             catch (System.Exception ex)
             {
-                string text1 = "Only number (0 -> 255)";
-                string text2 = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
                 System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                 TPG_Step_Minutes.Text = lastvalue;
             }
 
@@ -415,10 +415,10 @@ namespace Caldelio
                 }
                 catch (Exception ex)
                 {
-                    string text1 = "Only numbers";
-                    string text2 = "Only numbers";
+                    string message = "Only numbers";
+                    string caption = "Only numbers";
                     System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                 }
                 // The lock is taken before the try block and released after it, so the message
                 // path also releases it.
@@ -456,10 +456,10 @@ namespace Caldelio
                 }
                 catch (Exception ex)
                 {
-                    string text1 = "Only numbers";
-                    string text2 = "Only numbers";
+                    string message = "Only numbers";
+                    string caption = "Only numbers";
                     System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                 }
                 System.Threading.Monitor.Exit(this);
             }
@@ -578,10 +578,10 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2,
+                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption,
                                                                                                     button);
                     TbAIExternalTempCorr.Text = lastvalue;
                 }
@@ -589,10 +589,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text1 = "Only number (-199,99 -> +199,99)";
-                string text2 = "Only number (-199,99 -> +199,99)";
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                 TbAIExternalTempCorr.Text = lastvalue;
             }
         }
@@ -672,10 +672,10 @@ namespace Caldelio
 
             catch (Exception ex)
             {
-                string text1 = "Only number (0 -> 255)";
-                string text2 = "Only number (0 -> 255)";
+                string message = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
                 System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2, button);
+                System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption, button);
                 Cb_Digital_WaitTime.Text = lastvalue;
             }
         }

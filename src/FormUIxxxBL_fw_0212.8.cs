@@ -482,10 +482,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0 -> 25)";
-                string caption2 = "Only number (0 -> 25)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0 -> 25)";
+                string caption = "Only number (0 -> 25)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Tb_Settings_ShowTime.Text = this.lastvalue;
             }
         }
@@ -515,10 +515,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0 -> 25)";
-                string caption2 = "Only number (0 -> 25)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0 -> 25)";
+                string caption = "Only number (0 -> 25)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Tb_Settings_ShowTime.Text = this.lastvalue;
             }
         }
@@ -561,10 +561,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0,01 -> 25)";
-                string caption2 = "Only number (0,01 -> 25)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0,01 -> 25)";
+                string caption = "Only number (0,01 -> 25)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Tb_Settings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -592,10 +592,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0,01 -> 25)";
-                string caption2 = "Only number (0,01 -> 25)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0,01 -> 25)";
+                string caption = "Only number (0,01 -> 25)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Tb_Settings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -634,10 +634,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0,01 -> 25)";
-                string caption2 = "Only number (0,01 -> 25)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0,01 -> 25)";
+                string caption = "Only number (0,01 -> 25)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Tb_Settings_LongPushTime.Text = this.lastvalue;
             }
         }
@@ -665,10 +665,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0,01 -> 25)";
-                string caption2 = "Only number (0,01 -> 25)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0,01 -> 25)";
+                string caption = "Only number (0,01 -> 25)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Tb_Settings_LongPushTime.Text = this.lastvalue;
             }
         }
@@ -707,10 +707,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Only number (0 -> 255)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Tb_Settings_DelayTime.Text = this.lastvalue;
             }
         }
@@ -740,10 +740,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Only number (0 -> 255)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0 -> 255)";
+                string caption = "Only number (0 -> 255)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Tb_Settings_DelayTime.Text = this.lastvalue;
             }
         }
@@ -898,10 +898,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0 -> 180)";
-                string caption2 = "Only number (0 -> 180)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0 -> 180)";
+                string caption = "Only number (0 -> 180)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Cb_Settings_MBReceive_Timeout.Text = this.lastvalue;
             }
         }
@@ -950,10 +950,10 @@ namespace Caldelio
                 }
                 catch (System.Exception)
                 {
-                    string text2 = "Only number (0 -> 180)";
-                    string caption2 = "Only number (0 -> 180)";
-                    System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                    string text = "Only number (0 -> 180)";
+                    string caption = "Only number (0 -> 180)";
+                    System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                     this.Cb_Settings_MBReceive_Timeout.Text = this.lastvalue;
                 }
             }
@@ -999,10 +999,10 @@ namespace Caldelio
             }
             catch (System.Exception)
             {
-                string text2 = "Only number (0 -> 180)";
-                string caption2 = "Only number (0 -> 180)";
-                System.Windows.Forms.MessageBoxButtons buttons2 = System.Windows.Forms.MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult2 = System.Windows.Forms.MessageBox.Show(text2, caption2, buttons2);
+                string text = "Only number (0 -> 180)";
+                string caption = "Only number (0 -> 180)";
+                System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 this.Cb_Settings_MBReceive_AnswerDelay.Text = this.lastvalue;
             }
         }

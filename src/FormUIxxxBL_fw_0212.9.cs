@@ -51,9 +51,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_Value.Text = lastvalue;
             }
         }
@@ -85,9 +85,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_Value.Text = lastvalue;
             }
         }
@@ -136,9 +136,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2,55)";
-                string str2 = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_Step.Text = lastvalue;
             }
         }
@@ -171,9 +171,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2,55)";
-                string str2 = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_Step.Text = lastvalue;
             }
         }
@@ -215,9 +215,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_Min.Text = lastvalue;
             }
         }
@@ -249,9 +249,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_Min.Text = lastvalue;
             }
         }
@@ -292,9 +292,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_Max.Text = lastvalue;
             }
         }
@@ -326,9 +326,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_Max.Text = lastvalue;
             }
         }
@@ -380,9 +380,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2)";
-                string str2 = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_ShowPlace.Text = lastvalue;
             }
         }
@@ -416,9 +416,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2)";
-                string str2 = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_ShowPlace.Text = lastvalue;
             }
         }
@@ -465,9 +465,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2)";
-                string str2 = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_SetPlace.Text = lastvalue;
             }
         }
@@ -501,9 +501,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2)";
-                string str2 = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem0_SetPlace.Text = lastvalue;
             }
         }
@@ -544,9 +544,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem1_Value.Text = lastvalue;
             }
         }
@@ -578,9 +578,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem1_Value.Text = lastvalue;
             }
         }
@@ -623,9 +623,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2,55)";
-                string str2 = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
             }
         }
 
@@ -657,9 +657,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (0 -> 2,55)";
-                string str2 = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem1_Step.Text = lastvalue;
             }
         }
@@ -697,9 +697,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
             }
         }
 
@@ -730,9 +730,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem1_Min.Text = lastvalue;
             }
         }
@@ -770,9 +770,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str, str2, buttons);
+                DialogResult result = MessageBox.Show(str, caption, buttons);
             }
         }
 
@@ -803,9 +803,9 @@ namespace Caldelio
             catch (Exception)
             {
                 string str = "Only number (-199,99 -> +199,99)";
-                string str2 = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBox.Show(str, str2, buttons);
+                MessageBox.Show(str, caption, buttons);
                 this.Tb_Rem1_Max.Text = lastvalue;
             }
         }

@@ -31,13 +31,13 @@ namespace Caldelio
 
             // je spravne pripojen kalibrator
 
-            string message1 = "Connect calibrator on clips AI1 - AGND!";
-            string caption1 = "Connect calibrator";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
+            string message = "Connect calibrator on clips AI1 - AGND!";
+            string caption = "Connect calibrator";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
             // Only an OK button is offered, and the result is not checked. The dialog just pauses
             // the sequence until the clips are connected; it cannot cancel the calibration.
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            result = MessageBox.Show(message, caption, buttons);
 
             TbInitialization.AppendText("Calibrating...test\r\n");
             // First reference point is 0 Ω. The 3 s wait lets the calibrator output settle before
@@ -157,21 +157,21 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem2_Max.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem2_Max.Text = lastvalue;
             }
         }
@@ -194,20 +194,20 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
             }
         }
 
@@ -611,22 +611,22 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_SetTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTemp.Text = lastvalue;
             }
         }
@@ -649,21 +649,21 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_SetTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTemp.Text = lastvalue;
             }
         }
@@ -693,22 +693,22 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_SetDayTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayTemp.Text = lastvalue;
             }
         }
@@ -727,21 +727,21 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_SetDayTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayTemp.Text = lastvalue;
             }
         }
@@ -771,22 +771,22 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_SetNightTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetNightTemp.Text = lastvalue;
             }
         }
@@ -805,21 +805,21 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_SetNightTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetNightTemp.Text = lastvalue;
             }
         }
@@ -857,22 +857,22 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (0 -> 2)";
-                        string caption1 = "Only number (0 -> 2)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_DecShowPlace.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2)";
-                string caption1 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_DecShowPlace.Text = lastvalue;
             }
         }

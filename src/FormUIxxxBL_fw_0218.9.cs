@@ -36,10 +36,10 @@ namespace Caldelio
 					}
 					else
 					{
-						string text1 = "Only number (0 -> 255)";
-						string text2 = "Only number (0 -> 255)";
+						string message = "Only number (0 -> 255)";
+						string caption = "Only number (0 -> 255)";
 						MessageBoxButtons okb = MessageBoxButtons.OK;
-						DialogResult dr = MessageBox.Show(text1, text2, okb);
+						DialogResult dr = MessageBox.Show(message, caption, okb);
 						// A rejected entry puts back the last accepted text, so the box never
 						// shows a value that was not sent.
 						Tb_Settings_DelayTime.Text = lastvalue;
@@ -48,10 +48,10 @@ namespace Caldelio
 			}
 			catch (Exception Err)
 			{
-				string text1 = "Only number (0 -> 255)";
-				string text2 = "Only number (0 -> 255)";
+				string message = "Only number (0 -> 255)";
+				string caption = "Only number (0 -> 255)";
 				MessageBoxButtons okb = MessageBoxButtons.OK;
-				DialogResult dr = MessageBox.Show(text1, text2, okb);
+				DialogResult dr = MessageBox.Show(message, caption, okb);
 				Tb_Settings_DelayTime.Text = lastvalue;
 			}
 		}
@@ -72,19 +72,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string text1 = "Only number (0 -> 255)";
-					string text2 = "Only number (0 -> 255)";
+					string message = "Only number (0 -> 255)";
+					string caption = "Only number (0 -> 255)";
 					MessageBoxButtons okb = MessageBoxButtons.OK;
-					DialogResult dr = MessageBox.Show(text1, text2, okb);
+					DialogResult dr = MessageBox.Show(message, caption, okb);
 					Tb_Settings_DelayTime.Text = lastvalue;
 				}
 			}
 			catch (Exception Err)
 			{
-				string text1 = "Only number (0 -> 255)";
-				string text2 = "Only number (0 -> 255)";
+				string message = "Only number (0 -> 255)";
+				string caption = "Only number (0 -> 255)";
 				MessageBoxButtons okb = MessageBoxButtons.OK;
-				DialogResult dr = MessageBox.Show(text1, text2, okb);
+				DialogResult dr = MessageBox.Show(message, caption, okb);
 				Tb_Settings_DelayTime.Text = lastvalue;
 			}
 		}
@@ -237,20 +237,20 @@ namespace Caldelio
 					}
 					else
 					{
-						string text1 = "Only number (0 -> 180)";
-						string text2 = "Only number (0 -> 180)";
+						string message = "Only number (0 -> 180)";
+						string caption = "Only number (0 -> 180)";
 						MessageBoxButtons okb = MessageBoxButtons.OK;
-						DialogResult dr = MessageBox.Show(text1, text2, okb);
+						DialogResult dr = MessageBox.Show(message, caption, okb);
 						Cb_Settings_MBReceive_Timeout.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception Err)
 			{
-				string text1 = "Only number (0 -> 180)";
-				string text2 = "Only number (0 -> 180)";
+				string message = "Only number (0 -> 180)";
+				string caption = "Only number (0 -> 180)";
 				MessageBoxButtons okb = MessageBoxButtons.OK;
-				DialogResult dr = MessageBox.Show(text1, text2, okb);
+				DialogResult dr = MessageBox.Show(message, caption, okb);
 				Cb_Settings_MBReceive_Timeout.Text = lastvalue;
 			}
 		}
@@ -277,19 +277,19 @@ namespace Caldelio
 					}
 					else
 					{
-						string text1 = "Only number (0 -> 180)";
-						string text2 = "Only number (0 -> 180)";
+						string message = "Only number (0 -> 180)";
+						string caption = "Only number (0 -> 180)";
 						MessageBoxButtons okb = MessageBoxButtons.OK;
-						DialogResult dr = MessageBox.Show(text1, text2, okb);
+						DialogResult dr = MessageBox.Show(message, caption, okb);
 						Cb_Settings_MBReceive_Timeout.Text = lastvalue;
 					}
 				}
 				catch (Exception Err)
 				{
-					string text1 = "Only number (0 -> 180)";
-					string text2 = "Only number (0 -> 180)";
+					string message = "Only number (0 -> 180)";
+					string caption = "Only number (0 -> 180)";
 					MessageBoxButtons okb = MessageBoxButtons.OK;
-					DialogResult dr = MessageBox.Show(text1, text2, okb);
+					DialogResult dr = MessageBox.Show(message, caption, okb);
 					Cb_Settings_MBReceive_Timeout.Text = lastvalue;
 				}
 			}
@@ -321,20 +321,20 @@ namespace Caldelio
 					}
 					else
 					{
-						string text1 = "Only number (0 -> 180)";
-						string text2 = "Only number (0 -> 180)";
+						string message = "Only number (0 -> 180)";
+						string caption = "Only number (0 -> 180)";
 						MessageBoxButtons okb = MessageBoxButtons.OK;
-						DialogResult dr = MessageBox.Show(text1, text2, okb);
+						DialogResult dr = MessageBox.Show(message, caption, okb);
 						Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception Err)
 			{
-				string text1 = "Only number (0 -> 180)";
-				string text2 = "Only number (0 -> 180)";
+				string message = "Only number (0 -> 180)";
+				string caption = "Only number (0 -> 180)";
 				MessageBoxButtons okb = MessageBoxButtons.OK;
-				DialogResult dr = MessageBox.Show(text1, text2, okb);
+				DialogResult dr = MessageBox.Show(message, caption, okb);
 				Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
 			}
 		}
@@ -352,19 +352,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string text1 = "Only number (0 -> 180)";
-					string text2 = "Only number (0 -> 180)";
+					string message = "Only number (0 -> 180)";
+					string caption = "Only number (0 -> 180)";
 					MessageBoxButtons okb = MessageBoxButtons.OK;
-					DialogResult dr = MessageBox.Show(text1, text2, okb);
+					DialogResult dr = MessageBox.Show(message, caption, okb);
 					Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
 				}
 			}
 			catch (Exception Err)
 			{
-				string text1 = "Only number (0 -> 180)";
-				string text2 = "Only number (0 -> 180)";
+				string message = "Only number (0 -> 180)";
+				string caption = "Only number (0 -> 180)";
 				MessageBoxButtons okb = MessageBoxButtons.OK;
-				DialogResult dr = MessageBox.Show(text1, text2, okb);
+				DialogResult dr = MessageBox.Show(message, caption, okb);
 				Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
 			}
 		}
@@ -384,19 +384,19 @@ namespace Caldelio
 					}
 					else
 					{
-						string text1 = "Only number (0 -> 180)";
-						string text2 = "Only number (0 -> 180)";
+						string message = "Only number (0 -> 180)";
+						string caption = "Only number (0 -> 180)";
 						MessageBoxButtons okb = MessageBoxButtons.OK;
-						DialogResult dr = MessageBox.Show(text1, text2, okb);
+						DialogResult dr = MessageBox.Show(message, caption, okb);
 						Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
 					}
 				}
 				catch (Exception Err)
 				{
-					string text1 = "Only number (0 -> 180)";
-					string text2 = "Only number (0 -> 180)";
+					string message = "Only number (0 -> 180)";
+					string caption = "Only number (0 -> 180)";
 					MessageBoxButtons okb = MessageBoxButtons.OK;
-					DialogResult dr = MessageBox.Show(text1, text2, okb);
+					DialogResult dr = MessageBox.Show(message, caption, okb);
 					Cb_Settings_MBReceive_AnswerDelay.Text = lastvalue;
 				}
 			}

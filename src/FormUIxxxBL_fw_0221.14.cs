@@ -50,10 +50,10 @@ namespace Caldelio
                 }
                 catch (Exception)
                 {
-                    String message3 = "Only numbers";
-                    String caption3 = "Only numbers";
-                    MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                    DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                    String message = "Only numbers";
+                    String caption = "Only numbers";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                 }
                 Monitor.Exit(this);
             }
@@ -92,10 +92,10 @@ namespace Caldelio
                 }
                 catch (Exception)
                 {
-                    String message3 = "Only numbers";
-                    String caption3 = "Only numbers";
-                    MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                    DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                    String message = "Only numbers";
+                    String caption = "Only numbers";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                 }
                 Monitor.Exit(this);
             }
@@ -184,20 +184,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String message3 = "Only number (-199,99 -> +199,99)";
-                        String caption3 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                        DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                        String message = "Only number (-199,99 -> +199,99)";
+                        String caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         TbAIExternalTempCorr.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                String message3 = "Only number (-199,99 -> +199,99)";
-                String caption3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (-199,99 -> +199,99)";
+                String caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 TbAIExternalTempCorr.Text = lastvalue;
             }
         }
@@ -220,19 +220,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String message3 = "Only number (-199,99 -> +199,99)";
-                    String caption3 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                    DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                    String message = "Only number (-199,99 -> +199,99)";
+                    String caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     TbAIExternalTempCorr.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                String message3 = "Only number (-199,99 -> +199,99)";
-                String caption3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (-199,99 -> +199,99)";
+                String caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 TbAIExternalTempCorr.Text = lastvalue;
             }
         }
@@ -303,10 +303,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                String message3 = "Only number (0 -> 255)";
-                String caption3 = "Only number (0 -> 255)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (0 -> 255)";
+                String caption = "Only number (0 -> 255)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Cb_Digital_WaitTime.Text = lastvalue;
             }
         }
@@ -404,10 +404,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                String message3 = "Only number (0 -> 7200)";
-                String caption3 = "Only number (0 -> 7200)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (0 -> 7200)";
+                String caption = "Only number (0 -> 7200)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 CbPIRSensorDelay.Text = lastvalue;
             }
         }
@@ -428,10 +428,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                String message3 = "Only number (0 -> 7200)";
-                String caption3 = "Only number (0 -> 7200)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (0 -> 7200)";
+                String caption = "Only number (0 -> 7200)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 CbPIRSensorDelay.Text = lastvalue;
             }
         }
@@ -459,20 +459,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String message3 = "Only number (-199,99 -> +199,99)";
-                        String caption3 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                        DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                        String message = "Only number (-199,99 -> +199,99)";
+                        String caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_UserCorr.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                String message3 = "Only number (-199,99 -> +199,99)";
-                String caption3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (-199,99 -> +199,99)";
+                String caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_UserCorr.Text = lastvalue;
             }
         }
@@ -491,19 +491,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String message3 = "Only number (-199,99 -> +199,99)";
-                    String caption3 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                    DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                    String message = "Only number (-199,99 -> +199,99)";
+                    String caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_UserCorr.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                String message3 = "Only number (-199,99 -> +199,99)";
-                String caption3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (-199,99 -> +199,99)";
+                String caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_UserCorr.Text = lastvalue;
             }
         }
@@ -532,20 +532,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String message3 = "Only number (0 -> 100)";
-                        String caption3 = "Only number (0 -> 100)";
-                        MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                        DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                        String message = "Only number (0 -> 100)";
+                        String caption = "Only number (0 -> 100)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Humidity_UsercorrRH.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                String message3 = "Only number (0 -> 100)";
-                String caption3 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (0 -> 100)";
+                String caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Humidity_UsercorrRH.Text = lastvalue;
             }
         }
@@ -564,19 +564,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String message3 = "Only number (0 -> 100)";
-                    String caption3 = "Only number (0 -> 100)";
-                    MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                    DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                    String message = "Only number (0 -> 100)";
+                    String caption = "Only number (0 -> 100)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Humidity_UsercorrRH.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                String message3 = "Only number (0 -> 100)";
-                String caption3 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (0 -> 100)";
+                String caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Humidity_UsercorrRH.Text = lastvalue;
             }
         }
@@ -604,20 +604,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String message3 = "Only number (-32766 -> +32767)";
-                        String caption3 = "Only number (-32766 -> +32767)";
-                        MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                        DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                        String message = "Only number (-32766 -> +32767)";
+                        String caption = "Only number (-32766 -> +32767)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_CO2_CO2usercorr.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                String message3 = "Only number (-32766 -> +32767)";
-                String caption3 = "Only number (-32766 -> +32767)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (-32766 -> +32767)";
+                String caption = "Only number (-32766 -> +32767)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_CO2_CO2usercorr.Text = lastvalue;
             }
         }
@@ -636,19 +636,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String message3 = "Only number (-32766 -> +32767)";
-                    String caption3 = "Only number (-32766 -> +32767)";
-                    MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                    DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                    String message = "Only number (-32766 -> +32767)";
+                    String caption = "Only number (-32766 -> +32767)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_CO2_CO2usercorr.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                String message3 = "Only number (-32766 -> +32767)";
-                String caption3 = "Only number (-32766 -> +32767)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (-32766 -> +32767)";
+                String caption = "Only number (-32766 -> +32767)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_CO2_CO2usercorr.Text = lastvalue;
             }
         }
@@ -676,20 +676,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String message3 = "Only number (-199,99 -> +199,99)";
-                        String caption3 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                        DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                        String message = "Only number (-199,99 -> +199,99)";
+                        String caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_OutTemperature_UserCorr.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                String message3 = "Only number (-199,99 -> +199,99)";
-                String caption3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                DialogResult result3 = MessageBox.Show(message3, caption3, buttons3);
+                String message = "Only number (-199,99 -> +199,99)";
+                String caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_OutTemperature_UserCorr.Text = lastvalue;
             }
         }

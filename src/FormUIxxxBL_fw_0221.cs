@@ -270,9 +270,9 @@ namespace Caldelio
             if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
             {
                 string text = "Set error!";
-                string text2 = "Set error!";
+                string caption = "Set error!";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+                DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
             }
             else
             {
@@ -386,18 +386,18 @@ namespace Caldelio
                 else
                 {
                     string text = "Only number (" + min + " -> " + max + ")";
-                    string text2 = "Only number (" + min + " -> " + max + ")";
+                    string caption = "Only number (" + min + " -> " + max + ")";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+                    DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
                     control.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text3 = "Only number (" + min + " -> " + max + ")";
-                string text4 = "Only number (" + min + " -> " + max + ")";
+                string text = "Only number (" + min + " -> " + max + ")";
+                string caption = "Only number (" + min + " -> " + max + ")";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(text3, text4, buttons);
+                DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
                 control.Text = lastvalue;
             }
         }
@@ -555,9 +555,9 @@ namespace Caldelio
             else
             {
                 string text = "Unsupported version of firmware! Some functions may not be available.";
-                string text2 = "Unsupported version of firmware!";
+                string caption = "Unsupported version of firmware!";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+                DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
                 TbFirmwareHex.BackColor = Color.Red;
                 toolTip1.SetToolTip(TbFirmwareHex, "Unsupported version of firmware!");
             }
@@ -881,19 +881,19 @@ namespace Caldelio
                     SetMaskValue(0L, 0L, 3);
                     Thread.Sleep(FormTransferChannel.timeout);
                     string text = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
-                    string text2 = "Writing to EEPROM finished";
+                    string caption = "Writing to EEPROM finished";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+                    DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
                     break;
                 }
                 Thread.Sleep(FormTransferChannel.timeout);
                 // The failure message appears only after the third attempt.
                 if (i == 2)
                 {
-                    string text3 = "Cannot write to EEPROM!";
-                    string text4 = "Writing to EEPROM finished";
+                    string text = "Cannot write to EEPROM!";
+                    string caption = "Writing to EEPROM finished";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult dialogResult = MessageBox.Show(text3, text4, buttons);
+                    DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
                 }
             }
             BtWriteAllToEeprom.Text = "Write all to eeprom";

@@ -740,10 +740,10 @@ namespace Caldelio
                 {
                     // On success, 1 is written to register 1001 before the message is shown.
                     SetValue(1, 1001);
-                    string message1 = "Reset OK!";
-                    string caption1 = "Reset";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Reset OK!";
+                    string caption = "Reset";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     resetDone = true;
                     break;
                 }

@@ -42,13 +42,13 @@ namespace Caldelio
                 {
                     // Rejection puts back the last accepted or entered text, so the box never
                     // keeps a value that was not written.
-                    DialogResult dr1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_SetDHWTemp_Max.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDHWTemp_Max.Text = lastvalue;
             }
         }
@@ -83,14 +83,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult dr1 = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)", MessageBoxButtons.OK);
                         Tb_Temperature_SetHeatingCurve.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)", MessageBoxButtons.OK);
                 Tb_Temperature_SetHeatingCurve.Text = lastvalue;
             }
         }
@@ -111,13 +111,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult dr1 = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)", MessageBoxButtons.OK);
                     Tb_Temperature_SetHeatingCurve.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)", MessageBoxButtons.OK);
                 Tb_Temperature_SetHeatingCurve.Text = lastvalue;
             }
         }
@@ -190,14 +190,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Tb_Humidity_SetRH.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Humidity_SetRH.Text = lastvalue;
             }
         }
@@ -218,13 +218,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                     Tb_Humidity_SetRH.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Humidity_SetRH.Text = lastvalue;
             }
         }
@@ -252,14 +252,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Tb_Humidity_MinRH.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Humidity_MinRH.Text = lastvalue;
             }
         }
@@ -278,13 +278,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                     Tb_Humidity_MinRH.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Humidity_MinRH.Text = lastvalue;
             }
         }
@@ -312,14 +312,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Tb_Humidity_MaxRH.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Humidity_MaxRH.Text = lastvalue;
             }
         }
@@ -338,13 +338,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                     Tb_Humidity_MaxRH.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Humidity_MaxRH.Text = lastvalue;
             }
         }
@@ -372,14 +372,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Tb_Humidity_CorrRH.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Humidity_CorrRH.Text = lastvalue;
             }
         }
@@ -398,13 +398,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                     Tb_Humidity_CorrRH.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Humidity_CorrRH.Text = lastvalue;
             }
         }
@@ -442,14 +442,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult dr1 = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
                         Tb_Humidity_DecShowPlace.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
                 Tb_Humidity_DecShowPlace.Text = lastvalue;
             }
         }
@@ -472,13 +472,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult dr1 = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
                     Tb_Humidity_DecShowPlace.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
                 Tb_Humidity_DecShowPlace.Text = lastvalue;
             }
         }
@@ -509,14 +509,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult dr1 = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
                         Tb_Humidity_DecSetPlaces.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
                 Tb_Humidity_DecSetPlaces.Text = lastvalue;
             }
         }
@@ -537,13 +537,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult dr1 = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
                     Tb_Humidity_DecSetPlaces.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2)", "Only number (0 -> 2)", MessageBoxButtons.OK);
                 Tb_Humidity_DecSetPlaces.Text = lastvalue;
             }
         }
@@ -590,14 +590,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult dr1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                         Tb_Humidity_Step1.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                 Tb_Humidity_Step1.Text = lastvalue;
             }
         }
@@ -625,13 +625,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult dr1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                     Tb_Humidity_Step1.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult dr1 = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Only number (0 -> 2,55)", MessageBoxButtons.OK);
                 Tb_Humidity_Step1.Text = lastvalue;
             }
         }

@@ -163,7 +163,7 @@ namespace Caldelio
             longvalue = mStatus.GetInt64(ValueSelection.Runtime, out attributes);
             if (((attributes.Quality & QualityCodes.OPCBad) == QualityCodes.OPCBad))
             {
-                DialogResult setresult1 = MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
             }
             else
             {
@@ -353,7 +353,7 @@ namespace Caldelio
             }
             else
             {
-                DialogResult setresult1 = MessageBox.Show("Unsupported version of firmware! Some functions may not be available.", "Unsupported version of firmware!", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Unsupported version of firmware! Some functions may not be available.", "Unsupported version of firmware!", MessageBoxButtons.OK);
                 TbFirmwareHex.BackColor = System.Drawing.Color.Red;
                 toolTip1.SetToolTip(TbFirmwareHex, "Unsupported version of firmware!");
             }
@@ -665,7 +665,7 @@ namespace Caldelio
                     // With mask 0 and value 0 the register keeps its value read just before, so
                     // register 10 is written back unchanged.
                     SetMaskValue(0, 0, 10);
-                    DialogResult setresult1 = MessageBox.Show("Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.", "Writing to EEPROM finished", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.", "Writing to EEPROM finished", MessageBoxButtons.OK);
                     zapisane = true;
                     break;
                 }

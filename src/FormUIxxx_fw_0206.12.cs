@@ -37,11 +37,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (0 -> 2)");
-                        string caption1 = ("Only number (0 -> 2)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (0 -> 2)");
+                        string caption = ("Only number (0 -> 2)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                         // Restores the last accepted text so the box never shows a value that was
                         // not written.
                         Tb_Rem0_SetPlace.Text = lastvalue;
@@ -53,11 +53,11 @@ namespace Caldelio
             {
                 // Non-numeric or empty text, and any failure inside the write, end here. The same
                 // warning is shown and the previous text is restored.
-                string message1 = ("Only number (0 -> 2)");
-                string caption1 = ("Only number (0 -> 2)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2)");
+                string caption = ("Only number (0 -> 2)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem0_SetPlace.Text = lastvalue;
             }
         }
@@ -82,22 +82,22 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = ("Only number (0 -> 2)");
-                    string caption1 = ("Only number (0 -> 2)");
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = ("Only number (0 -> 2)");
+                    string caption = ("Only number (0 -> 2)");
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
-                    result = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem0_SetPlace.Text = lastvalue;
                 }
             }
 
             catch (Exception)
             {
-                string message1 = ("Only number (0 -> 2)");
-                string caption1 = ("Only number (0 -> 2)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2)");
+                string caption = ("Only number (0 -> 2)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem0_SetPlace.Text = lastvalue;
             }
         }
@@ -136,11 +136,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (-199,99 -> +199,99)");
-                        string caption1 = ("Only number (-199,99 -> +199,99)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (-199,99 -> +199,99)");
+                        string caption = ("Only number (-199,99 -> +199,99)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem1_Value.Text = lastvalue;
                     }
                 }
@@ -148,11 +148,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (-199,99 -> +199,99)");
-                string caption1 = ("Only number (-199,99 -> +199,99)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (-199,99 -> +199,99)");
+                string caption = ("Only number (-199,99 -> +199,99)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem1_Value.Text = lastvalue;
             }
         }
@@ -177,22 +177,22 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = ("Only number (-199,99 -> +199,99)");
-                    string caption1 = ("Only number (-199,99 -> +199,99)");
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = ("Only number (-199,99 -> +199,99)");
+                    string caption = ("Only number (-199,99 -> +199,99)");
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
-                    result = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_Value.Text = lastvalue;
                 }
             }
 
             catch (Exception)
             {
-                string message1 = ("Only number (-199,99 -> +199,99)");
-                string caption1 = ("Only number (-199,99 -> +199,99)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (-199,99 -> +199,99)");
+                string caption = ("Only number (-199,99 -> +199,99)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem1_Value.Text = lastvalue;
             }
         }
@@ -228,11 +228,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (0 -> 2,55)");
-                        string caption1 = ("Only number (0 -> 2,55)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (0 -> 2,55)");
+                        string caption = ("Only number (0 -> 2,55)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                     }
 
                 }
@@ -240,11 +240,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (0 -> 2,55)");
-                string caption1 = ("Only number (0 -> 2,55)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2,55)");
+                string caption = ("Only number (0 -> 2,55)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
             }
         }
@@ -269,11 +269,11 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = ("Only number (0 -> 2,55)");
-                    string caption1 = ("Only number (0 -> 2,55)");
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = ("Only number (0 -> 2,55)");
+                    string caption = ("Only number (0 -> 2,55)");
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
-                    result = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_Step.Text = lastvalue;
                 }
 
@@ -281,11 +281,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (0 -> 2,55)");
-                string caption1 = ("Only number (0 -> 2,55)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2,55)");
+                string caption = ("Only number (0 -> 2,55)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem1_Step.Text = lastvalue;
 
             }
@@ -317,11 +317,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (-199,99 -> +199,99)");
-                        string caption1 = ("Only number (-199,99 -> +199,99)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (-199,99 -> +199,99)");
+                        string caption = ("Only number (-199,99 -> +199,99)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                     }
 
                 }
@@ -329,11 +329,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (-199,99 -> +199,99)");
-                string caption1 = ("Only number (-199,99 -> +199,99)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (-199,99 -> +199,99)");
+                string caption = ("Only number (-199,99 -> +199,99)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
             }
         }
@@ -356,22 +356,22 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = ("Only number (-199,99 -> +199,99)");
-                    string caption1 = ("Only number (-199,99 -> +199,99)");
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = ("Only number (-199,99 -> +199,99)");
+                    string caption = ("Only number (-199,99 -> +199,99)");
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
-                    result = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_Min.Text = lastvalue;
                 }
             }
 
             catch (Exception)
             {
-                string message1 = ("Only number (-199,99 -> +199,99)");
-                string caption1 = ("Only number (-199,99 -> +199,99)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (-199,99 -> +199,99)");
+                string caption = ("Only number (-199,99 -> +199,99)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem1_Min.Text = lastvalue;
             }
         }
@@ -402,11 +402,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (-199,99 -> +199,99)");
-                        string caption1 = ("Only number (-199,99 -> +199,99)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (-199,99 -> +199,99)");
+                        string caption = ("Only number (-199,99 -> +199,99)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                     }
 
                 }
@@ -414,11 +414,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (-199,99 -> +199,99)");
-                string caption1 = ("Only number (-199,99 -> +199,99)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (-199,99 -> +199,99)");
+                string caption = ("Only number (-199,99 -> +199,99)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
             }
         }
@@ -440,22 +440,22 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = ("Only number (-199,99 -> +199,99)");
-                    string caption1 = ("Only number (-199,99 -> +199,99)");
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = ("Only number (-199,99 -> +199,99)");
+                    string caption = ("Only number (-199,99 -> +199,99)");
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
-                    result = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_Max.Text = lastvalue;
                 }
             }
 
             catch (Exception)
             {
-                string message1 = ("Only number (-199,99 -> +199,99)");
-                string caption1 = ("Only number (-199,99 -> +199,99)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (-199,99 -> +199,99)");
+                string caption = ("Only number (-199,99 -> +199,99)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem1_Max.Text = lastvalue;
             }
         }
@@ -494,11 +494,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (0 -> 2)");
-                        string caption1 = ("Only number (0 -> 2)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (0 -> 2)");
+                        string caption = ("Only number (0 -> 2)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem1_ShowPlace.Text = lastvalue;
                     }
                 }
@@ -506,11 +506,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (0 -> 2)");
-                string caption1 = ("Only number (0 -> 2)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2)");
+                string caption = ("Only number (0 -> 2)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem1_ShowPlace.Text = lastvalue;
             }
         }
@@ -534,22 +534,22 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = ("Only number (0 -> 2)");
-                    string caption1 = ("Only number (0 -> 2)");
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = ("Only number (0 -> 2)");
+                    string caption = ("Only number (0 -> 2)");
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
-                    result = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_ShowPlace.Text = lastvalue;
                 }
             }
 
             catch (Exception)
             {
-                string message1 = ("Only number (0 -> 2)");
-                string caption1 = ("Only number (0 -> 2)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2)");
+                string caption = ("Only number (0 -> 2)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem1_ShowPlace.Text = lastvalue;
             }
         }
@@ -597,11 +597,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (0 -> 2)");
-                        string caption1 = ("Only number (0 -> 2)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (0 -> 2)");
+                        string caption = ("Only number (0 -> 2)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem1_SetPlace.Text = lastvalue;
                     }
                 }
@@ -609,11 +609,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (0 -> 2)");
-                string caption1 = ("Only number (0 -> 2)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2)");
+                string caption = ("Only number (0 -> 2)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem1_SetPlace.Text = lastvalue;
 
             }
@@ -639,22 +639,22 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = ("Only number (0 -> 2)");
-                    string caption1 = ("Only number (0 -> 2)");
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = ("Only number (0 -> 2)");
+                    string caption = ("Only number (0 -> 2)");
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
-                    result = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem1_SetPlace.Text = lastvalue;
                 }
             }
 
             catch (Exception)
             {
-                string message1 = ("Only number (0 -> 2)");
-                string caption1 = ("Only number (0 -> 2)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2)");
+                string caption = ("Only number (0 -> 2)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem1_SetPlace.Text = lastvalue;
             }
         }
@@ -685,11 +685,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (-199,99 -> +199,99)");
-                        string caption1 = ("Only number (-199,99 -> +199,99)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (-199,99 -> +199,99)");
+                        string caption = ("Only number (-199,99 -> +199,99)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem2_Value.Text = lastvalue;
                     }
 
@@ -698,11 +698,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (-199,99 -> +199,99)");
-                string caption1 = ("Only number (-199,99 -> +199,99)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (-199,99 -> +199,99)");
+                string caption = ("Only number (-199,99 -> +199,99)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem2_Value.Text = lastvalue;
 
             }
@@ -725,11 +725,11 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = ("Only number (-199,99 -> +199,99)");
-                    string caption1 = ("Only number (-199,99 -> +199,99)");
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = ("Only number (-199,99 -> +199,99)");
+                    string caption = ("Only number (-199,99 -> +199,99)");
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
-                    result = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem2_Value.Text = lastvalue;
                 }
 
@@ -737,11 +737,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (-199,99 -> +199,99)");
-                string caption1 = ("Only number (-199,99 -> +199,99)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (-199,99 -> +199,99)");
+                string caption = ("Only number (-199,99 -> +199,99)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem2_Value.Text = lastvalue;
             }
         }
@@ -775,11 +775,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (0 -> 2,55)");
-                        string caption1 = ("Only number (0 -> 2,55)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (0 -> 2,55)");
+                        string caption = ("Only number (0 -> 2,55)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem2_Step.Text = lastvalue;
                     }
 
@@ -788,11 +788,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (0 -> 2,55)");
-                string caption1 = ("Only number (0 -> 2,55)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2,55)");
+                string caption = ("Only number (0 -> 2,55)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem2_Step.Text = lastvalue;
             }
         }
@@ -814,11 +814,11 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = ("Only number (0 -> 2,55)");
-                    string caption1 = ("Only number (0 -> 2,55)");
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = ("Only number (0 -> 2,55)");
+                    string caption = ("Only number (0 -> 2,55)");
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
-                    result = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                     Tb_Rem2_Step.Text = lastvalue;
                 }
 
@@ -826,11 +826,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (0 -> 2,55)");
-                string caption1 = ("Only number (0 -> 2,55)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (0 -> 2,55)");
+                string caption = ("Only number (0 -> 2,55)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem2_Step.Text = lastvalue;
             }
         }
@@ -862,11 +862,11 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = ("Only number (-199,99 -> +199,99)");
-                        string caption1 = ("Only number (-199,99 -> +199,99)");
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                        string message = ("Only number (-199,99 -> +199,99)");
+                        string caption = ("Only number (-199,99 -> +199,99)");
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         DialogResult result;
-                        result = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                         Tb_Rem2_Min.Text = lastvalue;
                     }
 
@@ -875,11 +875,11 @@ namespace Caldelio
 
             catch (Exception)
             {
-                string message1 = ("Only number (-199,99 -> +199,99)");
-                string caption1 = ("Only number (-199,99 -> +199,99)");
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ("Only number (-199,99 -> +199,99)");
+                string caption = ("Only number (-199,99 -> +199,99)");
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
-                result = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Rem2_Min.Text = lastvalue;
             }
 

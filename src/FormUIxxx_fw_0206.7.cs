@@ -37,12 +37,12 @@ namespace Caldelio
                 // Any exception in the try lands here: bad text, an out-of-range value, or a
                 // failure thrown by SetValue. The message and the restore are the same for all of
                 // them.
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 // This restores the text saved in lastvalue. That field is shared by every box on
                 // the form, so it holds whatever the most recent Enter or successful write stored.
                 Tb_Temperature_SetTemp_Min.Text = lastvalue;
@@ -93,12 +93,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTemp_Max.Text = lastvalue;
 
                 
@@ -130,12 +130,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 // The rejected text is replaced, so focus leaves the box showing the last accepted
                 // value.
                 Tb_Temperature_SetTemp_Max.Text = lastvalue;
@@ -174,12 +174,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_Corr.Text = lastvalue;
 
 
@@ -208,12 +208,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_Corr.Text = lastvalue;
             }
             
@@ -257,12 +257,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (0 -> 2,55)";
-                string Messagecaption33 = "Only number (0 -> 2,55)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_Step.Text = lastvalue;
 
 
@@ -291,12 +291,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (0 -> 2,55)";
-                string Messagecaption33 = "Only number (0 -> 2,55)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_Step.Text = lastvalue;
             }
             
@@ -334,12 +334,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetOutsideTemp.Text = lastvalue;
             }
 
@@ -367,12 +367,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetOutsideTemp.Text = lastvalue;
             }
 
@@ -410,12 +410,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetOutsideTemp_Min.Text = lastvalue;
             }
 
@@ -442,12 +442,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetOutsideTemp_Min.Text = lastvalue;
             }
             
@@ -483,12 +483,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetOutsideTemp_Max.Text = lastvalue;
             }
 
@@ -515,12 +515,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetOutsideTemp_Max.Text = lastvalue;
             }
             
@@ -558,12 +558,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDHWTemp.Text = lastvalue;
             }
 
@@ -590,12 +590,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDHWTemp.Text = lastvalue;
             }
         }
@@ -630,12 +630,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDHWTemp_Min.Text = lastvalue;
             }
 
@@ -664,12 +664,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDHWTemp_Min.Text = lastvalue;
             }
       
@@ -706,12 +706,12 @@ namespace Caldelio
             }
             catch
             {
-                string Messagetext33 = "Only number (-199,99 -> +199,99)";
-                string Messagecaption33 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons button33 = MessageBoxButtons.OK;
-                DialogResult result33;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result33 = MessageBox.Show(Messagetext33, Messagecaption33, button33);
+                result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDHWTemp_Max.Text = lastvalue;
             }
 
