@@ -28,10 +28,10 @@ namespace Caldelio
                         // becomes 1234 and -199.99 becomes -19999. Convert.ToInt64 rounds the
                         // double to the nearest integer, and an exact half goes to the even
                         // neighbour, so a third decimal is rounded rather than cut off.
-                        Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100); // ziskam count z textboxu 
+                        Int64 min = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100); // ziskam count z textboxu 
                         // minremote0 selects the register that receives the scaled count. SetValue
                         // is given the count in hundredths, not the displayed value.
-                        SetValue(tep12, minremote0); // odeslu do zarizeni spravnou pozici
+                        SetValue(min, minremote0); // odeslu do zarizeni spravnou pozici
                         lastvalue = Tb_Rem0_Min.Text; // povodni hodnota v boxu+
                         Monitor.Exit(this);
                     }
@@ -74,8 +74,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem0_Min.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100);
-                    SetValue(tep12, minremote0);
+                    Int64 min = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100);
+                    SetValue(min, minremote0);
                     lastvalue = Tb_Rem0_Min.Text;
                     Monitor.Exit(this);
                 }
@@ -121,8 +121,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem0_Max.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100); // ziskam count z textboxu 
-                        SetValue(tep12, maxremote0);  // odeslu do zarizeni spravnou pozici
+                        Int64 max = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100); // ziskam count z textboxu 
+                        SetValue(max, maxremote0);  // odeslu do zarizeni spravnou pozici
                         lastvalue = Tb_Rem0_Max.Text;  // povodni hodnota v boxu+
                         Monitor.Exit(this);
                     }
@@ -157,8 +157,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem0_Max.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100);
-                    SetValue(tep12, maxremote0);
+                    Int64 max = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100);
+                    SetValue(max, maxremote0);
                     lastvalue = Tb_Rem0_Max.Text;
                     Monitor.Exit(this);
                 }
@@ -201,17 +201,17 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
-                        Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)); // ziskam count z textboxu 
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)); // ziskam count z textboxu 
                         // The other place box is read as well because both settings share one
                         // register. If that box is empty or not numeric, the write fails with the
                         // same message even though the edited box is valid.
-                        Int16 tep36 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text)); // ziskam count z textboxu 
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text)); // ziskam count z textboxu 
                         // Packs both decimal-place settings into one register value: the set-point
                         // places go in the high byte and the display places in the low byte. For
                         // example, SetPlace 2 and ShowPlace 1 give (2 << 8) + 1 = 513, which is
                         // 0x0201.
-                        Int64 tep7 = (Convert.ToInt16((tep36) << 8) + (Convert.ToInt16(tep33)));  // "bitova maska posunuti" - tep33 + (tep36<<8)
-                        SetValue(tep7, decplaces3);
+                        Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));  // "bitova maska posunuti" - showPlace + (setPlace<<8)
+                        SetValue(value, decplaces3);
                         lastvalue = Tb_Rem0_ShowPlace.Text;  // povodni hodnota v boxu+
                         Monitor.Exit(this);
                     }
@@ -246,10 +246,10 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0))
                 {
                     Monitor.Enter(this);
-                    Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-                    Int16 tep36 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-                    Int64 tep7 = (Convert.ToInt16((tep36) << 8) + (Convert.ToInt16(tep33)));
-                    SetValue(tep7, decplaces3);
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+                    Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
+                    SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_ShowPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -290,10 +290,10 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Same packing as the display-place handlers. Editing either box rewrites
                         // the whole register from the current text of both boxes.
-                        Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)); // ziskam count z textboxu 
-                        Int16 tep36 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-                        Int64 tep7 = (Convert.ToInt16((tep36) << 8) + (Convert.ToInt16(tep33)));
-                        SetValue(tep7, decplaces3);
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)); // ziskam count z textboxu 
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+                        Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
+                        SetValue(value, decplaces3);
                         lastvalue = Tb_Rem0_SetPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -326,10 +326,10 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_SetPlace.Text) < 0))
                 {
                     Monitor.Enter(this);
-                    Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-                    Int16 tep36 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-                    Int64 tep7 = (Convert.ToInt16((tep36) << 8) + (Convert.ToInt16(tep33)));
-                    SetValue(tep7, decplaces3);
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+                    Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
+                    SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -368,10 +368,10 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_Value.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Value.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
+                        Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
                         // The value is sent as hundredths, in the same way as the limits, so 50.5
                         // becomes 5050.
-                        SetValue(tep12, remote1);
+                        SetValue(value, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }
@@ -404,8 +404,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Value.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Value.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-                    SetValue(tep12, remote1);
+                    Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
+                    SetValue(value, remote1);
                     lastvalue = Tb_Rem1_Value.Text;
                     Monitor.Exit(this);
                 }
@@ -484,8 +484,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // The same high-byte scaling as on Enter. The low byte of the step register is
                     // left to the mask.
-                    UInt16 tep39 = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100)) << 8);
-                    SetMaskValue(65280, tep39, step2);
+                    UInt16 step = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100)) << 8);
+                    SetMaskValue(65280, step, step2);
                     // Remembered only after a successful write, so a later rejection goes back to
                     // the last value that was sent.
                     lastvalue = Tb_Rem1_Step.Text;
@@ -526,8 +526,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Min.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
-                        SetValue(tep12, minremote1);
+                        Int64 min = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
+                        SetValue(min, minremote1);
                         Monitor.Exit(this);
                     }
                     else
@@ -557,8 +557,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Min.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
-                    SetValue(tep12, minremote1);
+                    Int64 min = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
+                    SetValue(min, minremote1);
                     lastvalue = Tb_Rem1_Min.Text;
                     Monitor.Exit(this);
                 }
@@ -597,8 +597,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Max.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
-                        SetValue(tep12, maxremote1);
+                        Int64 max = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
+                        SetValue(max, maxremote1);
                         Monitor.Exit(this);
                     }
                     else
@@ -628,8 +628,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Max.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    Int64 tep12 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
-                    SetValue(tep12, maxremote1);
+                    Int64 max = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
+                    SetValue(max, maxremote1);
                     lastvalue = Tb_Rem1_Max.Text;
                     Monitor.Exit(this);
                 }
@@ -669,11 +669,11 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
-                        Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                        Int16 tep36 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // The same packing as for Rem0, but written to decplaces4.
-                        Int64 tep7 = (Convert.ToInt16((tep36) << 8) + (Convert.ToInt16(tep33)));
-                        SetValue(tep7, decplaces4);
+                        Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
+                        SetValue(value, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -706,10 +706,10 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0))
                 {
                     Monitor.Enter(this);
-                    Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                    Int16 tep36 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-                    Int64 tep7 = (Convert.ToInt16((tep36) << 8) + (Convert.ToInt16(tep33)));
-                    SetValue(tep7, decplaces4);
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                    Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
+                    SetValue(value, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -748,10 +748,10 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_SetPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
-                        Int16 tep33 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                        Int16 tep36 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-                        Int64 tep7 = (Convert.ToInt16((tep36) << 8) + (Convert.ToInt16(tep33)));
-                        SetValue(tep7, decplaces4);
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                        Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
+                        SetValue(value, decplaces4);
                         lastvalue = Tb_Rem1_SetPlace.Text;
 
                         // MaxLength follows the set-point decimal places so that the widest

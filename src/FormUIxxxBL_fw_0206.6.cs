@@ -26,8 +26,8 @@ namespace Caldelio
                         // The device holds hundredths as a whole number, so 12.34 becomes 1234 and
                         // -5.5 becomes -550. Convert.ToInt64 rounds to the nearest integer, with
                         // halves going to the even value, so any third decimal is rounded away.
-                        long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100);
-                        SetValue(valus2, minremote0);
+                        long min = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100);
+                        SetValue(min, minremote0);
                         // lastvalue is updated only after a successful write, so a later rejection
                         // falls back to the last value that reached the device.
                         lastvalue = Tb_Rem0_Min.Text;
@@ -75,8 +75,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem0_Min.Text) <= -200.00))
                 {
                     Monitor.Enter(this);
-                    long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100);
-                    SetValue(valus2, minremote0);
+                    long min = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100);
+                    SetValue(min, minremote0);
                     lastvalue = Tb_Rem0_Min.Text;
                     Monitor.Exit(this);
                 }
@@ -129,8 +129,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem0_Max.Text) <= -200.00))
                     {
                         Monitor.Enter(this);
-                        long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100);
-                        SetValue(valus2, maxremote0);
+                        long max = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100);
+                        SetValue(max, maxremote0);
                         lastvalue = Tb_Rem0_Max.Text;
                         Monitor.Exit(this);
                     }
@@ -170,8 +170,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem0_Max.Text) <= -200.00))
                 {
                     Monitor.Enter(this);
-                    long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100);
-                    SetValue(valus2, maxremote0);
+                    long max = Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100);
+                    SetValue(max, maxremote0);
                     lastvalue = Tb_Rem0_Max.Text;
                     Monitor.Exit(this);
                 }
@@ -226,13 +226,13 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Show places forms the low byte and set places the high byte. For
                         // example, set 2 and show 1 give (2 << 8) + 1 = 0x0201 = 513.
-                        Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                         // The set-places box is parsed here too. If its text is not a number, the
                         // exception is reported with the show-places message, and the show-places
                         // box is the one that gets restored.
-                        Int16 valus2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-                        long valus3 = Convert.ToInt16(valus2 << 8) + Convert.ToInt16(valus1);
-                        SetValue(valus3, decplaces3);
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+                        long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                        SetValue(value, decplaces3);
                         lastvalue = Tb_Rem0_ShowPlace.Text;
 
                         Monitor.Exit(this);
@@ -273,10 +273,10 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
-                    Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-                    Int16 valus2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-                    long valus3 = Convert.ToInt16(valus2 << 8) + Convert.ToInt16(valus1);
-                    SetValue(valus3, decplaces3);
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+                    long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                    SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_ShowPlace.Text;
 
                     Monitor.Exit(this);
@@ -327,12 +327,12 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
-                        Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-                        Int16 valus2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                         // With set 1 and show 0, the word is 0x0100 = 256. With both at 0, the
                         // word is 0.
-                        long valus3 = Convert.ToInt16(valus2 << 8) + Convert.ToInt16(valus1);
-                        SetValue(valus3, decplaces3);
+                        long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                        SetValue(value, decplaces3);
                         lastvalue = Tb_Rem0_SetPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -372,10 +372,10 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
-                    Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-                    Int16 valus2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-                    long valus3 = Convert.ToInt16(valus2 << 8) + Convert.ToInt16(valus1);
-                    SetValue(valus3, decplaces3);
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+                    long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                    SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -425,8 +425,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_Value.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Value.Text) <= -200.00))
                     {
                         Monitor.Enter(this);
-                        long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-                        SetValue(valus2, remote1);
+                        long value = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
+                        SetValue(value, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }
@@ -467,8 +467,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Value.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Value.Text) <= -200.00))
                 {
                     Monitor.Enter(this);
-                    long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-                    SetValue(valus2, remote1);
+                    long value = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
+                    SetValue(value, remote1);
                     lastvalue = Tb_Rem1_Value.Text;
                     Monitor.Exit(this);
                 }
@@ -524,13 +524,13 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // After scaling, the range is 1 to 255, which fits one byte. For example,
                         // 1.5 becomes 150.
-                        ushort valus2 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100);
+                        ushort step = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100);
                         // This moves the byte into the high half of the word, so 150 becomes
                         // 0x9600 = 38400.
-                        valus2 = (ushort)(valus2 << 8);
+                        step = (ushort)(step << 8);
                         // 0xFF00 is passed as the mask next to the shifted value, so only the high
                         // byte of the step2 word is covered by the mask.
-                        SetMaskValue(0xFF00, valus2, step2);
+                        SetMaskValue(0xFF00, step, step2);
                         Monitor.Exit(this);
                     }
                     else
@@ -569,9 +569,9 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Step.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Rem1_Step.Text) <= 0.00))
                 {
                     Monitor.Enter(this);
-                    ushort valus2 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100);
-                    valus2 = (ushort)(valus2 << 8);
-                    SetMaskValue(0xFF00, valus2, step2);
+                    ushort step = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100);
+                    step = (ushort)(step << 8);
+                    SetMaskValue(0xFF00, step, step2);
                     lastvalue = Tb_Rem1_Step.Text;
                     Monitor.Exit(this);
                 }
@@ -624,8 +624,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Min.Text) <= -200.00))
                     {
                         Monitor.Enter(this);
-                        long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
-                        SetValue(valus2, minremote1);
+                        long min = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
+                        SetValue(min, minremote1);
                         Monitor.Exit(this);
                     }
                     else
@@ -663,8 +663,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Min.Text) <= -200.00))
                 {
                     Monitor.Enter(this);
-                    long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
-                    SetValue(valus2, minremote1);
+                    long min = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
+                    SetValue(min, minremote1);
                     lastvalue = Tb_Rem1_Min.Text;
                     Monitor.Exit(this);
                 }
@@ -715,8 +715,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Max.Text) <= -200.00))
                     {
                         Monitor.Enter(this);
-                        long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
-                        SetValue(valus2, maxremote1);
+                        long max = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
+                        SetValue(max, maxremote1);
                         Monitor.Exit(this);
                     }
                     else
@@ -755,8 +755,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Max.Text) <= -200.00))
                 {
                     Monitor.Enter(this);
-                    long valus2 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
-                    SetValue(valus2, maxremote1);
+                    long max = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
+                    SetValue(max, maxremote1);
                     lastvalue = Tb_Rem1_Max.Text;
                     Monitor.Exit(this);
                 }
@@ -807,11 +807,11 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
-                        Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                        Int16 valus2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // For example, set 1 and show 2 give (1 << 8) + 2 = 258.
-                        long valus3 = Convert.ToInt16(valus2 << 8) + Convert.ToInt16(valus1);
-                        SetValue(valus3, decplaces4);
+                        long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                        SetValue(value, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
 
                         Monitor.Exit(this);
@@ -853,10 +853,10 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
-                    Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                    Int16 valus2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-                    long valus3 = Convert.ToInt16(valus2 << 8) + Convert.ToInt16(valus1);
-                    SetValue(valus3, decplaces4);
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                    long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                    SetValue(value, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
 
                     Monitor.Exit(this);
@@ -908,10 +908,10 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
-                        Int16 valus1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                        Int16 valus2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-                        long valus3 = Convert.ToInt16(valus2 << 8) + Convert.ToInt16(valus1);
-                        SetValue(valus3, decplaces4);
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                        long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                        SetValue(value, decplaces4);
                         lastvalue = Tb_Rem1_SetPlace.Text;
                         // These are exact string matches. Text such as "2.0" or " 2" passes the
                         // numeric check but leaves MaxLength unchanged.

@@ -40,14 +40,14 @@ namespace Caldelio
 					// Both decimal-place fields are read here, even though only SetPlace was
 					// edited. The packed word always carries the current text of both boxes, so
 					// non-numeric text in ShowPlace also ends up in the catch block.
-					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
+					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
+					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
 					// This packs two small numbers into one word, with SetPlace in the high byte
 					// and ShowPlace in the low byte. For example, SetPlace 1 and ShowPlace 2 give
 					// (1 << 8) + 2 = 258 (0x0102). If a shifted value is above 32767,
 					// Convert.ToInt16 throws OverflowException, and the catch block shows the
 					// message.
-					long value = (long)Convert.ToInt16((int)((int)num2 << 8)) + (long)Convert.ToInt16((int)num);
+					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces4);
 					// lastvalue is updated only after the write, so a rejected entry later
 					// restores the last accepted text.
@@ -99,8 +99,8 @@ namespace Caldelio
 					// The value is scaled to hundredths, so 12.34 becomes 1234 and the full range
 					// maps to -19999..19999. Convert.ToInt64 rounds to the nearest integer, which
 					// absorbs binary error such as 12.34 * 100 = 1233.9999...
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Value.Text) * 100.0);
-					this.SetValue(num, this.remote2);
+					long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Value.Text) * 100.0);
+					this.SetValue(value, this.remote2);
 					this.lastvalue = this.Tb_Rem2_Value.Text;
 					Monitor.Exit(this);
 				}
@@ -133,8 +133,8 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Rem2_Value.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem2_Value.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Value.Text) * 100.0);
-					this.SetValue(num, this.remote2);
+					long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Value.Text) * 100.0);
+					this.SetValue(value, this.remote2);
 					this.lastvalue = this.Tb_Rem2_Value.Text;
 					Monitor.Exit(this);
 				}
@@ -242,10 +242,10 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return && (Convert.ToDouble(this.Tb_Rem2_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem2_Min.Text) <= -200.0))
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0);
+					long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0);
 					// The minimum is written in hundredths to minremote2. For example, -5.5
 					// becomes -550.
-					this.SetValue(num, this.minremote2);
+					this.SetValue(min, this.minremote2);
 					this.lastvalue = this.Tb_Rem2_Min.Text;
 					Monitor.Exit(this);
 				}
@@ -274,8 +274,8 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Rem2_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem2_Min.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0);
-					this.SetValue(num, this.minremote2);
+					long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0);
+					this.SetValue(min, this.minremote2);
 					this.lastvalue = this.Tb_Rem2_Min.Text;
 					Monitor.Exit(this);
 				}
@@ -308,10 +308,10 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return && (Convert.ToDouble(this.Tb_Rem2_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem2_Max.Text) <= -200.0))
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
+					long max = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
 					// The maximum is written in hundredths to maxremote2. Nothing here checks it
 					// against the minimum.
-					this.SetValue(num, this.maxremote2);
+					this.SetValue(max, this.maxremote2);
 					this.lastvalue = this.Tb_Rem2_Max.Text;
 					Monitor.Exit(this);
 				}
@@ -340,8 +340,8 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Rem2_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem2_Max.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
-					this.SetValue(num, this.maxremote2);
+					long max = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
+					this.SetValue(max, this.maxremote2);
 					this.lastvalue = this.Tb_Rem2_Max.Text;
 					Monitor.Exit(this);
 				}
@@ -376,11 +376,11 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
-					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
 					// As with Rem1, SetPlace goes in the high byte and ShowPlace in the low byte.
 					// For example, 2 and 1 give 513 (0x0201).
-					long value = (long)Convert.ToInt16((int)((int)num2 << 8)) + (long)Convert.ToInt16((int)num);
+					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
 					Monitor.Exit(this);
@@ -410,9 +410,9 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
-					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-					long value = (long)Convert.ToInt16((int)((int)num2 << 8)) + (long)Convert.ToInt16((int)num);
+					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
 					Monitor.Exit(this);
@@ -448,9 +448,9 @@ namespace Caldelio
 					Monitor.Enter(this);
 					// Although SetPlace is the field being edited, ShowPlace is still read for the
 					// low byte.
-					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-					long value = (long)Convert.ToInt16((int)((int)num2 << 8)) + (long)Convert.ToInt16((int)num);
+					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_SetPlace.Text;
 					Monitor.Exit(this);
@@ -480,9 +480,9 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
-					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-					long value = (long)Convert.ToInt16((int)((int)num2 << 8)) + (long)Convert.ToInt16((int)num);
+					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_SetPlace.Text;
 					Monitor.Exit(this);
@@ -520,8 +520,8 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return && (Convert.ToDouble(this.Tb_Rem3_Value.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Value.Text) <= -200.0))
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0);
-					this.SetValue(num, this.remote3);
+					long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0);
+					this.SetValue(value, this.remote3);
 					this.lastvalue = this.Tb_Rem3_Value.Text;
 					Monitor.Exit(this);
 				}
@@ -550,8 +550,8 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Rem3_Value.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Value.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0);
-					this.SetValue(num, this.remote3);
+					long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0);
+					this.SetValue(value, this.remote3);
 					this.lastvalue = this.Tb_Rem3_Value.Text;
 					Monitor.Exit(this);
 				}
@@ -590,8 +590,8 @@ namespace Caldelio
 					// The step is scaled to hundredths and shifted into the high byte, so 2.55
 					// becomes 255 << 8 = 65280 (0xFF00). It is paired with mask 65280, which
 					// leaves the low byte for Tb_Rem2_Step.
-					ushort num = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0) << 8);
-					this.shortvalue = num;
+					ushort step = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0) << 8);
+					this.shortvalue = step;
 					// The shifted step is also kept in shortvalue. Only the bits in mask 65280 are
 					// written.
 					this.SetMaskValue(65280L, this.shortvalue, this.step3);
@@ -628,8 +628,8 @@ namespace Caldelio
 					Monitor.Enter(this);
 					// This uses the same high-byte packing as the KeyDown handler. The shifted
 					// value is not stored in shortvalue here.
-					ushort num = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0) << 8);
-					this.SetMaskValue(65280L, num, this.step3);
+					ushort step = (ushort)(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0) << 8);
+					this.SetMaskValue(65280L, step, this.step3);
 					this.lastvalue = this.Tb_Rem3_Step.Text;
 					Monitor.Exit(this);
 				}
@@ -664,8 +664,8 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return && (Convert.ToDouble(this.Tb_Rem3_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Min.Text) <= -200.0))
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0);
-					this.SetValue(num, this.minremote3);
+					long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0);
+					this.SetValue(min, this.minremote3);
 					// lastvalue is not updated here.
 					Monitor.Exit(this);
 				}
@@ -696,8 +696,8 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Rem3_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Min.Text) <= -200.0)
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0);
-					this.SetValue(num, this.minremote3);
+					long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0);
+					this.SetValue(min, this.minremote3);
 					Monitor.Exit(this);
 				}
 				else
@@ -731,8 +731,8 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return && (Convert.ToDouble(this.Tb_Rem3_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Max.Text) <= -200.0))
 				{
 					Monitor.Enter(this);
-					long num = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0);
-					this.SetValue(num, this.maxremote3);
+					long max = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0);
+					this.SetValue(max, this.maxremote3);
 					Monitor.Exit(this);
 				}
 				else if (e.KeyCode == Keys.Return)

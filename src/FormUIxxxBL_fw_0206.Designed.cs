@@ -175,11 +175,11 @@ namespace Caldelio
 					{
 						Monitor.Enter(this);
 						// Both fields are read because they share one register.
-						short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-						short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+						short decShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+						short decSetPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 						// DecSetPlaces goes in the high byte and DecShowPlace in the low byte,
 						// e.g. set 1 and show 2 gives 256 + 2 = 258.
-						long value = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+						long value = Convert.ToInt16(decSetPlaces << 8) + Convert.ToInt16(decShowPlace);
 						SetValue(value, decplaces2);
 						lastvalue = Tb_Humidity_DecShowPlace.Text;
 						Monitor.Exit(this);
@@ -207,9 +207,9 @@ namespace Caldelio
 					Monitor.Enter(this);
 					// Same packing as the KeyDown handler, so the field that did not change is
 					// rewritten with its current text.
-					short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
-					long value = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+					short decShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+					short decSetPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+					long value = Convert.ToInt16(decSetPlaces << 8) + Convert.ToInt16(decShowPlace);
 					SetValue(value, decplaces2);
 					lastvalue = Tb_Humidity_DecShowPlace.Text;
 					Monitor.Exit(this);
@@ -243,9 +243,9 @@ namespace Caldelio
 						Monitor.Enter(this);
 						// Same register as DecShowPlace, with DecSetPlaces in the high byte and
 						// DecShowPlace in the low byte.
-						short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-						short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
-						long value = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+						short decShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+						short decSetPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+						long value = Convert.ToInt16(decSetPlaces << 8) + Convert.ToInt16(decShowPlace);
 						SetValue(value, decplaces2);
 						lastvalue = Tb_Humidity_DecSetPlaces.Text;
 						Monitor.Exit(this);
@@ -272,9 +272,9 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					// Reads both fields so that the DecShowPlace byte is sent along with this one.
-					short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
-					long value = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+					short decShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+					short decSetPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+					long value = Convert.ToInt16(decSetPlaces << 8) + Convert.ToInt16(decShowPlace);
 					SetValue(value, decplaces2);
 					Monitor.Exit(this);
 				}

@@ -90,8 +90,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             long tmpValueMax = (Int16)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Content, out attributes);
 
-            double value2 = (Convert.ToDouble(~tmpValueMax + 1)) / (-100);
-            Tb_Rem1_Max.Text = string.Format("{0:F2}", value2);
+            double max = (Convert.ToDouble(~tmpValueMax + 1)) / (-100);
+            Tb_Rem1_Max.Text = string.Format("{0:F2}", max);
 
             // nacteni step regulace a potvrzovaci hysterze
             CreateAndRegisterVariables(step2);
@@ -187,8 +187,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             long tmpValueMax = (Int16)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Content, out attributes);
 
-            double value2 = (Convert.ToDouble(~tmpValueMax + 1)) / (-100);
-            Tb_Rem2_Max.Text = string.Format("{0:F2}", value2);
+            double max = (Convert.ToDouble(~tmpValueMax + 1)) / (-100);
+            Tb_Rem2_Max.Text = string.Format("{0:F2}", max);
 
             // nacteni step regulace a potvrzovaci hysterze
             CreateAndRegisterVariables(step3);
@@ -284,8 +284,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             long tmpValueMax = (Int16)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Content, out attributes);
 
-            double value2 = (Convert.ToDouble(~tmpValueMax + 1)) / (-100);
-            Tb_Rem3_Max.Text = string.Format("{0:F2}", value2);
+            double max = (Convert.ToDouble(~tmpValueMax + 1)) / (-100);
+            Tb_Rem3_Max.Text = string.Format("{0:F2}", max);
 
             // nacteni step regulace a potvrzovaci hysterze
             CreateAndRegisterVariables(step3);
@@ -382,8 +382,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             long tmpValueMax = (Int16)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Content, out attributes);
 
-            double value2 = (Convert.ToDouble(~tmpValueMax + 1)) / (-100);
-            Tb_Rem4_Max.Text = string.Format("{0:F2}", value2);
+            double max = (Convert.ToDouble(~tmpValueMax + 1)) / (-100);
+            Tb_Rem4_Max.Text = string.Format("{0:F2}", max);
 
             // nacteni step regulace a potvrzovaci hysterze
             CreateAndRegisterVariables(step4);
@@ -518,34 +518,34 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             long reg = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Content, out attributes);
 
-            double val1 = Convert.ToDouble(reg & 0xff); 
-            Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", val1);
+            double lcdIntensityHight = Convert.ToDouble(reg & 0xff); 
+            Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", lcdIntensityHight);
 
-            double val2 = Convert.ToDouble((reg & 0xff00)>>8);
-            Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", val2);
+            double lcdIntensityLow = Convert.ToDouble((reg & 0xff00)>>8);
+            Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", lcdIntensityLow);
 
             // nacteni intenzity knofliku normal a standby (0x20A)
             CreateAndRegisterVariables(TPCO2_BLINT_KNOB);  // 0xD2
             mDriver.UpdateItem(mStatusItem);
             reg = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Content, out attributes);
 
-            double val3 = Convert.ToDouble(reg & 0xff);
-            Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", val3);
+            double knobIntensityHight = Convert.ToDouble(reg & 0xff);
+            Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", knobIntensityHight);
 
-            double val4 = Convert.ToDouble((reg & 0xff00) >> 8);
-            Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", val4);
+            double knobIntensityLow = Convert.ToDouble((reg & 0xff00) >> 8);
+            Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", knobIntensityLow);
 
             // nacteni doby vyjezdu lcd (0x20B)
             CreateAndRegisterVariables(TPCO2_TIMERAFTEGLOW);  // 0xD3
             mDriver.UpdateItem(mStatusItem);
             reg = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Content, out attributes);
 
-            double val5 = Convert.ToDouble(reg & 0xff); 
-            Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", val5);
+            double lcdAfterglow = Convert.ToDouble(reg & 0xff); 
+            Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", lcdAfterglow);
 
             // nacteni doby vyjezdu knofliku (0x20B)
-            double val6 = Convert.ToDouble((reg & 0xff00) >> 8);
-            Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", val6);
+            double knobAfterglow = Convert.ToDouble((reg & 0xff00) >> 8);
+            Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", knobAfterglow);
 
             allowwrite = true;
         }

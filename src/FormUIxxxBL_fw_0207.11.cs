@@ -323,15 +323,15 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Convert.ToInt64(double) rounds to the nearest integer, with halves going
                         // to even, so 1.6 becomes 2.
-                        short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
+                        short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         // The other decimal-places box is read as well, because both counts share
                         // one register. If its text does not parse, the catch block resets this
                         // box.
-                        short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
+                        short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         // The SetPlace count goes in the high byte and the ShowPlace count in the
                         // low byte. For example, SetPlace 1 and ShowPlace 2 give (1 << 8) + 2 =
                         // 258 (0x0102).
-                        long value = (long)Convert.ToInt16(num2 << 8) + (long)Convert.ToInt16(num);
+                        long value = (long)Convert.ToInt16(setPlace << 8) + (long)Convert.ToInt16(showPlace);
                         SetValue(value, decplaces6);
                         lastvalue = Tb_Rem3_ShowPlace.Text;
                         // These are exact string comparisons. Text such as "2.0" or " 2" is
@@ -381,9 +381,9 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
-                    long value = (long)Convert.ToInt16(num2 << 8) + (long)Convert.ToInt16(num);
+                    short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
+                    short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
+                    long value = (long)Convert.ToInt16(setPlace << 8) + (long)Convert.ToInt16(showPlace);
                     SetValue(value, decplaces6);
                     lastvalue = Tb_Rem3_ShowPlace.Text;
                     if (Tb_Rem3_ShowPlace.Text == "2")
@@ -435,9 +435,9 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
-                        short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
-                        long value = (long)Convert.ToInt16(num2 << 8) + (long)Convert.ToInt16(num);
+                        short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
+                        short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
+                        long value = (long)Convert.ToInt16(setPlace << 8) + (long)Convert.ToInt16(showPlace);
                         SetValue(value, decplaces6);
                         // Unlike ShowPlace, changing SetPlace does not adjust
                         // Tb_Rem3_Value.MaxLength.
@@ -471,9 +471,9 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
-                    long value = (long)Convert.ToInt16(num2 << 8) + (long)Convert.ToInt16(num);
+                    short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
+                    short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
+                    long value = (long)Convert.ToInt16(setPlace << 8) + (long)Convert.ToInt16(showPlace);
                     SetValue(value, decplaces6);
                     lastvalue = Tb_Rem3_SetPlace.Text;
                     Monitor.Exit(this);

@@ -633,13 +633,13 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The show count goes in the low byte. The other box's text is parsed as
                         // well, so invalid text there also lands in the catch.
-                        short v2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                        short v1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                        short decShowPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                        short decSetPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
                         // The set count goes in the high byte. For example, set 2 and show 1 give
                         // (2 << 8) + 1 = 0x0201 = 513.
-                        Int16 temp_16 = Convert.ToInt16(v1 << 8);
-                        temp_16 = (short)(temp_16 + Convert.ToInt16(v2));
+                        Int16 temp_16 = Convert.ToInt16(decSetPlaces << 8);
+                        temp_16 = (short)(temp_16 + Convert.ToInt16(decShowPlace));
 
                         // The packed value is widened to long only for the SetValue call. It
                         // always fits in the low 16 bits.
@@ -694,11 +694,11 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
-                        short v2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                        short v1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                        short decShowPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                        short decSetPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
-                        Int16 temp_16 = Convert.ToInt16(v1 << 8);
-                        temp_16 = (Int16)(temp_16 + Convert.ToInt16(v2));
+                        Int16 temp_16 = Convert.ToInt16(decSetPlaces << 8);
+                        temp_16 = (Int16)(temp_16 + Convert.ToInt16(decShowPlace));
 
                         long v = temp_16;
                         SetValue(v, decplaces2);
@@ -759,12 +759,12 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         Monitor.Enter(this);
-                        short v2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                        short v1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                        short decShowPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                        short decSetPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
                         // For example, set 0 and show 2 give 0x0002 = 2.
-                        Int16 temp_16 = Convert.ToInt16(v1 << 8);
-                        temp_16 = (Int16)(temp_16 + Convert.ToInt16(v2));
+                        Int16 temp_16 = Convert.ToInt16(decSetPlaces << 8);
+                        temp_16 = (Int16)(temp_16 + Convert.ToInt16(decShowPlace));
 
                         long v = temp_16;
                         SetValue(v, decplaces2);
@@ -819,11 +819,11 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         Monitor.Enter(this);
-                        short v2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                        short v1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                        short decShowPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                        short decSetPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
-                        Int16 temp_16 = Convert.ToInt16(v1 << 8);
-                        temp_16 = (Int16)(temp_16 + Convert.ToInt16(v2));
+                        Int16 temp_16 = Convert.ToInt16(decSetPlaces << 8);
+                        temp_16 = (Int16)(temp_16 + Convert.ToInt16(decShowPlace));
 
                         long v = temp_16;
                         SetValue(v, decplaces2);

@@ -35,8 +35,8 @@ namespace Caldelio
                         // The device holds this value as a whole number in hundredths, so 12.34 is
                         // sent as 1234 and -199.99 as -19999. Convert.ToInt64 rounds to the
                         // nearest integer, with halves going to the even neighbour.
-                        long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0));
-                        this.SetValue(num, this.maxremote3);
+                        long max = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0));
+                        this.SetValue(max, this.maxremote3);
                         Monitor.Exit(this);
                     }
                     else
@@ -65,8 +65,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Max.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0));
-                    this.SetValue(num, this.maxremote3);
+                    long max = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0));
+                    this.SetValue(max, this.maxremote3);
                     Monitor.Exit(this);
                 }
                 else
@@ -94,8 +94,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Min.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0));
-                        this.SetValue(num, this.minremote3);
+                        long min = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0));
+                        this.SetValue(min, this.minremote3);
                         Monitor.Exit(this);
                     }
                     else
@@ -117,8 +117,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Min.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0));
-                    this.SetValue(num, this.minremote3);
+                    long min = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0));
+                    this.SetValue(min, this.minremote3);
                     Monitor.Exit(this);
                 }
                 else
@@ -152,15 +152,15 @@ namespace Caldelio
                         // Both place counts share one register, so the other box is read as well.
                         // If ShowPlace does not parse, the catch below restores this box instead
                         // of writing.
-                        short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-                        short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                         // The register's high byte holds the set places and its low byte holds the
                         // show places. With set = 2 and show = 1, the value is 2 << 8 + 1 = 513
                         // (0x0201).
-                        long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+                        long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         // The whole register is rewritten from both boxes, so editing either box
                         // resends the other box's current text too.
-                        this.SetValue(num3, this.decplaces6);
+                        this.SetValue(value, this.decplaces6);
                         // lastvalue is updated only after a successful write, so a later rejection
                         // falls back to the last value that was sent.
                         this.lastvalue = this.Tb_Rem3_SetPlace.Text;
@@ -187,10 +187,10 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
-                    long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
-                    this.SetValue(num3, this.decplaces6);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+                    long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                    this.SetValue(value, this.decplaces6);
                     this.lastvalue = this.Tb_Rem3_SetPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -221,10 +221,10 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-                        short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
-                        long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
-                        this.SetValue(num3, this.decplaces6);
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+                        long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                        this.SetValue(value, this.decplaces6);
                         this.lastvalue = this.Tb_Rem3_ShowPlace.Text;
                         // The Value box length follows the number of shown places. Seven
                         // characters fit "-199.99" with two decimals, and each fewer place allows
@@ -264,10 +264,10 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
-                    long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
-                    this.SetValue(num3, this.decplaces6);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+                    long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+                    this.SetValue(value, this.decplaces6);
                     this.lastvalue = this.Tb_Rem3_ShowPlace.Text;
                     if (this.Tb_Rem3_ShowPlace.Text == "2")
                     {
@@ -315,9 +315,9 @@ namespace Caldelio
                         // The step is sent in hundredths and moved into the high byte. For
                         // example, 1.50 becomes 150, then 150 << 8 = 38400 (0x9600). The largest
                         // step, 2.55, gives 255, which still fits one byte.
-                        ushort num = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0)) << 8);
+                        ushort step = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0)) << 8);
                         // shortvalue keeps the last high-byte step sent from the Return path.
-                        this.shortvalue = num;
+                        this.shortvalue = step;
                         // The mask 0xff00 limits the write to the high byte of the step3 register,
                         // leaving its low byte as it was.
                         this.SetMaskValue(0xff00L, this.shortvalue, this.step3);
@@ -347,8 +347,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This is the same packing as the Return path, 1.50 -> 150 -> 0x9600, but the
                     // result is not stored in shortvalue.
-                    ushort num = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0)) << 8);
-                    this.SetMaskValue(0xff00L, num, this.step3);
+                    ushort step = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0)) << 8);
+                    this.SetMaskValue(0xff00L, step, this.step3);
                     this.lastvalue = this.Tb_Rem3_Step.Text;
                     Monitor.Exit(this);
                 }
@@ -377,8 +377,8 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The value is sent in hundredths, so 21.5 is written to remote3 as 2150.
-                        long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0));
-                        this.SetValue(num, this.remote3);
+                        long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0));
+                        this.SetValue(value, this.remote3);
                         this.lastvalue = this.Tb_Rem3_Value.Text;
                         Monitor.Exit(this);
                     }
@@ -405,8 +405,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_Value.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Value.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0));
-                    this.SetValue(num, this.remote3);
+                    long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0));
+                    this.SetValue(value, this.remote3);
                     // Saving the accepted text means a later invalid entry restores this value,
                     // not the one from when focus first arrived.
                     this.lastvalue = this.Tb_Rem3_Value.Text;
@@ -441,8 +441,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Max.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0));
-                        this.SetValue(num, this.maxremote4);
+                        long max = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0));
+                        this.SetValue(max, this.maxremote4);
                         Monitor.Exit(this);
                     }
                     else
@@ -464,8 +464,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Max.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0));
-                    this.SetValue(num, this.maxremote4);
+                    long max = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0));
+                    this.SetValue(max, this.maxremote4);
                     Monitor.Exit(this);
                 }
                 else
@@ -493,8 +493,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Min.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0));
-                        this.SetValue(num, this.minremote4);
+                        long min = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0));
+                        this.SetValue(min, this.minremote4);
                         Monitor.Exit(this);
                     }
                     else
@@ -516,8 +516,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Min.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0));
-                    this.SetValue(num, this.minremote4);
+                    long min = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0));
+                    this.SetValue(min, this.minremote4);
                     Monitor.Exit(this);
                 }
                 else
@@ -556,11 +556,11 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Channel 4's step stays unshifted in the low byte. For example, 1.50
                         // becomes 150 (0x0096).
-                        ushort num = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0));
+                        ushort step = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0));
                         // The mask 0xff writes only the low byte of the step4 register. Channel 3
                         // uses the high byte through mask 0xff00, so each channel changes only its
                         // own half.
-                        this.SetMaskValue(0xffL, num, this.step4);
+                        this.SetMaskValue(0xffL, step, this.step4);
                         this.lastvalue = this.Tb_Rem4_Step.Text;
                         Monitor.Exit(this);
                     }
@@ -585,10 +585,10 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Step.Text) <= 2.55 ^ Convert.ToDouble(this.Tb_Rem4_Step.Text) <= 0.0)
                 {
                     Monitor.Enter(this);
-                    ushort num = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0));
+                    ushort step = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0));
                     // This uses the same low-byte write as the Return path, so leaving the box and
                     // pressing Return produce identical registers.
-                    this.SetMaskValue(0xffL, num, this.step4);
+                    this.SetMaskValue(0xffL, step, this.step4);
                     this.lastvalue = this.Tb_Rem4_Step.Text;
                     Monitor.Exit(this);
                 }
@@ -625,8 +625,8 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Channel 4's value uses the same hundredths scaling, so -12.3 is written
                         // to remote4 as -1230.
-                        long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0));
-                        this.SetValue(num, this.remote4);
+                        long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0));
+                        this.SetValue(value, this.remote4);
                         this.lastvalue = this.Tb_Rem4_Value.Text;
                         Monitor.Exit(this);
                     }
@@ -651,8 +651,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Value.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Value.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long num = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0));
-                    this.SetValue(num, this.remote4);
+                    long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0));
+                    this.SetValue(value, this.remote4);
                     this.lastvalue = this.Tb_Rem4_Value.Text;
                     Monitor.Exit(this);
                 }

@@ -56,8 +56,8 @@ namespace Caldelio
             long TimeStep = mStatus.GetInt64(ValueSelection.Scaled, out attributes);
             // The time step is kept in the high byte of register 59 in hundredths, e.g. 0x1900
             // gives 25 / 100 = 0.25.
-            double value3 = (Convert.ToDouble((TimeStep & 0xFF00)>>8)) / 100.0;
-            Tb_TPG_TimeStep.Text = string.Format("{0:F2}", value3);
+            double timeStep = (Convert.ToDouble((TimeStep & 0xFF00)>>8)) / 100.0;
+            Tb_TPG_TimeStep.Text = string.Format("{0:F2}", timeStep);
 
             CreateAndRegisterVariables(55);// krok času 55d MSB
             mDriver.UpdateItem(mStatusItem);

@@ -26,13 +26,13 @@ namespace Caldelio
                         {
                         // Convert.ToInt64 rounds the parsed double to the nearest whole number
                         // before the cast to short, so "1.4" becomes 1.
-                        short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
                         // The set-places box is re-read from its current text, so whatever it
                         // shows now is written along with this box.
-                        short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
                         // Set places go in the high byte and show places in the low byte. For
                         // example, set 2 and show 1 give (2 << 8) + 1 = 0x0201 = 513.
-                        long num3 = Convert.ToInt16((int) (num2 << 8)) + Convert.ToInt16(num);
+                        long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
                         // The packed pair goes to the register held in decplaces4, the same target
                         // used by both Rem1 place boxes.
                         this.SetValue(num3, this.decplaces4);
@@ -78,9 +78,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-                    long num3 = Convert.ToInt16((int) (num2 << 8)) + Convert.ToInt16(num);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
+                    long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces4);
                     this.lastvalue = this.Tb_Rem1_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -127,9 +127,9 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The show-places box supplies the low byte, read from its current text.
-                        short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
-                        short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-                        long num3 = Convert.ToInt16((int) (num2 << 8)) + Convert.ToInt16(num);
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
+                        long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
                         this.SetValue(num3, this.decplaces4);
                         this.lastvalue = this.Tb_Rem1_SetPlace.Text;
                         // The length limit is set only when the text is exactly "2", "1" or "0".
@@ -182,9 +182,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-                    long num3 = Convert.ToInt16((int) (num2 << 8)) + Convert.ToInt16(num);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
+                    long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces4);
                     this.lastvalue = this.Tb_Rem1_SetPlace.Text;
                     Monitor.Exit(this);
@@ -322,10 +322,10 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Steps are stored in hundredths, and 2.55 gives 255, the largest value
                         // that fits one byte. For example, 0.5 becomes 50.
-                        ushort num1 = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Step.Text) * 100.0);
+                        ushort step = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Step.Text) * 100.0);
                         // The 0xff mask limits the write to the low byte of step3, leaving the
                         // Rem3 step in the high byte as it is.
-                        this.SetMaskValue(0xff, num1, this.step3);
+                        this.SetMaskValue(0xff, step, this.step3);
                         this.lastvalue = this.Tb_Rem2_Step.Text;
                         Monitor.Exit(this);
                     }
@@ -359,8 +359,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem2_Step.Text) <= 2.55) ^ (Convert.ToDouble(this.Tb_Rem2_Step.Text) <= 0.0))
                 {
                     Monitor.Enter(this);
-                    ushort num1 = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Step.Text) * 100.0);
-                    this.SetMaskValue(0xff, num1, this.step3);
+                    ushort step = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Step.Text) * 100.0);
+                    this.SetMaskValue(0xff, step, this.step3);
                     this.lastvalue = this.Tb_Rem2_Step.Text;
                     Monitor.Exit(this);
                 }
@@ -406,8 +406,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_Rem2_Min.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem2_Min.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        long num1 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0);
-                        this.SetValue(num1, this.minremote2);
+                        long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0);
+                        this.SetValue(min, this.minremote2);
                         this.lastvalue = this.Tb_Rem2_Min.Text;
                         Monitor.Exit(this);
                     }
@@ -441,8 +441,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem2_Min.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem2_Min.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    long num1 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0);
-                    this.SetValue(num1, this.minremote2);
+                    long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0);
+                    this.SetValue(min, this.minremote2);
                     this.lastvalue = this.Tb_Rem2_Min.Text;
                     Monitor.Exit(this);
                 }
@@ -486,8 +486,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_Rem2_Max.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem2_Max.Text) <= -200.0))
                     {
                         Monitor.Enter(this);
-                        long num1 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
-                        this.SetValue(num1, this.maxremote2);
+                        long max = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
+                        this.SetValue(max, this.maxremote2);
                         this.lastvalue = this.Tb_Rem2_Max.Text;
                         Monitor.Exit(this);
                     }
@@ -521,8 +521,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem2_Max.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem2_Max.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    long num1 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
-                    this.SetValue(num1, this.maxremote2);
+                    long max = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
+                    this.SetValue(max, this.maxremote2);
                     this.lastvalue = this.Tb_Rem2_Max.Text;
                     Monitor.Exit(this);
                 }
@@ -566,10 +566,10 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                        short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                         // For example, set 1 and show 0 give (1 << 8) + 0 = 256.
-                        long num3 = Convert.ToInt16((int) (num2 << 8)) + Convert.ToInt16(num);
+                        long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
                         this.SetValue(num3, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                         Monitor.Exit(this);
@@ -604,9 +604,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long num3 = Convert.ToInt16((int) (num2 << 8)) + Convert.ToInt16(num);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -651,9 +651,9 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                        short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                        long num3 = Convert.ToInt16((int) (num2 << 8)) + Convert.ToInt16(num);
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                        long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
                         this.SetValue(num3, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                         Monitor.Exit(this);
@@ -688,9 +688,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long num3 = Convert.ToInt16((int) (num2 << 8)) + Convert.ToInt16(num);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                     Monitor.Exit(this);
@@ -815,10 +815,10 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_Rem3_Step.Text) <= 2.55) ^ (Convert.ToDouble(this.Tb_Rem3_Step.Text) <= 0.0))
                     {
                         Monitor.Enter(this);
-                        ushort num1 = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0);
+                        ushort step = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0);
                         // The byte is moved into the high half. For example, 1.5 gives 150, and
                         // 150 << 8 gives 0x9600.
-                        this.shortvalue = (ushort) (((short) num1) << 8);
+                        this.shortvalue = (ushort) (((short) step) << 8);
                         // The 0xff00 mask limits the write to the high byte, keeping the Rem2 step
                         // in the low byte intact.
                         this.SetMaskValue(0xff00, this.shortvalue, this.step3);

@@ -211,14 +211,14 @@ namespace Caldelio
 					{
 						Monitor.Enter(this);
 						locked = true;
-						short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+						short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
 						// The set-places box is read here as well. If its text does not parse,
 						// this entry is rejected and restored, even when its own value is valid.
-						short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+						short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
 						// The two decimal-place counts share one value: the set places go in the
 						// high byte and the shown places in the low byte. For example, set 2 and
 						// show 1 give 0x0201 = 513.
-						value = (long)(Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+						value = (long)(Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace));
 						this.SetValue(value, this.decplaces6);
 						this.lastvalue = this.Tb_Rem3_ShowPlace.Text;
 						// This compares the raw text. An entry such as "2.0" passes the range
@@ -273,9 +273,9 @@ namespace Caldelio
 					locked = true;
 					// This is the same packing as on Return: set places in the high byte, shown
 					// places in the low byte.
-					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
-					value = (long)(Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+					value = (long)(Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace));
 					this.SetValue(value, this.decplaces6);
 					this.lastvalue = this.Tb_Rem3_ShowPlace.Text;
 					// Only the third setpoint's shown-places box adjusts the value box's
@@ -335,9 +335,9 @@ namespace Caldelio
 						locked = true;
 						// Both counts are re-read on every edit so that the packed value always
 						// holds the current text of both boxes.
-						short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-						short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
-						value = (long)(Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+						short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+						short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+						value = (long)(Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace));
 						this.SetValue(value, this.decplaces6);
 						this.lastvalue = this.Tb_Rem3_SetPlace.Text;
 						Monitor.Exit(this);
@@ -374,9 +374,9 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					locked = true;
-					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
-					value = (long)(Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+					value = (long)(Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace));
 					this.SetValue(value, this.decplaces6);
 					this.lastvalue = this.Tb_Rem3_SetPlace.Text;
 					Monitor.Exit(this);
@@ -681,11 +681,11 @@ namespace Caldelio
 					{
 						Monitor.Enter(this);
 						locked = true;
-						short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
-						short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+						short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+						short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
 						// The value is packed as in the third setpoint, but it is written to
 						// decplaces7.
-						long value = (long)(Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+						long value = (long)(Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace));
 						this.SetValue(value, this.decplaces7);
 						this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
 						Monitor.Exit(this);
@@ -720,11 +720,11 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					locked = true;
-					short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
 					// A bad set-places text makes this conversion throw, so the shown-places entry
 					// is rejected and restored.
-					short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
-					long value = (long)(Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+					long value = (long)(Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace));
 					this.SetValue(value, this.decplaces7);
 					this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
 					Monitor.Exit(this);

@@ -55,8 +55,8 @@ namespace Caldelio
                     // The selected number is shifted into the high byte of register 24.
                     // Convert.ToInt16 throws on non-numeric text, which shows the message and
                     // restores lastvalue. A value above 255 would carry past mask 65280.
-                    int num = System.Convert.ToInt16(this.Cb_Digital_WaitTime.Text) << 8;
-                    this.SetMaskValue(65280L, (long)num, 24);
+                    int waitTime = System.Convert.ToInt16(this.Cb_Digital_WaitTime.Text) << 8;
+                    this.SetMaskValue(65280L, (long)waitTime, 24);
                 }
                 catch (System.Exception)
                 {
@@ -879,12 +879,12 @@ namespace Caldelio
                         // The timeout is kept in units of 5. For example, 37 / 5 = 7 is stored in
                         // the low byte, and the box then shows 35. The range 0 to 180 fits in the
                         // byte, since at most 36 units are stored.
-                        long num = System.Convert.ToInt64(this.Cb_Settings_MBReceive_Timeout.Text) / 5L;
-                        this.shortvalue = (ushort)num;
+                        long mbReceiveTimeout = System.Convert.ToInt64(this.Cb_Settings_MBReceive_Timeout.Text) / 5L;
+                        this.shortvalue = (ushort)mbReceiveTimeout;
                         this.SetMaskValue(255L, (long)((int)this.shortvalue), this.mbtimeout);
                         // The box is rewritten with the rounded-down multiple of 5 so it matches
                         // the stored units. Lastvalue is not updated here.
-                        this.Cb_Settings_MBReceive_Timeout.Text = System.Convert.ToString(num * 5L);
+                        this.Cb_Settings_MBReceive_Timeout.Text = System.Convert.ToString(mbReceiveTimeout * 5L);
                     }
                     else
                     {
@@ -931,13 +931,13 @@ namespace Caldelio
                         // 180 becomes 36 in the low byte of the mbtimeout register. The low byte
                         // holds the timeout and the high byte holds the answer delay, and both
                         // share that register.
-                        long num = System.Convert.ToInt64(this.Cb_Settings_MBReceive_Timeout.Text) / 5L;
-                        this.shortvalue = (ushort)num;
+                        long mbReceiveTimeout = System.Convert.ToInt64(this.Cb_Settings_MBReceive_Timeout.Text) / 5L;
+                        this.shortvalue = (ushort)mbReceiveTimeout;
                         this.SetMaskValue(255L, (long)((int)this.shortvalue), this.mbtimeout);
                         // Setting Text from inside this handler can raise the change events again.
                         // The rewritten value is already a multiple of 5, so a second pass stores
                         // the same value.
-                        this.Cb_Settings_MBReceive_Timeout.Text = System.Convert.ToString(num * 5L);
+                        this.Cb_Settings_MBReceive_Timeout.Text = System.Convert.ToString(mbReceiveTimeout * 5L);
                     }
                     else
                     {
@@ -979,13 +979,13 @@ namespace Caldelio
                         // 47 / 5 = 9, and 9 << 8 = 2304 (0x0900), which lands under mask 65280.
                         // Text that is not an integer, such as "12.5", makes Convert.ToInt64
                         // throw, so the catch block runs.
-                        long num = System.Convert.ToInt64(this.Cb_Settings_MBReceive_AnswerDelay.Text) / 5L << 8;
-                        this.shortvalue = (ushort)num;
+                        long mbReceiveAnswerDelay = System.Convert.ToInt64(this.Cb_Settings_MBReceive_AnswerDelay.Text) / 5L << 8;
+                        this.shortvalue = (ushort)mbReceiveAnswerDelay;
                         this.SetMaskValue(65280L, (long)((int)this.shortvalue), this.mbtimeout);
                         // This writes the stored value back to the box as a multiple of 5. For 47
                         // the stored 2304 gives 2304 * 5 >> 8 = 45, so the user sees the value
                         // that was actually written.
-                        this.Cb_Settings_MBReceive_AnswerDelay.Text = System.Convert.ToString(num * 5L >> 8);
+                        this.Cb_Settings_MBReceive_AnswerDelay.Text = System.Convert.ToString(mbReceiveAnswerDelay * 5L >> 8);
                     }
                     else
                     {

@@ -358,11 +358,11 @@ namespace Caldelio
                         short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
                         // The SetPlace box is parsed as well. If its text is not a number, the
                         // catch restores this box even though its own text was valid.
-                        short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+                        short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                         // SetPlace goes in the high byte and ShowPlace in the low byte. For
                         // example, SetPlace 1 and ShowPlace 2 give 256 + 2 = 258, and 2 and 0 give
                         // 512.
-                        int value = Convert.ToInt16((int)(num2 << 8)) + Convert.ToInt16(textValue);
+                        int value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16(textValue);
                         SetValue(value, decplaces3);
                         this.lastvalue = Tb_Rem0_ShowPlace.Text;
                         Monitor.Exit(this);
@@ -398,8 +398,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
-                    int value = Convert.ToInt16((int)(num2 << 8)) + Convert.ToInt16(textValue);
+                    short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+                    int value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16(textValue);
                     SetValue(value, decplaces3);
                     this.lastvalue = Tb_Rem0_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -444,10 +444,10 @@ namespace Caldelio
                         // Both boxes are read again here, so the register always receives the
                         // current pair rather than only the edited half.
                         short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-                        short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+                        short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                         // For example, SetPlace 2 and ShowPlace 1 give 2 << 8 = 512, plus 1, which
                         // is 513.
-                        int value = Convert.ToInt16((int)(num2 << 8)) + Convert.ToInt16(textValue);
+                        int value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16(textValue);
                         SetValue(value, decplaces3);
                         this.lastvalue = Tb_Rem0_SetPlace.Text;
                         Monitor.Exit(this);
@@ -483,8 +483,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
-                    int value = Convert.ToInt16((int)(num2 << 8)) + Convert.ToInt16(textValue);
+                    short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+                    int value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16(textValue);
                     SetValue(value, decplaces3);
                     this.lastvalue = Tb_Rem0_SetPlace.Text;
                     Monitor.Exit(this);

@@ -28,9 +28,9 @@ namespace Caldelio
                         // byte holds ShowPlace. For example, SetPlace 1 and ShowPlace 2 give (1 <<
                         // 8) + 2 = 258, which is 0x0102. Both boxes are read on every write, so
                         // changing one resends the other's current text too.
-                        short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                        short value1 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
-                        long value = System.Convert.ToInt16(value1 << 8) + System.Convert.ToInt16(value2);
+                        short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                        short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                        long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                         SetValue(value,decplaces5);
                         // The accepted text becomes the new restore point, so a later rejected
                         // entry returns to this text rather than to the text from when the box was
@@ -66,9 +66,9 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
-                    short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                    short value1 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
-                    long value = System.Convert.ToInt16(value1 << 8) + System.Convert.ToInt16(value2);
+                    short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                    short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                    long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                     SetValue(value, decplaces5);
                     lastvalue = Tb_Rem2_ShowPlace.Text;
                     System.Threading.Monitor.Exit(this);
@@ -107,9 +107,9 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
-                        short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                        short value1 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
-                        long value = System.Convert.ToInt16(value1 << 8) + System.Convert.ToInt16(value2);
+                        short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                        short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                        long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                         SetValue(value, decplaces5);
                         lastvalue = Tb_Rem2_SetPlace.Text;
                         System.Threading.Monitor.Exit(this);
@@ -136,9 +136,9 @@ namespace Caldelio
                if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
-                        short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                        short value1 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
-                        long value = System.Convert.ToInt16(value1 << 8) + System.Convert.ToInt16(value2);
+                        short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                        short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                        long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                         SetValue(value, decplaces5);
                         lastvalue = Tb_Rem2_SetPlace.Text;
                         System.Threading.Monitor.Exit(this);
@@ -438,9 +438,9 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
-                        short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
-                        short value1 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
-                        long value = System.Convert.ToInt16(value1 << 8) + System.Convert.ToInt16(value2);
+                        short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
+                        short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
+                        long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                         SetValue(value, decplaces6);
                         lastvalue = Tb_Rem3_ShowPlace.Text;
                         // MaxLength follows the decimal places so the Value box fits its widest
@@ -482,9 +482,9 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
-                    short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
-                    short value1 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
-                    long value = System.Convert.ToInt16(value1 << 8) + System.Convert.ToInt16(value2);
+                    short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
+                    short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
+                    long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                     SetValue(value, decplaces6);
                     lastvalue = Tb_Rem3_ShowPlace.Text;
                     if (Tb_Rem3_ShowPlace.Text == "2")
@@ -533,9 +533,9 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
-                        short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
-                        short value1 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
-                        long value = System.Convert.ToInt16(value1 << 8) + System.Convert.ToInt16(value2);
+                        short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
+                        short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
+                        long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                         SetValue(value, decplaces6);
                         lastvalue = Tb_Rem3_SetPlace.Text;
                         System.Threading.Monitor.Exit(this);
@@ -562,9 +562,9 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
-                    short value2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
-                    short value1 = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
-                    long value = System.Convert.ToInt16(value1 << 8) + System.Convert.ToInt16(value2);
+                    short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
+                    short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
+                    long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                     SetValue(value, decplaces6);
                     lastvalue = Tb_Rem3_SetPlace.Text;
                     System.Threading.Monitor.Exit(this);

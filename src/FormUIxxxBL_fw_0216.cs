@@ -163,24 +163,24 @@ namespace Caldelio
             long _temp = (Int16)(m100Variables[0].GetInt64(0, out va, ValueTransformation.Absolute));
             // ~x + 1 is two's-complement negation, so -x divided by -100 gives x/100. For example,
             // a register of 2150 shows 21.50, and -100 shows -1.00.
-            double temp1 = Convert.ToDouble((~(Convert.ToInt64(_temp)) + 1)) / -100.0;
-            Tb_Temperature_SetTemp.Text = String.Format("{0:F2}", temp1);
+            double setTemp = Convert.ToDouble((~(Convert.ToInt64(_temp)) + 1)) / -100.0;
+            Tb_Temperature_SetTemp.Text = String.Format("{0:F2}", setTemp);
 
             long _daytemp = (Int16)(m100Variables[1].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp2 = Convert.ToDouble((~(Convert.ToInt64(_daytemp)) + 1)) / -100.0;
-            Tb_Temperature_SetDayTemp.Text = String.Format("{0:F2}", temp2);
+            double setDayTemp = Convert.ToDouble((~(Convert.ToInt64(_daytemp)) + 1)) / -100.0;
+            Tb_Temperature_SetDayTemp.Text = String.Format("{0:F2}", setDayTemp);
 
             long _nighttemp = (Int16)(m100Variables[2].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp3 = Convert.ToDouble((~(Convert.ToInt64(_nighttemp)) + 1)) / -100.0;
-            Tb_Temperature_SetNightTemp.Text = String.Format("{0:F2}", temp3);
+            double setNightTemp = Convert.ToDouble((~(Convert.ToInt64(_nighttemp)) + 1)) / -100.0;
+            Tb_Temperature_SetNightTemp.Text = String.Format("{0:F2}", setNightTemp);
 
             long _outtemp = (Int16)(m100Variables[3].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp4 = Convert.ToDouble((~(Convert.ToInt64(_outtemp)) + 1)) / -100.0;
-            Tb_Temperature_SetOutsideTemp.Text = String.Format("{0:F2}", temp4);
+            double setOutsideTemp = Convert.ToDouble((~(Convert.ToInt64(_outtemp)) + 1)) / -100.0;
+            Tb_Temperature_SetOutsideTemp.Text = String.Format("{0:F2}", setOutsideTemp);
 
             long _dhwtemp = (Int16)(m100Variables[4].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp5 = Convert.ToDouble((~(Convert.ToInt64(_dhwtemp)) + 1)) / -100.0;
-            Tb_Temperature_SetDHWTemp.Text = String.Format("{0:F2}", temp5);
+            double setDHWTemp = Convert.ToDouble((~(Convert.ToInt64(_dhwtemp)) + 1)) / -100.0;
+            Tb_Temperature_SetDHWTemp.Text = String.Format("{0:F2}", setDHWTemp);
 
             // This one is not cast to Int16, so it is shown as an unsigned whole number with no
             // scaling.
@@ -190,28 +190,28 @@ namespace Caldelio
             CreateAndRegisterVariables100(mintemp, 6);
             mDriver.UpdateItem(mStatusItem);
             long _tempin = (Int16)(m100Variables[0].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp6 = Convert.ToDouble((~(Convert.ToInt64(_tempin)) + 1)) / -100.0;
-            Tb_Temperature_SetTemp_Min.Text = String.Format("{0:F2}", temp6);
+            double setTempMin = Convert.ToDouble((~(Convert.ToInt64(_tempin)) + 1)) / -100.0;
+            Tb_Temperature_SetTemp_Min.Text = String.Format("{0:F2}", setTempMin);
 
             long _tempax = (Int16)(m100Variables[1].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp7 = Convert.ToDouble((~(Convert.ToInt64(_tempax)) + 1)) / -100.0;
-            Tb_Temperature_SetTemp_Max.Text = String.Format("{0:F2}", temp7);
+            double setTempMax = Convert.ToDouble((~(Convert.ToInt64(_tempax)) + 1)) / -100.0;
+            Tb_Temperature_SetTemp_Max.Text = String.Format("{0:F2}", setTempMax);
 
             long _tempouti = (Int16)(m100Variables[2].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp8 = Convert.ToDouble((~(Convert.ToInt64(_tempouti)) + 1)) / -100.0;
-            Tb_Temperature_SetOutsideTemp_Min.Text = String.Format("{0:F2}", temp8);
+            double setOutsideTempMin = Convert.ToDouble((~(Convert.ToInt64(_tempouti)) + 1)) / -100.0;
+            Tb_Temperature_SetOutsideTemp_Min.Text = String.Format("{0:F2}", setOutsideTempMin);
 
             long _tempouta = (Int16)(m100Variables[3].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp9 = Convert.ToDouble((~(Convert.ToInt64(_tempouta)) + 1)) / -100.0;
-            Tb_Temperature_SetOutsideTemp_Max.Text = String.Format("{0:F2}", temp9);
+            double setOutsideTempMax = Convert.ToDouble((~(Convert.ToInt64(_tempouta)) + 1)) / -100.0;
+            Tb_Temperature_SetOutsideTemp_Max.Text = String.Format("{0:F2}", setOutsideTempMax);
 
             long _tempdhwi = (Int16)(m100Variables[4].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp10 = Convert.ToDouble((~(Convert.ToInt64(_tempdhwi)) + 1)) / -100.0;
-            Tb_Temperature_SetDHWTemp_Min.Text = String.Format("{0:F2}", temp10);
+            double setDHWTempMin = Convert.ToDouble((~(Convert.ToInt64(_tempdhwi)) + 1)) / -100.0;
+            Tb_Temperature_SetDHWTemp_Min.Text = String.Format("{0:F2}", setDHWTempMin);
 
             long _tempdhwa = (Int16)(m100Variables[5].GetInt64(0, out va, ValueTransformation.Absolute));
-            double temp11 = Convert.ToDouble((~(Convert.ToInt64(_tempdhwa)) + 1)) / -100.0;
-            Tb_Temperature_SetDHWTemp_Max.Text = String.Format("{0:F2}", temp11);
+            double setDHWTempMax = Convert.ToDouble((~(Convert.ToInt64(_tempdhwa)) + 1)) / -100.0;
+            Tb_Temperature_SetDHWTemp_Max.Text = String.Format("{0:F2}", setDHWTempMax);
 
             CreateAndRegisterVariables(settings);
             mDriver.UpdateItem(mStatusItem);
@@ -245,8 +245,8 @@ namespace Caldelio
             CreateAndRegisterVariables(corrtemp);
             mDriver.UpdateItem(mStatusItem);
             long tempv = (Int16)mStatus.GetInt64(0, out va, ValueTransformation.Absolute);
-            double temp22 = Convert.ToDouble((~(Convert.ToInt64(tempv)) + 1)) / -100.0;
-            Tb_Temperature_Corr.Text = String.Format("{0:F2}", temp22);
+            double corr = Convert.ToDouble((~(Convert.ToInt64(tempv)) + 1)) / -100.0;
+            Tb_Temperature_Corr.Text = String.Format("{0:F2}", corr);
 
             CreateAndRegisterVariables(step1);
             mDriver.UpdateItem(mStatusItem);
@@ -254,8 +254,8 @@ namespace Caldelio
             // The temperature step is in the low byte in hundredths. 0x0532 gives 50, shown as
             // 0.50. The humidity reader takes the high byte of the same register.
             tempsa = tempsa & 0xFF;
-            double temp44 = Convert.ToDouble(tempsa) / 100.0;
-            Tb_Temperature_Step.Text = String.Format("{0:F2}", temp44);
+            double step = Convert.ToDouble(tempsa) / 100.0;
+            Tb_Temperature_Step.Text = String.Format("{0:F2}", step);
             System.Threading.Monitor.Exit(this);
         }
 
@@ -267,24 +267,24 @@ namespace Caldelio
             RuntimeValueAttributes va;
             long _temp = mStatus.GetInt64(0, out va, ValueTransformation.Absolute);
             // The RH setpoint is read unsigned, so a value above 32767 is not shown as negative.
-            double temp1 = Convert.ToDouble(_temp) / 100.0;
-            Tb_Humidity_SetRH.Text = String.Format("{0:F2}", temp1);
+            double setRH = Convert.ToDouble(_temp) / 100.0;
+            Tb_Humidity_SetRH.Text = String.Format("{0:F2}", setRH);
 
             CreateAndRegisterVariables100(minrh, 3);
             mDriver.UpdateItem(mStatusItem);
             long _daytemp = (Int16)m100Variables[0].GetInt64(0, out va, ValueTransformation.Absolute);
-            double temp2 = Convert.ToDouble(_daytemp) / 100.0;
-            Tb_Humidity_MinRH.Text = String.Format("{0:F2}", temp2);
+            double minRH = Convert.ToDouble(_daytemp) / 100.0;
+            Tb_Humidity_MinRH.Text = String.Format("{0:F2}", minRH);
 
             long _nighttemp = (Int16)m100Variables[1].GetInt64(0, out va, ValueTransformation.Absolute);
-            double temp3 = Convert.ToDouble(_nighttemp) / 100.0;
-            Tb_Humidity_MaxRH.Text = String.Format("{0:F2}", temp3);
+            double maxRH = Convert.ToDouble(_nighttemp) / 100.0;
+            Tb_Humidity_MaxRH.Text = String.Format("{0:F2}", maxRH);
 
             long _outtemp = (Int16)m100Variables[2].GetInt64(0, out va, ValueTransformation.Absolute);
             // Only the RH correction goes through the negation form. Min and max are just the
             // sign-extended value divided by 100.
-            double temp4 = Convert.ToDouble((~(Convert.ToInt64(_outtemp)) + 1)) / -100.0;
-            Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", temp4);
+            double corrRH = Convert.ToDouble((~(Convert.ToInt64(_outtemp)) + 1)) / -100.0;
+            Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", corrRH);
 
 
             CreateAndRegisterVariables(decplaces2);

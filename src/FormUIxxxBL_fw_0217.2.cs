@@ -45,10 +45,10 @@ namespace Caldelio
 	        		if(Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text)<=0){
 	        			CbNewAddress.Text =lastvalue;
 	        		}else{
-	        			ushort value1=(ushort)Convert.ToInt16(CbNewAddress.Text);
+	        			ushort value=(ushort)Convert.ToInt16(CbNewAddress.Text);
 						// Writes the new address into the low byte through a 0xff mask, leaving
 						// the upper byte of that register as it is.
-						this.SetMaskValue(0xff, value1, 3);
+						this.SetMaskValue(0xff, value, 3);
 						lastvalue = this.CbNewAddress.Text;
 	        		}
 				}catch(Exception){
@@ -62,8 +62,8 @@ namespace Caldelio
 	        	if(Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text)<=0){
 	        		CbNewAddress.Text =lastvalue;
 	        	}else{
-	        		ushort value1=(ushort)Convert.ToInt16(CbNewAddress.Text);
-					this.SetMaskValue(0xff, value1, 3);
+	        		ushort value=(ushort)Convert.ToInt16(CbNewAddress.Text);
+					this.SetMaskValue(0xff, value, 3);
 					lastvalue = this.CbNewAddress.Text;
 	        	}
         	}catch(Exception){
@@ -76,8 +76,8 @@ namespace Caldelio
 	        	if(Convert.ToInt16(CbNewAddress.Text)>255 || Convert.ToInt16(CbNewAddress.Text)<=0){
 	        		CbNewAddress.Text =lastvalue;
 	        	}else{
-	        		ushort value1=(ushort)Convert.ToInt16(CbNewAddress.Text);
-					this.SetMaskValue(0xff, value1, 3);
+	        		ushort value=(ushort)Convert.ToInt16(CbNewAddress.Text);
+					this.SetMaskValue(0xff, value, 3);
 					lastvalue = this.CbNewAddress.Text;
 	        	}
         	}catch(Exception){

@@ -69,8 +69,8 @@ namespace Caldelio
             longvalue = ((CommunicationVariable)this.mStatus).GetInt64(ValueSelection.RawOrActual, out attributes, ValueTransformation.UnsignedToSigned);
             // The low byte of register 5 is the hysteresis, 0 to 255. The high byte selects the
             // DO1 function.
-            long val4 = Convert.ToInt64((short)(longvalue & 0xff));
-            Tb_CO2_CO2Hysteresis.Text = Convert.ToString(val4);
+            long cO2Hysteresis = Convert.ToInt64((short)(longvalue & 0xff));
+            Tb_CO2_CO2Hysteresis.Text = Convert.ToString(cO2Hysteresis);
 
             // The DO1 codes 0 to 3 map to Remote, CO2Stat, Thermostat and Hygrostat. Any other
             // code leaves the combo text unchanged.

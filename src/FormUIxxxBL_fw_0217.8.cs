@@ -699,16 +699,16 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Both place counts are read again here, so the packed word always
                         // combines this box with the current text of the other box.
-                        short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
+                        short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
                         // If the SetPlace box does not parse, the catch restores this box even
                         // though this box's own entry was valid.
-                        short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+                        short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                         // SetPlace goes in the high byte and ShowPlace in the low byte, e.g.
                         // SetPlace 1 and ShowPlace 2 give 0x0102 = 258.
-                        long num3 = Convert.ToInt16((int)(num2 << 8)) + Convert.ToInt16((short)num);
+                        long value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16((short)showPlace);
                         // One register holds both place counts, so either box must rewrite the
                         // whole word.
-                        this.SetValue(num3, this.decplaces3);
+                        this.SetValue(value, this.decplaces3);
                         this.lastvalue = this.Tb_Rem0_ShowPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -741,11 +741,11 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Same packing as the Enter key path: high byte is SetPlace, low byte is
                     // ShowPlace.
-                    short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+                    short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
+                    short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                     // e.g. SetPlace 2, ShowPlace 0 give 0x0200 = 512.
-                    long num3 = Convert.ToInt16((int)(num2 << 8)) + Convert.ToInt16((short)num);
-                    this.SetValue(num3, this.decplaces3);
+                    long value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16((short)showPlace);
+                    this.SetValue(value, this.decplaces3);
                     this.lastvalue = this.Tb_Rem0_ShowPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -786,11 +786,11 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The ShowPlace text is read as well, so it must parse for this write to
                         // happen.
-                        short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-                        short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+                        short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
+                        short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                         // e.g. SetPlace 2 and ShowPlace 1 give 0x0201 = 513.
-                        long num3 = Convert.ToInt16((int)(num2 << 8)) + Convert.ToInt16((short)num);
-                        this.SetValue(num3, this.decplaces3);
+                        long value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16((short)showPlace);
+                        this.SetValue(value, this.decplaces3);
                         this.lastvalue = this.Tb_Rem0_SetPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -822,12 +822,12 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+                    short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
+                    short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                     // High byte is SetPlace and low byte is ShowPlace, e.g. 1 and 1 give 0x0101 =
                     // 257.
-                    long num3 = Convert.ToInt16((int)(num2 << 8)) + Convert.ToInt16((short)num);
-                    this.SetValue(num3, this.decplaces3);
+                    long value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16((short)showPlace);
+                    this.SetValue(value, this.decplaces3);
                     this.lastvalue = this.Tb_Rem0_SetPlace.Text;
                     Monitor.Exit(this);
                 }

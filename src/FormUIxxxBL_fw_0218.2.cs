@@ -182,8 +182,8 @@ namespace Caldelio
 
             // This value has no short cast and no scaling, so the heating curve is shown as the
             // plain unsigned register.
-            long temp10 = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out rpv, ValueTransformation.None);
-            Tb_Temperature_SetHeatingCurve.Text = string.Format("{0:F0}", temp10);
+            long setHeatingCurve = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out rpv, ValueTransformation.None);
+            Tb_Temperature_SetHeatingCurve.Text = string.Format("{0:F0}", setHeatingCurve);
 
             // The same six-register read is reused for the min/max pairs. The index order is
             // temperature min, temperature max, outside min, outside max, DHW min, DHW max.

@@ -365,13 +365,13 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // A fraction is rounded to the nearest whole number before it is packed.
-                        short tmpval1 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
+                        short showPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                         // A bad entry in the set-place box throws here. That shows this box's
                         // message and rolls back this box.
-                        short tmpval2 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
+                        short setPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                         // Set places go in the high byte and show places in the low byte. For
                         // example, set 1 and show 2 gives (1 << 8) + 2 = 258 (0x0102).
-                        long tmpval = Convert.ToInt16(tmpval2 << 8) + Convert.ToInt16(tmpval1);
+                        long tmpval = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(tmpval, decplaces7);
                         lastvalue = Tb_Rem4_ShowPlace.Text;
                         Monitor.Exit(this);
@@ -409,9 +409,9 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    short tmpval1 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
-                    short tmpval2 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
-                    long tmpval = Convert.ToInt16(tmpval2 << 8) + Convert.ToInt16(tmpval1);
+                    short showPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
+                    short setPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
+                    long tmpval = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(tmpval, decplaces7);
                     lastvalue = Tb_Rem4_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -455,11 +455,11 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
-                        short tmpval1 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
-                        short tmpval2 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
+                        short showPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
+                        short setPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                         // Set places in the high byte, show places in the low byte. For example,
                         // set 2 and show 0 gives 512.
-                        long tmpval = Convert.ToInt16(tmpval2 << 8) + Convert.ToInt16(tmpval1);
+                        long tmpval = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(tmpval, decplaces7);
                         lastvalue = Tb_Rem4_SetPlace.Text;
                         Monitor.Exit(this);
@@ -495,9 +495,9 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    short tmpval1 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
-                    short tmpval2 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
-                    long tmpval = Convert.ToInt16(tmpval2 << 8) + Convert.ToInt16(tmpval1);
+                    short showPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
+                    short setPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
+                    long tmpval = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(tmpval, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
                     Monitor.Exit(this);

@@ -897,8 +897,8 @@ namespace Caldelio
                 mDriver.UpdateItem(mStatusItem);
                 status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
                 // Only the low byte counts, in tenths, so 25 shows "2.50".
-                double no5 = Convert.ToDouble(status & 0xff) / 10.0;
-                Tb_Settings_LongPushTime.Text = String.Format("{0:F2}", no5);
+                double longPushTime = Convert.ToDouble(status & 0xff) / 10.0;
+                Tb_Settings_LongPushTime.Text = String.Format("{0:F2}", longPushTime);
 
                 CreateAndRegisterVariables(settings); // Settings
                 mDriver.UpdateItem(mStatusItem);

@@ -427,12 +427,12 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Both place counts are re-read from their boxes, because the two counts
                         // share one register.
-                        Int16 number1 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
-                        Int16 number2 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
+                        Int16 decShowPlace = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
+                        Int16 decSetPlaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
                         // The set-places count goes in the high byte and the show-places count
                         // goes in the low byte. For example, show = 1 and set = 2 gives 0x0201 =
                         // 513.
-                        Int64 value = (Convert.ToInt16(number2 << 8)) + (Convert.ToInt16(number1));
+                        Int64 value = (Convert.ToInt16(decSetPlaces << 8)) + (Convert.ToInt16(decShowPlace));
                         // Editing either box rewrites the whole packed word, so the other box must
                         // already hold parseable text. If it does not, the parse throws and this
                         // entry is rejected.
@@ -463,9 +463,9 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    Int16 number1 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
-                    Int16 number2 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
-                    Int64 value = (Convert.ToInt16(number2 << 8)) + (Convert.ToInt16(number1));
+                    Int16 decShowPlace = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
+                    Int16 decSetPlaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
+                    Int64 value = (Convert.ToInt16(decSetPlaces << 8)) + (Convert.ToInt16(decShowPlace));
                     SetValue(value, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
                     Monitor.Exit(this);
@@ -500,9 +500,9 @@ namespace Caldelio
                         // This is the same packing as the DecShowPlace handlers, with the
                         // set-places count in the high byte and the show-places count in the low
                         // byte.
-                        Int16 number1 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
-                        Int16 number2 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
-                        Int64 value = (Convert.ToInt16(number2 << 8)) + (Convert.ToInt16(number1));
+                        Int16 decShowPlace = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
+                        Int16 decSetPlaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
+                        Int64 value = (Convert.ToInt16(decSetPlaces << 8)) + (Convert.ToInt16(decShowPlace));
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
                         Monitor.Exit(this);
@@ -528,10 +528,10 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    Int16 number1 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
-                    Int16 number2 = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
+                    Int16 decShowPlace = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
+                    Int16 decSetPlaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
                     // For example, show = 2 and set = 0 gives 0x0002 = 2.
-                    Int64 value = (Convert.ToInt16(number2 << 8)) + (Convert.ToInt16(number1));
+                    Int64 value = (Convert.ToInt16(decSetPlaces << 8)) + (Convert.ToInt16(decShowPlace));
                     SetValue(value, decplaces2);
                     Monitor.Exit(this);
                 }

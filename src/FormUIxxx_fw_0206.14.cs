@@ -414,10 +414,10 @@ namespace Caldelio
 		     System.Threading.Monitor.Enter(this);
 		     // Both boxes are parsed, not just this one. Text that does not parse in
 		     // Tb_Rem4_SetPlace also lands in this catch, and then this box is restored.
-		     short number1=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
-		     short number2=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
+		     short showPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
+		     short setPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 		     // Uložit novou hodnotu
-		     long number=(Convert.ToInt16(number2<<8))+Convert.ToInt16(number1);
+		     long number=(Convert.ToInt16(setPlace<<8))+Convert.ToInt16(showPlace);
 		     SetValue(number,decplaces7);
 	         // Uložit lastvalue
 			 lastvalue=Tb_Rem4_ShowPlace.Text;
@@ -459,10 +459,10 @@ namespace Caldelio
 	      {
 		   // Lock
 		   System.Threading.Monitor.Enter(this);
-		   short number1=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
-		   short number2=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
+		   short showPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
+		   short setPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 		   // Uložit novou hodnotu
-	       long number=(Convert.ToInt16(number2<<8))+Convert.ToInt16(number1);
+	       long number=(Convert.ToInt16(setPlace<<8))+Convert.ToInt16(showPlace);
 		   SetValue(number,decplaces7);
 		   // Uložit lastvalue
 		   lastvalue=Tb_Rem4_ShowPlace.Text;
@@ -514,10 +514,10 @@ namespace Caldelio
 		     System.Threading.Monitor.Enter(this);
 		     // This is the same packing as in the ShowPlace handlers, so both boxes must keep the
 		     // byte order the same: SetPlace high, ShowPlace low.
-		     short number1=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
-		     short number2=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
+		     short showPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
+		     short setPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 		     // Uložit novou hodnotu
-		     long number=(Convert.ToInt16(number2<<8))+Convert.ToInt16(number1);
+		     long number=(Convert.ToInt16(setPlace<<8))+Convert.ToInt16(showPlace);
 		     SetValue(number,decplaces7);
 	         // Uložit lastvalue
 			 lastvalue=Tb_Rem4_SetPlace.Text;
@@ -559,10 +559,10 @@ namespace Caldelio
 	      {
 		   // Lock
 		   System.Threading.Monitor.Enter(this);
-		   short number1=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
-		   short number2=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
+		   short showPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
+		   short setPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 		   // Uložit novou hodnotu
-	       long number=(Convert.ToInt16(number2<<8))+Convert.ToInt16(number1);
+	       long number=(Convert.ToInt16(setPlace<<8))+Convert.ToInt16(showPlace);
 		   SetValue(number,decplaces7);
 		   // Uložit lastvalue
 		   lastvalue=Tb_Rem4_SetPlace.Text;

@@ -121,8 +121,8 @@ namespace Caldelio
           // The step is stored in hundredths in the high byte of the register. For example, 1.5
           // becomes 150, shifted left by 8 it becomes 38400 (0x9600), and 2.55 gives 65280
           // (0xFF00). The upper limit of 2.55 keeps the value within one byte.
-          ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0) << 8);
-          this.shortvalue = num;
+          ushort step = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0) << 8);
+          this.shortvalue = step;
           // The mask 65280 (0xFF00) limits the write to the high byte, so the low byte of the same
           // register keeps its current contents.
           this.SetMaskValue(65280L, (long) this.shortvalue, this.step4);
@@ -156,8 +156,8 @@ namespace Caldelio
         {
           Monitor.Enter((object) this);
           // Same high-byte packing as the Return key path, without the copy into shortvalue.
-          ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0) << 8);
-          this.SetMaskValue(65280L, (long) num, this.step4);
+          ushort step = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0) << 8);
+          this.SetMaskValue(65280L, (long) step, this.step4);
           this.lastvalue = this.Tb_Rem4_Step.Text;
           Monitor.Exit((object) this);
         }
@@ -328,13 +328,13 @@ namespace Caldelio
           Monitor.Enter((object) this);
           // Both decimal-place boxes are read on every write, because they share one register.
           // Changing either box rewrites both halves.
-          short num1 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
-          short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+          short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+          short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
           // SetPlace goes in the high byte and ShowPlace in the low byte. For example, SetPlace 2
           // and ShowPlace 1 give (2 << 8) + 1 = 513. If the other box does not parse, the
           // exception falls into the catch and nothing is written.
-          long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-          this.SetValue(num3, this.decplaces7);
+          long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+          this.SetValue(value, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
           Monitor.Exit((object) this);
         }
@@ -366,10 +366,10 @@ namespace Caldelio
           Monitor.Enter((object) this);
           // Same packing as the Return key path, so the register always reflects the current text
           // of both boxes.
-          short num1 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
-          short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
-          long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-          this.SetValue(num3, this.decplaces7);
+          short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+          short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+          long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+          this.SetValue(value, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
           Monitor.Exit((object) this);
         }
@@ -408,10 +408,10 @@ namespace Caldelio
           Monitor.Enter((object) this);
           // Same combined write as the ShowPlace handlers. Only lastvalue differs, because it
           // follows the box that has focus.
-          short num1 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
-          short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
-          long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-          this.SetValue(num3, this.decplaces7);
+          short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+          short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+          long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+          this.SetValue(value, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_SetPlace.Text;
           Monitor.Exit((object) this);
         }
@@ -441,10 +441,10 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
-          short num1 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
-          short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
-          long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-          this.SetValue(num3, this.decplaces7);
+          short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+          short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+          long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
+          this.SetValue(value, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_SetPlace.Text;
           Monitor.Exit((object) this);
         }
@@ -670,8 +670,8 @@ namespace Caldelio
           Monitor.Enter((object) this);
           // Same high-byte packing as the remote step. For example, 0.25 becomes 25 shifted left
           // by 8, which gives 6400. The mask keeps the write to the high byte of register 59.
-          ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeStep.Text) * 100.0) << 8);
-          this.SetMaskValue(65280L, (long) num, 59);
+          ushort timeStep = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeStep.Text) * 100.0) << 8);
+          this.SetMaskValue(65280L, (long) timeStep, 59);
           this.lastvalue = this.Tb_TPG_TimeStep.Text;
           Monitor.Exit((object) this);
         }
@@ -701,8 +701,8 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
-          ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeStep.Text) * 100.0) << 8);
-          this.SetMaskValue(65280L, (long) num, 59);
+          ushort timeStep = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeStep.Text) * 100.0) << 8);
+          this.SetMaskValue(65280L, (long) timeStep, 59);
           this.lastvalue = this.Tb_TPG_TimeStep.Text;
           Monitor.Exit((object) this);
         }
@@ -742,8 +742,8 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
-          short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text));
-          this.SetMaskValue(0x00FF, (long) num, 55);
+          short timeDecPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text));
+          this.SetMaskValue(0x00FF, (long) timeDecPlaces, 55);
           this.lastvalue = this.Tb_TPG_TimeDecPlaces.Text;
           Monitor.Exit((object) this);
         }

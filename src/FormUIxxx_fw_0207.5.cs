@@ -1270,10 +1270,10 @@ namespace Caldelio
                 num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Both bytes are counts of 5 units. For example, raw 0x0408 gives an answer delay
                 // of 4 × 5 = 20 and a timeout of 8 × 5 = 40.
-                double num72 = Convert.ToDouble((num69 & 0xff00L) >> 8);
-                Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(num72 * 5.0);
-                double num73 = Convert.ToDouble(num69 & 0xffL);
-                Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(num73 * 5.0);
+                double mbReceiveAnswerDelay = Convert.ToDouble((num69 & 0xff00L) >> 8);
+                Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(mbReceiveAnswerDelay * 5.0);
+                double mbReceiveTimeout = Convert.ToDouble(num69 & 0xffL);
+                Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(mbReceiveTimeout * 5.0);
                 CreateAndRegisterVariables(quckeditmodenumber);
                 mDriver.UpdateItem(mStatusItem);
                 num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
