@@ -790,7 +790,7 @@ namespace Caldelio
                         // both are true and for 250 both are false, so both are rejected. Exactly
                         // -200 is rejected too, while -199.99 passes. The accepted range is
                         // therefore above -200 up to 199.99.
-                        if (((Convert.ToDouble(Tb_Rem0_Value.Text)<=  (double)(199.99)) ^
+                        if (((Convert.ToDouble(Tb_Rem0_Value.Text)<=  199.99) ^
                              (Convert.ToDouble(Tb_Rem0_Value.Text) <= -(double)(200))))
                              {
                                  // The form is locked so the write to the device and the lastvalue
@@ -838,7 +838,7 @@ namespace Caldelio
             try
             {
                 // Same XOR range test as on Return: above -200 up to 199.99.
-                if ((Convert.ToDouble(Tb_Rem0_Value.Text) <= (double)(199.99)) ^
+                if ((Convert.ToDouble(Tb_Rem0_Value.Text) <= 199.99) ^
                     (Convert.ToDouble(Tb_Rem0_Value.Text) <= -(double)(200)))
                 {
                     Monitor.Enter(this);
@@ -881,7 +881,7 @@ namespace Caldelio
                         // Accepts only values above 0 up to 2.55. At 0 both sides are true and the
                         // XOR is false, and above 2.55 both are false. The message shows 0 as the
                         // lower end, but 0 itself is rejected.
-                        if ((Convert.ToDouble(Tb_Rem0_Step.Text) <= (double)(2.55)) ^
+                        if ((Convert.ToDouble(Tb_Rem0_Step.Text) <= 2.55) ^
                             (Convert.ToDouble(Tb_Rem0_Step.Text) <= 0))
                         {
                             Monitor.Enter(this);
@@ -917,7 +917,7 @@ namespace Caldelio
             try
             {
                // Same test as on Return: above 0 up to 2.55.
-               if ((Convert.ToDouble(Tb_Rem0_Step.Text) <= (double)(2.55)) ^
+               if ((Convert.ToDouble(Tb_Rem0_Step.Text) <= 2.55) ^
                    (Convert.ToDouble(Tb_Rem0_Step.Text) <= 0))
                 {
                     Monitor.Enter(this);
@@ -961,7 +961,7 @@ namespace Caldelio
                 {
                         // Same XOR window as the setpoint, above -200 up to 199.99, applied to the
                         // minimum.
-                        if (((Convert.ToDouble(Tb_Rem0_Min.Text) <=  (double)(199.99)) ^
+                        if (((Convert.ToDouble(Tb_Rem0_Min.Text) <=  199.99) ^
                             (Convert.ToDouble(Tb_Rem0_Min.Text) <= -(double)(200))))
                         {
 							Monitor.Enter(this);
@@ -995,7 +995,7 @@ namespace Caldelio
             try
             {
                 // Same window and scaling as on Return.
-                if ((Convert.ToDouble(Tb_Rem0_Min.Text) <= (double)(199.99)) ^
+                if ((Convert.ToDouble(Tb_Rem0_Min.Text) <= 199.99) ^
                     (Convert.ToDouble(Tb_Rem0_Min.Text) <= -(double)(200)))
                 {
                     Monitor.Enter(this);

@@ -107,7 +107,7 @@ namespace Caldelio
 						// Scales to hundredths. 12.34 becomes 1234 and -199.99 becomes -19999.
 						// Convert.ToInt64 rounds a double to the nearest whole number, with ties
 						// going to the even one.
-						Int64 value = (Int64)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);
+						Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);
 						SetValue(value, this.remote2);
 						lastvalue = this.Tb_Rem2_Value.Text;
 						System.Threading.Monitor.Exit(this);
@@ -142,7 +142,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem2_Value.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem2_Value.Text) <= -200)
 				{
 					System.Threading.Monitor.Enter(this);
-					Int64 value = (Int64)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);						
+					Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);						
 					SetValue(value, this.remote2);
 					lastvalue = this.Tb_Rem2_Value.Text;	
 					System.Threading.Monitor.Exit(this);
@@ -259,7 +259,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem2_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem2_Min.Text) <= -200)
 					{
 						System.Threading.Monitor.Enter(this);
-						Int64 value = (Int64)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Min.Text) * 100);
+						Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Min.Text) * 100);
 						SetValue(value, this.minremote2);
 						lastvalue = this.Tb_Rem2_Min.Text;
 						System.Threading.Monitor.Exit(this);
@@ -290,7 +290,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem2_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem2_Min.Text) <= -200)
 				{
 					System.Threading.Monitor.Enter(this);
-					Int64 value = (Int64) Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Min.Text) * 100));						
+					Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Min.Text) * 100));						
 					SetValue(value, this.minremote2);
 					lastvalue = this.Tb_Rem2_Min.Text;
 					System.Threading.Monitor.Exit(this);
@@ -330,7 +330,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem2_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem2_Max.Text) <= -200)
 					{
 						System.Threading.Monitor.Enter(this);
-						Int64 value = (Int64)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Max.Text) * 100);
+						Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Max.Text) * 100);
 						SetValue(value, this.maxremote2);
 						lastvalue = this.Tb_Rem2_Max.Text;
 						System.Threading.Monitor.Exit(this);
@@ -361,7 +361,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem2_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem2_Max.Text) <= -200)
 				{
 					System.Threading.Monitor.Enter(this);
-					Int64 value = (Int64) Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Max.Text) * 100));						
+					Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Max.Text) * 100));						
 					SetValue(value, this.maxremote2);
 					lastvalue = this.Tb_Rem2_Max.Text;
 					System.Threading.Monitor.Exit(this);
@@ -559,7 +559,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem3_Value.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem3_Value.Text) <= -200)
 					{
 						System.Threading.Monitor.Enter(this);
-						Int64 value = (Int64)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_Value.Text) * 100);
+						Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem3_Value.Text) * 100);
 						SetValue(value, this.remote3);
 						lastvalue = this.Tb_Rem3_Value.Text;
 						System.Threading.Monitor.Exit(this);
@@ -590,7 +590,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem3_Value.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem3_Value.Text) <= -200)
 				{
 					System.Threading.Monitor.Enter(this);
-					Int64 value = (Int64) Convert.ToInt64((Convert.ToDouble(Tb_Rem3_Value.Text) * 100));						
+					Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem3_Value.Text) * 100));						
 					SetValue(value, this.remote3);
 					lastvalue = this.Tb_Rem3_Value.Text;
 					System.Threading.Monitor.Exit(this);
@@ -714,7 +714,7 @@ namespace Caldelio
 					{
 						System.Threading.Monitor.Enter(this);
 						// Scaled to hundredths as for the values, so -50.5 becomes -5050.
-						Int64 value = (Int64)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_Min.Text) * 100);
+						Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem3_Min.Text) * 100);
 						SetValue(value, this.minremote3);
 						System.Threading.Monitor.Exit(this);
 					}
@@ -745,7 +745,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem3_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem3_Min.Text) <= -200)
 				{
 					System.Threading.Monitor.Enter(this);
-					Int64 value = (Int64) Convert.ToInt64((Convert.ToDouble(Tb_Rem3_Min.Text) * 100));						
+					Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem3_Min.Text) * 100));						
 					SetValue(value, this.minremote3);
 					System.Threading.Monitor.Exit(this);
 				}
@@ -784,7 +784,7 @@ namespace Caldelio
 					{
 						System.Threading.Monitor.Enter(this);
 						// For example, 100 becomes 10000 before it is written to maxremote3.
-						Int64 value = (Int64)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_Max.Text) * 100);
+						Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Rem3_Max.Text) * 100);
 						SetValue(value, this.maxremote3);
 						System.Threading.Monitor.Exit(this);
 					}

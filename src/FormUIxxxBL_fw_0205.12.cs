@@ -178,7 +178,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // A negative long is passed to SetMaskValue as it is. Any conversion to
                         // the 16-bit register form happens inside SetMaskValue.
-                        long value = (long)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2corr.Text));
+                        long value = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2corr.Text));
 
                         SetMaskValue(0xffff, value, 0xcb);
                         lastvalue = Tb_CO2_CO2corr.Text;
@@ -221,7 +221,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_CO2_CO2corr.Text) <= 32767.0 ^ Convert.ToDouble(Tb_CO2_CO2corr.Text) <= -32766.0)
                 {
                     Monitor.Enter(this);
-                    long value = (long)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2corr.Text));
+                    long value = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2corr.Text));
 
                     SetMaskValue(0xffff, value, 0xcb);
                     lastvalue = Tb_CO2_CO2corr.Text;
@@ -383,7 +383,7 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255.0 ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)
                     {
                         Monitor.Enter(this);
-                        long value = (long)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
+                        long value = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
 
                         // Only the low byte of register 5 is passed as the mask. This leaves the
                         // relay-function bits 0x300, written by the DO1 combo, outside it.
@@ -424,7 +424,7 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) <= 255.0 ^ Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text) < 0.0)
                 {
                     Monitor.Enter(this);
-                    long value = (long)Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
+                    long value = Convert.ToInt64(Convert.ToDouble(Tb_CO2_CO2Hysteresis.Text));
 
                     SetMaskValue(0xff, value, 5);
                     lastvalue = Tb_CO2_CO2Hysteresis.Text;

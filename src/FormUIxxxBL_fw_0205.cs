@@ -143,7 +143,7 @@ namespace Caldelio
             // not expect an earlier register.
             this.CreateAndRegisterVariables(adress);
             this.mDriver.UpdateItem(this.mStatusItem);
-            this.longvalue = (long)this.mStatus.GetInt64(0, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+            this.longvalue = this.mStatus.GetInt64(0, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
 
             // Bit 1 of the quality attribute is treated as a failed read. In that case nothing is
             // written, so an invalid old value is never merged and sent back to the unit.
@@ -184,7 +184,7 @@ namespace Caldelio
             this.CreateAndRegisterVariables(relay);
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes attributes;
-            long value = (long)this.mStatus.GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+            long value = this.mStatus.GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
             // This toggles the bits in the mask. If any masked bit is set, all masked bits are
             // cleared. Otherwise all of them are set.
             if ((value & mask) > 0)
@@ -213,7 +213,7 @@ namespace Caldelio
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes attributes;
-            long value = (long)this.mStatus.GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+            long value = this.mStatus.GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
             // The value read above is overwritten straight away. The read only serves to get
             // attributes for the write.
             value = hodnota;
@@ -234,7 +234,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(this.mStatusItem);
-            long value = (long)this.mStatus.GetInt64(0, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+            long value = this.mStatus.GetInt64(0, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
             if ((((int)(attributes.Quality)) & (1 << 1)) != (1 << 1))
             {
                 this.mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Output, value, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
@@ -520,7 +520,7 @@ namespace Caldelio
         {
             this.CreateAndRegisterVariables100(0, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
-            longvalue = (long)this.m100Variables[0].GetInt64(0, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+            longvalue = this.m100Variables[0].GetInt64(0, out this.attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
             TbModulHexa.Text = Convert.ToString(this.longvalue) + " (" + string.Format("{0:X}", this.longvalue) + ")";
 
 
@@ -709,8 +709,8 @@ namespace Caldelio
         {
             this.CreateAndRegisterVariables100(2, 2);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long address = (long)m100Variables[0].GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
-            long value = (long)m100Variables[1].GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+            long address = m100Variables[0].GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+            long value = m100Variables[1].GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
 
             // The low byte of register 3 is the module address. Bit 8 of register 2 marks the init
             // state, which is shown in yellow.
@@ -738,7 +738,7 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(3, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
             CbBaudrate.BackColor = System.Drawing.SystemColors.Window;
-            longvalue = (long)m100Variables[0].GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+            longvalue = m100Variables[0].GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
             // The baud rate code is in the high byte of register 3. Codes 10..17 map to
             // 1200..115200, each double the one before except 57600. Other codes leave the text as
             // it is and are marked in red.
@@ -827,7 +827,7 @@ namespace Caldelio
                 this.CreateAndRegisterVariables100(2, 1);
                 this.mDriver.UpdateItem(this.mStatusItem);
                 Thread.Sleep(FormTransferChannel.timeout);
-                longvalue = (long)m100Variables[0].GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
+                longvalue = m100Variables[0].GetInt64(0, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Raw);
                 // Bit 9 of register 2 (2 * 256 = 0x0200) is read as the unit's confirmation that
                 // the EEPROM write finished. If it is not set, the loop waits one more timeout and
                 // tries again, up to 3 times.

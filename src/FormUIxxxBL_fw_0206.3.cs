@@ -111,7 +111,7 @@ namespace Caldelio
 						System.Threading.Monitor.Enter( this);
 						// This uses the same hundredths scaling, for example 21.5 becomes 2150.
 						// The value stays Int64 here, unlike the UInt16 Step value.
-						Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) * 100));
+						Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) * 100);
 						// Return and Leave both write. Pressing Return and then tabbing away sends
 						// the same value twice.
 						this.SetValue(VALUE, setoutsidetemp);
@@ -151,7 +151,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter( this);
-					Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) * 100));
+					Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) * 100);
 					this.SetValue(VALUE, setoutsidetemp);
 					lastvalue = Tb_Temperature_SetOutsideTemp.Text;
 					System.Threading.Monitor.Exit( this);
@@ -195,7 +195,7 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter( this);
-						Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) * 100));
+						Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) * 100);
 						this.SetValue(VALUE, minoutsidetemp);
 						lastvalue = Tb_Temperature_SetOutsideTemp_Min.Text;
 						System.Threading.Monitor.Exit( this);
@@ -229,7 +229,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter( this);
-					Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) * 100));
+					Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) * 100);
 					this.SetValue(VALUE, minoutsidetemp);
 					lastvalue = Tb_Temperature_SetOutsideTemp_Min.Text;
 					System.Threading.Monitor.Exit( this);
@@ -272,7 +272,7 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter( this);
-						Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100));
+						Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
 						this.SetValue(VALUE, maxoutsidetemp);
 						lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
 						System.Threading.Monitor.Exit( this);
@@ -306,7 +306,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter( this);
-					Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100));
+					Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
 					this.SetValue(VALUE, maxoutsidetemp);
 					lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
 					System.Threading.Monitor.Exit( this);
@@ -350,7 +350,7 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter( this);
-						Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) * 100));
+						Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) * 100);
 						this.SetValue(VALUE, setdhwtemp);
 						lastvalue = Tb_Temperature_SetDHWTemp.Text;
 						System.Threading.Monitor.Exit( this);
@@ -385,7 +385,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter( this);
-					Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) * 100));
+					Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) * 100);
 					this.SetValue(VALUE, setdhwtemp);
 					lastvalue = Tb_Temperature_SetDHWTemp.Text;
 					System.Threading.Monitor.Exit( this);
@@ -430,7 +430,7 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter( this);
-						Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) * 100));
+						Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) * 100);
 						this.SetValue(VALUE, mindhwtemp);
 						lastvalue = Tb_Temperature_SetDHWTemp_Min.Text;
 						System.Threading.Monitor.Exit( this);
@@ -465,7 +465,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter( this);
-					Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) * 100));
+					Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) * 100);
 					this.SetValue(VALUE, mindhwtemp);
 					lastvalue = Tb_Temperature_SetDHWTemp_Min.Text;
 					System.Threading.Monitor.Exit( this);
@@ -509,7 +509,7 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= -200))
 					{
 						System.Threading.Monitor.Enter( this);
-						Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) * 100));
+						Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) * 100);
 						this.SetValue(VALUE, maxdhwtemp);
 						lastvalue = Tb_Temperature_SetDHWTemp_Max.Text;
 						System.Threading.Monitor.Exit( this);
@@ -544,7 +544,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= -200))
 				{
 					System.Threading.Monitor.Enter( this);
-					Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) * 100));
+					Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) * 100);
 					this.SetValue(VALUE, maxdhwtemp);
 					lastvalue = Tb_Temperature_SetDHWTemp_Max.Text;
 					System.Threading.Monitor.Exit( this);
@@ -587,7 +587,7 @@ namespace Caldelio
 					{
 						System.Threading.Monitor.Enter( this);
 						// There is no ×100 here because the curve is written as a whole number.
-						Int64 VALUE = (Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));
+						Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
 						this.SetValue(VALUE, setheatingcurve);
 						lastvalue = Tb_Temperature_SetHeatingCurve.Text;
 						System.Threading.Monitor.Exit( this);
@@ -622,7 +622,7 @@ namespace Caldelio
 				if (((Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) <= 4) ^ (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) < 1)) && (Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text) % 1 == 0))
 				{
 					System.Threading.Monitor.Enter( this);
-					Int64 VALUE = (Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text)));
+					Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetHeatingCurve.Text));
 					this.SetValue(VALUE, setheatingcurve);
 					lastvalue = Tb_Temperature_SetHeatingCurve.Text;
 					System.Threading.Monitor.Exit( this);
@@ -709,7 +709,7 @@ namespace Caldelio
 						System.Threading.Monitor.Enter( this);
 						// Humidity is also sent in hundredths, so 45.5 % becomes 4550 and 100
 						// becomes 10000.
-						Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Humidity_SetRH.Text) * 100));
+						Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Humidity_SetRH.Text) * 100);
 						this.SetValue(VALUE, setrh);
 						lastvalue = Tb_Humidity_SetRH.Text;
 						System.Threading.Monitor.Exit( this);
@@ -747,7 +747,7 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Humidity_SetRH.Text) <= 100) ^ (Convert.ToDouble(Tb_Humidity_SetRH.Text) <= -0.01))
 				{
 					System.Threading.Monitor.Enter( this);
-					Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Humidity_SetRH.Text) * 100));
+					Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Humidity_SetRH.Text) * 100);
 					this.SetValue(VALUE, setrh);
 					lastvalue = Tb_Humidity_SetRH.Text;
 					System.Threading.Monitor.Exit( this);
@@ -795,7 +795,7 @@ namespace Caldelio
 					{
 						System.Threading.Monitor.Enter( this);
 						// The ×100 scaling here matches the setpoint, so 30 becomes 3000.
-						Int64 VALUE = (Int64) (Convert.ToInt64(Convert.ToDouble(Tb_Humidity_MinRH.Text) * 100));
+						Int64 VALUE = Convert.ToInt64(Convert.ToDouble(Tb_Humidity_MinRH.Text) * 100);
 						this.SetValue(VALUE, minrh);
 						lastvalue = Tb_Humidity_MinRH.Text;
 						System.Threading.Monitor.Exit( this);

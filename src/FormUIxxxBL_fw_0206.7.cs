@@ -47,7 +47,7 @@ namespace Caldelio
 					// (1 << 8) + 2 = 258 (0x0102). If a shifted value is above 32767,
 					// Convert.ToInt16 throws OverflowException, and the catch block shows the
 					// message.
-					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
+					long value = (long)Convert.ToInt16((int)setPlace << 8) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces4);
 					// lastvalue is updated only after the write, so a rejected entry later
 					// restores the last accepted text.
@@ -380,7 +380,7 @@ namespace Caldelio
 					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
 					// As with Rem1, SetPlace goes in the high byte and ShowPlace in the low byte.
 					// For example, 2 and 1 give 513 (0x0201).
-					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
+					long value = (long)Convert.ToInt16((int)setPlace << 8) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
 					Monitor.Exit(this);
@@ -412,7 +412,7 @@ namespace Caldelio
 					Monitor.Enter(this);
 					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
 					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
+					long value = (long)Convert.ToInt16((int)setPlace << 8) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
 					Monitor.Exit(this);
@@ -450,7 +450,7 @@ namespace Caldelio
 					// low byte.
 					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
 					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
+					long value = (long)Convert.ToInt16((int)setPlace << 8) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_SetPlace.Text;
 					Monitor.Exit(this);
@@ -482,7 +482,7 @@ namespace Caldelio
 					Monitor.Enter(this);
 					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
 					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-					long value = (long)Convert.ToInt16((int)((int)setPlace << 8)) + (long)Convert.ToInt16((int)showPlace);
+					long value = (long)Convert.ToInt16((int)setPlace << 8) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_SetPlace.Text;
 					Monitor.Exit(this);

@@ -434,7 +434,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // A negative correction stays a negative Int64 here. SetMaskValue receives
                         // it with a 0xFFFF mask for register 203.
-                        Int64 newvalue = (Int64)Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2corr.Text));
+                        Int64 newvalue = Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2corr.Text));
                         this.SetMaskValue(0xFFFF, newvalue, 203);
                         this.lastvalue = Tb_CO2_CO2corr.Text;
                         Monitor.Exit(this);
@@ -471,7 +471,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_CO2_CO2corr.Text) <= 32767 ^ Convert.ToDouble(this.Tb_CO2_CO2corr.Text) <= -32766))
                 {
                     Monitor.Enter(this);
-                    Int64 newvalue = (Int64)Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2corr.Text));
+                    Int64 newvalue = Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2corr.Text));
                     this.SetMaskValue(0xFFFF, newvalue, 203);
                     this.lastvalue = Tb_CO2_CO2corr.Text;
                     Monitor.Exit(this);
@@ -617,7 +617,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) <= 255 ^ Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) < 0))
                     {
                         Monitor.Enter(this);
-                        Int64 newvalue = (Int64)Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text));
+                        Int64 newvalue = Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text));
                         // Only the low byte of register 5 is written with mask 0xFF. Of an
                         // accepted value, only the bits inside that mask are kept, and the relay
                         // bits 0x300 in the same register stay untouched.
@@ -657,7 +657,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) <= 255 ^ Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text) < 0))
                 {
                     Monitor.Enter(this);
-                    Int64 newvalue = (Int64)Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text));
+                    Int64 newvalue = Convert.ToInt64(Convert.ToDouble(this.Tb_CO2_CO2Hysteresis.Text));
                     this.SetMaskValue(0xFF, newvalue, 5);
                     this.lastvalue = Tb_CO2_CO2Hysteresis.Text;
                     Monitor.Exit(this);

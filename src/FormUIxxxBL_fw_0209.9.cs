@@ -35,7 +35,7 @@ namespace Caldelio
                         // The device holds this value as a whole number in hundredths, so 12.34 is
                         // sent as 1234 and -199.99 as -19999. Convert.ToInt64 rounds to the
                         // nearest integer, with halves going to the even neighbour.
-                        long max = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0));
+                        long max = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0);
                         this.SetValue(max, this.maxremote3);
                         Monitor.Exit(this);
                     }
@@ -65,7 +65,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Max.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long max = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0));
+                    long max = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0);
                     this.SetValue(max, this.maxremote3);
                     Monitor.Exit(this);
                 }
@@ -94,7 +94,7 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Min.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        long min = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0));
+                        long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0);
                         this.SetValue(min, this.minremote3);
                         Monitor.Exit(this);
                     }
@@ -117,7 +117,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Min.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long min = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0));
+                    long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0);
                     this.SetValue(min, this.minremote3);
                     Monitor.Exit(this);
                 }
@@ -315,7 +315,7 @@ namespace Caldelio
                         // The step is sent in hundredths and moved into the high byte. For
                         // example, 1.50 becomes 150, then 150 << 8 = 38400 (0x9600). The largest
                         // step, 2.55, gives 255, which still fits one byte.
-                        ushort step = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0)) << 8);
+                        ushort step = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0) << 8);
                         // shortvalue keeps the last high-byte step sent from the Return path.
                         this.shortvalue = step;
                         // The mask 0xff00 limits the write to the high byte of the step3 register,
@@ -347,7 +347,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This is the same packing as the Return path, 1.50 -> 150 -> 0x9600, but the
                     // result is not stored in shortvalue.
-                    ushort step = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0)) << 8);
+                    ushort step = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0) << 8);
                     this.SetMaskValue(0xff00L, step, this.step3);
                     this.lastvalue = this.Tb_Rem3_Step.Text;
                     Monitor.Exit(this);
@@ -377,7 +377,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // The value is sent in hundredths, so 21.5 is written to remote3 as 2150.
-                        long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0));
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0);
                         this.SetValue(value, this.remote3);
                         this.lastvalue = this.Tb_Rem3_Value.Text;
                         Monitor.Exit(this);
@@ -405,7 +405,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_Value.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem3_Value.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0));
+                    long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0);
                     this.SetValue(value, this.remote3);
                     // Saving the accepted text means a later invalid entry restores this value,
                     // not the one from when focus first arrived.
@@ -441,7 +441,7 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Max.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        long max = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0));
+                        long max = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0);
                         this.SetValue(max, this.maxremote4);
                         Monitor.Exit(this);
                     }
@@ -464,7 +464,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Max.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long max = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0));
+                    long max = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0);
                     this.SetValue(max, this.maxremote4);
                     Monitor.Exit(this);
                 }
@@ -493,7 +493,7 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Min.Text) <= -200.0)
                     {
                         Monitor.Enter(this);
-                        long min = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0));
+                        long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0);
                         this.SetValue(min, this.minremote4);
                         Monitor.Exit(this);
                     }
@@ -516,7 +516,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Min.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long min = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0));
+                    long min = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0);
                     this.SetValue(min, this.minremote4);
                     Monitor.Exit(this);
                 }
@@ -556,7 +556,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Channel 4's step stays unshifted in the low byte. For example, 1.50
                         // becomes 150 (0x0096).
-                        ushort step = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0));
+                        ushort step = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0);
                         // The mask 0xff writes only the low byte of the step4 register. Channel 3
                         // uses the high byte through mask 0xff00, so each channel changes only its
                         // own half.
@@ -585,7 +585,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Step.Text) <= 2.55 ^ Convert.ToDouble(this.Tb_Rem4_Step.Text) <= 0.0)
                 {
                     Monitor.Enter(this);
-                    ushort step = (ushort) Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0));
+                    ushort step = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0);
                     // This uses the same low-byte write as the Return path, so leaving the box and
                     // pressing Return produce identical registers.
                     this.SetMaskValue(0xffL, step, this.step4);
@@ -625,7 +625,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Channel 4's value uses the same hundredths scaling, so -12.3 is written
                         // to remote4 as -1230.
-                        long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0));
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0);
                         this.SetValue(value, this.remote4);
                         this.lastvalue = this.Tb_Rem4_Value.Text;
                         Monitor.Exit(this);
@@ -651,7 +651,7 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Value.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Value.Text) <= -200.0)
                 {
                     Monitor.Enter(this);
-                    long value = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0));
+                    long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0);
                     this.SetValue(value, this.remote4);
                     this.lastvalue = this.Tb_Rem4_Value.Text;
                     Monitor.Exit(this);

@@ -32,7 +32,7 @@ namespace Caldelio
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
                         // Set places go in the high byte and show places in the low byte. For
                         // example, set 2 and show 1 give (2 << 8) + 1 = 0x0201 = 513.
-                        long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                        long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         // The packed pair goes to the register held in decplaces4, the same target
                         // used by both Rem1 place boxes.
                         this.SetValue(num3, this.decplaces4);
@@ -80,7 +80,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-                    long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                    long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces4);
                     this.lastvalue = this.Tb_Rem1_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -129,7 +129,7 @@ namespace Caldelio
                         // The show-places box supplies the low byte, read from its current text.
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-                        long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                        long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(num3, this.decplaces4);
                         this.lastvalue = this.Tb_Rem1_SetPlace.Text;
                         // The length limit is set only when the text is exactly "2", "1" or "0".
@@ -184,7 +184,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-                    long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                    long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces4);
                     this.lastvalue = this.Tb_Rem1_SetPlace.Text;
                     Monitor.Exit(this);
@@ -569,7 +569,7 @@ namespace Caldelio
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                         // For example, set 1 and show 0 give (1 << 8) + 0 = 256.
-                        long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                        long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(num3, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                         Monitor.Exit(this);
@@ -606,7 +606,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                    long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -653,7 +653,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                        long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                        long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(num3, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                         Monitor.Exit(this);
@@ -690,7 +690,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long num3 = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                    long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                     Monitor.Exit(this);

@@ -42,7 +42,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= (double)-200))
+                    if ((Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= (double)-200))
                     {
                         // Locks the form so that the register write and the lastvalue update
                         // happen as one step. Other paths that lock the same object cannot
@@ -93,7 +93,7 @@ namespace Caldelio
             try
             {
                 // This is the same accepted range as the key handler: -200 < value <= 199.99.
-                if ((Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= (double)-200))
+                if ((Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetTemp_Max.Text) <= (double)-200))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetTemp_Max.Text) * 100);
@@ -144,7 +144,7 @@ namespace Caldelio
                 {
                     // The accepted range is -200 < value <= 199.99. Anything else, including
                     // exactly -200, shows the warning.
-                    if ((Convert.ToDouble(Tb_Temperature_Corr.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_Corr.Text) <= (double)-200))
+                    if ((Convert.ToDouble(Tb_Temperature_Corr.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_Corr.Text) <= (double)-200))
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_Corr.Text) * 100);
@@ -183,7 +183,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_Corr.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_Corr.Text) <= (double)-200))
+                if ((Convert.ToDouble(Tb_Temperature_Corr.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_Corr.Text) <= (double)-200))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_Corr.Text) * 100);
@@ -232,7 +232,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     // This uses the window -0.01 < value <= 2.55, one byte of hundredths.
-                    if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)-0.01))
+                    if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
                     {
                         System.Threading.Monitor.Enter(this);
                         // The scaled value is narrowed to 16 bits before the masked write. For
@@ -275,7 +275,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= (double)-0.01))
+                if ((Convert.ToDouble(Tb_Temperature_Step.Text) <= 2.55) ^ (Convert.ToDouble(Tb_Temperature_Step.Text) <= -0.01))
                 {
                     System.Threading.Monitor.Enter(this);
                     // The scaled value is narrowed to UInt16 as in the key handler. For example,
@@ -326,7 +326,7 @@ namespace Caldelio
                 {
                     // The range is -200 < value <= 199.99. For example, -15.5 passes and becomes
                     // -1550.
-                    if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= (double)-200))
+                    if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= (double)-200))
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetOutsideTemp.Text) * 100);
@@ -365,7 +365,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= (double)-200))
+                if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp.Text) <= (double)-200))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetOutsideTemp.Text) * 100);
@@ -413,7 +413,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= (double)-200))
+                    if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= (double)-200))
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetOutsideTemp_Min.Text) * 100);
@@ -451,7 +451,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= (double)-200))
+                if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Min.Text) <= (double)-200))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetOutsideTemp_Min.Text) * 100);
@@ -499,7 +499,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= (double)-200))
+                    if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= (double)-200))
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
@@ -537,7 +537,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= (double)-200))
+                if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= (double)-200))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
@@ -585,7 +585,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= (double)-200))
+                    if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= (double)-200))
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDHWTemp.Text) * 100);
@@ -623,7 +623,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= (double)-200))
+                if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp.Text) <= (double)-200))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDHWTemp.Text) * 100);
@@ -671,7 +671,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= (double)-200))
+                    if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= (double)-200))
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDHWTemp_Min.Text) * 100);
@@ -709,7 +709,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= (double)-200))
+                if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Min.Text) <= (double)-200))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDHWTemp_Min.Text) * 100);
@@ -756,7 +756,7 @@ namespace Caldelio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= (double)-200))
+                    if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= (double)-200))
                     {
                         System.Threading.Monitor.Enter(this);
                         Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDHWTemp_Max.Text) * 100);
@@ -794,7 +794,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= (double)199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= (double)-200))
+                if ((Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDHWTemp_Max.Text) <= (double)-200))
                 {
                     System.Threading.Monitor.Enter(this);
                     Int64 setpointdhw2 = Convert.ToInt64(Convert.ToDouble(this.Tb_Temperature_SetDHWTemp_Max.Text) * 100);

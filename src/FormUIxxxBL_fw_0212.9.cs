@@ -362,7 +362,7 @@ namespace Caldelio
                         // SetPlace goes in the high byte and ShowPlace in the low byte. For
                         // example, SetPlace 1 and ShowPlace 2 give 256 + 2 = 258, and 2 and 0 give
                         // 512.
-                        int value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16(textValue);
+                        int value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(textValue);
                         SetValue(value, decplaces3);
                         this.lastvalue = Tb_Rem0_ShowPlace.Text;
                         Monitor.Exit(this);
@@ -399,7 +399,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
-                    int value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16(textValue);
+                    int value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(textValue);
                     SetValue(value, decplaces3);
                     this.lastvalue = Tb_Rem0_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -447,7 +447,7 @@ namespace Caldelio
                         short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                         // For example, SetPlace 2 and ShowPlace 1 give 2 << 8 = 512, plus 1, which
                         // is 513.
-                        int value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16(textValue);
+                        int value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(textValue);
                         SetValue(value, decplaces3);
                         this.lastvalue = Tb_Rem0_SetPlace.Text;
                         Monitor.Exit(this);
@@ -484,7 +484,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
-                    int value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16(textValue);
+                    int value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(textValue);
                     SetValue(value, decplaces3);
                     this.lastvalue = Tb_Rem0_SetPlace.Text;
                     Monitor.Exit(this);

@@ -90,7 +90,7 @@ private void Tb_Humidity_Step1_KeyDown(object sender, KeyEventArgs e)
 				// The entered step is scaled by 100 and placed in bits 8 to 15. For example, 0.5
 				// becomes 50, and 50 << 8 = 12800 (0x3200).
 				stepValue *= 100;
-				statusValue |=(Int64)(Convert.ToInt64(stepValue)<<8);
+				statusValue |=Convert.ToInt64(stepValue)<<8;
 				((CommunicationVariable)mStatus).SetInt64Value(ValueSelection.Requested,statusValue, attributes,ValueTransformation.Scaled);
 				mDriver.WriteItem(mStatusItem);
 				lastvalue = Tb_Humidity_Step1.Text;
@@ -137,7 +137,7 @@ private void Tb_Humidity_Step1_Leave(object sender, EventArgs e)
 			statusValue &= ~(Int64)0xff00;
 			double stepValue = Convert.ToDouble(Tb_Humidity_Step1.Text);
 			stepValue *= 100;
-			statusValue |=(Int64)(Convert.ToInt64(stepValue)<<8);
+			statusValue |=Convert.ToInt64(stepValue)<<8;
 			((CommunicationVariable)mStatus).SetInt64Value(ValueSelection.Requested,statusValue, attributes,ValueTransformation.Scaled);
 			mDriver.WriteItem(mStatusItem);
 			Monitor.Exit(this);

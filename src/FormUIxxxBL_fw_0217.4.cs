@@ -150,7 +150,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Stored in hundredths. For example, 21.5 becomes 2150 and -5.25 becomes -525.
                     // Convert.ToInt64 rounds the product to the nearest whole number.
-                    long valuetowrite = (Convert.ToInt64((double)(Convert.ToDouble(Tb_Rem2_Max.Text)) * 100));
+                    long valuetowrite = (Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Max.Text) * 100));
                     SetValue(valuetowrite, maxremote2);
                     lastvalue = Tb_Rem2_Max.Text;
                     Monitor.Exit(this);
@@ -188,7 +188,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem4_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem4_Min.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long valuetowrite = (Convert.ToInt64((double)(Convert.ToDouble(Tb_Rem4_Min.Text)) * 100));
+                    long valuetowrite = (Convert.ToInt64(Convert.ToDouble(Tb_Rem4_Min.Text) * 100));
                     SetValue(valuetowrite, minremote4);
                     Monitor.Exit(this);
                 }
@@ -604,7 +604,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        long valuetowrite = (Convert.ToInt64((double)(Convert.ToDouble(Tb_Temperature_SetTemp.Text)) * 100));
+                        long valuetowrite = (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp.Text) * 100));
                         SetValue(valuetowrite, settemp);
                         lastvalue = Tb_Temperature_SetTemp.Text;
                         Monitor.Exit(this);
@@ -642,7 +642,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long valuetowrite = (Convert.ToInt64((double)(Convert.ToDouble(Tb_Temperature_SetTemp.Text)) * 100));
+                    long valuetowrite = (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp.Text) * 100));
                     SetValue(valuetowrite, settemp);
                     lastvalue = Tb_Temperature_SetTemp.Text;
                     Monitor.Exit(this);
@@ -686,7 +686,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetDayTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        long valuetowrite = (Convert.ToInt64((double)(Convert.ToDouble(Tb_Temperature_SetDayTemp.Text)) * 100));
+                        long valuetowrite = (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayTemp.Text) * 100));
                         SetValue(valuetowrite, setdaytemp);
                         lastvalue = Tb_Temperature_SetDayTemp.Text;
                         Monitor.Exit(this);
@@ -720,7 +720,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetDayTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetDayTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long valuetowrite = (Convert.ToInt64((double)(Convert.ToDouble(Tb_Temperature_SetDayTemp.Text)) * 100));
+                    long valuetowrite = (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayTemp.Text) * 100));
                     SetValue(valuetowrite, setdaytemp);
                     lastvalue = Tb_Temperature_SetDayTemp.Text;
                     Monitor.Exit(this);
@@ -764,7 +764,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetNightTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        long valuetowrite = (Convert.ToInt64((double)(Convert.ToDouble(Tb_Temperature_SetNightTemp.Text)) * 100));
+                        long valuetowrite = (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightTemp.Text) * 100));
                         SetValue(valuetowrite, setnighttemp);
                         lastvalue = Tb_Temperature_SetNightTemp.Text;
                         Monitor.Exit(this);
@@ -798,7 +798,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetNightTemp.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetNightTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long valuetowrite = (Convert.ToInt64((double)(Convert.ToDouble(Tb_Temperature_SetNightTemp.Text)) * 100));
+                    long valuetowrite = (Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightTemp.Text) * 100));
                     SetValue(valuetowrite, setnighttemp);
                     lastvalue = Tb_Temperature_SetNightTemp.Text;
                     Monitor.Exit(this);
@@ -846,10 +846,10 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        short DecSP = (short)Convert.ToInt64((double)(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
+                        short DecSP = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                         // Parsing the other text box can throw, and that is reported with the same
                         // 0 to 2 message, naming this field.
-                        short DecSPa = (short)Convert.ToInt64((double)(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
+                        short DecSPa = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                         long valuetowrite = (Convert.ToInt16((DecSPa << 8)) + Convert.ToInt16(DecSP));
                         SetValue(valuetowrite, decplaces1);
                         lastvalue = Tb_Temperature_DecShowPlace.Text;

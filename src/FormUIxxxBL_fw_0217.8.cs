@@ -402,7 +402,7 @@ namespace Caldelio
                         // Sends the value as hundredths, e.g. 21.5 becomes 2150 and -12.34 becomes
                         // -1234. Convert.ToInt64 rounds the scaled double to the nearest integer,
                         // so small binary errors such as 21.499999... still give 2150.
-                        this.SetValue((long)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Rem0_Value.Text) * 100.0)), this.remote0);
+                        this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_Value.Text) * 100.0), this.remote0);
                         // After a good write this becomes the text to restore if a later entry in
                         // this box is rejected.
                         this.lastvalue = this.Tb_Rem0_Value.Text;
@@ -439,7 +439,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem0_Value.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem0_Value.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    this.SetValue((long)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Rem0_Value.Text) * 100.0)), this.remote0);
+                    this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_Value.Text) * 100.0), this.remote0);
                     this.lastvalue = this.Tb_Rem0_Value.Text;
                     Monitor.Exit(this);
                 }
@@ -481,7 +481,7 @@ namespace Caldelio
                         // The step goes out as hundredths in the low byte only. 2.55 * 100
                         // evaluates to 254.99999..., which Convert.ToInt64 rounds to 255, the
                         // largest value that fits under mask 0xff. 0.5 becomes 50.
-                        this.SetMaskValue(0xffL, (ushort)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Rem0_Step.Text) * 100.0)), this.step2);
+                        this.SetMaskValue(0xffL, (ushort)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_Step.Text) * 100.0), this.step2);
                         this.lastvalue = this.Tb_Rem0_Step.Text;
                         Monitor.Exit(this);
                     }
@@ -514,7 +514,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // Same hundredths encoding in the low byte, e.g. 0.1 becomes 10.
-                    this.SetMaskValue(0xffL, (ushort)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Rem0_Step.Text) * 100.0)), this.step2);
+                    this.SetMaskValue(0xffL, (ushort)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_Step.Text) * 100.0), this.step2);
                     this.lastvalue = this.Tb_Rem0_Step.Text;
                     Monitor.Exit(this);
                 }
@@ -554,7 +554,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // e.g. 15.0 is sent as 1500 to the minremote0 register.
-                        this.SetValue((long)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Rem0_Min.Text) * 100.0)), this.minremote0);
+                        this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_Min.Text) * 100.0), this.minremote0);
                         this.lastvalue = this.Tb_Rem0_Min.Text;
                         Monitor.Exit(this);
                     }
@@ -586,7 +586,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem0_Min.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem0_Min.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    this.SetValue((long)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Rem0_Min.Text) * 100.0)), this.minremote0);
+                    this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_Min.Text) * 100.0), this.minremote0);
                     this.lastvalue = this.Tb_Rem0_Min.Text;
                     Monitor.Exit(this);
                 }
@@ -626,7 +626,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // e.g. 30.25 is sent as 3025 to the maxremote0 register.
-                        this.SetValue((long)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Rem0_Max.Text) * 100.0)), this.maxremote0);
+                        this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_Max.Text) * 100.0), this.maxremote0);
                         this.lastvalue = this.Tb_Rem0_Max.Text;
                         Monitor.Exit(this);
                     }
@@ -658,7 +658,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem0_Max.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem0_Max.Text) <= -200.0))
                 {
                     Monitor.Enter(this);
-                    this.SetValue((long)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Rem0_Max.Text) * 100.0)), this.maxremote0);
+                    this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_Max.Text) * 100.0), this.maxremote0);
                     this.lastvalue = this.Tb_Rem0_Max.Text;
                     Monitor.Exit(this);
                 }
@@ -705,7 +705,7 @@ namespace Caldelio
                         short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                         // SetPlace goes in the high byte and ShowPlace in the low byte, e.g.
                         // SetPlace 1 and ShowPlace 2 give 0x0102 = 258.
-                        long value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16((short)showPlace);
+                        long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16((short)showPlace);
                         // One register holds both place counts, so either box must rewrite the
                         // whole word.
                         this.SetValue(value, this.decplaces3);
@@ -744,7 +744,7 @@ namespace Caldelio
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                     // e.g. SetPlace 2, ShowPlace 0 give 0x0200 = 512.
-                    long value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16((short)showPlace);
+                    long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16((short)showPlace);
                     this.SetValue(value, this.decplaces3);
                     this.lastvalue = this.Tb_Rem0_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -789,7 +789,7 @@ namespace Caldelio
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
                         short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                         // e.g. SetPlace 2 and ShowPlace 1 give 0x0201 = 513.
-                        long value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16((short)showPlace);
+                        long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16((short)showPlace);
                         this.SetValue(value, this.decplaces3);
                         this.lastvalue = this.Tb_Rem0_SetPlace.Text;
                         Monitor.Exit(this);
@@ -826,7 +826,7 @@ namespace Caldelio
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                     // High byte is SetPlace and low byte is ShowPlace, e.g. 1 and 1 give 0x0101 =
                     // 257.
-                    long value = Convert.ToInt16((int)(setPlace << 8)) + Convert.ToInt16((short)showPlace);
+                    long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16((short)showPlace);
                     this.SetValue(value, this.decplaces3);
                     this.lastvalue = this.Tb_Rem0_SetPlace.Text;
                     Monitor.Exit(this);
@@ -868,7 +868,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Written as hundredths to the fixed register 0x49, e.g. 22.0 becomes
                         // 2200.
-                        this.SetValue((long)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_Rem1_Value.Text) * 100.0)), 0x49);
+                        this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_Value.Text) * 100.0), 0x49);
                         this.lastvalue = this.Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }

@@ -237,7 +237,7 @@ namespace Caldelio
                         // Scales to hundredths. For example, 12.34 becomes 1234 and -199.99
                         // becomes -19999. The product 0.29*100 comes out as 28.999..., and ToInt64
                         // rounds it to 29, so binary error does not lose a step.
-                        a = (Int64)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Value.Text) * 100));
+                        a = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Value.Text) * 100);
                         // The scaled integer is written as one value to remote3.
                         this.SetValue(a, this.remote3);
                         this.lastvalue = Tb_Rem3_Value.Text;
@@ -277,7 +277,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                     Int64 a;
-                    a = (Int64)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Value.Text) * 100));
+                    a = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Value.Text) * 100);
                     this.SetValue(a, this.remote3);
                     this.lastvalue = Tb_Rem3_Value.Text;
                     System.Threading.Monitor.Exit(this); // konec komunikace s DU  
@@ -423,7 +423,7 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                         Int64 a;
                         // Example: -5.5 becomes -550.
-                        a = (Int64)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Min.Text) * 100));
+                        a = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Min.Text) * 100);
                         // Min is not compared with Max or with the set value before it is written.
                         this.SetValue(a, this.minremote3);
                         System.Threading.Monitor.Exit(this); // konec komunikace s DU  
@@ -463,7 +463,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                     Int64 a;
-                    a = (Int64)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Min.Text) * 100));
+                    a = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Min.Text) * 100);
                     this.SetValue(a, this.minremote3);
                     System.Threading.Monitor.Exit(this); // konec komunikace s DU  
                 }
@@ -507,7 +507,7 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                         Int64 a;
-                        a = (Int64)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Max.Text) * 100));
+                        a = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Max.Text) * 100);
                         // Max is written without being compared with Min.
                         this.SetValue(a, this.maxremote3);
                         System.Threading.Monitor.Exit(this); // konec komunikace s DU  
@@ -544,7 +544,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                     Int64 a;
-                    a = (Int64)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Max.Text) * 100));
+                    a = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_Max.Text) * 100);
                     this.SetValue(a, this.maxremote3);
                     System.Threading.Monitor.Exit(this); // konec komunikace s DU  
                 }
@@ -809,7 +809,7 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                         Int64 a;
                         // Example: 21.5 becomes 2150.
-                        a = (Int64)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem4_Value.Text) * 100));
+                        a = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem4_Value.Text) * 100);
                         this.SetValue(a, this.remote4);
                         this.lastvalue = Tb_Rem4_Value.Text;
                         System.Threading.Monitor.Exit(this); // konec komunikace s DU  
@@ -847,7 +847,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
                     Int64 a;
-                    a = (Int64)(System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem4_Value.Text) * 100));
+                    a = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem4_Value.Text) * 100);
                     this.SetValue(a, this.remote4);
                     this.lastvalue = Tb_Rem4_Value.Text;
                     System.Threading.Monitor.Exit(this); // konec komunikace s DU  

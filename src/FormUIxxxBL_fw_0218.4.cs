@@ -13,28 +13,28 @@ namespace Caldelio
             CreateAndRegisterVariables(69);
             mDriver.UpdateItem(mStatusItem);
             Int64 celkove;
-            celkove = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            celkove = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             double casproces = Convert.ToDouble(celkove);
             Tb_CO2_CO2set.Text = String.Format("{0:F0}", casproces);
 
             CreateAndRegisterVariables(201);
             mDriver.UpdateItem(mStatusItem);
             Int64 celkove2;
-            celkove2 = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            celkove2 = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             double casproces2 = Convert.ToDouble(celkove2);
             Tb_CO2_100percentCO2.Text = String.Format("{0:F0}", casproces2);
 
             CreateAndRegisterVariables(202);
             mDriver.UpdateItem(mStatusItem);
             Int64 celkove3;
-            celkove3 = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            celkove3 = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             double casproces3 = Convert.ToDouble(celkove3);
             Tb_CO2_0percentCO2.Text = String.Format("{0:F0}", casproces3);
 
             CreateAndRegisterVariables(203);
             mDriver.UpdateItem(mStatusItem);
             Int64 korekce;
-            korekce = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            korekce = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // The correction is a signed 16-bit value. The cast makes 0xFFF6 read as -10 instead
             // of 65526.
             korekce = (Int16)korekce;
@@ -42,7 +42,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(22);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            longvalue = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // Bit 0x20 of register 22 selects ppm; when it is clear, the mode shows as percent.
             if ((longvalue & 0x20) > 0)
             {
@@ -55,7 +55,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(5);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            longvalue = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             Int64 hystereze;
             // The low byte of this register is the hysteresis and the high byte selects the DO1
             // function. Only high-byte values 0–3 are mapped; anything else leaves the combo box
@@ -81,7 +81,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(199);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            longvalue = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             double kalibrace = Convert.ToDouble(longvalue);
             Tb_CO2_CO2calib.Text = String.Format("{0:F0}", kalibrace);
 
@@ -92,7 +92,7 @@ namespace Caldelio
         {
             CreateAndRegisterVariables(208);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            longvalue = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // Bits 0x01–0x08 map one by one to combo box index 1 when set and index 0 when clear.
             if ((longvalue & 0x01) > 0)
             {
@@ -130,7 +130,7 @@ namespace Caldelio
             CreateAndRegisterVariables(209);
             mDriver.UpdateItem(mStatusItem);
             Int64 celkove;
-            celkove = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            celkove = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // Each backlight register holds two bytes: the low byte is the high-intensity (or LCD)
             // value, and the high byte is the low-intensity (or knob) value.
             double intenzitaVysoka = Convert.ToDouble(celkove & 0xFF);
@@ -140,7 +140,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(210);
             mDriver.UpdateItem(mStatusItem);
-            celkove = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            celkove = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             double knobVysoka = Convert.ToDouble(celkove & 0xFF);
             Tb_Backlight_KNOBIntensityHight.Text = String.Format("{0:F0}", knobVysoka);
             double knobNizka = Convert.ToDouble((celkove & 0xFF00) >> 8);
@@ -148,7 +148,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(211);
             mDriver.UpdateItem(mStatusItem);
-            celkove = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            celkove = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             double dosvitLcd = Convert.ToDouble(celkove & 0xFF);
             Tb_Backlight_LCDAfterglow.Text = String.Format("{0:F0}", dosvitLcd);
             double dosvitKnob = Convert.ToDouble((celkove & 0xFF00) >> 8);
@@ -186,7 +186,7 @@ namespace Caldelio
             RuntimeValueAttributes attributes;
 
             Int64 longval;
-            longval = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            longval = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // Both bits are tested independently. When bits 0x04 and 0x08 are both set, Analog is
             // checked last, so it wins over Presence and DayNight.
             if ((longval & 0x04) > 0)
@@ -206,7 +206,7 @@ namespace Caldelio
             CreateAndRegisterVariables(46);
             mDriver.UpdateItem(mStatusItem);
             Int64 minimum;
-            minimum = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            minimum = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // The conversion is done before the division, so the fraction is kept: 1234 shows
             // as "12.34".
             double casMin = Convert.ToDouble(minimum) / 100;
@@ -215,13 +215,13 @@ namespace Caldelio
             CreateAndRegisterVariables(47);
             mDriver.UpdateItem(mStatusItem);
             Int64 maximum;
-            maximum = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            maximum = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             double casMax = Convert.ToDouble(maximum) / 100;
             Tb_TPG_MaxTime.Text = String.Format("{0:F2}", casMax);
 
             CreateAndRegisterVariables(55);
             mDriver.UpdateItem(mStatusItem);
-            longval = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            longval = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // Only low-nibble values 0–2 are shown; other values leave the previous text.
             if ((longval & 0x0F) == 0)
             {
@@ -239,7 +239,7 @@ namespace Caldelio
             CreateAndRegisterVariables(59);
             mDriver.UpdateItem(mStatusItem);
             Int64 krok;
-            krok = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            krok = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // The time step is the high byte in hundredths: 0x3200 gives 50, shown as "0.50".
             double casKrok = Convert.ToDouble((krok & 0xFF00) >> 8) / 100;
             Tb_TPG_TimeStep.Text = String.Format("{0:F2}", casKrok);
@@ -247,7 +247,7 @@ namespace Caldelio
             CreateAndRegisterVariables(55);
             mDriver.UpdateItem(mStatusItem);
             Int64 krokMinuty;
-            krokMinuty = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            krokMinuty = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // The high byte of register 55 holds the step in minutes, while its low nibble holds
             // the decimal places read above.
             double minuty = Convert.ToDouble((krokMinuty & 0xFF00) >> 8);
@@ -261,7 +261,7 @@ namespace Caldelio
             RuntimeValueAttributes attributes;
 
             Int64 longval;
-            longval = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            longval = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             // Parity sits in the two low bits: 1 is Even and 2 is Odd. "None" is set when both are
             // clear, whatever the stop bit 0x04 holds. A value of 3 leaves the previous text.
             if ((longval & 0x03) == 1)
@@ -474,7 +474,7 @@ namespace Caldelio
             RuntimeValueAttributes attributes;
 
             Int64 longval;
-            longval = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            longval = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             longval = longvalue;
             mStatus.SetInt64Value(ValueSelection.Buffer, longval, attributes, ValueTransformation.Verbatim);
             mDriver.WriteItem(mStatusItem);
@@ -846,7 +846,7 @@ namespace Caldelio
             RuntimeValueAttributes attributes;
 
             Int64 longval;
-            longval = (Int64)mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
+            longval = mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Verbatim);
             longval = initvalue;
             mStatus.SetInt64Value(ValueSelection.Buffer, longval, attributes, ValueTransformation.Verbatim);
             mDriver.WriteItem(mStatusItem);

@@ -672,7 +672,7 @@ namespace Caldelio
 						// The value is sent in hundredths, so 12.34 becomes 1234. Convert.ToInt64
 						// rounds the product to the nearest whole number, which absorbs binary
 						// error such as 12.34 * 100 = 1233.9999.
-						long word =(long)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Value.Text) * 100));
+						long word =Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Value.Text) * 100);
 						SetValue(word, remote0);
 						lastvalue = Tb_Rem0_Value.Text;
 						System.Threading.Monitor.Exit(this);
@@ -707,7 +707,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem0_Value.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem0_Value.Text) <= -200)
 				{
 					System.Threading.Monitor.Enter(this);
-					long word =(long)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Value.Text) * 100));
+					long word =Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Value.Text) * 100);
 					SetValue(word, remote0);
 					lastvalue = Tb_Rem0_Value.Text;
 					System.Threading.Monitor.Exit(this);
@@ -819,7 +819,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem0_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem0_Min.Text) <= -200)
 					{
 						System.Threading.Monitor.Enter(this);
-						long word =(long)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100));
+						long word =Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100);
 						SetValue(word, minremote0);
 						lastvalue = Tb_Rem0_Min.Text;
 						System.Threading.Monitor.Exit(this);
@@ -850,7 +850,7 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem0_Min.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem0_Min.Text) <= -200)
 				{
 					System.Threading.Monitor.Enter(this);
-					long word =(long)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100));
+					long word =Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Min.Text) * 100);
 					SetValue(word, minremote0);
 					lastvalue = Tb_Rem0_Min.Text;
 					System.Threading.Monitor.Exit(this);
@@ -888,7 +888,7 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem0_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Rem0_Max.Text) <= -200)
 					{
 						System.Threading.Monitor.Enter(this);
-						long word =(long)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100));
+						long word =Convert.ToInt64(Convert.ToDouble(Tb_Rem0_Max.Text) * 100);
 						SetValue(word, maxremote0);
 						lastvalue = Tb_Rem0_Max.Text;
 						System.Threading.Monitor.Exit(this);

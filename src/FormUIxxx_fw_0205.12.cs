@@ -124,7 +124,7 @@ namespace Caldelio
 						// The register holds hundredths as an integer, so 12.34 is sent as 1234
 						// and -199.99 as -19999; Convert.ToInt64 rounds the product to the nearest
 						// whole number rather than truncating it.
-						Int64 tosend=(Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text)*100));
+						Int64 tosend=Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text)*100);
 						SetValue(tosend,remote1);
 						lastvalue=Tb_Rem1_Value.Text;
 					
@@ -161,7 +161,7 @@ namespace Caldelio
 						
 					// The Leave path writes to remote1 in hundredths, the same scaling as the
 					// Return path.
-					Int64 tosend=(Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text)*100));
+					Int64 tosend=Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text)*100);
 					SetValue(tosend,remote1);
 					lastvalue=Tb_Rem1_Value.Text;
 					
@@ -287,7 +287,7 @@ namespace Caldelio
 						Monitor.Enter(this);	
 						
 						// Minimum is sent in hundredths, e.g. -50.5 becomes -5050.
-						Int64 tosend=(Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text)*100));
+						Int64 tosend=Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text)*100);
 						SetValue(tosend,minremote1);
 					
 						Monitor.Exit(this);
@@ -321,7 +321,7 @@ namespace Caldelio
 						
 					// Same range and scaling as the Return path, so both ways of committing send
 					// the same register value.
-					Int64 tosend=(Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text)*100));
+					Int64 tosend=Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text)*100);
 					SetValue(tosend,minremote1);
 					lastvalue=Tb_Rem1_Min.Text;
 					
@@ -363,7 +363,7 @@ namespace Caldelio
 						Monitor.Enter(this);	
 						
 						// Maximum is sent in hundredths, e.g. 150 becomes 15000.
-						Int64 tosend=(Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text)*100));
+						Int64 tosend=Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text)*100);
 						SetValue(tosend,maxremote1);
 					
 						Monitor.Exit(this);
@@ -397,7 +397,7 @@ namespace Caldelio
 						
 					// Leaving the field sends the maximum again even if it was already sent by
 					// Return, so the write must tolerate repeats.
-					Int64 tosend=(Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text)*100));
+					Int64 tosend=Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text)*100);
 					SetValue(tosend,maxremote1);
 					lastvalue=Tb_Rem1_Max.Text;
 					
@@ -614,7 +614,7 @@ namespace Caldelio
 
                         // Second channel value, scaled to hundredths like the first, e.g. 100.01
                         // -> 10001.
-                        Int64 tosend = (Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100));
+                        Int64 tosend = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);
                         SetValue(tosend, remote2);
                         lastvalue = Tb_Rem2_Value.Text;
 
@@ -650,7 +650,7 @@ namespace Caldelio
                     Monitor.Enter(this);
 
                     // Same conversion as the Return path, sent to remote2.
-                    Int64 tosend = (Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100));
+                    Int64 tosend = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);
                     SetValue(tosend, remote2);
                     lastvalue = Tb_Rem2_Value.Text;
 
@@ -774,7 +774,7 @@ namespace Caldelio
                         Monitor.Enter(this);
 
                         // Second channel minimum, in hundredths, sent to minremote2.
-                        Int64 tosend = (Int64)(Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Min.Text) * 100));
+                        Int64 tosend = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Min.Text) * 100);
                         SetValue(tosend, minremote2);
                         lastvalue = Tb_Rem2_Min.Text;
 

@@ -19,7 +19,7 @@ namespace Caldelio
                     // Scales to hundredths for the integer register, for example 12.34 becomes
                     // 1234 and -199.99 becomes -19999. Convert.ToInt64 rounds a fractional result
                     // to the nearest integer, with halves going to the even one.
-                    long writeValue = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0));
+                    long writeValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Min.Text) * 100.0);
                     this.SetValue(writeValue, this.minremote2);
                     // The accepted text becomes the value that a later rejected entry is restored
                     // to.
@@ -64,7 +64,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // Hundredths, for example 150.5 is written as 15050.
-                        long writeValue = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0));
+                        long writeValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
                         this.SetValue(writeValue, this.maxremote2);
                         this.lastvalue = this.Tb_Rem2_Max.Text;
                         Monitor.Exit(this);
@@ -94,7 +94,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem2_Max.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem2_Max.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long writeValue = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0));
+                    long writeValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_Max.Text) * 100.0);
                     this.SetValue(writeValue, this.maxremote2);
                     this.lastvalue = this.Tb_Rem2_Max.Text;
                     Monitor.Exit(this);
@@ -131,13 +131,13 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
-                        short showPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                         // The other field is parsed as well, so if its text cannot be parsed the
                         // write is skipped and this field is restored.
-                        short setPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                         // SetPlace goes in the high byte and ShowPlace in the low byte. For
                         // example SetPlace 2 and ShowPlace 1 give 0x0201, which is 513.
-                        long writeValue = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                        long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(writeValue, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                         Monitor.Exit(this);
@@ -163,9 +163,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
-                    short showPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short setPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long writeValue = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(writeValue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -200,10 +200,10 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
-                        short showPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                        short setPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                         // For example SetPlace 1 and ShowPlace 2 give 0x0102, which is 258.
-                        long writeValue = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                        long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(writeValue, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                         Monitor.Exit(this);
@@ -229,9 +229,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
-                    short showPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short setPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long writeValue = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(writeValue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                     Monitor.Exit(this);
@@ -268,7 +268,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // For example 21.5 is written as 2150.
-                        long writeValue = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0));
+                        long writeValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0);
                         this.SetValue(writeValue, this.remote3);
                         this.lastvalue = this.Tb_Rem3_Value.Text;
                         Monitor.Exit(this);
@@ -294,7 +294,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem3_Value.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem3_Value.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long writeValue = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0));
+                    long writeValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Value.Text) * 100.0);
                     this.SetValue(writeValue, this.remote3);
                     this.lastvalue = this.Tb_Rem3_Value.Text;
                     Monitor.Exit(this);
@@ -331,7 +331,7 @@ namespace Caldelio
                         // The step in hundredths must fit one byte, at most 255, and is shifted
                         // into the high byte. For example 1.5 gives 150, and 150 << 8 is 38400,
                         // which is 0xFF00 & 0x9600.
-                        ushort step = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0)) << 8);
+                        ushort step = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0) << 8);
                         this.shortvalue = step;
                         // The 0xFF00 mask limits the write to the high byte, so the low byte of
                         // the step register keeps its current content.
@@ -362,7 +362,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Same high-byte packing as the Return handler. The shifted value is passed
                     // directly, and shortvalue is not updated here.
-                    ushort step = (ushort) (Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0)) << 8);
+                    ushort step = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Step.Text) * 100.0) << 8);
                     this.SetMaskValue(0xff00L, step, this.step3);
                     this.lastvalue = this.Tb_Rem3_Step.Text;
                     Monitor.Exit(this);
@@ -399,7 +399,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // Hundredths scaling, for example -50.25 is written as -5025.
-                        long writeValue = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0));
+                        long writeValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0);
                         this.SetValue(writeValue, this.minremote3);
                         Monitor.Exit(this);
                     }
@@ -422,7 +422,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem3_Min.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem3_Min.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long writeValue = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0));
+                    long writeValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Min.Text) * 100.0);
                     this.SetValue(writeValue, this.minremote3);
                     Monitor.Exit(this);
                 }
@@ -451,7 +451,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_Rem3_Max.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem3_Max.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        long writeValue = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0));
+                        long writeValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0);
                         this.SetValue(writeValue, this.maxremote3);
                         Monitor.Exit(this);
                     }
@@ -474,7 +474,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_Rem3_Max.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Rem3_Max.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long writeValue = Convert.ToInt64((double) (Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0));
+                    long writeValue = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_Max.Text) * 100.0);
                     this.SetValue(writeValue, this.maxremote3);
                     Monitor.Exit(this);
                 }
@@ -503,9 +503,9 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
-                        short showPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-                        short setPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
-                        long writeValue = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+                        long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(writeValue, this.decplaces6);
                         this.lastvalue = this.Tb_Rem3_ShowPlace.Text;
                         // After a successful write, the value box's length limit follows the
@@ -548,9 +548,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
-                    short showPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-                    short setPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
-                    long writeValue = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+                    long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(writeValue, this.decplaces6);
                     this.lastvalue = this.Tb_Rem3_ShowPlace.Text;
                     // Same MaxLength rule as the Return handler.
@@ -595,11 +595,11 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
-                        short showPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-                        short setPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+                        short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+                        short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                         // SetPlace in the high byte and ShowPlace in the low byte, as for the
                         // second remote, written to decplaces6.
-                        long writeValue = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                        long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(writeValue, this.decplaces6);
                         this.lastvalue = this.Tb_Rem3_SetPlace.Text;
                         Monitor.Exit(this);
@@ -625,9 +625,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
-                    short showPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-                    short setPlace = (short) Convert.ToInt64((double) Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
-                    long writeValue = Convert.ToInt16((int) (setPlace << 8)) + Convert.ToInt16(showPlace);
+                    short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+                    short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+                    long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(writeValue, this.decplaces6);
                     this.lastvalue = this.Tb_Rem3_SetPlace.Text;
                     Monitor.Exit(this);
