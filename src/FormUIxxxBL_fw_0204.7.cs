@@ -59,15 +59,15 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(0x11, 0x00, 4);
+                    SetMaskValue(0x11, 0x00, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(0x11, 0x01, 4);
+                    SetMaskValue(0x11, 0x01, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(0x11, 0x10, 4);
+                    SetMaskValue(0x11, 0x10, serialportsettings);
                 }
             }
         }
@@ -82,11 +82,11 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(0x02, 0x00, 4);
+                    SetMaskValue(0x02, 0x00, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(0x02, 0x02, 4);
+                    SetMaskValue(0x02, 0x02, serialportsettings);
                 }
             }
         }

@@ -404,11 +404,11 @@ namespace Caldelio {
                 // Index 0 clears bit 3 and any other index sets it.
                 if(Cb_Backlight_Afterglow.SelectedIndex == 0)
                 {
-                    SetMaskValue(8,0x0000,208);
+                    SetMaskValue(8,0x0000,TPCO2_BLCON);
                 }
                 else
                 {
-                    SetMaskValue(8,0x0008,208);
+                    SetMaskValue(8,0x0008,TPCO2_BLCON);
                 }
             }
         }

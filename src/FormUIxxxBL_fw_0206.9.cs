@@ -354,7 +354,7 @@ namespace Caldelio
 					// true and is rejected.
 					if((Convert.ToDouble(Tb_TPG_MinTime.Text) <= 655) ^ Convert.ToDouble(Tb_TPG_MinTime.Text) <= 0){
 						Monitor.Enter(this);
-						SetValue(Convert.ToInt64((Convert.ToDouble(Tb_TPG_MinTime.Text)*100)) , 46);
+						SetValue(Convert.ToInt64((Convert.ToDouble(Tb_TPG_MinTime.Text)*100)) , TPG_MINTIME);
 						lastvalue = Tb_TPG_MinTime.Text;
 						Monitor.Exit(this);
 					}else{
@@ -374,7 +374,7 @@ namespace Caldelio
 			try{
 				if((Convert.ToDouble(Tb_TPG_MinTime.Text) <= 655) ^ Convert.ToDouble(Tb_TPG_MinTime.Text) <= 0){
 					Monitor.Enter(this);
-					SetValue(Convert.ToInt64((Convert.ToDouble(Tb_TPG_MinTime.Text)*100)) , 46);
+					SetValue(Convert.ToInt64((Convert.ToDouble(Tb_TPG_MinTime.Text)*100)) , TPG_MINTIME);
 					lastvalue = Tb_TPG_MinTime.Text;
 					Monitor.Exit(this);
 				}else{
@@ -403,7 +403,7 @@ namespace Caldelio
 				if(e.KeyCode == Keys.Return){ 
 					if((Convert.ToDouble(Tb_TPG_MaxTime.Text) <= 655) ^ Convert.ToDouble(Tb_TPG_MaxTime.Text) <= 0){
 						Monitor.Enter(this);
-						SetValue(Convert.ToInt64((Convert.ToDouble(Tb_TPG_MaxTime.Text)*100)) , 47);
+						SetValue(Convert.ToInt64((Convert.ToDouble(Tb_TPG_MaxTime.Text)*100)) , TPG_MAXTIME);
 						lastvalue = Tb_TPG_MaxTime.Text;
 						Monitor.Exit(this);
 					}else{
@@ -423,7 +423,7 @@ namespace Caldelio
 			try{
 				if((Convert.ToDouble(Tb_TPG_MaxTime.Text) <= 655) ^ Convert.ToDouble(Tb_TPG_MaxTime.Text) <= 0){
 					Monitor.Enter(this);
-					SetValue(Convert.ToInt64((Convert.ToDouble(Tb_TPG_MaxTime.Text)*100)) , 47);
+					SetValue(Convert.ToInt64((Convert.ToDouble(Tb_TPG_MaxTime.Text)*100)) , TPG_MAXTIME);
 					lastvalue = Tb_TPG_MaxTime.Text;
 					Monitor.Exit(this);
 				}else{
@@ -506,7 +506,7 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0){
 					Monitor.Enter(this);
 					short TempValue = (short)Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)));
-					SetMaskValue(0xff, (TempValue) , 55);
+					SetMaskValue(0xff, (TempValue) , TPG_UserSettings);
 					lastvalue = Tb_TPG_TimeDecPlaces.Text;
 					Monitor.Exit(this);
 				}else{
@@ -527,7 +527,7 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) <= 2 && Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text) >= 0){
 						Monitor.Enter(this);
 						short TempValue = (short)Convert.ToInt64((Convert.ToDouble(Tb_TPG_TimeDecPlaces.Text)));
-						SetMaskValue(0xff, (TempValue) , 55);
+						SetMaskValue(0xff, (TempValue) , TPG_UserSettings);
 						lastvalue = Tb_TPG_TimeDecPlaces.Text;
 						Monitor.Exit(this);
 					}else{
@@ -563,7 +563,7 @@ namespace Caldelio
 					if((Convert.ToDouble(TPG_Step_Minutes.Text) <= 255) ^ Convert.ToDouble(TPG_Step_Minutes.Text) <= 0){
 						Monitor.Enter(this);
 						ushort TempValue = (ushort)(Convert.ToInt64(Convert.ToDouble(TPG_Step_Minutes.Text))<<8);
-						SetMaskValue(0xff00, TempValue, 55);
+						SetMaskValue(0xff00, TempValue, TPG_UserSettings);
 						lastvalue = TPG_Step_Minutes.Text;
 						Monitor.Exit(this);
 					}else{
@@ -584,7 +584,7 @@ namespace Caldelio
 				if((Convert.ToDouble(TPG_Step_Minutes.Text) <= 255) ^ Convert.ToDouble(TPG_Step_Minutes.Text) <= 0){
 					Monitor.Enter(this);
 					ushort TempValue = (ushort)(Convert.ToInt64(Convert.ToDouble(TPG_Step_Minutes.Text))<<8);
-					SetMaskValue(0xff00, TempValue, 55);
+					SetMaskValue(0xff00, TempValue, TPG_UserSettings);
 					lastvalue = TPG_Step_Minutes.Text;
 					Monitor.Exit(this);
 				}else{

@@ -54,7 +54,7 @@ namespace Caldelio
 				long val = (next.Minute / 10 << 12) + (next.Minute % 10 << 8) + (next.Second / 10 << 4) + (next.Second % 10);
 				// Bit 0 of register 2 is set before each time register write.
 				this.SetMaskValue(1L, 1L, 2);
-				this.SetMaskValue(65535L, val, 76);
+				this.SetMaskValue(65535L, val, rtcsekundy);
 				Thread.Sleep(300);
 				// The weekday (1 to 7) goes in the high byte and the hour as two decimal digits in
 				// the low byte. Tuesday at 14 h gives 0x0214.
@@ -72,7 +72,7 @@ namespace Caldelio
 				// digits past 2000. 2024 gives 0x24.
 				val = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
 				this.SetMaskValue(1L, 1L, 2);
-				this.SetMaskValue(65535L, val, 79);
+				this.SetMaskValue(65535L, val, rtcrok);
 				Thread.Sleep(300);
 			}
 			else
@@ -109,7 +109,7 @@ namespace Caldelio
 				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(this.TbSynchronizeMinute.Text), Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
 				long val2 = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
 				this.SetMaskValue(1L, 1L, 2);
-				this.SetMaskValue(65535L, val2, 76);
+				this.SetMaskValue(65535L, val2, rtcsekundy);
 				Thread.Sleep(300);
 				val2 = (this.den << 8) + ((Convert.ToInt16(this.TbSynchronizeHour.Text) / 10 << 4) + Convert.ToInt16(this.TbSynchronizeHour.Text) % 10);
 				this.SetMaskValue(1L, 1L, 2);
@@ -121,7 +121,7 @@ namespace Caldelio
 				Thread.Sleep(500);
 				val2 = ((Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(this.TbSynchronizeYear.Text) - 2000) % 10;
 				this.SetMaskValue(1L, 1L, 2);
-				this.SetMaskValue(65535L, val2, 79);
+				this.SetMaskValue(65535L, val2, rtcrok);
 				Thread.Sleep(500);
 			}
 			}

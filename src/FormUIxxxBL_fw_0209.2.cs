@@ -581,7 +581,7 @@ namespace Caldelio
             // then through the plain variable. Only the second read is used below.
             CreateAndRegisterVariables100(217, 1);
             mDriver.UpdateItem(mStatusItem);
-            CreateAndRegisterVariables(217);
+            CreateAndRegisterVariables(extcorrtemp);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             Int64 registervalue;

@@ -565,15 +565,15 @@ namespace Caldelio
                 // Text that matches none of the three choices writes nothing.
                 if (this.Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(0x11, 0x0, 4);
+                    SetMaskValue(0x11, 0x0, serialportsettings);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(0x11, 0x1, 4);
+                    SetMaskValue(0x11, 0x1, serialportsettings);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(0x11, 0x10, 4);
+                    SetMaskValue(0x11, 0x10, serialportsettings);
                 }
             }
         }
@@ -585,11 +585,11 @@ namespace Caldelio
                 // Stop bits use bit 0x2 of register 4. "One" clears it and "Two" sets it.
                 if (this.Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(0x2, 0x0, 4);
+                    SetMaskValue(0x2, 0x0, serialportsettings);
                 }
                 if (this.Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(0x2, 0x2, 4);
+                    SetMaskValue(0x2, 0x2, serialportsettings);
                 }
             }
         }

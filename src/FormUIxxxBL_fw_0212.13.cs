@@ -399,18 +399,18 @@ namespace Caldelio
                     // every write.
                     if (Cb_Digital_DO2_OfflineAction.Text == "None")
                     {
-                        SetMaskValue(512, 0, 23);
-                        SetMaskValue(2, 0, 24);
+                        SetMaskValue(512, 0, latchstate);
+                        SetMaskValue(2, 0, relaystate);
                     }
                     if (Cb_Digital_DO2_OfflineAction.Text == "Relay On")
                     {
-                        SetMaskValue(512, 512, 23);
-                        SetMaskValue(2, 2, 24);
+                        SetMaskValue(512, 512, latchstate);
+                        SetMaskValue(2, 2, relaystate);
                     }
                     if (Cb_Digital_DO2_OfflineAction.Text == "Relay Off")
                     {
-                        SetMaskValue(512, 512, 23);
-                        SetMaskValue(2, 0, 24);
+                        SetMaskValue(512, 512, latchstate);
+                        SetMaskValue(2, 0, relaystate);
                     }
                 }
                 catch (Exception ex)
@@ -440,18 +440,18 @@ namespace Caldelio
                 {
                     if (Cb_Digital_DO2_StartAction.Text == "None")
                     {
-                        SetMaskValue(512, 0, 25);
-                        SetMaskValue(2, 0, 25);
+                        SetMaskValue(512, 0, relaystartenable);
+                        SetMaskValue(2, 0, relaystartenable);
                     }
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
-                        SetMaskValue(512, 512, 25);
-                        SetMaskValue(2, 2, 25);
+                        SetMaskValue(512, 512, relaystartenable);
+                        SetMaskValue(2, 2, relaystartenable);
                     }
                     if (Cb_Digital_DO2_StartAction.Text == "Relay Off")
                     {
-                        SetMaskValue(512, 0, 25);
-                        SetMaskValue(2, 2, 25);
+                        SetMaskValue(512, 0, relaystartenable);
+                        SetMaskValue(2, 2, relaystartenable);
                     }
                 }
                 catch (Exception ex)
@@ -638,13 +638,13 @@ namespace Caldelio
                 if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(1)")
                 {
                     SetMaskValue(512, 512, 6);
-                    SetMaskValue(2, 2, 23);
+                    SetMaskValue(2, 2, latchstate);
                     Bt_Digital_LatchDI2Clear.Enabled = true;
                 }
                 if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(512, 512, 6);
-                    SetMaskValue(2, 0, 23);
+                    SetMaskValue(2, 0, latchstate);
                     Bt_Digital_LatchDI2Clear.Enabled = true;
                 }
             }
@@ -837,7 +837,7 @@ namespace Caldelio
                 Int64 j = ((ahead.Minute / 10) << 12) + ((ahead.Minute % 10) << 8) +
                           ((ahead.Second / 10) << 4) + (ahead.Second % 10);
                 SetMaskValue(1, 1, 2);
-                SetMaskValue(0xFFFF, j, 76);
+                SetMaskValue(0xFFFF, j, rtcsekundy);
                 // The pauses space out the register writes.
                 System.Threading.Thread.Sleep(300);
                 // Day of week is in the high byte and the BCD hour in the low byte, for example
@@ -859,7 +859,7 @@ namespace Caldelio
                 j = (((DateTime.Now.Year - 2000)/10) << 4) +
                     ((DateTime.Now.Year - 2000)%10);
                 SetMaskValue(1, 1, 2);
-                SetMaskValue(0xFFFF, j, 79);
+                SetMaskValue(0xFFFF, j, rtcrok);
                 System.Threading.Thread.Sleep(300);
             }
             else
@@ -900,7 +900,7 @@ namespace Caldelio
                           ((entered.Seconds/10) << 4) +
                           (entered.Seconds%10);
                 SetMaskValue(1, 1, 2);
-                SetMaskValue(0xFFFF, j, 76);
+                SetMaskValue(0xFFFF, j, rtcsekundy);
                 System.Threading.Thread.Sleep(300);
                 j = (den << 8) + (((System.Convert.ToInt16(TbSynchronizeHour.Text)/10) << 4) +
                                   (System.Convert.ToInt16(TbSynchronizeHour.Text)%10));
@@ -918,7 +918,7 @@ namespace Caldelio
                 j = (((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000)/10) << 4) +
                     ((System.Convert.ToInt16(TbSynchronizeYear.Text) - 2000)%10);
                 SetMaskValue(1, 1, 2);
-                SetMaskValue(0xFFFF, j, 79);
+                SetMaskValue(0xFFFF, j, rtcrok);
                 System.Threading.Thread.Sleep(500);
             }
             }

@@ -497,7 +497,7 @@ namespace Caldelio
             // same address. Keep that order.
             CreateAndRegisterVariables100(217, 1);
             mDriver.UpdateItem(mStatusItem);
-            CreateAndRegisterVariables(217);
+            CreateAndRegisterVariables(extcorrtemp);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes valueattributes;
             short shortvalue = (short)mStatus.GetInt64(ValueSelection.Current, out valueattributes, ValueTransformation.Scaled);

@@ -124,9 +124,9 @@ namespace Caldelio
 		{
 			// The register numbers pair with SymbolRegister0..2; changing one means changing the
 			// matching read in the tab handler as well.
-			SetValue(Display_Display.SymbolRegister0,73);
-			SetValue(Display_Display.SymbolRegister1,74);
-			SetValue(Display_Display.SymbolRegister2,75);
+			SetValue(Display_Display.SymbolRegister0,displaysymbols0);
+			SetValue(Display_Display.SymbolRegister1,displaysymbols1);
+			SetValue(Display_Display.SymbolRegister2,displaysymbols2);
 		}
 
 		/// <summary>
@@ -134,9 +134,9 @@ namespace Caldelio
 		/// </summary>
 		private void display_V21_SymbolRegisterChange(object sender, System.EventArgs e)
 		{
-			SetValue(Display_Remote.SymbolRegister0, 70);
-			SetValue(Display_Remote.SymbolRegister1, 71);
-			SetValue(Display_Remote.SymbolRegister2, 72);
+			SetValue(Display_Remote.SymbolRegister0, remotelocalsymbols0);
+			SetValue(Display_Remote.SymbolRegister1, remotelocalsymbols1);
+			SetValue(Display_Remote.SymbolRegister2, remotelocalsymbols2);
 
 		}
 

@@ -766,13 +766,13 @@ namespace Caldelio
                     // Log(1) and Log(0) both enable the latch. They differ only in bit 0 of
                     // register 23, which is 1 for Log(1) and 0 for Log(0).
                     SetMaskValue(256, 256, 6);
-                    SetMaskValue(1, 1, 23);
+                    SetMaskValue(1, 1, latchstate);
                     Bt_Digital_LatchDI1Clear.Enabled = true;
                 }
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(256, 256, 6);
-                    SetMaskValue(1, 0, 23);
+                    SetMaskValue(1, 0, latchstate);
                     Bt_Digital_LatchDI1Clear.Enabled = true;
                 }
             }
@@ -792,7 +792,7 @@ namespace Caldelio
                 if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(1)")
                 {
                     SetMaskValue(1024, 1024, 6);
-                    SetMaskValue(4, 4, 23);
+                    SetMaskValue(4, 4, latchstate);
                     Bt_Digital_PUSHClear.Enabled = true;
                 }
             }
@@ -811,18 +811,18 @@ namespace Caldelio
                     // and bit 0 of register 24 then picks on (1) or off (0).
                     if (Cb_Digital_DO1_OfflineAction.Text == "None")
                     {
-                        SetMaskValue(256, 0, 23);
-                        SetMaskValue(1, 0, 24);
+                        SetMaskValue(256, 0, latchstate);
+                        SetMaskValue(1, 0, relaystate);
                     }
                     if (Cb_Digital_DO1_OfflineAction.Text == "Relay On")
                     {
-                        SetMaskValue(256, 256, 23);
-                        SetMaskValue(1, 1, 24);
+                        SetMaskValue(256, 256, latchstate);
+                        SetMaskValue(1, 1, relaystate);
                     }
                     if (Cb_Digital_DO1_OfflineAction.Text == "Relay Off")
                     {
-                        SetMaskValue(256, 256, 23);
-                        SetMaskValue(1, 0, 24);
+                        SetMaskValue(256, 256, latchstate);
+                        SetMaskValue(1, 0, relaystate);
                     }
                 }
                 catch (Exception)

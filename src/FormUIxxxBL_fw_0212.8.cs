@@ -16,18 +16,18 @@ namespace Caldelio
                     // and differ only in bit 256.
                     if (this.Cb_Digital_DO1_StartAction.Text == "None")
                     {
-                        this.SetMaskValue(1L, 0L, 25);
-                        this.SetMaskValue(256L, 0L, 25);
+                        this.SetMaskValue(1L, 0L, relaystartenable);
+                        this.SetMaskValue(256L, 0L, relaystartenable);
                     }
                     if (this.Cb_Digital_DO1_StartAction.Text == "Relay On")
                     {
-                        this.SetMaskValue(256L, 256L, 25);
-                        this.SetMaskValue(1L, 1L, 25);
+                        this.SetMaskValue(256L, 256L, relaystartenable);
+                        this.SetMaskValue(1L, 1L, relaystartenable);
                     }
                     if (this.Cb_Digital_DO1_StartAction.Text == "Relay Off")
                     {
-                        this.SetMaskValue(256L, 0L, 25);
-                        this.SetMaskValue(1L, 1L, 25);
+                        this.SetMaskValue(256L, 0L, relaystartenable);
+                        this.SetMaskValue(1L, 1L, relaystartenable);
                     }
                 }
                 catch (System.Exception)
@@ -414,15 +414,15 @@ namespace Caldelio
                 // Text that matches none of these writes nothing.
                 if (this.Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    this.SetMaskValue(3L, 0L, 4);
+                    this.SetMaskValue(3L, 0L, serialportsettings);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    this.SetMaskValue(3L, 1L, 4);
+                    this.SetMaskValue(3L, 1L, serialportsettings);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    this.SetMaskValue(3L, 2L, 4);
+                    this.SetMaskValue(3L, 2L, serialportsettings);
                 }
             }
         }
@@ -435,11 +435,11 @@ namespace Caldelio
                 // under mask 3.
                 if (this.Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    this.SetMaskValue(4L, 0L, 4);
+                    this.SetMaskValue(4L, 0L, serialportsettings);
                 }
                 if (this.Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    this.SetMaskValue(4L, 4L, 4);
+                    this.SetMaskValue(4L, 4L, serialportsettings);
                 }
             }
         }

@@ -616,18 +616,18 @@ private void BtTimeSchedule_Click(object sender, EventArgs e)
                 // sets only the enable bit.
                 if (Cb_Digital_DO2_OfflineAction.Text == "None")
                 {
-                    SetMaskValue(512, 0, 23);
-                    SetMaskValue(2, 0, 24);
+                    SetMaskValue(512, 0, latchstate);
+                    SetMaskValue(2, 0, relaystate);
                 }
                 if (Cb_Digital_DO2_OfflineAction.Text == "Relay On")
                 {
-                    SetMaskValue(512, 512, 23);
-                    SetMaskValue(2, 2, 24);
+                    SetMaskValue(512, 512, latchstate);
+                    SetMaskValue(2, 2, relaystate);
                 }
                 if (Cb_Digital_DO2_OfflineAction.Text == "Relay Off")
                 {
-                    SetMaskValue(512, 512, 23);
-                    SetMaskValue(2, 0, 24);
+                    SetMaskValue(512, 512, latchstate);
+                    SetMaskValue(2, 0, relaystate);
                 }
             }
             catch (Exception)
@@ -654,18 +654,18 @@ private void BtTimeSchedule_Click(object sender, EventArgs e)
                 // choice writes them with two separate masked writes.
                 if (Cb_Digital_DO2_StartAction.Text == "None")
                 {
-                    SetMaskValue(512, 0, 25);
-                    SetMaskValue(2, 0, 25);
+                    SetMaskValue(512, 0, relaystartenable);
+                    SetMaskValue(2, 0, relaystartenable);
                 }
                 if (Cb_Digital_DO2_StartAction.Text == "Relay On")
                 {
-                    SetMaskValue(512, 512, 25);
-                    SetMaskValue(2, 2, 25);
+                    SetMaskValue(512, 512, relaystartenable);
+                    SetMaskValue(2, 2, relaystartenable);
                 }
                 if (Cb_Digital_DO2_StartAction.Text == "Relay Off")
                 {
-                    SetMaskValue(512, 0, 25);
-                    SetMaskValue(2, 2, 25);
+                    SetMaskValue(512, 0, relaystartenable);
+                    SetMaskValue(2, 2, relaystartenable);
                 }
             }
             catch (Exception)
@@ -840,13 +840,13 @@ private void BtSynchronize_Click(object sender, EventArgs e)
             if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(1)")
             {
                 SetMaskValue(512, 512, 6);
-                SetMaskValue(2, 2, 23);
+                SetMaskValue(2, 2, latchstate);
                 Bt_Digital_LatchDI2Clear.Enabled = true;
             }
             if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(0)")
             {
                 SetMaskValue(512, 512, 6);
-                SetMaskValue(2, 0, 23);
+                SetMaskValue(2, 0, latchstate);
                 Bt_Digital_LatchDI2Clear.Enabled = true;
             }
         }
@@ -935,7 +935,7 @@ private void BtSynchronize_Click(object sender, EventArgs e)
             if (Cb_Digital_LatchStatePIREnabled.Text == "Log(1)")
             {
                 SetMaskValue(2048, 2048, 6);
-                SetMaskValue(8, 8, 23);
+                SetMaskValue(8, 8, latchstate);
                 Bt_Digital_LatchPIRClear.Enabled = true;
             }
         }

@@ -20,7 +20,7 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
                 // A mask of 65535 writes the whole word of register 221. Convert.ToInt16 rejects
                 // text outside -32768..32767 and non-numeric text, but the 0-7200 range in the
                 // message is not checked.
-                SetMaskValue(65535, newValue, 221);
+                SetMaskValue(65535, newValue, pirsensordelay);
             };
         }
         catch (Exception)
@@ -48,7 +48,7 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
         try
         {
             int newValue = Convert.ToInt16(CbPIRSensorDelay.Text);
-            SetMaskValue(65535, newValue, 221);
+            SetMaskValue(65535, newValue, pirsensordelay);
         }
         catch (Exception)
         {
@@ -138,7 +138,7 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
             // Every register write here is preceded by writing 1 to bit 0 of register 2, keeping
             // the order 76, 77, 78, 79.
             SetMaskValue(1, 1, 2);
-            SetMaskValue(65535, ttime, 76);
+            SetMaskValue(65535, ttime, rtcsekundy);
             // Each write is followed by a fixed pause. This runs on the UI thread, so the form
             // does not respond for about 1.2 s on this path and about 1.8 s on the manual path.
             Thread.Sleep(300);
@@ -161,7 +161,7 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
             // 0x24.
             ttime = (((DateTime.Now.Year-2000) / 10) << 4) + (DateTime.Now.Year - 2000) % 10;
             SetMaskValue(1, 1, 2);
-            SetMaskValue(65535, ttime, 79);
+            SetMaskValue(65535, ttime, rtcrok);
             Thread.Sleep(300);
 
         }
@@ -183,7 +183,7 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
             long ttime = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) +
                      ((entered.Seconds / 10) << 4) + entered.Seconds % 10;
             SetMaskValue(1, 1, 2);
-            SetMaskValue(65535, ttime, 76);
+            SetMaskValue(65535, ttime, rtcsekundy);
             Thread.Sleep(300);
 
             ttime = (den << 8) + (((Convert.ToInt16(TbSynchronizeHour.Text) / 10) << 4) + Convert.ToInt16(TbSynchronizeHour.Text) % 10);
@@ -199,7 +199,7 @@ public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form
 
             ttime = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
             SetMaskValue(1, 1, 2);
-            SetMaskValue(65535, ttime, 79);
+            SetMaskValue(65535, ttime, rtcrok);
             Thread.Sleep(500);
         }
         }

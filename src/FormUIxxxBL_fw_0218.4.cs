@@ -163,7 +163,7 @@ namespace Caldelio
             // registered again with the plain call before the read.
             CreateAndRegisterVariables100(217, 1);
             mDriver.UpdateItem(mStatusItem);
-            CreateAndRegisterVariables(217);
+            CreateAndRegisterVariables(extcorrtemp);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
 

@@ -223,13 +223,13 @@ namespace Caldelio
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(1)")
                 {
                     SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0x100), 6);
-                    SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b1), 23);
+                    SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b1), latchstate);
                     Bt_Digital_LatchDI1Clear.Enabled = true;
                 }
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0x100), 6);
-                    SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b0), 23);
+                    SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b0), latchstate);
                     Bt_Digital_LatchDI1Clear.Enabled = true;
                 }
             }
@@ -251,7 +251,7 @@ namespace Caldelio
                 if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(1)")
                 {
                     SetMaskValue(Convert.ToInt64(0x400), Convert.ToInt64(0x400), 6);
-                    SetMaskValue(Convert.ToInt64(0b100), Convert.ToInt64(0b100), 23);
+                    SetMaskValue(Convert.ToInt64(0b100), Convert.ToInt64(0b100), latchstate);
                     Bt_Digital_PUSHClear.Enabled = true;
                 }
             }
@@ -272,18 +272,18 @@ namespace Caldelio
                 {
                     if (Cb_Digital_DO1_OfflineAction.Text == "None")
                     {
-                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0b0), 23);
-                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b0), 24);
+                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0b0), latchstate);
+                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b0), relaystate);
                     }
                     if (Cb_Digital_DO1_OfflineAction.Text == "Relay On")
                     {
-                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0x100), 23);
-                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b1), 24);
+                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0x100), latchstate);
+                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b1), relaystate);
                     }
                     if (Cb_Digital_DO1_OfflineAction.Text == "Relay Off")
                     {
-                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0x100), 23);
-                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b0), 24);
+                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0x100), latchstate);
+                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b0), relaystate);
                     }
                 }
                 catch (Exception)
@@ -312,18 +312,18 @@ namespace Caldelio
                 {
                     if (Cb_Digital_DO1_StartAction.Text == "None")
                     {
-                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b0), 25);
-                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0), 25);
+                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b0), relaystartenable);
+                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0), relaystartenable);
                     }
                     if (Cb_Digital_DO1_StartAction.Text == "Relay On")
                     {
-                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0x100), 25);
-                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b1), 25);
+                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0x100), relaystartenable);
+                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b1), relaystartenable);
                     }
                     if (Cb_Digital_DO1_StartAction.Text == "Relay Off")
                     {
-                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0), 25);
-                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b1), 25);
+                        SetMaskValue(Convert.ToInt64(0x100), Convert.ToInt64(0), relaystartenable);
+                        SetMaskValue(Convert.ToInt64(0b1), Convert.ToInt64(0b1), relaystartenable);
                     }
                 }
                 catch (Exception)
@@ -732,15 +732,15 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(Convert.ToInt64(0b11), Convert.ToInt64(0b0), 4);
+                    SetMaskValue(Convert.ToInt64(0b11), Convert.ToInt64(0b0), serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(Convert.ToInt64(0b11), Convert.ToInt64(0b1), 4);
+                    SetMaskValue(Convert.ToInt64(0b11), Convert.ToInt64(0b1), serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(Convert.ToInt64(0b11), Convert.ToInt64(0b10), 4);
+                    SetMaskValue(Convert.ToInt64(0b11), Convert.ToInt64(0b10), serialportsettings);
                 }
             }
         }
@@ -755,11 +755,11 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(Convert.ToInt64(0b100), Convert.ToInt64(0), 4);
+                    SetMaskValue(Convert.ToInt64(0b100), Convert.ToInt64(0), serialportsettings);
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(Convert.ToInt64(0b100), Convert.ToInt64(0b100), 4);
+                    SetMaskValue(Convert.ToInt64(0b100), Convert.ToInt64(0b100), serialportsettings);
                 }
             }
         }

@@ -31,20 +31,20 @@ namespace Caldelio
                 {
                     if (this.Cb_Digital_DO2_OfflineAction.Text == "None")
                     {
-                        SetMaskValue(0x200, 0, 23);
-                        SetMaskValue(0x02, 0x00, 24);
+                        SetMaskValue(0x200, 0, latchstate);
+                        SetMaskValue(0x02, 0x00, relaystate);
                     }
 
                     if (this.Cb_Digital_DO2_OfflineAction.Text == "Relay On")
                     {
-                        SetMaskValue(0x200, 0x200, 23);
-                        SetMaskValue(0x02, 0x02, 24);
+                        SetMaskValue(0x200, 0x200, latchstate);
+                        SetMaskValue(0x02, 0x02, relaystate);
                     }
 
                     if (this.Cb_Digital_DO2_OfflineAction.Text == "Relay Off")
                     {
-                        SetMaskValue(0x200, 0x200, 23);
-                        SetMaskValue(0x02, 0x00, 24);
+                        SetMaskValue(0x200, 0x200, latchstate);
+                        SetMaskValue(0x02, 0x00, relaystate);
 
                     }
                 }
@@ -73,20 +73,20 @@ namespace Caldelio
                 {
                     if (this.Cb_Digital_DO2_StartAction.Text == "None")
                     {
-                        SetMaskValue(0x200, 0x000, 25);
-                        SetMaskValue(0x02, 0x00, 25);
+                        SetMaskValue(0x200, 0x000, relaystartenable);
+                        SetMaskValue(0x02, 0x00, relaystartenable);
                     }
 
                     if (this.Cb_Digital_DO2_StartAction.Text == "Relay On")
                     {
-                        SetMaskValue(0x200, 0x200, 25);
-                        SetMaskValue(0x02, 0x02, 25);
+                        SetMaskValue(0x200, 0x200, relaystartenable);
+                        SetMaskValue(0x02, 0x02, relaystartenable);
                     }
 
                     if (this.Cb_Digital_DO2_StartAction.Text == "Relay Off")
                     {
-                        SetMaskValue(0x200, 0x000, 25);
-                        SetMaskValue(0x02, 0x02, 25);
+                        SetMaskValue(0x200, 0x000, relaystartenable);
+                        SetMaskValue(0x02, 0x02, relaystartenable);
 
                     }
                 }
@@ -275,14 +275,14 @@ namespace Caldelio
                 if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(1)")
                 {
                     SetMaskValue(0x200, 0x200, 6);
-                    SetMaskValue(0x02, 0x02, 23);
+                    SetMaskValue(0x02, 0x02, latchstate);
                     Bt_Digital_LatchDI2Clear.Enabled = true;
                 }
 
                 if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(0x200, 0x200, 6);
-                    SetMaskValue(0x02, 0x00, 23);
+                    SetMaskValue(0x02, 0x00, latchstate);
                     Bt_Digital_LatchDI2Clear.Enabled = true;
                 }
             }
@@ -383,7 +383,7 @@ namespace Caldelio
                 if (Cb_Digital_LatchStatePIREnabled.Text == "Log(1)")
                 {
                     SetMaskValue(0x0800, 0x0800, 6);
-                    SetMaskValue(0x08, 0x08, 23);
+                    SetMaskValue(0x08, 0x08, latchstate);
                     Bt_Digital_LatchPIRClear.Enabled = true;
                 }
             }
@@ -399,7 +399,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Enter)
                 {
                     Int64 tempValue1 = (Int64)(Convert.ToInt16(CbPIRSensorDelay.Text));
-                    SetMaskValue(0xFFFF, tempValue1, 221);
+                    SetMaskValue(0xFFFF, tempValue1, pirsensordelay);
                 }
             }
             catch (Exception)
@@ -424,7 +424,7 @@ namespace Caldelio
             try
             {
                 Int64 tempValue1 = (Int64)(Convert.ToInt16(CbPIRSensorDelay.Text));
-                SetMaskValue(0xFFFF, tempValue1, 221);
+                SetMaskValue(0xFFFF, tempValue1, pirsensordelay);
             }
             catch (Exception)
             {

@@ -181,7 +181,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(217, 1);  //218
             mDriver.UpdateItem(mStatusItem);
 
-            CreateAndRegisterVariables(217);
+            CreateAndRegisterVariables(extcorrtemp);
             mDriver.UpdateItem(mStatusItem);
             // Read
             RuntimeValueAttributes attributes2;

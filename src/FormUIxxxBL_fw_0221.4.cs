@@ -667,16 +667,16 @@ void ChangeFormSize(int width, int height)
 
         private void display_V22_SymbolRegisterChange(object sender, EventArgs e) //localna zmena symbol registrov 
         {
-            SetValue(Display_Display.SymbolRegister0, 0x49);
-            SetValue(Display_Display.SymbolRegister1, 0x4A);
-            SetValue(Display_Display.SymbolRegister2, 0x4B);
+            SetValue(Display_Display.SymbolRegister0, displaysymbols0);
+            SetValue(Display_Display.SymbolRegister1, displaysymbols1);
+            SetValue(Display_Display.SymbolRegister2, displaysymbols2);
         }
         private void display_V21_SymbolRegisterChange(object sender, EventArgs e) //remote zmena symbol registrov 
         {
             
-            SetValue(Display_Remote.SymbolRegister0, 0x46);
-            SetValue(Display_Remote.SymbolRegister1, 0x47);
-            SetValue(Display_Remote.SymbolRegister2, 0x48);
+            SetValue(Display_Remote.SymbolRegister0, remotelocalsymbols0);
+            SetValue(Display_Remote.SymbolRegister1, remotelocalsymbols1);
+            SetValue(Display_Remote.SymbolRegister2, remotelocalsymbols2);
             
         }
         private void display_Remote0_SymbolRegisterChange(object sender, EventArgs e) //remote zmena symbol registrov

@@ -508,14 +508,14 @@ namespace Caldelio
 
                     // Register 23 bit 0 selects the DI1 trigger level. The mask leaves bit 8, the
                     // DO1 offline flag, untouched.
-                    SetMaskValue(1, 1, 23);        // 1 - BIT 0 in HIGH - Set "Trigger at logical 1" on Pin1
+                    SetMaskValue(1, 1, latchstate);        // 1 - BIT 0 in HIGH - Set "Trigger at logical 1" on Pin1
                     Bt_Digital_LatchDI1Clear.Enabled = true;
                 }
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(256, 256, 6);    // 256 = 2^8 - BIT 8 in HIGH - Enable latchs
 
-                    SetMaskValue(1, 0, 23);        // 1 - BIT 0 LOW - Set "Trigger at logical 0" on Pin1
+                    SetMaskValue(1, 0, latchstate);        // 1 - BIT 0 LOW - Set "Trigger at logical 0" on Pin1
                     Bt_Digital_LatchDI1Clear.Enabled = true;
                 }
             }
@@ -539,7 +539,7 @@ namespace Caldelio
                 {
                     SetMaskValue(1024, 1024, 6);    // 1024 = 2^10 - BIT 10 in HIGH - Enable latchs
                     // Register 23 bit 2 selects the PUSH trigger level.
-                    SetMaskValue(4, 4, 23);        // 4 - BIT 2 in HIGH - Set "Trigger at logical 1" on PUSH
+                    SetMaskValue(4, 4, latchstate);        // 4 - BIT 2 in HIGH - Set "Trigger at logical 1" on PUSH
                     Bt_Digital_PUSHClear.Enabled = true;
                 }
             }
@@ -561,20 +561,20 @@ namespace Caldelio
                     // and bit 0 of register 24 gives the relay state. "None" clears both.
                     if (Cb_Digital_DO1_OfflineAction.Text == "None")
                     {
-                        SetMaskValue(256, 0, 23);      // 256 = 2^8 - BIT 8 in LOW
+                        SetMaskValue(256, 0, latchstate);      // 256 = 2^8 - BIT 8 in LOW
                         // The mask touches only bit 0, so the wait time in bits 8 to 15 of
                         // register 24 is kept.
-                        SetMaskValue(1, 0, 24);      // 1 = 2^0 - BIT 0 in LOW
+                        SetMaskValue(1, 0, relaystate);      // 1 = 2^0 - BIT 0 in LOW
                     }
                     if (Cb_Digital_DO1_OfflineAction.Text == "Relay On")
                     {
-                        SetMaskValue(256, 256, 23);      // 256 = 2^8 - BIT 8 in HIGH
-                        SetMaskValue(1, 1, 24);      // 1 = 2^0 - BIT 0 in HIGH
+                        SetMaskValue(256, 256, latchstate);      // 256 = 2^8 - BIT 8 in HIGH
+                        SetMaskValue(1, 1, relaystate);      // 1 = 2^0 - BIT 0 in HIGH
                     }
                     if (Cb_Digital_DO1_OfflineAction.Text == "Relay Off")
                     {
-                        SetMaskValue(256, 256, 23);      // 256 = 2^8 - BIT 8 in HIGH
-                        SetMaskValue(1, 0, 24);      // 1 = 2^0 - BIT 0 in LOW
+                        SetMaskValue(256, 256, latchstate);      // 256 = 2^8 - BIT 8 in HIGH
+                        SetMaskValue(1, 0, relaystate);      // 1 = 2^0 - BIT 0 in LOW
                     }
                 }
                 catch (Exception ex)
@@ -603,18 +603,18 @@ namespace Caldelio
                     // 8.
                     if (Cb_Digital_DO1_StartAction.Text == "None")
                     {
-                        SetMaskValue(1, 0, 25);    // 1 = 2^0 - BIT 0 in LOW
-                        SetMaskValue(256, 0, 25);    // 256 = 2^8 - BIT 8 in LOW
+                        SetMaskValue(1, 0, relaystartenable);    // 1 = 2^0 - BIT 0 in LOW
+                        SetMaskValue(256, 0, relaystartenable);    // 256 = 2^8 - BIT 8 in LOW
                     }
                     if (Cb_Digital_DO1_StartAction.Text == "Relay On")
                     {
-                        SetMaskValue(256, 256, 25);    // 256 = 2^8 - BIT 8 in HIGH
-                        SetMaskValue(1, 1, 25);    // 1 = 2^0 - BIT 0 in HIGH
+                        SetMaskValue(256, 256, relaystartenable);    // 256 = 2^8 - BIT 8 in HIGH
+                        SetMaskValue(1, 1, relaystartenable);    // 1 = 2^0 - BIT 0 in HIGH
                     }
                     if (Cb_Digital_DO1_StartAction.Text == "Relay Off")
                     {
-                        SetMaskValue(256, 0, 25);    // 256 = 2^8 - BIT 8 in LOW
-                        SetMaskValue(1, 1, 25);    // 1 = 2^0 - BIT 0 in HIGH
+                        SetMaskValue(256, 0, relaystartenable);    // 256 = 2^8 - BIT 8 in LOW
+                        SetMaskValue(1, 1, relaystartenable);    // 1 = 2^0 - BIT 0 in HIGH
                     }
                 }
                 catch (Exception ex)
@@ -1053,15 +1053,15 @@ namespace Caldelio
                 {
                     // Parity is a two-bit code in bits 0 and 1 of register 4: None is 0, Even is 1
                     // and Odd is 2.
-                    SetMaskValue(3, 0, 4);      // Set BIT 0,1 in LOW
+                    SetMaskValue(3, 0, serialportsettings);      // Set BIT 0,1 in LOW
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(3, 1, 4);      // Set BIT 0,1 in LOW and hight BIT 0
+                    SetMaskValue(3, 1, serialportsettings);      // Set BIT 0,1 in LOW and hight BIT 0
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(3, 2, 4);      // Set BIT 0,1 in LOW and hight BIT 1
+                    SetMaskValue(3, 2, serialportsettings);      // Set BIT 0,1 in LOW and hight BIT 1
                 }
             }
         }
@@ -1076,11 +1076,11 @@ namespace Caldelio
                 {
                     // Stop bits use bit 2 of register 4. It shares that register with parity, and
                     // the mask keeps the parity bits.
-                    SetMaskValue(4, 0, 4);      // Set 1 Bit to Stop
+                    SetMaskValue(4, 0, serialportsettings);      // Set 1 Bit to Stop
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(4, 4, 4);      // Set 2 Bitss to Stop
+                    SetMaskValue(4, 4, serialportsettings);      // Set 2 Bitss to Stop
                 }
             }
         }

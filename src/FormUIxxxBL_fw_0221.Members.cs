@@ -262,7 +262,7 @@ namespace Caldelio
                 // Every register write here is preceded by writing 1 to bit 0 of register 2, keeping
                 // the order 76, 77, 78, 79.
                 SetMaskValue(1, 1, 2);
-                SetMaskValue(65535, ttime, 76);
+                SetMaskValue(65535, ttime, rtcsekundy);
                 // Each write is followed by a fixed pause. This runs on the UI thread, so the form
                 // does not respond for about 1.2 s on this path and about 1.8 s on the manual path.
                 Thread.Sleep(300);
@@ -285,7 +285,7 @@ namespace Caldelio
                 // 0x24.
                 ttime = (((DateTime.Now.Year-2000) / 10) << 4) + (DateTime.Now.Year - 2000) % 10;
                 SetMaskValue(1, 1, 2);
-                SetMaskValue(65535, ttime, 79);
+                SetMaskValue(65535, ttime, rtcrok);
                 Thread.Sleep(300);
 
             }
@@ -307,7 +307,7 @@ namespace Caldelio
                 long ttime = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) +
                          ((entered.Seconds / 10) << 4) + entered.Seconds % 10;
                 SetMaskValue(1, 1, 2);
-                SetMaskValue(65535, ttime, 76);
+                SetMaskValue(65535, ttime, rtcsekundy);
                 Thread.Sleep(300);
 
                 ttime = (den << 8) + (((Convert.ToInt16(TbSynchronizeHour.Text) / 10) << 4) + Convert.ToInt16(TbSynchronizeHour.Text) % 10);
@@ -323,7 +323,7 @@ namespace Caldelio
 
                 ttime = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
                 SetMaskValue(1, 1, 2);
-                SetMaskValue(65535, ttime, 79);
+                SetMaskValue(65535, ttime, rtcrok);
                 Thread.Sleep(500);
             }
             }
@@ -678,7 +678,7 @@ namespace Caldelio
         /// </summary>
         private void readTPSymbolControl()
         {
-            CreateAndRegisterVariables(70);
+            CreateAndRegisterVariables(remotelocalsymbols0);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             Int64 value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
@@ -689,33 +689,33 @@ namespace Caldelio
             Display_Remote.SymbolRegisterAllow0 = 0xffff;
             Display_Remote.SymbolRegister0 = value;
 
-            CreateAndRegisterVariables(71);
+            CreateAndRegisterVariables(remotelocalsymbols1);
             mDriver.UpdateItem(mStatusItem);
             value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
             Display_Display.SymbolRegisterAllow1 = value;
             Display_Remote.SymbolRegisterAllow1 = 0xffff;
             Display_Remote.SymbolRegister1 = value;
 
-            CreateAndRegisterVariables(72);
+            CreateAndRegisterVariables(remotelocalsymbols2);
             mDriver.UpdateItem(mStatusItem);
             value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
             Display_Display.SymbolRegisterAllow2 = value;
             Display_Remote.SymbolRegisterAllow2 = 0xffff;
             Display_Remote.SymbolRegister2 = value;
 
-            CreateAndRegisterVariables(73);
+            CreateAndRegisterVariables(displaysymbols0);
             mDriver.UpdateItem(mStatusItem);
             value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
             // Registers 73 to 75 are Display_Display's symbol words. Its allow words were set from
             // 70 to 72 above.
             Display_Display.SymbolRegister0 = value;
 
-            CreateAndRegisterVariables(74);
+            CreateAndRegisterVariables(displaysymbols1);
             mDriver.UpdateItem(mStatusItem);
             value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
             Display_Display.SymbolRegister1 = value;
 
-            CreateAndRegisterVariables(75);
+            CreateAndRegisterVariables(displaysymbols2);
             mDriver.UpdateItem(mStatusItem);
             value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
             Display_Display.SymbolRegister2 = value;

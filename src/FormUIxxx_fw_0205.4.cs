@@ -534,7 +534,7 @@ namespace Caldelio
                     SetMaskValue(1, 1, 2);
                     // Clock words always go to the fixed registers 76 to 79, even though the read
                     // loop reads the clock through the rtc* offsets.
-                    SetMaskValue(0xFFFF, sekundy, 76);
+                    SetMaskValue(0xFFFF, sekundy, rtcsekundy);
                     
                     // The pause separates this clock write from the next one.
                     Thread.Sleep(300);
@@ -561,7 +561,7 @@ namespace Caldelio
                     // taken from the PC clock. Example: 2024 gives 0x24.
                     long mesic = ((DateTime.Now.Year - 2000) / 10 << 4) + ((DateTime.Now.Year - 2000) % 10);
                     SetMaskValue(1, 1, 2);
-                    SetMaskValue(0xFFFF, mesic, 79);
+                    SetMaskValue(0xFFFF, mesic, rtcrok);
                     
                     Thread.Sleep(300);
 
@@ -614,7 +614,7 @@ namespace Caldelio
                     TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                     long sekundy = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                     SetMaskValue(1, 1, 2);
-                    SetMaskValue(0xFFFF, sekundy, 76);
+                    SetMaskValue(0xFFFF, sekundy, rtcsekundy);
                
                
                     Thread.Sleep(300);
@@ -640,7 +640,7 @@ namespace Caldelio
 
                     long mesic = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
                     SetMaskValue(1, 1, 2);
-                    SetMaskValue(0xFFFF, mesic, 79);
+                    SetMaskValue(0xFFFF, mesic, rtcrok);
                   
                     Thread.Sleep(500);
 

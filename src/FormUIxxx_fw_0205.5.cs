@@ -769,7 +769,7 @@ namespace Caldelio
             {
                 // Registers 70-72 serve two roles. They are the allow masks of Display_Display,
                 // and with a full 65535 mask they are also the symbols shown on Display_Remote.
-                CreateAndRegisterVariables(70); //Display 1 Symbols
+                CreateAndRegisterVariables(remotelocalsymbols0); //Display 1 Symbols
                 mDriver.UpdateItem(mStatusItem);
                 ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes rv;
                 long status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
@@ -780,7 +780,7 @@ namespace Caldelio
                 Display_Remote.SymbolRegisterAllow0 = 65535L;
                 Display_Remote.SymbolRegister0 = status;
 
-                CreateAndRegisterVariables(71); //Display 1 Symbols
+                CreateAndRegisterVariables(remotelocalsymbols1); //Display 1 Symbols
                 mDriver.UpdateItem(mStatusItem);
                 status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
 
@@ -788,7 +788,7 @@ namespace Caldelio
                 Display_Remote.SymbolRegisterAllow1 = 65535L;
                 Display_Remote.SymbolRegister1 = status;
 
-                CreateAndRegisterVariables(72); //Display 1 Symbols
+                CreateAndRegisterVariables(remotelocalsymbols2); //Display 1 Symbols
                 mDriver.UpdateItem(mStatusItem);
                 status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
 
@@ -797,17 +797,17 @@ namespace Caldelio
                 Display_Remote.SymbolRegister2 = status;
 
                 // These are Display_Display's symbol words; its allow masks came from 70-72 above.
-                CreateAndRegisterVariables(73); //Display 1 Symbols
+                CreateAndRegisterVariables(displaysymbols0); //Display 1 Symbols
                 mDriver.UpdateItem(mStatusItem);
                 status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
                 Display_Display.SymbolRegister0 = status;
 
-                CreateAndRegisterVariables(74); //Display 1 Symbols
+                CreateAndRegisterVariables(displaysymbols1); //Display 1 Symbols
                 mDriver.UpdateItem(mStatusItem);
                 status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
                 Display_Display.SymbolRegister1 = status;
 
-                CreateAndRegisterVariables(75); //Display 1 Symbols
+                CreateAndRegisterVariables(displaysymbols2); //Display 1 Symbols
                 mDriver.UpdateItem(mStatusItem);
                 status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
                 Display_Display.SymbolRegister2 = status;

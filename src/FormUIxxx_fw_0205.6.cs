@@ -113,9 +113,9 @@ namespace Caldelio
         /// </summary>
         private void display_V22_SymbolRegisterChange(object sender, EventArgs e) //KONECNY UZIVATEL_Display
         {
-            SetValue(Display_Display.SymbolRegister0, 73);
-            SetValue(Display_Display.SymbolRegister1, 74);
-            SetValue(Display_Display.SymbolRegister2, 75);
+            SetValue(Display_Display.SymbolRegister0, displaysymbols0);
+            SetValue(Display_Display.SymbolRegister1, displaysymbols1);
+            SetValue(Display_Display.SymbolRegister2, displaysymbols2);
         }
 
         /// <summary>
@@ -123,11 +123,11 @@ namespace Caldelio
         /// </summary>
         private void display_V21_SymbolRegisterChange(object sender, EventArgs e) //REMOTE DISPLAY
         {
-            SetValue(Display_Remote.SymbolRegister0, 70);
-            SetValue(Display_Remote.SymbolRegister1, 71);
+            SetValue(Display_Remote.SymbolRegister0, remotelocalsymbols0);
+            SetValue(Display_Remote.SymbolRegister1, remotelocalsymbols1);
             // Only the low byte of the third group is written. For example, 0x1234 & 255 gives
             // 0x34, which is 52.
-            SetValue(Display_Remote.SymbolRegister2 & 255, 72);
+            SetValue(Display_Remote.SymbolRegister2 & 255, remotelocalsymbols2);
         }
 
         /// <summary>

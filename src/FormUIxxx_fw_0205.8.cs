@@ -679,12 +679,12 @@ namespace Caldelio
                     // The enable bit is set first and the polarity bit 1 in item 0x17 is set after
                     // it. Log(0) differs only in clearing that polarity bit.
                     SetMaskValue(0x100, 0x100, 6);
-                    SetMaskValue(1, 1, 0x17);
+                    SetMaskValue(1, 1, latchstate);
                 }
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(0x100, 0x100, 6);
-                    SetMaskValue(1, 0, 0x17);
+                    SetMaskValue(1, 0, latchstate);
                 }
             }
         }

@@ -31,12 +31,12 @@ namespace Caldelio
                     SetMaskValue(0x0200, 0x0200, 6);
                     // Log(1) sets the level bit. Log(0) below clears it, and both set the same
                     // enable bit 0x0200 in register 6.
-                    SetMaskValue(0x0002, 0x0002, 23);
+                    SetMaskValue(0x0002, 0x0002, latchstate);
                 }
                 if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(0x0200, 0x0200, 6);
-                    SetMaskValue(0x0002, 0x0000, 23);
+                    SetMaskValue(0x0002, 0x0000, latchstate);
                 }
             }
         }
@@ -994,15 +994,15 @@ namespace Caldelio
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
                     // Text that matches none of the three choices writes nothing.
-                    SetMaskValue(0x0003, 0x0000, 4);
+                    SetMaskValue(0x0003, 0x0000, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(0x0003, 0x0001, 4);
+                    SetMaskValue(0x0003, 0x0001, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(0x0003, 0x0002, 4);
+                    SetMaskValue(0x0003, 0x0002, serialportsettings);
                 }
             }
         }
@@ -1015,11 +1015,11 @@ namespace Caldelio
                 {
                     // One stop bit clears 0x0004 and two stop bits set it. The parity bits are not
                     // touched.
-                    SetMaskValue(0x0004, 0x0000, 4);
+                    SetMaskValue(0x0004, 0x0000, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(0x0004, 0x0004, 4);
+                    SetMaskValue(0x0004, 0x0004, serialportsettings);
                 }
             }
         }

@@ -441,7 +441,7 @@ namespace Caldelio
                     // Czech notes on the later calls describe this as writing to RAM and unlocking
                     // writing. The clock words then go to 76..79 in order.
                     SetMaskValue(0x0001, 0x0001, 2);
-                    SetMaskValue(0xffff, value, 76);
+                    SetMaskValue(0xffff, value, rtcsekundy);
                 // The pause gives the module time to accept each word before the next unlock and
                 // write.
                 System.Threading.Thread.Sleep(300);
@@ -461,7 +461,7 @@ namespace Caldelio
              // example, 2024 gives 0x24.
              value = (((System.DateTime.Now.Year - 2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000)% 10);
                     SetMaskValue(0x0001, 0x0001, 2);
-                    SetMaskValue(0xffff, value, 79);
+                    SetMaskValue(0xffff, value, rtcrok);
                 System.Threading.Thread.Sleep(300);
 			}
 			#endregion
@@ -483,7 +483,7 @@ namespace Caldelio
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
                 Int64 value = (entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + (entered.Seconds / 10 << 4) + (entered.Seconds % 10);
                     SetMaskValue(0x0001, 0x0001, 2);
-                    SetMaskValue(0xffff, value, 76);
+                    SetMaskValue(0xffff, value, rtcsekundy);
                 System.Threading.Thread.Sleep(300);
              value = (den << 8) + ((Convert.ToInt16(TbSynchronizeHour.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeHour.Text) % 10);
                     SetMaskValue(0x0001, 0x0001, 2); //zapise do ram a se odemkne zapis
@@ -495,7 +495,7 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(500);
              value = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
                     SetMaskValue(0x0001, 0x0001, 2); //zapise do ram a se odemkne zapis
-                    SetMaskValue(0xffff, value, 79);
+                    SetMaskValue(0xffff, value, rtcrok);
                 System.Threading.Thread.Sleep(500);
 			}
 			#endregion

@@ -1079,7 +1079,7 @@ namespace Caldelio
 			}
 			if (tabControl1.SelectedIndex == 5)
 			{
-				CreateAndRegisterVariables(70);
+				CreateAndRegisterVariables(remotelocalsymbols0);
 				mDriver.UpdateItem(mStatusItem);
 				RuntimeValueAttributes runtimeValueAttributes;
 				long int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
@@ -1090,27 +1090,27 @@ namespace Caldelio
 				Display_Display.SymbolRegisterAllow0 = int64;
 				Display_Remote.SymbolRegisterAllow0 = 65535L;
 				Display_Remote.SymbolRegister0 = int64;
-				CreateAndRegisterVariables(71);
+				CreateAndRegisterVariables(remotelocalsymbols1);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				Display_Display.SymbolRegisterAllow1 = int64;
 				Display_Remote.SymbolRegisterAllow1 = 65535L;
 				Display_Remote.SymbolRegister1 = int64;
-				CreateAndRegisterVariables(72);
+				CreateAndRegisterVariables(remotelocalsymbols2);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				Display_Display.SymbolRegisterAllow2 = int64;
 				Display_Remote.SymbolRegisterAllow2 = 65535L;
 				Display_Remote.SymbolRegister2 = int64;
-				CreateAndRegisterVariables(73);
+				CreateAndRegisterVariables(displaysymbols0);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				Display_Display.SymbolRegister0 = int64;
-				CreateAndRegisterVariables(74);
+				CreateAndRegisterVariables(displaysymbols1);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				Display_Display.SymbolRegister1 = int64;
-				CreateAndRegisterVariables(75);
+				CreateAndRegisterVariables(displaysymbols2);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				Display_Display.SymbolRegister2 = int64;

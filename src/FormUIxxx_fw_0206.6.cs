@@ -144,9 +144,9 @@ namespace Caldelio
         /// </summary>
         private void display_V22_SymbolRegisterChange(object sender, EventArgs e)
         {
-            SetValue(Display_Display.SymbolRegister0, 73);
-            SetValue(Display_Display.SymbolRegister1, 74);
-            SetValue(Display_Display.SymbolRegister2, 75);
+            SetValue(Display_Display.SymbolRegister0, displaysymbols0);
+            SetValue(Display_Display.SymbolRegister1, displaysymbols1);
+            SetValue(Display_Display.SymbolRegister2, displaysymbols2);
         }
 
         /// <summary>
@@ -154,11 +154,11 @@ namespace Caldelio
         /// </summary>
         private void display_V21_SymbolRegisterChange(object sender, EventArgs e)
         {
-            SetValue(Display_Remote.SymbolRegister0, 70);
-            SetValue(Display_Remote.SymbolRegister1, 71);
+            SetValue(Display_Remote.SymbolRegister0, remotelocalsymbols0);
+            SetValue(Display_Remote.SymbolRegister1, remotelocalsymbols1);
             // Only the low 8 bits of the third register are sent. For example, 0x1234 is written
             // as 0x34.
-            SetValue(Display_Remote.SymbolRegister2 & 0xFF, 72);
+            SetValue(Display_Remote.SymbolRegister2 & 0xFF, remotelocalsymbols2);
         }
 
         /// <summary>

@@ -781,12 +781,12 @@ namespace Caldelio
                     // Both logic selections first set bit 8. Bit 0 at argument 23 then holds the
                     // chosen level: 1 for "Log(1)" and 0 for "Log(0)".
                     SetMaskValue(256, 256, 6);
-                    SetMaskValue(1, 1, 23);
+                    SetMaskValue(1, 1, latchstate);
                 }
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(256, 256, 6);
-                    SetMaskValue(1, 0, 23);
+                    SetMaskValue(1, 0, latchstate);
                 }
             }
         }

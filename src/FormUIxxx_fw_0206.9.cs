@@ -35,12 +35,12 @@ namespace Caldelio
                     // The enable bit is written before the level bit, so the two writes go to
                     // different registers in that order.
                     SetMaskValue(512, 512, 6);
-                    SetMaskValue(2, 2, 23);
+                    SetMaskValue(2, 2, latchstate);
                 }
                 if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(512, 512, 6);
-                    SetMaskValue(2, 0, 23);
+                    SetMaskValue(2, 0, latchstate);
                 }
             }
         }
@@ -915,15 +915,15 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(3, 0, 4);
+                    SetMaskValue(3, 0, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(3, 1, 4);
+                    SetMaskValue(3, 1, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(3, 2, 4);
+                    SetMaskValue(3, 2, serialportsettings);
                 }
             }
         }
@@ -938,11 +938,11 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(4, 0, 4);
+                    SetMaskValue(4, 0, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(4, 4, 4);
+                    SetMaskValue(4, 4, serialportsettings);
                 }
             }
         }

@@ -449,7 +449,7 @@ namespace Caldelio
                 // Each clock write is preceded by the masked write of 1 to register 2, and the
                 // pair repeats for every register; keep the pair together and in this order.
                 SetMaskValue(0x1, 0x1, 2);//masked zapis//Zadavam spravny kod
-                SetMaskValue(0xFFFF, value, 76);
+                SetMaskValue(0xFFFF, value, rtcsekundy);
                 // The pause gives the module time to take each write before the next
                 // code-and-value pair is sent.
                 System.Threading.Thread.Sleep(300);
@@ -473,7 +473,7 @@ namespace Caldelio
                 // correctly. Example: 2024 gives 0x24. Here the year comes from the PC clock.
                 value = ((System.DateTime.Now.Year - 2000) / 10 << 4) + ((System.DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x1, 0x1, 2);//masked zapis//Zadavam spravny kod
-                SetMaskValue(0xFFFF, value, 79);
+                SetMaskValue(0xFFFF, value, rtcrok);
                 System.Threading.Thread.Sleep(300);
             }
             else
@@ -521,7 +521,7 @@ namespace Caldelio
                 Int64 value = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8) +
                     ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
                 SetMaskValue(0x1, 0x1, 2);//masked zapis//Zadavam spravny kod
-                SetMaskValue(0xFFFF, value, 76);
+                SetMaskValue(0xFFFF, value, rtcsekundy);
                 System.Threading.Thread.Sleep(300);
 
                 value = (den << 8) + (((Convert.ToInt16(TbSynchronizeHour.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeHour.Text) % 10));
@@ -537,7 +537,7 @@ namespace Caldelio
 
                 value = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
                 SetMaskValue(0x1, 0x1, 2);//masked zapis//Zadavam spravny kod
-                SetMaskValue(0xFFFF, value, 79);
+                SetMaskValue(0xFFFF, value, rtcrok);
                 System.Threading.Thread.Sleep(500);
             }
 

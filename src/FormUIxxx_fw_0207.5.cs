@@ -1116,34 +1116,34 @@ namespace Caldelio
                 // mask, the shown symbols of Display_Remote. Registers 0x49 to 0x4b then give
                 // Display_Display's symbols. The allow mask must be set before the symbol register
                 // for each display.
-                CreateAndRegisterVariables(70);
+                CreateAndRegisterVariables(remotelocalsymbols0);
                 mDriver.UpdateItem(mStatusItem);
                 ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes11;
                 long num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegisterAllow0 = num68;
                 Display_Remote.SymbolRegisterAllow0 = 0xffffL;
                 Display_Remote.SymbolRegister0 = num68;
-                CreateAndRegisterVariables(0x47);
+                CreateAndRegisterVariables(remotelocalsymbols1);
                 mDriver.UpdateItem(mStatusItem);
                 num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegisterAllow1 = num68;
                 Display_Remote.SymbolRegisterAllow1 = 0xffffL;
                 Display_Remote.SymbolRegister1 = num68;
-                CreateAndRegisterVariables(0x48);
+                CreateAndRegisterVariables(remotelocalsymbols2);
                 mDriver.UpdateItem(mStatusItem);
                 num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegisterAllow2 = num68;
                 Display_Remote.SymbolRegisterAllow2 = 0xffffL;
                 Display_Remote.SymbolRegister2 = num68;
-                CreateAndRegisterVariables(0x49);
+                CreateAndRegisterVariables(displaysymbols0);
                 mDriver.UpdateItem(mStatusItem);
                 num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegister0 = num68;
-                CreateAndRegisterVariables(0x4a);
+                CreateAndRegisterVariables(displaysymbols1);
                 mDriver.UpdateItem(mStatusItem);
                 num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegister1 = num68;
-                CreateAndRegisterVariables(0x4b);
+                CreateAndRegisterVariables(displaysymbols2);
                 mDriver.UpdateItem(mStatusItem);
                 num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegister2 = num68;

@@ -143,19 +143,19 @@ namespace Caldelio
         {
             // When the local display's symbols change, all three registers are written back to the
             // module, not only the one that changed.
-            SetValue(Display_Display.SymbolRegister0, 73);
-            SetValue(Display_Display.SymbolRegister1, 74);
-            SetValue(Display_Display.SymbolRegister2, 75);
+            SetValue(Display_Display.SymbolRegister0, displaysymbols0);
+            SetValue(Display_Display.SymbolRegister1, displaysymbols1);
+            SetValue(Display_Display.SymbolRegister2, displaysymbols2);
         }
         #endregion
         #region ***************** display symbols change events ******************************************
         private void display_V21_SymbolRegisterChange(object sender, System.EventArgs e)
         {
-            SetValue(Display_Remote.SymbolRegister0, 70);
-            SetValue(Display_Remote.SymbolRegister1, 71);
+            SetValue(Display_Remote.SymbolRegister0, remotelocalsymbols0);
+            SetValue(Display_Remote.SymbolRegister1, remotelocalsymbols1);
             // Only the low byte of the third remote register is written. For example, 0x12AB is
             // sent as 0xAB.
-            SetValue((Display_Remote.SymbolRegister2&0x00FF), 72);
+            SetValue((Display_Remote.SymbolRegister2&0x00FF), remotelocalsymbols2);
         }
         #endregion
       #region ***************** remote display symbols change events ******************************************

@@ -902,7 +902,7 @@ namespace Caldelio
 					// Enables the latch first, then sets bit 0 of target 23 to 1 to select
 					// latching on level 1.
 					SetMaskValue(256,256,6); 
-					SetMaskValue(1,1,23); 
+					SetMaskValue(1,1,latchstate); 
 				}
 				if(Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
 				{
@@ -910,7 +910,7 @@ namespace Caldelio
 					// Same enable, but bit 0 of target 23 is cleared to select latching on level
 					// 0.
 					SetMaskValue(256,256,6); 
-					SetMaskValue(1,0,23); 
+					SetMaskValue(1,0,latchstate); 
 				}
 
 			}

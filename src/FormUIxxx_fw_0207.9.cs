@@ -23,11 +23,11 @@ namespace Caldelio {
 				}
 				if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(1)") {
 					SetMaskValue((long)512, (long)512, 6);
-					SetMaskValue((long)2, (long)2, 23);
+					SetMaskValue((long)2, (long)2, latchstate);
 				}
 				if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(0)") {
 					SetMaskValue((long)512, (long)512, 6);
-					SetMaskValue((long)2, (long)0, 23);
+					SetMaskValue((long)2, (long)0, latchstate);
 				}
 			}
 		}
@@ -736,13 +736,13 @@ namespace Caldelio {
 		private void Cb_Settings_SerialPort_Parity_SelectedIndexChanged(object sender, EventArgs e) {
 			if (allowwrite) {
 				if (Cb_Settings_SerialPort_Parity.Text == "None") {
-					SetMaskValue((long)3, (long)0, 4);
+					SetMaskValue((long)3, (long)0, serialportsettings);
 				}
 				if (Cb_Settings_SerialPort_Parity.Text == "Even") {
-					SetMaskValue((long)3, (long)1, 4);
+					SetMaskValue((long)3, (long)1, serialportsettings);
 				}
 				if (Cb_Settings_SerialPort_Parity.Text == "Odd") {
-					SetMaskValue((long)3, (long)2, 4);
+					SetMaskValue((long)3, (long)2, serialportsettings);
 				}
 			}
 		}
@@ -754,10 +754,10 @@ namespace Caldelio {
 		private void Cb_Settings_SerialPort__StopBits_SelectedIndexChanged(object sender, EventArgs e) {
 			if (allowwrite) {
 				if (Cb_Settings_SerialPort__StopBits.Text == "One") {
-					SetMaskValue((long)0x00004, (long)0, 4);
+					SetMaskValue((long)0x00004, (long)0, serialportsettings);
 				}
 				if (Cb_Settings_SerialPort__StopBits.Text == "Two") {
-					SetMaskValue((long)0x00004, (long)0x00004, 4);
+					SetMaskValue((long)0x00004, (long)0x00004, serialportsettings);
 				}
 			}
 		}
