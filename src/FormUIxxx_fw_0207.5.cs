@@ -144,13 +144,13 @@ namespace Caldelio
                 CreateAndRegisterVariables(0x2e);
                 mDriver.UpdateItem(mStatusItem);
                 long num3 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num4 = Convert.ToDouble(num3) / 100;
-                Tb_TPG_MinTime.Text = $"{num4:F2}";
+                double minTime = Convert.ToDouble(num3) / 100;
+                Tb_TPG_MinTime.Text = $"{minTime:F2}";
                 CreateAndRegisterVariables(0x2f);
                 mDriver.UpdateItem(mStatusItem);
                 num3 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num5 = Convert.ToDouble(num3) / 100;
-                Tb_TPG_MaxTime.Text = $"{num5:F2}";
+                double maxTime = Convert.ToDouble(num3) / 100;
+                Tb_TPG_MaxTime.Text = $"{maxTime:F2}";
                 CreateAndRegisterVariables(0x37);
                 mDriver.UpdateItem(mStatusItem);
                 num2 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
@@ -174,8 +174,8 @@ namespace Caldelio
                 long num6 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The step is held in the high byte in hundredths. For example, raw 0x0A05 gives
                 // 0x0A = 10, which shows as "0.10". The low byte is ignored.
-                double num7 = Convert.ToDouble((num6 & 0xff00L) >> 8) / 100.0;
-                Tb_TPG_TimeStep.Text = $"{num7:F2}";
+                double timeStep = Convert.ToDouble((num6 & 0xff00L) >> 8) / 100.0;
+                Tb_TPG_TimeStep.Text = $"{timeStep:F2}";
                 // This re-reads register 0x37, already read above for decimal places. Its high
                 // byte is shown unscaled as whole minutes. For example, raw 0x0F02 gives "15".
                 CreateAndRegisterVariables(0x37);
@@ -321,26 +321,26 @@ namespace Caldelio
                 long num11 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Humidity values are kept in hundredths of a percent. For example, raw 4550 shows
                 // as "45.50".
-                double num12 = Convert.ToDouble(num11) / 100.0;
-                Tb_Humidity_SetRH.Text = $"{num12:F2}";
+                double setRH = Convert.ToDouble(num11) / 100.0;
+                Tb_Humidity_SetRH.Text = $"{setRH:F2}";
                 CreateAndRegisterVariables(minrh);
                 mDriver.UpdateItem(mStatusItem);
                 long num13 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num14 = Convert.ToDouble(num13) / 100.0;
-                Tb_Humidity_MinRH.Text = $"{num14:F2}";
+                double minRH = Convert.ToDouble(num13) / 100.0;
+                Tb_Humidity_MinRH.Text = $"{minRH:F2}";
                 CreateAndRegisterVariables(maxrh);
                 mDriver.UpdateItem(mStatusItem);
                 long num15 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num16 = Convert.ToDouble(num15) / 100.0;
-                Tb_Humidity_MaxRH.Text = $"{num16:F2}";
+                double maxRH = Convert.ToDouble(num15) / 100.0;
+                Tb_Humidity_MaxRH.Text = $"{maxRH:F2}";
                 CreateAndRegisterVariables(corrh);
                 mDriver.UpdateItem(mStatusItem);
                 long num17 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // ~x + 1 equals -x in two's complement, and dividing by -100 negates it back. The
                 // result is therefore the raw value divided by 100. As the remote values, it is
                 // first cast to short.
-                double num18 = Convert.ToDouble(~num17 + 1L) / -100.0;
-                Tb_Humidity_CorrRH.Text = $"{num18:F2}";
+                double corrRH = Convert.ToDouble(~num17 + 1L) / -100.0;
+                Tb_Humidity_CorrRH.Text = $"{corrRH:F2}";
                 CreateAndRegisterVariables(decplaces2);
                 mDriver.UpdateItem(mStatusItem);
                 long num19 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
@@ -388,7 +388,7 @@ namespace Caldelio
                 // example, raw 0xFF38 becomes -200, ~(-200)+1 = 200, and 200 / -100 = -2.00.
                 // Without the cast, the same raw value would read as 65336 and give 653.36.
                 short num23 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num22 = Convert.ToDouble(~num23 + 1) / -100.0;
+                double value = Convert.ToDouble(~num23 + 1) / -100.0;
                 CreateAndRegisterVariables(decplaces4);
                 mDriver.UpdateItem(mStatusItem);
                 long num24 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
@@ -410,17 +410,17 @@ namespace Caldelio
                 if ((num24 & 0xf00L) == 0L)
                 {
                     Tb_Rem1_SetPlace.Text = "0";
-                    Tb_Rem1_Value.Text = $"{num22:F2}";
+                    Tb_Rem1_Value.Text = $"{value:F2}";
                 }
                 if ((num24 & 0xf00L) == 0x100L)
                 {
                     Tb_Rem1_SetPlace.Text = "1";
-                    Tb_Rem1_Value.Text = $"{num22:F2}";
+                    Tb_Rem1_Value.Text = $"{value:F2}";
                 }
                 if ((num24 & 0xf00L) == 0x200L)
                 {
                     Tb_Rem1_SetPlace.Text = "2";
-                    Tb_Rem1_Value.Text = $"{num22:F2}";
+                    Tb_Rem1_Value.Text = $"{value:F2}";
                 }
                 // The three symbol registers of each remote are copied with a full 0xffff allow
                 // mask, so every bit of the register is shown.
@@ -444,19 +444,19 @@ namespace Caldelio
                 // Min and max are signed 16-bit hundredths like the value itself. The short cast
                 // is what makes negative limits appear negative.
                 long num25 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num26 = Convert.ToDouble(~num25 + 1L) / -100.0;
-                Tb_Rem1_Min.Text = $"{num26:F2}";
+                double min = Convert.ToDouble(~num25 + 1L) / -100.0;
+                Tb_Rem1_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote1);
                 mDriver.UpdateItem(mStatusItem);
                 long num27 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num28 = Convert.ToDouble(~num27 + 1L) / -100.0;
-                Tb_Rem1_Max.Text = $"{num28:F2}";
+                double max = Convert.ToDouble(~num27 + 1L) / -100.0;
+                Tb_Rem1_Max.Text = $"{max:F2}";
                 CreateAndRegisterVariables(step2);
                 mDriver.UpdateItem(mStatusItem);
                 long num29 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The step is taken from the high byte in hundredths.
-                double num30 = Convert.ToDouble((num29 & 0xff00L) >> 8) / 100.0;
-                Tb_Rem1_Step.Text = $"{num30:F2}";
+                double step = Convert.ToDouble((num29 & 0xff00L) >> 8) / 100.0;
+                Tb_Rem1_Step.Text = $"{step:F2}";
             }
             if (tabControl1.SelectedTab.Name.Equals("TpRem2"))
             {
@@ -465,7 +465,7 @@ namespace Caldelio
                 ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes6;
                 short num32 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The remote 2 value uses a different formula from remote 0 and remote 1.
-                double num31 = (Convert.ToDouble(~num32 + 2L) / -100.0) + 0.01;
+                double value = (Convert.ToDouble(~num32 + 2L) / -100.0) + 0.01;
                 CreateAndRegisterVariables(decplaces5);
                 mDriver.UpdateItem(mStatusItem);
                 long num33 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
@@ -484,17 +484,17 @@ namespace Caldelio
                 if ((num33 & 0xf00L) == 0L)
                 {
                     Tb_Rem2_SetPlace.Text = "0";
-                    Tb_Rem2_Value.Text = $"{num31:F2}";
+                    Tb_Rem2_Value.Text = $"{value:F2}";
                 }
                 if ((num33 & 0xf00L) == 0x100L)
                 {
                     Tb_Rem2_SetPlace.Text = "1";
-                    Tb_Rem2_Value.Text = $"{num31:F2}";
+                    Tb_Rem2_Value.Text = $"{value:F2}";
                 }
                 if ((num33 & 0xf00L) == 0x200L)
                 {
                     Tb_Rem2_SetPlace.Text = "2";
-                    Tb_Rem2_Value.Text = $"{num31:F2}";
+                    Tb_Rem2_Value.Text = $"{value:F2}";
                 }
                 CreateAndRegisterVariables(remote2symbols0);
                 mDriver.UpdateItem(mStatusItem);
@@ -514,19 +514,19 @@ namespace Caldelio
                 CreateAndRegisterVariables(minremote2);
                 mDriver.UpdateItem(mStatusItem);
                 long num34 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num35 = Convert.ToDouble(~num34 + 1L) / -100.0;
-                Tb_Rem2_Min.Text = $"{num35:F2}";
+                double min = Convert.ToDouble(~num34 + 1L) / -100.0;
+                Tb_Rem2_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote2);
                 mDriver.UpdateItem(mStatusItem);
                 long num36 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num37 = Convert.ToDouble(~num36 + 1L) / -100.0;
-                Tb_Rem2_Max.Text = $"{num37:F2}";
+                double max = Convert.ToDouble(~num36 + 1L) / -100.0;
+                Tb_Rem2_Max.Text = $"{max:F2}";
                 CreateAndRegisterVariables(step3);
                 mDriver.UpdateItem(mStatusItem);
                 long num38 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // For remote 2 the step comes from the low byte, not the high byte.
-                double num39 = Convert.ToDouble(num38 & 0xffL) / 100.0;
-                Tb_Rem2_Step.Text = $"{num39:F2}";
+                double step = Convert.ToDouble(num38 & 0xffL) / 100.0;
+                Tb_Rem2_Step.Text = $"{step:F2}";
             }
             if (tabControl1.SelectedTab.Name.Equals("TpRem3"))
             {
@@ -535,7 +535,7 @@ namespace Caldelio
                 ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes7;
                 short num41 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Same formula as remote 2.
-                double num40 = (Convert.ToDouble(~num41 + 2L) / -100.0) + 0.01;
+                double value = (Convert.ToDouble(~num41 + 2L) / -100.0) + 0.01;
                 CreateAndRegisterVariables(decplaces6);
                 mDriver.UpdateItem(mStatusItem);
                 long num42 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
@@ -554,17 +554,17 @@ namespace Caldelio
                 if ((num42 & 0xf00L) == 0L)
                 {
                     Tb_Rem3_SetPlace.Text = "0";
-                    Tb_Rem3_Value.Text = $"{num40:F2}";
+                    Tb_Rem3_Value.Text = $"{value:F2}";
                 }
                 if ((num42 & 0xf00L) == 0x100L)
                 {
                     Tb_Rem3_SetPlace.Text = "1";
-                    Tb_Rem3_Value.Text = $"{num40:F2}";
+                    Tb_Rem3_Value.Text = $"{value:F2}";
                 }
                 if ((num42 & 0xf00L) == 0x200L)
                 {
                     Tb_Rem3_SetPlace.Text = "2";
-                    Tb_Rem3_Value.Text = $"{num40:F2}";
+                    Tb_Rem3_Value.Text = $"{value:F2}";
                 }
                 CreateAndRegisterVariables(remote3symbols0);
                 mDriver.UpdateItem(mStatusItem);
@@ -584,20 +584,20 @@ namespace Caldelio
                 CreateAndRegisterVariables(minremote3);
                 mDriver.UpdateItem(mStatusItem);
                 long num43 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num44 = Convert.ToDouble(~num43 + 1L) / -100.0;
-                Tb_Rem3_Min.Text = $"{num44:F2}";
+                double min = Convert.ToDouble(~num43 + 1L) / -100.0;
+                Tb_Rem3_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote3);
                 mDriver.UpdateItem(mStatusItem);
                 long num45 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num46 = Convert.ToDouble(~num45 + 1L) / -100.0;
-                Tb_Rem3_Max.Text = $"{num46:F2}";
+                double max = Convert.ToDouble(~num45 + 1L) / -100.0;
+                Tb_Rem3_Max.Text = $"{max:F2}";
                 // This register variable is also the one read for remote 2's step. Here its high
                 // byte is used.
                 CreateAndRegisterVariables(step3);
                 mDriver.UpdateItem(mStatusItem);
                 long num47 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num48 = Convert.ToDouble((num47 & 0xff00L) >> 8) / 100.0;
-                Tb_Rem3_Step.Text = $"{num48:F2}";
+                double step = Convert.ToDouble((num47 & 0xff00L) >> 8) / 100.0;
+                Tb_Rem3_Step.Text = $"{step:F2}";
             }
             if (tabControl1.SelectedTab.Name.Equals("TpRem4"))
             {
@@ -606,7 +606,7 @@ namespace Caldelio
                 ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes8;
                 short num50 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Same formula as remotes 2 and 3.
-                double num49 = (Convert.ToDouble(~num50 + 2L) / -100.0) + 0.01;
+                double value = (Convert.ToDouble(~num50 + 2L) / -100.0) + 0.01;
                 CreateAndRegisterVariables(decplaces7);
                 mDriver.UpdateItem(mStatusItem);
                 long num51 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
@@ -625,17 +625,17 @@ namespace Caldelio
                 if ((num51 & 0xf00L) == 0L)
                 {
                     Tb_Rem4_SetPlace.Text = "0";
-                    Tb_Rem4_Value.Text = $"{num49:F2}";
+                    Tb_Rem4_Value.Text = $"{value:F2}";
                 }
                 if ((num51 & 0xf00L) == 0x100L)
                 {
                     Tb_Rem4_SetPlace.Text = "1";
-                    Tb_Rem4_Value.Text = $"{num49:F2}";
+                    Tb_Rem4_Value.Text = $"{value:F2}";
                 }
                 if ((num51 & 0xf00L) == 0x200L)
                 {
                     Tb_Rem4_SetPlace.Text = "2";
-                    Tb_Rem4_Value.Text = $"{num49:F2}";
+                    Tb_Rem4_Value.Text = $"{value:F2}";
                 }
                 CreateAndRegisterVariables(remote4symbols0);
                 mDriver.UpdateItem(mStatusItem);
@@ -655,18 +655,18 @@ namespace Caldelio
                 CreateAndRegisterVariables(minremote4);
                 mDriver.UpdateItem(mStatusItem);
                 long num52 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num53 = Convert.ToDouble(~num52 + 1L) / -100.0;
-                Tb_Rem4_Min.Text = $"{num53:F2}";
+                double min = Convert.ToDouble(~num52 + 1L) / -100.0;
+                Tb_Rem4_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote4);
                 mDriver.UpdateItem(mStatusItem);
                 long num54 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num55 = Convert.ToDouble(~num54 + 1L) / -100.0;
-                Tb_Rem4_Max.Text = $"{num55:F2}";
+                double max = Convert.ToDouble(~num54 + 1L) / -100.0;
+                Tb_Rem4_Max.Text = $"{max:F2}";
                 CreateAndRegisterVariables(step4);
                 mDriver.UpdateItem(mStatusItem);
                 long num56 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num57 = Convert.ToDouble((num56 & 0xff00L) >> 8) / 100.0;
-                Tb_Rem4_Step.Text = $"{num57:F2}";
+                double step = Convert.ToDouble((num56 & 0xff00L) >> 8) / 100.0;
+                Tb_Rem4_Step.Text = $"{step:F2}";
             }
             if (tabControl1.SelectedTab.Name.Equals("TpRem0"))
             {
@@ -675,7 +675,7 @@ namespace Caldelio
                 ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes9;
                 short num59 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The same conversion as remote 1. For example, raw 0x0064 gives 1.00.
-                double num58 = Convert.ToDouble(~num59 + 1L) / -100.0;
+                double value = Convert.ToDouble(~num59 + 1L) / -100.0;
                 CreateAndRegisterVariables(decplaces3);
                 mDriver.UpdateItem(mStatusItem);
                 long num60 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
@@ -694,17 +694,17 @@ namespace Caldelio
                 if ((num60 & 0xf00L) == 0L)
                 {
                     Tb_Rem0_SetPlace.Text = "0";
-                    Tb_Rem0_Value.Text = $"{num58:F2}";
+                    Tb_Rem0_Value.Text = $"{value:F2}";
                 }
                 if ((num60 & 0xf00L) == 0x100L)
                 {
                     Tb_Rem0_SetPlace.Text = "1";
-                    Tb_Rem0_Value.Text = $"{num58:F2}";
+                    Tb_Rem0_Value.Text = $"{value:F2}";
                 }
                 if ((num60 & 0xf00L) == 0x200L)
                 {
                     Tb_Rem0_SetPlace.Text = "2";
-                    Tb_Rem0_Value.Text = $"{num58:F2}";
+                    Tb_Rem0_Value.Text = $"{value:F2}";
                 }
                 CreateAndRegisterVariables(remote0symbols0);
                 mDriver.UpdateItem(mStatusItem);
@@ -724,20 +724,20 @@ namespace Caldelio
                 CreateAndRegisterVariables(minremote0);
                 mDriver.UpdateItem(mStatusItem);
                 long num61 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num62 = Convert.ToDouble(~num61 + 1L) / -100.0;
-                Tb_Rem0_Min.Text = $"{num62:F2}";
+                double min = Convert.ToDouble(~num61 + 1L) / -100.0;
+                Tb_Rem0_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote0);
                 mDriver.UpdateItem(mStatusItem);
                 long num63 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num64 = Convert.ToDouble(~num63 + 1L) / -100.0;
-                Tb_Rem0_Max.Text = $"{num64:F2}";
+                double max = Convert.ToDouble(~num63 + 1L) / -100.0;
+                Tb_Rem0_Max.Text = $"{max:F2}";
                 // This register variable is also read for remote 1, where its high byte is used.
                 // Here the low byte is used.
                 CreateAndRegisterVariables(step2);
                 mDriver.UpdateItem(mStatusItem);
                 long num65 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                double num66 = Convert.ToDouble(num65 & 0xffL) / 100.0;
-                Tb_Rem0_Step.Text = $"{num66:F2}";
+                double step = Convert.ToDouble(num65 & 0xffL) / 100.0;
+                Tb_Rem0_Step.Text = $"{step:F2}";
             }
             if (tabControl1.SelectedTab.Name.Equals("TpModes"))
             {
@@ -1261,10 +1261,10 @@ namespace Caldelio
                 num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Both bytes are tenths of a second. For example, raw 0x1E32 gives show time 0x32
                 // = 50, shown as "5.00", and edit return time 0x1E = 30, shown as "3.00".
-                double num70 = Convert.ToDouble(num69 & 0xffL) / 10.0;
-                Tb_Settings_ShowTime.Text = $"{num70:F2}";
-                double num71 = Convert.ToDouble((num69 & 0xff00L) >> 8) / 10.0;
-                Tb_Settings_EditReturnTime.Text = $"{num71:F2}";
+                double showTime = Convert.ToDouble(num69 & 0xffL) / 10.0;
+                Tb_Settings_ShowTime.Text = $"{showTime:F2}";
+                double editReturnTime = Convert.ToDouble((num69 & 0xff00L) >> 8) / 10.0;
+                Tb_Settings_EditReturnTime.Text = $"{editReturnTime:F2}";
                 CreateAndRegisterVariables(mbtimeout);
                 mDriver.UpdateItem(mStatusItem);
                 num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
@@ -1365,8 +1365,8 @@ namespace Caldelio
                 num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Only the low byte is used, in tenths of a second. For example, raw 0x000F gives
                 // "1.50".
-                double num74 = Convert.ToDouble(num69 & 0xffL) / 10.0;
-                Tb_Settings_LongPushTime.Text = $"{num74:F2}";
+                double longPushTime = Convert.ToDouble(num69 & 0xffL) / 10.0;
+                Tb_Settings_LongPushTime.Text = $"{longPushTime:F2}";
                 CreateAndRegisterVariables(settings);
                 mDriver.UpdateItem(mStatusItem);
                 num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
