@@ -858,10 +858,10 @@ namespace Caldelio
                 status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
                 // Both bytes are multiplied by 5. 0x0414 gives an answer delay of "20" and a
                 // timeout of "100".
-                double no3 = Convert.ToDouble(((status & 0xff00) >> 8));
-                Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(no3 * 5);
-                double no4 = Convert.ToDouble((status & 0xff));
-                Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(no4 * 5);
+                double mbReceiveAnswerDelay = Convert.ToDouble(((status & 0xff00) >> 8));
+                Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(mbReceiveAnswerDelay * 5);
+                double mbReceiveTimeout = Convert.ToDouble((status & 0xff));
+                Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(mbReceiveTimeout * 5);
 
                 CreateAndRegisterVariables(quckeditmodenumber); //QuickEditmode Number
                 mDriver.UpdateItem(mStatusItem);

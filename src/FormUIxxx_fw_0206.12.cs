@@ -28,8 +28,8 @@ namespace Caldelio
                         short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text)));
                         // Packs the two counts into one word. For example, set 2 and show 1 give
                         // (2 << 8) + 1 = 0x0201 = 513.
-                        long val1 = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
-                        SetValue(val1, decplaces3);
+                        long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
+                        SetValue(value, decplaces3);
                         // Remembers the accepted text so that a later invalid entry can be rolled
                         // back to it.
                         lastvalue = Tb_Rem0_SetPlace.Text;
@@ -75,8 +75,8 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)));
                     short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text)));
-                    long val1 = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
-                    SetValue(val1, decplaces3);
+                    long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
+                    SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -127,9 +127,9 @@ namespace Caldelio
                         // Scales to hundredths for the register. For example, 12.34 becomes 1234
                         // and -5.5 becomes -550. Rounding after the multiply absorbs binary
                         // fraction error, such as 0.29 * 100 = 28.999….
-                        long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
+                        long value = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
                         // Writes to the register selected by remote1, as the Leave handler does.
-                        SetValue(val1, remote1);
+                        SetValue(value, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         System.Threading.Monitor.Exit(this);
 
@@ -169,8 +169,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Value.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Value.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
-                    SetValue(val1, remote1);
+                    long value = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Value.Text) * 100);
+                    SetValue(value, remote1);
                     lastvalue = Tb_Rem1_Value.Text;
                     System.Threading.Monitor.Exit(this);
 
@@ -311,8 +311,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         // Hundredths scaling. For example, 20.5 becomes 2050.
-                        long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
-                        SetValue(val1, minremote1);
+                        long min = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
+                        SetValue(min, minremote1);
                         System.Threading.Monitor.Exit(this);
                     }
                     else
@@ -349,8 +349,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Min.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
-                    SetValue(val1, minremote1);
+                    long min = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Min.Text) * 100);
+                    SetValue(min, minremote1);
                     lastvalue = Tb_Rem1_Min.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -396,8 +396,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         // Hundredths scaling. For example, 199.99 becomes 19999.
-                        long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
-                        SetValue(val1, maxremote1);
+                        long max = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
+                        SetValue(max, maxremote1);
                         System.Threading.Monitor.Exit(this);
                     }
                     else
@@ -433,8 +433,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Max.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
-                    SetValue(val1, maxremote1);
+                    long max = Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Max.Text) * 100);
+                    SetValue(max, maxremote1);
                     lastvalue = Tb_Rem1_Max.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -487,8 +487,8 @@ namespace Caldelio
                         short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)));
                         short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text)));
                         // For example, set 1 and show 2 give (1 << 8) + 2 = 0x0102 = 258.
-                        long val1 = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
-                        SetValue(val1, decplaces4);
+                        long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
+                        SetValue(value, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -527,8 +527,8 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)));
                     short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text)));
-                    long val1 = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
-                    SetValue(val1, decplaces4);
+                    long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
+                    SetValue(value, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -578,8 +578,8 @@ namespace Caldelio
                         short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)));
                         short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text)));
                         // For example, set 2 and show 0 give 0x0200 = 512.
-                        long val1 = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
-                        SetValue(val1, decplaces4);
+                        long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
+                        SetValue(value, decplaces4);
                         // The resize below compares the exact text "2", "1" or "0". Inputs such as
                         // "2.0" pass the numeric check but leave MaxLength unchanged.
                         lastvalue = Tb_Rem1_SetPlace.Text;
@@ -632,8 +632,8 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)));
                     short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text)));
-                    long val1 = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
-                    SetValue(val1, decplaces4);
+                    long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
+                    SetValue(value, decplaces4);
                     lastvalue = Tb_Rem1_SetPlace.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -678,8 +678,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         // Hundredths scaling. For example, -12.5 becomes -1250.
-                        long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);
-                        SetValue(val1, remote2);
+                        long value = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);
+                        SetValue(value, remote2);
                         lastvalue = Tb_Rem2_Value.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -718,8 +718,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem2_Value.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem2_Value.Text) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);
-                    SetValue(val1, remote2);
+                    long value = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Value.Text) * 100);
+                    SetValue(value, remote2);
                     lastvalue = Tb_Rem2_Value.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -855,8 +855,8 @@ namespace Caldelio
                     {
                         System.Threading.Monitor.Enter(this);
                         // Hundredths scaling. For example, 3.14 becomes 314.
-                        long val1 = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Min.Text) * 100);
-                        SetValue(val1, minremote2);
+                        long min = Convert.ToInt64(Convert.ToDouble(Tb_Rem2_Min.Text) * 100);
+                        SetValue(min, minremote2);
                         lastvalue = Tb_Rem2_Min.Text;
                         System.Threading.Monitor.Exit(this);
                     }

@@ -601,8 +601,8 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern1_SymbolRegisterChange(object sender, EventArgs e)
       {
-       ushort value0=(ushort)display_V2_UserPattern1.SymbolRegister0;
-       SetValue(value0,0xb8);
+       ushort value=(ushort)display_V2_UserPattern1.SymbolRegister0;
+       SetValue(value,0xb8);
        ushort value1=(ushort)display_V2_UserPattern1.SymbolRegister1;
        SetValue(value1,0xb9);
        ushort value2=(ushort)display_V2_UserPattern1.SymbolRegister2;
@@ -614,8 +614,8 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern2_SymbolRegisterChange(object sender, EventArgs e)
 	  {
-       ushort value0=(ushort)display_V2_UserPattern2.SymbolRegister0;
-       SetValue(value0,0xbb);
+       ushort value=(ushort)display_V2_UserPattern2.SymbolRegister0;
+       SetValue(value,0xbb);
        ushort value1=(ushort)display_V2_UserPattern2.SymbolRegister1;
        SetValue(value1,0xbc);
        ushort value2=(ushort)display_V2_UserPattern2.SymbolRegister2;
@@ -627,8 +627,8 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern3_SymbolRegisterChange(object sender, EventArgs e)
       {
-       ushort value0=(ushort)display_V2_UserPattern3.SymbolRegister0;
-       SetValue(value0,0xbe);
+       ushort value=(ushort)display_V2_UserPattern3.SymbolRegister0;
+       SetValue(value,0xbe);
        ushort value1=(ushort)display_V2_UserPattern3.SymbolRegister1;
        SetValue(value1,0xbf);
        ushort value2=(ushort)display_V2_UserPattern3.SymbolRegister2;
@@ -640,8 +640,8 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern4_SymbolRegisterChange(object sender, EventArgs e)
       {
-       ushort value0=(ushort)display_V2_UserPattern4.SymbolRegister0;
-       SetValue(value0,0xc1);
+       ushort value=(ushort)display_V2_UserPattern4.SymbolRegister0;
+       SetValue(value,0xc1);
        ushort value1=(ushort)display_V2_UserPattern4.SymbolRegister1;
        SetValue(value1,0xc2);
        ushort value2=(ushort)display_V2_UserPattern4.SymbolRegister2;
@@ -653,8 +653,8 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern5_SymbolRegisterChange(object sender, EventArgs e)
       {
-       ushort value0=(ushort)display_V2_UserPattern5.SymbolRegister0;
-       SetValue(value0,0xc4);
+       ushort value=(ushort)display_V2_UserPattern5.SymbolRegister0;
+       SetValue(value,0xc4);
        ushort value1=(ushort)display_V2_UserPattern5.SymbolRegister1;
        SetValue(value1,0xc5);
        ushort value2=(ushort)display_V2_UserPattern5.SymbolRegister2;

@@ -147,8 +147,8 @@ namespace Caldelio
 				CreateAndRegisterVariables(47);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d2 = Convert.ToDouble(int64) / 100;
-				Tb_TPG_MaxTime.Text = $"{d2:F2}";
+				double maxTime = Convert.ToDouble(int64) / 100;
+				Tb_TPG_MaxTime.Text = $"{maxTime:F2}";
 				CreateAndRegisterVariables(55);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
@@ -171,8 +171,8 @@ namespace Caldelio
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				// The high byte of register 59 is the step in hundredths. For example, 0x3200
 				// gives 50, shown as 0.50.
-				double d3 = Convert.ToDouble((int64 & 0xFF00) >> 8) / 100.0;
-				Tb_TPG_TimeStep.Text = $"{d3:F2}";
+				double timeStep = Convert.ToDouble((int64 & 0xFF00) >> 8) / 100.0;
+				Tb_TPG_TimeStep.Text = $"{timeStep:F2}";
 				CreateAndRegisterVariables(55);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
@@ -308,20 +308,20 @@ namespace Caldelio
 				CreateAndRegisterVariables(minrh);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d2 = Convert.ToDouble(int64) / 100.0;
-				Tb_Humidity_MinRH.Text = $"{d2:F2}";
+				double minRH = Convert.ToDouble(int64) / 100.0;
+				Tb_Humidity_MinRH.Text = $"{minRH:F2}";
 				CreateAndRegisterVariables(maxrh);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d3 = Convert.ToDouble(int64) / 100.0;
-				Tb_Humidity_MaxRH.Text = $"{d3:F2}";
+				double maxRH = Convert.ToDouble(int64) / 100.0;
+				Tb_Humidity_MaxRH.Text = $"{maxRH:F2}";
 				CreateAndRegisterVariables(corrh);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				// ~int64 + 1 equals -int64, so the result is int64 / 100; for example, 4550 shows
 				// 45.50. The 16-bit cast gives the register its sign, so 65386 shows -1.50.
-				double d4 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Humidity_CorrRH.Text = $"{d4:F2}";
+				double corrRH = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Humidity_CorrRH.Text = $"{corrRH:F2}";
 				CreateAndRegisterVariables(decplaces2);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
@@ -422,18 +422,18 @@ namespace Caldelio
 				// The short cast sign-extends the 16-bit minimum before it is widened back to
 				// long. So 0xFF38 shows -2.00 rather than 653.36.
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d2 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem1_Min.Text = $"{d2:F2}";
+				double min = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem1_Min.Text = $"{min:F2}";
 				CreateAndRegisterVariables(maxremote1);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d3 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem1_Max.Text = $"{d3:F2}";
+				double max = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem1_Max.Text = $"{max:F2}";
 				CreateAndRegisterVariables(step2);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d4 = Convert.ToDouble((int64 & 0xFF00) >> 8) / 100.0;
-				Tb_Rem1_Step.Text = $"{d4:F2}";
+				double step = Convert.ToDouble((int64 & 0xFF00) >> 8) / 100.0;
+				Tb_Rem1_Step.Text = $"{step:F2}";
 			}
 			if (tabControl1.SelectedIndex == 8)
 			{
@@ -493,20 +493,20 @@ namespace Caldelio
 				CreateAndRegisterVariables(minremote2);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d2 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem2_Min.Text = $"{d2:F2}";
+				double min = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem2_Min.Text = $"{min:F2}";
 				CreateAndRegisterVariables(maxremote2);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d3 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem2_Max.Text = $"{d3:F2}";
+				double max = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem2_Max.Text = $"{max:F2}";
 				CreateAndRegisterVariables(step3);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				// Remote2 uses the low byte of step3, and Remote3 uses the high byte of it. For
 				// example, step3 = 0x1432 shows 0.50 here and 0.20 on Remote3.
-				double d4 = Convert.ToDouble(int64 & 0xFF) / 100.0;
-				Tb_Rem2_Step.Text = $"{d4:F2}";
+				double step = Convert.ToDouble(int64 & 0xFF) / 100.0;
+				Tb_Rem2_Step.Text = $"{step:F2}";
 			}
 			if (tabControl1.SelectedIndex == 9)
 			{
@@ -563,18 +563,18 @@ namespace Caldelio
 				CreateAndRegisterVariables(minremote3);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d2 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem3_Min.Text = $"{d2:F2}";
+				double min = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem3_Min.Text = $"{min:F2}";
 				CreateAndRegisterVariables(maxremote3);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d3 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem3_Max.Text = $"{d3:F2}";
+				double max = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem3_Max.Text = $"{max:F2}";
 				CreateAndRegisterVariables(step3);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d4 = Convert.ToDouble((int64 & 0xFF00) >> 8) / 100.0;
-				Tb_Rem3_Step.Text = $"{d4:F2}";
+				double step = Convert.ToDouble((int64 & 0xFF00) >> 8) / 100.0;
+				Tb_Rem3_Step.Text = $"{step:F2}";
 			}
 			if (tabControl1.SelectedIndex == 10)
 			{
@@ -631,18 +631,18 @@ namespace Caldelio
 				CreateAndRegisterVariables(minremote4);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d2 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem4_Min.Text = $"{d2:F2}";
+				double min = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem4_Min.Text = $"{min:F2}";
 				CreateAndRegisterVariables(maxremote4);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d3 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem4_Max.Text = $"{d3:F2}";
+				double max = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem4_Max.Text = $"{max:F2}";
 				CreateAndRegisterVariables(step4);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d4 = Convert.ToDouble((int64 & 0xFF00) >> 8) / 100.0;
-				Tb_Rem4_Step.Text = $"{d4:F2}";
+				double step = Convert.ToDouble((int64 & 0xFF00) >> 8) / 100.0;
+				Tb_Rem4_Step.Text = $"{step:F2}";
 			}
 			if (tabControl1.SelectedIndex == 6)
 			{
@@ -699,21 +699,21 @@ namespace Caldelio
 				CreateAndRegisterVariables(minremote0);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d2 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem0_Min.Text = $"{d2:F2}";
+				double min = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem0_Min.Text = $"{min:F2}";
 				CreateAndRegisterVariables(maxremote0);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = (short)mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
-				double d3 = Convert.ToDouble(~int64 + 1) / -100.0;
-				Tb_Rem0_Max.Text = $"{d3:F2}";
+				double max = Convert.ToDouble(~int64 + 1) / -100.0;
+				Tb_Rem0_Max.Text = $"{max:F2}";
 				CreateAndRegisterVariables(step2);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				// Remote0 takes its step from the low byte of step2, while the Remote1 page takes
 				// the high byte of the same register. For example, step2 = 0x0A05 shows 0.05 here
 				// and 0.10 on Remote1.
-				double d4 = Convert.ToDouble(int64 & 0xFF) / 100.0;
-				Tb_Rem0_Step.Text = $"{d4:F2}";
+				double step = Convert.ToDouble(int64 & 0xFF) / 100.0;
+				Tb_Rem0_Step.Text = $"{step:F2}";
 			}
 			if (tabControl1.SelectedIndex == 4)
 			{
@@ -1192,17 +1192,17 @@ namespace Caldelio
 				// in tenths. For example, 0x1E32 shows 5.00 and 3.00.
 				double d = Convert.ToDouble(int64 & 0xFF) / 10.0;
 				Tb_Settings_ShowTime.Text = $"{d:F2}";
-				double d2 = Convert.ToDouble((int64 & 0xFF00) >> 8) / 10.0;
-				Tb_Settings_EditReturnTime.Text = $"{d2:F2}";
+				double editReturnTime = Convert.ToDouble((int64 & 0xFF00) >> 8) / 10.0;
+				Tb_Settings_EditReturnTime.Text = $"{editReturnTime:F2}";
 				CreateAndRegisterVariables(mbtimeout);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				// Both bytes of mbtimeout count in steps of 5. For example, 0x0414 gives an answer
 				// delay of 20 and a timeout of 100.
-				double d3 = Convert.ToDouble((int64 & 0xFF00) >> 8);
-				Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(d3 * 5.0);
-				double d4 = Convert.ToDouble(int64 & 0xFF);
-				Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(d4 * 5.0);
+				double mbReceiveAnswerDelay = Convert.ToDouble((int64 & 0xFF00) >> 8);
+				Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(mbReceiveAnswerDelay * 5.0);
+				double mbReceiveTimeout = Convert.ToDouble(int64 & 0xFF);
+				Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(mbReceiveTimeout * 5.0);
 				CreateAndRegisterVariables(quckeditmodenumber);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
@@ -1293,8 +1293,8 @@ namespace Caldelio
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				// The long push time is the low byte in tenths. For example, 25 shows 2.50.
-				double d5 = Convert.ToDouble(int64 & 0xFF) / 10.0;
-				Tb_Settings_LongPushTime.Text = $"{d5:F2}";
+				double longPushTime = Convert.ToDouble(int64 & 0xFF) / 10.0;
+				Tb_Settings_LongPushTime.Text = $"{longPushTime:F2}";
 				CreateAndRegisterVariables(settings);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
