@@ -184,8 +184,8 @@ namespace Caldelio
             CreateAndRegisterVariables(extcorrtemp);
             mDriver.UpdateItem(mStatusItem);
             // Read
-            RuntimeValueAttributes attributes2;
-            Int64 arrayvalue2 = mStatus.GetInt64(ValueSelection.PresentValue, out attributes2, ValueTransformation.EngineeringUnits);
+            RuntimeValueAttributes attrs;
+            Int64 arrayvalue2 = mStatus.GetInt64(ValueSelection.PresentValue, out attrs, ValueTransformation.EngineeringUnits);
             // The cast to Int16 sign-extends the 16-bit register, so 0xFF38 becomes -200 rather
             // than 65336.
             arrayvalue2 = (Int16)arrayvalue2;
@@ -260,8 +260,8 @@ namespace Caldelio
             /****  Global settings  ****/
             CreateAndRegisterVariables(22);    //22 dec
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attributes2;
-            Int64 globalsettings = mStatus.GetInt64(ValueSelection.PresentValue, out attributes2, ValueTransformation.EngineeringUnits);
+            RuntimeValueAttributes attrs;
+            Int64 globalsettings = mStatus.GetInt64(ValueSelection.PresentValue, out attrs, ValueTransformation.EngineeringUnits);
             // Bit 0x04 alone checks Presence and bit 0x08 alone checks DayNight. When both bits
             // are set Analog is checked last, so it is the final state. When neither is set, no
             // button is checked here and the earlier selection stays.
@@ -281,20 +281,20 @@ namespace Caldelio
             allowwrite = true;
             CreateAndRegisterVariables(46);  //46 dec
             mDriver.UpdateItem(mStatusItem);
-            Int64 mintime = mStatus.GetInt64(ValueSelection.PresentValue, out attributes2, ValueTransformation.EngineeringUnits);
+            Int64 mintime = mStatus.GetInt64(ValueSelection.PresentValue, out attrs, ValueTransformation.EngineeringUnits);
             // The limits are stored in hundredths, so 1530 shows as 15.30.
             double longvalue1 = System.Convert.ToDouble(mintime) / 100;
             Tb_TPG_MinTime.Text = String.Format("{0:F2}", longvalue1);
 
             CreateAndRegisterVariables(47);  //47 dec
             mDriver.UpdateItem(mStatusItem);
-            Int64 maxtime = mStatus.GetInt64(ValueSelection.PresentValue, out attributes2, ValueTransformation.EngineeringUnits);
+            Int64 maxtime = mStatus.GetInt64(ValueSelection.PresentValue, out attrs, ValueTransformation.EngineeringUnits);
             double longvalue2 = System.Convert.ToDouble(maxtime) / 100;
             Tb_TPG_MaxTime.Text = String.Format("{0:F2}", longvalue2);
 
             CreateAndRegisterVariables(55);  //  55 dec
             mDriver.UpdateItem(mStatusItem);
-            globalsettings = mStatus.GetInt64(ValueSelection.PresentValue, out attributes2, ValueTransformation.EngineeringUnits);
+            globalsettings = mStatus.GetInt64(ValueSelection.PresentValue, out attrs, ValueTransformation.EngineeringUnits);
             // The low nibble of register 55 gives the decimal places. Only 0, 1 and 2 are shown,
             // and other values leave the text unchanged.
             if ((globalsettings & 0x0F) == 0)
@@ -312,7 +312,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables(59);  //   59 dec
             mDriver.UpdateItem(mStatusItem);
-            Int64 timestep = mStatus.GetInt64(ValueSelection.PresentValue, out attributes2, ValueTransformation.EngineeringUnits);
+            Int64 timestep = mStatus.GetInt64(ValueSelection.PresentValue, out attrs, ValueTransformation.EngineeringUnits);
             // The high byte of register 59 is the time step in hundredths, so 0x1900 gives 25 and
             // shows 0.25.
             double longvalueDec = (System.Convert.ToDouble((timestep & 0xFF00) >> 8)) / 100;
@@ -322,7 +322,7 @@ namespace Caldelio
             // its low nibble was used above for decimal places.
             CreateAndRegisterVariables(55);  //  55 dec
             mDriver.UpdateItem(mStatusItem);
-            Int64 stepminutes = mStatus.GetInt64(ValueSelection.PresentValue, out attributes2, ValueTransformation.EngineeringUnits);
+            Int64 stepminutes = mStatus.GetInt64(ValueSelection.PresentValue, out attrs, ValueTransformation.EngineeringUnits);
             Double longvalueDec1 = (System.Convert.ToDouble((stepminutes & 0xFF00) >> 8));
             TPG_Step_Minutes.Text = "" + longvalueDec1;
 

@@ -120,8 +120,8 @@ namespace Caldelio
                 allowwrite = false;
                 CreateAndRegisterVariables(0x16);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes2;
-                long num2 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                long num2 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Bit 2 (value 4) selects presence and bit 3 (value 8) selects day/night. When
                 // both are set, the analog check below runs last. Because these are radio buttons,
                 // it leaves Analog as the only one checked. When neither bit is set, no button is
@@ -143,17 +143,17 @@ namespace Caldelio
                 allowwrite = true;
                 CreateAndRegisterVariables(0x2e);
                 mDriver.UpdateItem(mStatusItem);
-                long num3 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num3 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double minTime = Convert.ToDouble(num3) / 100;
                 Tb_TPG_MinTime.Text = $"{minTime:F2}";
                 CreateAndRegisterVariables(0x2f);
                 mDriver.UpdateItem(mStatusItem);
-                num3 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num3 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double maxTime = Convert.ToDouble(num3) / 100;
                 Tb_TPG_MaxTime.Text = $"{maxTime:F2}";
                 CreateAndRegisterVariables(0x37);
                 mDriver.UpdateItem(mStatusItem);
-                num2 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num2 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Only the low nibble of register 0x37 is used here, and values 0 to 2 are the
                 // only ones shown. Any other value leaves the previous text in place. The same
                 // register is read again below for its high byte.
@@ -171,7 +171,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(0x3b);
                 mDriver.UpdateItem(mStatusItem);
-                long num6 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num6 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The step is held in the high byte in hundredths. For example, raw 0x0A05 gives
                 // 0x0A = 10, which shows as "0.10". The low byte is ignored.
                 double timeStep = Convert.ToDouble((num6 & 0xff00L) >> 8) / 100.0;
@@ -180,7 +180,7 @@ namespace Caldelio
                 // byte is shown unscaled as whole minutes. For example, raw 0x0F02 gives "15".
                 CreateAndRegisterVariables(0x37);
                 mDriver.UpdateItem(mStatusItem);
-                long num8 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num8 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double num9 = Convert.ToDouble((num8 & 0xff00L) >> 8);
                 TPG_Step_Minutes.Text = $"{num9}";
             }
@@ -194,8 +194,8 @@ namespace Caldelio
                 Monitor.Enter(this);
                 CreateAndRegisterVariables(latchstate);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes3;
-                long num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes3, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                long num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Bits 0, 1 and 2 of latchstate give the latch level of DI1, DI2 and PUSH. Later
                 // reads in this branch can overwrite these texts, so the order of the reads
                 // decides what is finally shown.
@@ -223,7 +223,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(latchenable);
                 mDriver.UpdateItem(mStatusItem);
-                num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes3, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // latchenable uses bits 8 to 10 for DI1, DI2 and PUSH. A cleared enable bit
                 // replaces the level text set above with "Disabled". For that reason this read
                 // must come after the latchstate read.
@@ -241,7 +241,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(relaystart);
                 mDriver.UpdateItem(mStatusItem);
-                num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes3, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // relaystart bits 8 and 9 give On or Off for DO1 and DO2. Bits 0 and 1 are checked
                 // afterwards. When either of those is clear, "None" overrides the On/Off text for
                 // that output, so the enable check must stay last.
@@ -271,7 +271,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(relaystate);
                 mDriver.UpdateItem(mStatusItem);
-                num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes3, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // relaystate bits 0 and 1 give the offline action for DO1 and DO2.
                 if ((num10 & 1L) > 0L)
                 {
@@ -294,7 +294,7 @@ namespace Caldelio
                 Cb_Digital_WaitTime.Text = Convert.ToString((long) (num10 >> 8));
                 CreateAndRegisterVariables(relaystartenable);
                 mDriver.UpdateItem(mStatusItem);
-                num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes3, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // relaystartenable bits 8 and 9 clear means no offline action. This overrides the
                 // On/Off text from relaystate, so it must run after that read.
                 if ((num10 & 0x100L) == 0L)
@@ -317,25 +317,25 @@ namespace Caldelio
                 Monitor.Enter(this);
                 CreateAndRegisterVariables(setrh);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes4;
-                long num11 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                long num11 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Humidity values are kept in hundredths of a percent. For example, raw 4550 shows
                 // as "45.50".
                 double setRH = Convert.ToDouble(num11) / 100.0;
                 Tb_Humidity_SetRH.Text = $"{setRH:F2}";
                 CreateAndRegisterVariables(minrh);
                 mDriver.UpdateItem(mStatusItem);
-                long num13 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num13 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double minRH = Convert.ToDouble(num13) / 100.0;
                 Tb_Humidity_MinRH.Text = $"{minRH:F2}";
                 CreateAndRegisterVariables(maxrh);
                 mDriver.UpdateItem(mStatusItem);
-                long num15 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num15 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double maxRH = Convert.ToDouble(num15) / 100.0;
                 Tb_Humidity_MaxRH.Text = $"{maxRH:F2}";
                 CreateAndRegisterVariables(corrh);
                 mDriver.UpdateItem(mStatusItem);
-                long num17 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num17 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // ~x + 1 equals -x in two's complement, and dividing by -100 negates it back. The
                 // result is therefore the raw value divided by 100. As the remote values, it is
                 // first cast to short.
@@ -343,7 +343,7 @@ namespace Caldelio
                 Tb_Humidity_CorrRH.Text = $"{corrRH:F2}";
                 CreateAndRegisterVariables(decplaces2);
                 mDriver.UpdateItem(mStatusItem);
-                long num19 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num19 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // In the decimal-places register, bits 0 to 3 give the places shown and bits 8 to
                 // 11 give the places used when setting. For example, raw 0x0201 gives show 1 and
                 // set 2. Values above 2 leave the text unchanged.
@@ -373,7 +373,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(step1);
                 mDriver.UpdateItem(mStatusItem);
-                long num20 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num20 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // High byte in hundredths, the same layout as the TPG time step.
                 double num21 = Convert.ToDouble((num20 & 0xff00L) >> 8) / 100.0;
                 Tb_Humidity_Step1.Text = $"{num21:F2}";
@@ -383,15 +383,15 @@ namespace Caldelio
             {
                 CreateAndRegisterVariables(remote1);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes5;
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
                 // Casting to short treats the 16-bit register as signed before scaling. For
                 // example, raw 0xFF38 becomes -200, ~(-200)+1 = 200, and 200 / -100 = -2.00.
                 // Without the cast, the same raw value would read as 65336 and give 653.36.
-                short num23 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                short num23 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double value = Convert.ToDouble(~num23 + 1) / -100.0;
                 CreateAndRegisterVariables(decplaces4);
                 mDriver.UpdateItem(mStatusItem);
-                long num24 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num24 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 if ((num24 & 15) == 0L)
                 {
                     Tb_Rem1_ShowPlace.Text = "0";
@@ -426,34 +426,34 @@ namespace Caldelio
                 // mask, so every bit of the register is shown.
                 CreateAndRegisterVariables(remote1symbols0);
                 mDriver.UpdateItem(mStatusItem);
-                num24 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num24 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote1.SymbolRegisterAllow0 = 0xffffL;
                 display_Remote1.SymbolRegister0 = num24;
                 CreateAndRegisterVariables(remote1symbols1);
                 mDriver.UpdateItem(mStatusItem);
-                num24 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num24 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote1.SymbolRegisterAllow1 = 0xffffL;
                 display_Remote1.SymbolRegister1 = num24;
                 CreateAndRegisterVariables(remote1symbols2);
                 mDriver.UpdateItem(mStatusItem);
-                num24 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num24 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote1.SymbolRegisterAllow2 = 0xffffL;
                 display_Remote1.SymbolRegister2 = num24;
                 CreateAndRegisterVariables(minremote1);
                 mDriver.UpdateItem(mStatusItem);
                 // Min and max are signed 16-bit hundredths like the value itself. The short cast
                 // is what makes negative limits appear negative.
-                long num25 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num25 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double min = Convert.ToDouble(~num25 + 1L) / -100.0;
                 Tb_Rem1_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote1);
                 mDriver.UpdateItem(mStatusItem);
-                long num27 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num27 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double max = Convert.ToDouble(~num27 + 1L) / -100.0;
                 Tb_Rem1_Max.Text = $"{max:F2}";
                 CreateAndRegisterVariables(step2);
                 mDriver.UpdateItem(mStatusItem);
-                long num29 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes5, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num29 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The step is taken from the high byte in hundredths.
                 double step = Convert.ToDouble((num29 & 0xff00L) >> 8) / 100.0;
                 Tb_Rem1_Step.Text = $"{step:F2}";
@@ -462,13 +462,13 @@ namespace Caldelio
             {
                 CreateAndRegisterVariables(remote2);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes6;
-                short num32 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                short num32 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The remote 2 value uses a different formula from remote 0 and remote 1.
                 double value = (Convert.ToDouble(~num32 + 2L) / -100.0) + 0.01;
                 CreateAndRegisterVariables(decplaces5);
                 mDriver.UpdateItem(mStatusItem);
-                long num33 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num33 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 if ((num33 & 15) == 0L)
                 {
                     Tb_Rem2_ShowPlace.Text = "0";
@@ -498,32 +498,32 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(remote2symbols0);
                 mDriver.UpdateItem(mStatusItem);
-                num33 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num33 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote2.SymbolRegisterAllow0 = 0xffffL;
                 display_Remote2.SymbolRegister0 = num33;
                 CreateAndRegisterVariables(remote2symbols1);
                 mDriver.UpdateItem(mStatusItem);
-                num33 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num33 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote2.SymbolRegisterAllow1 = 0xffffL;
                 display_Remote2.SymbolRegister1 = num33;
                 CreateAndRegisterVariables(remote2symbols2);
                 mDriver.UpdateItem(mStatusItem);
-                num33 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num33 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote2.SymbolRegisterAllow2 = 0xffffL;
                 display_Remote2.SymbolRegister2 = num33;
                 CreateAndRegisterVariables(minremote2);
                 mDriver.UpdateItem(mStatusItem);
-                long num34 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num34 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double min = Convert.ToDouble(~num34 + 1L) / -100.0;
                 Tb_Rem2_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote2);
                 mDriver.UpdateItem(mStatusItem);
-                long num36 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num36 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double max = Convert.ToDouble(~num36 + 1L) / -100.0;
                 Tb_Rem2_Max.Text = $"{max:F2}";
                 CreateAndRegisterVariables(step3);
                 mDriver.UpdateItem(mStatusItem);
-                long num38 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes6, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num38 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // For remote 2 the step comes from the low byte, not the high byte.
                 double step = Convert.ToDouble(num38 & 0xffL) / 100.0;
                 Tb_Rem2_Step.Text = $"{step:F2}";
@@ -532,13 +532,13 @@ namespace Caldelio
             {
                 CreateAndRegisterVariables(remote3);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes7;
-                short num41 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                short num41 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Same formula as remote 2.
                 double value = (Convert.ToDouble(~num41 + 2L) / -100.0) + 0.01;
                 CreateAndRegisterVariables(decplaces6);
                 mDriver.UpdateItem(mStatusItem);
-                long num42 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num42 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 if ((num42 & 15) == 0L)
                 {
                     Tb_Rem3_ShowPlace.Text = "0";
@@ -568,34 +568,34 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(remote3symbols0);
                 mDriver.UpdateItem(mStatusItem);
-                num42 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num42 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote3.SymbolRegisterAllow0 = 0xffffL;
                 display_Remote3.SymbolRegister0 = num42;
                 CreateAndRegisterVariables(remote3symbols1);
                 mDriver.UpdateItem(mStatusItem);
-                num42 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num42 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote3.SymbolRegisterAllow1 = 0xffffL;
                 display_Remote3.SymbolRegister1 = num42;
                 CreateAndRegisterVariables(remote3symbols2);
                 mDriver.UpdateItem(mStatusItem);
-                num42 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num42 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote3.SymbolRegisterAllow2 = 0xffffL;
                 display_Remote3.SymbolRegister2 = num42;
                 CreateAndRegisterVariables(minremote3);
                 mDriver.UpdateItem(mStatusItem);
-                long num43 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num43 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double min = Convert.ToDouble(~num43 + 1L) / -100.0;
                 Tb_Rem3_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote3);
                 mDriver.UpdateItem(mStatusItem);
-                long num45 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num45 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double max = Convert.ToDouble(~num45 + 1L) / -100.0;
                 Tb_Rem3_Max.Text = $"{max:F2}";
                 // This register variable is also the one read for remote 2's step. Here its high
                 // byte is used.
                 CreateAndRegisterVariables(step3);
                 mDriver.UpdateItem(mStatusItem);
-                long num47 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num47 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double step = Convert.ToDouble((num47 & 0xff00L) >> 8) / 100.0;
                 Tb_Rem3_Step.Text = $"{step:F2}";
             }
@@ -603,13 +603,13 @@ namespace Caldelio
             {
                 CreateAndRegisterVariables(remote4);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes8;
-                short num50 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                short num50 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Same formula as remotes 2 and 3.
                 double value = (Convert.ToDouble(~num50 + 2L) / -100.0) + 0.01;
                 CreateAndRegisterVariables(decplaces7);
                 mDriver.UpdateItem(mStatusItem);
-                long num51 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num51 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 if ((num51 & 15) == 0L)
                 {
                     Tb_Rem4_ShowPlace.Text = "0";
@@ -639,32 +639,32 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(remote4symbols0);
                 mDriver.UpdateItem(mStatusItem);
-                num51 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num51 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote4.SymbolRegisterAllow0 = 0xffffL;
                 display_Remote4.SymbolRegister0 = num51;
                 CreateAndRegisterVariables(remote4symbols1);
                 mDriver.UpdateItem(mStatusItem);
-                num51 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num51 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote4.SymbolRegisterAllow1 = 0xffffL;
                 display_Remote4.SymbolRegister1 = num51;
                 CreateAndRegisterVariables(remote4symbols2);
                 mDriver.UpdateItem(mStatusItem);
-                num51 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num51 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote4.SymbolRegisterAllow2 = 0xffffL;
                 display_Remote4.SymbolRegister2 = num51;
                 CreateAndRegisterVariables(minremote4);
                 mDriver.UpdateItem(mStatusItem);
-                long num52 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num52 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double min = Convert.ToDouble(~num52 + 1L) / -100.0;
                 Tb_Rem4_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote4);
                 mDriver.UpdateItem(mStatusItem);
-                long num54 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num54 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double max = Convert.ToDouble(~num54 + 1L) / -100.0;
                 Tb_Rem4_Max.Text = $"{max:F2}";
                 CreateAndRegisterVariables(step4);
                 mDriver.UpdateItem(mStatusItem);
-                long num56 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num56 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double step = Convert.ToDouble((num56 & 0xff00L) >> 8) / 100.0;
                 Tb_Rem4_Step.Text = $"{step:F2}";
             }
@@ -672,13 +672,13 @@ namespace Caldelio
             {
                 CreateAndRegisterVariables(remote0);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes9;
-                short num59 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                short num59 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The same conversion as remote 1. For example, raw 0x0064 gives 1.00.
                 double value = Convert.ToDouble(~num59 + 1L) / -100.0;
                 CreateAndRegisterVariables(decplaces3);
                 mDriver.UpdateItem(mStatusItem);
-                long num60 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num60 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 if ((num60 & 15) == 0L)
                 {
                     Tb_Rem0_ShowPlace.Text = "0";
@@ -708,34 +708,34 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(remote0symbols0);
                 mDriver.UpdateItem(mStatusItem);
-                num60 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num60 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote0.SymbolRegisterAllow0 = 0xffffL;
                 display_Remote0.SymbolRegister0 = num60;
                 CreateAndRegisterVariables(remote0symbols1);
                 mDriver.UpdateItem(mStatusItem);
-                num60 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num60 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote0.SymbolRegisterAllow1 = 0xffffL;
                 display_Remote0.SymbolRegister1 = num60;
                 CreateAndRegisterVariables(remote0symbols2);
                 mDriver.UpdateItem(mStatusItem);
-                num60 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num60 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 display_Remote0.SymbolRegisterAllow2 = 0xffffL;
                 display_Remote0.SymbolRegister2 = num60;
                 CreateAndRegisterVariables(minremote0);
                 mDriver.UpdateItem(mStatusItem);
-                long num61 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num61 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double min = Convert.ToDouble(~num61 + 1L) / -100.0;
                 Tb_Rem0_Min.Text = $"{min:F2}";
                 CreateAndRegisterVariables(maxremote0);
                 mDriver.UpdateItem(mStatusItem);
-                long num63 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num63 = (short)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double max = Convert.ToDouble(~num63 + 1L) / -100.0;
                 Tb_Rem0_Max.Text = $"{max:F2}";
                 // This register variable is also read for remote 1, where its high byte is used.
                 // Here the low byte is used.
                 CreateAndRegisterVariables(step2);
                 mDriver.UpdateItem(mStatusItem);
-                long num65 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                long num65 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 double step = Convert.ToDouble(num65 & 0xffL) / 100.0;
                 Tb_Rem0_Step.Text = $"{step:F2}";
             }
@@ -746,8 +746,8 @@ namespace Caldelio
                 Monitor.Enter(this);
                 CreateAndRegisterVariables(0x40);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes10;
-                long num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes10, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                long num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Register 0x40 bits 8 to 10 enable TPG, time and user-pattern modes. A cleared
                 // bit leaves the combo box as it was, since nothing sets "Disabled" here.
                 if ((num67 & 0x100L) > 0L)
@@ -764,7 +764,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(allowedoperationmodes);
                 mDriver.UpdateItem(mStatusItem);
-                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes10, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // allowedoperationmodes has one bit per mode, from bit 0 (temperature) to bit 15
                 // (remote 4). Only set bits are written, so a page visited earlier keeps any
                 // "Enabled" text left over from then.
@@ -834,7 +834,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(presencemodeeditmask);
                 mDriver.UpdateItem(mStatusItem);
-                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes10, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The edit mask bits mark which choices the user may pick. The low byte covers
                 // presence modes and the high byte covers day/night modes. A permitted day/night
                 // mode also enables its radio button so that it can be selected below.
@@ -899,7 +899,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(fanmodeeditmask);
                 mDriver.UpdateItem(mStatusItem);
-                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes10, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // In fanmodeeditmask, the low byte covers fan modes and bits 8 to 12 cover
                 // heat/cool modes. Checkboxes are only ever set here, never cleared.
                 if ((num67 & 1L) > 0L)
@@ -944,7 +944,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(setdaynightmode);
                 mDriver.UpdateItem(mStatusItem);
-                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes10, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The active mode is meant to be a single bit. The else-if chain picks the lowest
                 // set bit, so if several are set only the first one found is selected. When none
                 // is set, no radio button changes.
@@ -1004,7 +1004,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(setfanmode);
                 mDriver.UpdateItem(mStatusItem);
-                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes10, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The fan mode is in the low byte and heat/cool in bits 8 to 12 of setfanmode.
                 // Each is resolved by its own lowest-bit chain.
                 if ((num67 & 1L) > 0L)
@@ -1054,7 +1054,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(0x44);
                 mDriver.UpdateItem(mStatusItem);
-                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes10, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Register 0x44 bits 0 to 4 allow user patterns 1 to 5. Each allowed pattern
                 // enables the radio button the next register selects.
                 if ((num67 & 1L) > 0L)
@@ -1087,7 +1087,7 @@ namespace Caldelio
                 // high byte.
                 CreateAndRegisterVariables(0x15);
                 mDriver.UpdateItem(mStatusItem);
-                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes10, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num67 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 if ((num67 & 1L) > 0L)
                 {
                     RbModesUserPaternSet1.Checked = true;
@@ -1118,66 +1118,66 @@ namespace Caldelio
                 // for each display.
                 CreateAndRegisterVariables(remotelocalsymbols0);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes11;
-                long num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                long num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegisterAllow0 = num68;
                 Display_Remote.SymbolRegisterAllow0 = 0xffffL;
                 Display_Remote.SymbolRegister0 = num68;
                 CreateAndRegisterVariables(remotelocalsymbols1);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegisterAllow1 = num68;
                 Display_Remote.SymbolRegisterAllow1 = 0xffffL;
                 Display_Remote.SymbolRegister1 = num68;
                 CreateAndRegisterVariables(remotelocalsymbols2);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegisterAllow2 = num68;
                 Display_Remote.SymbolRegisterAllow2 = 0xffffL;
                 Display_Remote.SymbolRegister2 = num68;
                 CreateAndRegisterVariables(displaysymbols0);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegister0 = num68;
                 CreateAndRegisterVariables(displaysymbols1);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegister1 = num68;
                 CreateAndRegisterVariables(displaysymbols2);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegister2 = num68;
                 // The named registers below write to the same properties again. The values shown
                 // in the end are the ones from these later reads.
                 CreateAndRegisterVariables(remotelocalsymbols0);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegisterAllow0 = num68;
                 Display_Remote.SymbolRegisterAllow0 = 0xffffL;
                 Display_Remote.SymbolRegister0 = num68;
                 CreateAndRegisterVariables(remotelocalsymbols1);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegisterAllow1 = num68;
                 Display_Remote.SymbolRegisterAllow1 = 0xffffL;
                 Display_Remote.SymbolRegister1 = num68;
                 CreateAndRegisterVariables(remotelocalsymbols2);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegisterAllow2 = num68;
                 Display_Remote.SymbolRegisterAllow2 = 0xffffL;
                 Display_Remote.SymbolRegister2 = num68;
                 CreateAndRegisterVariables(displaysymbols0);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegister0 = num68;
                 CreateAndRegisterVariables(displaysymbols1);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegister1 = num68;
                 CreateAndRegisterVariables(displaysymbols2);
                 mDriver.UpdateItem(mStatusItem);
-                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes11, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num68 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Display_Display.SymbolRegister2 = num68;
                 // Both previews are redrawn once after all six properties of each are set, rather
                 // than after every change.
@@ -1192,8 +1192,8 @@ namespace Caldelio
                 Monitor.Enter(this);
                 CreateAndRegisterVariables(showmode);
                 mDriver.UpdateItem(mStatusItem);
-                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes12;
-                long num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attrs;
+                long num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // showmode has one bit per value the display can cycle through. Bit 14 (0x4000) is
                 // not mapped to a checkbox here. Checkboxes are only set, never cleared.
                 if ((num69 & 1L) > 0L)
@@ -1258,7 +1258,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(showtime);
                 mDriver.UpdateItem(mStatusItem);
-                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Both bytes are tenths of a second. For example, raw 0x1E32 gives show time 0x32
                 // = 50, shown as "5.00", and edit return time 0x1E = 30, shown as "3.00".
                 double showTime = Convert.ToDouble(num69 & 0xffL) / 10.0;
@@ -1267,7 +1267,7 @@ namespace Caldelio
                 Tb_Settings_EditReturnTime.Text = $"{editReturnTime:F2}";
                 CreateAndRegisterVariables(mbtimeout);
                 mDriver.UpdateItem(mStatusItem);
-                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Both bytes are counts of 5 units. For example, raw 0x0408 gives an answer delay
                 // of 4 × 5 = 20 and a timeout of 8 × 5 = 40.
                 double mbReceiveAnswerDelay = Convert.ToDouble((num69 & 0xff00L) >> 8);
@@ -1276,7 +1276,7 @@ namespace Caldelio
                 Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(mbReceiveTimeout * 5.0);
                 CreateAndRegisterVariables(quckeditmodenumber);
                 mDriver.UpdateItem(mStatusItem);
-                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The quick edit mode is the whole high byte, compared against 0 to 6. Any other
                 // value leaves the radio selection unchanged.
                 if ((num69 & 0xff00L) == 0L)
@@ -1309,7 +1309,7 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(instantedit);
                 mDriver.UpdateItem(mStatusItem);
-                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The instant edit target is the low byte. Values 0 to 11 map in order, 10 and 11
                 // being remotes 3 and 4.
                 if ((num69 & 0xffL) == 0L)
@@ -1362,21 +1362,21 @@ namespace Caldelio
                 }
                 CreateAndRegisterVariables(longpushtime);
                 mDriver.UpdateItem(mStatusItem);
-                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // Only the low byte is used, in tenths of a second. For example, raw 0x000F gives
                 // "1.50".
                 double longPushTime = Convert.ToDouble(num69 & 0xffL) / 10.0;
                 Tb_Settings_LongPushTime.Text = $"{longPushTime:F2}";
                 CreateAndRegisterVariables(settings);
                 mDriver.UpdateItem(mStatusItem);
-                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 // The settings register packs several fields. Bits 8 to 11 give the knob
                 // instant-edit value and bits 12 to 15 the long-edit value. Bit 1 is the
                 // per-partes receive flag and bit 4 is write protect.
                 Chb_Settings_KnobSettings_InstantEdit.Text = Convert.ToString((long) ((num69 & 0xf00L) >> 8));
                 CreateAndRegisterVariables(settings);
                 mDriver.UpdateItem(mStatusItem);
-                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Chb_Settings_KnobSettings_LongEdit.Text = Convert.ToString((long) ((num69 & 0xf000L) >> 12));
                 // Unlike most flags on this form, both of these checkboxes are set explicitly
                 // either way, so they always match the device.
@@ -1400,7 +1400,7 @@ namespace Caldelio
                 // byte is shown, as the delay time.
                 CreateAndRegisterVariables(21);
                 mDriver.UpdateItem(mStatusItem);
-                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attributes12, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
+                num69 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
                 Tb_Settings_DelayTime.Text = Convert.ToString((long) ((num69 & 0xff00L) >> 8));
                 // The flag is cleared again immediately before serialport() so that call runs with
                 // writes suppressed. It is set again right after.

@@ -172,8 +172,8 @@ namespace Caldelio
 			CreateAndRegisterVariables(relay);
 			mDriver.UpdateItem(mStatusItem);
 			
-			RuntimeValueAttributes attributes0;
-			long value0 = mStatus.GetInt64(0, out attributes0, 2);
+			RuntimeValueAttributes attrs;
+			long value0 = mStatus.GetInt64(0, out attrs, 2);
 
 			// Toggles the masked bit or bits. If any masked bit is set, all masked bits are
 			// cleared; otherwise all are set. A mask of 0x0003 reading 0x0001 therefore ends as
@@ -181,9 +181,9 @@ namespace Caldelio
 			if ((value0 & mask) > 0) { value0 &= ~mask; }
 			else { value0 |= mask; }
 			
-			if ((attributes0.Quality & ValueQuality.Bad) != ValueQuality.Bad)
+			if ((attrs.Quality & ValueQuality.Bad) != ValueQuality.Bad)
 			{
-				mStatus.SetInt64Value(1, value0, attributes0, 2);
+				mStatus.SetInt64Value(1, value0, attrs, 2);
 				mDriver.WriteItem(mStatusItem);
 			}
 
@@ -199,12 +199,12 @@ namespace Caldelio
 			CreateAndRegisterVariables(registr);
 			mDriver.UpdateItem(mStatusItem);
 
-			RuntimeValueAttributes attributes0;
-			long value0 = mStatus.GetInt64(0, out attributes0, 2);
-			// The value read is replaced outright. The read still runs so that attributes0 is
+			RuntimeValueAttributes attrs;
+			long value0 = mStatus.GetInt64(0, out attrs, 2);
+			// The value read is replaced outright. The read still runs so that attrs is
 			// filled in for the write.
 			value0 = hodnota;
-			mStatus.SetInt64Value(1, value0, attributes0, 2);
+			mStatus.SetInt64Value(1, value0, attrs, 2);
 			mDriver.WriteItem(mStatusItem);
             System.Threading.Monitor.Exit(this);
 		}
