@@ -194,15 +194,15 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // The double is rounded to an integer and then cast to Int16. For example,
                         // "1.5" rounds to 2 and "0.5" rounds to 0.
-                        Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         // The neighbouring SetPlace box is read as well, because both settings
                         // share one register. A bad value in that box throws and is reported
                         // against this box.
-                        Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // This packs SetPlace into the high byte and ShowPlace into the low byte.
                         // With SetPlace 2 and ShowPlace 1, the result is (2 << 8) + 1 = 513. With
                         // both at 0, it is 0.
-                        Int64 k = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                        Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         // The whole packed word is written, so this also rewrites the SetPlace
                         // half from whatever the other box currently shows.
                         SetValue(k, decplaces4);
@@ -249,11 +249,11 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                    Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     // The byte order must match the KeyDown handler and the SetPlace handlers. All
                     // of them pack SetPlace << 8 plus ShowPlace into decplaces4.
-                    Int64 k = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                    Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(k, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -305,10 +305,10 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                        Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // For example, ShowPlace 2 and SetPlace 1 pack to (1 << 8) + 2 = 258.
-                        Int64 k = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                        Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(k, decplaces4);
                         lastvalue = Tb_Rem1_SetPlace.Text;
                         // The MaxLength of Tb_Rem1_Value follows the setpoint's decimal places.
@@ -373,11 +373,11 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                    Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     // This is the same packing as the other decplaces4 writers: high byte
                     // SetPlace, low byte ShowPlace.
-                    Int64 k = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                    Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(k, decplaces4);
                     lastvalue = Tb_Rem1_SetPlace.Text;
                     Monitor.Exit(this);
@@ -799,11 +799,11 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                        Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         // The layout is the same as decplaces4. With SetPlace 0 and ShowPlace 2,
                         // the result is (0 << 8) + 2 = 2.
-                        Int64 k = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                        Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(k, decplaces5);
                         lastvalue = Tb_Rem2_ShowPlace.Text;
                         Monitor.Exit(this);
@@ -844,11 +844,11 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                    Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     // This is the same packing as the Return path. Both halves come from the
                     // current text of the two boxes.
-                    Int64 k = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                    Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(k, decplaces5);
                     lastvalue = Tb_Rem2_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -900,11 +900,11 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                        Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                        Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                        Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         // The high byte comes from this box and the low byte from ShowPlace. For
                         // example, 2 and 2 give 514.
-                        Int64 k = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                        Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(k, decplaces5);
                         lastvalue = Tb_Rem2_SetPlace.Text;
                         Monitor.Exit(this);
@@ -946,11 +946,11 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                    Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                    Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                    Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     // This is the same decplaces5 packing as the other three writers for this
                     // word.
-                    Int64 k = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                    Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(k, decplaces5);
                     lastvalue = Tb_Rem2_SetPlace.Text;
                     Monitor.Exit(this);

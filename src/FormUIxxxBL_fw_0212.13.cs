@@ -539,10 +539,10 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (-199,99 -> +199,99)";
-                        string text2 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
                         System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2,
+                        System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption,
                                                                                                         button);
                         TbAIExternalTempCorr.Text = lastvalue;
                     }
@@ -550,10 +550,10 @@ namespace Caldelio
                 }
                 catch (System.Exception ex)
                 {
-                    string text1 = "Only number (-199,99 -> +199,99)";
-                    string text2 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
                     System.Windows.Forms.MessageBoxButtons button = System.Windows.Forms.MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(text1, text2,
+                    System.Windows.Forms.DialogResult dialog = System.Windows.Forms.MessageBox.Show(message, caption,
                                                                                                     button);
                     TbAIExternalTempCorr.Text = lastvalue;
                 }
