@@ -143,7 +143,7 @@ namespace Caldelio
                         // nearest integer, with ties going to even, so any third decimal is
                         // dropped by rounding rather than truncation.
                         long valuetowrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp.Text)*100);
-                        SetValue(valuetowrite, (int)settemp);
+                        SetValue(valuetowrite, settemp);
                         // lastvalue moves forward only after the write has been issued, so a later
                         // rejected entry falls back to the last committed text.
                         lastvalue = Tb_Temperature_SetTemp.Text;
@@ -188,7 +188,7 @@ namespace Caldelio
                     // The value is scaled the same way as on Enter, in hundredths: 19.99 is
                     // written as 1999.
                     long valuetowrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp.Text) * 100);
-                    SetValue(valuetowrite, (int)settemp);
+                    SetValue(valuetowrite, settemp);
                     lastvalue = Tb_Temperature_SetTemp.Text;
                     Monitor.Exit(this);
                 }
@@ -417,7 +417,7 @@ namespace Caldelio
                         // The set-place count occupies the high byte and the show-place count the
                         // low byte. For example, set 2 and show 1 give 0x0201, which is 513.
                         long valuetowrite = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
-                        SetValue(valuetowrite, (int)decplaces1 );
+                        SetValue(valuetowrite, decplaces1);
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
                         }
                         finally
@@ -460,7 +460,7 @@ namespace Caldelio
                     short decshowplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                     short decsetplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                     long valuetowrite = Convert.ToInt16(decsetplace<<8) + Convert.ToInt16(decshowplace);
-                    SetValue(valuetowrite, (int)decplaces1);
+                    SetValue(valuetowrite, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -515,7 +515,7 @@ namespace Caldelio
                         // As above, the set-place count goes in the high byte and the show-place
                         // count in the low byte: set 1 and show 2 give 0x0102, which is 258.
                         long valuetowrite = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
-                        SetValue(valuetowrite, (int)decplaces1);
+                        SetValue(valuetowrite, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -554,7 +554,7 @@ namespace Caldelio
                     short decshowplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                     short decsetplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                     long valuetowrite = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
-                    SetValue(valuetowrite, (int)decplaces1);
+                    SetValue(valuetowrite, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
                     Monitor.Exit(this);
                 }

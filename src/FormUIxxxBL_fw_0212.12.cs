@@ -34,7 +34,7 @@ namespace Caldelio
                         // Convert.ToInt16 throws if the shifted value does not fit 16 bits, which
                         // lands in the catch.
                         Int64 value = Convert.ToInt16(valsetplace << 8) + Convert.ToInt16(valshowplace);
-                        SetValue((long)value, decplaces7);
+                        SetValue(value, decplaces7);
                         // lastvalue is updated only after a successful write, so a later rollback
                         // returns to what the unit last received.
                         lastvalue = Tb_Rem4_SetPlace.Text;
@@ -80,7 +80,7 @@ namespace Caldelio
                     // The packing is the same as on Enter: set place in bits 8 to 15, show place
                     // in bits 0 to 7.
                     Int64 value = Convert.ToInt16(valsetplace << 8) + Convert.ToInt16(valshowplace);
-                    SetValue((long)value, decplaces7);
+                    SetValue(value, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
                     System.Threading.Monitor.Exit(this);
                 }

@@ -503,7 +503,7 @@ namespace Caldelio
             #region TIME SET RH BMS
 
             read.Update(channel, realadresamoduluUI, 18);
-            Int64 valSetRH = (Int64)read.LongValue;
+            Int64 valSetRH = read.LongValue;
             // Humidity is unsigned hundredths, so 4550 shows as 45.50%.
             double casSetRH = (Convert.ToDouble(valSetRH) / 100);
             this.TbRHSetRH.Text = string.Format("{0:F2}", casSetRH) + "%";
@@ -512,7 +512,7 @@ namespace Caldelio
             //************************************************************
             #region TIME aktualna RH
             read.Update(channel, realadresamoduluUI, 19);
-            Int64 valactRH = (Int64)read.LongValue;
+            Int64 valactRH = read.LongValue;
             double casactRH = (Convert.ToDouble(valactRH) / 100);
             this.TbRHActualRH.Text = string.Format("{0:F2}", casactRH) + "%";
             ramec.Update(channel, realadresamoduluUI, string.Format("{0:F2}", casactRH), 9); //fyzický stav
@@ -520,7 +520,7 @@ namespace Caldelio
             //************************************************************
             #region TIME aktualna CO2ppm
             read.Update(channel, realadresamoduluUI, 200);
-            Int64 valactCO2 = (Int64)read.LongValue;
+            Int64 valactCO2 = read.LongValue;
             double casactCO2 = (Convert.ToDouble(valactCO2));
             this.Tb_CO2_ActualCO2ppm.Text = string.Format("{0:F0}", casactCO2) + " ppm";
             ramec.Update(channel, realadresamoduluUI, string.Format("{0:F2}", casactCO2), 10); //fyzický stav
@@ -529,7 +529,7 @@ namespace Caldelio
             //************************************************************
             #region TIME aktualna CO2percent
             read.Update(channel, realadresamoduluUI, 201);
-            Int64 valactCO2per = (Int64)read.LongValue;
+            Int64 valactCO2per = read.LongValue;
             double casactCO2per = (Convert.ToDouble(valactCO2per));
             this.Tb_CO2_ActualCO2percent.Text = string.Format("{0:F0}", casactCO2per) + " %";
             ramec.Update(channel, realadresamoduluUI, string.Format("{0:F2}", casactCO2per), 11); //fyzický stav

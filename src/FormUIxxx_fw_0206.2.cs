@@ -102,7 +102,7 @@ namespace Caldelio
             long settingsValue = this.mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Raw);
             // Only bit 0 selects the unit: clear is Celsius and set is Fahrenheit. The other bits
             // are ignored.
-            if ((settingsValue & ((long) 1L)) == 0L)
+            if ((settingsValue & 1L) == 0L)
             {
                 this.Cb_Temperature_OperationMode.Text = "°C";
             }

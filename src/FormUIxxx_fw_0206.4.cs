@@ -312,7 +312,7 @@ namespace Caldelio
 
 			#region TIME SET RH
 			Registr.Update(channel, realadresamoduluUI, 18);
-			Int64 TimeSetRH = (Int64)Registr.LongValue;
+			Int64 TimeSetRH = Registr.LongValue;
 			// Humidity is not sign-extended; the raw value is simply hundredths, so 4550 shows
 			// 45.50 %.
 			Double row6 = System.Convert.ToDouble( TimeSetRH ) / 100;
@@ -321,7 +321,7 @@ namespace Caldelio
 			#endregion
 			#region TIME ACTUAL RH
 			Registr.Update(channel, realadresamoduluUI, 19);
-			Int64 TimeActualRH = (Int64)Registr.LongValue;
+			Int64 TimeActualRH = Registr.LongValue;
 			Double row7 = System.Convert.ToDouble(TimeActualRH) / 100;
 			TbTimeActualRH.Text = string.Format("{0:F2}", row7) + "%";
 			Comm.Update(channel, realadresamoduluUI,string.Format("{0:F2}", row7),9);

@@ -136,8 +136,8 @@ namespace Caldelio {
 					// longvalue3 goes to the register numbered by relaystate and longvalue4 to the
 					// one numbered by relaystart. Both writes are whole-register writes, not
 					// masked writes.
-					SetValue(longvalue3, (int)relaystate);
-					SetValue(longvalue4, (int)relaystart);
+					SetValue(longvalue3, relaystate);
+					SetValue(longvalue4, relaystart);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";
@@ -224,8 +224,8 @@ namespace Caldelio {
 						longvalue4 = longvalue4 & ~0x0200L;
 						longvalue4 = longvalue4 | 0;
 					}
-					SetValue(longvalue3, (int)relaystate);
-					SetValue(longvalue4, (int)relaystart);
+					SetValue(longvalue3, relaystate);
+					SetValue(longvalue4, relaystart);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";
@@ -311,8 +311,8 @@ namespace Caldelio {
 						longvalue4 = longvalue4 & ~0x0200L;
 						longvalue4 = longvalue4 | 0;
 					}
-					SetValue(longvalue3, (int)relaystate);
-					SetValue(longvalue4, (int)relaystart);
+					SetValue(longvalue3, relaystate);
+					SetValue(longvalue4, relaystart);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";
@@ -398,8 +398,8 @@ namespace Caldelio {
 						longvalue4 = longvalue4 & ~0x0200L;
 						longvalue4 = longvalue4 | 0;
 					}
-					SetValue(longvalue3, (int)relaystate);
-					SetValue(longvalue4, (int)relaystart);
+					SetValue(longvalue3, relaystate);
+					SetValue(longvalue4, relaystart);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";
@@ -485,8 +485,8 @@ namespace Caldelio {
 						longvalue4 = longvalue4 & ~0x0200L;
 						longvalue4 = longvalue4 | 0;
 					}
-					SetValue(longvalue3, (int)relaystate);
-					SetValue(longvalue4, (int)relaystart);
+					SetValue(longvalue3, relaystate);
+					SetValue(longvalue4, relaystart);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";
