@@ -506,8 +506,7 @@ namespace Caldelio
 			this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.RuntimeToDevice);
 			// Only the TimeOut quality bit blocks the write. Other quality flags fall through, and
 			// the value read is written back with its other bits unchanged.
-			bool flag = (this.attributes.Quality & Quality.TimeOut) == Quality.TimeOut;
-			if (flag)
+			if ((this.attributes.Quality & Quality.TimeOut) == Quality.TimeOut)
 			{
 				string text = "Set error!";
 				string caption = "Set error!";
@@ -544,8 +543,7 @@ namespace Caldelio
 			long num = this.mStatus.GetInt64(ValueSelection.Value, out runtimeValueAttributes, ValueTransformation.RuntimeToDevice);
 			// With mask 0b0011 and a current value of 0b0001 the test is true, so both bits end up
 			// cleared rather than each one flipped.
-			bool flag = (num & mask) > 0L;
-			if (flag)
+			if ((num & mask) > 0L)
 			{
 				num &= ~mask;
 			}

@@ -389,11 +389,9 @@ namespace Caldelio
 		{
 			// allowwrite gates device writes. When it is false, a change to Checked, for example
 			// while the form is being filled from device data, is not sent back.
-			bool flag = this.allowwrite;
-			if (flag)
+			if (this.allowwrite)
 			{
-				bool checked2 = this.Rb_ControllerSettings_DIFunction_Window.Checked;
-				if (checked2)
+				if (this.Rb_ControllerSettings_DIFunction_Window.Checked)
 				{
 					// Bit 4096 (0x1000, bit 12) of register 25 holds the window function for the
 					// digital input. The mask changes only that bit and leaves the other bits of
