@@ -342,10 +342,10 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                        string caption1 = "Value out of range";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                        string caption = "Value out of range";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         // The box is reset to the text saved on entry or on the last successful
                         // write.
                         Tb_Temperature_SetTempCorrection.Text = lastvalue;
@@ -354,10 +354,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message1 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string caption1 = "Value out of range";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -381,19 +381,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                    string caption1 = "Value out of range";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                    string caption = "Value out of range";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_SetTempCorrection.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string caption1 = "Value out of range";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -425,20 +425,20 @@ namespace Caldelio
                     {
                         // The message states the range accepted by the check above, and a rejected
                         // value restores lastvalue.
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
 
@@ -462,20 +462,20 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
                 }
 
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -507,20 +507,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
 
@@ -541,19 +541,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
         }
@@ -582,20 +582,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
 
@@ -616,19 +616,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -657,20 +657,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
 
@@ -691,19 +691,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }
@@ -732,20 +732,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(message, caption, buttons);
                         Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
 
@@ -766,19 +766,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
         }

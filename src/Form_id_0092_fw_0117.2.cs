@@ -330,11 +330,11 @@ namespace Caldelio
 
             if (!written)
             {
-                string message1 = "Cannot write to EEPROM!";
-                string caption1 = "Writing to EEPROM finished";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = "Cannot write to EEPROM!";
+                string caption = "Writing to EEPROM finished";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result1 = MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
         }

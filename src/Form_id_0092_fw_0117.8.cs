@@ -72,10 +72,10 @@ private void SetValueFromControl(Control control, int reg, string pos, int min, 
    }
    catch (Exception)
    {
-      string text2 = "Only number (" + min + " -> " + max + ")";
-      string caption2 = "Only number (" + min + " -> " + max + ")";
-      MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-      DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+      string text = "Only number (" + min + " -> " + max + ")";
+      string caption = "Only number (" + min + " -> " + max + ")";
+      MessageBoxButtons buttons = MessageBoxButtons.OK;
+      DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
       control.Text = this.lastvalue;
    }
 }

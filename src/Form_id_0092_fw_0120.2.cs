@@ -375,10 +375,10 @@ namespace Caldelio
             }
             if (!written)
             {
-                string message1 = "Cannot write to EEPROM!";
-                string title1 = "Writing to EEPROM finished";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, title1, buttons1);
+                string message = "Cannot write to EEPROM!";
+                string title = "Writing to EEPROM finished";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, title, buttons);
             }
             ReadingTimer.Enabled = true;
         }       

@@ -47,7 +47,7 @@ namespace Caldelio
                         string m = "Only number (-199,99 -> 0)";
                         string c = "Only number (-199,99 -> 0)";
                         MessageBoxButtons b = MessageBoxButtons.OK;
-                        DialogResult b1 = MessageBox.Show(m, c, b);
+                        DialogResult result = MessageBox.Show(m, c, b);
                         Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                     }
                 }
@@ -57,7 +57,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> 0)";
                 string c = "Only number (-199,99 -> 0)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 
             }
@@ -84,7 +84,7 @@ namespace Caldelio
                     string m = "Only number (-199,99 -> 0)";
                     string c = "Only number (-199,99 -> 0)";
                     MessageBoxButtons b = MessageBoxButtons.OK;
-                    DialogResult b1 = MessageBox.Show(m, c, b);
+                    DialogResult result = MessageBox.Show(m, c, b);
                     Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                 }
             }
@@ -93,7 +93,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> 0)";
                 string c = "Only number (-199,99 -> 0)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 
             }
@@ -129,7 +129,7 @@ namespace Caldelio
                         string m = "Only number (0 -> 199,99)";
                         string c = "Only number (0 -> 199,99)";
                         MessageBoxButtons b = MessageBoxButtons.OK;
-                        DialogResult b1 = MessageBox.Show(m, c, b);
+                        DialogResult result = MessageBox.Show(m, c, b);
                         Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                     }
                 }
@@ -139,7 +139,7 @@ namespace Caldelio
                 string m = "Only number (0 -> 199,99)";
                 string c = "Only number (0 -> 199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -164,7 +164,7 @@ namespace Caldelio
                     string m = "Only number (0 -> 199,99)";
                     string c = "Only number (0 -> 199,99)";
                     MessageBoxButtons b = MessageBoxButtons.OK;
-                    DialogResult b1 = MessageBox.Show(m, c, b);
+                    DialogResult result = MessageBox.Show(m, c, b);
                     Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                 }
             }
@@ -173,7 +173,7 @@ namespace Caldelio
                 string m = "Only number (0 -> 199,99)";
                 string c = "Only number (0 -> 199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -211,7 +211,7 @@ namespace Caldelio
                         string m = "Only number (-199,99 -> +199,99)";
                         string c = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons b = MessageBoxButtons.OK;
-                        DialogResult b1 = MessageBox.Show(m, c, b);
+                        DialogResult result = MessageBox.Show(m, c, b);
                         Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                     }
                 }
@@ -221,7 +221,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> +199,99)";
                 string c = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -246,7 +246,7 @@ namespace Caldelio
                     string m = "Only number (-199,99 -> +199,99)";
                     string c = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons b = MessageBoxButtons.OK;
-                    DialogResult b1 = MessageBox.Show(m, c, b);
+                    DialogResult result = MessageBox.Show(m, c, b);
                     Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                 }
             }
@@ -255,7 +255,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> +199,99)";
                 string c = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -287,7 +287,7 @@ namespace Caldelio
                         string m = "Only number (-199,99 -> +199,99)";
                         string c = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons b = MessageBoxButtons.OK;
-                        DialogResult b1 = MessageBox.Show(m, c, b);
+                        DialogResult result = MessageBox.Show(m, c, b);
                         Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                     }
                 }
@@ -297,7 +297,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> +199,99)";
                 string c = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -319,7 +319,7 @@ namespace Caldelio
                     string m = "Only number (-199,99 -> +199,99)";
                     string c = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons b = MessageBoxButtons.OK;
-                    DialogResult b1 = MessageBox.Show(m, c, b);
+                    DialogResult result = MessageBox.Show(m, c, b);
                     Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                 }
             }
@@ -328,7 +328,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> +199,99)";
                 string c = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -363,7 +363,7 @@ namespace Caldelio
                         string m = "Only number (-199,99 -> +199,99)";
                         string c = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons b = MessageBoxButtons.OK;
-                        DialogResult b1 = MessageBox.Show(m, c, b);
+                        DialogResult result = MessageBox.Show(m, c, b);
                         Tb_Temperature_MaxExternalTemp.Text = lastvalue;
                     }
                 }
@@ -373,7 +373,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> +199,99)";
                 string c = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MaxExternalTemp.Text = lastvalue;
             }
         }
@@ -395,7 +395,7 @@ namespace Caldelio
                     string m = "Only number (-199,99 -> +199,99)";
                     string c = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons b = MessageBoxButtons.OK;
-                    DialogResult b1 = MessageBox.Show(m, c, b);
+                    DialogResult result = MessageBox.Show(m, c, b);
                     Tb_Temperature_MaxExternalTemp.Text = lastvalue;
                 }
             }
@@ -404,7 +404,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> +199,99)";
                 string c = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MaxExternalTemp.Text = lastvalue;
             }
         }
@@ -436,7 +436,7 @@ namespace Caldelio
                         string m = "Only number (-199,99 -> +199,99)";
                         string c = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons b = MessageBoxButtons.OK;
-                        DialogResult b1 = MessageBox.Show(m, c, b);
+                        DialogResult result = MessageBox.Show(m, c, b);
                         Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
                     }
                 }
@@ -446,7 +446,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> +199,99)";
                 string c = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
             }
         }
@@ -468,7 +468,7 @@ namespace Caldelio
                     string m = "Only number (-199,99 -> +199,99)";
                     string c = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons b = MessageBoxButtons.OK;
-                    DialogResult b1 = MessageBox.Show(m, c, b);
+                    DialogResult result = MessageBox.Show(m, c, b);
                     Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
                 }
             }
@@ -477,7 +477,7 @@ namespace Caldelio
                 string m = "Only number (-199,99 -> +199,99)";
                 string c = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
             }
         }
@@ -756,7 +756,7 @@ namespace Caldelio
                         string m = "Only number (0 -> 100)";
                         string c = "Only number (0 -> 100)";
                         MessageBoxButtons b = MessageBoxButtons.OK;
-                        DialogResult b1 = MessageBox.Show(m, c, b);
+                        DialogResult result = MessageBox.Show(m, c, b);
                         Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                     }
                 }
@@ -766,7 +766,7 @@ namespace Caldelio
                 string m = "Only number (0 -> 100)";
                 string c = "Only number (0 -> 100)";
                 MessageBoxButtons b = MessageBoxButtons.OK;
-                DialogResult b1 = MessageBox.Show(m, c, b);
+                DialogResult result = MessageBox.Show(m, c, b);
                 Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }

@@ -1133,10 +1133,10 @@ namespace Caldelio
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -1160,10 +1160,10 @@ namespace Caldelio
             // On a transmission error nothing is written and only the message box is shown.
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -1189,10 +1189,10 @@ namespace Caldelio
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -2168,11 +2168,11 @@ namespace Caldelio
         }
 
         private void kalibruj() {
-            string poveda1 = "Connect calibrator on AI1.";
-            string poveda2 = "Connect calibrator on AI1.";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+            string message = "Connect calibrator on AI1.";
+            string caption = "Connect calibrator on AI1.";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
             DialogResult result;
-            result = MessageBox.Show(poveda1, poveda2, buttons1);
+            result = MessageBox.Show(message, caption, buttons);
 
             // Opening the port throws if it is already open or absent. The one-second pause gives
             // the calibrator time before REM is sent.
@@ -2336,11 +2336,11 @@ namespace Caldelio
 
             if (!resetdone)
             {
-                string message2 = "Reset error!";
-                string caption2 = "Reset error!";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                string message = "Reset error!";
+                string caption = "Reset error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result2;
-                result2 = System.Windows.Forms.MessageBox.Show(message2, caption2, buttons2);
+                result2 = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
         }

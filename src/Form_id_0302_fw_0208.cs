@@ -369,10 +369,10 @@ namespace Caldelio
             }
             if (!written)
             {
-                string message2 = "Cannot write to EEPROM!";
-                string title2 = "Writing to EEPROM finished";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(message2, title2, buttons2);
+                string message = "Cannot write to EEPROM!";
+                string title = "Writing to EEPROM finished";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, title, buttons);
             }
             // The timer is always turned back on, whether or not the write was confirmed.
             ReadingTimer.Enabled = true;

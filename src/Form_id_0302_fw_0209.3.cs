@@ -47,10 +47,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (0 -> 255)";
-                string str3 = "Time sched. step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
             }
         }
@@ -84,10 +84,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (0 -> 255)";
-                string str3 = "Time sched. step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
             }
         }
@@ -133,10 +133,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (0 -> 255)";
-                string str3 = "Edit return time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (0 -> 255)";
+                string caption = "Edit return time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -165,10 +165,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (0 -> 255)";
-                string str3 = "Edit return time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (0 -> 255)";
+                string caption = "Edit return time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -215,10 +215,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (0 -> 2,55)";
-                string str3 = "Temperature step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Temperature step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
             }
         }
@@ -247,10 +247,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (0 -> 2,55)";
-                string str3 = "Temperature step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Temperature step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_TemperatureStep.Text = this.lastvalue;
             }
         }
@@ -297,10 +297,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Temp sensor corr.";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Temp sensor corr.";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
             }
         }
@@ -329,10 +329,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Temp sensor corr.";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Temp sensor corr.";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_TempSensorCorr.Text = this.lastvalue;
             }
         }
@@ -371,10 +371,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Out temp sensor corr";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Out temp sensor corr";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_OutTempSensorCorr.Text = this.lastvalue;
             }
         }
@@ -402,10 +402,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Out temp sensor corr";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Out temp sensor corr";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_ControllerSettings_OutTempSensorCorr.Text = this.lastvalue;
             }
         }
@@ -471,10 +471,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (" + this.valueminreltempcorr + " ->" + this.valuemaxreltempcorr + ")";
-                string str3 = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string str = "Only number (" + this.valueminreltempcorr + " ->" + this.valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
             }
         }
@@ -503,10 +503,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (" + this.valueminreltempcorr + " ->" + this.valuemaxreltempcorr + ")";
-                string str3 = "Value out of range";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string str = "Only number (" + this.valueminreltempcorr + " ->" + this.valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(str, caption, buttons);
                 this.Tb_Temperature_SetTempCorrection.Text = this.lastvalue;
             }
         }
@@ -552,10 +552,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -584,10 +584,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Temperature_SetDayHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -626,10 +626,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -659,10 +659,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Temperature_SetNightHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -701,10 +701,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
             }
         }
@@ -734,10 +734,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str2, str3, buttons2);
+                string text = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Temperature_SetDepressionHeatingTemp.Text = this.lastvalue;
             }
         }

@@ -352,12 +352,12 @@ namespace Caldelio
 
             if (!written)
             {
-                string message2 = "Cannot write to EEPROM!";
-                string caption2 = "Writing to EEPROM finished";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
+                string message = "Cannot write to EEPROM!";
+                string caption = "Writing to EEPROM finished";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result2;
                 // zobrazí zprávu o nepovedeném uložení
-                result2 = MessageBox.Show(message2, caption2, buttons2);
+                result2 = MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
         }

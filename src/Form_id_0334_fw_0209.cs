@@ -33,7 +33,7 @@ namespace Caldelio {
                 string text = "Unsupported version of firmware! Some functions may not be available.";
                 string caption = "Unsupported version of firmware!";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(text, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.TbFirmwareHex.BackColor = Color.Red;
                 this.toolTip1.SetToolTip(this.TbFirmwareHex, "Unsupported version of firmware!");
             }
@@ -398,10 +398,10 @@ namespace Caldelio {
                 if ((this.longvalue & 0x200L) > 0L)
                 {
                     this.SetMaskValue(0L, 0L, 3);
-                    string text1 = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
+                    string message = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
                     string caption = "Writing to EEPROM finished";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result2 = MessageBox.Show(text1, caption, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     written = true;
                     break;
                 }
@@ -410,10 +410,10 @@ namespace Caldelio {
             }
             if (!written)
             {
-                string text2 = "Cannot write to EEPROM!";
-                string text3 = "Writing to EEPROM finished";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(text2, text3, buttons2);
+                string message = "Cannot write to EEPROM!";
+                string caption = "Writing to EEPROM finished";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             this.ReadingTimer.Enabled = true;
         }

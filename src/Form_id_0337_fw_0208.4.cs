@@ -47,10 +47,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> 0)";
-				string caption2 = "Only number (-199,99 -> 0)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> 0)";
+				string caption = "Only number (-199,99 -> 0)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 			}
 		}
@@ -77,10 +77,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> 0)";
-				string caption2 = "Only number (-199,99 -> 0)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> 0)";
+				string caption = "Only number (-199,99 -> 0)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 			}
 		}
@@ -119,10 +119,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 199,99)";
-				string caption2 = "Only number (0 -> 199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 199,99)";
+				string caption = "Only number (0 -> 199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 			}
 		}
@@ -150,10 +150,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 199,99)";
-				string caption2 = "Only number (0 -> 199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 199,99)";
+				string caption = "Only number (0 -> 199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 			}
 		}
@@ -194,10 +194,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
 			}
 		}
@@ -224,10 +224,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
 			}
 		}
@@ -262,10 +262,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
 			}
 		}
@@ -292,10 +292,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
 			}
 		}
@@ -331,10 +331,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MaxExternalTemp.Text = lastvalue;
 			}
 		}
@@ -361,10 +361,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MaxExternalTemp.Text = lastvalue;
 			}
 		}
@@ -400,10 +400,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
 			}
 		}
@@ -430,10 +430,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
 			}
 		}
@@ -699,10 +699,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
 			}
 		}

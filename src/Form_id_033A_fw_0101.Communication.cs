@@ -704,11 +704,11 @@ namespace Caldelio
                 // Index 3 is "0-20 mA", which needs the current range plugged in.
                 if (CbRangeAI1.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result1 = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -720,11 +720,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf0, value, 4);
                 if (CbRangeAI2.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result1 = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -751,11 +751,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf00, value, 4);
                 if (CbRangeAI3.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result1 = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -767,11 +767,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf000, value, 4);
                 if (CbRangeAI4.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result1 = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -783,11 +783,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf, value, 5);
                 if (CbRangeAI5.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result1 = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -799,11 +799,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf0, value, 5);
                 if (CbRangeAI6.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result1 = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -815,11 +815,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf00, value, 5);
                 if (CbRangeAI7.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result1 = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -831,11 +831,11 @@ namespace Caldelio
                 this.SetMaskValue(0xf000, value, 5);
                 if (CbRangeAI8.SelectedIndex == 3)
                 {
-                    string message1 = "Plug current range!";
-                    string caption1 = "Plug current range!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                    string message = "Plug current range!";
+                    string caption = "Plug current range!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result1;
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result1 = MessageBox.Show(message, caption, buttons);
                 }
             }
         }

@@ -33,10 +33,10 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 25,5)";
+                    string message = "Only number (0 -> 25,5)";
                     string szCaption = "Long push time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(text1, szCaption, buttons);
+                    MessageBox.Show(message, szCaption, buttons);
                     // Out-of-range input is not written. The box shows the text it had on entry or
                     // after the last accepted write.
                     this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
@@ -44,10 +44,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 25,5)";
-                string str3 = "Long push time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 25,5)";
+                string szCaption = "Long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
             }
         }
@@ -86,20 +86,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 25,5)";
+                        string message = "Only number (0 -> 25,5)";
                         string szCaption = "Super long push time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        MessageBox.Show(text1, szCaption, buttons);
+                        MessageBox.Show(message, szCaption, buttons);
                         this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 25,5)";
-                string str3 = "Super long push time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 25,5)";
+                string szCaption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
             }
         }
@@ -121,19 +121,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 25,5)";
+                    string message = "Only number (0 -> 25,5)";
                     string szCaption = "Super long push time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(text1, szCaption, buttons);
+                    MessageBox.Show(message, szCaption, buttons);
                     this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 25,5)";
-                string str3 = "Super long push time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 25,5)";
+                string szCaption = "Super long push time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
             }
         }
@@ -169,10 +169,10 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 6553,5)";
+                        string message = "Only number (0 -> 6553,5)";
                         string szCaption = "P band";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        MessageBox.Show(text1, szCaption, buttons);
+                        MessageBox.Show(message, szCaption, buttons);
                         // The rejected entry is replaced by the last accepted or entered text.
                         this.Tb_ControllerSettings_Pband.Text = this.lastvalue;
                     }
@@ -180,10 +180,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string str3 = "P band";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string szCaption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_Pband.Text = this.lastvalue;
             }
         }
@@ -205,19 +205,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 6553,5)";
+                    string message = "Only number (0 -> 6553,5)";
                     string szCaption = "P band";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(text1, szCaption, buttons);
+                    MessageBox.Show(message, szCaption, buttons);
                     this.Tb_ControllerSettings_Pband.Text = this.lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string str3 = "P band";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string szCaption = "P band";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_Pband.Text = this.lastvalue;
             }
         }
@@ -249,20 +249,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 65535)";
+                        string message = "Only number (0 -> 65535)";
                         string szCaption = "I const";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        MessageBox.Show(text1, szCaption, buttons);
+                        MessageBox.Show(message, szCaption, buttons);
                         this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string str3 = "I const";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string szCaption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
             }
         }
@@ -282,19 +282,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 65535)";
+                    string message = "Only number (0 -> 65535)";
                     string szCaption = "I const";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(text1, szCaption, buttons);
+                    MessageBox.Show(message, szCaption, buttons);
                     this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string str3 = "I const";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string szCaption = "I const";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
             }
         }
@@ -328,20 +328,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 255)";
                         string szCaption = "Time sched. step";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        MessageBox.Show(text1, szCaption, buttons);
+                        MessageBox.Show(message, szCaption, buttons);
                         this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string str3 = "Time sched. step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 255)";
+                string szCaption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
             }
         }
@@ -360,19 +360,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 255)";
                     string szCaption = "Time sched. step";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(text1, szCaption, buttons);
+                    MessageBox.Show(message, szCaption, buttons);
                     this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string str3 = "Time sched. step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 255)";
+                string szCaption = "Time sched. step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
             }
         }
@@ -405,20 +405,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 255)";
+                        string message = "Only number (0 -> 255)";
                         string szCaption = "Edit return time";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        MessageBox.Show(text1, szCaption, buttons);
+                        MessageBox.Show(message, szCaption, buttons);
                         this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string str3 = "Edit return time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 255)";
+                string szCaption = "Edit return time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -437,19 +437,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 255)";
+                    string message = "Only number (0 -> 255)";
                     string szCaption = "Edit return time";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(text1, szCaption, buttons);
+                    MessageBox.Show(message, szCaption, buttons);
                     this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 255)";
-                string str3 = "Edit return time";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 255)";
+                string szCaption = "Edit return time";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_EditReturnTime.Text = this.lastvalue;
             }
         }
@@ -483,20 +483,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 2,55)";
+                        string message = "Only number (0 -> 2,55)";
                         string szCaption = "Temperature step";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        MessageBox.Show(text1, szCaption, buttons);
+                        MessageBox.Show(message, szCaption, buttons);
                         this.Tb_ControllerSettings_TempStep.Text = this.lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 2,55)";
-                string str3 = "Temperature step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 2,55)";
+                string szCaption = "Temperature step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_TempStep.Text = this.lastvalue;
             }
         }
@@ -516,19 +516,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 2,55)";
+                    string message = "Only number (0 -> 2,55)";
                     string szCaption = "Temperature step";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(text1, szCaption, buttons);
+                    MessageBox.Show(message, szCaption, buttons);
                     this.Tb_ControllerSettings_TempStep.Text = this.lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 2,55)";
-                string str3 = "Temperature step";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (0 -> 2,55)";
+                string szCaption = "Temperature step";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_TempStep.Text = this.lastvalue;
             }
         }
@@ -732,20 +732,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (-199,99 -> +199,99)";
+                        string message = "Only number (-199,99 -> +199,99)";
                         string szCaption = "Temp sensor corr.";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        MessageBox.Show(text1, szCaption, buttons);
+                        MessageBox.Show(message, szCaption, buttons);
                         this.Tb_ControllerSettings_TempSensCorr.Text = this.lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Temp sensor corr.";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string szCaption = "Temp sensor corr.";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_TempSensCorr.Text = this.lastvalue;
             }
         }
@@ -765,19 +765,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (-199,99 -> +199,99)";
+                    string message = "Only number (-199,99 -> +199,99)";
                     string szCaption = "Temp sensor corr.";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(text1, szCaption, buttons);
+                    MessageBox.Show(message, szCaption, buttons);
                     this.Tb_ControllerSettings_TempSensCorr.Text = this.lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string str3 = "Temp sensor corr.";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string szCaption = "Temp sensor corr.";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_TempSensCorr.Text = this.lastvalue;
             }
         }
@@ -810,20 +810,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (1 -> 255)";
+                        string message = "Only number (1 -> 255)";
                         string szCaption = "Change over period";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        MessageBox.Show(text1, szCaption, buttons);
+                        MessageBox.Show(message, szCaption, buttons);
                         this.Tb_ControllerSettings_ChangeOverPeriod.Text = this.lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (1 -> 255)";
-                string str3 = "Change over period";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (1 -> 255)";
+                string szCaption = "Change over period";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_ChangeOverPeriod.Text = this.lastvalue;
             }
         }
@@ -843,19 +843,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (1 -> 255)";
+                    string message = "Only number (1 -> 255)";
                     string szCaption = "Change over period";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(text1, szCaption, buttons);
+                    MessageBox.Show(message, szCaption, buttons);
                     this.Tb_ControllerSettings_ChangeOverPeriod.Text = this.lastvalue;
                 }
             }
             catch (Exception)
             {
-                string text2 = "Only number (1 -> 255)";
-                string str3 = "Change over period";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                MessageBox.Show(text2, str3, buttons2);
+                string message = "Only number (1 -> 255)";
+                string szCaption = "Change over period";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBox.Show(message, szCaption, buttons);
                 this.Tb_ControllerSettings_ChangeOverPeriod.Text = this.lastvalue;
             }
         }
