@@ -333,8 +333,8 @@ namespace Caldelio
                 string message = "Cannot write to EEPROM!";
                 string caption = "Writing to EEPROM finished";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message, caption, buttons);
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
         }

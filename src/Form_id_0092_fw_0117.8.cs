@@ -36,26 +36,26 @@ private void SetValueFromControl(Control control, int reg, string pos, int min, 
       ushort num;
       // Parsing uses the current culture's decimal separator. Text that is not a number throws and
       // ends in the catch, which shows the same range message.
-      double num2 = Convert.ToDouble(control.Text);
-      if (num2 >= min && num2 <= max)
+      double entered = Convert.ToDouble(control.Text);
+      if (entered >= min && entered <= max)
       {
          if (pos == "MSB")
          {
              // For the high byte, the scaled value is shifted left 8 bits, so only values up to
              // 255 after scaling keep all their bits.
-             num = (ushort)(Convert.ToInt64(num2 / koef) << 8);
+             num = (ushort)(Convert.ToInt64(entered / koef) << 8);
             SetMaskValue(65280,(long) num, reg - 1);
          }
          else if (pos == "LSB")
          {
-             num = (ushort)Convert.ToInt64(num2 / koef);
+             num = (ushort)Convert.ToInt64(entered / koef);
             SetMaskValue(255,(long) num, reg - 1);
          }
          else
          {
              // Dividing by koef scales the value, so 55.5 with koef 0.01 becomes 5550.
              // Convert.ToInt64 rounds to the nearest whole number rather than truncating.
-             num = (ushort)Convert.ToInt64(num2 / koef);
+             num = (ushort)Convert.ToInt64(entered / koef);
              // The register number is one-based, so register 1155 is written at address 1154.
              SetMaskValue(65535, (long)num, reg - 1);
          }

@@ -236,12 +236,12 @@ namespace Caldelio
             // 3 carries the stored address.
             CreateAndRegisterVariables100(2, 2);
             mDriver.UpdateItem(mStatusItem);
-            long value2 = m100Variables[0].GetInt64(ValueSelection.Old, out attributes, ValueTransformation.Raw);
+            long status = m100Variables[0].GetInt64(ValueSelection.Old, out attributes, ValueTransformation.Raw);
             registr = (int)m100Variables[1].GetInt64(ValueSelection.Old, out attributes, ValueTransformation.Raw);
             // Only the low byte is the address. For example, 0x0A05 gives address 5.
             readadresamodulu = Convert.ToInt32(registr & 0xFF);
             // Bit 0x100 of register 2 is the same bit that ReadingTimer_Tick shows as PictureInit.
-            if ((value2 & 0x0100) > 0) //INIT ?
+            if ((status & 0x0100) > 0) //INIT ?
             {
                 TbAddress.Text = Convert.ToString(readadresamodulu) + " (INIT)";
                 TbAddress.BackColor = System.Drawing.Color.Yellow;
@@ -353,12 +353,12 @@ namespace Caldelio
                 }
                 System.Threading.Thread.Sleep(100);
             }
-            string message1 = "Cannot write to EEPROM!";
-            string caption1 = "Writing to EEPROM finished";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
+            string failMessage = "Cannot write to EEPROM!";
+            string failCaption = "Writing to EEPROM finished";
+            MessageBoxButtons failButtons = MessageBoxButtons.OK;
+            DialogResult failResult;
             // Displays the MessageBox.
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            failResult = MessageBox.Show(failMessage, failCaption, failButtons);
         // Both the success path and the failure path restart the polling timer here.
         doconec:
             ReadingTimer.Enabled = true;

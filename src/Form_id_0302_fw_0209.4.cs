@@ -38,14 +38,14 @@ namespace Caldelio
                     {
                         // A rejected value is not written; the box returns to the last accepted
                         // text.
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                         Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                     }
                 }
             }
             catch (Exception )
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
 
@@ -70,13 +70,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                     Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
 
@@ -109,7 +109,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                     }
                 }
@@ -117,7 +117,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
 
@@ -139,13 +139,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
 
@@ -178,14 +178,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
 
@@ -206,13 +206,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
 
@@ -243,14 +243,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -270,13 +270,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
 
@@ -306,14 +306,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_MaxExternalTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxExternalTemp.Text = lastvalue;
             }
 
@@ -334,13 +334,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_MaxExternalTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxExternalTemp.Text = lastvalue;
             }
 
@@ -370,14 +370,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
             }
 
@@ -397,13 +397,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxTracingExternalTemp.Text = lastvalue;
             }
 
@@ -703,14 +703,14 @@ namespace Caldelio
                     {
                         // An out-of-range value is not written, and the box returns to the last
                         // accepted text.
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }

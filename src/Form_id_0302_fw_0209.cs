@@ -355,9 +355,9 @@ namespace Caldelio
                 string message = "Cannot write to EEPROM!";
                 string caption = "Writing to EEPROM finished";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result2;
+                DialogResult result;
                 // zobrazí zprávu o nepovedeném uložení
-                result2 = MessageBox.Show(message, caption, buttons);
+                result = MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
         }

@@ -379,13 +379,13 @@ namespace Caldelio
                 Thread.Sleep(100);
             }            
 
-            string message2 = "Cannot write to EEPROM!";
-            string caption2 = "Writing to EEPROM finished";
+            string failMessage = "Cannot write to EEPROM!";
+            string failCaption = "Writing to EEPROM finished";
                     
-            MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-            DialogResult result2;
+            MessageBoxButtons failButtons = MessageBoxButtons.OK;
+            DialogResult failResult;
 
-            result2 = MessageBox.Show(message2, caption2, buttons2);
+            failResult = MessageBox.Show(failMessage, failCaption, failButtons);
 
             ReadingTimer.Enabled = true;
 

@@ -28,15 +28,15 @@ namespace Caldelio
                 {
                     if (array[0, 0] == Convert.ToInt64(adress))
                     {
-                        long num3 = array[0, 1];
-                        long num4 = array[0, 2];
-                        if ((num3 <= register) & (register < (num4 + num3)))
+                        long firstRegister = array[0, 1];
+                        long count = array[0, 2];
+                        if ((firstRegister <= register) & (register < (count + firstRegister)))
                         {
                             // Column index is the offset from the block's first register: with a
                             // first register of 100, register 105 reads column 5 of the value row
                             // (1) and the text row (2).
-                            this.longvalue = array[1, register - num3];
-                            this.stringvalue = Convert.ToString(array[2, register - num3]);
+                            this.longvalue = array[1, register - firstRegister];
+                            this.stringvalue = Convert.ToString(array[2, register - firstRegister]);
                             this.errorvalue = Convert.ToInt32(array[0, 3]);
                             return;
                         }
@@ -53,12 +53,12 @@ namespace Caldelio
                 {
                     if (array[0, 0] == Convert.ToInt64(adress))
                     {
-                        long num3 = array[0, 1];
-                        long num4 = array[0, 2];
-                        if ((num3 <= register) & (register < (num4 + num3)))
+                        long firstRegister = array[0, 1];
+                        long count = array[0, 2];
+                        if ((firstRegister <= register) & (register < (count + firstRegister)))
                         {
-                            this.longvalue = array[1, register - num3];
-                            this.stringvalue = Convert.ToString(array[2, register - num3]);
+                            this.longvalue = array[1, register - firstRegister];
+                            this.stringvalue = Convert.ToString(array[2, register - firstRegister]);
                             this.errorvalue = Convert.ToInt32(array[0, 3]);
                             return;
                         }

@@ -216,7 +216,7 @@ namespace Caldelio
             this.CreateAndRegisterVariables(6);
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes valueAttributes;
-            long int2 = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
+            long value = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             // On a transmission error nothing is written and only the message box is shown.
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
@@ -227,15 +227,15 @@ namespace Caldelio
             }
             else
             {
-                if ((int2 & mask) > 0L)
+                if ((value & mask) > 0L)
                 {
-                    int2 &= ~mask;
+                    value &= ~mask;
                 }
                 else
                 {
-                    int2 |= mask;
+                    value |= mask;
                 }
-                this.mStatus.SetInt64Value(ValueSelection.RawValue, int2, valueAttributes, ValueTransformation.Vt01);
+                this.mStatus.SetInt64Value(ValueSelection.RawValue, value, valueAttributes, ValueTransformation.Vt01);
                 this.mDriver.WriteItem(this.mStatusItem);
             }
             Monitor.Exit(this);

@@ -68,10 +68,10 @@ namespace Caldelio {
             this.CreateAndRegisterVariables100(2, 2);
             this.mDriver.UpdateItem(this.mStatusItem);
             long hodnota = ((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out this.attributes, (ValueTransformation)2);
-            long num2 = ((CommunicationVariable)this.m100Variables[1]).GetInt64(0, out this.attributes, (ValueTransformation)2);
+            long addressRegister = ((CommunicationVariable)this.m100Variables[1]).GetInt64(0, out this.attributes, (ValueTransformation)2);
             // Only the low byte of the second register is the address. The INIT flag (0x100) is in
             // the first register.
-            this.readadresamoduluUC300 = Convert.ToInt32((long)(num2 & 0xFFL));
+            this.readadresamoduluUC300 = Convert.ToInt32((long)(addressRegister & 0xFFL));
             // While INIT is set, the address is marked yellow and no mismatch check is made.
             if ((hodnota & 0x100L) > 0L)
             {
@@ -274,14 +274,14 @@ namespace Caldelio {
             hodnota = ((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out attributes, (ValueTransformation)2);
             // The raw register is cast to short first, so a value above 0x7FFF reads as a negative
             // correction: 0xFF9C becomes -100, shown as -1.00.
-            long num8 = (short)hodnota;
-            double temperatureSensorCorrection = Convert.ToDouble(num8) / 100.0;
+            long rawSensorCorrection = (short)hodnota;
+            double temperatureSensorCorrection = Convert.ToDouble(rawSensorCorrection) / 100.0;
             this.Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", temperatureSensorCorrection);
 
             // Int - float Outdoor Temperature sensor correction
             hodnota = ((CommunicationVariable)this.m100Variables[1]).GetInt64(0, out attributes, (ValueTransformation)2);
-            long num10 = (short)hodnota;
-            double outdoorSensorCorrection = Convert.ToDouble(num10) / 100.0;
+            long rawOutdoorCorrection = (short)hodnota;
+            double outdoorSensorCorrection = Convert.ToDouble(rawOutdoorCorrection) / 100.0;
             this.Tb_ControllerSettings_OutTempSensorCorr.Text = string.Format("{0:F2}", outdoorSensorCorrection);
 
             // Int - float Temperature step
@@ -342,13 +342,13 @@ namespace Caldelio {
             long num23 = hodnota;
             // The low byte is in tenths and is printed with one decimal, so a raw 25 shows as
             // "2.5".
-            double num24 = Convert.ToDouble((long)(num23 & 0xFFL)) / 10.0;
-            this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", num24);
+            double showTime = Convert.ToDouble((long)(num23 & 0xFFL)) / 10.0;
+            this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showTime);
             long num25 = hodnota;
             // The high byte is used as a whole number: a register value of 0x1E19 gives an edit
             // return time of 30.
-            double num26 = Convert.ToDouble((long)((num25 & 0xFF00L) >> 8));
-            this.Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", num26);
+            double editReturnTime = Convert.ToDouble((long)((num25 & 0xFF00L) >> 8));
+            this.Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
 
             // Quick edit mode
             hodnota = ((CommunicationVariable)this.m100Variables[6]).GetInt64(0, out attributes, (ValueTransformation)2);
@@ -371,11 +371,11 @@ namespace Caldelio {
             long num27 = hodnota;
             // Both bytes are in tenths of a second: 0x2814 gives a long push of 2.0 and a super
             // long push of 4.0.
-            double num28 = Convert.ToDouble((long)(num27 & 0xFFL)) / 10.0;
-            this.Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", num28);
+            double longPushTime = Convert.ToDouble((long)(num27 & 0xFFL)) / 10.0;
+            this.Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", longPushTime);
             long num29 = hodnota;
-            double num30 = Convert.ToDouble((long)((num29 & 0xFF00L) >> 8)) / 10.0;
-            this.Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", num30);
+            double superLongPushTime = Convert.ToDouble((long)((num29 & 0xFF00L) >> 8)) / 10.0;
+            this.Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superLongPushTime);
         }
 
 

@@ -549,24 +549,24 @@ namespace Caldelio
 			// Registers 143 to 145 each pack two 8-bit values. The low byte is masked with 255 and
 			// the high byte with 65280 and shifted right by 8. For example, 0x1E64 gives 100 in
 			// the low byte and 30 in the high byte.
-			double num = Convert.ToDouble(@int & 255L);
-			Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", num);
-			double num2 = Convert.ToDouble((@int & 65280L) >> 8);
-			Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", num2);
+			double lcdIntensityHigh = Convert.ToDouble(@int & 255L);
+			Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", lcdIntensityHigh);
+			double lcdIntensityLow = Convert.ToDouble((@int & 65280L) >> 8);
+			Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", lcdIntensityLow);
 			CreateAndRegisterVariables(144);
 			mDriver.UpdateItem(mStatusItem);
 			@int = this.mStatus.GetInt64((ValueSelection)0, out this.attributes, (ValueTransformation)2);
-			double num3 = Convert.ToDouble(@int & 255L);
-			Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", num3);
-			double num4 = Convert.ToDouble((@int & 65280L) >> 8);
-			Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", num4);
+			double knobIntensityHigh = Convert.ToDouble(@int & 255L);
+			Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", knobIntensityHigh);
+			double knobIntensityLow = Convert.ToDouble((@int & 65280L) >> 8);
+			Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", knobIntensityLow);
 			CreateAndRegisterVariables(145);
 			mDriver.UpdateItem(mStatusItem);
 			@int = this.mStatus.GetInt64((ValueSelection)0, out this.attributes, (ValueTransformation)2);
-			double num5 = Convert.ToDouble(@int & 255L);
-			Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", num5);
-			double num6 = Convert.ToDouble((@int & 65280L) >> 8);
-			Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", num6);
+			double lcdAfterglow = Convert.ToDouble(@int & 255L);
+			Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", lcdAfterglow);
+			double knobAfterglow = Convert.ToDouble((@int & 65280L) >> 8);
+			Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", knobAfterglow);
 			// This turns writes back on even though the tab handler does the same after this
 			// returns.
 			allowwrite = true;
@@ -582,8 +582,8 @@ namespace Caldelio
 			// The cast to short reads the register as signed, so 65436 becomes -100 and is shown
 			// as -1.00.
 			int num = (short)this.m100Variables[0].GetInt64((ValueSelection)0, out runtimeValueAttributes, (ValueTransformation)2);
-			double num2 = Convert.ToDouble(num) / 100.0;
-			TbRHCorr.Text = string.Format("{0:F2}", num2);
+			double correction = Convert.ToDouble(num) / 100.0;
+			TbRHCorr.Text = string.Format("{0:F2}", correction);
 		}
 		/// <summary>
 		/// Bit 5 (mask 32) of register 40 follows the check box. The write is skipped while a tab

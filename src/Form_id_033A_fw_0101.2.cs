@@ -317,11 +317,11 @@ namespace Caldelio
                 }
 
 
-                string message1 = "Disconnect calibrator!";
-                string caption1 = "Disconnect calibrator";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string disconnectMessage = "Disconnect calibrator!";
+                string disconnectCaption = "Disconnect calibrator";
+                MessageBoxButtons disconnectButtons = MessageBoxButtons.OK;
+                DialogResult disconnectResult;
+                disconnectResult = MessageBox.Show(disconnectMessage, disconnectCaption, disconnectButtons);
                 // Refresh repaints the form after the modal dialog, since the rest of this method
                 // still blocks the UI thread.
                 this.Refresh();
@@ -379,25 +379,24 @@ namespace Caldelio
 
             ((CommunicationVariable)mStatus).SetInt64Value((ValueSelection)1, IC, attributes, ValueTransformation.LittleEndian);
             // Each attempt calls WriteItem twice, and only the result of the second call is kept.
-            // bSuccess actually means the write failed.
             mDriver.WriteItem(mStatusItem);
-            bool bSuccess = (mDriver.WriteItem(mStatusItem) == false);
-            if (bSuccess)
+            bool failed = (mDriver.WriteItem(mStatusItem) == false);
+            if (failed)
             {
                 TbInfo.AppendText("Com error 1... write once more!(write inic. eeprom)" +"\r\n");
              
                 mDriver.WriteItem(mStatusItem);
-                bSuccess = (mDriver.WriteItem(mStatusItem) == false);
+                failed = (mDriver.WriteItem(mStatusItem) == false);
                 
             }
-            if (bSuccess)
+            if (failed)
             {
                 TbInfo.AppendText("Com error 2... write once more!(write inic. eeprom)" + "\r\n");
                 mDriver.WriteItem(mStatusItem);
-                bSuccess = (mDriver.WriteItem(mStatusItem) == false);
+                failed = (mDriver.WriteItem(mStatusItem) == false);
                 
             }
-            if (bSuccess)
+            if (failed)
             {
 
 
@@ -406,8 +405,7 @@ namespace Caldelio
         }
         /// <summary>
         /// Reads register 2 into vysledek, retrying up to two more times while the tag quality has
-        /// the Bad flag. bSuccess means the read failed. The last message says "write" even though
-        /// this is a read.
+        /// the Bad flag. The last message says "write" even though this is a read.
         /// </summary>
         private void readiniceprom()
         {
@@ -415,8 +413,8 @@ namespace Caldelio
             CreateAndRegisterVariables(2);
             mDriver.UpdateItem(mStatusItem);
             vysledek = ((CommunicationVariable)mStatus).GetInt64(0, out attributes, ValueTransformation.Normal).ToString();
-            bool bSuccess = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
-            if (bSuccess)
+            bool failed = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
+            if (failed)
             {
                 TbInfo.AppendText("Com error 1... read once more!(read inic. eeprom)" + "\r\n");
 
@@ -425,9 +423,9 @@ namespace Caldelio
                 
                 vysledek = ((CommunicationVariable)mStatus).GetInt64(0, out attributes, ValueTransformation.Normal).ToString();
 
-                bSuccess = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
+                failed = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
             }
-            if (bSuccess)
+            if (failed)
             {
                 TbInfo.AppendText("Com error 2... read once more!(read inic. eeprom)" + "\r\n");
               
@@ -436,10 +434,10 @@ namespace Caldelio
                 
                 vysledek = ((CommunicationVariable)mStatus).GetInt64(0, out attributes, ValueTransformation.Normal).ToString();
                 mDriver.UpdateItem(mStatusItem);
-                bSuccess = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
+                failed = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
                 
             }
-            if (bSuccess)
+            if (failed)
             {
                 TbInfo.AppendText("Com error 3... write once more!(read inic. eeprom)" + "\r\n");
             }
@@ -456,27 +454,27 @@ namespace Caldelio
             CreateAndRegisterVariables(6);
                 mDriver.UpdateItem(mStatusItem);
                 vysledek = ((CommunicationVariable)mStatus).GetInt64(0, out attributes, ValueTransformation.Normal).ToString();
-                bool bSuccess = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
-              if (bSuccess)
+                bool failed = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
+              if (failed)
             {
                 TbInfo.AppendText("Com error 1... read once more!(read half value)" + "\r\n");
                
                 mDriver.UpdateItem(mStatusItem);
                 vysledek = ((CommunicationVariable)mStatus).GetInt64(0, out attributes, ValueTransformation.Normal).ToString();
 
-                bSuccess = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
+                failed = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
             }
-            if (bSuccess)
+            if (failed)
             {
                 TbInfo.AppendText("Com error 2... read once more!(read half value)" + "\r\n");
                
                 mDriver.UpdateItem(mStatusItem);
                 vysledek = ((CommunicationVariable)mStatus).GetInt64(0, out attributes, ValueTransformation.Normal).ToString();
 
-                bSuccess = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
+                failed = ((attributes.Quality & TagQuality.Bad) == TagQuality.Bad);
 
             }
-            if (bSuccess)
+            if (failed)
             {
                 TbInfo.AppendText("Com error 3... read once more!(read half value)" + "\r\n");
             }

@@ -268,14 +268,14 @@ namespace Caldelio
       this.CreateAndRegisterVariables100(2, 2);
       this.mDriver.UpdateItem(this.mStatusItem);
 
-      long value0 = this.m100Variables[0].GetInt64(ValueSelection.Normal, out this.attributes, ValueTransformation.None);
-      long value1 = this.m100Variables[1].GetInt64(ValueSelection.Normal, out this.attributes, ValueTransformation.None);
+      long status = this.m100Variables[0].GetInt64(ValueSelection.Normal, out this.attributes, ValueTransformation.None);
+      long addressRegister = this.m100Variables[1].GetInt64(ValueSelection.Normal, out this.attributes, ValueTransformation.None);
 
       // The module address is the low byte of register 3, the second item of the 2..3 block.
-      this.readadresamodulu = Convert.ToInt32(value1 & 0xFF);
+      this.readadresamodulu = Convert.ToInt32(addressRegister & 0xFF);
 
       // Bit 0x0100 of register 2 is shown as INIT.
-      if ((value0 & 0x0100) > 0)
+      if ((status & 0x0100) > 0)
       {
         this.TbAddress.Text = Convert.ToString(this.readadresamodulu) + " (INIT)";
         this.TbAddress.BackColor = System.Drawing.Color.Yellow;
