@@ -575,8 +575,7 @@ namespace Caldelio
 			// The value read here is discarded. The call only fills runtimeValueAttributes for the
 			// write below.
 			this.mStatus.GetInt64(ValueSelection.Value, out runtimeValueAttributes, ValueTransformation.RuntimeToDevice);
-			long num = hodnota;
-			this.mStatus.SetInt64Value(ValueSelection.OriginalValue, num, runtimeValueAttributes, ValueTransformation.RuntimeToDevice);
+			this.mStatus.SetInt64Value(ValueSelection.OriginalValue, hodnota, runtimeValueAttributes, ValueTransformation.RuntimeToDevice);
 			this.mDriver.WriteItem(this.mStatusItem);
 			Monitor.Exit(this);
 		}

@@ -339,15 +339,13 @@ namespace Caldelio {
 
             // View return time - time edit
             hodnota = ((CommunicationVariable)this.m100Variables[5]).GetInt64(0, out attributes, (ValueTransformation)2);
-            long num23 = hodnota;
             // The low byte is in tenths and is printed with one decimal, so a raw 25 shows as
             // "2.5".
-            double showTime = Convert.ToDouble((long)(num23 & 0xFFL)) / 10.0;
+            double showTime = Convert.ToDouble((long)(hodnota & 0xFFL)) / 10.0;
             this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showTime);
-            long num25 = hodnota;
             // The high byte is used as a whole number: a register value of 0x1E19 gives an edit
             // return time of 30.
-            double editReturnTime = Convert.ToDouble((long)((num25 & 0xFF00L) >> 8));
+            double editReturnTime = Convert.ToDouble((long)((hodnota & 0xFF00L) >> 8));
             this.Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
 
             // Quick edit mode
@@ -368,13 +366,11 @@ namespace Caldelio {
 
             // Temporary inputs setting
             hodnota = ((CommunicationVariable)this.m100Variables[7]).GetInt64(0, out attributes, (ValueTransformation)2);
-            long num27 = hodnota;
             // Both bytes are in tenths of a second: 0x2814 gives a long push of 2.0 and a super
             // long push of 4.0.
-            double longPushTime = Convert.ToDouble((long)(num27 & 0xFFL)) / 10.0;
+            double longPushTime = Convert.ToDouble((long)(hodnota & 0xFFL)) / 10.0;
             this.Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", longPushTime);
-            long num29 = hodnota;
-            double superLongPushTime = Convert.ToDouble((long)((num29 & 0xFF00L) >> 8)) / 10.0;
+            double superLongPushTime = Convert.ToDouble((long)((hodnota & 0xFF00L) >> 8)) / 10.0;
             this.Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superLongPushTime);
         }
 
