@@ -165,15 +165,15 @@ namespace Caldelio
                 // the displayed text. Any other text writes nothing.
                 if(Cb_ControllerSettings_QuickEditMode.Text == "None")
                 {
-                    SetMaskValue(0xFF,0x0,(int)42);
+                    SetMaskValue(0xFF,0x0,42);
                 }
                 if(Cb_ControllerSettings_QuickEditMode.Text == "Presence")
                 {
-                    SetMaskValue(0xFF,0x1,(int)42);
+                    SetMaskValue(0xFF,0x1,42);
                 }
                 if(Cb_ControllerSettings_QuickEditMode.Text == "Fan mode")
                 {
-                    SetMaskValue(0xFF,0x2,(int)42);
+                    SetMaskValue(0xFF,0x2,42);
                 }
             }
         }
@@ -243,11 +243,11 @@ namespace Caldelio
             {
                 if(Chb_ControllerSettings_ShowMode_OutTemp.Checked == true)
                 {
-                    SetMaskValue(0x2,0x2,(int)40);
+                    SetMaskValue(0x2,0x2,40);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)40);
+                    SetMaskValue(0x2,0x0,40);
                 }
             }
         }
@@ -258,11 +258,11 @@ namespace Caldelio
             {
                 if(Chb_ControllerSettings_ShowMode_RegulationTemp.Checked == true)
                 {
-                    SetMaskValue(0x8,0x8,(int)40);
+                    SetMaskValue(0x8,0x8,40);
                 }
                 else
                 {
-                    SetMaskValue(0x8,0x0,(int)40);
+                    SetMaskValue(0x8,0x0,40);
                 }
             }
         }
@@ -276,11 +276,11 @@ namespace Caldelio
                     // Register 40 selects what the display shows. Temperature is 0x1, outside
                     // temperature 0x2, time 0x4, regulation temperature 0x8 and temperature
                     // correction 0x10.
-                    SetMaskValue(0x1,0x1,(int)40);
+                    SetMaskValue(0x1,0x1,40);
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x0,(int)40);
+                    SetMaskValue(0x1,0x0,40);
                 }
             }
         }
@@ -291,11 +291,11 @@ namespace Caldelio
             {
                 if(Chb_ControllerSettings_ShowMode_Tempcorr.Checked == true)
                 {
-                    SetMaskValue(0x10,0x10,(int)40);
+                    SetMaskValue(0x10,0x10,40);
                 }
                 else
                 {
-                    SetMaskValue(0x10,0x0,(int)40);
+                    SetMaskValue(0x10,0x0,40);
                 }
             }
         }
@@ -306,11 +306,11 @@ namespace Caldelio
             {
                 if(Chb_ControllerSettings_ShowMode_Time.Checked == true)
                 {
-                    SetMaskValue(0x4,0x4,(int)40);
+                    SetMaskValue(0x4,0x4,40);
                 }
                 else
                 {
-                    SetMaskValue(0x4,0x0,(int)40);
+                    SetMaskValue(0x4,0x0,40);
                 }
             }
         }
@@ -321,11 +321,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_DayTemp.Checked == true)
                 {
-                    SetMaskValue(0x2,0x2,(int)44);
+                    SetMaskValue(0x2,0x2,44);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)44);
+                    SetMaskValue(0x2,0x0,44);
                 }
             }
         }
@@ -336,11 +336,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_DepressTemp.Checked == true)
                 {
-                    SetMaskValue(0x8,0x8,(int)44);
+                    SetMaskValue(0x8,0x8,44);
                 }
                 else
                 {
-                    SetMaskValue(0x8,0x0,(int)44);
+                    SetMaskValue(0x8,0x0,44);
                 }
             }
         }
@@ -351,11 +351,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_NightTemp.Checked == true)
                 {
-                    SetMaskValue(0x4,0x4,(int)44);
+                    SetMaskValue(0x4,0x4,44);
                 }
                 else
                 {
-                    SetMaskValue(0x4,0x0,(int)44);
+                    SetMaskValue(0x4,0x0,44);
                 }
             }
         }
@@ -366,11 +366,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_PresenceMode.Checked == true)
                 {
-                    SetMaskValue(0x100,0x100,(int)44);
+                    SetMaskValue(0x100,0x100,44);
                 }
                 else
                 {
-                    SetMaskValue(0x100,0x0,(int)44);
+                    SetMaskValue(0x100,0x0,44);
                 }
             }
         }
@@ -384,11 +384,11 @@ namespace Caldelio
                     // Register 44 holds the edit permissions as single bits. Temperature
                     // correction is 0x1, day 0x2, night 0x4, depression 0x8, time 0x80, presence
                     // mode 0x100 and time program 0x400.
-                    SetMaskValue(0x1,0x1,(int)44);
+                    SetMaskValue(0x1,0x1,44);
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x0,(int)44);
+                    SetMaskValue(0x1,0x0,44);
                 }
             }
         }
@@ -399,11 +399,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_TimeProgram.Checked == true)
                 {
-                    SetMaskValue(0x400,0x400,(int)44);
+                    SetMaskValue(0x400,0x400,44);
                 }
                 else
                 {
-                    SetMaskValue(0x400,0x0,(int)44);
+                    SetMaskValue(0x400,0x0,44);
                 }
             }
         }
@@ -414,11 +414,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_Time.Checked == true)
                 {
-                    SetMaskValue(0x80,0x80,(int)44);
+                    SetMaskValue(0x80,0x80,44);
                 }
                 else
                 {
-                    SetMaskValue(0x80,0x0,(int)44);
+                    SetMaskValue(0x80,0x0,44);
                 }
             }
         }
@@ -429,11 +429,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Auto.Checked == true)
                 {
-                    SetMaskValue(0x8,0x8,(int)45);
+                    SetMaskValue(0x8,0x8,45);
                 }
                 else
                 {
-                    SetMaskValue(0x8,0x0,(int)45);
+                    SetMaskValue(0x8,0x0,45);
                 }
             }
         }
@@ -447,11 +447,11 @@ namespace Caldelio
                     // Register 45 holds one bit per allowed presence mode. Comfort is 0x1,
                     // Precomfort 0x2, Economy 0x4, Auto 0x8 and Party 0x10. The mask limits the
                     // write to that single bit.
-                    SetMaskValue(0x1,0x1,(int)45);
+                    SetMaskValue(0x1,0x1,45);
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x0,(int)45);
+                    SetMaskValue(0x1,0x0,45);
                 }
             }
         }
@@ -464,11 +464,11 @@ namespace Caldelio
                 {
                     // Day, Night and Depression reuse bits 0x1, 0x2 and 0x4 of register 45, the
                     // same bits as Comfort, Precomfort and Economy.
-                    SetMaskValue(0x1,0x1,(int)45);
+                    SetMaskValue(0x1,0x1,45);
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x0,(int)45);
+                    SetMaskValue(0x1,0x0,45);
                 }
             }
         }
@@ -479,11 +479,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Depression.Checked == true)
                 {
-                    SetMaskValue(0x4,0x4,(int)45);
+                    SetMaskValue(0x4,0x4,45);
                 }
                 else
                 {
-                    SetMaskValue(0x4,0x0,(int)45);
+                    SetMaskValue(0x4,0x0,45);
                 }
             }
         }
@@ -494,11 +494,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Economy.Checked == true)
                 {
-                    SetMaskValue(0x4,0x4,(int)45);
+                    SetMaskValue(0x4,0x4,45);
                 }
                 else
                 {
-                    SetMaskValue(0x4,0x0,(int)45);
+                    SetMaskValue(0x4,0x0,45);
                 }
             }
         }
@@ -509,11 +509,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Night.Checked == true)
                 {
-                    SetMaskValue(0x2,0x2,(int)45);
+                    SetMaskValue(0x2,0x2,45);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)45);
+                    SetMaskValue(0x2,0x0,45);
                 }
             }
         }
@@ -524,11 +524,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Party.Checked == true)
                 {
-                    SetMaskValue(0x10,0x10,(int)45);
+                    SetMaskValue(0x10,0x10,45);
                 }
                 else
                 {
-                    SetMaskValue(0x10,0x0,(int)45);
+                    SetMaskValue(0x10,0x0,45);
                 }
             }
         }
@@ -539,11 +539,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Precomfort.Checked == true)
                 {
-                    SetMaskValue(0x2,0x2,(int)45);
+                    SetMaskValue(0x2,0x2,45);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)45);
+                    SetMaskValue(0x2,0x0,45);
                 }
             }
         }
@@ -692,7 +692,7 @@ namespace Caldelio
                     // The controller type is an enumeration held in the low byte of register 28:
                     // floor controller 0, external temperature 1, average temperature 2. The high
                     // byte is kept.
-                    SetMaskValue(0xFF,0x0,(int)28);
+                    SetMaskValue(0xFF,0x0,28);
                 }
             }
         }
@@ -703,7 +703,7 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ControllerType_IRCAverageTemp.Checked == true)
                 {
-                    SetMaskValue(0xFF,0x2,(int)28);
+                    SetMaskValue(0xFF,0x2,28);
                 }
             }
         }
@@ -714,7 +714,7 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ControllerType_IRCExternalTemp.Checked == true)
                 {
-                    SetMaskValue(0xFF,0x1,(int)28);
+                    SetMaskValue(0xFF,0x1,28);
                 }
             }
         }
@@ -728,13 +728,13 @@ namespace Caldelio
                 // one.
                 if(Rb_ControllerSettings_PresenceMode_Hotel.Checked == true)
                 {
-                    SetMaskValue(0x1,0x0,(int)25);
+                    SetMaskValue(0x1,0x0,25);
                     groupBox9.Enabled=true;
                     groupBox10.Enabled=false;
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x1,(int)25);
+                    SetMaskValue(0x1,0x1,25);
                     groupBox10.Enabled=true;
                     groupBox9.Enabled=false;
                 }
@@ -747,11 +747,11 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ResetTempCorrection_Enable.Checked == true)
                 {
-                    SetMaskValue(0x80,0x80,(int)25);
+                    SetMaskValue(0x80,0x80,25);
                 }
                 else
                 {
-                    SetMaskValue(0x80,0x0,(int)25);
+                    SetMaskValue(0x80,0x0,25);
                 }
             }
         }
@@ -765,11 +765,11 @@ namespace Caldelio
                     // The remaining register 25 options are also single bits. Absolute correction
                     // is 0x2, valve exercise 0x10, valve polarity 0x20, tracing regulation 0x40
                     // and reset of temperature correction 0x80.
-                    SetMaskValue(0x2,0x2,(int)25);
+                    SetMaskValue(0x2,0x2,25);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)25);
+                    SetMaskValue(0x2,0x0,25);
                 }
             }
         }
@@ -780,11 +780,11 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_TracingRegulation_ON.Checked == true)
                 {
-                    SetMaskValue(0x40,0x40,(int)25);
+                    SetMaskValue(0x40,0x40,25);
                 }
                 else
                 {
-                    SetMaskValue(0x40,0x0,(int)25);
+                    SetMaskValue(0x40,0x0,25);
                 }
             }
         }
@@ -795,11 +795,11 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ValveExercise_On.Checked == true)
                 {
-                    SetMaskValue(0x10,0x10,(int)25);
+                    SetMaskValue(0x10,0x10,25);
                 }
                 else
                 {
-                    SetMaskValue(0x10,0x0,(int)25);
+                    SetMaskValue(0x10,0x0,25);
                 }
             }
         }
@@ -810,11 +810,11 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ValvePolarity_NO.Checked == true)
                 {
-                    SetMaskValue(0x20,0x20,(int)25);
+                    SetMaskValue(0x20,0x20,25);
                 }
                 else
                 {
-                    SetMaskValue(0x20,0x0,(int)25);
+                    SetMaskValue(0x20,0x0,25);
                 }
             }
         }
@@ -825,7 +825,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Auto.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32776,(int)22);
+                    SetMaskValue(0xFFFF,32776,22);
                 }
             }
         }
@@ -841,7 +841,7 @@ namespace Caldelio
                     // Register 22 is written as a whole word, with bit 15 set and one mode bit
                     // below it: 32769 = 0x8001, 32770 = 0x8002, 32772 = 0x8004, 32776 = 0x8008 and
                     // 32784 = 0x8010.
-                    SetMaskValue(0xFFFF,32769,(int)22);
+                    SetMaskValue(0xFFFF,32769,22);
                 }
             }
         }
@@ -854,7 +854,7 @@ namespace Caldelio
                 {
                     // Day, Night and Depression write the same words as Comfort, Precomfort and
                     // Economy, so both sets of buttons drive the same register 22 values.
-                    SetMaskValue(0xFFFF,32769,(int)22);
+                    SetMaskValue(0xFFFF,32769,22);
                 }
             }
         }
@@ -865,7 +865,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Depression.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32772,(int)22);
+                    SetMaskValue(0xFFFF,32772,22);
                 }
             }
         }
@@ -876,7 +876,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Economy.Checked == true)
                 {
-                    SetMaskValue(0xFFFFF,32772,(int)22);
+                    SetMaskValue(0xFFFFF,32772,22);
                 }
             }
         }
@@ -887,7 +887,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Night.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32770,(int)22);
+                    SetMaskValue(0xFFFF,32770,22);
                 }
             }
         }
@@ -898,7 +898,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Party.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32784,(int)22);
+                    SetMaskValue(0xFFFF,32784,22);
                 }
             }
         }
@@ -909,7 +909,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Precomfort.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32770,(int)22);
+                    SetMaskValue(0xFFFF,32770,22);
                 }
             }
         }
@@ -1483,7 +1483,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                     
                         ushortvalue=Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text));
-                        SetMaskValue(0xFFFF,ushortvalue,(int)27);
+                        SetMaskValue(0xFFFF,ushortvalue,27);
                         lastvalue=Tb_ControllerSettings_Iconst.Text;
                         Monitor.Exit(this);
                     }
@@ -1518,7 +1518,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                 
                     ushortvalue=Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text));
-                    SetMaskValue(0xFFFF,ushortvalue,(int)27);
+                    SetMaskValue(0xFFFF,ushortvalue,27);
                     lastvalue=Tb_ControllerSettings_Iconst.Text;
                     Monitor.Exit(this);
                 }
@@ -1561,7 +1561,7 @@ namespace Caldelio
                         // The long push time is sent in tenths in the low byte of register 43, so
                         // 0 to 25.5 maps to 0 to 255. For example, 1.5 becomes 15 = 0x0F.
                         ushort longpushvalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)*10.0);
-                        SetMaskValue(0xFF,longpushvalue,(int)43);
+                        SetMaskValue(0xFF,longpushvalue,43);
                         lastvalue=Tb_ControllerSettings_LongPushTime.Text;
                         Monitor.Exit(this);
                     }
@@ -1597,7 +1597,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                 
                     ushort longpushvalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)*10.0);
-                    SetMaskValue(0xFF,longpushvalue,(int)43);
+                    SetMaskValue(0xFF,longpushvalue,43);
                     lastvalue=Tb_ControllerSettings_LongPushTime.Text;
                     Monitor.Exit(this);
                 }
@@ -1642,7 +1642,7 @@ namespace Caldelio
                         // Convert.ToUInt16 rounds to the nearest integer, with halves going to
                         // even.
                         ushortvalue=Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_PBand.Text)*10.0);
-                        SetMaskValue(0xFFFF,ushortvalue,(int)26);
+                        SetMaskValue(0xFFFF,ushortvalue,26);
                         lastvalue=Tb_ControllerSettings_PBand.Text;
                         Monitor.Exit(this);
                     }
@@ -1677,7 +1677,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     
                     ushortvalue=Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_PBand.Text)*10.0);
-                    SetMaskValue(0xFFFF,ushortvalue,(int)26);
+                    SetMaskValue(0xFFFF,ushortvalue,26);
                     lastvalue=Tb_ControllerSettings_PBand.Text;
                     Monitor.Exit(this);
                 }
@@ -1727,7 +1727,7 @@ namespace Caldelio
                         // The time is sent in tenths, in the low byte of register 41. For example,
                         // 2.5 becomes 25. Convert.ToInt64 rounds half to even.
                         ushort showtimevalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)*10.0);
-                        SetMaskValue(0xFF,showtimevalue,(int)41);
+                        SetMaskValue(0xFF,showtimevalue,41);
                         lastvalue=Tb_ControllerSettings_ShowTime.Text;
                         Monitor.Exit(this);
                     }
@@ -1762,7 +1762,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                         
                     ushort showtimevalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)*10.0);
-                    SetMaskValue(0xFF,showtimevalue,(int)41);
+                    SetMaskValue(0xFF,showtimevalue,41);
                     lastvalue=Tb_ControllerSettings_ShowTime.Text;
                     Monitor.Exit(this);
                 }
@@ -1807,7 +1807,7 @@ namespace Caldelio
                         // the high byte. For example, 2.0 becomes 20, and 20 << 8 = 0x1400 = 5120
                         // under the 0xFF00 mask.
                         superlongpushvalue=(ushort)(superlongpushvalue<<8);
-                        SetMaskValue(0xFF00,superlongpushvalue,(int)43);
+                        SetMaskValue(0xFF00,superlongpushvalue,43);
                         lastvalue=Tb_ControllerSettings_SuperLongPushTime.Text;
                         Monitor.Exit(this);
                     }
@@ -1843,7 +1843,7 @@ namespace Caldelio
                     
                     ushort superlongpushvalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)*10.0);
                     superlongpushvalue=(ushort)(superlongpushvalue<<8);
-                    SetMaskValue(0xFF00,superlongpushvalue,(int)43);
+                    SetMaskValue(0xFF00,superlongpushvalue,43);
                     lastvalue=Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);
                 }

@@ -164,15 +164,15 @@ namespace Caldelio
                 // the displayed text. Any other text writes nothing.
                 if(Cb_ControllerSettings_QuickEditMode.Text == "None")
                 {
-                    SetMaskValue(0xFF,0x0,(int)42);
+                    SetMaskValue(0xFF,0x0,42);
                 }
                 if(Cb_ControllerSettings_QuickEditMode.Text == "Presence")
                 {
-                    SetMaskValue(0xFF,0x1,(int)42);
+                    SetMaskValue(0xFF,0x1,42);
                 }
                 if(Cb_ControllerSettings_QuickEditMode.Text == "Fan mode")
                 {
-                    SetMaskValue(0xFF,0x2,(int)42);
+                    SetMaskValue(0xFF,0x2,42);
                 }
             }
         }
@@ -236,11 +236,11 @@ namespace Caldelio
             {
                 if(Chb_ControllerSettings_ShowMode_OutTemp.Checked == true)
                 {
-                    SetMaskValue(0x2,0x2,(int)40);
+                    SetMaskValue(0x2,0x2,40);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)40);
+                    SetMaskValue(0x2,0x0,40);
                 }
             }
         }
@@ -251,11 +251,11 @@ namespace Caldelio
             {
                 if(Chb_ControllerSettings_ShowMode_RegulationTemp.Checked == true)
                 {
-                    SetMaskValue(0x8,0x8,(int)40);
+                    SetMaskValue(0x8,0x8,40);
                 }
                 else
                 {
-                    SetMaskValue(0x8,0x0,(int)40);
+                    SetMaskValue(0x8,0x0,40);
                 }
             }
         }
@@ -269,11 +269,11 @@ namespace Caldelio
                     // Register 40 selects what the display shows. Temperature is 0x1, outside
                     // temperature 0x2, time 0x4, regulation temperature 0x8 and temperature
                     // correction 0x10.
-                    SetMaskValue(0x1,0x1,(int)40);
+                    SetMaskValue(0x1,0x1,40);
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x0,(int)40);
+                    SetMaskValue(0x1,0x0,40);
                 }
             }
         }
@@ -284,11 +284,11 @@ namespace Caldelio
             {
                 if(Chb_ControllerSettings_ShowMode_Tempcorr.Checked == true)
                 {
-                    SetMaskValue(0x10,0x10,(int)40);
+                    SetMaskValue(0x10,0x10,40);
                 }
                 else
                 {
-                    SetMaskValue(0x10,0x0,(int)40);
+                    SetMaskValue(0x10,0x0,40);
                 }
             }
         }
@@ -299,11 +299,11 @@ namespace Caldelio
             {
                 if(Chb_ControllerSettings_ShowMode_Time.Checked == true)
                 {
-                    SetMaskValue(0x4,0x4,(int)40);
+                    SetMaskValue(0x4,0x4,40);
                 }
                 else
                 {
-                    SetMaskValue(0x4,0x0,(int)40);
+                    SetMaskValue(0x4,0x0,40);
                 }
             }
         }
@@ -314,11 +314,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_DayTemp.Checked == true)
                 {
-                    SetMaskValue(0x2,0x2,(int)44);
+                    SetMaskValue(0x2,0x2,44);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)44);
+                    SetMaskValue(0x2,0x0,44);
                 }
             }
         }
@@ -329,11 +329,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_DepressTemp.Checked == true)
                 {
-                    SetMaskValue(0x8,0x8,(int)44);
+                    SetMaskValue(0x8,0x8,44);
                 }
                 else
                 {
-                    SetMaskValue(0x8,0x0,(int)44);
+                    SetMaskValue(0x8,0x0,44);
                 }
             }
         }
@@ -344,11 +344,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_NightTemp.Checked == true)
                 {
-                    SetMaskValue(0x4,0x4,(int)44);
+                    SetMaskValue(0x4,0x4,44);
                 }
                 else
                 {
-                    SetMaskValue(0x4,0x0,(int)44);
+                    SetMaskValue(0x4,0x0,44);
                 }
             }
         }
@@ -359,11 +359,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_PresenceMode.Checked == true)
                 {
-                    SetMaskValue(0x100,0x100,(int)44);
+                    SetMaskValue(0x100,0x100,44);
                 }
                 else
                 {
-                    SetMaskValue(0x100,0x0,(int)44);
+                    SetMaskValue(0x100,0x0,44);
                 }
             }
         }
@@ -377,11 +377,11 @@ namespace Caldelio
                     // Register 44 holds the edit permissions as single bits. Temperature
                     // correction is 0x1, day 0x2, night 0x4, depression 0x8, time 0x80, presence
                     // mode 0x100 and time program 0x400.
-                    SetMaskValue(0x1,0x1,(int)44);
+                    SetMaskValue(0x1,0x1,44);
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x0,(int)44);
+                    SetMaskValue(0x1,0x0,44);
                 }
             }
         }
@@ -392,11 +392,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_TimeProgram.Checked == true)
                 {
-                    SetMaskValue(0x400,0x400,(int)44);
+                    SetMaskValue(0x400,0x400,44);
                 }
                 else
                 {
-                    SetMaskValue(0x400,0x0,(int)44);
+                    SetMaskValue(0x400,0x0,44);
                 }
             }
         }
@@ -407,11 +407,11 @@ namespace Caldelio
             { 
                 if(Chb_EditModes_Time.Checked == true)
                 {
-                    SetMaskValue(0x80,0x80,(int)44);
+                    SetMaskValue(0x80,0x80,44);
                 }
                 else
                 {
-                    SetMaskValue(0x80,0x0,(int)44);
+                    SetMaskValue(0x80,0x0,44);
                 }
             }
         }
@@ -422,11 +422,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Auto.Checked == true)
                 {
-                    SetMaskValue(0x8,0x8,(int)45);
+                    SetMaskValue(0x8,0x8,45);
                 }
                 else
                 {
-                    SetMaskValue(0x8,0x0,(int)45);
+                    SetMaskValue(0x8,0x0,45);
                 }
             }
         }
@@ -440,11 +440,11 @@ namespace Caldelio
                     // Register 45 holds one bit per allowed presence mode. Comfort is 0x1,
                     // Precomfort 0x2, Economy 0x4, Auto 0x8 and Party 0x10. The mask limits the
                     // write to that single bit.
-                    SetMaskValue(0x1,0x1,(int)45);
+                    SetMaskValue(0x1,0x1,45);
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x0,(int)45);
+                    SetMaskValue(0x1,0x0,45);
                 }
             }
         }
@@ -457,11 +457,11 @@ namespace Caldelio
                 {
                     // Day, Night and Depression reuse bits 0x1, 0x2 and 0x4 of register 45, the
                     // same bits as Comfort, Precomfort and Economy.
-                    SetMaskValue(0x1,0x1,(int)45);
+                    SetMaskValue(0x1,0x1,45);
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x0,(int)45);
+                    SetMaskValue(0x1,0x0,45);
                 }
             }
         }
@@ -472,11 +472,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Depression.Checked == true)
                 {
-                    SetMaskValue(0x4,0x4,(int)45);
+                    SetMaskValue(0x4,0x4,45);
                 }
                 else
                 {
-                    SetMaskValue(0x4,0x0,(int)45);
+                    SetMaskValue(0x4,0x0,45);
                 }
             }
         }
@@ -487,11 +487,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Economy.Checked == true)
                 {
-                    SetMaskValue(0x4,0x4,(int)45);
+                    SetMaskValue(0x4,0x4,45);
                 }
                 else
                 {
-                    SetMaskValue(0x4,0x0,(int)45);
+                    SetMaskValue(0x4,0x0,45);
                 }
             }
         }
@@ -502,11 +502,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Night.Checked == true)
                 {
-                    SetMaskValue(0x2,0x2,(int)45);
+                    SetMaskValue(0x2,0x2,45);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)45);
+                    SetMaskValue(0x2,0x0,45);
                 }
             }
         }
@@ -517,11 +517,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Party.Checked == true)
                 {
-                    SetMaskValue(0x10,0x10,(int)45);
+                    SetMaskValue(0x10,0x10,45);
                 }
                 else
                 {
-                    SetMaskValue(0x10,0x0,(int)45);
+                    SetMaskValue(0x10,0x0,45);
                 }
             }
         }
@@ -532,11 +532,11 @@ namespace Caldelio
             {
                 if(Chb_PresenceMode_Allowed_Precomfort.Checked == true)
                 {
-                    SetMaskValue(0x2,0x2,(int)45);
+                    SetMaskValue(0x2,0x2,45);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)45);
+                    SetMaskValue(0x2,0x0,45);
                 }
             }
         }
@@ -583,7 +583,7 @@ namespace Caldelio
                     // The controller type is an enumeration held in the low byte of register 28:
                     // floor controller 0, external temperature 1, average temperature 2. The high
                     // byte is kept.
-                    SetMaskValue(0xFF,0x0,(int)28);
+                    SetMaskValue(0xFF,0x0,28);
                 }
             }
         }
@@ -594,7 +594,7 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ControllerType_IRCAverageTemp.Checked == true)
                 {
-                    SetMaskValue(0xFF,0x2,(int)28);
+                    SetMaskValue(0xFF,0x2,28);
                 }
             }
         }
@@ -605,7 +605,7 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ControllerType_IRCExternalTemp.Checked == true)
                 {
-                    SetMaskValue(0xFF,0x1,(int)28);
+                    SetMaskValue(0xFF,0x1,28);
                 }
             }
         }
@@ -619,13 +619,13 @@ namespace Caldelio
                 // one.
                 if(Rb_ControllerSettings_PresenceMode_Hotel.Checked == true)
                 {
-                    SetMaskValue(0x1,0x0,(int)25);
+                    SetMaskValue(0x1,0x0,25);
                     groupBox9.Enabled=true;
                     groupBox10.Enabled=false;
                 }
                 else
                 {
-                    SetMaskValue(0x1,0x1,(int)25);
+                    SetMaskValue(0x1,0x1,25);
                     groupBox10.Enabled=true;
                     groupBox9.Enabled=false;
                 }
@@ -638,11 +638,11 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ResetTempCorrection_Enable.Checked == true)
                 {
-                    SetMaskValue(0x80,0x80,(int)25);
+                    SetMaskValue(0x80,0x80,25);
                 }
                 else
                 {
-                    SetMaskValue(0x80,0x0,(int)25);
+                    SetMaskValue(0x80,0x0,25);
                 }
             }
         }
@@ -656,11 +656,11 @@ namespace Caldelio
                     // The remaining register 25 options are also single bits. Absolute correction
                     // is 0x2, valve exercise 0x10, valve polarity 0x20, tracing regulation 0x40
                     // and reset of temperature correction 0x80.
-                    SetMaskValue(0x2,0x2,(int)25);
+                    SetMaskValue(0x2,0x2,25);
                 }
                 else
                 {
-                    SetMaskValue(0x2,0x0,(int)25);
+                    SetMaskValue(0x2,0x0,25);
                 }
             }
         }
@@ -671,11 +671,11 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_TracingRegulation_ON.Checked == true)
                 {
-                    SetMaskValue(0x40,0x40,(int)25);
+                    SetMaskValue(0x40,0x40,25);
                 }
                 else
                 {
-                    SetMaskValue(0x40,0x0,(int)25);
+                    SetMaskValue(0x40,0x0,25);
                 }
             }
         }
@@ -686,11 +686,11 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ValveExercise_On.Checked == true)
                 {
-                    SetMaskValue(0x10,0x10,(int)25);
+                    SetMaskValue(0x10,0x10,25);
                 }
                 else
                 {
-                    SetMaskValue(0x10,0x0,(int)25);
+                    SetMaskValue(0x10,0x0,25);
                 }
             }
         }
@@ -701,11 +701,11 @@ namespace Caldelio
             {
                 if(Rb_ControllerSettings_ValvePolarity_NO.Checked == true)
                 {
-                    SetMaskValue(0x20,0x20,(int)25);
+                    SetMaskValue(0x20,0x20,25);
                 }
                 else
                 {
-                    SetMaskValue(0x20,0x0,(int)25);
+                    SetMaskValue(0x20,0x0,25);
                 }
             }
         }
@@ -716,7 +716,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Auto.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32776,(int)22);
+                    SetMaskValue(0xFFFF,32776,22);
                 }
             }
         }
@@ -732,7 +732,7 @@ namespace Caldelio
                     // Register 22 is written as a whole word, with bit 15 set and one mode bit
                     // below it: 32769 = 0x8001, 32770 = 0x8002, 32772 = 0x8004, 32776 = 0x8008 and
                     // 32784 = 0x8010.
-                    SetMaskValue(0xFFFF,32769,(int)22);
+                    SetMaskValue(0xFFFF,32769,22);
                 }
             }
         }
@@ -745,7 +745,7 @@ namespace Caldelio
                 {
                     // Day, Night and Depression write the same words as Comfort, Precomfort and
                     // Economy, so both sets of buttons drive the same register 22 values.
-                    SetMaskValue(0xFFFF,32769,(int)22);
+                    SetMaskValue(0xFFFF,32769,22);
                 }
             }
         }
@@ -756,7 +756,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Depression.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32772,(int)22);
+                    SetMaskValue(0xFFFF,32772,22);
                 }
             }
         }
@@ -767,7 +767,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Economy.Checked == true)
                 {
-                    SetMaskValue(0xFFFFF,32772,(int)22);
+                    SetMaskValue(0xFFFFF,32772,22);
                 }
             }
         }
@@ -778,7 +778,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Night.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32770,(int)22);
+                    SetMaskValue(0xFFFF,32770,22);
                 }
             }
         }
@@ -789,7 +789,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Party.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32784,(int)22);
+                    SetMaskValue(0xFFFF,32784,22);
                 }
             }
         }
@@ -800,7 +800,7 @@ namespace Caldelio
             {
                 if(Rb_PresenceMode_SET_Precomfort.Checked == true)
                 {
-                    SetMaskValue(0xFFFF,32770,(int)22);
+                    SetMaskValue(0xFFFF,32770,22);
                 }
             }
         }
@@ -1091,7 +1091,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                     
                         ushortvalue=Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text));
-                        SetMaskValue(0xFFFF,ushortvalue,(int)27);
+                        SetMaskValue(0xFFFF,ushortvalue,27);
                         lastvalue=Tb_ControllerSettings_Iconst.Text;
                         Monitor.Exit(this);
                     }
@@ -1126,7 +1126,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                 
                     ushortvalue=Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text));
-                    SetMaskValue(0xFFFF,ushortvalue,(int)27);
+                    SetMaskValue(0xFFFF,ushortvalue,27);
                     lastvalue=Tb_ControllerSettings_Iconst.Text;
                     Monitor.Exit(this);
                 }
@@ -1169,7 +1169,7 @@ namespace Caldelio
                         // The long push time is sent in tenths in the low byte of register 43, so
                         // 0 to 25.5 maps to 0 to 255. For example, 1.5 becomes 15 = 0x0F.
                         ushort longpushvalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)*10.0);
-                        SetMaskValue(0xFF,longpushvalue,(int)43);
+                        SetMaskValue(0xFF,longpushvalue,43);
                         lastvalue=Tb_ControllerSettings_LongPushTime.Text;
                         Monitor.Exit(this);
                     }
@@ -1205,7 +1205,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                 
                     ushort longpushvalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text)*10.0);
-                    SetMaskValue(0xFF,longpushvalue,(int)43);
+                    SetMaskValue(0xFF,longpushvalue,43);
                     lastvalue=Tb_ControllerSettings_LongPushTime.Text;
                     Monitor.Exit(this);
                 }
@@ -1250,7 +1250,7 @@ namespace Caldelio
                         // Convert.ToUInt16 rounds to the nearest integer, with halves going to
                         // even.
                         ushortvalue=Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_PBand.Text)*10.0);
-                        SetMaskValue(0xFFFF,ushortvalue,(int)26);
+                        SetMaskValue(0xFFFF,ushortvalue,26);
                         lastvalue=Tb_ControllerSettings_PBand.Text;
                         Monitor.Exit(this);
                     }
@@ -1285,7 +1285,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     
                     ushortvalue=Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_PBand.Text)*10.0);
-                    SetMaskValue(0xFFFF,ushortvalue,(int)26);
+                    SetMaskValue(0xFFFF,ushortvalue,26);
                     lastvalue=Tb_ControllerSettings_PBand.Text;
                     Monitor.Exit(this);
                 }
@@ -1335,7 +1335,7 @@ namespace Caldelio
                         // The time is sent in tenths, in the low byte of register 41. For example,
                         // 2.5 becomes 25. Convert.ToInt64 rounds half to even.
                         ushort showtimevalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)*10.0);
-                        SetMaskValue(0xFF,showtimevalue,(int)41);
+                        SetMaskValue(0xFF,showtimevalue,41);
                         lastvalue=Tb_ControllerSettings_ShowTime.Text;
                         Monitor.Exit(this);
                     }
@@ -1370,7 +1370,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                         
                     ushort showtimevalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text)*10.0);
-                    SetMaskValue(0xFF,showtimevalue,(int)41);
+                    SetMaskValue(0xFF,showtimevalue,41);
                     lastvalue=Tb_ControllerSettings_ShowTime.Text;
                     Monitor.Exit(this);
                 }
@@ -1415,7 +1415,7 @@ namespace Caldelio
                         // the high byte. For example, 2.0 becomes 20, and 20 << 8 = 0x1400 = 5120
                         // under the 0xFF00 mask.
                         superlongpushvalue=(ushort)(superlongpushvalue<<8);
-                        SetMaskValue(0xFF00,superlongpushvalue,(int)43);
+                        SetMaskValue(0xFF00,superlongpushvalue,43);
                         lastvalue=Tb_ControllerSettings_SuperLongPushTime.Text;
                         Monitor.Exit(this);
                     }
@@ -1451,7 +1451,7 @@ namespace Caldelio
                     
                     ushort superlongpushvalue=(ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)*10.0);
                     superlongpushvalue=(ushort)(superlongpushvalue<<8);
-                    SetMaskValue(0xFF00,superlongpushvalue,(int)43);
+                    SetMaskValue(0xFF00,superlongpushvalue,43);
                     lastvalue=Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);
                 }
