@@ -42,7 +42,7 @@ namespace Caldelio
 
             // m100Variables[0] holds register 19 here. Once the block below is registered, it
             // holds the setpoint instead.
-            longvalue = (long)m100Variables[0].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[0].GetInt64(0, out attributes, (ValueTransformation)2);
             // Bit 0x0040 is MP7's active flag. MP8 tests 0x0080 on the same word, so each actuator
             // uses its own bit.
             if ((longvalue & (long)0x0040) == 0)
@@ -65,29 +65,29 @@ namespace Caldelio
 
 
             // The setpoint is stored in hundredths. A raw value of 4550 shows as "45.50".
-            longvalue = (long)m100Variables[0].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[0].GetInt64(0, out attributes, (ValueTransformation)2);
             TbMP7Setpoint.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0);
 
-            longvalue = (long)m100Variables[1].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[1].GetInt64(0, out attributes, (ValueTransformation)2);
             // Only the low byte is used as the list index. If it is larger than the item count
             // minus one, the SelectedIndex setter throws ArgumentOutOfRangeException. That ends
             // the read with allowwrite still false.
             CbMP7OverrideControl.SelectedIndex = Convert.ToInt16(longvalue & (long)0xFF);
-            longvalue = (long)m100Variables[2].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[2].GetInt64(0, out attributes, (ValueTransformation)2);
             // This has the same low-byte rule and the same out-of-range throw as the override
             // list.
             CbMP7ServiceCommand.SelectedIndex = Convert.ToInt16(longvalue & (long)0xFF);
 
 
-            longvalue = (long)m100Variables[3].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[3].GetInt64(0, out attributes, (ValueTransformation)2);
             // Position is in hundredths of a percent. A raw value of 10000 shows as "100.00%".
             TbMP7ActualPosition.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0) + "%";
 
-            longvalue = (long)m100Variables[4].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[4].GetInt64(0, out attributes, (ValueTransformation)2);
             // Relative flow uses the same hundredths scaling as position.
             TbMP7RelativeFlow.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0) + "%";
 
-            longvalue = (long)m100Variables[5].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[5].GetInt64(0, out attributes, (ValueTransformation)2);
             // The error word is shown as 16 binary digits with the most significant bit on the
             // left. For example, 0x2041 shows as "0010000001000001".
             LbMP7ErrorValue.Text = Convert.ToString(longvalue, 2).PadLeft(16, '0');
@@ -170,40 +170,40 @@ namespace Caldelio
 
 
 
-            longvalue = (long)m100Variables[6].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[6].GetInt64(0, out attributes, (ValueTransformation)2);
             // The sensor type is also a low-byte list index, with the same out-of-range throw.
             CbMP7SensorType.SelectedIndex = Convert.ToInt16(longvalue & (long)0xFF);
 
-            longvalue = (long)m100Variables[7].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[7].GetInt64(0, out attributes, (ValueTransformation)2);
             // The raw value is shown without scaling.
             TbMP7OActualValue.Text = longvalue.ToString();
 
 
             // Index 11 is register 1132 for MP7. Indices 8 to 10 are skipped by this form.
-            longvalue = (long)m100Variables[11].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[11].GetInt64(0, out attributes, (ValueTransformation)2);
             // The actuator type is a low-byte list index, with the same out-of-range throw.
             CbMP7ActuatorType.SelectedIndex = Convert.ToInt16(longvalue & (long)0xFF);
 
-            longvalue = (long)m100Variables[12].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[12].GetInt64(0, out attributes, (ValueTransformation)2);
             // Monitoring time is taken in whole seconds. Dividing by 1.0 and formatting with F0
             // leaves a raw value of 30 as "30 s".
             TbTimeMonitoringMP7.Text = string.Format("{0:F0}", Convert.ToDouble(longvalue) / 1.0) + " s";
 
-            longvalue = (long)m100Variables[13].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[13].GetInt64(0, out attributes, (ValueTransformation)2);
             // Index 13 is register 1134 for MP7, the same register the Vmin handlers write.
             // Hundredths scaling turns 2000 into "20.00".
             CbMP7SetpointMinVmin.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0);
 
-            longvalue = (long)m100Variables[14].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[14].GetInt64(0, out attributes, (ValueTransformation)2);
             // Index 14 is register 1135, the same register the Vmax handlers write.
             CbMP7SetpointMaxVmax.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0);
 
 
-            longvalue = (long)m100Variables[15].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[15].GetInt64(0, out attributes, (ValueTransformation)2);
             // Absolute flow is in hundredths.
             TbAbsoluteflowMP7.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0);
 
-            longvalue = (long)m100Variables[16].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[16].GetInt64(0, out attributes, (ValueTransformation)2);
             // Nominal flow is in hundredths.
             TbNominalflowMP7.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0);
 
@@ -232,7 +232,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
 
-            longvalue = (long)m100Variables[0].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[0].GetInt64(0, out attributes, (ValueTransformation)2);
             // Bit 0x0080 is MP8's active flag, one bit above MP7's 0x0040.
             if ((longvalue & (long)0x0080) == 0)
             {
@@ -250,28 +250,28 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             // Index 0 is register 1141, the register that TbMP8Setpoint writes.
-            longvalue = (long)m100Variables[0].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[0].GetInt64(0, out attributes, (ValueTransformation)2);
             // The setpoint is in hundredths, so 4550 shows as "45.50".
             TbMP8Setpoint.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue)/100.0 );
 
-            longvalue = (long)m100Variables[1].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[1].GetInt64(0, out attributes, (ValueTransformation)2);
             // Only the low byte is used as the list index. An index past the last item throws and
             // leaves allowwrite false.
             CbMP8OverrideControl.SelectedIndex = Convert.ToInt16(longvalue & (long)0xFF);
-            longvalue = (long)m100Variables[2].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[2].GetInt64(0, out attributes, (ValueTransformation)2);
             // The service command list has the same low-byte index rule.
             CbMP8ServiceCommand.SelectedIndex = Convert.ToInt16(longvalue & (long)0xFF);
 
 
-            longvalue = (long)m100Variables[3].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[3].GetInt64(0, out attributes, (ValueTransformation)2);
             // Position is in hundredths of a percent.
             TbMP8ActualPosition.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0) + "%";
 
-            longvalue = (long)m100Variables[4].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[4].GetInt64(0, out attributes, (ValueTransformation)2);
             // Relative flow is in hundredths of a percent.
             TbMP8RelativeFlow.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0) + "%";
 
-            longvalue = (long)m100Variables[5].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[5].GetInt64(0, out attributes, (ValueTransformation)2);
             // The error word is shown as 16 binary digits, most significant bit first.
             LbMP8ErrorValue.Text = Convert.ToString(longvalue, 2).PadLeft(16, '0');
 
@@ -345,36 +345,36 @@ namespace Caldelio
 
 
             // The sensor type is a low-byte list index.
-            longvalue = (long)m100Variables[6].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[6].GetInt64(0, out attributes, (ValueTransformation)2);
             CbMP8SensorType.SelectedIndex = Convert.ToInt16(longvalue & (long)0xFF);
 
-            longvalue = (long)m100Variables[7].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[7].GetInt64(0, out attributes, (ValueTransformation)2);
             TbMP8OActualValue.Text = longvalue.ToString();
 
 
             // Index 11 is register 1152 for MP8.
-            longvalue = (long)m100Variables[11].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[11].GetInt64(0, out attributes, (ValueTransformation)2);
             // The actuator type is a low-byte list index.
             CbMP8ActuatorType.SelectedIndex = Convert.ToInt16(longvalue & (long)0xFF);
 
-            longvalue = (long)m100Variables[12].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[12].GetInt64(0, out attributes, (ValueTransformation)2);
             // Monitoring time is shown in whole seconds.
             TbTimeMonitoringMP8.Text = string.Format("{0:F0}", Convert.ToDouble(longvalue) / 1.0) + " s";
 
-            longvalue = (long)m100Variables[13].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[13].GetInt64(0, out attributes, (ValueTransformation)2);
             // Index 13 is register 1154, the register the MP8 Vmin handler writes.
             CbMP8SetpointMinVmin.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0);
 
-            longvalue = (long)m100Variables[14].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[14].GetInt64(0, out attributes, (ValueTransformation)2);
             // Index 14 is register 1155.
             CbMP8SetpointMaxVmax.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0);
 
 
-            longvalue = (long)m100Variables[15].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[15].GetInt64(0, out attributes, (ValueTransformation)2);
             // Absolute flow is in hundredths.
             TbAbsoluteflowMP8.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0);
 
-            longvalue = (long)m100Variables[16].GetInt64(0, out attributes, (ValueTransformation)2);
+            longvalue = m100Variables[16].GetInt64(0, out attributes, (ValueTransformation)2);
             // Nominal flow is in hundredths.
             TbNominalflowMP8.Text = string.Format("{0:F2}", Convert.ToDouble(longvalue) / 100.0);
 

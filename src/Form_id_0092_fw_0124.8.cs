@@ -29,7 +29,7 @@ private void readMP7()
             // because the block read below reuses m100Variables and overwrites index 0.
             CreateAndRegisterVariables100(19, 1);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)((CommunicationVariable) m100Variables[0]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[0]).GetInt64(ValueSelection.Value00, out this.attributes);
             // Unit n uses bit 1 << (n - 1). For MP7 that is 2^6 = 64, and MP8 uses 2^7 = 128.
             if ((longvalue & 64) == 0)
             {
@@ -41,22 +41,22 @@ private void readMP7()
             // which is index 13.
             CreateAndRegisterVariables100(offset-1, 19);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)((CommunicationVariable) m100Variables[0]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[0]).GetInt64(ValueSelection.Value00, out this.attributes);
             // Raw values are hundredths. A raw 2550 shows as "25.50", and the setpoint handlers
             // write back with a factor of 0.01.
             TbMP7Setpoint.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
-            longvalue = (long)((CommunicationVariable) m100Variables[1]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[1]).GetInt64(ValueSelection.Value00, out this.attributes);
             // Only the low byte is used as the list position. A byte beyond the ComboBox item
             // count makes SelectedIndex throw ArgumentOutOfRangeException, which leaves allowwrite
             // false.
             CbMP7OverrideControl.SelectedIndex = Convert.ToInt16(longvalue & 255);
-            longvalue = (long)((CommunicationVariable) m100Variables[2]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[2]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP7ServiceCommand.SelectedIndex = Convert.ToInt16(longvalue & 255);
-            longvalue = (long)((CommunicationVariable) m100Variables[3]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[3]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbMP7ActualPosition.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%";
-            longvalue = (long)((CommunicationVariable) m100Variables[4]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[4]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbMP7RelativeFlow.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%";
-            longvalue = (long)((CommunicationVariable) m100Variables[5]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[5]).GetInt64(ValueSelection.Value00, out this.attributes);
             // The raw word is shown as 16 binary digits, most significant bit first. A raw 8256
             // shows as 0010000001000000, which sets bits 13 and 6.
             LbMP7ErrorValue.Text= Convert.ToString(longvalue,2).PadLeft(16,'0');
@@ -98,27 +98,27 @@ private void readMP7()
                 LbMP7ErrorBit6.Hide();
             }
             else LbMP7ErrorBit6.Show();
-                longvalue = (long)((CommunicationVariable) m100Variables[6]).GetInt64(ValueSelection.Value00, out this.attributes);
+                longvalue = ((CommunicationVariable) m100Variables[6]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP7SensorType.SelectedIndex = Convert.ToInt16(longvalue & 255);
-            longvalue = (long)((CommunicationVariable) m100Variables[7]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[7]).GetInt64(ValueSelection.Value00, out this.attributes);
             // This value is shown as the raw integer, without scaling.
             TbMP7OActualValue.Text = longvalue.ToString();
             // Indices 8 to 10 are skipped, so the actuator type comes from the register 11 above
             // the setpoint.
-            longvalue = (long)((CommunicationVariable) m100Variables[11]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[11]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP7ActuatorType.SelectedIndex = Convert.ToInt16(longvalue & 255);
-            longvalue = (long)((CommunicationVariable) m100Variables[12]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[12]).GetInt64(ValueSelection.Value00, out this.attributes);
             // Dividing by 1 with F0 shows the raw count unchanged. A raw 120 shows as "120 s".
             TbTimeMonitoringMP7.Text =String.Format("{0:F0}", Convert.ToDouble(longvalue) / 1) + " s" ;
-            longvalue = (long)((CommunicationVariable) m100Variables[13]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[13]).GetInt64(ValueSelection.Value00, out this.attributes);
             // These Min/Max boxes are read back from index 13 and 14, the same registers that the
             // Vmin/Vmax handlers write to (setpoint + 13 and + 14).
             CbMP7SetpointMinVmin.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
-            longvalue = (long)((CommunicationVariable) m100Variables[14]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[14]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP7SetpointMaxVmax.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
-            longvalue = (long)((CommunicationVariable) m100Variables[15]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[15]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbAbsoluteflowMP7.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
-            longvalue = (long)((CommunicationVariable) m100Variables[16]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[16]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbNominalflowMP7.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
                     allowwrite = true;
         }
@@ -131,7 +131,7 @@ private void readMP7()
        
             CreateAndRegisterVariables100(19, 1);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)((CommunicationVariable) m100Variables[0]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[0]).GetInt64(ValueSelection.Value00, out this.attributes);
             // MP8 is unit 8, so its active flag is bit 7 (128) of item 19.
             if ((longvalue & 128) == 0)
             {
@@ -142,17 +142,17 @@ private void readMP7()
             // Vmin write address.
             CreateAndRegisterVariables100(offset-1, 19);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)((CommunicationVariable) m100Variables[0]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[0]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbMP8Setpoint.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
-            longvalue = (long)((CommunicationVariable) m100Variables[1]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[1]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP8OverrideControl.SelectedIndex = Convert.ToInt16(longvalue & 255);
-            longvalue = (long)((CommunicationVariable) m100Variables[2]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[2]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP8ServiceCommand.SelectedIndex = Convert.ToInt16(longvalue & 255);
-            longvalue = (long)((CommunicationVariable) m100Variables[3]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[3]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbMP8ActualPosition.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%";
-            longvalue = (long)((CommunicationVariable) m100Variables[4]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[4]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbMP8RelativeFlow.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%";
-            longvalue = (long)((CommunicationVariable) m100Variables[5]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[5]).GetInt64(ValueSelection.Value00, out this.attributes);
             LbMP8ErrorValue.Text= Convert.ToString(longvalue,2).PadLeft(16,'0');
             if ((longvalue & 8192) == 0)
             {
@@ -189,21 +189,21 @@ private void readMP7()
                 LbMP8ErrorBit6.Hide();
             }
             else LbMP8ErrorBit6.Show();
-            longvalue = (long)((CommunicationVariable) m100Variables[6]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[6]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP8SensorType.SelectedIndex = Convert.ToInt16(longvalue & 255);
-            longvalue = (long)((CommunicationVariable) m100Variables[7]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[7]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbMP8OActualValue.Text = longvalue.ToString();
-            longvalue = (long)((CommunicationVariable) m100Variables[11]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[11]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP8ActuatorType.SelectedIndex = Convert.ToInt16(longvalue & 255);
-            longvalue = (long)((CommunicationVariable) m100Variables[12]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[12]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbTimeMonitoringMP8.Text =String.Format("{0:F0}", Convert.ToDouble(longvalue) / 1) + " s" ;
-            longvalue = (long)((CommunicationVariable) m100Variables[13]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[13]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP8SetpointMinVmin.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
-            longvalue = (long)((CommunicationVariable) m100Variables[14]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[14]).GetInt64(ValueSelection.Value00, out this.attributes);
             CbMP8SetpointMaxVmax.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
-            longvalue = (long)((CommunicationVariable) m100Variables[15]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[15]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbAbsoluteflowMP8.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
-            longvalue = (long)((CommunicationVariable) m100Variables[16]).GetInt64(ValueSelection.Value00, out this.attributes);
+            longvalue = ((CommunicationVariable) m100Variables[16]).GetInt64(ValueSelection.Value00, out this.attributes);
             TbNominalflowMP8.Text = String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100);
 
   

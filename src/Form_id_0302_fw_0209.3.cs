@@ -196,7 +196,7 @@ namespace Caldelio
                         // Scaling by 100 turns degrees into hundredths. The double 2.55 * 100
                         // comes out as 254.99999..., and Convert.ToInt64 rounds it to 255, so the
                         // limit still fits. A plain cast would truncate it to 254.
-                        ushort num = (ushort)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100.0));
+                        ushort num = (ushort)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100.0);
                         // The mask 0xFF writes only the low byte of register 0x26. The high byte
                         // holds the time sched step and is not changed.
                         this.SetMaskValue(0xffL, num, 0x26);
@@ -231,7 +231,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // This is the same scaling and low-byte write as the KeyDown handler.
-                    ushort num = (ushort)Convert.ToInt64((double)(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100.0));
+                    ushort num = (ushort)Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TemperatureStep.Text) * 100.0);
                     this.SetMaskValue(0xffL, num, 0x26);
                     this.lastvalue = this.Tb_ControllerSettings_TemperatureStep.Text;
                     Monitor.Exit(this);
@@ -532,7 +532,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // A negative setpoint such as -5 is stored in two's complement. For
                         // example, 21.5 becomes 2150.
-                        this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0)));
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
                         // The mask 0xFFFF covers the whole register 14, so this write replaces all
                         // of it.
                         this.SetMaskValue(0xffffL, this.ushortvalue, 14);
@@ -568,7 +568,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // This is the same conversion as the KeyDown handler.
-                    this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0)));
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text) * 100.0));
                     this.SetMaskValue(0xffffL, this.ushortvalue, 14);
                     this.lastvalue = this.Tb_Temperature_SetDayHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -609,7 +609,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // For example, 18 becomes 1800.
-                        this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0)));
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
                         this.SetMaskValue(0xffffL, this.ushortvalue, 0x0f);
                         this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -643,7 +643,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This is the same conversion and full-register write to 0x0F as the KeyDown
                     // handler.
-                    this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0)));
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetNightHeatingTemp.Text) * 100.0));
                     this.SetMaskValue(0xffffL, this.ushortvalue, 0x0f);
                     this.lastvalue = this.Tb_Temperature_SetNightHeatingTemp.Text;
                     Monitor.Exit(this);
@@ -684,7 +684,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // For example, 16.25 becomes 1625.
-                        this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0)));
+                        this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
                         this.SetMaskValue(0xffffL, this.ushortvalue, 0x10);
                         this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
                         Monitor.Exit(this);
@@ -718,7 +718,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This is the same conversion and full-register write to 0x10 as the KeyDown
                     // handler.
-                    this.ushortvalue = unchecked((ushort)Convert.ToInt16((double)(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0)));
+                    this.ushortvalue = unchecked((ushort)Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetDepressionHeatingTemp.Text) * 100.0));
                     this.SetMaskValue(0xffffL, this.ushortvalue, 0x10);
                     this.lastvalue = this.Tb_Temperature_SetDepressionHeatingTemp.Text;
                     Monitor.Exit(this);

@@ -238,7 +238,7 @@ namespace Caldelio
             long status = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             long addressRegister = this.m100Variables[1].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             // Example: register 3 = 0x0D05 gives address 5.
-            this.readadresamoduluUC200 = Convert.ToInt32((long) (addressRegister & 0xffL));
+            this.readadresamoduluUC200 = Convert.ToInt32(addressRegister & 0xffL);
             // Bit 0x100 of register 2 switches the display to the "(INIT)" form on yellow. In that
             // state no comparison against the configured address is made.
             if ((status & 0x100L) > 0L)
@@ -271,7 +271,7 @@ namespace Caldelio
             this.longvalue = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             // Masking and shifting keep the code in 0–255, so Convert.ToInt16 cannot overflow.
             // Example: 0x0D05 gives 13, which is 9600.
-            this.br = Convert.ToInt16((long) ((this.longvalue & 0xff00L) >> 8));
+            this.br = Convert.ToInt16((this.longvalue & 0xff00L) >> 8);
             if (this.br == 10)
             {
                 this.CbBaudrate.Text = "1200";
@@ -375,11 +375,11 @@ namespace Caldelio
                     {
                         // Saves the later pair before it is overwritten, because both of its slots
                         // are replaced by the earlier pair.
-                        long first_time = (long)SCHEDULE[i + 2];
-                        long second_time = (long)SCHEDULE[i + 3];
-                        SCHEDULE[i + 2] = (long)SCHEDULE[i];
+                        long first_time = SCHEDULE[i + 2];
+                        long second_time = SCHEDULE[i + 3];
+                        SCHEDULE[i + 2] = SCHEDULE[i];
                         SCHEDULE[i] = first_time;
-                        SCHEDULE[i + 3] = (long)SCHEDULE[i + 1];
+                        SCHEDULE[i + 3] = SCHEDULE[i + 1];
                         SCHEDULE[i + 1] = second_time;
                     }
                     i++;
@@ -394,11 +394,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -411,11 +411,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -429,11 +429,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -446,11 +446,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -463,11 +463,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -480,11 +480,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;

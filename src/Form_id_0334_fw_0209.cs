@@ -71,7 +71,7 @@ namespace Caldelio {
             long addressRegister = ((CommunicationVariable)this.m100Variables[1]).GetInt64(0, out this.attributes, (ValueTransformation)2);
             // Only the low byte of the second register is the address. The INIT flag (0x100) is in
             // the first register.
-            this.readadresamoduluUC300 = Convert.ToInt32((long)(addressRegister & 0xFFL));
+            this.readadresamoduluUC300 = Convert.ToInt32(addressRegister & 0xFFL);
             // While INIT is set, the address is marked yellow and no mismatch check is made.
             if ((hodnota & 0x100L) > 0L)
             {
@@ -103,7 +103,7 @@ namespace Caldelio {
             this.longvalue = ((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out this.attributes, (ValueTransformation)2);
             // The baud code sits in the high byte, and codes 10 through 0x11 map to 1200 through
             // 115200. Any other code leaves the previous text in place and marks the box red.
-            this.br = Convert.ToInt16((long)((this.longvalue & 0xFF00L) >> 8));
+            this.br = Convert.ToInt16((this.longvalue & 0xFF00L) >> 8);
             if (this.br == 10) {
                 this.CbBaudrate.Text = "1200";
             } else {
@@ -289,7 +289,7 @@ namespace Caldelio {
             long tempStepValue1 = hodnota;
             // One register holds two values. The low byte is the temperature step in hundredths
             // (0x0A05 gives 0.05), and the high byte is the timer program step (0x0A05 gives 10).
-            double tempStep = Convert.ToDouble((long)(tempStepValue1 & 0xFFL)) / 100.0;
+            double tempStep = Convert.ToDouble(tempStepValue1 & 0xFFL) / 100.0;
             this.Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", tempStep);
 
             // Back - Timer progr step
@@ -341,11 +341,11 @@ namespace Caldelio {
             hodnota = ((CommunicationVariable)this.m100Variables[5]).GetInt64(0, out attributes, (ValueTransformation)2);
             // The low byte is in tenths and is printed with one decimal, so a raw 25 shows as
             // "2.5".
-            double showTime = Convert.ToDouble((long)(hodnota & 0xFFL)) / 10.0;
+            double showTime = Convert.ToDouble(hodnota & 0xFFL) / 10.0;
             this.Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showTime);
             // The high byte is used as a whole number: a register value of 0x1E19 gives an edit
             // return time of 30.
-            double editReturnTime = Convert.ToDouble((long)((hodnota & 0xFF00L) >> 8));
+            double editReturnTime = Convert.ToDouble((hodnota & 0xFF00L) >> 8);
             this.Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
 
             // Quick edit mode
@@ -368,9 +368,9 @@ namespace Caldelio {
             hodnota = ((CommunicationVariable)this.m100Variables[7]).GetInt64(0, out attributes, (ValueTransformation)2);
             // Both bytes are in tenths of a second: 0x2814 gives a long push of 2.0 and a super
             // long push of 4.0.
-            double longPushTime = Convert.ToDouble((long)(hodnota & 0xFFL)) / 10.0;
+            double longPushTime = Convert.ToDouble(hodnota & 0xFFL) / 10.0;
             this.Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", longPushTime);
-            double superLongPushTime = Convert.ToDouble((long)((hodnota & 0xFF00L) >> 8)) / 10.0;
+            double superLongPushTime = Convert.ToDouble((hodnota & 0xFF00L) >> 8) / 10.0;
             this.Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superLongPushTime);
         }
 
@@ -635,7 +635,7 @@ namespace Caldelio {
 
             long manualOverHeatValue = ((CommunicationVariable)this.m100Variables[1]).GetInt64(0, out attributes, (ValueTransformation)2);
             // Only the low byte of the override value is displayed.
-            this.Tb_Outputs_ManualOverHeat_Value.Text = Convert.ToString((long)(manualOverHeatValue & 0xFFL));
+            this.Tb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(manualOverHeatValue & 0xFFL);
         }
 
 

@@ -507,25 +507,25 @@ namespace Caldelio
             // The low byte holds the high intensity and the high byte holds the low intensity. For
             // example, 0x3264 shows 100 as high and 50 as low.
             double tasd1 = Convert.ToDouble(val & 0xFF);
-            Tb_Backlight_LCDIntensityHight.Text = string.Format((string)"{0:F0}", (object)tasd1);
+            Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", (object)tasd1);
             double tasd2 = Convert.ToDouble((val & 0xFF00) >> 8);
-            Tb_Backlight_LCDIntensityLow.Text = string.Format((string)"{0:F0}", (object)tasd2);
+            Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", (object)tasd2);
             CreateAndRegisterVariables(144);
             mDriver.UpdateItem(mStatusItem);
             val = mStatus.GetInt64(ValueSelection.VariableValue, out attributes, ValueTransformation.None);
             double tasd3 = Convert.ToDouble(val & 0xFF);
-            Tb_Backlight_KNOBIntensityHight.Text = string.Format((string)"{0:F0}", (object)tasd3);
+            Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", (object)tasd3);
             double tasd4 = Convert.ToDouble((val & 0xFF00) >> 8);
-            Tb_Backlight_KNOBIntensityLow.Text = string.Format((string)"{0:F0}", (object)tasd4);
+            Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", (object)tasd4);
             CreateAndRegisterVariables(145);
             mDriver.UpdateItem(mStatusItem);
             val = mStatus.GetInt64(ValueSelection.VariableValue, out attributes, ValueTransformation.None);
             // Register 145 holds the LCD afterglow in its low byte and the knob afterglow in its
             // high byte.
             double tasd5 = Convert.ToDouble(val & 0xFF);
-            Tb_Backlight_LCDAfterglow.Text = string.Format((string)"{0:F0}", (object)tasd5);
+            Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", (object)tasd5);
             double tasd6 = Convert.ToDouble((val & 0xFF00) >> 8);
-            Tb_Backlight_KNOBAfterglow.Text = string.Format((string)"{0:F0}", (object)tasd6);
+            Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", (object)tasd6);
             allowwrite = true;
         }
 
@@ -541,7 +541,7 @@ namespace Caldelio
             // -200 and is shown as -2.00.
             var RHCorr = (Int16)m100Variables[0].GetInt64(ValueSelection.VariableValue, out attributes, ValueTransformation.None);
             double tasd6 = Convert.ToDouble(RHCorr) / 100.0;
-            TbRHCorr.Text = string.Format((string)"{0:F2}", (object)tasd6);
+            TbRHCorr.Text = string.Format("{0:F2}", (object)tasd6);
         }
 
         private void Chb_ControllerSettings_ShowMode_Humidity_CheckedChanged(object sender, EventArgs e)
