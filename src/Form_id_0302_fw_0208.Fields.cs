@@ -305,7 +305,7 @@ namespace Caldelio
         private System.ComponentModel.IContainer components = null;
     }
 
-    // form_id_0302_fw_0208.Designer.cs calls BeginInit and EndInit on its picture boxes, which
+    // The designer code of this form calls BeginInit and EndInit on its picture boxes, which
     // the .NET Framework's PictureBox implements only through ISupportInitialize.
     static class PictureBoxInit
     {
