@@ -159,24 +159,24 @@ namespace Caldelio
             // The cast to short keeps the low 16 bits as a signed value, so a setpoint below zero
             // comes through negative. For example, 65036 becomes -500, which is -5.00 after the
             // division.
-            long tmp1 = (short)m100Variables[3].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
+            long comfortHeating = (short)m100Variables[3].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
             // The division by 100 is done in double, so hundredths are kept: 2155 gives 21.55.
-            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(tmp1) / 100;
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(comfortHeating) / 100;
 
-            long tmp2 = (short)m100Variables[4].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(tmp2) / 100;
+            long precomfortHeating = (short)m100Variables[4].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(precomfortHeating) / 100;
 
-            long tmp3 = (short)m100Variables[5].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(tmp3) / 100;
+            long economyHeating = (short)m100Variables[5].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(economyHeating) / 100;
 
-            long tmp4 = (short)m100Variables[6].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(tmp4) / 100;
+            long comfortCooling = (short)m100Variables[6].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(comfortCooling) / 100;
 
-            long tmp5 = (short)m100Variables[7].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(tmp5) / 100;
+            long precomfortCooling = (short)m100Variables[7].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(precomfortCooling) / 100;
 
-            long tmp6 = (short)m100Variables[8].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(tmp6) / 100;
+            long economyCooling = (short)m100Variables[8].GetInt64(ValueSelection.CurrentValue, out attributes1, ValueTransformation.NonAdjustedEngineeringUnits);
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(economyCooling) / 100;
 
             // The editor takes its inputs through static members of Grafy.FormTimeprogram, so all
             // of them are assigned before the form is created.

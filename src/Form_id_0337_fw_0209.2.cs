@@ -184,20 +184,20 @@ namespace Caldelio
             // The cast to short keeps the low 16 bits as a signed value, so temperatures below
             // zero come through. The value is in hundredths of a degree: 2150 -> 21.5, and 65486
             // -> -50 -> -0.5.
-            short temp1 = (short)m100Variables[0 + 3].GetInt64(0, out a);
-            FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(temp1) / 100;
-            short temp2 = (short)m100Variables[4].GetInt64(0, out a);
-            FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(temp2) / 100;
-            short temp3 = (short)m100Variables[5].GetInt64(0, out a);
+            short comfortHeating = (short)m100Variables[0 + 3].GetInt64(0, out a);
+            FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(comfortHeating) / 100;
+            short precomfortHeating = (short)m100Variables[4].GetInt64(0, out a);
+            FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(precomfortHeating) / 100;
+            short economyHeating = (short)m100Variables[5].GetInt64(0, out a);
             // Heating setpoints are at indices 3..5 and cooling setpoints at 6..8, each in
             // comfort, pre-comfort, economy order.
-            FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(temp3) / 100;
-            short temp4 = (short)m100Variables[6].GetInt64(0, out a);
-            FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(temp4) / 100;
-            short temp5 = (short)m100Variables[7].GetInt64(0, out a);
-            FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(temp5) / 100;
-            short temp6 = (short)m100Variables[8].GetInt64(0, out a);
-            FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(temp6) / 100;
+            FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(economyHeating) / 100;
+            short comfortCooling = (short)m100Variables[6].GetInt64(0, out a);
+            FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(comfortCooling) / 100;
+            short precomfortCooling = (short)m100Variables[7].GetInt64(0, out a);
+            FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(precomfortCooling) / 100;
+            short economyCooling = (short)m100Variables[8].GetInt64(0, out a);
+            FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(economyCooling) / 100;
 
 
             // new Form with time program in heating/cooling 

@@ -506,26 +506,26 @@ namespace Caldelio
             val = mStatus.GetInt64(ValueSelection.VariableValue, out attributes, ValueTransformation.None);
             // The low byte holds the high intensity and the high byte holds the low intensity. For
             // example, 0x3264 shows 100 as high and 50 as low.
-            double tasd1 = Convert.ToDouble(val & 0xFF);
-            Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", (object)tasd1);
-            double tasd2 = Convert.ToDouble((val & 0xFF00) >> 8);
-            Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", (object)tasd2);
+            double lcdIntensityHigh = Convert.ToDouble(val & 0xFF);
+            Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", (object)lcdIntensityHigh);
+            double lcdIntensityLow = Convert.ToDouble((val & 0xFF00) >> 8);
+            Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", (object)lcdIntensityLow);
             CreateAndRegisterVariables(144);
             mDriver.UpdateItem(mStatusItem);
             val = mStatus.GetInt64(ValueSelection.VariableValue, out attributes, ValueTransformation.None);
-            double tasd3 = Convert.ToDouble(val & 0xFF);
-            Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", (object)tasd3);
-            double tasd4 = Convert.ToDouble((val & 0xFF00) >> 8);
-            Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", (object)tasd4);
+            double knobIntensityHigh = Convert.ToDouble(val & 0xFF);
+            Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", (object)knobIntensityHigh);
+            double knobIntensityLow = Convert.ToDouble((val & 0xFF00) >> 8);
+            Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", (object)knobIntensityLow);
             CreateAndRegisterVariables(145);
             mDriver.UpdateItem(mStatusItem);
             val = mStatus.GetInt64(ValueSelection.VariableValue, out attributes, ValueTransformation.None);
             // Register 145 holds the LCD afterglow in its low byte and the knob afterglow in its
             // high byte.
-            double tasd5 = Convert.ToDouble(val & 0xFF);
-            Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", (object)tasd5);
-            double tasd6 = Convert.ToDouble((val & 0xFF00) >> 8);
-            Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", (object)tasd6);
+            double lcdAfterglow = Convert.ToDouble(val & 0xFF);
+            Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", (object)lcdAfterglow);
+            double knobAfterglow = Convert.ToDouble((val & 0xFF00) >> 8);
+            Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", (object)knobAfterglow);
             allowwrite = true;
         }
 
@@ -540,8 +540,8 @@ namespace Caldelio
             // The cast to Int16 keeps the sign of the 16-bit word. For example, 0xFF38 reads as
             // -200 and is shown as -2.00.
             var RHCorr = (Int16)m100Variables[0].GetInt64(ValueSelection.VariableValue, out attributes, ValueTransformation.None);
-            double tasd6 = Convert.ToDouble(RHCorr) / 100.0;
-            TbRHCorr.Text = string.Format("{0:F2}", (object)tasd6);
+            double correction = Convert.ToDouble(RHCorr) / 100.0;
+            TbRHCorr.Text = string.Format("{0:F2}", (object)correction);
         }
 
         private void Chb_ControllerSettings_ShowMode_Humidity_CheckedChanged(object sender, EventArgs e)
@@ -609,8 +609,8 @@ namespace Caldelio
                     // This also becomes the value restored after later invalid input.
                     Tb_Outputs_ManualOverHeat_Value.Text = "100";
                     System.Threading.Monitor.Enter(this);
-                    ushort ushortular2 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverHeat_Value.Text));
-                    SetMaskValue(0xFF, ushortular2, 10);
+                    ushort overheatValue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverHeat_Value.Text));
+                    SetMaskValue(0xFF, overheatValue, 10);
                     lastvalue = Tb_Outputs_ManualOverHeat_Value.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -641,8 +641,8 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // Convert.ToInt64 rounds to the nearest integer, so 45.6 becomes 46 and
                         // -0.05 becomes 0. Only the low byte of register 10 is passed as the mask.
-                        ushort ushortular2 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverHeat_Value.Text));
-                        SetMaskValue(0xFF, ushortular2, 10);
+                        ushort overheatValue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverHeat_Value.Text));
+                        SetMaskValue(0xFF, overheatValue, 10);
                         lastvalue = Tb_Outputs_ManualOverHeat_Value.Text;
                         System.Threading.Monitor.Exit(this);
                     }

@@ -231,19 +231,19 @@ namespace Caldelio
             Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", temp);
 
             _temp = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[1]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            long res1 = (Int16)_temp;
-            double temp1 = Convert.ToDouble(res1) / 100;
-            Tb_ControllerSettings_OutTempSensorCorr.Text = string.Format("{0:F2}", temp1);
+            long rawOutdoorCorrection = (Int16)_temp;
+            double outdoorSensorCorrection = Convert.ToDouble(rawOutdoorCorrection) / 100;
+            Tb_ControllerSettings_OutTempSensorCorr.Text = string.Format("{0:F2}", outdoorSensorCorrection);
 
             _temp = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[2]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
             long res2 = _temp;
             // This word packs two settings. The low byte is the temperature step in hundredths,
             // and the high byte is the schedule step. For example, 0x0F32 gives 0.50 and 15.
-            double temp2 = Convert.ToDouble(res2 & 0x00FF) / 100;
-            Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", temp2);
+            double tempStep = Convert.ToDouble(res2 & 0x00FF) / 100;
+            Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", tempStep);
             long resh2 = res2;
-            double temph2 = Convert.ToDouble((resh2 & 0xFF00) >> 8);
-            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", temph2);
+            double timerProgramStep = Convert.ToDouble((resh2 & 0xFF00) >> 8);
+            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timerProgramStep);
          
             // Index 3 of this block is not read here. All six display checkboxes are cleared
             // before the bits are applied.
@@ -266,11 +266,11 @@ namespace Caldelio
             // The low byte is the show time in tenths, and the high byte is the edit return time
             // as is. For example, 0x0A64 gives a show time of 10 (100 / 10) and a return time of
             // 10.
-            double temp5 = Convert.ToDouble(res5 & 0x00FF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", temp5);
+            double showTime = Convert.ToDouble(res5 & 0x00FF) / 10;
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showTime);
             long resh5 = res5;
-            double temph5 = Convert.ToDouble((resh5 & 0xFF00) >> 8);
-            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", temph5);
+            double editReturnTime = Convert.ToDouble((resh5 & 0xFF00) >> 8);
+            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
 
             _temp = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[6]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
 
@@ -280,13 +280,13 @@ namespace Caldelio
 
             _temp = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[7]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
             long res7 = _temp;
-            double temp7 = Convert.ToDouble(res7 & 0x00FF) / 10;
-            Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", temp7);
+            double longPushTime = Convert.ToDouble(res7 & 0x00FF) / 10;
+            Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", longPushTime);
             long resh7 = res7;
             // Both push times are stored in tenths of a second, one per byte. For example, 0x1E0A
             // gives 1.0 and 3.0.
-            double temph7 = Convert.ToDouble((resh7 & 0xFF00) >> 8) / 10;
-            Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", temph7);
+            double superLongPushTime = Convert.ToDouble((resh7 & 0xFF00) >> 8) / 10;
+            Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superLongPushTime);
         }
      
         /// <summary>
@@ -484,54 +484,54 @@ namespace Caldelio
             // All temperatures here are signed 16-bit values in hundredths of a degree, so 2150 is
             // shown as 21.50.
             long _temp = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[0]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            double temp0 = Convert.ToDouble(_temp) / 100;
-            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", temp0);
+            double tempCorrection = Convert.ToDouble(_temp) / 100;
+            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", tempCorrection);
 
             long _temp3 = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[3]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            double temp3 = Convert.ToDouble(_temp3) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", temp3);
+            double dayHeating = Convert.ToDouble(_temp3) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", dayHeating);
            
             long _temp4 = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[4]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            double temp4 = Convert.ToDouble(_temp4) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", temp4);
+            double nightHeating = Convert.ToDouble(_temp4) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", nightHeating);
            
             long _temp5 = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[5]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            double temp5 = Convert.ToDouble(_temp5) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", temp5);
+            double depressionHeating = Convert.ToDouble(_temp5) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", depressionHeating);
 			
             // A second block is read for the limits. The indexes below refer to this block, not to
             // the one read above.
             CreateAndRegisterVariables100(30, 7);
             mDriver.UpdateItem(mStatusItem);
             long _temp2 = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[0]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            double temp2 = Convert.ToDouble(_temp2) / 100;
-            Tb_Temperature_MaxExternalTemp.Text = string.Format("{0:F2}", temp2);
+            double maxExternal = Convert.ToDouble(_temp2) / 100;
+            Tb_Temperature_MaxExternalTemp.Text = string.Format("{0:F2}", maxExternal);
 
             // lastvalue is overwritten again two lines further down, so only the later assignment
             // remains.
             lastvalue = Tb_Temperature_MinRelativeTempCorrection.Text;
             long _temp6 = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[1]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            double temp6 = Convert.ToDouble(_temp6) / 100;
-            Tb_Temperature_MaxTracingExternalTemp.Text = string.Format("{0:F2}", temp6);
+            double maxTracingExternal = Convert.ToDouble(_temp6) / 100;
+            Tb_Temperature_MaxTracingExternalTemp.Text = string.Format("{0:F2}", maxTracingExternal);
             lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text;
 
             _temp6 = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[2]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
             // The minimum relative correction is stored as a positive magnitude and shown negated.
             // For example, 150 is shown as -1.50.
-            double temp7 = Convert.ToDouble(_temp6) / -100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", temp7);
+            double minRelativeCorrection = Convert.ToDouble(_temp6) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", minRelativeCorrection);
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
             _temp6 = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[3]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            double temp8 = Convert.ToDouble(_temp6) / 100;
-            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", temp8);
+            double maxRelativeCorrection = Convert.ToDouble(_temp6) / 100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", maxRelativeCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
             //////////////////// USER
             _temp6 = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[4]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            double temp10 = Convert.ToDouble(_temp6) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", temp10);
+            double minUserSetting = Convert.ToDouble(_temp6) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", minUserSetting);
             _temp6 = (Int16)((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[5]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-            double temp11 = Convert.ToDouble(_temp6) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", temp11);
+            double maxUserSetting = Convert.ToDouble(_temp6) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", maxUserSetting);
         }
         private void outputs()
         {

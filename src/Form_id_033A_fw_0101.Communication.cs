@@ -242,8 +242,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             long addr = m100Variables[0].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
-            long addr2 = m100Variables[1].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
-            readadresamodulu = Convert.ToInt32(addr2 & 0xff);
+            long addressRegister = m100Variables[1].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
+            readadresamodulu = Convert.ToInt32(addressRegister & 0xff);
             // Bit 8 (value 256) of register 2 marks init mode. The low byte of the second word,
             // register 3, holds the address.
             if ((addr & 256) > 0)
@@ -707,8 +707,8 @@ namespace Caldelio
                     string message = "Plug current range!";
                     string caption = "Plug current range!";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message, caption, buttons);
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -723,8 +723,8 @@ namespace Caldelio
                     string message = "Plug current range!";
                     string caption = "Plug current range!";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message, caption, buttons);
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -754,8 +754,8 @@ namespace Caldelio
                     string message = "Plug current range!";
                     string caption = "Plug current range!";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message, caption, buttons);
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -770,8 +770,8 @@ namespace Caldelio
                     string message = "Plug current range!";
                     string caption = "Plug current range!";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message, caption, buttons);
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -786,8 +786,8 @@ namespace Caldelio
                     string message = "Plug current range!";
                     string caption = "Plug current range!";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message, caption, buttons);
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -802,8 +802,8 @@ namespace Caldelio
                     string message = "Plug current range!";
                     string caption = "Plug current range!";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message, caption, buttons);
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -818,8 +818,8 @@ namespace Caldelio
                     string message = "Plug current range!";
                     string caption = "Plug current range!";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message, caption, buttons);
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
@@ -834,8 +834,8 @@ namespace Caldelio
                     string message = "Plug current range!";
                     string caption = "Plug current range!";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(message, caption, buttons);
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
         }
