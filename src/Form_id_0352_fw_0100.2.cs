@@ -161,69 +161,69 @@ namespace Caldelio
            // The RTC registers are BCD, with one decimal digit per nibble. In 0x0031 the low byte
            // is seconds and the high byte is minutes, so 0x4537 decodes to 45 minutes and 37
            // seconds.
-           double sec1 = (regcommstate.LongValue & 0x000F) + ((regcommstate.LongValue & 0x00F0) >> 4)*10;
+           double seconds = (regcommstate.LongValue & 0x000F) + ((regcommstate.LongValue & 0x00F0) >> 4)*10;
             // Seconds and minutes are padded to two digits by hand. The hour is not padded, so 9
             // o'clock displays as "9:05:07".
-            if (sec1 < 10)
+            if (seconds < 10)
             {
-                cassec = "0"+Convert.ToString(sec1);
+                cassec = "0"+Convert.ToString(seconds);
             }
             else
-            cassec = Convert.ToString(sec1);
+            cassec = Convert.ToString(seconds);
 
-           double min1 = ((regcommstate.LongValue & 0x0F00) >> 8) + ((regcommstate.LongValue & 0xF000) >> 12) * 10;
-           if (min1 < 10)
+           double minutes = ((regcommstate.LongValue & 0x0F00) >> 8) + ((regcommstate.LongValue & 0xF000) >> 12) * 10;
+           if (minutes < 10)
            {
-               casmin = "0" + Convert.ToString(min1);
+               casmin = "0" + Convert.ToString(minutes);
            }
 
            else 
-           casmin = Convert.ToString(min1);
+           casmin = Convert.ToString(minutes);
            regcommstate.Update(channel, realadresamodulu,0x0032);
-           double hour1 = (regcommstate.LongValue & 0x000F) + ((regcommstate.LongValue & 0x00F0) >> 4) * 10;
-           Tb_RTC_Time.Text = Convert.ToString(hour1) + ":" + casmin + ":" + cassec;
+           double hours = (regcommstate.LongValue & 0x000F) + ((regcommstate.LongValue & 0x00F0) >> 4) * 10;
+           Tb_RTC_Time.Text = Convert.ToString(hours) + ":" + casmin + ":" + cassec;
            // The high byte of 0x0032 is the day of week, where 1 is Monday and 7 is Sunday. Any
            // other value leaves the previous day text unchanged.
-           double dayofweek1 = ((regcommstate.LongValue & 0x0F00) >> 8) + ((regcommstate.LongValue & 0xF000) >> 12) * 10;
+           double dayOfWeek = ((regcommstate.LongValue & 0x0F00) >> 8) + ((regcommstate.LongValue & 0xF000) >> 12) * 10;
 
            regcommstate.Update(channel, realadresamodulu, 0x0033);
            // In 0x0033 the low byte is the day of the month and the high byte is the month. In
            // 0x0034 the low byte holds a two-digit year, shown as 2000 plus that value, so 0x24
            // becomes 2024.
-           double daynumber1 = (regcommstate.LongValue & 0x000F) + ((regcommstate.LongValue & 0x00F0) >> 4) * 10;
-           double month1 = ((regcommstate.LongValue & 0x0F00) >> 8) + ((regcommstate.LongValue & 0xF000) >> 12) * 10;
+           double dayOfMonth = (regcommstate.LongValue & 0x000F) + ((regcommstate.LongValue & 0x00F0) >> 4) * 10;
+           double month = ((regcommstate.LongValue & 0x0F00) >> 8) + ((regcommstate.LongValue & 0xF000) >> 12) * 10;
            
            regcommstate.Update(channel, realadresamodulu, 0x0034);
-           double year1 = (regcommstate.LongValue & 0x000F) + ((regcommstate.LongValue & 0x00F0) >> 4) * 10;
-           if (dayofweek1 == 1)
+           double year = (regcommstate.LongValue & 0x000F) + ((regcommstate.LongValue & 0x00F0) >> 4) * 10;
+           if (dayOfWeek == 1)
            {
                Tb_RTC_Day.Text = "Monday";
            }
-           else if (dayofweek1 == 2)
+           else if (dayOfWeek == 2)
            {
                Tb_RTC_Day.Text = "Tuesday";
            }
-           else if (dayofweek1 == 3)
+           else if (dayOfWeek == 3)
            {
                Tb_RTC_Day.Text = "Wednesday";
            }
-           else if (dayofweek1 == 4)
+           else if (dayOfWeek == 4)
            {
                Tb_RTC_Day.Text = "Thursday";
            }
-           else if (dayofweek1 == 5)
+           else if (dayOfWeek == 5)
            {
                Tb_RTC_Day.Text = "Friday";
            }
-           else if (dayofweek1 == 6)
+           else if (dayOfWeek == 6)
            {
                Tb_RTC_Day.Text = "Saturday";
            }
-           else if (dayofweek1 == 7)
+           else if (dayOfWeek == 7)
            {
                Tb_RTC_Day.Text = "Sunday";
            }
-           Tb_RTC_Date.Text = Convert.ToString(daynumber1.ToString() + "." + month1.ToString() + ".") + Convert.ToString(2000 + year1);
+           Tb_RTC_Date.Text = Convert.ToString(dayOfMonth.ToString() + "." + month.ToString() + ".") + Convert.ToString(2000 + year);
 
            // When PC sync is checked, the sync fields are refreshed from the PC clock on every
            // tick. This keeps them current until the user presses Synchronize.
@@ -242,34 +242,34 @@ namespace Caldelio
            // Register 0x0008 holds two signed 8-bit PID outputs: heat in the low byte and cool in
            // the high byte. The sbyte cast makes byte values above 127 negative, so 0xF6 displays
            // as -10%.
-           Int64 temp1 =  (Int16)regcommstate.LongValue & 0x00FF;
-           sbyte pid01 = (sbyte)temp1;
+           Int64 heatByte =  (Int16)regcommstate.LongValue & 0x00FF;
+           sbyte pidHeat = (sbyte)heatByte;
                              
-           TbPIDHeat.Text  = Convert.ToString(pid01) + "%";
-           popis.Update(channel, realadresamodulu, Convert.ToString(pid01), 1);
+           TbPIDHeat.Text  = Convert.ToString(pidHeat) + "%";
+           popis.Update(channel, realadresamodulu, Convert.ToString(pidHeat), 1);
 
            regcommstate.Update(channel, realadresamodulu, 0x0008);
-           Int64 temp2 =  (Int16)regcommstate.LongValue & 0xff00;
-           temp2 >>= 8;
-           sbyte pid02 = (sbyte)temp2;
+           Int64 coolByte =  (Int16)regcommstate.LongValue & 0xff00;
+           coolByte >>= 8;
+           sbyte pidCool = (sbyte)coolByte;
                             
-           TbPIDCool.Text  = Convert.ToString(pid02) + "%";
-           popis.Update(channel, realadresamodulu, Convert.ToString(pid02), 2);
+           TbPIDCool.Text  = Convert.ToString(pidCool) + "%";
+           popis.Update(channel, realadresamodulu, Convert.ToString(pidCool), 2);
 
            regcommstate.Update(channel, realadresamodulu, 0x0015);
-           Int64 temp3 = (Int16)regcommstate.LongValue;
+           Int64 rawActualTemp = (Int16)regcommstate.LongValue;
            // ~x + 1 negates x, and dividing by -100 negates it back. The result is the signed
            // 16-bit value in hundredths of a degree, so 0x0910 (2320) shows as 23.20°C and 0xFF38
            // shows as -2.00°C.
-           double temper1 = Convert.ToDouble(~temp3 + 1) / -100;
-           TbActTemp.Text = string.Format("{0:F2}", temper1) + "°C";
-           popis.Update(channel, realadresamodulu, string.Format("{0:F2}", temper1), 3);
+           double actualTemp = Convert.ToDouble(~rawActualTemp + 1) / -100;
+           TbActTemp.Text = string.Format("{0:F2}", actualTemp) + "°C";
+           popis.Update(channel, realadresamodulu, string.Format("{0:F2}", actualTemp), 3);
                             
            regcommstate.Update(channel, realadresamodulu, 0x0016);
-           Int64 temp4 = (Int16)regcommstate.LongValue;
-           double temper2 = Convert.ToDouble(~temp4 + 1) / -100;
-           TbOutsideTemp.Text = string.Format("{0:F2}", temper2) + "°C";
-           popis.Update(channel, realadresamodulu, string.Format("{0:F2}", temper2), 4);
+           Int64 rawOutsideTemp = (Int16)regcommstate.LongValue;
+           double outsideTemp = Convert.ToDouble(~rawOutsideTemp + 1) / -100;
+           TbOutsideTemp.Text = string.Format("{0:F2}", outsideTemp) + "°C";
+           popis.Update(channel, realadresamodulu, string.Format("{0:F2}", outsideTemp), 4);
 
 
            regcommstate.Update(channel, realadresamodulu, 0x0019);

@@ -44,38 +44,38 @@ namespace Caldelio
             // Every value in this block is read from variables 11 to 19 that were just registered.
             // The (Int16) cast restores the sign of the 16-bit register, and the value is in
             // hundredths, so 2150 becomes 21.50.
-            Int64 tempp1 = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            double tempp11 = Convert.ToDouble(tempp1) / 100;
+            Int64 rawTempCorrection = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            double tempCorrection = Convert.ToDouble(rawTempCorrection) / 100;
            
             // Temperature correction
           
-            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", tempp11);
+            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", tempCorrection);
 
             // Day Heating Temp;
-            Int64 tempp2 = (Int16)m100Variables[3].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-           double tempp21 = Convert.ToDouble(tempp2) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", tempp21);
+            Int64 rawDayHeating = (Int16)m100Variables[3].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+           double dayHeating = Convert.ToDouble(rawDayHeating) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", dayHeating);
 
             // Night Heating Temp
-            Int64 tempp3 = (Int16)m100Variables[4].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            double tempp31 = Convert.ToDouble(tempp3) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", tempp31);
+            Int64 rawNightHeating = (Int16)m100Variables[4].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            double nightHeating = Convert.ToDouble(rawNightHeating) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", nightHeating);
             // Depression Heating Temp
-            Int64 tempp4 = (Int16)m100Variables[5].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            double tempp41 = Convert.ToDouble(tempp4) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", tempp41);
+            Int64 rawDepressionHeating = (Int16)m100Variables[5].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            double depressionHeating = Convert.ToDouble(rawDepressionHeating) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", depressionHeating);
             // Day Cooling Temp
-            Int64 tempp5 = (Int16)m100Variables[6].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            double tempp51 = Convert.ToDouble(tempp5) / 100;
-            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", tempp51); 
+            Int64 rawDayCooling = (Int16)m100Variables[6].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            double dayCooling = Convert.ToDouble(rawDayCooling) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", dayCooling); 
             // Night Cooling Temp
-            Int64 tempp6 = (Int16)m100Variables[7].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            double tempp61 = Convert.ToDouble(tempp6) / 100;
-            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", tempp61);
+            Int64 rawNightCooling = (Int16)m100Variables[7].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            double nightCooling = Convert.ToDouble(rawNightCooling) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", nightCooling);
             // Depression Cooling Temp
-            Int64 tempp7 = (Int16)m100Variables[8].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            double tempp71 = Convert.ToDouble(tempp7) / 100;
-            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", tempp71);
+            Int64 rawDepressionCooling = (Int16)m100Variables[8].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            double depressionCooling = Convert.ToDouble(rawDepressionCooling) / 100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", depressionCooling);
             
 
             //----------Read value settings---------------------------
@@ -83,28 +83,28 @@ namespace Caldelio
 
             mDriver.UpdateItem(mStatusItem);
 
-            Int64 tempp11a = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            Int64 rawMinRelativeCorrection = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
             // Only the minimum correction is divided by -100, so a stored positive magnitude is
             // shown as a negative limit. For example, 300 is displayed as -3.00.
-            double tempp11b = Convert.ToDouble(tempp11a) / -100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", tempp11b);
+            double minRelativeCorrection = Convert.ToDouble(rawMinRelativeCorrection) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", minRelativeCorrection);
             // The displayed limit strings are kept in fields so other code can compare against
             // them later.
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
-            Int64 tempp12 = (Int16)m100Variables[1].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            double tempp13 = Convert.ToDouble(tempp12) / 100;
-            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", tempp13);
+            Int64 rawMaxRelativeCorrection = (Int16)m100Variables[1].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            double maxRelativeCorrection = Convert.ToDouble(rawMaxRelativeCorrection) / 100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", maxRelativeCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
             // Min usersettings Temp
-            Int64 tempp2a = (Int16)m100Variables[2].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            double tempp21a = Convert.ToDouble(tempp2a) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", tempp21a);
+            Int64 rawMinUserSetting = (Int16)m100Variables[2].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            double minUserSetting = Convert.ToDouble(rawMinUserSetting) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", minUserSetting);
             // Max uersettings Temp
-            Int64 tempp3a = (Int16)m100Variables[3].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            double tempp31a = Convert.ToDouble(tempp3a) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", tempp31a);
+            Int64 rawMaxUserSetting = (Int16)m100Variables[3].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            double maxUserSetting = Convert.ToDouble(rawMaxUserSetting) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", maxUserSetting);
          
         }
        
@@ -149,8 +149,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
 
-            Int64 tempp1 = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            if ((tempp1 & 0x0001) > 0)
+            Int64 flags = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            if ((flags & 0x0001) > 0)
             {
                
                 Rb_PresenceMode_SET_Day.Enabled = true;   
@@ -174,7 +174,7 @@ namespace Caldelio
             }
             
             
-            if ((tempp1 & 0x0002) > 0)
+            if ((flags & 0x0002) > 0)
             {
                 Rb_PresenceMode_SET_Night.Enabled = true;
                 pictureBox27.Enabled = true;
@@ -192,7 +192,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Precomfort.Enabled = false;
                 pictureBox3.Enabled = false;
             }
-            if ((tempp1 & 0x0004) > 0)
+            if ((flags & 0x0004) > 0)
             {
                 Rb_PresenceMode_SET_Depression.Enabled = true;
                 pictureBox9.Enabled = true;
@@ -207,7 +207,7 @@ namespace Caldelio
                 pictureBox2.Enabled = false;
             }
 
-            if ((tempp1 & 0x0008) > 0)
+            if ((flags & 0x0008) > 0)
             {
                 Rb_PresenceMode_SET_Auto.Enabled = true;
                 pictureBox8.Enabled = true;
@@ -219,7 +219,7 @@ namespace Caldelio
                 pictureBox8.Enabled = false;
             }
 
-            if ((tempp1 & 0x0010) > 0)
+            if ((flags & 0x0010) > 0)
             {
                 Rb_PresenceMode_SET_Party.Enabled = true;
                 pictureBox7.Enabled = true;
@@ -239,8 +239,8 @@ namespace Caldelio
 
             mDriver.UpdateItem(mStatusItem);
 
-            tempp1 = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            if ((tempp1 & 0x0001) > 0)
+            flags = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            if ((flags & 0x0001) > 0)
             {
                 Rb_PresenceMode_SET_Comfort.Checked = true;
 
@@ -253,7 +253,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Day.Checked = false;
 
             }
-            if ((tempp1 & 0x0002) > 0)
+            if ((flags & 0x0002) > 0)
             {
                 Rb_PresenceMode_SET_Precomfort.Checked = true;
                 Rb_PresenceMode_SET_Night.Checked = true;
@@ -264,7 +264,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Night.Checked = false;
             }
 
-            if ((tempp1 & 0x0004) > 0)
+            if ((flags & 0x0004) > 0)
             {
                 Rb_PresenceMode_SET_Economy.Checked = true;
                 Rb_PresenceMode_SET_Depression.Checked = true;
@@ -275,7 +275,7 @@ namespace Caldelio
 
                 Rb_PresenceMode_SET_Depression.Checked = false;
             }
-            if ((tempp1 & 0x0008) > 0)
+            if ((flags & 0x0008) > 0)
             {
                 Rb_PresenceMode_SET_Auto.Checked = true;
             }
@@ -284,7 +284,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Auto.Checked = false;
             }
 
-            if ((tempp1 & 0x0010) > 0)
+            if ((flags & 0x0010) > 0)
             {
                 Rb_PresenceMode_SET_Party.Checked = true;
             }
@@ -308,8 +308,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
 
-            Int64 tempp1 = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            if ((tempp1 & 0x0001) > 0)
+            Int64 flags = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            if ((flags & 0x0001) > 0)
             {
                  Chb_PresenceMode_Allowed_Comfort.Checked = true;
                 
@@ -321,7 +321,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Day.Checked = false;
 
             }
-            if ((tempp1 & 0x0002) > 0)
+            if ((flags & 0x0002) > 0)
             {
               
                 Chb_PresenceMode_Allowed_Night.Checked = true;  
@@ -333,7 +333,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Precomfort.Checked = false;
             }
          
-            if ((tempp1 & 0x0004) > 0)
+            if ((flags & 0x0004) > 0)
             {
                 Chb_PresenceMode_Allowed_Depression.Checked = true;
 
@@ -345,7 +345,7 @@ namespace Caldelio
                
                 Chb_PresenceMode_Allowed_Economy.Checked = false;
             }
-            if ((tempp1 & 0x0008) > 0)
+            if ((flags & 0x0008) > 0)
             {
                 Chb_PresenceMode_Allowed_Auto.Checked = true;
             }
@@ -354,7 +354,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Auto.Checked = false;
             }
 
-            if ((tempp1 & 0x0010) > 0)
+            if ((flags & 0x0010) > 0)
             {
                 Chb_PresenceMode_Allowed_Party.Checked = true;
             }
@@ -377,8 +377,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
 
-            Int64 tempp1 = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            if ((tempp1 & 0x0001) > 0)
+            Int64 flags = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            if ((flags & 0x0001) > 0)
             {
                 Chb_EditModes_TempCorrection.Checked = true;
             }
@@ -387,7 +387,7 @@ namespace Caldelio
                 Chb_EditModes_TempCorrection.Checked = false;
 
             }
-            if ((tempp1 & 0x0002) > 0)
+            if ((flags & 0x0002) > 0)
             {
                 Chb_EditModes_DayTemp.Checked = true;
             }
@@ -396,7 +396,7 @@ namespace Caldelio
                 Chb_EditModes_DayTemp.Checked = false;
             }
 
-            if ((tempp1 & 0x0004) > 0)
+            if ((flags & 0x0004) > 0)
             {
                 Chb_EditModes_NightTemp.Checked = true;
             }
@@ -405,7 +405,7 @@ namespace Caldelio
                 Chb_EditModes_NightTemp.Checked = false;
             }
 
-            if ((tempp1 & 0x0008) > 0)
+            if ((flags & 0x0008) > 0)
             {
                 Chb_EditModes_DepressTemp.Checked = true;
             }
@@ -414,7 +414,7 @@ namespace Caldelio
                 Chb_EditModes_DepressTemp.Checked = false;
             }
 
-            if ((tempp1 & 0x0010) > 0)
+            if ((flags & 0x0010) > 0)
             {
                 Chb_EditModes_CoolingDayTemp.Checked = true;
             }
@@ -423,7 +423,7 @@ namespace Caldelio
                 Chb_EditModes_CoolingDayTemp.Checked = false;
             }
 
-            if ((tempp1 & 0x0020) > 0)
+            if ((flags & 0x0020) > 0)
             {
                 Chb_EditModes_CoolingNightTemp.Checked = true;
             }
@@ -434,7 +434,7 @@ namespace Caldelio
 
 
             
-            if ((tempp1 & 0x0040) > 0)
+            if ((flags & 0x0040) > 0)
             {
                 Chb_EditModes_CoolingDepressTemp.Checked = true;
             }
@@ -444,7 +444,7 @@ namespace Caldelio
             }
                         
             
-            if ((tempp1 & 0x0080) > 0)
+            if ((flags & 0x0080) > 0)
             {
                 Chb_EditModes_Time.Checked = true;
 
@@ -455,7 +455,7 @@ namespace Caldelio
 
             }
             
-            if ((tempp1 & 0x0100) > 0)
+            if ((flags & 0x0100) > 0)
             {
                 Chb_EditModes_PresenceMode.Checked = true;
             }
@@ -464,7 +464,7 @@ namespace Caldelio
                 Chb_EditModes_PresenceMode.Checked = false;
 
             }
-            if ((tempp1 & 0x0400) > 0)
+            if ((flags & 0x0400) > 0)
             {
                 Chb_EditModes_TimeProgram.Checked = true;
             }
@@ -487,11 +487,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
 
-            Int64 tempp1 = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
+            Int64 flags = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
             // Bit 0x0001 of register 25 decides which of two group-box pairs is editable.
             // groupBox10 and groupBox13 are enabled when the bit is set, and groupBox9 and
             // groupBox12 otherwise.
-            if ((tempp1 & 0x0001) > 0)
+            if ((flags & 0x0001) > 0)
             {
                 groupBox10.Enabled = true;
                 groupBox9.Enabled = false;
