@@ -74,7 +74,7 @@ namespace Caldelio
         {
             Register reg = new Register(channel, realadresamoduluUC200, 3);
             Register init = new Register(channel, realadresamoduluUC200, 2);
-            Popis reg1 = new Popis();
+            Popis popis = new Popis();
             if (reg.ErrorValue == 1)
             {
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Red;
@@ -113,35 +113,35 @@ namespace Caldelio
             if ((reg.LongValue & 0x100) > 0)
             {
                 btdi1.BackColor = System.Drawing.Color.LightGreen;
-                // The last argument is the slot index in reg1. This method fills slots 0, 1, 2, 4,
+                // The last argument is the slot index in popis. This method fills slots 0, 1, 2, 4,
                 // 5, 6, 7 and 8, and slot 3 is not written here.
-                reg1.Update(channel, realadresamoduluUC200, "1", 0);
+                popis.Update(channel, realadresamoduluUC200, "1", 0);
             }
             else
             {
                 btdi1.BackColor = System.Drawing.Color.Empty;
-                reg1.Update(channel, realadresamoduluUC200, "0", 0);
+                popis.Update(channel, realadresamoduluUC200, "0", 0);
             }
             if ((reg.LongValue & 0x200) > 0)
             {
                 btdi2.BackColor = System.Drawing.Color.LightGreen;
-                reg1.Update(channel, realadresamoduluUC200, "1", 1);
+                popis.Update(channel, realadresamoduluUC200, "1", 1);
             }
             else
             {
                 btdi2.BackColor = System.Drawing.Color.Empty;
-                reg1.Update(channel, realadresamoduluUC200, "0", 1);
+                popis.Update(channel, realadresamoduluUC200, "0", 1);
             }
             ///komparator
             if ((reg.LongValue & 0x1) > 0)
             {
                 btoutheat.BackColor = System.Drawing.Color.LightGreen;
-                reg1.Update(channel, realadresamoduluUC200, "1", 2);
+                popis.Update(channel, realadresamoduluUC200, "1", 2);
             }
             else
             {
                 btoutheat.BackColor = System.Drawing.Color.Empty;
-                reg1.Update(channel, realadresamoduluUC200, "0", 2);
+                popis.Update(channel, realadresamoduluUC200, "0", 2);
             }
 
 
@@ -152,7 +152,7 @@ namespace Caldelio
             long x = ((Int16)reg.LongValue) & 0x00FF;
             sbyte h = (sbyte)x;
             TbPIDHeat.Text = Convert.ToString(h) + "%";
-            reg1.Update(channel, realadresamoduluUC200, System.Convert.ToString(h), 4);
+            popis.Update(channel, realadresamoduluUC200, System.Convert.ToString(h), 4);
 
             // Register 8 is read again and its high byte is taken. For 0x14F6 this is 0x14 >> 8 =
             // 20% cooling, and 0xFF gives -1% through the sbyte cast.
@@ -161,38 +161,38 @@ namespace Caldelio
             y = y >> 8;
             sbyte k = (sbyte)y;
             TbPIDCool.Text = Convert.ToString(k) + "%";
-            reg1.Update(channel, realadresamoduluUC200, System.Convert.ToString(k), 5);
+            popis.Update(channel, realadresamoduluUC200, System.Convert.ToString(k), 5);
             /// aktualne hodnoty na jednotke - setpointy -------------------------------------
             reg.Update(channel, realadresamoduluUC200, 12);
             // The Int16 cast sign-extends the 16-bit register so negative temperatures survive.
-            long x1 = ((Int16)reg.LongValue);
+            long rawTempCorrection = ((Int16)reg.LongValue);
             // Because ~x + 1 equals -x, dividing by -100 gives x / 100. A raw 2150 shows 21.50°C,
             // and a raw 0xFF38 (-200) shows -2.00°C. Registers 13, 14, 21 and 22 below use the
             // same scaling.
-            Double i1 = (Convert.ToDouble(~x1 + 1)) / -100;
-            TbSetTempCorr.Text = Convert.ToString(String.Format("{0:F2}", i1)) + "°C";
+            Double tempCorrection = (Convert.ToDouble(~rawTempCorrection + 1)) / -100;
+            TbSetTempCorr.Text = Convert.ToString(String.Format("{0:F2}", tempCorrection)) + "°C";
 
             reg.Update(channel, realadresamoduluUC200, 13);
-            long x2 = ((Int16)reg.LongValue);
-            Double i2 = (Convert.ToDouble(~x2 + 1)) / -100;
-            TbSetptHeat.Text = Convert.ToString(String.Format("{0:F2}", i2)) + "°C";
+            long rawHeatSetpoint = ((Int16)reg.LongValue);
+            Double heatSetpoint = (Convert.ToDouble(~rawHeatSetpoint + 1)) / -100;
+            TbSetptHeat.Text = Convert.ToString(String.Format("{0:F2}", heatSetpoint)) + "°C";
 
             reg.Update(channel, realadresamoduluUC200, 14);
-            long x3 = ((Int16)reg.LongValue);
-            Double i3 = (Convert.ToDouble(~x3 + 1)) / -100;
-            TbSetptCool.Text = Convert.ToString(String.Format("{0:F2}", i3)) + "°C";
+            long rawCoolSetpoint = ((Int16)reg.LongValue);
+            Double coolSetpoint = (Convert.ToDouble(~rawCoolSetpoint + 1)) / -100;
+            TbSetptCool.Text = Convert.ToString(String.Format("{0:F2}", coolSetpoint)) + "°C";
 
             reg.Update(channel, realadresamoduluUC200, 21);
-            long x4 = ((Int16)reg.LongValue);
-            Double i4 = (Convert.ToDouble(~x4 + 1)) / -100;
-            TbActTemp.Text = Convert.ToString(String.Format("{0:F2}", i4)) + "°C";
-            reg1.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", i4), 6);
+            long rawActualTemp = ((Int16)reg.LongValue);
+            Double actualTemp = (Convert.ToDouble(~rawActualTemp + 1)) / -100;
+            TbActTemp.Text = Convert.ToString(String.Format("{0:F2}", actualTemp)) + "°C";
+            popis.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", actualTemp), 6);
 
             reg.Update(channel, realadresamoduluUC200, 22);
-            long x5 = ((Int16)reg.LongValue);
-            Double i5 = (Convert.ToDouble(~x5 + 1)) / -100;
-            TbOutsideTemp.Text = Convert.ToString(String.Format("{0:F2}", i5)) + "°C";
-            reg1.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", i5), 7);
+            long rawOutsideTemp = ((Int16)reg.LongValue);
+            Double outsideTemp = (Convert.ToDouble(~rawOutsideTemp + 1)) / -100;
+            TbOutsideTemp.Text = Convert.ToString(String.Format("{0:F2}", outsideTemp)) + "°C";
+            popis.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", outsideTemp), 7);
 
             // Register 25 is tested in priority order: bit 0 wins over bit 1, which wins over bit
             // 2. If none of them is set, the previous mode text stays.
@@ -220,55 +220,55 @@ namespace Caldelio
             reg.Update(channel, realadresamoduluUC200, 49);
             // The clock registers are BCD, one decimal digit per nibble. For 0x45 the value is 5 +
             // 4 * 10 = 45. Register 49 holds seconds in the low byte and minutes in the high byte.
-            double cas1 = (reg.LongValue & 0xf) + (((reg.LongValue & 0xf0) >> 4) * 10);
+            double seconds = (reg.LongValue & 0xf) + (((reg.LongValue & 0xf0) >> 4) * 10);
             // Seconds and minutes are padded to two digits. Hours are not, so 7:05:09 shows
             // without a leading zero.
-            if (cas1 < 10)   //pridanie 0 pred cislice suvisiace s casom
-                cassec = "0" + Convert.ToString(cas1);
+            if (seconds < 10)   //pridanie 0 pred cislice suvisiace s casom
+                cassec = "0" + Convert.ToString(seconds);
             else
-                cassec = Convert.ToString(cas1);
-            double cas2 = ((reg.LongValue & 0xf00) >> 8) + (((reg.LongValue & 0xf000) >> 12) * 10);
-            if (cas2 < 10)
-                casmin = "0" + Convert.ToString(cas2);
+                cassec = Convert.ToString(seconds);
+            double minutes = ((reg.LongValue & 0xf00) >> 8) + (((reg.LongValue & 0xf000) >> 12) * 10);
+            if (minutes < 10)
+                casmin = "0" + Convert.ToString(minutes);
             else
-                casmin = Convert.ToString(cas2);
+                casmin = Convert.ToString(minutes);
 
             // Register 50 holds hours in the low byte and the weekday number in the high byte.
             reg.Update(channel, realadresamoduluUC200, 50);
-            double cas3 = (reg.LongValue & 0xf) + (((reg.LongValue & 0xf0) >> 4) * 10);
-            TbRTCTime.Text = Convert.ToString(cas3) + ":" + casmin + ":" + cassec;
+            double hours = (reg.LongValue & 0xf) + (((reg.LongValue & 0xf0) >> 4) * 10);
+            TbRTCTime.Text = Convert.ToString(hours) + ":" + casmin + ":" + cassec;
 
-            double cas4 = ((reg.LongValue & 0xf00) >> 8) + (((reg.LongValue & 0xf000) >> 12) * 10);
+            double dayOfWeek = ((reg.LongValue & 0xf00) >> 8) + (((reg.LongValue & 0xf000) >> 12) * 10);
 
             // Register 51 holds the day of the month in the low byte and the month in the high
             // byte.
             reg.Update(channel, realadresamoduluUC200, 51);
-            double cas5 = (reg.LongValue & 0xf) + (((reg.LongValue & 0xf0) >> 4) * 10);
-            double cas6 = ((reg.LongValue & 0xf00) >> 8) + (((reg.LongValue & 0xf000) >> 12) * 10);
+            double day = (reg.LongValue & 0xf) + (((reg.LongValue & 0xf0) >> 4) * 10);
+            double month = ((reg.LongValue & 0xf00) >> 8) + (((reg.LongValue & 0xf000) >> 12) * 10);
 
             // Register 52 holds only the year within the century in its low byte.
             reg.Update(channel, realadresamoduluUC200, 52);
-            double cas7 = (reg.LongValue & 0xf) + (((reg.LongValue & 0xf0) >> 4) * 10);
+            double year = (reg.LongValue & 0xf) + (((reg.LongValue & 0xf0) >> 4) * 10);
             // Weekdays 1 to 7 map Monday to Sunday. Any other value leaves the previous day text
             // unchanged.
-            if (cas4 == 1)
+            if (dayOfWeek == 1)
                 TbRTCDay.Text = "Monday";
-            else if (cas4 == 2)
+            else if (dayOfWeek == 2)
                 TbRTCDay.Text = "Tuesday";
-            else if (cas4 == 3)
+            else if (dayOfWeek == 3)
                 TbRTCDay.Text = "Wednesday";
-            else if (cas4 == 4)
+            else if (dayOfWeek == 4)
                 TbRTCDay.Text = "Thursday";
-            else if (cas4 == 5)
+            else if (dayOfWeek == 5)
                 TbRTCDay.Text = "Friday";
-            else if (cas4 == 6)
+            else if (dayOfWeek == 6)
                 TbRTCDay.Text = "Saturday";
-            else if (cas4 == 7)
+            else if (dayOfWeek == 7)
                 TbRTCDay.Text = "Sunday";
 
             // Day and month are not padded. With day 3, month 4 and year byte 0x25, the date shows
             // "3.4.2025".
-            TbRTCDate.Text = Convert.ToString(cas5.ToString() + "." + cas6.ToString() + ".") + Convert.ToString(2000 + cas7);
+            TbRTCDate.Text = Convert.ToString(day.ToString() + "." + month.ToString() + ".") + Convert.ToString(2000 + year);
 
             ///update hodnot pccasu do formulara
             if (ChbSynchronizePCTime.Checked == true)
@@ -287,21 +287,21 @@ namespace Caldelio
 
             // Humidity in register 140 is unsigned hundredths of a percent, so 4550 shows 45.50%.
             reg.Update(channel, realadresamoduluUC200, 140);
-            long x8 = (reg.LongValue);
-            Double fl1 = (Convert.ToDouble(x8) / 100);
-            TbActualRH.Text = Convert.ToString(String.Format("{0:F2}", fl1)) + "%";
-            reg1.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", fl1), 8);
+            long rawHumidity = (reg.LongValue);
+            Double humidity = (Convert.ToDouble(rawHumidity) / 100);
+            TbActualRH.Text = Convert.ToString(String.Format("{0:F2}", humidity)) + "%";
+            popis.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", humidity), 8);
 
             // Uptime is a 32-bit value split over two registers. Register 1000 is the low word and
             // register 1001 is the high word.
             reg.Update(channel, realadresamoduluUC200, 1000);
-            long upto1 = (reg.LongValue);
+            long uptimeLow = (reg.LongValue);
 
             reg.Update(channel, realadresamoduluUC200, 1001);
             // A high word of 2 and a low word of 5 give 2 * 65536 + 5 = 131077.
-            long upto2 = (reg.LongValue) << 16;
+            long uptimeHigh = (reg.LongValue) << 16;
 
-            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(upto1 + upto2);
+            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uptimeLow + uptimeHigh);
         }
 
         private void CbBaudrate_SelectedIndexChanged(object sender, EventArgs e)
@@ -362,59 +362,59 @@ namespace Caldelio
             RuntimeValueAttributes attr;
             // Every value here is cast to Int16 and shown in hundredths, so a raw 2150 displays as
             // 21.50.
-            long regTestV = ((Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV = (Convert.ToDouble(regTestV) / 100);
-            Tb_Temperature_SetTempCorrection.Text = String.Format("{0:F2}", regTestXV);
+            long rawTempCorrection = ((Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double tempCorrection = (Convert.ToDouble(rawTempCorrection) / 100);
+            Tb_Temperature_SetTempCorrection.Text = String.Format("{0:F2}", tempCorrection);
 
-            long regTestV1 = ((Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV1 = (Convert.ToDouble(regTestV1) / 100);
-            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", regTestXV1);
+            long rawDayHeating = ((Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double dayHeating = (Convert.ToDouble(rawDayHeating) / 100);
+            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", dayHeating);
 
-            long regTestV2 = ((Int16)((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV2 = (Convert.ToDouble(regTestV2) / 100);
-            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", regTestXV2);
+            long rawNightHeating = ((Int16)((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double nightHeating = (Convert.ToDouble(rawNightHeating) / 100);
+            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", nightHeating);
 
-            long regTestV3 = ((Int16)((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV3 = (Convert.ToDouble(regTestV3) / 100);
-            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", regTestXV3);
+            long rawDepressionHeating = ((Int16)((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double depressionHeating = (Convert.ToDouble(rawDepressionHeating) / 100);
+            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", depressionHeating);
 
-            long regTestV4 = ((Int16)((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV4 = (Convert.ToDouble(regTestV4) / 100);
-            Tb_Temperature_SetDayCoolingTemp.Text = String.Format("{0:F2}", regTestXV4);
+            long rawDayCooling = ((Int16)((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double dayCooling = (Convert.ToDouble(rawDayCooling) / 100);
+            Tb_Temperature_SetDayCoolingTemp.Text = String.Format("{0:F2}", dayCooling);
 
-            long regTestV5 = ((Int16)((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV5 = (Convert.ToDouble(regTestV5) / 100);
-            Tb_Temperature_SetNightCoolingTemp.Text = String.Format("{0:F2}", regTestXV5);
+            long rawNightCooling = ((Int16)((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double nightCooling = (Convert.ToDouble(rawNightCooling) / 100);
+            Tb_Temperature_SetNightCoolingTemp.Text = String.Format("{0:F2}", nightCooling);
 
-            long regTestV6 = ((Int16)((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV6 = (Convert.ToDouble(regTestV6) / 100);
-            Tb_Temperature_SetDepressionCoolingTemp.Text = String.Format("{0:F2}", regTestXV6);
+            long rawDepressionCooling = ((Int16)((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double depressionCooling = (Convert.ToDouble(rawDepressionCooling) / 100);
+            Tb_Temperature_SetDepressionCoolingTemp.Text = String.Format("{0:F2}", depressionCooling);
 
             // This reads registers 32 to 38. Only indices 0 to 3, which are registers 32 to 35,
             // are used.
             CreateAndRegisterVariables100(32, 7);
             mDriver.UpdateItem(mStatusItem);
-            long regTestV7 = ((Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            long rawMinRelativeCorrection = ((Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
             // Register 32 holds the minimum correction as a positive magnitude and is shown
             // negated, so a raw 150 displays as -1.50.
-            double regTestXV7 = (Convert.ToDouble(regTestV7) / -100);
-            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", regTestXV7);
+            double minRelativeCorrection = (Convert.ToDouble(rawMinRelativeCorrection) / -100);
+            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", minRelativeCorrection);
             // The displayed texts of both correction limits are kept in fields, as formatted
             // strings.
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
-            long regTestV8 = ((Int16)((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV8 = (Convert.ToDouble(regTestV8) / 100);
-            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", regTestXV8);
+            long rawMaxRelativeCorrection = ((Int16)((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double maxRelativeCorrection = (Convert.ToDouble(rawMaxRelativeCorrection) / 100);
+            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", maxRelativeCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
-            long regTestV9 = ((Int16)((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV9 = (Convert.ToDouble(regTestV9) / 100);
-            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", regTestXV9);
+            long rawMinUserSetting = ((Int16)((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double minUserSetting = (Convert.ToDouble(rawMinUserSetting) / 100);
+            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", minUserSetting);
 
-            long regTestV10 = ((Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            double regTestXV10 = (Convert.ToDouble(regTestV10) / 100);
-            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", regTestXV10);
+            long rawMaxUserSetting = ((Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            double maxUserSetting = (Convert.ToDouble(rawMaxUserSetting) / 100);
+            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", maxUserSetting);
         }
 
 
@@ -425,25 +425,25 @@ namespace Caldelio
             CreateAndRegisterVariables100(9, 2);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long regTestV = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            long value = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
 
-            if ((regTestV & 0x2) > 0)
+            if ((value & 0x2) > 0)
                 ChbManualOverheat.Checked = true;
             else
                 ChbManualOverheat.Checked = false;
-            if ((regTestV & 0x4) > 0)
+            if ((value & 0x4) > 0)
                 ChbManualOverCool.Checked = true;
             else
                 ChbManualOverCool.Checked = false;
-            if ((regTestV & 0x20) > 0)
+            if ((value & 0x20) > 0)
                 ChbManualChangeOver.Checked = true;
             else
                 ChbManualChangeOver.Checked = false;
             // Register 10 packs the two override values as unsigned bytes: heat in the low byte
             // and cool in the high byte.
-            regTestV = (((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            Tb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(regTestV & 0xff);
-            Tb_Outputs_ManualOverCool_Value.Text = Convert.ToString((regTestV & 0xFF00) >> 8);
+            value = (((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            Tb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(value & 0xff);
+            Tb_Outputs_ManualOverCool_Value.Text = Convert.ToString((value & 0xFF00) >> 8);
         }
 
 
@@ -453,20 +453,20 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
             // Register 4 holds the serial port settings.
-            long regTestV = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            long value = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
             // Parity is checked in order, so Mark (bit 4) overrides Even (bit 0). "None" is shown
             // when neither parity bit is set.
-            if ((regTestV & 1) > 0)
+            if ((value & 1) > 0)
                 CbSerialPortSettingsParity.Text = "Even";
-            if ((regTestV & 0x10) > 0)
+            if ((value & 0x10) > 0)
                 CbSerialPortSettingsParity.Text = "Mark";
-            if ((regTestV & 0x11) == 0)
+            if ((value & 0x11) == 0)
                 CbSerialPortSettingsParity.Text = "None";
 
             // Bit 1 alone selects two or one stop bits.
-            if ((regTestV & 2) > 0)
+            if ((value & 2) > 0)
                 CbSerialPortSettingsStopBits.Text = "Two";
-            if ((regTestV & 2) == 0)
+            if ((value & 2) == 0)
                 CbSerialPortSettingsStopBits.Text = "One";
         }
 
@@ -477,8 +477,8 @@ namespace Caldelio
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long regTestV = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            if ((regTestV & 1) > 0)
+            long value = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            if ((value & 1) > 0)
             {
                 Rb_PresenceMode_SET_Day.Enabled = true;
                 pictureBox29.Enabled = true;
@@ -500,7 +500,7 @@ namespace Caldelio
                 pictureBox4.Enabled = false;
                 pictureBox1.Enabled = false;
             }
-            if ((regTestV & 2) > 0)
+            if ((value & 2) > 0)
             {
                 Rb_PresenceMode_SET_Night.Enabled = true;
                 pictureBox27.Enabled = true;
@@ -520,7 +520,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Precomfort.Enabled = false;
                 pictureBox3.Enabled = false;
             }
-            if ((regTestV & 4) > 0)
+            if ((value & 4) > 0)
             {
                 Rb_PresenceMode_SET_Depression.Enabled = true;
                 pictureBox9.Enabled = true;
@@ -536,7 +536,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Economy.Enabled = false;
                 pictureBox2.Enabled = false;
             }
-            if ((regTestV & 8) > 0)
+            if ((value & 8) > 0)
             {
                 Rb_PresenceMode_SET_Auto.Enabled = true;
                 pictureBox8.Enabled = true;
@@ -546,7 +546,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Auto.Enabled = false;
                 pictureBox8.Enabled = false;
             }
-            if ((regTestV & 0x10) > 0)
+            if ((value & 0x10) > 0)
             {
                 Rb_PresenceMode_SET_Party.Enabled = true;
                 pictureBox7.Enabled = true;
@@ -563,8 +563,8 @@ namespace Caldelio
             ////////////////////////////////ACTUAL MODES////////////////////////
             CreateAndRegisterVariables100(22, 1);
             mDriver.UpdateItem(mStatusItem);
-            regTestV = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            if ((regTestV & 1) > 0)
+            value = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            if ((value & 1) > 0)
             {
                 Rb_PresenceMode_SET_Comfort.Checked = true;
                 Rb_PresenceMode_SET_Day.Checked = true;
@@ -574,7 +574,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Comfort.Checked = false;
                 Rb_PresenceMode_SET_Day.Checked = false;
             }
-            if ((regTestV & 2) > 0)
+            if ((value & 2) > 0)
             {
                 Rb_PresenceMode_SET_Precomfort.Checked = true;
                 Rb_PresenceMode_SET_Night.Checked = true;
@@ -584,7 +584,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Precomfort.Checked = false;
                 Rb_PresenceMode_SET_Night.Checked = false;
             }
-            if ((regTestV & 4) > 0)
+            if ((value & 4) > 0)
             {
                 Rb_PresenceMode_SET_Economy.Checked = true;
                 Rb_PresenceMode_SET_Depression.Checked = true;
@@ -594,11 +594,11 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Economy.Checked = false;
                 Rb_PresenceMode_SET_Depression.Checked = false;
             }
-            if ((regTestV & 8) > 0)
+            if ((value & 8) > 0)
                 Rb_PresenceMode_SET_Auto.Checked = true;
             else
                 Rb_PresenceMode_SET_Auto.Checked = false;
-            if ((regTestV & 0x10) > 0)
+            if ((value & 0x10) > 0)
                 Rb_PresenceMode_SET_Party.Checked = true;
             else
                 Rb_PresenceMode_SET_Party.Checked = false;
@@ -611,8 +611,8 @@ namespace Caldelio
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long regTestV = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            if ((regTestV & 1) > 0)
+            long value = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            if ((value & 1) > 0)
             {
                 Chb_PresenceMode_Allowed_Comfort.Checked = true;
                 Chb_PresenceMode_Allowed_Day.Checked = true;
@@ -622,7 +622,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Comfort.Checked = false;
                 Chb_PresenceMode_Allowed_Day.Checked = false;
             }
-            if ((regTestV & 2) > 0)
+            if ((value & 2) > 0)
             {
                 Chb_PresenceMode_Allowed_Night.Checked = true;
                 Chb_PresenceMode_Allowed_Precomfort.Checked = true;
@@ -632,7 +632,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Night.Checked = false;
                 Chb_PresenceMode_Allowed_Precomfort.Checked = false;
             }
-            if ((regTestV & 4) > 0)
+            if ((value & 4) > 0)
             {
                 Chb_PresenceMode_Allowed_Depression.Checked = true;
                 Chb_PresenceMode_Allowed_Economy.Checked = true;
@@ -642,11 +642,11 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Depression.Checked = false;
                 Chb_PresenceMode_Allowed_Economy.Checked = false;
             }
-            if ((regTestV & 8) > 0)
+            if ((value & 8) > 0)
                 Chb_PresenceMode_Allowed_Auto.Checked = true;
             else
                 Chb_PresenceMode_Allowed_Auto.Checked = false;
-            if ((regTestV & 0x10) > 0)
+            if ((value & 0x10) > 0)
                 Chb_PresenceMode_Allowed_Party.Checked = true;
             else
                 Chb_PresenceMode_Allowed_Party.Checked = false;
@@ -659,53 +659,53 @@ namespace Caldelio
             CreateAndRegisterVariables100(44, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long regTestV = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            if ((regTestV & 1) > 0)
+            long value = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            if ((value & 1) > 0)
                 Chb_EditModes_TempCorrection.Checked = true;
             else
                 Chb_EditModes_TempCorrection.Checked = false;
 
-            if ((regTestV & 2) > 0)
+            if ((value & 2) > 0)
                 Chb_EditModes_DayTemp.Checked = true;
             else
                 Chb_EditModes_DayTemp.Checked = false;
 
-            if ((regTestV & 4) > 0)
+            if ((value & 4) > 0)
                 Chb_EditModes_NightTemp.Checked = true;
             else
                 Chb_EditModes_NightTemp.Checked = false;
 
-            if ((regTestV & 8) > 0)
+            if ((value & 8) > 0)
                 Chb_EditModes_DepressTemp.Checked = true;
             else
                 Chb_EditModes_DepressTemp.Checked = false;
 
-            if ((regTestV & 0x10) > 0)
+            if ((value & 0x10) > 0)
                 Chb_EditModes_CoolingDayTemp.Checked = true;
             else
                 Chb_EditModes_CoolingDayTemp.Checked = false;
 
-            if ((regTestV & 0x20) > 0)
+            if ((value & 0x20) > 0)
                 Chb_EditModes_CoolingNightTemp.Checked = true;
             else
                 Chb_EditModes_CoolingNightTemp.Checked = false;
 
-            if ((regTestV & 0x40) > 0)
+            if ((value & 0x40) > 0)
                 Chb_EditModes_CoolingDepressTemp.Checked = true;
             else
                 Chb_EditModes_CoolingDepressTemp.Checked = false;
 
-            if ((regTestV & 0x80) > 0)
+            if ((value & 0x80) > 0)
                 Chb_EditModes_Time.Checked = true;
             else
                 Chb_EditModes_Time.Checked = false;
 
-            if ((regTestV & 0x100) > 0)
+            if ((value & 0x100) > 0)
                 Chb_EditModes_PresenceMode.Checked = true;
             else
                 Chb_EditModes_PresenceMode.Checked = false;
 
-            if ((regTestV & 0x400) > 0)
+            if ((value & 0x400) > 0)
                 Chb_EditModes_TimeProgram.Checked = true;
             else
                 Chb_EditModes_TimeProgram.Checked = false;
@@ -720,10 +720,10 @@ namespace Caldelio
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long regTestV = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            long value = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
             // Bit 0 of register 25 enables groupBox10 and groupBox13. When the bit is clear,
             // groupBox9 and groupBox12 are enabled instead.
-            if ((regTestV & 1) > 0)
+            if ((value & 1) > 0)
             {
                 groupBox10.Enabled = true;
                 groupBox9.Enabled = false;
@@ -750,23 +750,23 @@ namespace Caldelio
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long regTestV = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
-            if ((regTestV & 0x100) > 0)
+            long value = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.OriginalNotAlarmOrEvent, out attr, ValueTransformation.DoNotCare));
+            if ((value & 0x100) > 0)
                 CbInputsDI1regulationDI1.Text = "Regulation enable";
             else
                 CbInputsDI1regulationDI1.Text = "Regulation disable";
 
-            if ((regTestV & 0x200) > 0)
+            if ((value & 0x200) > 0)
                 CbInputsDI1regulationDI2.Text = "Regulation enable";
             else
                 CbInputsDI1regulationDI2.Text = "Regulation disable";
 
-            if ((regTestV & 0x400) > 0)
+            if ((value & 0x400) > 0)
                 CbInputsNormalStateDI1.Text = "Normally open";
             else
                 CbInputsNormalStateDI1.Text = "Normally close";
 
-            if ((regTestV & 0x800) > 0)
+            if ((value & 0x800) > 0)
                 CbInputsNormalStateDI2.Text = "Normally open";
             else
                 CbInputsNormalStateDI2.Text = "Normally close";

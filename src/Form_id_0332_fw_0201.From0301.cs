@@ -16,11 +16,11 @@ namespace Caldelio
 
             // Register 3 holds the status word. ErrorValue 1 is taken as a failed read, which
             // drives the connection indicator.
-            Form_id_0332_fw_0201.Register pom2 = new Form_id_0332_fw_0201.Register(channel, realadresamoduluUC200, 3);
+            Form_id_0332_fw_0201.Register register = new Form_id_0332_fw_0201.Register(channel, realadresamoduluUC200, 3);
             Form_id_0332_fw_0201.Popis pp = new Form_id_0332_fw_0201.Popis();
 
             //Status Connection
-            if (pom2.ErrorValue == 1)
+            if (register.ErrorValue == 1)
             {
                 toolStripStatusSTATUS.BackColor = System.Drawing.Color.Red;
                 toolStripStatusSTATUS.Text = "Disconnected!";
@@ -32,13 +32,13 @@ namespace Caldelio
             }
 
             //Initialization flag
-            if ((pom2.LongValue & 0x0100) == 0)
+            if ((register.LongValue & 0x0100) == 0)
                 toolStripStatusINIT.Visible = false;
             else
                 toolStripStatusINIT.Visible = true;
 
             //Commissioning flag
-            if ((pom2.LongValue & 0x8000) > 0)
+            if ((register.LongValue & 0x8000) > 0)
             {
                 toolStripStatusCOMMISSIONING.Visible = true;
             }
@@ -47,15 +47,15 @@ namespace Caldelio
                 toolStripStatusCOMMISSIONING.Visible = false;
             }
 
-            pom2.Update(channel, realadresamoduluUC200, 4);
-            uptime = Convert.ToInt32(pom2.LongValue);
+            register.Update(channel, realadresamoduluUC200, 4);
+            uptime = Convert.ToInt32(register.LongValue);
 
             // HEAT COOL STATUS
 
-            pom2.Update(channel, realadresamoduluUC200, 7);
+            register.Update(channel, realadresamoduluUC200, 7);
             // Register 7 carries the digital inputs in bits 8 and 9 and the heat and cool outputs
             // in bits 0 and 1. Each state is also passed to pp at slot indices 0 to 3.
-            if ((pom2.LongValue & 0x100) > 0)
+            if ((register.LongValue & 0x100) > 0)
             {
                 btdi1.BackColor = System.Drawing.Color.LightGreen;
                 pp.Update(channel, realadresamoduluUC200, "1", 0);
@@ -65,7 +65,7 @@ namespace Caldelio
                 btdi1.BackColor = System.Drawing.Color.Empty;
                 pp.Update(channel, realadresamoduluUC200, "0", 0);
             }
-            if ((pom2.LongValue & 0x200) > 0)
+            if ((register.LongValue & 0x200) > 0)
             {
                 btdi2.BackColor = System.Drawing.Color.LightGreen;
                 pp.Update(channel, realadresamoduluUC200, "1", 1);
@@ -75,7 +75,7 @@ namespace Caldelio
                 btdi2.BackColor = System.Drawing.Color.Empty;
                 pp.Update(channel, realadresamoduluUC200, "0", 1);
             }
-            if ((pom2.LongValue & 0x1) > 0)
+            if ((register.LongValue & 0x1) > 0)
             {
                 btoutheat.BackColor = System.Drawing.Color.LightGreen;
                 pp.Update(channel, realadresamoduluUC200, "1", 2);
@@ -85,7 +85,7 @@ namespace Caldelio
                 btoutheat.BackColor = System.Drawing.Color.Empty;
                 pp.Update(channel, realadresamoduluUC200, "0", 2);
             }
-            if ((pom2.LongValue & 0x2) > 0)
+            if ((register.LongValue & 0x2) > 0)
             {
                 btoutcool.BackColor = System.Drawing.Color.LightGreen;
                 pp.Update(channel, realadresamoduluUC200, "1", 3);
@@ -96,71 +96,71 @@ namespace Caldelio
                 pp.Update(channel, realadresamoduluUC200, "0", 3);
             }
 
-            pom2.Update(channel, realadresamoduluUC200, 8);
+            register.Update(channel, realadresamoduluUC200, 8);
             // The cast to Int16 comes before the mask, so only the low byte survives; the sbyte
             // cast then restores its sign. Example: low byte 0xF6 shows as -10%.
-            long temp1 = (Int16)pom2.LongValue & 0xFF;
-            sbyte temp2 = (sbyte)temp1;
-            TbPIDHeat.Text = Convert.ToString(temp2) + "%";
-            pp.Update(channel, realadresamoduluUC200, Convert.ToString(temp2), 4);
+            long heatByte = (Int16)register.LongValue & 0xFF;
+            sbyte pidHeat = (sbyte)heatByte;
+            TbPIDHeat.Text = Convert.ToString(pidHeat) + "%";
+            pp.Update(channel, realadresamoduluUC200, Convert.ToString(pidHeat), 4);
 
-            pom2.Update(channel, realadresamoduluUC200, 8);
+            register.Update(channel, realadresamoduluUC200, 8);
             // The high byte is masked and shifted down, then reinterpreted as sbyte. Example:
             // 0x1400 shows as 20%.
-            long temp1cool = (Int16)pom2.LongValue & 0xFF00;
-            temp1cool = temp1cool >> 8;
-            sbyte temp2cool = (sbyte)temp1cool;
-            TbPIDCool.Text = Convert.ToString(temp2cool) + "%";
-            pp.Update(channel, realadresamoduluUC200, Convert.ToString(temp2cool), 5);
+            long coolByte = (Int16)register.LongValue & 0xFF00;
+            coolByte = coolByte >> 8;
+            sbyte pidCool = (sbyte)coolByte;
+            TbPIDCool.Text = Convert.ToString(pidCool) + "%";
+            pp.Update(channel, realadresamoduluUC200, Convert.ToString(pidCool), 5);
 
-            pom2.Update(channel, realadresamoduluUC200, 12);
-            Int16 tempsetcorr = (Int16)pom2.LongValue;
+            register.Update(channel, realadresamoduluUC200, 12);
+            Int16 tempsetcorr = (Int16)register.LongValue;
             // (~x + 1) is the two's complement negation of x, so dividing by -100.0 yields x /
             // 100.0. Example: raw 0xFF38 read as Int16 -200 gives -2.00 °C.
             double tempsetcorrv = Convert.ToDouble((~tempsetcorr + 1) / -100.0);
             TbSetTempCorr.Text = String.Format("{0:F2}", tempsetcorrv) + "°C";
 
-            pom2.Update(channel, realadresamoduluUC200, 13);
-            Int16 temptempsetpheat = (Int16)pom2.LongValue;
+            register.Update(channel, realadresamoduluUC200, 13);
+            Int16 temptempsetpheat = (Int16)register.LongValue;
             double temptempsetpheatv = Convert.ToDouble((~temptempsetpheat + 1) / -100.0);
             TbSetptHeat.Text = String.Format("{0:F2}", temptempsetpheatv) + "°C";
 
-            pom2.Update(channel, realadresamoduluUC200, 14);
-            Int16 itempI1high = (Int16)pom2.LongValue;
+            register.Update(channel, realadresamoduluUC200, 14);
+            Int16 itempI1high = (Int16)register.LongValue;
             double temptempI2highv = Convert.ToDouble((~itempI1high + 1) / -100.0);
             TbSetptCool.Text = String.Format("{0:F2}", temptempI2highv) + "°C";
 
-            pom2.Update(channel, realadresamoduluUC200, 21);
-            Int16 iact = (Int16)pom2.LongValue;
+            register.Update(channel, realadresamoduluUC200, 21);
+            Int16 iact = (Int16)register.LongValue;
             double actt = Convert.ToDouble((~iact + 1) / -100.0);
             TbActTemp.Text = String.Format("{0:F2}", actt) + "°C";
             pp.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", actt), 6);
 
-            pom2.Update(channel, realadresamoduluUC200, 22);
-            Int16 iout = (Int16)pom2.LongValue;
+            register.Update(channel, realadresamoduluUC200, 22);
+            Int16 iout = (Int16)register.LongValue;
             double outt = Convert.ToDouble((~iout + 1) / -100.0);
             TbOutsideTemp.Text = String.Format("{0:F2}", outt) + "°C";
             pp.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", outt), 7);
 
-            pom2.Update(channel, realadresamoduluUC200, 25);
+            register.Update(channel, realadresamoduluUC200, 25);
             // Only the first set bit is shown, with comfort taking priority. When none of bits 0
             // to 2 is set, the text keeps its previous value.
-            if ((pom2.LongValue & 0x1) > 0)
+            if ((register.LongValue & 0x1) > 0)
             {
                 TbActMode.Text = "Comfort/Day";
             }
-            else if ((pom2.LongValue & 0x2) > 0)
+            else if ((register.LongValue & 0x2) > 0)
             {
                 TbActMode.Text = "Precomfort/Night";
             }
-            else if ((pom2.LongValue & 0x4) > 0)
+            else if ((register.LongValue & 0x4) > 0)
             {
                 TbActMode.Text = "Economy/Depress";
             }
 
-            pom2.Update(channel, realadresamoduluUC200, 29);
+            register.Update(channel, realadresamoduluUC200, 29);
             // Either bit 4 or bit 5 of register 29 shows the output info icon and label.
-            if (((pom2.LongValue & 0x0010) > 0) | ((pom2.LongValue & 0x0020) > 0))
+            if (((register.LongValue & 0x0010) > 0) | ((register.LongValue & 0x0020) > 0))
             {
                 PbOutInfo.Visible = true;
                 LbOutInfo.Visible = true;
@@ -172,10 +172,10 @@ namespace Caldelio
             }
 
             // cass 
-            pom2.Update(channel, realadresamoduluUC200, 49);
+            register.Update(channel, realadresamoduluUC200, 49);
             // The clock registers hold two BCD digits per byte: low nibble is units, next nibble
             // is tens. Example: 0x4537 gives seconds 37 (low byte) and minutes 45 (high byte).
-            double timessec = ((pom2.LongValue & 0x000F)) + ((pom2.LongValue & 0x00F0) >> 4) * 10;
+            double timessec = ((register.LongValue & 0x000F)) + ((register.LongValue & 0x00F0) >> 4) * 10;
             if (timessec < 10)
             {
                 cassec = "0" + Convert.ToString(timessec);
@@ -184,7 +184,7 @@ namespace Caldelio
             {
                 cassec = Convert.ToString(timessec);
             }
-            double timesmin = ((pom2.LongValue & 0x0F00) >> 8) + ((pom2.LongValue & 0xF000) >> 12) * 10;
+            double timesmin = ((register.LongValue & 0x0F00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
             if (timesmin < 10)
             {
                 casmin = "0" + Convert.ToString(timesmin);
@@ -194,22 +194,22 @@ namespace Caldelio
                 casmin = Convert.ToString(timesmin);
             }
 
-            pom2.Update(channel, realadresamoduluUC200, 50);
-            double timeshod = ((pom2.LongValue & 0x000F)) + ((pom2.LongValue & 0x00F0) >> 4) * 10;
+            register.Update(channel, realadresamoduluUC200, 50);
+            double timeshod = ((register.LongValue & 0x000F)) + ((register.LongValue & 0x00F0) >> 4) * 10;
             // The low byte of register 50 is the hour, and it is not zero-padded the way minutes
             // and seconds are.
             TbRTCTime.Text = Convert.ToString(timeshod) + ":" + casmin + ":" + cassec;
 
             // den
-            double timesden = ((pom2.LongValue & 0x0F00) >> 8) + ((pom2.LongValue & 0xF000) >> 12) * 10;
+            double timesden = ((register.LongValue & 0x0F00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
 
-            pom2.Update(channel, realadresamoduluUC200, 51);
-            double timesmesic = ((pom2.LongValue & 0x000F)) + ((pom2.LongValue & 0x00F0) >> 4) * 10;
-            double timesrok = ((pom2.LongValue & 0x0F00) >> 8) + ((pom2.LongValue & 0xF000) >> 12) * 10;
+            register.Update(channel, realadresamoduluUC200, 51);
+            double timesmesic = ((register.LongValue & 0x000F)) + ((register.LongValue & 0x00F0) >> 4) * 10;
+            double timesrok = ((register.LongValue & 0x0F00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
 
 
-            pom2.Update(channel, realadresamoduluUC200, 52);
-            double timesmesic1 = ((pom2.LongValue & 0x000F)) + ((pom2.LongValue & 0x00F0) >> 4) * 10;
+            register.Update(channel, realadresamoduluUC200, 52);
+            double year = ((register.LongValue & 0x000F)) + ((register.LongValue & 0x00F0) >> 4) * 10;
 
             if (timesden == 1)
             {
@@ -242,7 +242,7 @@ namespace Caldelio
 
             // Register 51 gives the first two date fields and register 52 gives the two-digit
             // year, offset from 2000.
-            TbRTCDate.Text = Convert.ToString((timesmesic).ToString() + "." + (timesrok).ToString() + ".") + Convert.ToString(2000 + timesmesic1);
+            TbRTCDate.Text = Convert.ToString((timesmesic).ToString() + "." + (timesrok).ToString() + ".") + Convert.ToString(2000 + year);
 
 
             if (ChbSynchronizePCTime.Checked)
@@ -256,22 +256,22 @@ namespace Caldelio
                 CbSynchronizeDay.Text = DateTime.Now.DayOfWeek.ToString();
             }
 
-            pom2.Update(channel, realadresamoduluUC200, 140);
-            long tmpRH = pom2.LongValue;
+            register.Update(channel, realadresamoduluUC200, 140);
+            long tmpRH = register.LongValue;
             // Relative humidity is sent in hundredths of a percent. Example: 4550 shows as 45.50%.
             double RH = Convert.ToDouble(tmpRH / 100.0);
             TbActualRH.Text = String.Format("{0:F2}", RH) + "%";
             pp.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", RH), 8);
 
 
-            pom2.Update(channel, realadresamoduluUC200, 1000);
-            long tmpup = pom2.LongValue;
+            register.Update(channel, realadresamoduluUC200, 1000);
+            long tmpup = register.LongValue;
 
-            pom2.Update(channel, realadresamoduluUC200, 1001);
+            register.Update(channel, realadresamoduluUC200, 1001);
             // Register 1001 is the high word and 1000 the low word. Example: 1001 = 1 and 1000 = 5
             // give 65541.
-            long tmpup1 = pom2.LongValue << 16;
-            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(tmpup + tmpup1);
+            long uptimeHigh = register.LongValue << 16;
+            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(tmpup + uptimeHigh);
         }
 
         private void allowedmodes()
