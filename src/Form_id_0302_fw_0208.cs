@@ -207,9 +207,9 @@ namespace Caldelio
             }
             Buff = m100Variables[1].GetInt64(0, out attr, ValueTransformation.Standard);
             // Register 26 holds the P band in tenths; a raw 25 is shown as 2.5.
-            Double value1 = Convert.ToDouble(Buff);
-            value1 = value1 / 10;
-            this.Tb_ControllerSettings_PBand.Text = String.Format("{0:F1}", value1); //registr26
+            Double pBand = Convert.ToDouble(Buff);
+            pBand = pBand / 10;
+            this.Tb_ControllerSettings_PBand.Text = String.Format("{0:F1}", pBand); //registr26
 
             Buff = m100Variables[2].GetInt64(0, out attr, ValueTransformation.Standard);
             this.Tb_ControllerSettings_Iconst.Text = String.Format("{0:F0}", Buff); //registr27
@@ -237,30 +237,30 @@ namespace Caldelio
             Buff = m100Variables[0].GetInt64(0, out attr, ValueTransformation.Standard); // Korekce vnitřního čidla
             // The register holds a signed 16-bit value: masking to 0xffff and casting to Int16
             // turns 0xFFCE into -50, shown as -0.50 after the divide by 100.
-            Int64 Buff1 = (Int16)(m100Variables[0].GetInt64(0, out attr, ValueTransformation.Standard) & 0xffff);
-            Double value = Convert.ToDouble(Buff1);
+            Int64 rawSensorCorrection = (Int16)(m100Variables[0].GetInt64(0, out attr, ValueTransformation.Standard) & 0xffff);
+            Double value = Convert.ToDouble(rawSensorCorrection);
             value = value / 100;
             this.Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", value);
 
             Buff = m100Variables[1].GetInt64(0, out attr, ValueTransformation.Standard); // Korekce venkovního čidla
-            Int64 Buff2 = (Int16)(m100Variables[1].GetInt64(0, out attr, ValueTransformation.Standard) & 0xffff);
-            Double value2 = Convert.ToDouble(Buff2);
-            value2 = value2 / 100;
-            this.Tb_ControllerSettings_OutTempSensorCorr.Text = String.Format("{0:F2}", value2);
+            Int64 rawOutdoorCorrection = (Int16)(m100Variables[1].GetInt64(0, out attr, ValueTransformation.Standard) & 0xffff);
+            Double outdoorSensorCorrection = Convert.ToDouble(rawOutdoorCorrection);
+            outdoorSensorCorrection = outdoorSensorCorrection / 100;
+            this.Tb_ControllerSettings_OutTempSensorCorr.Text = String.Format("{0:F2}", outdoorSensorCorrection);
 
             Buff = m100Variables[2].GetInt64(0, out attr, ValueTransformation.Standard); // textbox temperature changeing 
             // The temperature step sits in the low byte of register 38 and the time step in the
             // high byte of the same register; a raw 0x0A19 gives a step of 0.25 and a time step of
             // 10.
-            Int64 Buff3 = (m100Variables[2].GetInt64(0, out attr, ValueTransformation.Standard) & 0xff);
-            Double value3 = Convert.ToDouble(Buff3);
-            value3 = value3 / 100;
-            this.Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", value3);
+            Int64 rawTempStep = (m100Variables[2].GetInt64(0, out attr, ValueTransformation.Standard) & 0xff);
+            Double tempStep = Convert.ToDouble(rawTempStep);
+            tempStep = tempStep / 100;
+            this.Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", tempStep);
 
             Buff = m100Variables[2].GetInt64(0, out attr, ValueTransformation.Standard); // textbox time changeing 
-            Int64 Buff4 = (Buff & 0xff00) >> 8;
-            Double value4 = Convert.ToDouble(Buff4);
-            this.Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", value4);
+            Int64 rawTimerProgramStep = (Buff & 0xff00) >> 8;
+            Double timerProgramStep = Convert.ToDouble(rawTimerProgramStep);
+            this.Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", timerProgramStep);
 
             Buff = m100Variables[4].GetInt64(0, out attr, ValueTransformation.Standard);
 
@@ -299,15 +299,15 @@ namespace Caldelio
             }
 
             Buff = m100Variables[5].GetInt64(0, out attr, ValueTransformation.Standard);
-            Int64 Buff5 = (0xff & Buff);
-            Double value5 = Convert.ToDouble(Buff5);
+            Int64 rawShowTime = (0xff & Buff);
+            Double showTime = Convert.ToDouble(rawShowTime);
             // The show time is stored in tenths and printed with one decimal, so a raw 15 gives
             // 1.5.
-            value5 = value5 / 10;
-            this.Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", value5);
-            Int64 Buff6 = (0xff00 & Buff) >> 8;
-            Double value6 = Convert.ToDouble(Buff6);
-            this.Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", value6);
+            showTime = showTime / 10;
+            this.Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", showTime);
+            Int64 rawEditReturnTime = (0xff00 & Buff) >> 8;
+            Double editReturnTime = Convert.ToDouble(rawEditReturnTime);
+            this.Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", editReturnTime);
 
             Buff = m100Variables[6].GetInt64(0, out attr, ValueTransformation.Standard); //registr44
 
@@ -324,16 +324,16 @@ namespace Caldelio
                 this.Cb_ControllerSettings_QuickEditMode.Text = "Fan mode";
             }
             Buff = m100Variables[7].GetInt64(0, out attr, ValueTransformation.Standard); //registr45
-            Int64 Buff7 = (0xff & Buff);
-            Double value7 = Convert.ToDouble(Buff7);
-            value7 = value7 / 10;
+            Int64 rawLongPushTime = (0xff & Buff);
+            Double longPushTime = Convert.ToDouble(rawLongPushTime);
+            longPushTime = longPushTime / 10;
             // Both push times are in tenths of a unit: a raw 0x1E05 gives 0.5 for the long push
             // and 3.0 for the super long push.
-            this.Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", value7);
-            Int64 Buff8 = (0xff00 & Buff) >> 8;
-            Double value8 = Convert.ToDouble(Buff8);
-            value8 = value8 / 10;
-            this.Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", value8);
+            this.Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", longPushTime);
+            Int64 rawSuperLongPushTime = (0xff00 & Buff) >> 8;
+            Double superLongPushTime = Convert.ToDouble(rawSuperLongPushTime);
+            superLongPushTime = superLongPushTime / 10;
+            this.Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", superLongPushTime);
             #endregion
             #endregion
         }
@@ -541,62 +541,62 @@ namespace Caldelio
 
             // Indices 1 and 2 of this block are read but never shown here; only offsets 0, 3, 4
             // and 5 of registers 11 to 19 feed text boxes.
-            Int64 Buff2 = (Int16)(m100Variables[3].GetInt64(0, out attr, ValueTransformation.Standard));
-            Double value2 = Convert.ToDouble(Buff2);
-            value2 = value2 / 100;
-            this.Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", value2);
+            Int64 rawDayHeating = (Int16)(m100Variables[3].GetInt64(0, out attr, ValueTransformation.Standard));
+            Double dayHeating = Convert.ToDouble(rawDayHeating);
+            dayHeating = dayHeating / 100;
+            this.Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", dayHeating);
 
-            Int64 Buff3 = (Int16)(m100Variables[4].GetInt64(0, out attr, ValueTransformation.Standard));
-            Double value3 = Convert.ToDouble(Buff3);
-            value3 = value3 / 100;
-            this.Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", value3);
+            Int64 rawNightHeating = (Int16)(m100Variables[4].GetInt64(0, out attr, ValueTransformation.Standard));
+            Double nightHeating = Convert.ToDouble(rawNightHeating);
+            nightHeating = nightHeating / 100;
+            this.Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", nightHeating);
 
-            Int64 Buff4 = (Int16)(m100Variables[5].GetInt64(0, out attr, ValueTransformation.Standard));
-            Double value4 = Convert.ToDouble(Buff4);
-            value4 = value4 / 100;
-            this.Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", value4);
+            Int64 rawDepressionHeating = (Int16)(m100Variables[5].GetInt64(0, out attr, ValueTransformation.Standard));
+            Double depressionHeating = Convert.ToDouble(rawDepressionHeating);
+            depressionHeating = depressionHeating / 100;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", depressionHeating);
             #endregion
             #region registr 30 (0x1e), 7x
             CreateAndRegisterVariables100(30, 7/*RW*/);
             mDriver.UpdateItem(mStatusItem);
 
-            Int64 Buff5 = (Int16)(m100Variables[0].GetInt64(0, out attr, ValueTransformation.Standard));
-            Double value5 = Convert.ToDouble(Buff5);
-            value5 = value5 / 100;
-            this.Tb_Temperature_MaxExternalTemp.Text = String.Format("{0:F2}", value5);
+            Int64 rawMaxExternal = (Int16)(m100Variables[0].GetInt64(0, out attr, ValueTransformation.Standard));
+            Double maxExternal = Convert.ToDouble(rawMaxExternal);
+            maxExternal = maxExternal / 100;
+            this.Tb_Temperature_MaxExternalTemp.Text = String.Format("{0:F2}", maxExternal);
 
             // This assignment is overwritten a few lines later, so lastvalue ends up holding the
             // text for the maximum tracing temperature.
             lastvalue = Tb_Temperature_MinRelativeTempCorrection.Text; //získání poslední nastavené hodnoty v textboxu
-            Int64 Buff6 = (Int16)(m100Variables[1].GetInt64(0, out attr, ValueTransformation.Standard));
-            Double value6 = Convert.ToDouble(Buff6);
-            value6 = value6 / 100;
-            this.Tb_Temperature_MaxTracingExternalTemp.Text = String.Format("{0:F2}", value6);
+            Int64 rawMaxTracingExternal = (Int16)(m100Variables[1].GetInt64(0, out attr, ValueTransformation.Standard));
+            Double maxTracingExternal = Convert.ToDouble(rawMaxTracingExternal);
+            maxTracingExternal = maxTracingExternal / 100;
+            this.Tb_Temperature_MaxTracingExternalTemp.Text = String.Format("{0:F2}", maxTracingExternal);
             lastvalue = Tb_Temperature_MaxTracingExternalTemp.Text; //získání poslední nastavené hodnoty v textboxu
 
-            Int64 Buff7 = (Int16)(m100Variables[2].GetInt64(0, out attr, ValueTransformation.Standard));
-            Double value7 = Convert.ToDouble(Buff7);
+            Int64 rawMinRelativeCorrection = (Int16)(m100Variables[2].GetInt64(0, out attr, ValueTransformation.Standard));
+            Double minRelativeCorrection = Convert.ToDouble(rawMinRelativeCorrection);
             // This field is stored as a positive magnitude and shown negated; a raw 150 is
             // displayed as -1.50.
-            value7 = value7 / (-100);
-            this.Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", value7);
+            minRelativeCorrection = minRelativeCorrection / (-100);
+            this.Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", minRelativeCorrection);
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
-            Int64 Buff8 = (Int16)(m100Variables[3].GetInt64(0, out attr, ValueTransformation.Standard));
-            Double value8 = Convert.ToDouble(Buff8);
-            value8 = value8 / 100;
-            this.Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", value8);
+            Int64 rawMaxRelativeCorrection = (Int16)(m100Variables[3].GetInt64(0, out attr, ValueTransformation.Standard));
+            Double maxRelativeCorrection = Convert.ToDouble(rawMaxRelativeCorrection);
+            maxRelativeCorrection = maxRelativeCorrection / 100;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", maxRelativeCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
-            Int64 Buff9 = (Int16)(m100Variables[4].GetInt64(0, out attr, ValueTransformation.Standard));
-            Double value9 = Convert.ToDouble(Buff9);
-            value9 = value9 / 100;
-            this.Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", value9);
+            Int64 rawMinUserSetting = (Int16)(m100Variables[4].GetInt64(0, out attr, ValueTransformation.Standard));
+            Double minUserSetting = Convert.ToDouble(rawMinUserSetting);
+            minUserSetting = minUserSetting / 100;
+            this.Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", minUserSetting);
 
-            Int64 Buff10 = (Int16)(m100Variables[5].GetInt64(0, out attr, ValueTransformation.Standard));
-            Double value10 = Convert.ToDouble(Buff10);
-            value10 = value10 / 100;
-            this.Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", value10);
+            Int64 rawMaxUserSetting = (Int16)(m100Variables[5].GetInt64(0, out attr, ValueTransformation.Standard));
+            Double maxUserSetting = Convert.ToDouble(rawMaxUserSetting);
+            maxUserSetting = maxUserSetting / 100;
+            this.Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", maxUserSetting);
             #endregion
         }
         void outputs()

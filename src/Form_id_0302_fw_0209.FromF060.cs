@@ -1951,9 +1951,9 @@ namespace Caldelio
                 SetMaskValue(0xFFFF, (UInt16)cas, 48);
                 System.Threading.Thread.Sleep(300);
 
-                var den1 = den << 8;
-                var den2 = DateTime.Now.Hour / 10 << 4 | DateTime.Now.Hour % 10;
-                Int64 denacas = den1 + den2;
+                var dayOfWeekByte = den << 8;
+                var hourBcd = DateTime.Now.Hour / 10 << 4 | DateTime.Now.Hour % 10;
+                Int64 denacas = dayOfWeekByte + hourBcd;
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, (UInt16)denacas, 49);
                 System.Threading.Thread.Sleep(300);
@@ -1997,9 +1997,9 @@ namespace Caldelio
                 else if (CbSynchronizeDay.Text == "Sunday") {
                     den = 7;
                 }
-                var den1 = den << 8;
-                var den2 = (Convert.ToInt16(TbSynchronizeHour.Text) / 10 << 4) + Convert.ToInt16(TbSynchronizeHour.Text) % 10;
-                cas = den1 + den2;
+                var dayOfWeekByte = den << 8;
+                var hourBcd = (Convert.ToInt16(TbSynchronizeHour.Text) / 10 << 4) + Convert.ToInt16(TbSynchronizeHour.Text) % 10;
+                cas = dayOfWeekByte + hourBcd;
                 SetMaskValue(0x0001, 0x0001, 2);
                 SetMaskValue(0xFFFF, (UInt16)cas, 49);
                 System.Threading.Thread.Sleep(500);

@@ -22,11 +22,11 @@ namespace Caldelio
             // call below, because the reads come from whatever block was registered last.
             CreateAndRegisterVariables100(25, 4);
             mDriver.UpdateItem(mStatusItem);
-            var rvaRes3 = default(RuntimeValueAttributes);
+            var valueAttributes = default(RuntimeValueAttributes);
             long i = ((CommunicationVariable)m100Variables[0]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE); //wrote CO - 0
-            if ((rvaRes3.Quality & ValueQuality.Bad) == ValueQuality.Bad)
+            if ((valueAttributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
             {
                 MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
                 return;
@@ -54,18 +54,18 @@ namespace Caldelio
             else RegulationTypePI.Checked = true;
 
             i = ((CommunicationVariable)m100Variables[1]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE); //LCO - 1
             // The register holds tenths, so a raw value of 25 shows as "2.5".
             var pband = Convert.ToDouble(i)/10;
             Tb_ControllerSettings_Pband.Text = string.Format("{0:F1}", pband);
             i = ((CommunicationVariable)m100Variables[2]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE);
             Tb_ControllerSettings_Iconst.Text = string.Format("{0:F0}", i);
 
             i = ((CommunicationVariable)m100Variables[3]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE);
             // Bits 0x10, 0x20 and 0x80 of the fourth register each choose between a pair of
             // controls. The other bits of this register are not shown here.
@@ -84,7 +84,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(36, 8);
             mDriver.UpdateItem(mStatusItem);
             i = ((CommunicationVariable)m100Variables[0]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE); //LCO
 
             // The cast to Int16 keeps the low 16 bits and sign-extends them, so a negative
@@ -96,7 +96,7 @@ namespace Caldelio
             Tb_ControllerSettings_TempSensCorr.Text = string.Format("{0:F2}", ssens);
 
             i = ((CommunicationVariable)m100Variables[2]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE); //LCO
 
             // One register packs two byte-wide values. The low byte is the temperature step in
@@ -113,7 +113,7 @@ namespace Caldelio
             Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", tschedstep);
 
             i = ((CommunicationVariable)m100Variables[4]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE); //LCO
             // All four display check boxes are cleared first so that a bit now clear in the
             // register does not leave an old tick showing.
@@ -131,7 +131,7 @@ namespace Caldelio
                 Chb_ControllerSettings_Showmode_Rh.Checked = true;
 
             i = ((CommunicationVariable)m100Variables[5]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE); //LCO
             long showtime = i;
             // The low byte is in tenths and is formatted with one decimal. A raw low byte of 25
@@ -145,7 +145,7 @@ namespace Caldelio
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", edrettime);
 
             i = ((CommunicationVariable)m100Variables[6]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE); //LCO
             // Only low-byte values 0 and 1 are mapped. Any other value leaves the combo box text
             // unchanged.
@@ -154,7 +154,7 @@ namespace Caldelio
             if ((i & 0xFF) == 1)
                 Cb_ControllerSettings_QuickEditMode.Text = "Presence";
             i = ((CommunicationVariable)m100Variables[7]).GetInt64
-                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out rvaRes3,
+                (ValueSelection.VS_VALUE_OR_VALUEDESCRIPTION_ENUM, out valueAttributes,
                  ValueTransformation.VS_TYPE_NATIVE); //LCO
             long tlongpushtime = i;
             // Both push times are byte-wide tenths. A raw value of 0x1E0F gives a long push of

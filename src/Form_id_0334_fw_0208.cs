@@ -260,18 +260,18 @@ namespace Caldelio
             long reados1 = longvalue;
             // Register 38 packs two fields: the low byte is the temperature step in hundredths (50
             // shows 0.50) and the high byte is the time schedule step as a whole number.
-            double os1 = Convert.ToDouble(reados1 & 255) / 100.0;
-            Tb_ControllerSettings_TemperatureStep.Text = os1.ToString("F2"); // temperature step
+            double tempStep = Convert.ToDouble(reados1 & 255) / 100.0;
+            Tb_ControllerSettings_TemperatureStep.Text = tempStep.ToString("F2"); // temperature step
 
             long reados2 = longvalue;
-            double os2 = Convert.ToDouble((reados2 & 65280)>>8);
-            Tb_ControllerSettings_TimeSchedStep.Text = os2.ToString("F0"); // time schedule step
+            double timerProgramStep = Convert.ToDouble((reados2 & 65280)>>8);
+            Tb_ControllerSettings_TimeSchedStep.Text = timerProgramStep.ToString("F0"); // time schedule step
             }
 
             // show mode
             longvalue = ((CommunicationVariable)m100Variables[4]).GetInt64(0, out attributes);
             
-                long readshmode2 = longvalue;
+                long showMode = longvalue;
 
                 // All six boxes are cleared before the bits are applied.
                 Chb_ControllerSettings_ShowMode_Temp.Checked = false;
@@ -281,12 +281,12 @@ namespace Caldelio
                 Chb_ControllerSettings_ShowMode_Tempcorr.Checked = false;
                 Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
 
-                if ((readshmode2 & 1) > 0) Chb_ControllerSettings_ShowMode_Temp.Checked = true;
-                if ((readshmode2 & 2) > 0) Chb_ControllerSettings_ShowMode_OutTemp.Checked = true;
-                if ((readshmode2 & 4) > 0) Chb_ControllerSettings_ShowMode_Time.Checked = true;
-                if ((readshmode2 & 8) > 0) Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = true;
-                if ((readshmode2 & 16) > 0) Chb_ControllerSettings_ShowMode_Tempcorr.Checked = true;
-                if ((readshmode2 & 32) > 0) Chb_ControllerSettings_ShowMode_Humidity.Checked = true;
+                if ((showMode & 1) > 0) Chb_ControllerSettings_ShowMode_Temp.Checked = true;
+                if ((showMode & 2) > 0) Chb_ControllerSettings_ShowMode_OutTemp.Checked = true;
+                if ((showMode & 4) > 0) Chb_ControllerSettings_ShowMode_Time.Checked = true;
+                if ((showMode & 8) > 0) Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = true;
+                if ((showMode & 16) > 0) Chb_ControllerSettings_ShowMode_Tempcorr.Checked = true;
+                if ((showMode & 32) > 0) Chb_ControllerSettings_ShowMode_Humidity.Checked = true;
 
             // showing times
             longvalue = ((CommunicationVariable)m100Variables[5]).GetInt64(0, out attributes);
@@ -294,12 +294,12 @@ namespace Caldelio
                 long readshowtime1 = longvalue;
                 // The low byte is scaled by 1/10 and shown with F1, so a raw 25 (2.5) is displayed
                 // as "2.5".
-                double showtimes1 = Convert.ToDouble(readshowtime1 & 255) / 10.0;
-                Tb_ControllerSettings_ShowTime.Text = showtimes1.ToString("F1");
+                double showTime = Convert.ToDouble(readshowtime1 & 255) / 10.0;
+                Tb_ControllerSettings_ShowTime.Text = showTime.ToString("F1");
 
                 long readshowtime2 = longvalue;
-                double showtimes2 = Convert.ToDouble((readshowtime2 & 65280) >> 8);
-                Tb_ControllerSettings_EditReturnTime.Text = showtimes2.ToString("F0");
+                double editReturnTime = Convert.ToDouble((readshowtime2 & 65280) >> 8);
+                Tb_ControllerSettings_EditReturnTime.Text = editReturnTime.ToString("F0");
             }
 
             // quickedit
@@ -316,12 +316,12 @@ namespace Caldelio
                 long readspushtimes1 = longvalue;
                 // Both bytes of the push-time register are in tenths, so 0x1E0A shows 1.0 long and
                 // 3.0 super-long.
-                double pushtimes1 = Convert.ToDouble(readspushtimes1 & 255) / 10.0;
-                Tb_ControllerSettings_LongPushTime.Text = pushtimes1.ToString("F1");
+                double longPushTime = Convert.ToDouble(readspushtimes1 & 255) / 10.0;
+                Tb_ControllerSettings_LongPushTime.Text = longPushTime.ToString("F1");
 
                 long readspushtimes2 = longvalue;
-                double pushtimes2 = Convert.ToDouble((readspushtimes2 & 65280) >> 8) / 10.0;
-                Tb_ControllerSettings_SuperLongPushTime.Text = pushtimes2.ToString("F1");
+                double superLongPushTime = Convert.ToDouble((readspushtimes2 & 65280) >> 8) / 10.0;
+                Tb_ControllerSettings_SuperLongPushTime.Text = superLongPushTime.ToString("F1");
             }
     }
         private void writealltoeeprom()
@@ -436,10 +436,10 @@ namespace Caldelio
                 }
                 else
                 {
-                    ushort value2 = (ushort)new_address;
+                    ushort address = (ushort)new_address;
                     // The new address is written into the low byte of register 3 (mask 255). It
                     // takes effect only after saving to EEPROM and rebooting.
-                    SetMaskValue(255, value2, 3);
+                    SetMaskValue(255, address, 3);
                     lastvalue = CbNewAddress.Text;
                 }
             }
@@ -467,8 +467,8 @@ namespace Caldelio
                 }
                 else
                 {
-                    ushort value2 = (ushort)new_address;
-                    SetMaskValue(255, value2, 3); // set address
+                    ushort address = (ushort)new_address;
+                    SetMaskValue(255, address, 3); // set address
                     lastvalue = CbNewAddress.Text;
                 }
             }
@@ -491,8 +491,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        ushort value2 = (ushort)new_address;
-                        SetMaskValue(255, value2, 3); // set address
+                        ushort address = (ushort)new_address;
+                        SetMaskValue(255, address, 3); // set address
                         lastvalue = CbNewAddress.Text;
 
                     }

@@ -766,19 +766,19 @@ namespace Caldelio
 			
 			// The low byte holds the high intensity and the high byte holds the low one. For
 			// example, 0x3264 gives 100 and 50.
-			double tmp = Convert.ToDouble((backlight & 0xFF));
-			Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", tmp);
-			double tmp1 = Convert.ToDouble((backlight & 0xFF00) >> 8);
-			Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", tmp1);
+			double lowByte = Convert.ToDouble((backlight & 0xFF));
+			Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", lowByte);
+			double highByte = Convert.ToDouble((backlight & 0xFF00) >> 8);
+			Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", highByte);
 			
 			CreateAndRegisterVariables(144);
 			mDriver.UpdateItem(mStatusItem);
 			backlight = mStatus.GetInt64(ValueSelection.Final, out attributes, ValueTransformation.None);
 			
-			tmp = Convert.ToDouble((backlight & 0xFF));
-			Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", tmp);
-			tmp1 = Convert.ToDouble((backlight & 0xFF00) >> 8);
-			Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", tmp1);
+			lowByte = Convert.ToDouble((backlight & 0xFF));
+			Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", lowByte);
+			highByte = Convert.ToDouble((backlight & 0xFF00) >> 8);
+			Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", highByte);
 			
 			CreateAndRegisterVariables(145);
 			mDriver.UpdateItem(mStatusItem);
@@ -786,10 +786,10 @@ namespace Caldelio
 			
 			// Register 145 packs the two afterglow values: the low byte belongs to the LCD and the
 			// high byte to the knob.
-			tmp = Convert.ToDouble((backlight & 0xFF));
-			Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", tmp);
-			tmp1 = Convert.ToDouble((backlight & 0xFF00) >> 8);
-			Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", tmp1);
+			lowByte = Convert.ToDouble((backlight & 0xFF));
+			Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", lowByte);
+			highByte = Convert.ToDouble((backlight & 0xFF00) >> 8);
+			Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", highByte);
 			
 			// allowwrite is also set to true by the caller after this returns.
 			allowwrite = true;
@@ -896,8 +896,8 @@ namespace Caldelio
 						Monitor.Enter(this);
 						// The value is masked to the low byte of register 10. For example, 75 is
 						// written as 0x4B.
-						ushort value1 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverHeat_Value.Text));
-						SetMaskValue(0x00ff, value1, 10);
+						ushort overheatValue = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_Outputs_ManualOverHeat_Value.Text));
+						SetMaskValue(0x00ff, overheatValue, 10);
 						lastvalue = Tb_Outputs_ManualOverHeat_Value.Text;
 						Monitor.Exit(this);
 					}
