@@ -72,15 +72,15 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(2, 2);
             mDriver.UpdateItem(mStatusItem);
-            Int64 decvalue1 = m100Variables[0].GetInt64(0, out attributes, ValueTransformation.Raw);
-            Int64 decvalue2 = m100Variables[1].GetInt64(0, out attributes, ValueTransformation.Raw);
+            Int64 status = m100Variables[0].GetInt64(0, out attributes, ValueTransformation.Raw);
+            Int64 addressRegister = m100Variables[1].GetInt64(0, out attributes, ValueTransformation.Raw);
             // The module's current address is the low byte of the second register read here, so it
             // is always 0 to 255.
-            readadresamoduluUC300 = Convert.ToInt32(((decvalue2 & 0x00ff)));
+            readadresamoduluUC300 = Convert.ToInt32(((addressRegister & 0x00ff)));
 
             // Bit 0x0100 of the first register marks the controller as being in its initialisation
             // state; the address is then tagged "(INIT)" and shown in yellow.
-            if ((decvalue1 & 0x0100) > 0)
+            if ((status & 0x0100) > 0)
             {
                 TbAddress.Text = Convert.ToString(readadresamoduluUC300) + " (INIT)";
                 TbAddress.BackColor = System.Drawing.Color.Yellow;
@@ -176,88 +176,88 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
            
             /////////////INBOARD PRESENCE REGISTER (20099)///////////
-            Int64 decvalue6 = m100Variables[0].GetInt64(0, out rv, ValueTransformation.Raw);
-            if ((decvalue6 & 0x0001) > 0x0000) { this.RbPmResidential.Checked = true;} else {this.Rb_ControllerSettings_PresenceMode_Hotel.Checked = true;}
-            if ((decvalue6 & 0x0002) > 0x0000) { this.Rb_ControllerSettings_TempCorr_Absolute.Checked = true;} else {this.RbTcRelative.Checked = true;}
-            if ((decvalue6 & 0x0004) > 0x0000) { this.Chb_ControllerSettings_RegulationType_ONOFF.Checked = true;} else {this.Chb_ControllerSettings_RegulationType_PI.Checked = true;}
-            if ((decvalue6 & 0x0010) > 0x0000) { this.Rb_ControllerSettings_ValveExercise_On.Checked = true;}
-            if ((decvalue6 & 0x0020) > 0x0000) { this.Rb_ControllerSettings_ValvePolarity_NO.Checked = true;}
-            if ((decvalue6 & 0x0040) > 0x0000) { this.Rb_ControllerSettings_TracingRegulation_ON.Checked = true;}
-            if ((decvalue6 & 0x0080) > 0x0000) { this.Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true;}
-            if ((decvalue6 & 0x1000) > 0x0000) { this.Rb_ControllerSettings_DIFunction_Window.Checked = true;}
+            Int64 presenceFlags = m100Variables[0].GetInt64(0, out rv, ValueTransformation.Raw);
+            if ((presenceFlags & 0x0001) > 0x0000) { this.RbPmResidential.Checked = true;} else {this.Rb_ControllerSettings_PresenceMode_Hotel.Checked = true;}
+            if ((presenceFlags & 0x0002) > 0x0000) { this.Rb_ControllerSettings_TempCorr_Absolute.Checked = true;} else {this.RbTcRelative.Checked = true;}
+            if ((presenceFlags & 0x0004) > 0x0000) { this.Chb_ControllerSettings_RegulationType_ONOFF.Checked = true;} else {this.Chb_ControllerSettings_RegulationType_PI.Checked = true;}
+            if ((presenceFlags & 0x0010) > 0x0000) { this.Rb_ControllerSettings_ValveExercise_On.Checked = true;}
+            if ((presenceFlags & 0x0020) > 0x0000) { this.Rb_ControllerSettings_ValvePolarity_NO.Checked = true;}
+            if ((presenceFlags & 0x0040) > 0x0000) { this.Rb_ControllerSettings_TracingRegulation_ON.Checked = true;}
+            if ((presenceFlags & 0x0080) > 0x0000) { this.Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true;}
+            if ((presenceFlags & 0x1000) > 0x0000) { this.Rb_ControllerSettings_DIFunction_Window.Checked = true;}
             /////////////CONFIGURATION REGISTER (20100)///////////
-            Int64 decvalue7 = m100Variables[1].GetInt64(0, out rv, ValueTransformation.Raw);
+            Int64 rawPBand = m100Variables[1].GetInt64(0, out rv, ValueTransformation.Raw);
             // Stored in tenths, so 25 is shown as 2.5.
-            double Decval7 = Convert.ToDouble(decvalue7) / 10;
-            Tb_ControllerSettings_PBand.Text = String.Format("{0:F1}", Decval7);
+            double pBand = Convert.ToDouble(rawPBand) / 10;
+            Tb_ControllerSettings_PBand.Text = String.Format("{0:F1}", pBand);
             /////////////INTEGRACNI KONSTANTA REGISTER (20101)Ti = 0.5 - 200.0 MIN///////////
-            Int64 decvalue9 = m100Variables[2].GetInt64(0, out rv, ValueTransformation.Raw);
-            Tb_ControllerSettings_Iconst.Text = String.Format("{0:F0}", decvalue9);
+            Int64 iconst = m100Variables[2].GetInt64(0, out rv, ValueTransformation.Raw);
+            Tb_ControllerSettings_Iconst.Text = String.Format("{0:F0}", iconst);
             /////////////REGULATION MODE REGISTER (20102)///////////
-            Int64 decvalue8 = m100Variables[3].GetInt64(0, out rv, ValueTransformation.Raw);
+            Int64 regulationMode = m100Variables[3].GetInt64(0, out rv, ValueTransformation.Raw);
             // Only the low byte selects the controller type; values other than 0, 1 or 2 leave
             // every type button as it was.
-            if ((decvalue8 & 0x00ff) == 0) { Rb_ControllerSettings_ControllerType_FloorController.Checked = true;}
-            if ((decvalue8 & 0x00ff) == 1) { Rb_ControllerSettings_ControllerType_IRCExternalTemp.Checked = true;}
-            if ((decvalue8 & 0x00ff) == 2) { Rb_ControllerSettings_ControllerType_IRCAverageTemp.Checked = true;}
+            if ((regulationMode & 0x00ff) == 0) { Rb_ControllerSettings_ControllerType_FloorController.Checked = true;}
+            if ((regulationMode & 0x00ff) == 1) { Rb_ControllerSettings_ControllerType_IRCExternalTemp.Checked = true;}
+            if ((regulationMode & 0x00ff) == 2) { Rb_ControllerSettings_ControllerType_IRCAverageTemp.Checked = true;}
             // Second block starts at register 36; indices below are relative to it.
             CreateAndRegisterVariables100(36, 8);
             mDriver.UpdateItem(mStatusItem);
             /////////////TEPLOTNÍ KORELACE VSTUPNÍHO SENZORU (teplotní regulace)///////////
-            long decvaluetc1 = m100Variables[0].GetInt64(0, out rv, ValueTransformation.Raw);
+            long rawSensorCorrection = m100Variables[0].GetInt64(0, out rv, ValueTransformation.Raw);
             // The register holds a signed 16-bit value in hundredths of a degree. For example,
             // 0xFFCE is -50 as a short, which is shown as -0.50.
-            long decvaluetc1int = (short)decvaluetc1;
-            double Temper = Convert.ToDouble(decvaluetc1int) / 100;
+            long signedSensorCorrection = (short)rawSensorCorrection;
+            double Temper = Convert.ToDouble(signedSensorCorrection) / 100;
             Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", Temper);
             /////////////TEPLOTNÍ KORELACE VSTUP.VENKOVNÍHO SENZORU (prostorový pokojový regulátor)///////////
-            long decvaluetc2 = m100Variables[1].GetInt64(0, out rv, ValueTransformation.Raw);
-            long decvaluetc2int = (short)decvaluetc2; 
-            double Outtemper = Convert.ToDouble(decvaluetc2int) / 100;
+            long rawOutdoorCorrection = m100Variables[1].GetInt64(0, out rv, ValueTransformation.Raw);
+            long signedOutdoorCorrection = (short)rawOutdoorCorrection; 
+            double Outtemper = Convert.ToDouble(signedOutdoorCorrection) / 100;
             Tb_ControllerSettings_OutTempSensorCorr.Text = String.Format("{0:F2}", Outtemper);
             /////////////PARAMETRY///////////
-            Int64 decvalue10 = m100Variables[2].GetInt64(0, out rv, ValueTransformation.Raw);
+            Int64 stepRegister = m100Variables[2].GetInt64(0, out rv, ValueTransformation.Raw);
             // Low byte is the temperature step in hundredths, so 50 is shown as 0.50; the high
             // byte is the time schedule step, shown as is.
-            double Step1 = Convert.ToDouble((decvalue10 & 0xff)) / 100;
-            Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", Step1);
-            double Step2 = Convert.ToDouble((decvalue10 & 0xff00) >> 8);
-            Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", Step2);
+            double tempStep = Convert.ToDouble((stepRegister & 0xff)) / 100;
+            Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", tempStep);
+            double timerProgramStep = Convert.ToDouble((stepRegister & 0xff00) >> 8);
+            Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", timerProgramStep);
             /////////////ZOBRAZENÍ NA HLAVNÍM DISPLEJI///////////
-            Int64 decvalue11 = m100Variables[4].GetInt64(0, out rv, ValueTransformation.Raw);
+            Int64 showMode = m100Variables[4].GetInt64(0, out rv, ValueTransformation.Raw);
             Chb_ControllerSettings_ShowMode_Temp.Checked = false;
             Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
             Chb_ControllerSettings_ShowMode_Time.Checked = false;
             Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = false;
             Chb_ControllerSettings_ShowMode_Tempcorr.Checked = false;
             Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
-            if ((decvalue11 & 0x01) > 0){ Chb_ControllerSettings_ShowMode_Temp.Checked = true;}
-            if ((decvalue11 & 0x02) > 0){ Chb_ControllerSettings_ShowMode_OutTemp.Checked = true;}
-            if ((decvalue11 & 0x04) > 0){ Chb_ControllerSettings_ShowMode_Time.Checked = true;}
-            if ((decvalue11 & 0x08) > 0){ Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = true;}
-            if ((decvalue11 & 0x10) > 0){ Chb_ControllerSettings_ShowMode_Tempcorr.Checked = true;}
-            if ((decvalue11 & 0x20) > 0){ Chb_ControllerSettings_ShowMode_Humidity.Checked = true;}
+            if ((showMode & 0x01) > 0){ Chb_ControllerSettings_ShowMode_Temp.Checked = true;}
+            if ((showMode & 0x02) > 0){ Chb_ControllerSettings_ShowMode_OutTemp.Checked = true;}
+            if ((showMode & 0x04) > 0){ Chb_ControllerSettings_ShowMode_Time.Checked = true;}
+            if ((showMode & 0x08) > 0){ Chb_ControllerSettings_ShowMode_RegulationTemp.Checked = true;}
+            if ((showMode & 0x10) > 0){ Chb_ControllerSettings_ShowMode_Tempcorr.Checked = true;}
+            if ((showMode & 0x20) > 0){ Chb_ControllerSettings_ShowMode_Humidity.Checked = true;}
             /////////////DOBA ZOBRAZENÍ HLAVNÍHO DISPLEJE A NAVRAT NA HLAVNÍ DISPLEJ///////////
-            Int64 decvalue12 = m100Variables[5].GetInt64(0, out rv, ValueTransformation.Raw);
+            Int64 showTimeRegister = m100Variables[5].GetInt64(0, out rv, ValueTransformation.Raw);
             // Low byte is in tenths, so 35 becomes 3.5, printed with F1; the high byte is shown
             // without scaling.
-            double Time12 = Convert.ToDouble((decvalue12 & 0xff)) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", Time12); ;
-            double Time13 = Convert.ToDouble((decvalue12 & 0xff00) >> 8);
-            Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", Time13);
+            double showTime = Convert.ToDouble((showTimeRegister & 0xff)) / 10;
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", showTime); ;
+            double editReturnTime = Convert.ToDouble((showTimeRegister & 0xff00) >> 8);
+            Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", editReturnTime);
             /////////////RYCHLÁ EDITACE///////////
-            Int64 decvalue13 = m100Variables[6].GetInt64(0, out rv, ValueTransformation.Raw);
-            if ((decvalue13 & 0xff) == 0){ Cb_ControllerSettings_QuickEditMode.Text = "None";}
-            if ((decvalue13 & 0xff) == 1){ Cb_ControllerSettings_QuickEditMode.Text = "Presence";}
-            if ((decvalue13 & 0xff) == 2){ Cb_ControllerSettings_QuickEditMode.Text = "Fan mode";}
+            Int64 quickEditMode = m100Variables[6].GetInt64(0, out rv, ValueTransformation.Raw);
+            if ((quickEditMode & 0xff) == 0){ Cb_ControllerSettings_QuickEditMode.Text = "None";}
+            if ((quickEditMode & 0xff) == 1){ Cb_ControllerSettings_QuickEditMode.Text = "Presence";}
+            if ((quickEditMode & 0xff) == 2){ Cb_ControllerSettings_QuickEditMode.Text = "Fan mode";}
             /////////////DOBA DLOUHÉHO STISKNUTÍ A SUPER DLOUHÉHO STISKNUTÍ///////////
-            Int64 decvalue14 = m100Variables[7].GetInt64(0, out rv, ValueTransformation.Raw);
+            Int64 pushTimeRegister = m100Variables[7].GetInt64(0, out rv, ValueTransformation.Raw);
             // Both bytes are in tenths of a second. For example, 0x1E0A gives a long push of 1.0
             // and a super long push of 3.0.
-            double Time14 = Convert.ToDouble((decvalue14 & 0xff)) / 10;
-            Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", Time14);
-            double Time15 = Convert.ToDouble((decvalue14 & 0xff00) >> 8) / 10;
-            Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", Time15);
+            double longPushTime = Convert.ToDouble((pushTimeRegister & 0xff)) / 10;
+            Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", longPushTime);
+            double superLongPushTime = Convert.ToDouble((pushTimeRegister & 0xff00) >> 8) / 10;
+            Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", superLongPushTime);
         }
         private void writealltoeeprom()
         {
@@ -445,46 +445,46 @@ namespace Caldelio
             Int64 decvalue = (short)m100Variables[0].GetInt64(0, out rv, ValueTransformation.Raw);
             double decvaluedouble = Convert.ToDouble(decvalue) /100 ;
             Tb_Temperature_SetTempCorrection.Text = String.Format("{0:F2}", decvaluedouble); 
-            Int64 decvalue1 = (short)m100Variables[3].GetInt64(0, out rv, ValueTransformation.Raw);
-            double decvaluedouble1 = Convert.ToDouble(decvalue1) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", decvaluedouble1);
-            Int64 decvalue2 = (short)m100Variables[4].GetInt64(0, out rv, ValueTransformation.Raw);
-            double decvaluedouble2 = Convert.ToDouble(decvalue2) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", decvaluedouble2);
-            Int64 decvalue3 = (short)m100Variables[5].GetInt64(0, out rv, ValueTransformation.Raw);
-            double decvaluedouble3 = Convert.ToDouble(decvalue3) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", decvaluedouble3);
+            Int64 rawDayHeating = (short)m100Variables[3].GetInt64(0, out rv, ValueTransformation.Raw);
+            double dayHeating = Convert.ToDouble(rawDayHeating) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", dayHeating);
+            Int64 rawNightHeating = (short)m100Variables[4].GetInt64(0, out rv, ValueTransformation.Raw);
+            double nightHeating = Convert.ToDouble(rawNightHeating) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", nightHeating);
+            Int64 rawDepressionHeating = (short)m100Variables[5].GetInt64(0, out rv, ValueTransformation.Raw);
+            double depressionHeating = Convert.ToDouble(rawDepressionHeating) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", depressionHeating);
             // Second block of seven registers starting at 30; index 0 is register 30.
             CreateAndRegisterVariables100(30, 7);
             mDriver.UpdateItem(mStatusItem);
             /////////////MAX TEPLOTA VENKOVNÍHO SENZORU///////////
-            Int64 decvaluetp1 = (short)m100Variables[0].GetInt64(0, out rv, ValueTransformation.Raw);
-            double decvaluetp1double = Convert.ToDouble(decvaluetp1) /100 ;
-            Tb_Temperature_MaxExternalTemp.Text = String.Format("{0:F2}", decvaluetp1double);
+            Int64 rawMaxExternal = (short)m100Variables[0].GetInt64(0, out rv, ValueTransformation.Raw);
+            double maxExternal = Convert.ToDouble(rawMaxExternal) /100 ;
+            Tb_Temperature_MaxExternalTemp.Text = String.Format("{0:F2}", maxExternal);
             lastvalue = this.Tb_Temperature_MinRelativeTempCorrection.Text;
             /////////////MAX EXTERNÍ TEPLOTA - PODLAHA///////////
-            Int64 decvaluetp2 = (short)m100Variables[1].GetInt64(0, out rv, ValueTransformation.Raw);
-            double decvaluetp2double = Convert.ToDouble(decvaluetp2)/100;
-            Tb_Temperature_MaxTracingExternalTemp.Text = String.Format("{0:F2}", decvaluetp2double);
+            Int64 rawMaxTracingExternal = (short)m100Variables[1].GetInt64(0, out rv, ValueTransformation.Raw);
+            double maxTracingExternal = Convert.ToDouble(rawMaxTracingExternal)/100;
+            Tb_Temperature_MaxTracingExternalTemp.Text = String.Format("{0:F2}", maxTracingExternal);
             lastvalue = this.Tb_Temperature_MaxTracingExternalTemp.Text ;
             /////////////MIN TEPLOTNÍ KORELACE VENKOVNÍHO SENZORU///////////
-            Int64 decvaluetp3 = (short)m100Variables[2].GetInt64(0, out rv, ValueTransformation.Raw);
+            Int64 rawMinRelativeCorrection = (short)m100Variables[2].GetInt64(0, out rv, ValueTransformation.Raw);
             // This register holds the magnitude and the sign is added here, so a stored 150 is
             // shown as -1.50.
-            double decvaluetp3double = Convert.ToDouble(decvaluetp3) / -100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", decvaluetp3double);
+            double minRelativeCorrection = Convert.ToDouble(rawMinRelativeCorrection) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", minRelativeCorrection);
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text; 
             /////////////MAX TEPL. KORELACE VENKOVNÍHO SENZORU///////////
-            Int64 decvaluetp4 = (short)m100Variables[3].GetInt64(0, out rv, ValueTransformation.Raw);
-            double decvaluetp4double = Convert.ToDouble(decvaluetp4)/100;
-            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", decvaluetp4double);
+            Int64 rawMaxRelativeCorrection = (short)m100Variables[3].GetInt64(0, out rv, ValueTransformation.Raw);
+            double maxRelativeCorrection = Convert.ToDouble(rawMaxRelativeCorrection)/100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", maxRelativeCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
-            Int64 decvaluetp5 = (short)m100Variables[4].GetInt64(0, out rv, ValueTransformation.Raw);
-            double decvaluetp5double = Convert.ToDouble(decvaluetp5) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", decvaluetp5double);
-            Int64 decvaluetp6 = (short)m100Variables[5].GetInt64(0, out rv, ValueTransformation.Raw);
-            double decvaluetp6double = Convert.ToDouble(decvaluetp6) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", decvaluetp6double);
+            Int64 rawMinUserSetting = (short)m100Variables[4].GetInt64(0, out rv, ValueTransformation.Raw);
+            double minUserSetting = Convert.ToDouble(rawMinUserSetting) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", minUserSetting);
+            Int64 rawMaxUserSetting = (short)m100Variables[5].GetInt64(0, out rv, ValueTransformation.Raw);
+            double maxUserSetting = Convert.ToDouble(rawMaxUserSetting) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", maxUserSetting);
         }
         private void outputs()
         {
@@ -498,8 +498,8 @@ namespace Caldelio
             if ((decvalue & 0x0002) > 0) { this.Chb_Outputs_ManualOverHeat.Checked = true; }
             else { this.Chb_Outputs_ManualOverHeat.Checked = false; }
 
-            Int64 decvalue1 = m100Variables[1].GetInt64(0, out rv, ValueTransformation.Raw);
-            Tb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(decvalue1 & 0x00ff);
+            Int64 overheatRegister = m100Variables[1].GetInt64(0, out rv, ValueTransformation.Raw);
+            Tb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(overheatRegister & 0x00ff);
         }
         private void serialport()
         {
