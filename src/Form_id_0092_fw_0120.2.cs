@@ -189,7 +189,7 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
-            int registr100 = (int)m100Variables[0].GetInt64(ValueSelection.Refreshed, out attributes, ValueTransformation.Raw);
+            int firmware = (int)m100Variables[0].GetInt64(ValueSelection.Refreshed, out attributes, ValueTransformation.Raw);
             if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
             {
                 MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
@@ -199,7 +199,7 @@ namespace Caldelio
                 return;
             }
 
-            if (fwlist.Contains(registr100))
+            if (fwlist.Contains(firmware))
             {
                 TbFirmwareHex.BackColor = Color.LightGreen;
                 toolTip1.SetToolTip(TbFirmwareHex, "Firmware supported");
@@ -214,7 +214,7 @@ namespace Caldelio
                 toolTip1.SetToolTip(TbFirmwareHex, "Unsupported version of firmware!");
             }
             LbFirmware.Text = "Firmware: ";
-            TbFirmwareHex.Text = Convert.ToString(registr100) + " (" + string.Format("{0:X}", registr100) + ")";
+            TbFirmwareHex.Text = Convert.ToString(firmware) + " (" + string.Format("{0:X}", firmware) + ")";
         }
 
         /// <summary>
@@ -244,12 +244,12 @@ namespace Caldelio
             CreateAndRegisterVariables100(2, 2);
             mDriver.UpdateItem(mStatusItem);
 
-            long longvalue2 = m100Variables[0].GetInt64(ValueSelection.Refreshed, out attributes, ValueTransformation.Raw);
-            long longvalue3 = m100Variables[1].GetInt64(ValueSelection.Refreshed, out attributes, ValueTransformation.Raw);
+            long status = m100Variables[0].GetInt64(ValueSelection.Refreshed, out attributes, ValueTransformation.Raw);
+            long addressRegister = m100Variables[1].GetInt64(ValueSelection.Refreshed, out attributes, ValueTransformation.Raw);
             
-            readadresamodulu = Convert.ToInt32(longvalue3 & 255);
+            readadresamodulu = Convert.ToInt32(addressRegister & 255);
 
-            if ((longvalue2 & 256) > 0)
+            if ((status & 256) > 0)
             {
                 TbAddress.Text = Convert.ToString(readadresamodulu) + " (INIT)";
                 TbAddress.BackColor = Color.Yellow;

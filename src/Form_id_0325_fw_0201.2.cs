@@ -178,27 +178,27 @@ namespace Caldelio
 
             registername.Update(channel, realadresamoduluUC200, 13);
             long sethtempday = (short)registername.LongValue;
-            double sethtempday1 = Convert.ToDouble(~sethtempday + 1) / -100;
-            TbSetptHeat.Text = String.Format("{0:F2}", sethtempday1) + "°C";
+            double heatSetpoint = Convert.ToDouble(~sethtempday + 1) / -100;
+            TbSetptHeat.Text = String.Format("{0:F2}", heatSetpoint) + "°C";
 
             registername.Update(channel, realadresamoduluUC200, 14);
             long setctempday = (short)registername.LongValue;
-            double setctempday1 = Convert.ToDouble(~setctempday + 1) / -100;
-            TbSetptCool.Text = String.Format("{0:F2}", setctempday1) + "°C";
+            double coolSetpoint = Convert.ToDouble(~setctempday + 1) / -100;
+            TbSetptCool.Text = String.Format("{0:F2}", coolSetpoint) + "°C";
 
             registername.Update(channel, realadresamoduluUC200, 21);
             long actualtemp = (short)registername.LongValue;
-            double actualtemp1 = Convert.ToDouble(~actualtemp + 1) / -100;
-            TbActTemp.Text = String.Format("{0:F2}", actualtemp1) + "°C";
+            double actualTemperature = Convert.ToDouble(~actualtemp + 1) / -100;
+            TbActTemp.Text = String.Format("{0:F2}", actualTemperature) + "°C";
             registers.Update(channel, realadresamoduluUC200,
-                String.Format("{0:F2}", actualtemp1), 6);
+                String.Format("{0:F2}", actualTemperature), 6);
 
             registername.Update(channel, realadresamoduluUC200, 22);
             long outsidetemp = (short)registername.LongValue;
-            double outsidetemp1 = Convert.ToDouble(~outsidetemp + 1) / -100;
-            TbOutsideTemp.Text = String.Format("{0:F2}", outsidetemp1) + "°C";
+            double outsideTemperature = Convert.ToDouble(~outsidetemp + 1) / -100;
+            TbOutsideTemp.Text = String.Format("{0:F2}", outsideTemperature) + "°C";
             registers.Update(channel, realadresamoduluUC200,
-                String.Format("{0:F2}", outsidetemp1), 7);
+                String.Format("{0:F2}", outsideTemperature), 7);
 
             registername.Update(channel, realadresamoduluUC200, 25);
             // Mode bits are checked in order day, night, economy; when no bit is set the previous

@@ -92,16 +92,16 @@ namespace Caldelio
                     // fails the limit of 10. The range deviation is (8012 - 8000) / 10 = 1.2 Ohm.
                     devi_pieces = System.Math.Abs(doublevalue - 8000);
                     devi_range = (doublevalue - 8000) / 10;
-                    string odchylka2 = string.Format("{0:F1}", devi_range);
+                    string deviationText = string.Format("{0:F1}", devi_range);
 
                     if (devi_pieces < 10)
                     {
-                        TbInfo.AppendText("AI1-AI4 (0-1600 Ohm)" + "\t" + "Dev. pieces: " + devi_pieces.ToString() + "\t" + "Devi. range: " + odchylka2 + " Ohm" + "\t" + "|OK|" + "\r\n");
+                        TbInfo.AppendText("AI1-AI4 (0-1600 Ohm)" + "\t" + "Dev. pieces: " + devi_pieces.ToString() + "\t" + "Devi. range: " + deviationText + " Ohm" + "\t" + "|OK|" + "\r\n");
 
                     }
                     else
                     {
-                        TbInfo.AppendText("AI1-AI4 (0-1600 Ohm)" + "\t" + "Dev. pieces: " + devi_pieces.ToString() + "\t" + "Devi. range: " + odchylka2 + " Ohm" + "\t" + "|BAD|" + "\r\n");
+                        TbInfo.AppendText("AI1-AI4 (0-1600 Ohm)" + "\t" + "Dev. pieces: " + devi_pieces.ToString() + "\t" + "Devi. range: " + deviationText + " Ohm" + "\t" + "|BAD|" + "\r\n");
                         // A failed 1600 Ohm check unchecks the later ranges, so their blocks are
                         // skipped. The 5000 Ohm check is tested next, and it is already cleared by
                         // this point.
@@ -163,14 +163,14 @@ namespace Caldelio
                     // passes, with a deviation of 0.7 Ohm.
                     devi_pieces = System.Math.Abs(doublevalue - 25000);
                     devi_range = (doublevalue - 25000) / 10;
-                    string odchylka2 = string.Format("{0:F1}", devi_range);
+                    string deviationText = string.Format("{0:F1}", devi_range);
                     if (devi_pieces < 10)
                     {
-                        TbInfo.AppendText("AI1-AI4 (0-5000 Ohm)" + "\t" + "Dev. pieces: " + devi_pieces.ToString() + "\t" + "Devi. range: " + odchylka2 + " Ohm" + "\t" + "|OK|" + "\r\n");
+                        TbInfo.AppendText("AI1-AI4 (0-5000 Ohm)" + "\t" + "Dev. pieces: " + devi_pieces.ToString() + "\t" + "Devi. range: " + deviationText + " Ohm" + "\t" + "|OK|" + "\r\n");
                     }
                     else
                     {
-                        TbInfo.AppendText("AI1-AI4 (0-5000 Ohm)" + "\t" + "Dev. pieces: " + devi_pieces.ToString() + "\t" + "Devi. range: " + odchylka2 + " Ohm" + "\t" + "|BAD|" + "\r\n");
+                        TbInfo.AppendText("AI1-AI4 (0-5000 Ohm)" + "\t" + "Dev. pieces: " + devi_pieces.ToString() + "\t" + "Devi. range: " + deviationText + " Ohm" + "\t" + "|BAD|" + "\r\n");
                         ChBInitializationRange0_10V.Checked = false;
                         ChBInitializationRange0_10V.Checked = false;
                         ChBInitializationRange0_20mA.Checked = false;
@@ -226,16 +226,16 @@ namespace Caldelio
                     // example, 5008 gives 0.008 V.
                     double devi_range_voltage = (doublevalue - 5000) / 1000;
                     double pozadzeni_volt = pozadzeni / 1000;
-                    string odchylka1 = string.Format("{0:F3}", devi_range_voltage);
+                    string deviationText = string.Format("{0:F3}", devi_range_voltage);
 
                     if (devi_pieces_voltage < pozadzeni)
                     {
-                        TbInfo.AppendText("AI1-AI4 (0-10 V)   " + "\t" + "Dev. pieces: " + devi_pieces_voltage.ToString() + "\t" + "Devi. range: " + odchylka1 + " V"+ "\t" +"(max " + pozadzeni_volt.ToString() + "V)" + "\t"+ "|OK|" + "\r\n");
+                        TbInfo.AppendText("AI1-AI4 (0-10 V)   " + "\t" + "Dev. pieces: " + devi_pieces_voltage.ToString() + "\t" + "Devi. range: " + deviationText + " V"+ "\t" +"(max " + pozadzeni_volt.ToString() + "V)" + "\t"+ "|OK|" + "\r\n");
                     }
                     else
                     {
 
-                        TbInfo.AppendText("AI1-AI4 (0-10 V)   " + "\t" + "Dev. pieces: " + devi_pieces_voltage.ToString() + "\t" + "Devi. range: " + odchylka1 + " V" + "\t" + "(max " + pozadzeni_volt.ToString() + "V)" + "\t" + "|BAD|" + "\r\n");
+                        TbInfo.AppendText("AI1-AI4 (0-10 V)   " + "\t" + "Dev. pieces: " + devi_pieces_voltage.ToString() + "\t" + "Devi. range: " + deviationText + " V" + "\t" + "(max " + pozadzeni_volt.ToString() + "V)" + "\t" + "|BAD|" + "\r\n");
                         ChBInitializationRange0_10V.Checked = false;
                         ChBInitializationRange0_10V.Checked = false;
                         ChBInitializationRange0_20mA.Checked = false;
@@ -296,15 +296,15 @@ namespace Caldelio
                     // shown as 0.025 mA.
                     double devi_pieces_current = System.Math.Abs(doublevalue - 10000);
                     double devi_range_current = (doublevalue - 10000) / 1000;
-                    string odchylka3 = string.Format("{0:F3}", devi_range_current);
+                    string deviationText = string.Format("{0:F3}", devi_range_current);
 
                     if (devi_pieces_current < 30)
                     {
-                        TbInfo.AppendText("AI1-AI4 (0-20 mA)   " + "\t" + "Dev. pieces: " + devi_pieces_current.ToString() + "\t" + "Devi. range: " + odchylka3 + " mA" + "\t" + "|OK|" + "\r\n");
+                        TbInfo.AppendText("AI1-AI4 (0-20 mA)   " + "\t" + "Dev. pieces: " + devi_pieces_current.ToString() + "\t" + "Devi. range: " + deviationText + " mA" + "\t" + "|OK|" + "\r\n");
                     }
                     else
                     {
-                        TbInfo.AppendText("AI1-AI4 (0-20 mA)   " + "\t" + "Dev. pieces: " + devi_pieces_current.ToString() + "\t" + "Devi. range: " + odchylka3 + " mA" + "\t" + "|BAD|" + "\r\n");
+                        TbInfo.AppendText("AI1-AI4 (0-20 mA)   " + "\t" + "Dev. pieces: " + devi_pieces_current.ToString() + "\t" + "Devi. range: " + deviationText + " mA" + "\t" + "|BAD|" + "\r\n");
                     }
                     kalibrator.SET("OPEN", 0);
                     kalibrator.SET("R", 0);
