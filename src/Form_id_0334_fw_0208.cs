@@ -257,14 +257,12 @@ namespace Caldelio
 
             longvalue = ((CommunicationVariable)m100Variables[2]).GetInt64(0, out attributes);
             {
-            long reados1 = longvalue;
             // Register 38 packs two fields: the low byte is the temperature step in hundredths (50
             // shows 0.50) and the high byte is the time schedule step as a whole number.
-            double tempStep = Convert.ToDouble(reados1 & 255) / 100.0;
+            double tempStep = Convert.ToDouble(longvalue & 255) / 100.0;
             Tb_ControllerSettings_TemperatureStep.Text = tempStep.ToString("F2"); // temperature step
 
-            long reados2 = longvalue;
-            double timerProgramStep = Convert.ToDouble((reados2 & 65280)>>8);
+            double timerProgramStep = Convert.ToDouble((longvalue & 65280)>>8);
             Tb_ControllerSettings_TimeSchedStep.Text = timerProgramStep.ToString("F0"); // time schedule step
             }
 
@@ -291,14 +289,12 @@ namespace Caldelio
             // showing times
             longvalue = ((CommunicationVariable)m100Variables[5]).GetInt64(0, out attributes);
             {
-                long readshowtime1 = longvalue;
                 // The low byte is scaled by 1/10 and shown with F1, so a raw 25 (2.5) is displayed
                 // as "2.5".
-                double showTime = Convert.ToDouble(readshowtime1 & 255) / 10.0;
+                double showTime = Convert.ToDouble(longvalue & 255) / 10.0;
                 Tb_ControllerSettings_ShowTime.Text = showTime.ToString("F1");
 
-                long readshowtime2 = longvalue;
-                double editReturnTime = Convert.ToDouble((readshowtime2 & 65280) >> 8);
+                double editReturnTime = Convert.ToDouble((longvalue & 65280) >> 8);
                 Tb_ControllerSettings_EditReturnTime.Text = editReturnTime.ToString("F0");
             }
 
@@ -313,14 +309,12 @@ namespace Caldelio
             // push times
             longvalue = ((CommunicationVariable)m100Variables[7]).GetInt64(0, out attributes);
             {
-                long readspushtimes1 = longvalue;
                 // Both bytes of the push-time register are in tenths, so 0x1E0A shows 1.0 long and
                 // 3.0 super-long.
-                double longPushTime = Convert.ToDouble(readspushtimes1 & 255) / 10.0;
+                double longPushTime = Convert.ToDouble(longvalue & 255) / 10.0;
                 Tb_ControllerSettings_LongPushTime.Text = longPushTime.ToString("F1");
 
-                long readspushtimes2 = longvalue;
-                double superLongPushTime = Convert.ToDouble((readspushtimes2 & 65280) >> 8) / 10.0;
+                double superLongPushTime = Convert.ToDouble((longvalue & 65280) >> 8) / 10.0;
                 Tb_ControllerSettings_SuperLongPushTime.Text = superLongPushTime.ToString("F1");
             }
     }

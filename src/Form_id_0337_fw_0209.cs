@@ -241,8 +241,7 @@ namespace Caldelio
             // and the high byte is the schedule step. For example, 0x0F32 gives 0.50 and 15.
             double tempStep = Convert.ToDouble(res2 & 0x00FF) / 100;
             Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", tempStep);
-            long resh2 = res2;
-            double timerProgramStep = Convert.ToDouble((resh2 & 0xFF00) >> 8);
+            double timerProgramStep = Convert.ToDouble((res2 & 0xFF00) >> 8);
             Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timerProgramStep);
          
             // Index 3 of this block is not read here. All six display checkboxes are cleared
@@ -268,8 +267,7 @@ namespace Caldelio
             // 10.
             double showTime = Convert.ToDouble(res5 & 0x00FF) / 10;
             Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showTime);
-            long resh5 = res5;
-            double editReturnTime = Convert.ToDouble((resh5 & 0xFF00) >> 8);
+            double editReturnTime = Convert.ToDouble((res5 & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
 
             _temp = ((ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationVariable)m100Variables[6]).GetInt64(0, out tempAttr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
@@ -282,10 +280,9 @@ namespace Caldelio
             long res7 = _temp;
             double longPushTime = Convert.ToDouble(res7 & 0x00FF) / 10;
             Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", longPushTime);
-            long resh7 = res7;
             // Both push times are stored in tenths of a second, one per byte. For example, 0x1E0A
             // gives 1.0 and 3.0.
-            double superLongPushTime = Convert.ToDouble((resh7 & 0xFF00) >> 8) / 10;
+            double superLongPushTime = Convert.ToDouble((res7 & 0xFF00) >> 8) / 10;
             Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superLongPushTime);
         }
      
