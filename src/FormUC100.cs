@@ -52,10 +52,10 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons button1 = MessageBoxButtons.OK;
-						DialogResult result1;
-						result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+						string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result;
+						result = MessageBox.Show(message, caption, buttons);
 						// Puts back the text captured on Enter or from the last accepted write.
 						Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 					}
@@ -63,10 +63,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -97,19 +97,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons button1 = MessageBoxButtons.OK;
-					DialogResult result1;
-					result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+					string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result;
+					result = MessageBox.Show(message, caption, buttons);
 					Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -146,20 +146,20 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons button1 = MessageBoxButtons.OK;
-						DialogResult result1;
-						result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+						string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result;
+						result = MessageBox.Show(message, caption, buttons);
 						Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -187,19 +187,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons button1 = MessageBoxButtons.OK;
-					DialogResult result1;
-					result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+					string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result;
+					result = MessageBox.Show(message, caption, buttons);
 					Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -235,10 +235,10 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons button1 = MessageBoxButtons.OK;
-						DialogResult result1;
-						result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+						string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result;
+						result = MessageBox.Show(message, caption, buttons);
 						Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 					}
 				}
@@ -246,10 +246,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -277,19 +277,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons button1 = MessageBoxButtons.OK;
-					DialogResult result1;
-					result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+					string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result;
+					result = MessageBox.Show(message, caption, buttons);
 					Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -325,20 +325,20 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons button1 = MessageBoxButtons.OK;
-						DialogResult result1;
-						result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+						string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result;
+						result = MessageBox.Show(message, caption, buttons);
 						Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -366,19 +366,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons button1 = MessageBoxButtons.OK;
-					DialogResult result1;
-					result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+					string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result;
+					result = MessageBox.Show(message, caption, buttons);
 					Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -414,20 +414,20 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons button1 = MessageBoxButtons.OK;
-						DialogResult result1;
-						result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+						string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result;
+						result = MessageBox.Show(message, caption, buttons);
 						Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -455,19 +455,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons button1 = MessageBoxButtons.OK;
-					DialogResult result1;
-					result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+					string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result;
+					result = MessageBox.Show(message, caption, buttons);
 					Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -503,20 +503,20 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons button1 = MessageBoxButtons.OK;
-						DialogResult result1;
-						result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+						string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result;
+						result = MessageBox.Show(message, caption, buttons);
 						Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -544,19 +544,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons button1 = MessageBoxButtons.OK;
-					DialogResult result1;
-					result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+					string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result;
+					result = MessageBox.Show(message, caption, buttons);
 					Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -591,10 +591,10 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageBoxText1 = "Only number (-199,99 -> 0)"; string caption1 = "Only number (-199,99 -> 0)";
-						MessageBoxButtons button1 = MessageBoxButtons.OK;
-						DialogResult result1;
-						result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+						string message = "Only number (-199,99 -> 0)"; string caption = "Only number (-199,99 -> 0)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result;
+						result = MessageBox.Show(message, caption, buttons);
 						// Restores from valueminreltempcorr, not the shared lastvalue.
 						Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 					}
@@ -602,10 +602,10 @@ namespace Caldelio
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> 0)"; string caption1 = "Only number (-199,99 -> 0)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> 0)"; string caption = "Only number (-199,99 -> 0)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 			}
 		}
@@ -626,19 +626,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageBoxText1 = "Only number (-199,99 -> 0)"; string caption1 = "Only number (-199,99 -> 0)";
-					MessageBoxButtons button1 = MessageBoxButtons.OK;
-					DialogResult result1;
-					result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+					string message = "Only number (-199,99 -> 0)"; string caption = "Only number (-199,99 -> 0)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result;
+					result = MessageBox.Show(message, caption, buttons);
 					Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> 0)"; string caption1 = "Only number (-199,99 -> 0)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> 0)"; string caption = "Only number (-199,99 -> 0)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 			}
 		}
@@ -672,20 +672,20 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageBoxText1 = "Only number (0 -> 199,99)"; string caption1 = "Only number (0 -> 199,99)";
-						MessageBoxButtons button1 = MessageBoxButtons.OK;
-						DialogResult result1;
-						result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+						string message = "Only number (0 -> 199,99)"; string caption = "Only number (0 -> 199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result;
+						result = MessageBox.Show(message, caption, buttons);
 						Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (0 -> 199,99)"; string caption1 = "Only number (0 -> 199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (0 -> 199,99)"; string caption = "Only number (0 -> 199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 			}
 		}
@@ -705,19 +705,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string messageBoxText1 = "Only number (0 -> 199,99)"; string caption1 = "Only number (0 -> 199,99)";
-					MessageBoxButtons button1 = MessageBoxButtons.OK;
-					DialogResult result1;
-					result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+					string message = "Only number (0 -> 199,99)"; string caption = "Only number (0 -> 199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result;
+					result = MessageBox.Show(message, caption, buttons);
 					Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (0 -> 199,99)"; string caption1 = "Only number (0 -> 199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (0 -> 199,99)"; string caption = "Only number (0 -> 199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 			}
 		}
@@ -757,20 +757,20 @@ namespace Caldelio
 					}
 					else
 					{
-						string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons button1 = MessageBoxButtons.OK;
-						DialogResult result1;
-						result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+						string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result;
+						result = MessageBox.Show(message, caption, buttons);
 						Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				string messageBoxText1 = "Only number (-199,99 -> +199,99)"; string caption1 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons button1 = MessageBoxButtons.OK;
-				DialogResult result1;
-				result1 = MessageBox.Show(messageBoxText1, caption1, button1);
+				string message = "Only number (-199,99 -> +199,99)"; string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result;
+				result = MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
 			}
 		}

@@ -42,12 +42,12 @@ namespace Caldelio
             }
             if (!resetOk)
             {
-                string message1 = "Reset error!";
-                string caption1 = "Reset error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Reset error!";
+                string caption = "Reset error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
         }

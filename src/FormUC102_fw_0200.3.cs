@@ -132,10 +132,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -163,10 +163,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -207,10 +207,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> 0)";
-				string caption2 = "Only number (-199,99 -> 0)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> 0)";
+				string caption = "Only number (-199,99 -> 0)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 			}
 		}
@@ -238,10 +238,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> 0)";
-				string caption2 = "Only number (-199,99 -> 0)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> 0)";
+				string caption = "Only number (-199,99 -> 0)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
 			}
 		}
@@ -278,10 +278,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 199,99)";
-				string caption2 = "Only number (0 -> 199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 199,99)";
+				string caption = "Only number (0 -> 199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 			}
 		}
@@ -309,10 +309,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 199,99)";
-				string caption2 = "Only number (0 -> 199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (0 -> 199,99)";
+				string caption = "Only number (0 -> 199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
 			}
 		}
@@ -350,10 +350,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
 			}
 		}
@@ -381,10 +381,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
 			}
 		}
@@ -420,10 +420,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
 			}
 		}
@@ -451,10 +451,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
 			}
 		}
@@ -736,10 +736,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (" + min + " -> " + max + ")";
-				string caption2 = "Only number (" + min + " -> " + max + ")";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				MessageBox.Show(text2, caption2, buttons2);
+				string message = "Only number (" + min + " -> " + max + ")";
+				string caption = "Only number (" + min + " -> " + max + ")";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				MessageBox.Show(message, caption, buttons);
 				control.Text = lastvalue;
 			}
 		}

@@ -126,10 +126,10 @@ namespace Caldelio
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -150,10 +150,10 @@ namespace Caldelio
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -174,10 +174,10 @@ namespace Caldelio
             // On a transmission error nothing is written and only the message box is shown.
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {

@@ -124,10 +124,10 @@ namespace Caldelio
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -148,10 +148,10 @@ namespace Caldelio
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
-                string text1 = "Set error!";
-                string text2 = "Set error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             else
             {
@@ -187,10 +187,10 @@ namespace Caldelio
             // value is still displayed.
             if (this.longvalue < 0x3e9L)
             {
-                string text1 = "Old version of firmware! Some functions may not be available.";
-                string text2 = "Old version of firmware!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                string message = "Old version of firmware! Some functions may not be available.";
+                string caption = "Old version of firmware!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.TbFirmwareHex.BackColor = Color.Red;
             }
             this.LbFirmware.Text = "Firmware: ";

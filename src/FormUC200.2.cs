@@ -62,7 +62,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
 				Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 			}
 		}
@@ -103,7 +103,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
 				Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		}
@@ -128,7 +128,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
 				Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		}
@@ -167,7 +167,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
 				Tb_ControllerSettings_TempStep.Text = lastvalue;
 			}
 		}
@@ -196,7 +196,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
 				Tb_ControllerSettings_TempStep.Text = lastvalue;
 			}
 		}
@@ -234,7 +234,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
 				Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
 			}
 		}
@@ -259,7 +259,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
 				Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
 			}
 		}
@@ -302,7 +302,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
 				Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
 			}
 		}
@@ -327,7 +327,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
 				Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
 			}
 		}
@@ -358,7 +358,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
 				Tb_Outputs_ManualOverCool_Value.Text = lastvalue;
 			}
 		}
@@ -383,7 +383,7 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				DialogResult dialogResult2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+				DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
 				Tb_Outputs_ManualOverCool_Value.Text = lastvalue;
 			}
 		}

@@ -40,10 +40,10 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text2 = "Only number (-199,99 -> +199,99)";
-                        string text3 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                         // Puts back the text saved when the box got focus, or the last accepted
                         // value, so invalid input is never left showing.
                         this.Tb_Temperature_SetDepressionCoolingTemp.Text = this.lastvalue;
@@ -52,10 +52,10 @@ namespace Caldelio
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (-199,99 -> +199,99)";
-                string text5 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_SetDepressionCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -78,19 +78,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text2 = "Only number (-199,99 -> +199,99)";
-                    string text3 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                     this.Tb_Temperature_SetDepressionCoolingTemp.Text = this.lastvalue;
                 }
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (-199,99 -> +199,99)";
-                string text5 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_SetDepressionCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -128,20 +128,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text2 = "Only number (-199,99 -> 0)";
-                        string text3 = "Only number (-199,99 -> 0)";
-                        MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                        string message = "Only number (-199,99 -> 0)";
+                        string caption = "Only number (-199,99 -> 0)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                         this.Tb_Temperature_MinRelativeTempCorrection.Text = this.valueminreltempcorr;
                     }
                 }
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (-199,99 -> 0)";
-                string text5 = "Only number (-199,99 -> 0)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (-199,99 -> 0)";
+                string caption = "Only number (-199,99 -> 0)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MinRelativeTempCorrection.Text = this.valueminreltempcorr;
             }
         }
@@ -162,19 +162,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text2 = "Only number (-199,99 -> 0)";
-                    string text3 = "Only number (-199,99 -> 0)";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                    string message = "Only number (-199,99 -> 0)";
+                    string caption = "Only number (-199,99 -> 0)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                     this.Tb_Temperature_MinRelativeTempCorrection.Text = this.valueminreltempcorr;
                 }
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (-199,99 -> 0)";
-                string text5 = "Only number (-199,99 -> 0)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (-199,99 -> 0)";
+                string caption = "Only number (-199,99 -> 0)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MinRelativeTempCorrection.Text = this.valueminreltempcorr;
             }
         }
@@ -206,20 +206,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text2 = "Only number (0 -> 199,99)";
-                        string text3 = "Only number (0 -> 199,99)";
-                        MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                        string message = "Only number (0 -> 199,99)";
+                        string caption = "Only number (0 -> 199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                         this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;
                     }
                 }
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (0 -> 199,99)";
-                string text5 = "Only number (0 -> 199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (0 -> 199,99)";
+                string caption = "Only number (0 -> 199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;
             }
         }
@@ -239,19 +239,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text2 = "Only number (0 -> 199,99)";
-                    string text3 = "Only number (0 -> 199,99)";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                    string message = "Only number (0 -> 199,99)";
+                    string caption = "Only number (0 -> 199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                     this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;
                 }
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (0 -> 199,99)";
-                string text5 = "Only number (0 -> 199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (0 -> 199,99)";
+                string caption = "Only number (0 -> 199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MaxRelativeTempCorrection.Text = this.valuemaxreltempcorr;
             }
         }
@@ -285,20 +285,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text2 = "Only number (-199,99 -> +199,99)";
-                        string text3 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                         this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
                     }
                 }
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (-199,99 -> +199,99)";
-                string text5 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -318,19 +318,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text2 = "Only number (-199,99 -> +199,99)";
-                    string text3 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                     this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
                 }
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (-199,99 -> +199,99)";
-                string text5 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -361,20 +361,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text2 = "Only number (-199,99 -> +199,99)";
-                        string text3 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                         this.Tb_Temperature_MaxUserSettingsTemp.Text = this.lastvalue;
                     }
                 }
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (-199,99 -> +199,99)";
-                string text5 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MaxUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -394,19 +394,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text2 = "Only number (-199,99 -> +199,99)";
-                    string text3 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text2, text3, buttons2);
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                     this.Tb_Temperature_MaxUserSettingsTemp.Text = this.lastvalue;
                 }
             }
             catch (System.Exception ex)
             {
-                string text4 = "Only number (-199,99 -> +199,99)";
-                string text5 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons3 = MessageBoxButtons.OK;
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(text4, text5, buttons3);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MaxUserSettingsTemp.Text = this.lastvalue;
             }
         }

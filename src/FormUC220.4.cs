@@ -51,10 +51,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MinUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -107,10 +107,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MaxUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -140,10 +140,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Temperature_MaxUserSettingsTemp.Text = this.lastvalue;
             }
         }
@@ -219,10 +219,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 100)";
-                string caption2 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Outputs_ManualOverheat_Value.Text = this.lastvalue;
             }
         }
@@ -252,10 +252,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 100)";
-                string caption2 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Outputs_ManualOverheat_Value.Text = this.lastvalue;
             }
         }
@@ -350,10 +350,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.TbOutsideTemp.Text = this.lastvalue;
             }
         }
@@ -383,10 +383,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.TbOutsideTemp.Text = this.lastvalue;
             }
             // This line is outside the try/catch, so the timer restarts whether the value was
@@ -461,10 +461,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 100)";
-                string caption2 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Outputs_ManualOverCool_Value.Text = this.lastvalue;
             }
         }
@@ -494,10 +494,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string text2 = "Only number (0 -> 100)";
-                string caption2 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 this.Tb_Outputs_ManualOverCool_Value.Text = this.lastvalue;
             }
         }

@@ -43,10 +43,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 25,5)";
-                string caption2 = "Super long push time";
-                var buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                var buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -77,10 +77,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 25,5)";
-                string caption2 = "Super long push time";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 25,5)";
+                string caption = "Super long push time";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -121,10 +121,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string caption2 = "P band";
-                var buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "P band";
+                var buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -151,10 +151,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string caption2 = "P band";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "P band";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -192,10 +192,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string caption2 = "I const";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -222,10 +222,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 65535)";
-                string caption2 = "I const";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "I const";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -266,10 +266,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Time sched. step";
-                var buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                var buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -296,10 +296,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Time sched. step";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 255)";
+                string caption = "Time sched. step";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -333,10 +333,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Edit return time";
-                var buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 255)";
+                string caption = "Edit return time";
+                var buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -363,10 +363,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 255)";
-                string caption2 = "Edit return time";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 255)";
+                string caption = "Edit return time";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -406,10 +406,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 2,55)";
-                string caption2 = "Temperature step";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Temperature step";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -436,10 +436,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (0 -> 2,55)";
-                string caption2 = "Temperature step";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Temperature step";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -473,10 +473,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Temp sensor corr.";
-                var buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Temp sensor corr.";
+                var buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -503,10 +503,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Temp sensor corr.";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Temp sensor corr.";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -550,10 +550,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string caption2 = "Value out of range";
-                var buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
+                var buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -580,10 +580,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string caption2 = "Value out of range";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string caption = "Value out of range";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -620,10 +620,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
-                var buttons2 = MessageBoxButtons.OK;
-                DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                var buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -650,10 +650,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string text2 = "Only number (-199,99 -> +199,99)";
-                string caption2 = "Only number (-199,99 -> +199,99)";
-                var buttons2 = MessageBoxButtons.OK;
-                var dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }

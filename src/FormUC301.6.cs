@@ -45,10 +45,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 25,5)";
-					string caption2 = "Long push time";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 25,5)";
+					string caption = "Long push time";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_TbLongPushTime.Text = lastvalue;
 				}
 			}
@@ -95,10 +95,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 25,5)";
-					string caption2 = "Super long push time";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 25,5)";
+					string caption = "Super long push time";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
 				}
 			}
@@ -129,10 +129,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 25,5)";
-					string caption2 = "Super long push time";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 25,5)";
+					string caption = "Super long push time";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
 				}
 			}
@@ -174,10 +174,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 65535)";
-					string caption2 = "P band";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 65535)";
+					string caption = "P band";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_Pband.Text = lastvalue;
 				}
 			}
@@ -205,10 +205,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 65535)";
-					string caption2 = "P band";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 65535)";
+					string caption = "P band";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_Pband.Text = lastvalue;
 				}
 			}
@@ -246,10 +246,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 255)";
-					string caption2 = "Time sched. step";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 255)";
+					string caption = "Time sched. step";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 				}
 			}
@@ -281,10 +281,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 255)";
-					string caption2 = "Time sched. step";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 255)";
+					string caption = "Time sched. step";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 				}
 			}
@@ -324,10 +324,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 255)";
-					string caption2 = "Edit return time";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 255)";
+					string caption = "Edit return time";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 				}
 			}
@@ -355,10 +355,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 255)";
-					string caption2 = "Edit return time";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 255)";
+					string caption = "Edit return time";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 				}
 			}
@@ -400,10 +400,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 2,55)";
-					string caption2 = "Temperature step";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 2,55)";
+					string caption = "Temperature step";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_TempStep.Text = lastvalue;
 				}
 			}
@@ -431,10 +431,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 2,55)";
-					string caption2 = "Temperature step";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 2,55)";
+					string caption = "Temperature step";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_TempStep.Text = lastvalue;
 				}
 			}
@@ -476,10 +476,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (-199,99 -> +199,99)";
-					string caption2 = "Temp sensor corr.";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (-199,99 -> +199,99)";
+					string caption = "Temp sensor corr.";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
 				}
 			}
@@ -507,10 +507,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (-199,99 -> +199,99)";
-					string caption2 = "Temp sensor corr.";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (-199,99 -> +199,99)";
+					string caption = "Temp sensor corr.";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
 				}
 			}
@@ -555,10 +555,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (-199,99 -> +199,99)";
-					string caption2 = "External Temp sensor corr.";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (-199,99 -> +199,99)";
+					string caption = "External Temp sensor corr.";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_ExtSensCorr.Text = lastvalue;
 				}
 			}
@@ -586,10 +586,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (-199,99 -> +199,99)";
-					string caption2 = "External Temp sensor corr.";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (-199,99 -> +199,99)";
+					string caption = "External Temp sensor corr.";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_ControllerSettings_ExtSensCorr.Text = lastvalue;
 				}
 			}
@@ -631,10 +631,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 100)";
-					string caption2 = "Only number (0 -> 100)";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 100)";
+					string caption = "Only number (0 -> 100)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
 				}
 			}
@@ -662,10 +662,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 100)";
-					string caption2 = "Only number (0 -> 100)";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 100)";
+					string caption = "Only number (0 -> 100)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
 				}
 			}
@@ -700,10 +700,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 100)";
-					string caption2 = "Only number (0 -> 100)";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 100)";
+					string caption = "Only number (0 -> 100)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_Outputs_ManualOverCool_Value.Text = lastvalue;
 				}
 			}
@@ -731,10 +731,10 @@ namespace Caldelio
 				}
 				catch (Exception)
 				{
-					string text2 = "Only number (0 -> 100)";
-					string caption2 = "Only number (0 -> 100)";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult dialogResult2 = MessageBox.Show(text2, caption2, buttons2);
+					string message = "Only number (0 -> 100)";
+					string caption = "Only number (0 -> 100)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(message, caption, buttons);
 					Tb_Outputs_ManualOverCool_Value.Text = lastvalue;
 				}
 			}

@@ -72,7 +72,7 @@ namespace Caldelio
 
         private void TbDO2Offset_KeyDown(object sender, KeyEventArgs e)
         {
-            DialogResult result1;
+            DialogResult result;
             try
             {
                 if (e.KeyCode == Keys.Return)
@@ -91,27 +91,27 @@ namespace Caldelio
                     }
                     else
                     {
-                        string text1 = "Only number (0 -> 6553,5)";
-                        string text2 = "DO2 offset";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        result1 = MessageBox.Show(text1, text2, buttons1);
+                        string message = "Only number (0 -> 6553,5)";
+                        string caption = "DO2 offset";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        result = MessageBox.Show(message, caption, buttons);
                         TbDO2Offset.Text = lastvalue;
                     }
                 }
             }
             catch (Exception exception1)
             {
-                string text3 = "Only number (0 -> 65535)";
-                string text4 = "Do2 offset";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                result1 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "Do2 offset";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                result = MessageBox.Show(message, caption, buttons);
                 TbDO2Offset.Text = lastvalue;
             }
         }
 
         private void TbDO2Offset_Leave(object sender, EventArgs e)
         {
-            DialogResult result1;
+            DialogResult result;
             try
             {
                 if (Convert.ToDouble(TbDO2Offset.Text) <= 6553.5 & Convert.ToDouble(TbDO2Offset.Text) >= 0)
@@ -124,19 +124,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string text1 = "Only number (0 -> 6553,5)";
-                    string text2 = "DO2 offset";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    result1 = MessageBox.Show(text1, text2, buttons1);
+                    string message = "Only number (0 -> 6553,5)";
+                    string caption = "DO2 offset";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    result = MessageBox.Show(message, caption, buttons);
                     TbDO2Offset.Text = lastvalue;
                 }
             }
             catch (Exception exception1)
             {
-                string text3 = "Only number (0 -> 65535)";
-                string text4 = "Do2 offset";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                result1 = MessageBox.Show(text3, text4, buttons2);
+                string message = "Only number (0 -> 65535)";
+                string caption = "Do2 offset";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                result = MessageBox.Show(message, caption, buttons);
                 TbDO2Offset.Text = lastvalue;
             }
         }
@@ -168,10 +168,10 @@ namespace Caldelio
                     // before the success message is shown.
                     SetValue(1, 1001);
 
-                    string text1 = "Reset OK!";
-                    string text2 = "Reset";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                    string message = "Reset OK!";
+                    string caption = "Reset";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
 
                     break;
                 }
@@ -181,10 +181,10 @@ namespace Caldelio
                 }
                 if (i == 2)
                 {
-                    string text1 = "Reset error!";
-                    string text2 = "Reset error!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons1);
+                    string message = "Reset error!";
+                    string caption = "Reset error!";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                 }
 
 

@@ -37,9 +37,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 25,5)";
-						string text2 = "Rotation time";
+						string caption = "Rotation time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						TbBlindRotationTime.Text = lastvalue;
 					}
 				}
@@ -47,9 +47,9 @@ namespace Caldelio
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Rotation time";
+				string caption = "Rotation time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindRotationTime.Text = lastvalue;
 			}
 		}
@@ -72,17 +72,17 @@ namespace Caldelio
 					return;
 				}
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Rotation time";
+				string caption = "Rotation time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindRotationTime.Text = lastvalue;
 			}
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Rotation time";
+				string caption = "Rotation time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindRotationTime.Text = lastvalue;
 			}
 		}
@@ -108,9 +108,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 255)";
-						string text2 = "Whole position time";
+						string caption = "Whole position time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						TbWholePositionTime.Text = lastvalue;
 					}
 				}
@@ -118,9 +118,9 @@ namespace Caldelio
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 255)";
-				string text2 = "Whole position time";
+				string caption = "Whole position time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbWholePositionTime.Text = lastvalue;
 			}
 		}
@@ -139,17 +139,17 @@ namespace Caldelio
 					return;
 				}
 				string text = "Only number (0 -> 255)";
-				string text2 = "Whole position time";
+				string caption = "Whole position time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbWholePositionTime.Text = lastvalue;
 			}
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 255)";
-				string text2 = "Whole position time";
+				string caption = "Whole position time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbWholePositionTime.Text = lastvalue;
 			}
 		}
@@ -175,9 +175,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 25,5)";
-						string text2 = "Rotation time";
+						string caption = "Rotation time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						TbBlindSwitchShortTime.Text = lastvalue;
 					}
 				}
@@ -185,9 +185,9 @@ namespace Caldelio
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Rotation time";
+				string caption = "Rotation time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindSwitchShortTime.Text = lastvalue;
 			}
 		}
@@ -206,17 +206,17 @@ namespace Caldelio
 					return;
 				}
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Rotation time";
+				string caption = "Rotation time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindSwitchShortTime.Text = lastvalue;
 			}
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Rotation time";
+				string caption = "Rotation time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindSwitchShortTime.Text = lastvalue;
 			}
 		}
@@ -243,9 +243,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 255)";
-						string text2 = "Whole position time";
+						string caption = "Whole position time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						TbBlindMoveShortTime.Text = lastvalue;
 					}
 				}
@@ -253,9 +253,9 @@ namespace Caldelio
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 255)";
-				string text2 = "Whole position time";
+				string caption = "Whole position time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindMoveShortTime.Text = lastvalue;
 			}
 		}
@@ -274,17 +274,17 @@ namespace Caldelio
 					return;
 				}
 				string text = "Only number (0 -> 255)";
-				string text2 = "Whole position time";
+				string caption = "Whole position time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindMoveShortTime.Text = lastvalue;
 			}
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 255)";
-				string text2 = "Whole position time";
+				string caption = "Whole position time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindMoveShortTime.Text = lastvalue;
 			}
 		}
@@ -311,9 +311,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0,6 -> 3)";
-						string text2 = "Rotation time";
+						string caption = "Rotation time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						TbBlindWaitingTime.Text = lastvalue;
 					}
 				}
@@ -321,9 +321,9 @@ namespace Caldelio
 			catch (Exception)
 			{
 				string text = "Only number (0,6 -> 3)";
-				string text2 = "Rotation time";
+				string caption = "Rotation time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindWaitingTime.Text = lastvalue;
 			}
 		}
@@ -342,17 +342,17 @@ namespace Caldelio
 					return;
 				}
 				string text = "Only number (0,6 -> 3)";
-				string text2 = "Rotation time";
+				string caption = "Rotation time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindWaitingTime.Text = lastvalue;
 			}
 			catch (Exception)
 			{
 				string text = "Only number (0,6 -> 3)";
-				string text2 = "Rotation time";
+				string caption = "Rotation time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbBlindWaitingTime.Text = lastvalue;
 			}
 		}
@@ -426,9 +426,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (-199,99 -> +199,99)";
-						string text2 = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						Tb_Outside_Temp.Text = lastvalue;
 					}
 				}
@@ -436,9 +436,9 @@ namespace Caldelio
 			catch (Exception)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Outside_Temp.Text = lastvalue;
 			}
 		}
@@ -458,18 +458,18 @@ namespace Caldelio
 				else
 				{
 					string text = "Only number (-199,99 -> +199,99)";
-					string text2 = "Only number (-199,99 -> +199,99)";
+					string caption = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Outside_Temp.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
 				string text = "Only number (-199,99 -> +199,99)";
-				string text2 = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Outside_Temp.Text = lastvalue;
 			}
 			// This runs after both the success path and the error paths, so reading always resumes
@@ -697,9 +697,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 25,5)";
-						string text2 = "Show time";
+						string caption = "Show time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						TbShowTime.Text = lastvalue;
 					}
 				}
@@ -707,9 +707,9 @@ namespace Caldelio
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Show time";
+				string caption = "Show time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbShowTime.Text = lastvalue;
 			}
 		}
@@ -728,17 +728,17 @@ namespace Caldelio
 					return;
 				}
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Show time";
+				string caption = "Show time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbShowTime.Text = lastvalue;
 			}
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Show time";
+				string caption = "Show time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbShowTime.Text = lastvalue;
 			}
 		}
@@ -769,9 +769,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 25,5)";
-						string text2 = "Long push time";
+						string caption = "Long push time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						TbLongPushTime.Text = lastvalue;
 					}
 				}
@@ -779,9 +779,9 @@ namespace Caldelio
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Long push time";
+				string caption = "Long push time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbLongPushTime.Text = lastvalue;
 			}
 		}
@@ -800,17 +800,17 @@ namespace Caldelio
 					return;
 				}
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Long push time";
+				string caption = "Long push time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbLongPushTime.Text = lastvalue;
 			}
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Long push time";
+				string caption = "Long push time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbLongPushTime.Text = lastvalue;
 			}
 		}
@@ -842,9 +842,9 @@ namespace Caldelio
 					else
 					{
 						string text = "Only number (0 -> 25,5)";
-						string text2 = "Super long push time";
+						string caption = "Super long push time";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
-						DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+						DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 						TbSuperLongPushTime.Text = lastvalue;
 					}
 				}
@@ -852,9 +852,9 @@ namespace Caldelio
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Super long push time";
+				string caption = "Super long push time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbSuperLongPushTime.Text = lastvalue;
 			}
 		}
@@ -873,17 +873,17 @@ namespace Caldelio
 					return;
 				}
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Super long push time";
+				string caption = "Super long push time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbSuperLongPushTime.Text = lastvalue;
 			}
 			catch (Exception)
 			{
 				string text = "Only number (0 -> 25,5)";
-				string text2 = "Super long push time";
+				string caption = "Super long push time";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(text, text2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				TbSuperLongPushTime.Text = lastvalue;
 			}
 		}
