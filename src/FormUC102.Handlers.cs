@@ -1949,13 +1949,13 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            RuntimeValueAttributes attr;
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Each allowed bit ticks two checkboxes, because the heating and cooling names share
             // one bit.
-            if ((value1 & 0x01) > 0)
+            if ((bits & 0x01) > 0)
             {
                 Chb_PresenceMode_Allowed_Comfort.Checked = true;
                 Chb_PresenceMode_Allowed_Day.Checked = true;
@@ -1965,7 +1965,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Comfort.Checked = false;
                 Chb_PresenceMode_Allowed_Day.Checked = false;
             }
-            if ((value1 & 0x02) > 0)
+            if ((bits & 0x02) > 0)
             {
                 Chb_PresenceMode_Allowed_Night.Checked = true;
                 Chb_PresenceMode_Allowed_Precomfort.Checked = true;
@@ -1975,7 +1975,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Night.Checked = false;
                 Chb_PresenceMode_Allowed_Precomfort.Checked = false;
             }
-            if ((value1 & 0x04) > 0)
+            if ((bits & 0x04) > 0)
             {
                 Chb_PresenceMode_Allowed_Depression.Checked = true;
                 Chb_PresenceMode_Allowed_Economy.Checked = true;
@@ -1985,11 +1985,11 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Depression.Checked = false;
                 Chb_PresenceMode_Allowed_Economy.Checked = false;
             }
-            if ((value1 & 0x08) > 0)
+            if ((bits & 0x08) > 0)
                 Chb_PresenceMode_Allowed_Auto.Checked = true;
             else
                 Chb_PresenceMode_Allowed_Auto.Checked = false;
-            if ((value1 & 0x10) > 0)
+            if ((bits & 0x10) > 0)
                 Chb_PresenceMode_Allowed_Party.Checked = true;
             else
                 Chb_PresenceMode_Allowed_Party.Checked = false;
@@ -1999,49 +1999,49 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(44, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            RuntimeValueAttributes attr;
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Register 44 holds one bit per editable item. Bit 9 (0x200) is not mapped to any
             // checkbox here.
-            if ((value1 & 0x01) > 0)
+            if ((bits & 0x01) > 0)
                 Chb_EditModes_TempCorrection.Checked = true;
             else
                 Chb_EditModes_TempCorrection.Checked = false;
-            if ((value1 & 0x02) > 0)
+            if ((bits & 0x02) > 0)
                 Chb_EditModes_DayTemp.Checked = true;
             else
                 Chb_EditModes_DayTemp.Checked = false;
-            if ((value1 & 0x04) > 0)
+            if ((bits & 0x04) > 0)
                 Chb_EditModes_NightTemp.Checked = true;
             else
                 Chb_EditModes_NightTemp.Checked = false;
-            if ((value1 & 0x08) > 0)
+            if ((bits & 0x08) > 0)
                 Chb_EditModes_DepressTemp.Checked = true;
             else
                 Chb_EditModes_DepressTemp.Checked = false;
-            if ((value1 & 0x10) > 0)
+            if ((bits & 0x10) > 0)
                 Chb_EditModes_CoolingDayTemp.Checked = true;
             else
                 Chb_EditModes_CoolingDayTemp.Checked = false;
-            if ((value1 & 0x20) > 0)
+            if ((bits & 0x20) > 0)
                 Chb_EditModes_CoolingNightTemp.Checked = true;
             else
                 Chb_EditModes_CoolingNightTemp.Checked = false;
-            if ((value1 & 0x40) > 0)
+            if ((bits & 0x40) > 0)
                 Chb_EditModes_CoolingDepressTemp.Checked = true;
             else
                 Chb_EditModes_CoolingDepressTemp.Checked = false;
-            if ((value1 & 0x80) > 0)
+            if ((bits & 0x80) > 0)
                 Chb_EditModes_Time.Checked = true;
             else
                 Chb_EditModes_Time.Checked = false;
-            if ((value1 & 0x100) > 0)
+            if ((bits & 0x100) > 0)
                 Chb_EditModes_PresenceMode.Checked = true;
             else
                 Chb_EditModes_PresenceMode.Checked = false;
-            if ((value1 & 0x400) > 0)
+            if ((bits & 0x400) > 0)
                 Chb_EditModes_TimeProgram.Checked = true;
             else
                 Chb_EditModes_TimeProgram.Checked = false;
@@ -2051,17 +2051,17 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            RuntimeValueAttributes attr;
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // In register 25, bit 8 enables regulation from digital input 1, and bit 10 selects
             // normally open.
-            if ((value1 & 0x100) > 0)
+            if ((bits & 0x100) > 0)
                 CbInputsDI1regulationDI1.Text = "Regulation enable";
             else
                 CbInputsDI1regulationDI1.Text = "Regulation disable";
-            if ((value1 & 0x400) > 0)
+            if ((bits & 0x400) > 0)
                 CbInputsNormalStateDI1.Text = "Normally open";
             else
                 CbInputsNormalStateDI1.Text = "Normally close";
@@ -2071,10 +2071,10 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(9, 2);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
+            RuntimeValueAttributes attr;
             Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Bit 1 of register 9 is the manual overheat flag. Only the low byte of register 10 is
             // shown as its value.
             if ((value1 & 0x02) > 0)
@@ -2083,7 +2083,7 @@ namespace Caldelio
                 Tb_Outputs_ManualOverheat.Checked = false;
             Int64 value2 = (UInt16)((CommunicationVariable)m100Variables[1])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             Tb_Outputs_ManualOverheat_Value.Text = Convert.ToString(value2 & 0xFF);
         }
 
@@ -2122,18 +2122,18 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(4, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            RuntimeValueAttributes attr;
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Parity is checked in order: Odd overrides Even if both bits are set. "None" is shown
             // when neither parity bit is set.
-            if ((value1 & 0x01) > 0) CbSerialPortSettingsParity.Text = "Even";
-            if ((value1 & 0x02) > 0) CbSerialPortSettingsParity.Text = "Odd";
-            if ((value1 & 0x03) == 0) CbSerialPortSettingsParity.Text = "None";
+            if ((bits & 0x01) > 0) CbSerialPortSettingsParity.Text = "Even";
+            if ((bits & 0x02) > 0) CbSerialPortSettingsParity.Text = "Odd";
+            if ((bits & 0x03) == 0) CbSerialPortSettingsParity.Text = "None";
             // Bit 2 selects the number of stop bits: set means two, clear means one.
-            if ((value1 & 0x04) > 0) CbSerialPortSettingsStopBits.Text = "Two";
-            if ((value1 & 0x04) == 0) CbSerialPortSettingsStopBits.Text = "One";
+            if ((bits & 0x04) > 0) CbSerialPortSettingsStopBits.Text = "Two";
+            if ((bits & 0x04) == 0) CbSerialPortSettingsStopBits.Text = "One";
         }
 
         private void setmodes()
@@ -2143,11 +2143,11 @@ namespace Caldelio
             // Precomfort/Night, bit 2 Economy/Depression, bit 3 Auto, bit 4 Party.
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            RuntimeValueAttributes attr;
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
-            if ((value1 & 0x01) > 0)
+                    out attr, ValueTransformation.ProductionMask);
+            if ((bits & 0x01) > 0)
             {
                 Rb_PresenceMode_SET_Day.Enabled = true;
                 pictureBox29.Enabled = true;
@@ -2167,7 +2167,7 @@ namespace Caldelio
                 pictureBox4.Enabled = false;
                 pictureBox1.Enabled = false;
             }
-            if ((value1 & 0x02) > 0)
+            if ((bits & 0x02) > 0)
             {
                 Rb_PresenceMode_SET_Night.Enabled = true;
                 pictureBox27.Enabled = true;
@@ -2185,7 +2185,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Precomfort.Enabled = false;
                 pictureBox3.Enabled = false;
             }
-            if ((value1 & 0x04) > 0)
+            if ((bits & 0x04) > 0)
             {
                 Rb_PresenceMode_SET_Depression.Enabled = true;
                 pictureBox9.Enabled = true;
@@ -2199,7 +2199,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Economy.Enabled = false;
                 pictureBox2.Enabled = false;
             }
-            if ((value1 & 0x08) > 0)
+            if ((bits & 0x08) > 0)
             {
                 Rb_PresenceMode_SET_Auto.Enabled = true;
                 pictureBox8.Enabled = true;
@@ -2209,7 +2209,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Auto.Enabled = false;
                 pictureBox8.Enabled = false;
             }
-            if ((value1 & 0x10) > 0)
+            if ((bits & 0x10) > 0)
             {
                 Rb_PresenceMode_SET_Party.Enabled = true;
                 pictureBox7.Enabled = true;
@@ -2228,10 +2228,10 @@ namespace Caldelio
             // paired radio button is checked from the same bit.
             CreateAndRegisterVariables100(22, 1);
             mDriver.UpdateItem(mStatusItem);
-            value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
-            if ((value1 & 0x01) > 0)
+                    out attr, ValueTransformation.ProductionMask);
+            if ((bits & 0x01) > 0)
             {
                 Rb_PresenceMode_SET_Comfort.Checked = true;
                 Rb_PresenceMode_SET_Day.Checked = true;
@@ -2241,7 +2241,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Comfort.Checked = false;
                 Rb_PresenceMode_SET_Day.Checked = false;
             }
-            if ((value1 & 0x02) > 0)
+            if ((bits & 0x02) > 0)
             {
                 Rb_PresenceMode_SET_Precomfort.Checked = true;
                 Rb_PresenceMode_SET_Night.Checked = true;
@@ -2251,7 +2251,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Precomfort.Checked = false;
                 Rb_PresenceMode_SET_Night.Checked = false;
             }
-            if ((value1 & 0x04) > 0)
+            if ((bits & 0x04) > 0)
             {
                 Rb_PresenceMode_SET_Economy.Checked = true;
                 Rb_PresenceMode_SET_Depression.Checked = true;
@@ -2261,11 +2261,11 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Economy.Checked = false;
                 Rb_PresenceMode_SET_Depression.Checked = false;
             }
-            if ((value1 & 0x08) > 0)
+            if ((bits & 0x08) > 0)
                 Rb_PresenceMode_SET_Auto.Checked = true;
             else
                 Rb_PresenceMode_SET_Auto.Checked = false;
-            if ((value1 & 0x10) > 0)
+            if ((bits & 0x10) > 0)
                 Rb_PresenceMode_SET_Party.Checked = true;
             else
                 Rb_PresenceMode_SET_Party.Checked = false;
@@ -2423,47 +2423,47 @@ namespace Caldelio
             // to 8 are registers 14 to 19. Indices 1 and 2 are not shown.
             CreateAndRegisterVariables100(11, 9);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
+            RuntimeValueAttributes attr;
             long value = (Int16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Values are signed hundredths. For example, 2150 is shown as 21.50.
             Double temp = Convert.ToDouble(value) / 100;
             Tb_Temperature_SetTempCorrection.Text = (String.Format("{0:F2}", temp));
             //
             long value2 = (Int16)((CommunicationVariable)m100Variables[3])
               .GetInt64(ValueSelection.PresentationMask,
-                  out attr1, ValueTransformation.ProductionMask);
+                  out attr, ValueTransformation.ProductionMask);
             Double temp2 = Convert.ToDouble(value2) / 100;
             Tb_Temperature_SetDayHeatingTemp.Text = (String.Format("{0:F2}", temp2));
 
             long value3 = (Int16)((CommunicationVariable)m100Variables[4])
              .GetInt64(ValueSelection.PresentationMask,
-                 out attr1, ValueTransformation.ProductionMask);
+                 out attr, ValueTransformation.ProductionMask);
             Double temp3 = Convert.ToDouble(value3) / 100;
             Tb_Temperature_SetNightHeatingTemp.Text = (String.Format("{0:F2}", temp3));
 
             long value4 = (Int16)((CommunicationVariable)m100Variables[5])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             Double temp4 = Convert.ToDouble(value4) / 100;
             Tb_Temperature_SetDepressionHeatingTemp.Text = (String.Format("{0:F2}", temp4));
 
             long value5 = (Int16)((CommunicationVariable)m100Variables[6])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             Double temp5 = Convert.ToDouble(value5) / 100;
             Tb_Temperature_SetDayCoolingTemp.Text = (String.Format("{0:F2}", temp5));
 
             long value6 = (Int16)((CommunicationVariable)m100Variables[7])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double temp6 = Convert.ToDouble(value6) / 100;
             Tb_Temperature_SetNightCoolingTemp.Text = (String.Format("{0:F2}", temp6));
 
             long value7 = (Int16)((CommunicationVariable)m100Variables[8])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double temp7 = Convert.ToDouble(value7) / 100;
             Tb_Temperature_SetDepressionCoolingTemp.Text = (String.Format("{0:F2}", temp7));
 
@@ -2473,7 +2473,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             long value8 = (Int16)((CommunicationVariable)m100Variables[0])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             // This value is divided by -100, so the register's sign is flipped for display. For
             // example, 300 shows as -3.00.
             Double temp8 = Convert.ToDouble(value8) / -100;
@@ -2484,20 +2484,20 @@ namespace Caldelio
 
             long value9 = (Int16)((CommunicationVariable)m100Variables[1])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double temp9 = Convert.ToDouble(value9) / 100;
             Tb_Temperature_MaxRelativeTempCorrection.Text = (String.Format("{0:F2}", temp9));
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
             long value10 = (Int16)((CommunicationVariable)m100Variables[2])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double temp10 = Convert.ToDouble(value10) / 100;
             Tb_Temperature_MinUserSettingsTemp.Text = (String.Format("{0:F2}", temp10));
 
             long value11 = (Int16)((CommunicationVariable)m100Variables[3])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double temp11 = Convert.ToDouble(value11) / 100;
             Tb_Temperature_MaxUserSettingsTemp.Text = (String.Format("{0:F2}", temp11));
         }

@@ -69,10 +69,10 @@ namespace Caldelio
         /// </summary>
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
-            Register ch2 = new Register(channel, realadresamoduluUC200, 3);
+            Register status = new Register(channel, realadresamoduluUC200, 3);
             Register init = new Register(channel, realadresamoduluUC200, 2);
             Popis pop = new Popis();
-            if (ch2.ErrorValue == 1)
+            if (status.ErrorValue == 1)
             {
                 toolStripStatusSTATUS.BackColor = Color.Red;
                 toolStripStatusSTATUS.Text = "Disconnected!";
@@ -92,7 +92,7 @@ namespace Caldelio
             {
                 toolStripStatusINIT.Visible = true;
             }
-            if ((ch2.LongValue & 0x8000) > 0)
+            if ((status.LongValue & 0x8000) > 0)
             {
                 toolStripStatusCOMMISSIONING.Visible = true;
             }
@@ -102,36 +102,36 @@ namespace Caldelio
             }
 
             //UPTIMe
-            ch2.Update(channel, realadresamoduluUC200, 4);
+            status.Update(channel, realadresamoduluUC200, 4);
             // Convert.ToInt32 throws OverflowException if the value is outside the int range.
-            uptime = Convert.ToInt32(ch2.LongValue);
+            uptime = Convert.ToInt32(status.LongValue);
 
-            ch2.Update(channel, realadresamoduluUC200, 7);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 7);  // stav readu
             // In register 7, 0x0100 is DI1, 0x0200 is DI2 and 0x0001 is the heating output. Each
             // is also published as "1" or "0".
-            if ((ch2.LongValue & 0x0100) > 0) { btdi1.BackColor = Color.LightGreen; pop.Update(channel, realadresamoduluUC200, "1", 0); }//VZDY VYSIE JEDNOTKA
+            if ((status.LongValue & 0x0100) > 0) { btdi1.BackColor = Color.LightGreen; pop.Update(channel, realadresamoduluUC200, "1", 0); }//VZDY VYSIE JEDNOTKA
             else { btdi1.BackColor = Color.Empty; pop.Update(channel, realadresamoduluUC200, "0", 0); }
-            if ((ch2.LongValue & 0x0200) > 0) { btdi2.BackColor = Color.LightGreen; pop.Update(channel, realadresamoduluUC200, "1", 1); }
+            if ((status.LongValue & 0x0200) > 0) { btdi2.BackColor = Color.LightGreen; pop.Update(channel, realadresamoduluUC200, "1", 1); }
             else { btdi2.BackColor = Color.Empty; pop.Update(channel, realadresamoduluUC200, "0", 1); }
-            if ((ch2.LongValue & 0x0001) > 0) { btoutheat.BackColor = Color.LightGreen; pop.Update(channel, realadresamoduluUC200, "1", 2); }
+            if ((status.LongValue & 0x0001) > 0) { btoutheat.BackColor = Color.LightGreen; pop.Update(channel, realadresamoduluUC200, "1", 2); }
             else { btoutheat.BackColor = Color.Empty; pop.Update(channel, realadresamoduluUC200, "0", 2); }
 
             //TbPIDHeat
-            ch2.Update(channel, realadresamoduluUC200, 8);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 8);  // stav readu
 
             // The low byte of register 8 is read as a signed percent, so 0x64 gives 100 and 0xFF
             // gives -1.
-            long hodnotaL = (UInt16)ch2.LongValue & 0xFF;
+            long hodnotaL = (UInt16)status.LongValue & 0xFF;
             sbyte hodnota = (sbyte)hodnotaL;
             TbPIDHeat.Text = Convert.ToString(hodnota) + "%";
             pop.Update(channel, realadresamoduluUC200, Convert.ToString(hodnota), 4);
 
             //TbPIDCool
-            ch2.Update(channel, realadresamoduluUC200, 8);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 8);  // stav readu
 
             // The high byte of register 8 is handled the same way, so 0x9C00 becomes 0x9C, which
             // is -100.
-            hodnotaL = (UInt16)ch2.LongValue & 0xFF00;
+            hodnotaL = (UInt16)status.LongValue & 0xFF00;
             hodnotaL = hodnotaL >> 8;
             hodnota = (sbyte)hodnotaL;
             TbPIDCool.Text = Convert.ToString(hodnota) + "%";
@@ -139,52 +139,52 @@ namespace Caldelio
 
 
             //ChbSetTempCorr
-            ch2.Update(channel, realadresamoduluUC200, 12);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 12);  // stav readu
             // The short cast sign-extends the 16-bit raw value. ~x+1 equals -x, so dividing by
             // -100 gives x/100. Raw 0xFF38 (-200) shows -2.00 °C and raw 2150 shows 21.50 °C.
-            long templ = (short)ch2.LongValue;
+            long templ = (short)status.LongValue;
             double temp1 = Convert.ToDouble((~(templ) + 0x01)) / (-100);
             TbSetTempCorr.Text = String.Format("{0:F2}", temp1) + "°C";
 
             //TbSetptHeat
-            ch2.Update(channel, realadresamoduluUC200, 13);  // stav readu
-            long templ2 = (short)ch2.LongValue;
+            status.Update(channel, realadresamoduluUC200, 13);  // stav readu
+            long templ2 = (short)status.LongValue;
             double temp2 = Convert.ToDouble((~templ2 + 0x01)) / (-100);
             TbSetptHeat.Text = String.Format("{0:F2}", temp2) + "°C";
 
             //TbSetptCool
-            ch2.Update(channel, realadresamoduluUC200, 14);  // stav readu
-            long templ3 = (short)ch2.LongValue;
+            status.Update(channel, realadresamoduluUC200, 14);  // stav readu
+            long templ3 = (short)status.LongValue;
             double temp3 = (Convert.ToDouble(~templ3 + 0x01)) / (-100);
             TbSetptCool.Text = String.Format("{0:F2}", temp3) + "°C";
 
             //TbActTemp
-            ch2.Update(channel, realadresamoduluUC200, 21);  // stav readu
-            long templ4 = (short)ch2.LongValue;
+            status.Update(channel, realadresamoduluUC200, 21);  // stav readu
+            long templ4 = (short)status.LongValue;
             double temp4 = (Convert.ToDouble(~templ4 + 0x01)) / (-100);
             TbActTemp.Text = String.Format("{0:F2}", temp4) + "°C";
             pop.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", temp4), 6);
 
             //TbOutsideTemp
-            ch2.Update(channel, realadresamoduluUC200, 22);  // stav readu
-            long templ5 = (short)ch2.LongValue;
+            status.Update(channel, realadresamoduluUC200, 22);  // stav readu
+            long templ5 = (short)status.LongValue;
             double temp5 = (Convert.ToDouble(~templ5 + 0x01)) / (-100);
             TbOutsideTemp.Text = String.Format("{0:F2}", temp5) + "°C";
             pop.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", temp5), 7);
 
             //TbActMode
-            ch2.Update(channel, realadresamoduluUC200, 25);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 25);  // stav readu
             // The bits are tested in this order, so the lowest set bit wins. If none of the three
             // is set, the text keeps its previous value.
-            if ((ch2.LongValue & 0x0001) > 0) { TbActMode.Text = "Comfort/Day"; }
-            else if ((ch2.LongValue & 0x0002) > 0) { TbActMode.Text = "Precomfort/Night"; }
-            else if ((ch2.LongValue & 0x0004) > 0) { TbActMode.Text = "Economy/Depress"; }
+            if ((status.LongValue & 0x0001) > 0) { TbActMode.Text = "Comfort/Day"; }
+            else if ((status.LongValue & 0x0002) > 0) { TbActMode.Text = "Precomfort/Night"; }
+            else if ((status.LongValue & 0x0004) > 0) { TbActMode.Text = "Economy/Depress"; }
 
             //TbInfoAlarmOut
-            ch2.Update(channel, realadresamoduluUC200, 29);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 29);  // stav readu
             // Either bit 0x10 or bit 0x20 shows the output info. The non-short-circuit | evaluates
             // both tests, which has no side effect here.
-            if (((ch2.LongValue & 0x0010) > 0) | ((ch2.LongValue & 0x0020) > 0))
+            if (((status.LongValue & 0x0010) > 0) | ((status.LongValue & 0x0020) > 0))
             {
                 PbOutInfo.Visible = true;
                 LbOutInfo.Visible = true;
@@ -196,10 +196,10 @@ namespace Caldelio
             }
 
             //rtc
-            ch2.Update(channel, realadresamoduluUC200, 49);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 49);  // stav readu
             // Register 49 is BCD, with seconds in the low byte and minutes in the high byte.
             // 0x3045 gives 45 s and 30 min. Values under 10 get a leading zero.
-            double casint = ((ch2.LongValue & 0x0F) + ((ch2.LongValue & 0xF0) >> 4) * 0x0A);
+            double casint = ((status.LongValue & 0x0F) + ((status.LongValue & 0xF0) >> 4) * 0x0A);
             if (casint < 10)
             {
                 cassec = "0" + Convert.ToString(casint);
@@ -208,7 +208,7 @@ namespace Caldelio
             {
                 cassec = Convert.ToString(casint);
             }
-            double minint = ((ch2.LongValue & 0xF00) >> 8) + ((ch2.LongValue & 0xF000) >> 12) * 0x0A;
+            double minint = ((status.LongValue & 0xF00) >> 8) + ((status.LongValue & 0xF000) >> 12) * 0x0A;
             if (minint < 10)
             {
                 casmin = "0" + Convert.ToString(minint);
@@ -217,20 +217,20 @@ namespace Caldelio
             {
                 casmin = Convert.ToString(minint);
             }
-            ch2.Update(channel, realadresamoduluUC200, 50);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 50);  // stav readu
             // The low byte of register 50 is the BCD hour, with no zero padding. Its high byte is
             // kept as the weekday number for the lookup below.
-            double hodint = ((ch2.LongValue & 0x0F) + ((ch2.LongValue & 0xF0) >> 4) * 0x0A);
+            double hodint = ((status.LongValue & 0x0F) + ((status.LongValue & 0xF0) >> 4) * 0x0A);
             TbRTCTime.Text = Convert.ToString(hodint) + @":" + casmin + @":" + cassec;
 
-            double day = ((ch2.LongValue & 0xF00) >> 8) + ((ch2.LongValue & 0xF000) >> 12) * 0x0A;
-            ch2.Update(channel, realadresamoduluUC200, 51);  // stav readu
+            double day = ((status.LongValue & 0xF00) >> 8) + ((status.LongValue & 0xF000) >> 12) * 0x0A;
+            status.Update(channel, realadresamoduluUC200, 51);  // stav readu
             // The low byte of register 51 is shown first and its high byte second. The low byte of
             // register 52 is a BCD offset added to 2000, so 0x07 gives 2007.
-            double monthint = ((ch2.LongValue & 0x0F) + ((ch2.LongValue & 0xF0) >> 4) * 0x0A);
-            double dayint = ((ch2.LongValue & 0xF00) >> 8) + ((ch2.LongValue & 0xF000) >> 12) * 0x0A;
-            ch2.Update(channel, realadresamoduluUC200, 52);  // stav readu
-            double yearint = ((ch2.LongValue & 0x0F) + ((ch2.LongValue & 0xF0) >> 4) * 0x0A);
+            double monthint = ((status.LongValue & 0x0F) + ((status.LongValue & 0xF0) >> 4) * 0x0A);
+            double dayint = ((status.LongValue & 0xF00) >> 8) + ((status.LongValue & 0xF000) >> 12) * 0x0A;
+            status.Update(channel, realadresamoduluUC200, 52);  // stav readu
+            double yearint = ((status.LongValue & 0x0F) + ((status.LongValue & 0xF0) >> 4) * 0x0A);
 
             //RTC day of week
             if (day == 1) { TbRTCDay.Text = "Monday"; }
@@ -259,20 +259,20 @@ namespace Caldelio
             }
 
             //TbActualRH
-            ch2.Update(channel, realadresamoduluUC200, 140);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 140);  // stav readu
             // Humidity is unsigned hundredths, so 4550 shows 45.50 %.
-            long hlong = ch2.LongValue;
+            long hlong = status.LongValue;
             double h = Convert.ToDouble((hlong)) / 100;
             TbActualRH.Text = String.Format("{0:F2}", h) + "%";
             pop.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", h), 8);
 
             //Uptime
-            ch2.Update(channel, realadresamoduluUC200, 1000);  // stav readu
+            status.Update(channel, realadresamoduluUC200, 1000);  // stav readu
             // Uptime spans two registers: 1000 is the low word and 1001 the high word. High 0x0001
             // and low 0x0002 give 65538.
-            long uptimel = ch2.LongValue;
-            ch2.Update(channel, realadresamoduluUC200, 1001);  // stav readu
-            long uptimeh = ch2.LongValue << 16;
+            long uptimel = status.LongValue;
+            status.Update(channel, realadresamoduluUC200, 1001);  // stav readu
+            long uptimeh = status.LongValue << 16;
             toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString((uptimel + uptimeh));
 
         }

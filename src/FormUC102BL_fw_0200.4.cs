@@ -22,15 +22,15 @@ namespace Caldelio
             CreateAndRegisterVariables100(4, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long long1;
+            long bits;
 
-            long1 = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
-            if ((long1 & 0x0001) > 0) { CbSerialPortSettingsParity.Text = "Even"; }
-            if ((long1 & 0x0010) > 0) { CbSerialPortSettingsParity.Text = "Mark"; }
-            if ((long1 & 0x11) == 0) { CbSerialPortSettingsParity.Text = "None"; }
+            bits = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
+            if ((bits & 0x0001) > 0) { CbSerialPortSettingsParity.Text = "Even"; }
+            if ((bits & 0x0010) > 0) { CbSerialPortSettingsParity.Text = "Mark"; }
+            if ((bits & 0x11) == 0) { CbSerialPortSettingsParity.Text = "None"; }
 
-            if ((long1 & 0x0002) > 0) { CbSerialPortSettingsStopBits.Text = "Two"; }
-            if ((long1 & 0x0002) == 0) { CbSerialPortSettingsStopBits.Text = "One"; }
+            if ((bits & 0x0002) > 0) { CbSerialPortSettingsStopBits.Text = "Two"; }
+            if ((bits & 0x0002) == 0) { CbSerialPortSettingsStopBits.Text = "One"; }
         }
     }
 }

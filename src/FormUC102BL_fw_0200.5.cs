@@ -25,11 +25,11 @@ namespace Caldelio
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long long1;
+            long bits;
 
-            long1 = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
+            bits = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
 
-            if ((long1 & 0x0001) > 0)
+            if ((bits & 0x0001) > 0)
             {
                 Rb_PresenceMode_SET_Day.Enabled = true;
                 pictureBox29.Enabled = true;
@@ -50,7 +50,7 @@ namespace Caldelio
                 pictureBox1.Enabled = false;
             }
 
-            if ((long1 & 0x0002) > 0)
+            if ((bits & 0x0002) > 0)
             {
                 Rb_PresenceMode_SET_Night.Enabled = true;
                 pictureBox27.Enabled = true;
@@ -69,7 +69,7 @@ namespace Caldelio
                 pictureBox3.Enabled = false;
             }
 
-            if ((long1 & 0x0004) > 0)
+            if ((bits & 0x0004) > 0)
             {
                 Rb_PresenceMode_SET_Depression.Enabled = true;
                 pictureBox9.Enabled = true;
@@ -84,7 +84,7 @@ namespace Caldelio
                 pictureBox2.Enabled = false;
             }
 
-            if ((long1 & 0x0008) > 0)
+            if ((bits & 0x0008) > 0)
             {
                 Rb_PresenceMode_SET_Auto.Enabled = true;
                 pictureBox8.Enabled = true;
@@ -95,7 +95,7 @@ namespace Caldelio
                 pictureBox8.Enabled = false;
             }
 
-            if ((long1 & 0x0010) > 0)
+            if ((bits & 0x0010) > 0)
             {
                 Rb_PresenceMode_SET_Party.Enabled = true;
                 pictureBox7.Enabled = true;
@@ -117,25 +117,25 @@ namespace Caldelio
             CreateAndRegisterVariables100(22, 1);
             mDriver.UpdateItem(mStatusItem);
 
-            long1 = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
+            bits = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
 
-            if ((long1 & 0x0001) > 0)
+            if ((bits & 0x0001) > 0)
             { Rb_PresenceMode_SET_Comfort.Checked = true; Rb_PresenceMode_SET_Day.Checked = true; }
             else { Rb_PresenceMode_SET_Comfort.Checked = false; Rb_PresenceMode_SET_Day.Checked = false; }
 
-            if ((long1 & 0x0002) > 0)
+            if ((bits & 0x0002) > 0)
             { Rb_PresenceMode_SET_Precomfort.Checked = true; Rb_PresenceMode_SET_Night.Checked = true; }
             else { Rb_PresenceMode_SET_Precomfort.Checked = false; Rb_PresenceMode_SET_Night.Checked = false; }
 
-            if ((long1 & 0x0004) > 0)
+            if ((bits & 0x0004) > 0)
             { Rb_PresenceMode_SET_Economy.Checked = true; Rb_PresenceMode_SET_Depression.Checked = true; }
             else { Rb_PresenceMode_SET_Economy.Checked = false; Rb_PresenceMode_SET_Depression.Checked = false; }
 
-            if ((long1 & 0x0008) > 0)
+            if ((bits & 0x0008) > 0)
             { Rb_PresenceMode_SET_Auto.Checked = true; }
             else { Rb_PresenceMode_SET_Auto.Checked = false; }
 
-            if ((long1 & 0x0010) > 0)
+            if ((bits & 0x0010) > 0)
             { Rb_PresenceMode_SET_Party.Checked = true; }
             else { Rb_PresenceMode_SET_Party.Checked = false; }
         }

@@ -23,29 +23,29 @@ namespace Caldelio
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long long1;
+            long bits;
 
-            long1 = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
+            bits = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
 
             // Comfort and day share bit 0x0001, so the two check boxes can never differ after a
             // read.
-            if ((long1 & 0x0001) > 0)
+            if ((bits & 0x0001) > 0)
             { Chb_PresenceMode_Allowed_Comfort.Checked = true; Chb_PresenceMode_Allowed_Day.Checked = true; }
             else { Chb_PresenceMode_Allowed_Comfort.Checked = false; Chb_PresenceMode_Allowed_Day.Checked = false; }
 
-            if ((long1 & 0x0002) > 0)
+            if ((bits & 0x0002) > 0)
             { Chb_PresenceMode_Allowed_Night.Checked = true; Chb_PresenceMode_Allowed_Precomfort.Checked = true; }
             else { Chb_PresenceMode_Allowed_Night.Checked = false; Chb_PresenceMode_Allowed_Precomfort.Checked = false; }
 
-            if ((long1 & 0x0004) > 0)
+            if ((bits & 0x0004) > 0)
             { Chb_PresenceMode_Allowed_Depression.Checked = true; Chb_PresenceMode_Allowed_Economy.Checked = true; }
             else { Chb_PresenceMode_Allowed_Depression.Checked = false; Chb_PresenceMode_Allowed_Economy.Checked = false; }
 
-            if ((long1 & 0x0008) > 0)
+            if ((bits & 0x0008) > 0)
             { Chb_PresenceMode_Allowed_Auto.Checked = true; }
             else { Chb_PresenceMode_Allowed_Auto.Checked = false; }
 
-            if ((long1 & 0x0010) > 0)
+            if ((bits & 0x0010) > 0)
             { Chb_PresenceMode_Allowed_Party.Checked = true; }
             else { Chb_PresenceMode_Allowed_Party.Checked = false; }
         }

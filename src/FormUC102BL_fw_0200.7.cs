@@ -19,38 +19,38 @@ namespace Caldelio
             CreateAndRegisterVariables100(44, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long long1;
+            long bits;
 
-            long1 = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
-            if ((long1 & 0x0001) > 0) { Chb_EditModes_TempCorrection.Checked = true; }
+            bits = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
+            if ((bits & 0x0001) > 0) { Chb_EditModes_TempCorrection.Checked = true; }
             else { Chb_EditModes_TempCorrection.Checked = false; }
 
-            if ((long1 & 0x0002) > 0) { Chb_EditModes_DayTemp.Checked = true; }
+            if ((bits & 0x0002) > 0) { Chb_EditModes_DayTemp.Checked = true; }
             else { Chb_EditModes_DayTemp.Checked = false; }
 
-            if ((long1 & 0x0004) > 0) { Chb_EditModes_NightTemp.Checked = true; }
+            if ((bits & 0x0004) > 0) { Chb_EditModes_NightTemp.Checked = true; }
             else { Chb_EditModes_NightTemp.Checked = false; }
 
-            if ((long1 & 0x0008) > 0) { Chb_EditModes_DepressTemp.Checked = true; }
+            if ((bits & 0x0008) > 0) { Chb_EditModes_DepressTemp.Checked = true; }
             else { Chb_EditModes_DepressTemp.Checked = false; }
 
-            if ((long1 & 0x0010) > 0) { Chb_EditModes_CoolingDayTemp.Checked = true; }
+            if ((bits & 0x0010) > 0) { Chb_EditModes_CoolingDayTemp.Checked = true; }
             else { Chb_EditModes_CoolingDayTemp.Checked = false; }
 
-            if ((long1 & 0x0020) > 0) { Chb_EditModes_CoolingNightTemp.Checked = true; }
+            if ((bits & 0x0020) > 0) { Chb_EditModes_CoolingNightTemp.Checked = true; }
             else { Chb_EditModes_CoolingNightTemp.Checked = false; }
 
-            if ((long1 & 0x0040) > 0) { Chb_EditModes_CoolingDepressTemp.Checked = true; }
+            if ((bits & 0x0040) > 0) { Chb_EditModes_CoolingDepressTemp.Checked = true; }
             else { Chb_EditModes_CoolingDepressTemp.Checked = false; }
 
-            if ((long1 & 0x0080) > 0) { Chb_EditModes_Time.Checked = true; }
+            if ((bits & 0x0080) > 0) { Chb_EditModes_Time.Checked = true; }
             else { Chb_EditModes_Time.Checked = false; }
 
-            if ((long1 & 0x0100) > 0) { Chb_EditModes_PresenceMode.Checked = true; }
+            if ((bits & 0x0100) > 0) { Chb_EditModes_PresenceMode.Checked = true; }
             else { Chb_EditModes_PresenceMode.Checked = false; }
 
             // Bit 0x0200 is skipped; it maps to no check box here.
-            if ((long1 & 0x0400) > 0) { Chb_EditModes_TimeProgram.Checked = true; }
+            if ((bits & 0x0400) > 0) { Chb_EditModes_TimeProgram.Checked = true; }
             else { Chb_EditModes_TimeProgram.Checked = false; }
         }
     }

@@ -25,12 +25,12 @@ namespace Caldelio
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long long1;
+            long bits;
 
-            long1 = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
+            bits = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
             // Bit 0x0001 of register 25 enables one group of each pair and disables the other, so
             // exactly one of each pair is ever enabled.
-            if ((long1 & 0x0001) > 0)
+            if ((bits & 0x0001) > 0)
             {
                 groupBox10.Enabled = true;
                 groupBox9.Enabled = false;

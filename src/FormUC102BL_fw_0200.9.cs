@@ -23,20 +23,20 @@ namespace Caldelio
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            long long1;
+            long bits;
 
-            long1 = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
+            bits = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Raw, out attr));
 
-            if ((long1 & 0x0100) > 0) { CbInputsDI1regulationDI1.Text = "Regulation enable"; }
+            if ((bits & 0x0100) > 0) { CbInputsDI1regulationDI1.Text = "Regulation enable"; }
             else { CbInputsDI1regulationDI1.Text = "Regulation disable"; }
 
-            if ((long1 & 0x0200) > 0) { CbInputsDI1regulationDI2.Text = "Regulation enable"; }
+            if ((bits & 0x0200) > 0) { CbInputsDI1regulationDI2.Text = "Regulation enable"; }
             else { CbInputsDI1regulationDI2.Text = "Regulation disable"; }
 
-            if ((long1 & 0x0400) > 0) { CbInputsNormalStateDI1.Text = "Normally open"; }
+            if ((bits & 0x0400) > 0) { CbInputsNormalStateDI1.Text = "Normally open"; }
             else { CbInputsNormalStateDI1.Text = "Normally close"; }
 
-            if ((long1 & 0x0800) > 0) { CbInputsNormalStateDI2.Text = "Normally open"; }
+            if ((bits & 0x0800) > 0) { CbInputsNormalStateDI2.Text = "Normally open"; }
             else { CbInputsNormalStateDI2.Text = "Normally close"; }
         }
     }

@@ -170,7 +170,7 @@ namespace Caldelio
             this.CreateAndRegisterVariables(6);
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes valueAttributes;
-            long int2 = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
+            long relays = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             // On a transmission error nothing is written and only the message box is shown.
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
@@ -181,15 +181,15 @@ namespace Caldelio
             }
             else
             {
-                if ((int2 & mask) > 0L)
+                if ((relays & mask) > 0L)
                 {
-                    int2 &= ~mask;
+                    relays &= ~mask;
                 }
                 else
                 {
-                    int2 |= mask;
+                    relays |= mask;
                 }
-                this.mStatus.SetInt64Value(ValueSelection.RawValue, int2, valueAttributes, ValueTransformation.Vt01);
+                this.mStatus.SetInt64Value(ValueSelection.RawValue, relays, valueAttributes, ValueTransformation.Vt01);
                 this.mDriver.WriteItem(this.mStatusItem);
             }
             Monitor.Exit(this);

@@ -171,7 +171,7 @@ namespace Caldelio
             this.CreateAndRegisterVariables(6);
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes valueAttributes;
-            long int2 = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
+            long relays = this.mStatus.GetInt64(ValueSelection.Value, out valueAttributes, ValueTransformation.Vt01);
             // On a transmission error nothing is written and only the message box is shown.
             if ((valueAttributes.Quality & ValueQuality.TransmissionError) == ValueQuality.TransmissionError)
             {
@@ -182,15 +182,15 @@ namespace Caldelio
             }
             else
             {
-                if ((int2 & mask) > 0L)
+                if ((relays & mask) > 0L)
                 {
-                    int2 &= ~mask;
+                    relays &= ~mask;
                 }
                 else
                 {
-                    int2 |= mask;
+                    relays |= mask;
                 }
-                this.mStatus.SetInt64Value(ValueSelection.RawValue, int2, valueAttributes, ValueTransformation.Vt01);
+                this.mStatus.SetInt64Value(ValueSelection.RawValue, relays, valueAttributes, ValueTransformation.Vt01);
                 this.mDriver.WriteItem(this.mStatusItem);
             }
             Monitor.Exit(this);
@@ -285,19 +285,19 @@ namespace Caldelio
         {
             this.CreateAndRegisterVariables100(0, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long int2 = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
+            long moduleId = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             // Only 0x324 (804 decimal) is shown on the normal background. Any other id is still
             // displayed, but on red.
-            if (int2 == 0x324L)
+            if (moduleId == 0x324L)
             {
                 this.Text.Split(new char[] { '(' });
                 this.LbModul.Text = "Module id:";
-                this.TbModulHexa.Text = Convert.ToString(int2) + " (" + $"{int2:X}" + ")";
+                this.TbModulHexa.Text = Convert.ToString(moduleId) + " (" + $"{moduleId:X}" + ")";
                 this.TbModulHexa.BackColor = SystemColors.Control;
             }
             else
             {
-                this.TbModulHexa.Text = Convert.ToString(int2) + " (" + $"{int2:X}" + ")";
+                this.TbModulHexa.Text = Convert.ToString(moduleId) + " (" + $"{moduleId:X}" + ")";
                 this.TbModulHexa.BackColor = Color.Red;
             }
         }
@@ -306,13 +306,13 @@ namespace Caldelio
         {
             this.CreateAndRegisterVariables100(2, 2);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long int2 = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
-            long num2 = this.m100Variables[1].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
+            long status = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
+            long addressRegister = this.m100Variables[1].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             // Example: register 3 = 0x0D05 gives address 5.
-            this.readadresamoduluUC120 = Convert.ToInt32((long) (num2 & 0xffL));
+            this.readadresamoduluUC120 = Convert.ToInt32((long) (addressRegister & 0xffL));
             // Bit 0x100 of register 2 switches the display to the "(INIT)" form on yellow. In that
             // state no comparison against the configured address is made.
-            if ((int2 & 0x100L) > 0L)
+            if ((status & 0x100L) > 0L)
             {
                 this.TbAddress.Text = Convert.ToString(this.readadresamoduluUC120) + " (INIT)";
                 this.TbAddress.BackColor = Color.Yellow;

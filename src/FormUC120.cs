@@ -427,17 +427,17 @@ namespace Caldelio
             CreateAndRegisterVariables100(4, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr1, ValueTransformation.ProductionMask);
             // Parity is checked in order: Odd overrides Even if both bits are set. "None" is shown
             // when neither parity bit is set.
-            if ((value1 & 0x01) > 0) CbSerialPortSettingsParity.Text = "Even";
-            if ((value1 & 0x02) > 0) CbSerialPortSettingsParity.Text = "Odd";
-            if ((value1 & 0x03) == 0) CbSerialPortSettingsParity.Text = "None";
+            if ((bits & 0x01) > 0) CbSerialPortSettingsParity.Text = "Even";
+            if ((bits & 0x02) > 0) CbSerialPortSettingsParity.Text = "Odd";
+            if ((bits & 0x03) == 0) CbSerialPortSettingsParity.Text = "None";
             // Bit 2 selects the number of stop bits: set means two, clear means one.
-            if ((value1 & 0x04) > 0) CbSerialPortSettingsStopBits.Text = "Two";
-            if ((value1 & 0x04) == 0) CbSerialPortSettingsStopBits.Text = "One";
+            if ((bits & 0x04) > 0) CbSerialPortSettingsStopBits.Text = "Two";
+            if ((bits & 0x04) == 0) CbSerialPortSettingsStopBits.Text = "One";
         }
 
         /// <summary>
@@ -448,16 +448,16 @@ namespace Caldelio
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr1, ValueTransformation.ProductionMask);
             // In register 25, bit 8 enables regulation from digital input 1, and bit 10 selects
             // normally open.
-            if ((value1 & 0x100) > 0)
+            if ((bits & 0x100) > 0)
                 CbInputsDI1regulationDI1.Text = "Regulation enable";
             else
                 CbInputsDI1regulationDI1.Text = "Regulation disable";
-            if ((value1 & 0x400) > 0)
+            if ((bits & 0x400) > 0)
                 CbInputsNormalStateDI1.Text = "Normally open";
             else
                 CbInputsNormalStateDI1.Text = "Normally close";
@@ -474,10 +474,10 @@ namespace Caldelio
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr1, ValueTransformation.ProductionMask);
-            if ((value1 & 0x01) > 0)
+            if ((bits & 0x01) > 0)
             {
                 Rb_PresenceMode_SET_Day.Enabled = true;
                 pictureBox29.Enabled = true;
@@ -497,7 +497,7 @@ namespace Caldelio
                 pictureBox4.Enabled = false;
                 pictureBox1.Enabled = false;
             }
-            if ((value1 & 0x02) > 0)
+            if ((bits & 0x02) > 0)
             {
                 Rb_PresenceMode_SET_Night.Enabled = true;
                 pictureBox27.Enabled = true;
@@ -515,7 +515,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Precomfort.Enabled = false;
                 pictureBox3.Enabled = false;
             }
-            if ((value1 & 0x04) > 0)
+            if ((bits & 0x04) > 0)
             {
                 Rb_PresenceMode_SET_Depression.Enabled = true;
                 pictureBox9.Enabled = true;
@@ -529,7 +529,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Economy.Enabled = false;
                 pictureBox2.Enabled = false;
             }
-            if ((value1 & 0x08) > 0)
+            if ((bits & 0x08) > 0)
             {
                 Rb_PresenceMode_SET_Auto.Enabled = true;
                 pictureBox8.Enabled = true;
@@ -539,7 +539,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Auto.Enabled = false;
                 pictureBox8.Enabled = false;
             }
-            if ((value1 & 0x10) > 0)
+            if ((bits & 0x10) > 0)
             {
                 Rb_PresenceMode_SET_Party.Enabled = true;
                 pictureBox7.Enabled = true;
@@ -558,10 +558,10 @@ namespace Caldelio
             // paired radio button is checked from the same bit.
             CreateAndRegisterVariables100(22, 1);
             mDriver.UpdateItem(mStatusItem);
-            value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr1, ValueTransformation.ProductionMask);
-            if ((value1 & 0x01) > 0)
+            if ((bits & 0x01) > 0)
             {
                 Rb_PresenceMode_SET_Comfort.Checked = true;
                 Rb_PresenceMode_SET_Day.Checked = true;
@@ -571,7 +571,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Comfort.Checked = false;
                 Rb_PresenceMode_SET_Day.Checked = false;
             }
-            if ((value1 & 0x02) > 0)
+            if ((bits & 0x02) > 0)
             {
                 Rb_PresenceMode_SET_Precomfort.Checked = true;
                 Rb_PresenceMode_SET_Night.Checked = true;
@@ -581,7 +581,7 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Precomfort.Checked = false;
                 Rb_PresenceMode_SET_Night.Checked = false;
             }
-            if ((value1 & 0x04) > 0)
+            if ((bits & 0x04) > 0)
             {
                 Rb_PresenceMode_SET_Economy.Checked = true;
                 Rb_PresenceMode_SET_Depression.Checked = true;
@@ -591,11 +591,11 @@ namespace Caldelio
                 Rb_PresenceMode_SET_Economy.Checked = false;
                 Rb_PresenceMode_SET_Depression.Checked = false;
             }
-            if ((value1 & 0x08) > 0)
+            if ((bits & 0x08) > 0)
                 Rb_PresenceMode_SET_Auto.Checked = true;
             else
                 Rb_PresenceMode_SET_Auto.Checked = false;
-            if ((value1 & 0x10) > 0)
+            if ((bits & 0x10) > 0)
                 Rb_PresenceMode_SET_Party.Checked = true;
             else
                 Rb_PresenceMode_SET_Party.Checked = false;
@@ -609,12 +609,12 @@ namespace Caldelio
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr1, ValueTransformation.ProductionMask);
             // Each allowed bit ticks two checkboxes, because the heating and cooling names share
             // one bit.
-            if ((value1 & 0x01) > 0)
+            if ((bits & 0x01) > 0)
             {
                 Chb_PresenceMode_Allowed_Comfort.Checked = true;
                 Chb_PresenceMode_Allowed_Day.Checked = true;
@@ -624,7 +624,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Comfort.Checked = false;
                 Chb_PresenceMode_Allowed_Day.Checked = false;
             }
-            if ((value1 & 0x02) > 0)
+            if ((bits & 0x02) > 0)
             {
                 Chb_PresenceMode_Allowed_Night.Checked = true;
                 Chb_PresenceMode_Allowed_Precomfort.Checked = true;
@@ -634,7 +634,7 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Night.Checked = false;
                 Chb_PresenceMode_Allowed_Precomfort.Checked = false;
             }
-            if ((value1 & 0x04) > 0)
+            if ((bits & 0x04) > 0)
             {
                 Chb_PresenceMode_Allowed_Depression.Checked = true;
                 Chb_PresenceMode_Allowed_Economy.Checked = true;
@@ -644,11 +644,11 @@ namespace Caldelio
                 Chb_PresenceMode_Allowed_Depression.Checked = false;
                 Chb_PresenceMode_Allowed_Economy.Checked = false;
             }
-            if ((value1 & 0x08) > 0)
+            if ((bits & 0x08) > 0)
                 Chb_PresenceMode_Allowed_Auto.Checked = true;
             else
                 Chb_PresenceMode_Allowed_Auto.Checked = false;
-            if ((value1 & 0x10) > 0)
+            if ((bits & 0x10) > 0)
                 Chb_PresenceMode_Allowed_Party.Checked = true;
             else
                 Chb_PresenceMode_Allowed_Party.Checked = false;
@@ -662,48 +662,48 @@ namespace Caldelio
             CreateAndRegisterVariables100(44, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr1, ValueTransformation.ProductionMask);
             // Register 44 holds one bit per editable item. Bit 9 (0x200) is not mapped to any
             // checkbox here.
-            if ((value1 & 0x01) > 0)
+            if ((bits & 0x01) > 0)
                 Chb_EditModes_TempCorrection.Checked = true;
             else
                 Chb_EditModes_TempCorrection.Checked = false;
-            if ((value1 & 0x02) > 0)
+            if ((bits & 0x02) > 0)
                 Chb_EditModes_DayTemp.Checked = true;
             else
                 Chb_EditModes_DayTemp.Checked = false;
-            if ((value1 & 0x04) > 0)
+            if ((bits & 0x04) > 0)
                 Chb_EditModes_NightTemp.Checked = true;
             else
                 Chb_EditModes_NightTemp.Checked = false;
-            if ((value1 & 0x08) > 0)
+            if ((bits & 0x08) > 0)
                 Chb_EditModes_DepressTemp.Checked = true;
             else
                 Chb_EditModes_DepressTemp.Checked = false;
-            if ((value1 & 0x10) > 0)
+            if ((bits & 0x10) > 0)
                 Chb_EditModes_CoolingDayTemp.Checked = true;
             else
                 Chb_EditModes_CoolingDayTemp.Checked = false;
-            if ((value1 & 0x20) > 0)
+            if ((bits & 0x20) > 0)
                 Chb_EditModes_CoolingNightTemp.Checked = true;
             else
                 Chb_EditModes_CoolingNightTemp.Checked = false;
-            if ((value1 & 0x40) > 0)
+            if ((bits & 0x40) > 0)
                 Chb_EditModes_CoolingDepressTemp.Checked = true;
             else
                 Chb_EditModes_CoolingDepressTemp.Checked = false;
-            if ((value1 & 0x80) > 0)
+            if ((bits & 0x80) > 0)
                 Chb_EditModes_Time.Checked = true;
             else
                 Chb_EditModes_Time.Checked = false;
-            if ((value1 & 0x100) > 0)
+            if ((bits & 0x100) > 0)
                 Chb_EditModes_PresenceMode.Checked = true;
             else
                 Chb_EditModes_PresenceMode.Checked = false;
-            if ((value1 & 0x400) > 0)
+            if ((bits & 0x400) > 0)
                 Chb_EditModes_TimeProgram.Checked = true;
             else
                 Chb_EditModes_TimeProgram.Checked = false;

@@ -38,7 +38,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    int num1 = (int)MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
+                    int result = (int)MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
                     // A rejected entry puts back the text that was captured on Enter or after the
                     // last accepted write.
                     Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
@@ -46,7 +46,7 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (0 -> 255)", "Time sched. step", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -84,14 +84,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        int num1 = (int)MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+                        int result = (int)MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
                         Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
                     }
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -116,13 +116,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    int num1 = (int)MessageBox.Show("Only number (0 -> 255)", "Edit return time",MessageBoxButtons.OK);
+                    int result = (int)MessageBox.Show("Only number (0 -> 255)", "Edit return time",MessageBoxButtons.OK);
                     Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (0 -> 255)", "Edit return time", MessageBoxButtons.OK);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -159,14 +159,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        int num1 = (int)MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
+                        int result = (int)MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
                         Tb_ControllerSettings_TempStep.Text = lastvalue;
                     }
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TempStep.Text = lastvalue;
             }
         }
@@ -188,13 +188,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    int num1 = (int)MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
+                    int result = (int)MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
                     Tb_ControllerSettings_TempStep.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (0 -> 2,55)", "Temperature step", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TempStep.Text = lastvalue;
             }
         }
@@ -236,14 +236,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        int num1 = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
+                        int result = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
                         Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
                     }
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
                 Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
             }
         }
@@ -265,13 +265,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    int num1 = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
+                    int result = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.", MessageBoxButtons.OK);
                     Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.",MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "Temp sensor corr.",MessageBoxButtons.OK);
                 Tb_ControllerSettings_TempSensCorr.Text = lastvalue;
             }
         }
@@ -312,14 +312,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        int num1 = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "External Temp sensor corr.", MessageBoxButtons.OK);
+                        int result = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "External Temp sensor corr.", MessageBoxButtons.OK);
                         Tb_ControllerSettings_ExtSensCorr.Text = lastvalue;
                     }
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "External Temp sensor corr.", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "External Temp sensor corr.", MessageBoxButtons.OK);
                 Tb_ControllerSettings_ExtSensCorr.Text = lastvalue;
             }
         }
@@ -341,13 +341,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    int num1 = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "External Temp sensor corr.", MessageBoxButtons.OK);
+                    int result = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "External Temp sensor corr.", MessageBoxButtons.OK);
                     Tb_ControllerSettings_ExtSensCorr.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "External Temp sensor corr.", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (-199,99 -> +199,99)", "External Temp sensor corr.", MessageBoxButtons.OK);
                 Tb_ControllerSettings_ExtSensCorr.Text = lastvalue;
             }
         }
@@ -381,14 +381,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        int num1 = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",MessageBoxButtons.OK);
+                        int result = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",MessageBoxButtons.OK);
                         Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }
@@ -410,13 +410,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    int num1 = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    int result = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                     Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }
@@ -445,14 +445,14 @@ namespace Caldelio
                     }
                     else
                     {
-                        int num1 = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                        int result = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                         Tb_Outputs_ManualOverCool_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
         }
@@ -474,13 +474,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    int num1 = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                    int result = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                     Tb_Outputs_ManualOverCool_Value.Text = lastvalue;
                 }
             }
             catch (Exception ex)
             {
-                int num2 = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                int result = (int)MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 Tb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
         }

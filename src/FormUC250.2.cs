@@ -22,10 +22,10 @@ namespace Caldelio
                         // 25.5 is the largest value whose tenths (255) still fit in one byte.
                         // Shifting left by 8 puts that byte in the high half of the word, so 12.3
                         // becomes 123, then 31488 (0x7B00).
-                        var ushortvalue1 = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0)) << 8);
+                        var setValue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0)) << 8);
                         // Mask 65280 (0xFF00) covers only the high byte, which matches the shift
                         // above. The low byte of register 43 is not part of this write.
-                        SetMaskValue(65280L, ushortvalue1, 43);
+                        SetMaskValue(65280L, setValue, 43);
                         // lastvalue only moves forward after a successful write. A later invalid
                         // entry then snaps back to this accepted text.
                         lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
@@ -61,8 +61,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    var ushortvalue1 = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0)) << 8);
-                    SetMaskValue(65280L, ushortvalue1, 43);
+                    var setValue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0)) << 8);
+                    SetMaskValue(65280L, setValue, 43);
                     lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
                     Monitor.Exit(this);
                 }
@@ -246,11 +246,11 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Convert.ToInt64 rounds before the shift, so 3.6 becomes 4, then 1024
                         // (0x0400). At the limit, 255 becomes 65280.
-                        var ushortvalue1 = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
+                        var setValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
                         // Register 38 is shared: this value goes in the high byte and the
                         // temperature step goes in the low byte (mask 255). Each write touches
                         // only its own byte through the mask.
-                        SetMaskValue(65280L, ushortvalue1, 38);
+                        SetMaskValue(65280L, setValue, 38);
                         lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
                         Monitor.Exit(this);
                     }
@@ -280,8 +280,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255.0 & Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    var ushortvalue1 = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
-                    SetMaskValue(65280L, ushortvalue1, 38);
+                    var setValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
+                    SetMaskValue(65280L, setValue, 38);
                     lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
                     Monitor.Exit(this);
                 }
@@ -316,8 +316,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255.0 ^ Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0.0)
                     {
                         Monitor.Enter(this);
-                        var ushortvalue1 = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))) << 8);
-                        SetMaskValue(65280L, ushortvalue1, 41);
+                        var setValue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))) << 8);
+                        SetMaskValue(65280L, setValue, 41);
                         lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
                         Monitor.Exit(this);
                     }
@@ -347,8 +347,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255.0 ^ Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0.0)
                 {
                     Monitor.Enter(this);
-                    var ushortvalue1 = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))) << 8);
-                    SetMaskValue(65280L, ushortvalue1, 41);
+                    var setValue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))) << 8);
+                    SetMaskValue(65280L, setValue, 41);
                     lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
                     Monitor.Exit(this);
                 }
@@ -387,10 +387,10 @@ namespace Caldelio
                         // 2.55 * 100 evaluates to slightly under 255 in double arithmetic.
                         // Convert.ToInt64 rounds to the nearest integer, so the value is stored as
                         // 255 and not truncated to 254.
-                        var ushortvalue1 = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) * 100.0));
+                        var setValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) * 100.0));
                         // Mask 255 covers the low byte of register 38. The time schedule step
                         // occupies the high byte of the same register.
-                        SetMaskValue(255L, ushortvalue1, 38);
+                        SetMaskValue(255L, setValue, 38);
                         lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
                         Monitor.Exit(this);
                     }
@@ -420,8 +420,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) <= 2.55 & Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    var ushortvalue1 = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) * 100.0));
-                    SetMaskValue(255L, ushortvalue1, 38);
+                    var setValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) * 100.0));
+                    SetMaskValue(255L, setValue, 38);
                     lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
                     Monitor.Exit(this);
                 }

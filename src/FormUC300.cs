@@ -21,10 +21,10 @@ namespace Caldelio
 						// Shifting by 8 puts the step into the high byte of the register. For
 						// example, 12 becomes 12 << 8 = 0x0C00. Convert.ToInt64 rounds a
 						// fractional entry to the nearest whole number before the shift.
-						ushort setValue2 = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8));
+						ushort setValue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8));
 						// Register 38 is shared. The 0xFF00 mask changes only the high byte, so
 						// the temperature step in the low byte is kept.
-						SetMaskValue(0xFF00, setValue2, 38);
+						SetMaskValue(0xFF00, setValue, 38);
 						lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
 						Monitor.Exit(this);
 					} else {
@@ -49,8 +49,8 @@ namespace Caldelio
 			try {
 				if (Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0) {
 					Monitor.Enter(this);
-					ushort setValue2 = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8));
-					SetMaskValue(0xFF00, setValue2, 38);
+					ushort setValue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) << 8));
+					SetMaskValue(0xFF00, setValue, 38);
 					lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
 					Monitor.Exit(this);
 				} else {
@@ -79,8 +79,8 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return) {
 					if (Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255 ^ Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0) {
 						Monitor.Enter(this);
-						ushort setValue2 = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)) << 8));
-						SetMaskValue(0xFF00, setValue2, 41);
+						ushort setValue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)) << 8));
+						SetMaskValue(0xFF00, setValue, 41);
 						lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
 						Monitor.Exit(this);
 					} else {
@@ -100,8 +100,8 @@ namespace Caldelio
 			try {
 				if (Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255 ^ Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0) {
 					Monitor.Enter(this);
-					ushort setValue2 = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)) << 8));
-					SetMaskValue(0xFF00, setValue2, 41);
+					ushort setValue = (ushort)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)) << 8));
+					SetMaskValue(0xFF00, setValue, 41);
 					lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
 					Monitor.Exit(this);
 				} else {
@@ -133,10 +133,10 @@ namespace Caldelio
 						Monitor.Enter(this);
 						// The step is stored in hundredths in one byte. For example, 1.25 becomes
 						// 125, and the upper limit 2.55 becomes 255.
-						ushort setValue2 = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) * 100));
+						ushort setValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) * 100));
 						// The 0xFF mask writes only the low byte of register 38, leaving the time
 						// schedule step in the high byte unchanged.
-						SetMaskValue(0xFF, setValue2, 38);
+						SetMaskValue(0xFF, setValue, 38);
 						lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
 						Monitor.Exit(this);
 					} else {
@@ -159,8 +159,8 @@ namespace Caldelio
 			try {
 				if (Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) <= 2.55 & Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) >= 0) {
 					Monitor.Enter(this);
-					ushort setValue2 = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) * 100));
-					SetMaskValue(0xFF, setValue2, 38);
+					ushort setValue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) * 100));
+					SetMaskValue(0xFF, setValue, 38);
 					lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
 					Monitor.Exit(this);
 				} else {

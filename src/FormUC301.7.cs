@@ -99,7 +99,7 @@ namespace Caldelio
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
                 string message = "Only number (0 -> 65535)";
                 string caption = "Do2 offset";
@@ -131,7 +131,7 @@ namespace Caldelio
                     TbDO2Offset.Text = lastvalue;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
                 string message = "Only number (0 -> 65535)";
                 string caption = "Do2 offset";
