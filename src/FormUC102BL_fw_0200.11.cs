@@ -21,7 +21,7 @@ namespace Caldelio
 			ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes mAttributes;
 			// Each flag bit below selects one of a pair of controls, so every read sets one button
 			// of each pair.
-			long val = (long)m100Variables[0].GetInt64(0, out mAttributes);
+			long val = m100Variables[0].GetInt64(0, out mAttributes);
 			if ((mAttributes.Quality & ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.TransmissionError) == ESG.RcWare.SCADA.Runtime.Shared.Data.ValueQuality.TransmissionError)
 			{
 				MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);

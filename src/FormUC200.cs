@@ -698,7 +698,7 @@ namespace Caldelio
                 System.Threading.Thread.Sleep(300);
                 // The weekday goes in the high byte and the hour as two BCD digits in the low
                 // byte. For example, Wednesday at 14 h gives 0x0314.
-                Value = (long)((int)(den << 8) + (DateTime.Now.Hour / 10 << 4) + DateTime.Now.Hour % 10);
+                Value = (long)((den << 8) + (DateTime.Now.Hour / 10 << 4) + DateTime.Now.Hour % 10);
                 this.SetMaskValue(1L, 1L, 2);
                 this.SetMaskValue(65535L, Value, 49);
                 System.Threading.Thread.Sleep(300);
@@ -722,7 +722,7 @@ namespace Caldelio
                 // ahead. Non-numeric text throws from Convert.ToInt16.
                 // Nothing here checks the range, so values of 100 or more overflow the nibbles.
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(this.TbSynchronizeMinute.Text), Convert.ToInt16(this.TbSynchronizeSeconds.Text) + 1);
-                long Value = (long)((int)(entered.Minutes / 10 << 12) + (int)(entered.Minutes % 10 << 8) + (int)((entered.Seconds / 10 << 4) + (entered.Seconds % 10)));
+                long Value = (long)((entered.Minutes / 10 << 12) + (entered.Minutes % 10 << 8) + ((entered.Seconds / 10 << 4) + (entered.Seconds % 10)));
                 this.SetMaskValue(1L, 1L, 2);
                 this.SetMaskValue(65535L, Value, 48);
                 System.Threading.Thread.Sleep(300);
@@ -758,13 +758,13 @@ namespace Caldelio
                 }
                 // The weekday is in the high byte and the hour in BCD. For example, Friday at 8 h
                 // gives 0x0508.
-                Value = (long)((int)(den << 8) + (Convert.ToInt16(this.TbSynchronizeHour.Text) / 10 << 4) + Convert.ToInt16(this.TbSynchronizeHour.Text) % 10);
+                Value = (long)((den << 8) + (Convert.ToInt16(this.TbSynchronizeHour.Text) / 10 << 4) + Convert.ToInt16(this.TbSynchronizeHour.Text) % 10);
                 this.SetMaskValue(1L, 1L, 2);
                 this.SetMaskValue(65535L, Value, 49);
                 // The manual branch waits 500 ms after this write, where the PC branch waits 300
                 // ms.
                 System.Threading.Thread.Sleep(500);
-                Value = (long)((int)(Convert.ToInt16(this.TbSynchronizeMonth.Text) / 10 << 12) + (int)(Convert.ToInt16(this.TbSynchronizeMonth.Text) % 10 << 8) + (int)(((Convert.ToInt16(this.TbSynchronizeDaynumber.Text) / 10 << 4) + Convert.ToInt16(this.TbSynchronizeDaynumber.Text) % 10)));
+                Value = (long)((Convert.ToInt16(this.TbSynchronizeMonth.Text) / 10 << 12) + (Convert.ToInt16(this.TbSynchronizeMonth.Text) % 10 << 8) + (((Convert.ToInt16(this.TbSynchronizeDaynumber.Text) / 10 << 4) + Convert.ToInt16(this.TbSynchronizeDaynumber.Text) % 10)));
                 this.SetMaskValue(1L, 1L, 2);
                 this.SetMaskValue(65535L, Value, 50);
                 System.Threading.Thread.Sleep(500);

@@ -34,7 +34,7 @@ namespace Caldelio
 
             // The schedule is read in four blocks of 24, 24, 24 and 12 registers from address 53.
             // Each value lands at SCHEDULE[address + 1], filling indices 54 to 137.
-            CreateAndRegisterVariables100((int)((Convert.ToInt32(53))), (24));
+            CreateAndRegisterVariables100(((Convert.ToInt32(53))), (24));
             this.mDriver.UpdateItem(this.mStatusItem);
             for (int j = 0; j < 24; j++)
             {
@@ -43,21 +43,21 @@ namespace Caldelio
                 SCHEDULE[54 + j] = m100Variables[j].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesR, ValueTransformation.Value);
             }
 
-            CreateAndRegisterVariables100((int)((Convert.ToInt32(77))), (24));
+            CreateAndRegisterVariables100(((Convert.ToInt32(77))), (24));
             this.mDriver.UpdateItem(this.mStatusItem);
             for (int j = 0; j < 24; j++)
             {
                 SCHEDULE[78 + j] = m100Variables[j].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesR, ValueTransformation.Value);
             }
 
-            CreateAndRegisterVariables100((int)((Convert.ToInt32(101))), (24));
+            CreateAndRegisterVariables100(((Convert.ToInt32(101))), (24));
             this.mDriver.UpdateItem(this.mStatusItem);
             for (int j = 0; j < 24; j++)
             {
                 SCHEDULE[102 + j] = m100Variables[j].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesR, ValueTransformation.Value);
             }
 
-            CreateAndRegisterVariables100((int)((Convert.ToInt32(125))), (12));
+            CreateAndRegisterVariables100(((Convert.ToInt32(125))), (12));
             this.mDriver.UpdateItem(this.mStatusItem);
             for (int j = 0; j < 12; j++)
             {
@@ -76,7 +76,7 @@ namespace Caldelio
             int adresaModelu = Convert.ToInt32(11);
 
             // Nine registers are read from address 11; indices 3 to 8 hold the six setpoints.
-            CreateAndRegisterVariables100((int)((Convert.ToInt32(adresaModelu))), (9));
+            CreateAndRegisterVariables100(((Convert.ToInt32(adresaModelu))), (9));
             this.mDriver.UpdateItem(this.mStatusItem);
             Int64 valueS = 0;
             RuntimeValueAttributes runtimeValueAttributesS;

@@ -439,7 +439,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(9, 2);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            var outtmp = (long) m100Variables[0].GetInt64(0, out attr);
+            var outtmp = m100Variables[0].GetInt64(0, out attr);
             if ((outtmp & 2) > 0)
             {
                 ChbManualOverheat.Checked = true;
@@ -457,7 +457,7 @@ namespace Caldelio
                 ChbManualOverCool.Checked = false;
             }
 
-            var overtmp = (long) m100Variables[1].GetInt64(0, out attr);
+            var overtmp = m100Variables[1].GetInt64(0, out attr);
 
             Tb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(overtmp & 0xFF);
             Tb_Outputs_ManualOverCool_Value.Text = Convert.ToString((overtmp & 0xFF00) >> 8);
@@ -467,7 +467,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(4, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            var seriale = (long) m100Variables[0].GetInt64(0, out attr);
+            var seriale = m100Variables[0].GetInt64(0, out attr);
             // The checks run in order and the last match wins. A value with neither parity bit
             // shows None and overrides both the Even and Mark checks.
             if ((seriale & 0x1) > 0)
@@ -499,7 +499,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            var presence = (long) m100Variables[0].GetInt64(0, out attr);
+            var presence = m100Variables[0].GetInt64(0, out attr);
             if ((presence & 0x1) > 0)
             {
                 Rb_PresenceMode_SET_Day.Enabled = true;
@@ -549,7 +549,7 @@ namespace Caldelio
 
             CreateAndRegisterVariables100(22, 1);
             mDriver.UpdateItem(mStatusItem);
-            presence = (long) m100Variables[0].GetInt64(0, out attr);
+            presence = m100Variables[0].GetInt64(0, out attr);
             if ((presence & 0x1) > 0)
             {
                 Rb_PresenceMode_SET_Comfort.Checked = true;
@@ -602,7 +602,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            var allowed = (long) m100Variables[0].GetInt64(0, out attr);
+            var allowed = m100Variables[0].GetInt64(0, out attr);
             if ((allowed & 0x1) > 0)
             {
                 Chb_PresenceMode_Allowed_Comfort.Checked = true;
@@ -660,7 +660,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            var presence = (long) m100Variables[0].GetInt64(0, out attr);
+            var presence = m100Variables[0].GetInt64(0, out attr);
             // Bit 0 of register 25 switches between two pairs of group boxes, so only one pair is
             // editable at a time.
             if ((presence & 0x1) > 0)
@@ -686,7 +686,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            var regDI = (long) m100Variables[0].GetInt64(0, out attr);
+            var regDI = m100Variables[0].GetInt64(0, out attr);
             if ((regDI & 0x100) > 0)
             {
                 CbInputsDI1regulationDI1.Text = "Regulation enable";

@@ -399,7 +399,7 @@ namespace Caldelio
             long status = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             long addressRegister = this.m100Variables[1].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             // Example: register 3 = 0x0D05 gives address 5.
-            this.readadresamoduluUC230 = Convert.ToInt32((long) (addressRegister & 0xffL));
+            this.readadresamoduluUC230 = Convert.ToInt32((addressRegister & 0xffL));
             // Bit 0x100 of register 2 switches the display to the "(INIT)" form on yellow. In that
             // state no comparison against the configured address is made.
             if ((status & 0x100L) > 0L)
@@ -432,7 +432,7 @@ namespace Caldelio
             this.longvalue = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
             // Masking and shifting keep the code in 0–255, so Convert.ToInt16 cannot overflow.
             // Example: 0x0D05 gives 13, which is 9600.
-            this.br = Convert.ToInt16((long) ((this.longvalue & 0xff00L) >> 8));
+            this.br = Convert.ToInt16(((this.longvalue & 0xff00L) >> 8));
             if (this.br == 10)
             {
                 this.CbBaudrate.Text = "1200";

@@ -336,7 +336,7 @@ namespace Caldelio
             aktualizacia.Update(channel, realadresamoduluUC200, 140);
             // Humidity is not sign-extended. It is taken as an unsigned value in hundredths of a
             // percent, so raw 4550 shows 45.50%.
-            Int64 Licvalue140 = (Int64)(aktualizacia.LongValue);
+            Int64 Licvalue140 = (aktualizacia.LongValue);
             double Licvalue140a = Convert.ToDouble(Licvalue140) / 100;
 
             TbActualRH.Text = String.Format("{0:F2}", Licvalue140a) + "%";
@@ -344,10 +344,10 @@ namespace Caldelio
 
             //nacitanie uptime
             aktualizacia.Update(channel, realadresamoduluUC200, 1000);
-            Int64 value1000 = (Int64)(aktualizacia.LongValue);
+            Int64 value1000 = (aktualizacia.LongValue);
 
             aktualizacia.Update(channel, realadresamoduluUC200, 1001);
-            Int64 value1001 = ((Int64)(aktualizacia.LongValue) << 16);
+            Int64 value1001 = ((aktualizacia.LongValue) << 16);
             toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(value1000 + value1001);
         }
 

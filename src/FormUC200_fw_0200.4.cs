@@ -636,21 +636,21 @@ namespace Caldelio
                         ushortvalue = (ushort)(Convert.ToInt64(value) << 8);
                         // Converts the one-based register number to the zero-based index that
                         // SetMaskValue takes.
-                        SetMaskValue(0xff00, (ushort)(ushortvalue), reg - 1);
+                        SetMaskValue(0xff00, (ushortvalue), reg - 1);
                     }
                     else if (pos == "LSB")
                     {
                         // The low byte keeps bits 8 to 15 of the register. Values above 255 lose
                         // their high bits to the 0x00ff mask.
                         ushortvalue = (ushort)Convert.ToInt64(value);
-                        SetMaskValue(0x00ff, (ushort)(ushortvalue), reg - 1);
+                        SetMaskValue(0x00ff, (ushortvalue), reg - 1);
                     }
                     else
                     {
                         // Any pos other than MSB or LSB writes the full word. The ushort cast
                         // wraps negative values, so -1 becomes 0xFFFF.
                         ushortvalue = (ushort)Convert.ToInt64(value);
-                        SetMaskValue(0xffff, (ushort)(ushortvalue), reg - 1);
+                        SetMaskValue(0xffff, (ushortvalue), reg - 1);
                     }
                     // Updated only after a successful write, so later rollbacks restore the last
                     // accepted text.

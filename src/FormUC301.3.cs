@@ -212,7 +212,7 @@ namespace Caldelio
             reg.Update(channel, realadresamoduluUC230, 1001);//Count of hours 2
             // The hour counter spans two 16-bit registers, with 1001 as the high word; 1000 = 5
             // and 1001 = 1 give 65536 + 5 = 65541.
-            long val1001 = ((long)reg.LongValue) << 16;
+            long val1001 = (reg.LongValue) << 16;
 
             toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(val1000 + val1001);
         }

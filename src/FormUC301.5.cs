@@ -311,11 +311,11 @@ namespace Caldelio
                     {
                         // Saves the later pair before it is overwritten, because both of its slots
                         // are replaced by the earlier pair.
-                        long first_time = (long)SCHEDULE[i + 2];
-                        long second_time = (long)SCHEDULE[i + 3];
-                        SCHEDULE[i + 2] = (long)SCHEDULE[i];
+                        long first_time = SCHEDULE[i + 2];
+                        long second_time = SCHEDULE[i + 3];
+                        SCHEDULE[i + 2] = SCHEDULE[i];
                         SCHEDULE[i] = first_time;
-                        SCHEDULE[i + 3] = (long)SCHEDULE[i + 1];
+                        SCHEDULE[i + 3] = SCHEDULE[i + 1];
                         SCHEDULE[i + 1] = second_time;
                     }
                     i++;
@@ -330,11 +330,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -347,11 +347,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -365,11 +365,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -382,11 +382,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -399,11 +399,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;
@@ -416,11 +416,11 @@ namespace Caldelio
                 {
                     if (SCHEDULE[x] > SCHEDULE[x + 2])
                     {
-                        long first_time = (long)SCHEDULE[x + 2];
-                        long second_time = (long)SCHEDULE[x + 3];
-                        SCHEDULE[x + 2] = (long)SCHEDULE[x];
+                        long first_time = SCHEDULE[x + 2];
+                        long second_time = SCHEDULE[x + 3];
+                        SCHEDULE[x + 2] = SCHEDULE[x];
                         SCHEDULE[x] = first_time;
-                        SCHEDULE[x + 3] = (long)SCHEDULE[x + 1];
+                        SCHEDULE[x + 3] = SCHEDULE[x + 1];
                         SCHEDULE[x + 1] = second_time;
                     }
                     x++;

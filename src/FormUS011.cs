@@ -163,7 +163,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attr;
             Int64 returnvalue;
-            returnvalue = (Int64)mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.AppValue, out attr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Int16Unsigned);
+            returnvalue = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.AppValue, out attr, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Int16Unsigned);
 
             label18.Text = "Firmware: " + Convert.ToString(returnvalue);
             label20.Text = "(" + String.Format("{0:X}", returnvalue) + ")";
