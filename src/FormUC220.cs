@@ -1027,11 +1027,11 @@ namespace Caldelio
                 // untouched.
                 if (Cb_ControllerSettings_QuickEditMode.SelectedIndex == 0)
                 {
-                    SetMaskValue(0xFF, 0, 42);
+                    SetMaskValue(0xFF, 0, (int)UC220Constants.RegistersAddr.Setting_Period);
                 }
                 if (Cb_ControllerSettings_QuickEditMode.SelectedIndex == 1)
                 {
-                    SetMaskValue(0xFF, 1, 42);
+                    SetMaskValue(0xFF, 1, (int)UC220Constants.RegistersAddr.Setting_Period);
                 }
 
             }
@@ -1057,7 +1057,7 @@ namespace Caldelio
                         // double half to even, so 1.25 becomes 12.5 and then 12.
                         UInt16 value = Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) * 10);
                         // The upper limit of 25.5 keeps the value within the 0xFF mask.
-                        SetMaskValue(0xFF, (value), 41);
+                        SetMaskValue(0xFF, (value), (int)UC220Constants.RegistersAddr.Controller_settings1);
                         lastvalue = Tb_ControllerSettings_Showtime.Text;
                         System.Threading.Monitor.Exit(this);
 
@@ -1096,7 +1096,7 @@ namespace Caldelio
                 {
                     System.Threading.Monitor.Enter(this);
                     UInt16 value = Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_Showtime.Text) * 10);
-                    SetMaskValue(0xFF, (value), 41);
+                    SetMaskValue(0xFF, (value), (int)UC220Constants.RegistersAddr.Controller_settings1);
                     lastvalue = Tb_ControllerSettings_Showtime.Text;
                     System.Threading.Monitor.Exit(this);
 
@@ -1142,7 +1142,7 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // Example: 2.5 is stored as 25.
                         UInt16 value = Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_TbLongPushTime.Text) * 10);
-                        SetMaskValue(0xFF, (value), 43);
+                        SetMaskValue(0xFF, (value), (int)UC220Constants.RegistersAddr.Controller_setting);
                         lastvalue = Tb_ControllerSettings_TbLongPushTime.Text;
                         System.Threading.Monitor.Exit(this);
 
