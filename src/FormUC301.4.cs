@@ -59,8 +59,8 @@ namespace Caldelio
 
       // The raw value is in tenths. For example, 25 is shown as "2.5".
       incommingNumber = m100Variables[1].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);//0110long divide numeric
-        double test4 = System.Convert.ToDouble(incommingNumber) / 10;//0110long divide numeric
-        Tb_ControllerSettings_Pband.Text = string.Format("{0:F1}", test4);//0110long divide numeric
+        double pband = System.Convert.ToDouble(incommingNumber) / 10;//0110long divide numeric
+        Tb_ControllerSettings_Pband.Text = string.Format("{0:F1}", pband);//0110long divide numeric
 
     incommingNumber = m100Variables[3].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);//0112
       // Only the low two bits are used. Values 2 and 3 leave both radio buttons as they were.
@@ -75,8 +75,8 @@ namespace Caldelio
 
       // This is also in tenths. For example, 15 is shown as "1.5".
       incommingNumber = m100Variables[5].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
-      double test6 = System.Convert.ToDouble(incommingNumber) / 10;//0119long divide numeric
-      TbDO2Offset.Text = string.Format("{0:F1}", test6);//0119long divide numeric
+      double do2Offset = System.Convert.ToDouble(incommingNumber) / 10;//0119long divide numeric
+      TbDO2Offset.Text = string.Format("{0:F1}", do2Offset);//0119long divide numeric
 
       //0101//full
       CreateAndRegisterVariables100(0x0024, 8);
@@ -89,15 +89,15 @@ namespace Caldelio
       // The cast to short treats the register as signed 16-bit, so a correction can be negative.
       // For example, 0xFF9C becomes -100 and is shown as "-1.00".
       Int64 numl = (short)incommingNumber;
-      double test = System.Convert.ToDouble(numl) / 100;//0111long divide numeric
-      Tb_ControllerSettings_TempSensCorr.Text = string.Format("{0:F2}", test);//0111long divide numeric
+      double tempSensCorr = System.Convert.ToDouble(numl) / 100;//0111long divide numeric
+      Tb_ControllerSettings_TempSensCorr.Text = string.Format("{0:F2}", tempSensCorr);//0111long divide numeric
       
 
       incommingNumber = m100Variables[1].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
       // This uses the same signed 16-bit reading in hundredths as the sensor correction above.
       Int64 numl2 = (short)incommingNumber;
-      double test2 = System.Convert.ToDouble(numl2) / 100;//0111long divide numeric
-      Tb_ControllerSettings_ExtSensCorr.Text = string.Format("{0:F2}", test2);//0111long divide numeric
+      double extSensCorr = System.Convert.ToDouble(numl2) / 100;//0111long divide numeric
+      Tb_ControllerSettings_ExtSensCorr.Text = string.Format("{0:F2}", extSensCorr);//0111long divide numeric
       
 
       // One register holds two fields. The low byte is the temperature step in hundredths, and the
@@ -105,12 +105,12 @@ namespace Caldelio
       incommingNumber = m100Variables[2].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
       Int64 number = incommingNumber;
       // For example, 0x0A32 gives a low byte of 0x32 (50), shown as "0.50".
-      double test5 = System.Convert.ToDouble(number & 0xFF) / 100;//0111long divide numeric
-      Tb_ControllerSettings_TempStep.Text = string.Format("{0:F2}", test5);//0111long divide numeric
+      double tempStep = System.Convert.ToDouble(number & 0xFF) / 100;//0111long divide numeric
+      Tb_ControllerSettings_TempStep.Text = string.Format("{0:F2}", tempStep);//0111long divide numeric
       Int64 number1 = number;
       // For the same 0x0A32, the high byte is 0x0A, shown as "10".
-      double test3 = System.Convert.ToDouble((number1 & 0xFF00) >> 8);
-      Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", test3);
+      double timeSchedStep = System.Convert.ToDouble((number1 & 0xFF00) >> 8);
+      Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timeSchedStep);
 
       //0202//full
       incommingNumber = m100Variables[4].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);//0110long divide numeric
@@ -158,13 +158,13 @@ namespace Caldelio
       incommingNumber = m100Variables[5].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
       Int64 number2 = incommingNumber;
       // The low byte is in tenths, so a raw 25 shows as 2.5.
-      double test7 = System.Convert.ToDouble(number2 & 0xFF) / 10;//0111long divide numeric
-      Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", test7);//0111long divide numeric
+      double showTime = System.Convert.ToDouble(number2 & 0xFF) / 10;//0111long divide numeric
+      Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", showTime);//0111long divide numeric
 
       Int64 number3 = incommingNumber;
       // The high byte is shown unscaled.
-      double test8 = System.Convert.ToDouble((number3 & 0xFF00) >> 8);
-      Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", test8);
+      double editReturnTime = System.Convert.ToDouble((number3 & 0xFF00) >> 8);
+      Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
 
 
       //0210//full
@@ -184,12 +184,12 @@ namespace Caldelio
       Int64 number4 = incommingNumber;//0111long divide numeric
       // Both push times share one register, each in tenths in its own byte. For example, 0x0F05
       // gives a long push of "0.5" and a super long push of "1.5".
-      double test9 = System.Convert.ToDouble(number4 & 0xFF) / 10;//0111long divide numeric
-      Tb_ControllerSettings_TbLongPushTime.Text = string.Format("{0:F1}", test9);//0111long divide numeric
+      double longPushTime = System.Convert.ToDouble(number4 & 0xFF) / 10;//0111long divide numeric
+      Tb_ControllerSettings_TbLongPushTime.Text = string.Format("{0:F1}", longPushTime);//0111long divide numeric
 
       Int64 number5 = incommingNumber;//0111long divide numeric
-      double test10 = System.Convert.ToDouble((number5 & 0xFF00) >> 8) / 10;//0111long divide numeric
-      Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", test10);//0111long divide numeric
+      double superLongPushTime = System.Convert.ToDouble((number5 & 0xFF00) >> 8) / 10;//0111long divide numeric
+      Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superLongPushTime);//0111long divide numeric
       
     }
 
