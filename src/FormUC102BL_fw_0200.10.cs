@@ -142,35 +142,35 @@ namespace Caldelio
             status.Update(channel, realadresamoduluUC200, 12);  // stav readu
             // The short cast sign-extends the 16-bit raw value. ~x+1 equals -x, so dividing by
             // -100 gives x/100. Raw 0xFF38 (-200) shows -2.00 °C and raw 2150 shows 21.50 °C.
-            long templ = (short)status.LongValue;
-            double temp1 = Convert.ToDouble((~(templ) + 0x01)) / (-100);
-            TbSetTempCorr.Text = String.Format("{0:F2}", temp1) + "°C";
+            long tempCorrRaw = (short)status.LongValue;
+            double tempCorr = Convert.ToDouble((~(tempCorrRaw) + 0x01)) / (-100);
+            TbSetTempCorr.Text = String.Format("{0:F2}", tempCorr) + "°C";
 
             //TbSetptHeat
             status.Update(channel, realadresamoduluUC200, 13);  // stav readu
-            long templ2 = (short)status.LongValue;
-            double temp2 = Convert.ToDouble((~templ2 + 0x01)) / (-100);
-            TbSetptHeat.Text = String.Format("{0:F2}", temp2) + "°C";
+            long setptHeatRaw = (short)status.LongValue;
+            double setptHeat = Convert.ToDouble((~setptHeatRaw + 0x01)) / (-100);
+            TbSetptHeat.Text = String.Format("{0:F2}", setptHeat) + "°C";
 
             //TbSetptCool
             status.Update(channel, realadresamoduluUC200, 14);  // stav readu
-            long templ3 = (short)status.LongValue;
-            double temp3 = (Convert.ToDouble(~templ3 + 0x01)) / (-100);
-            TbSetptCool.Text = String.Format("{0:F2}", temp3) + "°C";
+            long setptCoolRaw = (short)status.LongValue;
+            double setptCool = (Convert.ToDouble(~setptCoolRaw + 0x01)) / (-100);
+            TbSetptCool.Text = String.Format("{0:F2}", setptCool) + "°C";
 
             //TbActTemp
             status.Update(channel, realadresamoduluUC200, 21);  // stav readu
-            long templ4 = (short)status.LongValue;
-            double temp4 = (Convert.ToDouble(~templ4 + 0x01)) / (-100);
-            TbActTemp.Text = String.Format("{0:F2}", temp4) + "°C";
-            pop.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", temp4), 6);
+            long actTempRaw = (short)status.LongValue;
+            double actTemp = (Convert.ToDouble(~actTempRaw + 0x01)) / (-100);
+            TbActTemp.Text = String.Format("{0:F2}", actTemp) + "°C";
+            pop.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", actTemp), 6);
 
             //TbOutsideTemp
             status.Update(channel, realadresamoduluUC200, 22);  // stav readu
-            long templ5 = (short)status.LongValue;
-            double temp5 = (Convert.ToDouble(~templ5 + 0x01)) / (-100);
-            TbOutsideTemp.Text = String.Format("{0:F2}", temp5) + "°C";
-            pop.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", temp5), 7);
+            long outsideTempRaw = (short)status.LongValue;
+            double outsideTemp = (Convert.ToDouble(~outsideTempRaw + 0x01)) / (-100);
+            TbOutsideTemp.Text = String.Format("{0:F2}", outsideTemp) + "°C";
+            pop.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", outsideTemp), 7);
 
             //TbActMode
             status.Update(channel, realadresamoduluUC200, 25);  // stav readu

@@ -200,33 +200,33 @@ namespace Caldelio
             status.Update(channel, realadresamoduluUC120, 8);
             // The low byte of register 8 is the heating output as a signed byte. For example, 0xF6
             // reads as -10%.
-            long value1 = (Int16)status.LongValue & 0xFF;
-            sbyte tmp1 = (sbyte)value1;
-            TbPIDHeat.Text = Convert.ToString(tmp1) + "%";
-            pic0.Update(channel, realadresamoduluUC120, Convert.ToString(tmp1), 7);
+            long pidHeatRaw = (Int16)status.LongValue & 0xFF;
+            sbyte pidHeat = (sbyte)pidHeatRaw;
+            TbPIDHeat.Text = Convert.ToString(pidHeat) + "%";
+            pic0.Update(channel, realadresamoduluUC120, Convert.ToString(pidHeat), 7);
             // Register 8 is read again before the cooling value. The cooling output is its high
             // byte, shifted down by 8 and also treated as signed.
             status.Update(channel, realadresamoduluUC120, 8);
-            long value2 = ((Int16)status.LongValue & 0xFF00);
-            value2 >>= 8;
-            sbyte tmp2 = (sbyte)value2;
-            TbPIDCool.Text = Convert.ToString(tmp2) + "%";
-            pic0.Update(channel, realadresamoduluUC120, Convert.ToString(tmp2), 8);
+            long pidCoolRaw = ((Int16)status.LongValue & 0xFF00);
+            pidCoolRaw >>= 8;
+            sbyte pidCool = (sbyte)pidCoolRaw;
+            TbPIDCool.Text = Convert.ToString(pidCool) + "%";
+            pic0.Update(channel, realadresamoduluUC120, Convert.ToString(pidCool), 8);
             //tempac
             status.Update(channel, realadresamoduluUC120, 21);
-            long value5 = (Int16)status.LongValue;
+            long actTempRaw = (Int16)status.LongValue;
             // ~v + 1 is -v, and dividing by -100 undoes the sign, so the result is the signed
             // register value in hundredths. For example, -250 gives -2.50 °C. The same decoding is
             // used for registers 22, 13, 14 and 12.
-            Double tmp5 = (Convert.ToDouble(~value5 + 1) / -100);
-            TbActTemp.Text = String.Format("{0:F2}", (tmp5)) + "°C";
-            pic0.Update(channel, realadresamoduluUC120, String.Format("{0:F2}", (tmp5)), 11);
+            Double actTemp = (Convert.ToDouble(~actTempRaw + 1) / -100);
+            TbActTemp.Text = String.Format("{0:F2}", (actTemp)) + "°C";
+            pic0.Update(channel, realadresamoduluUC120, String.Format("{0:F2}", (actTemp)), 11);
             //tempextf
             status.Update(channel, realadresamoduluUC120, 22);
-            long value6 = (Int16)status.LongValue;
-            Double tmp6 = (Convert.ToDouble(~value6 + 1) / -100);
-            TbOutsideTemp.Text = String.Format("{0:F2}", (tmp6)) + "°C";
-            pic0.Update(channel, realadresamoduluUC120, String.Format("{0:F2}", (tmp6)), 12);
+            long outsideTempRaw = (Int16)status.LongValue;
+            Double outsideTemp = (Convert.ToDouble(~outsideTempRaw + 1) / -100);
+            TbOutsideTemp.Text = String.Format("{0:F2}", (outsideTemp)) + "°C";
+            pic0.Update(channel, realadresamoduluUC120, String.Format("{0:F2}", (outsideTemp)), 12);
             //actmode
             status.Update(channel, realadresamoduluUC120, 25);
             // Only the first set bit is shown, with bit 0 taking priority over bit 1 and bit 1
@@ -239,18 +239,18 @@ namespace Caldelio
                 TbActMode.Text = "Economy/Depress";
             //setpoint
             status.Update(channel, realadresamoduluUC120, 13);
-            long value7 = (Int16)status.LongValue;
-            Double tmp7 = (Convert.ToDouble(~value7 + 1) / -100);
-            TbSetptHeat.Text = String.Format("{0:F2}", (tmp7)) + "°C";
+            long setptHeatRaw = (Int16)status.LongValue;
+            Double setptHeat = (Convert.ToDouble(~setptHeatRaw + 1) / -100);
+            TbSetptHeat.Text = String.Format("{0:F2}", (setptHeat)) + "°C";
             status.Update(channel, realadresamoduluUC120, 14);
-            long value8 = (Int16)status.LongValue;
-            Double tmp8 = (Convert.ToDouble(~value8 + 1) / -100);
-            TbSetptCool.Text = String.Format("{0:F2}", (tmp8)) + "°C";
+            long setptCoolRaw = (Int16)status.LongValue;
+            Double setptCool = (Convert.ToDouble(~setptCoolRaw + 1) / -100);
+            TbSetptCool.Text = String.Format("{0:F2}", (setptCool)) + "°C";
             //setteptcorr
             status.Update(channel, realadresamoduluUC120, 12);
-            long value9 = (Int16)status.LongValue;
-            Double tmp9 = (Convert.ToDouble(~value9 + 1) / -100);
-            TbSetTempCorr.Text = String.Format("{0:F2}", (tmp9)) + "°C";
+            long tempCorrRaw = (Int16)status.LongValue;
+            Double tempCorr = (Convert.ToDouble(~tempCorrRaw + 1) / -100);
+            TbSetTempCorr.Text = String.Format("{0:F2}", (tempCorr)) + "°C";
             //upptime
             status.Update(channel, realadresamoduluUC120, 1000);
             // Uptime is a 32-bit value split across two registers: 1000 is the low word and 1001
@@ -326,75 +326,75 @@ namespace Caldelio
             Double temp = Convert.ToDouble(value) / 100;
             Tb_Temperature_SetTempCorrection.Text = (String.Format("{0:F2}", temp));
             //
-            long value2 = (Int16)((CommunicationVariable)m100Variables[3])
+            long dayHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[3])
               .GetInt64(ValueSelection.PresentationMask,
                   out attr1, ValueTransformation.ProductionMask);
-            Double temp2 = Convert.ToDouble(value2) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = (String.Format("{0:F2}", temp2));
+            Double dayHeatingTemp = Convert.ToDouble(dayHeatingTempRaw) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = (String.Format("{0:F2}", dayHeatingTemp));
 
-            long value3 = (Int16)((CommunicationVariable)m100Variables[4])
+            long nightHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[4])
              .GetInt64(ValueSelection.PresentationMask,
                  out attr1, ValueTransformation.ProductionMask);
-            Double temp3 = Convert.ToDouble(value3) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = (String.Format("{0:F2}", temp3));
+            Double nightHeatingTemp = Convert.ToDouble(nightHeatingTempRaw) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = (String.Format("{0:F2}", nightHeatingTemp));
 
-            long value4 = (Int16)((CommunicationVariable)m100Variables[5])
+            long depressionHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[5])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr1, ValueTransformation.ProductionMask);
-            Double temp4 = Convert.ToDouble(value4) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = (String.Format("{0:F2}", temp4));
+            Double depressionHeatingTemp = Convert.ToDouble(depressionHeatingTempRaw) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = (String.Format("{0:F2}", depressionHeatingTemp));
 
-            long value5 = (Int16)((CommunicationVariable)m100Variables[6])
+            long dayCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[6])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr1, ValueTransformation.ProductionMask);
-            Double temp5 = Convert.ToDouble(value5) / 100;
-            Tb_Temperature_SetDayCoolingTemp.Text = (String.Format("{0:F2}", temp5));
+            Double dayCoolingTemp = Convert.ToDouble(dayCoolingTempRaw) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = (String.Format("{0:F2}", dayCoolingTemp));
 
-            long value6 = (Int16)((CommunicationVariable)m100Variables[7])
+            long nightCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[7])
                .GetInt64(ValueSelection.PresentationMask,
                    out attr1, ValueTransformation.ProductionMask);
-            Double temp6 = Convert.ToDouble(value6) / 100;
-            Tb_Temperature_SetNightCoolingTemp.Text = (String.Format("{0:F2}", temp6));
+            Double nightCoolingTemp = Convert.ToDouble(nightCoolingTempRaw) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = (String.Format("{0:F2}", nightCoolingTemp));
 
-            long value7 = (Int16)((CommunicationVariable)m100Variables[8])
+            long depressionCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[8])
                .GetInt64(ValueSelection.PresentationMask,
                    out attr1, ValueTransformation.ProductionMask);
-            Double temp7 = Convert.ToDouble(value7) / 100;
-            Tb_Temperature_SetDepressionCoolingTemp.Text = (String.Format("{0:F2}", temp7));
+            Double depressionCoolingTemp = Convert.ToDouble(depressionCoolingTempRaw) / 100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = (String.Format("{0:F2}", depressionCoolingTemp));
 
             // Re-registering starts a new block at register 32, so from here m100Variables[0]
             // refers to register 32, not 11.
             CreateAndRegisterVariables100(32, 7);
             mDriver.UpdateItem(mStatusItem);
-            long value8 = (Int16)((CommunicationVariable)m100Variables[0])
+            long minRelativeTempCorrectionRaw = (Int16)((CommunicationVariable)m100Variables[0])
                .GetInt64(ValueSelection.PresentationMask,
                    out attr1, ValueTransformation.ProductionMask);
             // This value is divided by -100, so the register's sign is flipped for display. For
             // example, 300 shows as -3.00.
-            Double temp8 = Convert.ToDouble(value8) / -100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = (String.Format("{0:F2}", temp8));
+            Double minRelativeTempCorrection = Convert.ToDouble(minRelativeTempCorrectionRaw) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = (String.Format("{0:F2}", minRelativeTempCorrection));
             // The displayed text is kept in valueminreltempcorr. The same is done for the maximum
             // value below.
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
-            long value9 = (Int16)((CommunicationVariable)m100Variables[1])
+            long maxRelativeTempCorrectionRaw = (Int16)((CommunicationVariable)m100Variables[1])
                .GetInt64(ValueSelection.PresentationMask,
                    out attr1, ValueTransformation.ProductionMask);
-            Double temp9 = Convert.ToDouble(value9) / 100;
-            Tb_Temperature_MaxRelativeTempCorrection.Text = (String.Format("{0:F2}", temp9));
+            Double maxRelativeTempCorrection = Convert.ToDouble(maxRelativeTempCorrectionRaw) / 100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = (String.Format("{0:F2}", maxRelativeTempCorrection));
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
-            long value10 = (Int16)((CommunicationVariable)m100Variables[2])
+            long minUserSettingsTempRaw = (Int16)((CommunicationVariable)m100Variables[2])
                .GetInt64(ValueSelection.PresentationMask,
                    out attr1, ValueTransformation.ProductionMask);
-            Double temp10 = Convert.ToDouble(value10) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = (String.Format("{0:F2}", temp10));
+            Double minUserSettingsTemp = Convert.ToDouble(minUserSettingsTempRaw) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = (String.Format("{0:F2}", minUserSettingsTemp));
 
-            long value11 = (Int16)((CommunicationVariable)m100Variables[3])
+            long maxUserSettingsTempRaw = (Int16)((CommunicationVariable)m100Variables[3])
                .GetInt64(ValueSelection.PresentationMask,
                    out attr1, ValueTransformation.ProductionMask);
-            Double temp11 = Convert.ToDouble(value11) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = (String.Format("{0:F2}", temp11));
+            Double maxUserSettingsTemp = Convert.ToDouble(maxUserSettingsTempRaw) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = (String.Format("{0:F2}", maxUserSettingsTemp));
         }
         /// <summary>
         /// Method for reading outputs modes
