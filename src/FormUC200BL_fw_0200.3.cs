@@ -129,13 +129,11 @@ public partial class FormUC200BL_fw_0200 : Form
 		// The raw value is a signed 16-bit word held in an Int64, so it is cast through short to
 		// keep the sign. For example, raw 0xFFCE (65486) becomes -50 and is shown as "-0.50".
 		// Without the cast it would show as "654.86".
-		var unece=(long)(short)value;
-		var ece=unece;
+		var ece=(long)(short)value;
 		var valuese=(double)ece/100;
 		Tb_ControllerSettings_TempSensCorr.Text=string.Format("{0:F2}",valuese);
 		value=m100Variables[2].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);
-		var unese=value;
-		var ese=unese;
+		var ese=value;
 		// One word holds two values. The low byte is the temperature step in hundredths, and the
 		// high byte is the schedule step. For example, 0x0A32 gives 0x32 = 50, shown as "0.50",
 		// and 0x0A = 10, shown as "10".
@@ -168,8 +166,7 @@ public partial class FormUC200BL_fw_0200 : Form
 		}
 
 		value=m100Variables[5].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);
-		var unesed=value;
-		var esed=unesed;
+		var esed=value;
 		// The low byte is the show time in tenths and the high byte is the edit return time. For
 		// example, 0x0F1E gives 30 / 10 = 3.0, shown as "3.0", and 0x0F = 15.
 		var valueesed=(double)(esed & 0x00FF)/10;
@@ -187,8 +184,7 @@ public partial class FormUC200BL_fw_0200 : Form
 			Cb_ControllerSettings_QuickEditMode.Text="Presence";
 		}
 		value=m100Variables[7].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);
-		var unesedd=value;
-		var esedd=unesedd;
+		var esedd=value;
 		// The low byte and the high byte are both in tenths. For example, 0x3214 gives 0x14 = 20,
 		// shown as "2.0", and 0x32 = 50, shown as "5.0".
 		var valueeseded=(double)(esedd & 0x00FF)/10;

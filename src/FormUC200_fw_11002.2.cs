@@ -140,20 +140,17 @@ namespace Caldelio
          // Temperature sensor Step
          kod = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Value, out status);
 
-         Int64 tmp1 = kod;
-
          // One register holds two fields. The low byte is the temperature step in hundredths and
          // the high byte is the schedule step. For raw 0x0532 the step is 0x32 = 50, shown as
          // 0.50, and the schedule step is 5.
-         Double tstep = Convert.ToDouble(tmp1 & 0x00FF) / 100;
+         Double tstep = Convert.ToDouble(kod & 0x00FF) / 100;
 
          Tb_ControllerSettings_TempStep.Text = String.Format("{0:F2}", tstep);
 
 
          // Time Schedule step
-         Int64 tmp = kod;
 
-         Double tschedstep = Convert.ToDouble((tmp & 0xFF00) >> 8);
+         Double tschedstep = Convert.ToDouble((kod & 0xFF00) >> 8);
 
          Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", tschedstep);
 
@@ -188,16 +185,12 @@ namespace Caldelio
          kod = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out status);
 
 
-         Int64 tmp2 = kod;
-
-         Double showtime = Convert.ToDouble(tmp2 & 0x00FF) / 10;
+         Double showtime = Convert.ToDouble(kod & 0x00FF) / 10;
 
          Tb_ControllerSettings_Showtime.Text = String.Format("{0:F1}", showtime);
 
 
-         Int64 tmp3 = kod;
-
-         Double returntime = (Convert.ToDouble((tmp3 & 0xFF00) >> 8));
+         Double returntime = (Convert.ToDouble((kod & 0xFF00) >> 8));
 
          Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", returntime);
 
@@ -222,16 +215,14 @@ namespace Caldelio
          // The long push time sits in the low byte and the super long push time in the high byte,
          // both in tenths. For raw 0x3214 the long push is 20, shown as 2.0, and the super long
          // push is 50, shown as 5.0.
-         Int64 tmp5 = kod;
 
-         Double tblpushtime = Convert.ToDouble(tmp5 & 0x00FF) / 10;
+         Double tblpushtime = Convert.ToDouble(kod & 0x00FF) / 10;
 
          Tb_ControllerSettings_TbLongPushTime.Text = String.Format("{0:F1}", tblpushtime);
 
 
          // Superlong push
-         Int64 tmp6 = kod;
-         Double tbsuperpushtime = Convert.ToDouble((tmp6 & 0xFF00) >> 8) / 10;
+         Double tbsuperpushtime = Convert.ToDouble((kod & 0xFF00) >> 8) / 10;
 
          Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", tbsuperpushtime);
 
@@ -245,8 +236,7 @@ namespace Caldelio
          // Controller settings
          // Tariffs           
          kod = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out status);
-         Int64 tmp7 = kod;
-         Double tariff = Convert.ToDouble((tmp7 & 0xFF00) >> 8);
+         Double tariff = Convert.ToDouble((kod & 0xFF00) >> 8);
 
          Tb_ControllerSettings_ChangeOverPeriod.Text = String.Format("{0:F0}", tariff);
 
