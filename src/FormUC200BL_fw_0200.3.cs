@@ -129,18 +129,18 @@ public partial class FormUC200BL_fw_0200 : Form
 		// The raw value is a signed 16-bit word held in an Int64, so it is cast through short to
 		// keep the sign. For example, raw 0xFFCE (65486) becomes -50 and is shown as "-0.50".
 		// Without the cast it would show as "654.86".
-		var ece=(long)(short)value;
-		var valuese=(double)ece/100;
-		Tb_ControllerSettings_TempSensCorr.Text=string.Format("{0:F2}",valuese);
+		var signedValue=(long)(short)value;
+		var tempSensCorr=(double)signedValue/100;
+		Tb_ControllerSettings_TempSensCorr.Text=string.Format("{0:F2}",tempSensCorr);
 		value=m100Variables[2].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);
-		var ese=value;
+		var stepWord=value;
 		// One word holds two values. The low byte is the temperature step in hundredths, and the
 		// high byte is the schedule step. For example, 0x0A32 gives 0x32 = 50, shown as "0.50",
 		// and 0x0A = 10, shown as "10".
-		var valueese=(double)(ese & 0x00FF) / 100;
-		Tb_ControllerSettings_TempStep.Text=string.Format("{0:F2}",valueese);
-		var valueve=(double)((ese & 0xFF00) >>8);
-		Tb_ControllerSettings_TimeSchedStep.Text=string.Format("{0:F0}",valueve);
+		var tempStep=(double)(stepWord & 0x00FF) / 100;
+		Tb_ControllerSettings_TempStep.Text=string.Format("{0:F2}",tempStep);
+		var scheduleStep=(double)((stepWord & 0xFF00) >>8);
+		Tb_ControllerSettings_TimeSchedStep.Text=string.Format("{0:F0}",scheduleStep);
 		value=m100Variables[4].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);
 		// All four display boxes are cleared first, so a bit that is now zero does not leave a box
 		// checked from an earlier read.
@@ -166,13 +166,13 @@ public partial class FormUC200BL_fw_0200 : Form
 		}
 
 		value=m100Variables[5].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);
-		var esed=value;
+		var showWord=value;
 		// The low byte is the show time in tenths and the high byte is the edit return time. For
 		// example, 0x0F1E gives 30 / 10 = 3.0, shown as "3.0", and 0x0F = 15.
-		var valueesed=(double)(esed & 0x00FF)/10;
-		Tb_ControllerSettings_Showtime.Text=string.Format("{0:F1}",valueesed);
-		var valueved=(double)((esed & 0xFF00) >>8);
-		Tb_ControllerSettings_EditReturnTime.Text=string.Format("{0:F0}",valueved);
+		var showtime=(double)(showWord & 0x00FF)/10;
+		Tb_ControllerSettings_Showtime.Text=string.Format("{0:F1}",showtime);
+		var returnTime=(double)((showWord & 0xFF00) >>8);
+		Tb_ControllerSettings_EditReturnTime.Text=string.Format("{0:F0}",returnTime);
 		value=m100Variables[6].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);
 		// Only the low byte is compared. Values other than 0 or 1 leave the combo text as it was.
 		if((value & 0x00FF)==0) 
@@ -184,13 +184,13 @@ public partial class FormUC200BL_fw_0200 : Form
 			Cb_ControllerSettings_QuickEditMode.Text="Presence";
 		}
 		value=m100Variables[7].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Actual, out end_0 ,ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.ObjectToClient);
-		var esedd=value;
+		var pushWord=value;
 		// The low byte and the high byte are both in tenths. For example, 0x3214 gives 0x14 = 20,
 		// shown as "2.0", and 0x32 = 50, shown as "5.0".
-		var valueeseded=(double)(esedd & 0x00FF)/10;
-		Tb_ControllerSettings_TbLongPushTime.Text=string.Format("{0:F1}",valueeseded);
-		var valuevede=(double)((esedd & 0xFF00)>>8);
-		Tb_ControllerSettings_SuperLongPushTime.Text=string.Format("{0:F1}",valuevede/10);
+		var longPush=(double)(pushWord & 0x00FF)/10;
+		Tb_ControllerSettings_TbLongPushTime.Text=string.Format("{0:F1}",longPush);
+		var superLongPush=(double)((pushWord & 0xFF00)>>8);
+		Tb_ControllerSettings_SuperLongPushTime.Text=string.Format("{0:F1}",superLongPush/10);
 	}
 		/// <summary>
 		/// Each tab re-reads its own settings when it is selected, so the values shown are fresh

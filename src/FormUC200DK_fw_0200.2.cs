@@ -216,68 +216,68 @@ namespace Caldelio
             // Register 49 holds seconds in its low byte and minutes in its high byte, each as two
             // BCD digits. 0x3459 gives 59 seconds and 34 minutes; both are padded to two digits
             // for the clock text.
-            var ondelay = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
-            if (ondelay < 10)
+            var seconds = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
+            if (seconds < 10)
             {
-                cassec = "0" + Convert.ToString(ondelay);
+                cassec = "0" + Convert.ToString(seconds);
             }
             else
             {
-                cassec = Convert.ToString(ondelay);
+                cassec = Convert.ToString(seconds);
             }
-            var offdelay = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
-            if (offdelay < 10)
+            var minutes = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
+            if (minutes < 10)
             {
-                casmin = "0" + Convert.ToString(offdelay);
+                casmin = "0" + Convert.ToString(minutes);
             }
             else
             {
-                casmin = Convert.ToString(offdelay);
+                casmin = Convert.ToString(minutes);
             }
             register.Update(channel, realadresamoduluUC200, 50);
             // Register 50 holds the hour as BCD in its low byte and the weekday number 1..7 in its
             // high byte. A weekday outside 1..7 leaves the day box showing the last value it had.
-            var dentyden = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
-            TbRTCTime.Text = Convert.ToString(dentyden) + ":" + casmin + ":" + cassec;
-            var ydendne = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
+            var hours = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
+            TbRTCTime.Text = Convert.ToString(hours) + ":" + casmin + ":" + cassec;
+            var weekday = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
             register.Update(channel, realadresamoduluUC200, 51);
             // Register 51 holds the day of month in its low byte and the month in its high byte,
             // both BCD; register 52 holds the two-digit year, and 2000 is added to it for display.
-            var dentydnu = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
-            var ydnydnu = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
+            var day = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
+            var month = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
             register.Update(channel, realadresamoduluUC200, 52);
-            var dentyyu = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
-            if (ydendne == 1)
+            var year = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
+            if (weekday == 1)
             {
                 TbRTCDay.Text = "Monday";
             }
-            else if (ydendne == 2)
+            else if (weekday == 2)
             {
                 TbRTCDay.Text = "Tuesday";
             }
-            else if (ydendne == 3)
+            else if (weekday == 3)
             {
                 TbRTCDay.Text = "Wednesday";
             }
-            else if (ydendne == 4)
+            else if (weekday == 4)
             {
                 TbRTCDay.Text = "Thursday";
             }
-            else if (ydendne == 5)
+            else if (weekday == 5)
             {
                 TbRTCDay.Text = "Friday";
             }
-            else if (ydendne == 6)
+            else if (weekday == 6)
             {
                 TbRTCDay.Text = "Saturday";
             }
-            else if (ydendne == 7)
+            else if (weekday == 7)
             {
                 TbRTCDay.Text = "Sunday";
             }
             // The date is shown as day.month.year with no zero padding, so 0x0305 in register 51
             // and 0x24 in register 52 give "5.3.2024".
-            TbRTCDate.Text = Convert.ToString(dentydnu + "." + ydnydnu + ".") + Convert.ToString(2000 + dentyyu);
+            TbRTCDate.Text = Convert.ToString(day + "." + month + ".") + Convert.ToString(2000 + year);
 
             // This only fills the sync fields with the PC clock. Nothing is written to the device
             // here.
@@ -299,13 +299,13 @@ namespace Caldelio
             file.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", humidity), 8);
 
             register.Update(channel, realadresamoduluUC200, 1000);
-            var uptime1 = register.LongValue;
+            var uptimeLow = register.LongValue;
             register.Update(channel, realadresamoduluUC200, 1001);
-            var uptime2 = register.LongValue;
+            var uptimeHigh = register.LongValue;
             // Registers 1000 and 1001 are the low and high 16-bit words of one uptime counter. Low
             // 0x0010 and high 0x0002 give 0x20010, which is 131088.
-            uptime2 <<= 16;
-            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uptime1 + uptime2);
+            uptimeHigh <<= 16;
+            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uptimeLow + uptimeHigh);
         }
 
         private void CbBaudrate_SelectedIndexChanged(object sender, EventArgs e)
@@ -377,33 +377,33 @@ namespace Caldelio
             CreateAndRegisterVariables100(11, 9);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            var tmprcutmp = (short) m100Variables[0].GetInt64(0, out attr);
-            var tmprcutmp2 = Convert.ToDouble(tmprcutmp) / 100;
-            Tb_Temperature_SetTempCorrection.Text = String.Format("{0:F2}", tmprcutmp2);
+            var tempCorrectionRaw = (short) m100Variables[0].GetInt64(0, out attr);
+            var tempCorrection = Convert.ToDouble(tempCorrectionRaw) / 100;
+            Tb_Temperature_SetTempCorrection.Text = String.Format("{0:F2}", tempCorrection);
 
-            var tmphtmp = (short) m100Variables[3].GetInt64(0, out attr);
-            var tmphtmp2 = Convert.ToDouble(tmphtmp) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", tmphtmp2);
+            var dayHeatingTempRaw = (short) m100Variables[3].GetInt64(0, out attr);
+            var dayHeatingTemp = Convert.ToDouble(dayHeatingTempRaw) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", dayHeatingTemp);
 
-            var tmpnhtmp = (short) m100Variables[4].GetInt64(0, out attr);
-            var tmpnhtmp2 = Convert.ToDouble(tmpnhtmp) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", tmpnhtmp2);
+            var nightHeatingTempRaw = (short) m100Variables[4].GetInt64(0, out attr);
+            var nightHeatingTemp = Convert.ToDouble(nightHeatingTempRaw) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", nightHeatingTemp);
 
-            var tmpdhtmp = (short) m100Variables[5].GetInt64(0, out attr);
-            var tmpdhtmp2 = Convert.ToDouble(tmpdhtmp) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", tmpdhtmp2);
+            var depressionHeatingTempRaw = (short) m100Variables[5].GetInt64(0, out attr);
+            var depressionHeatingTemp = Convert.ToDouble(depressionHeatingTempRaw) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", depressionHeatingTemp);
 
-            var tmpdctmp = (short) m100Variables[6].GetInt64(0, out attr);
-            var tmpdctmp2 = Convert.ToDouble(tmpdctmp) / 100;
-            Tb_Temperature_SetDayCoolingTemp.Text = String.Format("{0:F2}", tmpdctmp2);
+            var dayCoolingTempRaw = (short) m100Variables[6].GetInt64(0, out attr);
+            var dayCoolingTemp = Convert.ToDouble(dayCoolingTempRaw) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = String.Format("{0:F2}", dayCoolingTemp);
 
-            var tmpnctmp = (short) m100Variables[7].GetInt64(0, out attr);
-            var tmpnctmp2 = Convert.ToDouble(tmpnctmp) / 100;
-            Tb_Temperature_SetNightCoolingTemp.Text = String.Format("{0:F2}", tmpnctmp2);
+            var nightCoolingTempRaw = (short) m100Variables[7].GetInt64(0, out attr);
+            var nightCoolingTemp = Convert.ToDouble(nightCoolingTempRaw) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = String.Format("{0:F2}", nightCoolingTemp);
 
-            var tmpdctmp2t = (short) m100Variables[8].GetInt64(0, out attr);
-            var tmpdctmp2tp2 = Convert.ToDouble(tmpdctmp2t) / 100;
-            Tb_Temperature_SetDepressionCoolingTemp.Text = String.Format("{0:F2}", tmpdctmp2tp2);
+            var depressionCoolingTempRaw = (short) m100Variables[8].GetInt64(0, out attr);
+            var depressionCoolingTemp = Convert.ToDouble(depressionCoolingTempRaw) / 100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = String.Format("{0:F2}", depressionCoolingTemp);
 
 
             // This second batch replaces m100Variables, so index 0 now refers to register 32. The
@@ -411,25 +411,25 @@ namespace Caldelio
             // the correction range.
             CreateAndRegisterVariables100(32, 7);
             mDriver.UpdateItem(mStatusItem);
-            var tmprctmp = (short) m100Variables[0].GetInt64(0, out attr);
-            var tmprctmp2 = Convert.ToDouble(tmprctmp) / -100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", tmprctmp2);
+            var minRelativeTempCorrectionRaw = (short) m100Variables[0].GetInt64(0, out attr);
+            var minRelativeTempCorrection = Convert.ToDouble(minRelativeTempCorrectionRaw) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", minRelativeTempCorrection);
             // The loaded texts are kept so that later edits can be compared with, or restored to,
             // the device values.
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
-            var tmprctmp1 = (short) m100Variables[1].GetInt64(0, out attr);
-            var tmprctmp12 = Convert.ToDouble(tmprctmp1) / 100;
-            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", tmprctmp12);
+            var maxRelativeTempCorrectionRaw = (short) m100Variables[1].GetInt64(0, out attr);
+            var maxRelativeTempCorrection = Convert.ToDouble(maxRelativeTempCorrectionRaw) / 100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", maxRelativeTempCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
-            var tmprctmp2t = (short) m100Variables[2].GetInt64(0, out attr);
-            var tmprctmp2t2 = Convert.ToDouble(tmprctmp2t) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", tmprctmp2t2);
+            var minUserSettingsTempRaw = (short) m100Variables[2].GetInt64(0, out attr);
+            var minUserSettingsTemp = Convert.ToDouble(minUserSettingsTempRaw) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", minUserSettingsTemp);
 
-            var tmprctmp3t = (short) m100Variables[3].GetInt64(0, out attr);
-            var tmprctmp3t2 = Convert.ToDouble(tmprctmp3t) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", tmprctmp3t2);
+            var maxUserSettingsTempRaw = (short) m100Variables[3].GetInt64(0, out attr);
+            var maxUserSettingsTemp = Convert.ToDouble(maxUserSettingsTempRaw) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", maxUserSettingsTemp);
         }
         private void outputs()
         {

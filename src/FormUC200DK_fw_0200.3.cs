@@ -103,20 +103,20 @@ namespace Caldelio
             i = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Current, out curatt, ValueTransformation.Raw);
             // The cast to short keeps only the low 16 bits and sign-extends them. A raw 65526
             // becomes -10, so negative corrections read correctly.
-            long m16ts = (((short)(i))); ;
+            long signedValue = (((short)(i))); ;
             // The value is in hundredths. For example, -10 shows as -0.10 and 150 shows as 1.50.
-            double rtc = Convert.ToDouble(m16ts) / 100;
+            double tempSensCorr = Convert.ToDouble(signedValue) / 100;
 
-            Tb_ControllerSettings_TempSensCorr.Text = string.Format("{0:F2}", rtc);
+            Tb_ControllerSettings_TempSensCorr.Text = string.Format("{0:F2}", tempSensCorr);
 
             // maska čtecí
             i = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Current, out curatt, ValueTransformation.Raw);
             // The time schedule step sits in the high byte of this register.
-            long _ats = i;
+            long stepWord = i;
             // 65280 is 0xFF00, so this keeps bits 8 to 15 and shifts them down. A raw 0x0A05 gives
             // 10.
-            double _ev = Convert.ToDouble((_ats & 65280) >> 8);
-            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", _ev);
+            double scheduleStep = Convert.ToDouble((stepWord & 65280) >> 8);
+            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", scheduleStep);
         }
 
         /// <summary>
