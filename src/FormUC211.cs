@@ -283,22 +283,22 @@ namespace Caldelio
             // adr 8
             // HVAC - Required heating output 0-100%
             reg.Update(channel, realadresamoduluUC211, 8);
-            long l9 = (Int16)reg.LongValue & 0xFF;
-            sbyte number67 = (sbyte)l9;
-            TbPIDHeat.Text = Convert.ToString(number67) + "%";
-            Pop1.Update(channel, realadresamoduluUC211, Convert.ToString(number67), 8);
+            long pidHeatRaw = (Int16)reg.LongValue & 0xFF;
+            sbyte pidHeat = (sbyte)pidHeatRaw;
+            TbPIDHeat.Text = Convert.ToString(pidHeat) + "%";
+            Pop1.Update(channel, realadresamoduluUC211, Convert.ToString(pidHeat), 8);
 
             reg.Update(channel, realadresamoduluUC211, 8);
             // The cool output is the high byte of register 8 and the heat output is the low byte.
             // Masking with 0xFF00 after the Int16 cast removes the sign bits, so the shift leaves
             // a value from 0 to 255. The sbyte cast then maps 128..255 to negative numbers.
-            long l11 = (Int16)reg.LongValue & 0xFF00;
-            l11 >>= 8;
-            sbyte number68 = (sbyte)l11;
-            TbPIDCool.Text = Convert.ToString(number68) + "%";
+            long pidCoolRaw = (Int16)reg.LongValue & 0xFF00;
+            pidCoolRaw >>= 8;
+            sbyte pidCool = (sbyte)pidCoolRaw;
+            TbPIDCool.Text = Convert.ToString(pidCool) + "%";
             // The popis index 9 is also used for the fan stage above, so this later call
             // overwrites that slot on every tick.
-            Pop1.Update(channel, realadresamoduluUC211, Convert.ToString(number68), 9);
+            Pop1.Update(channel, realadresamoduluUC211, Convert.ToString(pidCool), 9);
 
             //***********************************************************************
             // adr 9
@@ -306,32 +306,32 @@ namespace Caldelio
             reg.Update(channel, realadresamoduluUC211, 9);
             // The required fan speed in percent is the high byte of register 9. The low byte of
             // register 9 is the stage.
-            long l19 = (Int16)reg.LongValue & 0xFF00;
-            l19 >>= 8;
-            sbyte number69 = (sbyte)l19;
-            TbFanSpeedPercent.Text = Convert.ToString(number69) + "%";
-            Pop1.Update(channel, realadresamoduluUC211, Convert.ToString(number69), 10);
+            long fanSpeedPercentRaw = (Int16)reg.LongValue & 0xFF00;
+            fanSpeedPercentRaw >>= 8;
+            sbyte fanSpeedPercent = (sbyte)fanSpeedPercentRaw;
+            TbFanSpeedPercent.Text = Convert.ToString(fanSpeedPercent) + "%";
+            Pop1.Update(channel, realadresamoduluUC211, Convert.ToString(fanSpeedPercent), 10);
 
             //***********************************************************************
             // adr 21
             // Current temperature
             reg.Update(channel, realadresamoduluUC211, 21);
-            long l1 = (Int16)reg.LongValue;
-            // (Int16) sign-extends the 16-bit register, and ~l1 + 1 is -l1, so dividing by -100
-            // gives l1 / 100. Example: raw 0xF830 is -2000 and shows -20.00°C; raw 2150 shows
+            long actTempRaw = (Int16)reg.LongValue;
+            // (Int16) sign-extends the 16-bit register, and ~actTempRaw + 1 is -actTempRaw, so dividing by -100
+            // gives actTempRaw / 100. Example: raw 0xF830 is -2000 and shows -20.00°C; raw 2150 shows
             // 21.50°C.
-            double number1 = Convert.ToDouble(~l1 + 1) / -100;
-            TbActTemp.Text = string.Format("{0:F2}", number1) + "°C";
-            Pop1.Update(channel, realadresamoduluUC211, string.Format("{0:F2}", number1), 11);
+            double actTemp = Convert.ToDouble(~actTempRaw + 1) / -100;
+            TbActTemp.Text = string.Format("{0:F2}", actTemp) + "°C";
+            Pop1.Update(channel, realadresamoduluUC211, string.Format("{0:F2}", actTemp), 11);
 
             //***********************************************************************
             // adr 22
             // Current outside temperature
             reg.Update(channel, realadresamoduluUC211, 22);
-            long l2 = (Int16)reg.LongValue;
-            double number2 = Convert.ToDouble(~l2 + 1) / -100;
-            TbOutsideTemp.Text = string.Format("{0:F2}", number2) + "°C";
-            Pop1.Update(channel, realadresamoduluUC211, string.Format("{0:F2}", number2), 12);
+            long outsideTempRaw = (Int16)reg.LongValue;
+            double outsideTemp = Convert.ToDouble(~outsideTempRaw + 1) / -100;
+            TbOutsideTemp.Text = string.Format("{0:F2}", outsideTemp) + "°C";
+            Pop1.Update(channel, realadresamoduluUC211, string.Format("{0:F2}", outsideTemp), 12);
 
             //***********************************************************************
             // adr 25
@@ -358,27 +358,27 @@ namespace Caldelio
             // Current heating setpoint  
 
             reg.Update(channel, realadresamoduluUC211, 13);
-            long l4 = (Int16)reg.LongValue;
-            double number4 = Convert.ToDouble(~l4 + 1) / -100;
-            TbSetptHeat.Text = string.Format("{0:F2}", number4) + "°C";
+            long setptHeatRaw = (Int16)reg.LongValue;
+            double setptHeat = Convert.ToDouble(~setptHeatRaw + 1) / -100;
+            TbSetptHeat.Text = string.Format("{0:F2}", setptHeat) + "°C";
 
             //***********************************************************************
             // adr 14
             // Current cooling setpoint  
 
             reg.Update(channel, realadresamoduluUC211, 14);
-            long l6 = (Int16)reg.LongValue;
-            double number6 = Convert.ToDouble(~l6 + 1) / -100;
-            TbSetptCool.Text = string.Format("{0:F2}", number6) + "°C";
+            long setptCoolRaw = (Int16)reg.LongValue;
+            double setptCool = Convert.ToDouble(~setptCoolRaw + 1) / -100;
+            TbSetptCool.Text = string.Format("{0:F2}", setptCool) + "°C";
 
             //***********************************************************************
             // adr 12
             // Current temperature correction
 
             reg.Update(channel, realadresamoduluUC211, 12);
-            long l7 = (Int16)reg.LongValue;
-            double number7 = Convert.ToDouble(~l7 + 1) / -100;
-            TbSetTempCorr.Text = string.Format("{0:F2}", number7) + "°C";
+            long tempCorrRaw = (Int16)reg.LongValue;
+            double tempCorr = Convert.ToDouble(~tempCorrRaw + 1) / -100;
+            TbSetTempCorr.Text = string.Format("{0:F2}", tempCorr) + "°C";
 
             //***********************************************************************
         }
@@ -446,59 +446,59 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes outAttributes;
 
-            Int64 xx = (Int16)(m100Variables[0] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            Int64 tempCorrectionRaw = (Int16)(m100Variables[0] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
             // The setpoints are stored in hundredths of a degree. Example: 2150 shows 21.50.
-            double yy = Convert.ToDouble(xx) / 100;
-            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", (yy));              // RS485 Set Temperature correction 
+            double tempCorrection = Convert.ToDouble(tempCorrectionRaw) / 100;
+            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", (tempCorrection));              // RS485 Set Temperature correction 
 
-            Int64 xx2 = (Int16)(m100Variables[3] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
-            double yy2 = Convert.ToDouble(xx2) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", (yy2));             // RS485 Day heating setpoint 
+            Int64 dayHeatingTempRaw = (Int16)(m100Variables[3] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            double dayHeatingTemp = Convert.ToDouble(dayHeatingTempRaw) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", (dayHeatingTemp));             // RS485 Day heating setpoint 
 
-            Int64 xx3 = (Int16)(m100Variables[4] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
-            double yy3 = Convert.ToDouble(xx3) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", (yy3));           // RS485 Night heating setpoint 
+            Int64 nightHeatingTempRaw = (Int16)(m100Variables[4] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            double nightHeatingTemp = Convert.ToDouble(nightHeatingTempRaw) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", (nightHeatingTemp));           // RS485 Night heating setpoint 
 
-            Int64 xx4 = (Int16)(m100Variables[5] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
-            double yy4 = Convert.ToDouble(xx4) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", (yy4));      // RS485 Depression heating setpoint 
+            Int64 depressionHeatingTempRaw = (Int16)(m100Variables[5] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            double depressionHeatingTemp = Convert.ToDouble(depressionHeatingTempRaw) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", (depressionHeatingTemp));      // RS485 Depression heating setpoint 
 
-            Int64 xx5 = (Int16)(m100Variables[6] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
-            double yy5 = Convert.ToDouble(xx5) / 100;
-            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", (yy5));             // RS485 Day cooling setpoint 
+            Int64 dayCoolingTempRaw = (Int16)(m100Variables[6] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            double dayCoolingTemp = Convert.ToDouble(dayCoolingTempRaw) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", (dayCoolingTemp));             // RS485 Day cooling setpoint 
 
-            Int64 xx6 = (Int16)(m100Variables[7] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
-            double yy6 = Convert.ToDouble(xx6) / 100;
-            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", (yy6));           // RS485 Night cooling setpoint 
+            Int64 nightCoolingTempRaw = (Int16)(m100Variables[7] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            double nightCoolingTemp = Convert.ToDouble(nightCoolingTempRaw) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", (nightCoolingTemp));           // RS485 Night cooling setpoint 
 
-            Int64 xx7 = (Int16)(m100Variables[8] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
-            double yy7 = Convert.ToDouble(xx7) / 100;
-            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", (yy7));      // RS485 Depression cooling setpoint 
+            Int64 depressionCoolingTempRaw = (Int16)(m100Variables[8] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            double depressionCoolingTemp = Convert.ToDouble(depressionCoolingTempRaw) / 100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", (depressionCoolingTemp));      // RS485 Depression cooling setpoint 
 
             // The second block starts at register 32. Creating it replaces the contents of
             // m100Variables, so indexes restart at 0.
             CreateAndRegisterVariables100(32, 7);                                           // Poèiatoèný register, dåžka
             mDriver.UpdateItem(mStatusItem);
 
-            Int64 xx8 = (Int16)(m100Variables[0] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            Int64 minRelativeTempCorrectionRaw = (Int16)(m100Variables[0] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
             // Only this value is divided by -100, so the device's minimum correction is shown with
             // its sign inverted. Example: raw 300 shows -3.00.
-            double yy8 = Convert.ToDouble(xx8) / -100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", (yy8));     // RS485 Min relative temperature correction 
+            double minRelativeTempCorrection = Convert.ToDouble(minRelativeTempCorrectionRaw) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", (minRelativeTempCorrection));     // RS485 Min relative temperature correction 
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
-            Int64 xx9 = (Int16)(m100Variables[1] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
-            double yy9 = Convert.ToDouble(xx9) / 100;
-            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", (yy9));     // RS485 Max relative temperature correction 
+            Int64 maxRelativeTempCorrectionRaw = (Int16)(m100Variables[1] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            double maxRelativeTempCorrection = Convert.ToDouble(maxRelativeTempCorrectionRaw) / 100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", (maxRelativeTempCorrection));     // RS485 Max relative temperature correction 
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
-            Int64 xx10 = (Int16)(m100Variables[2] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
-            double yy10 = Convert.ToDouble(xx10) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", (yy10));          // RS485 Min setpoint for user misc settings 
+            Int64 minUserSettingsTempRaw = (Int16)(m100Variables[2] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            double minUserSettingsTemp = Convert.ToDouble(minUserSettingsTempRaw) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", (minUserSettingsTemp));          // RS485 Min setpoint for user misc settings 
 
-            Int64 xx11 = (Int16)(m100Variables[3] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
-            double yy11 = Convert.ToDouble(xx11) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", (yy11));          // RS485 Max setpoint for user misc settings 
+            Int64 maxUserSettingsTempRaw = (Int16)(m100Variables[3] as CommunicationVariable).GetInt64(ValueSelection.Value, out outAttributes, ValueTransformation.SignedInteger);
+            double maxUserSettingsTemp = Convert.ToDouble(maxUserSettingsTempRaw) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", (maxUserSettingsTemp));          // RS485 Max setpoint for user misc settings 
         }
 
         private void fanmode()
