@@ -239,26 +239,26 @@ namespace Caldelio
             newregister.Update(channel, realadresamoduluUC200, 49);
             // Register 49 holds the time in BCD. Each nibble is one decimal digit. The low byte is
             // seconds and the high byte is minutes, so 0x4537 reads as 45 minutes and 37 seconds.
-            Int64 palce2 = ((newregister.LongValue & 15) + ((newregister.LongValue & 240) >> 4) * 10);
+            Int64 seconds = ((newregister.LongValue & 15) + ((newregister.LongValue & 240) >> 4) * 10);
             // Values below 10 are padded to two digits so the clock shows 12:05:09 and not 12:5:9.
-            if (palce2 < 10)
+            if (seconds < 10)
             {
-                cassec = "0" + Convert.ToString(palce2);
+                cassec = "0" + Convert.ToString(seconds);
             }
             else
             {
-                cassec = (Convert.ToString(palce2));
+                cassec = (Convert.ToString(seconds));
             }
 
             //MIN
-            Int64 palce4 = (((newregister.LongValue & 3840) >> 8) + ((newregister.LongValue & 61440) >> 12) * 10);
-            if (palce4 < 10)
+            Int64 minutes = (((newregister.LongValue & 3840) >> 8) + ((newregister.LongValue & 61440) >> 12) * 10);
+            if (minutes < 10)
             {
-                casmin = "0" + Convert.ToString(palce4);
+                casmin = "0" + Convert.ToString(minutes);
             }
             else
             {
-                casmin = (Convert.ToString(palce4));
+                casmin = (Convert.ToString(minutes));
             }
 
             //HOD
@@ -828,9 +828,9 @@ namespace Caldelio
             if ((regsett & (1 << 6)) > 0) Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true; else ResetTempCorrectionDisable.Checked = true;
             if ((regsett & (1 << 7)) > 0) Chb_ControllerSettings_RegulationType_PI.Checked = true; else RegulationTypePI.Checked = true;
 
-            Int64 nbandauto = ((CommunicationVariable)m100Variables[1]).GetInt64(0, out rVA); //26
+            Int64 pbandRaw = ((CommunicationVariable)m100Variables[1]).GetInt64(0, out rVA); //26
             // The P band is stored in tenths. For example, 25 displays as 2.5.
-            double Pbanddata = Convert.ToDouble(nbandauto) / (10);
+            double Pbanddata = Convert.ToDouble(pbandRaw) / (10);
             Tb_ControllerSettings_Pband.Text = (string.Format("{0:F1}", (Pbanddata)));
 
 

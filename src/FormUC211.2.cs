@@ -204,8 +204,8 @@ namespace Caldelio
 
 			i = m100Variables[1].GetInt64(ValueSelection.Default, out e, ValueTransformation.FlagsMask);
 			// The P-band is stored in tenths, so a raw 25 shows as 2.5.
-			double proband = Convert.ToDouble(i) / 10;
-			Tb_ControllerSettings_PBand.Text = string.Format("{0:F1}", proband);
+			double pband = Convert.ToDouble(i) / 10;
+			Tb_ControllerSettings_PBand.Text = string.Format("{0:F1}", pband);
 
 			i = m100Variables[2].GetInt64(ValueSelection.Default, out e, ValueTransformation.FlagsMask);
 			Tb_ControllerSettings_Iconst.Text = string.Format("{0:F0}", i);
@@ -232,15 +232,15 @@ namespace Caldelio
 			Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", tempsensorcorr);
 
 			i = m100Variables[2].GetInt64(ValueSelection.Default, out e, ValueTransformation.FlagsMask);
-			UInt16 zkratpole = (UInt16)i;
+			UInt16 stepWord = (UInt16)i;
 			// The low byte is the temperature step in hundredths, and the high byte is the time
 			// schedule step taken as a whole number. For example, 0x0F32 gives a temperature step
 			// of 0.50 and a time step of 15.
-			double tempstep = Convert.ToDouble(zkratpole & 0x00FF) / 100;
+			double tempstep = Convert.ToDouble(stepWord & 0x00FF) / 100;
 			Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", tempstep);
 
-			UInt16 xhorni = (UInt16)i;
-			double timestep = Convert.ToDouble((xhorni & 0xFF00) >> 8);
+			UInt16 scheduleWord = (UInt16)i;
+			double timestep = Convert.ToDouble((scheduleWord & 0xFF00) >> 8);
 			Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timestep);
 
 			i = m100Variables[4].GetInt64(ValueSelection.Default, out e, ValueTransformation.FlagsMask);
@@ -261,13 +261,13 @@ namespace Caldelio
 				Chb_ControllerSettings_ShowMode_Time.Checked = true;
 
 			i = m100Variables[5].GetInt64(ValueSelection.Default, out e, ValueTransformation.FlagsMask);
-			UInt16 zkr1 = (UInt16)i;
+			UInt16 showWord = (UInt16)i;
 			// The low byte is divided by 10 and formatted with F1, so a raw 25 shows as "2.5".
-			double ShowTimeDouble = Convert.ToDouble(zkr1 & 0x00FF) / 10;
+			double ShowTimeDouble = Convert.ToDouble(showWord & 0x00FF) / 10;
 			Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", ShowTimeDouble);
 
-			UInt16 zkr2 = (UInt16)i;
-			double ReturnEditTimeDouble = Convert.ToDouble((zkr2 & 0xFF00) >> 8);
+			UInt16 returnWord = (UInt16)i;
+			double ReturnEditTimeDouble = Convert.ToDouble((returnWord & 0xFF00) >> 8);
 			Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", ReturnEditTimeDouble);
 
 			i = m100Variables[6].GetInt64(ValueSelection.Default, out e, ValueTransformation.FlagsMask);
@@ -283,14 +283,14 @@ namespace Caldelio
 				Cb_ControllerSettings_QuickEditMode.Text = ("Fan mode");
 
 			i = m100Variables[7].GetInt64(ValueSelection.Default, out e, ValueTransformation.FlagsMask);
-			UInt16 zkr3 = (UInt16)i;
+			UInt16 pushWord = (UInt16)i;
 			// Both push times are stored in tenths of a second, one per byte. For example, 0x140A
 			// gives 1.0 and 2.0.
-			double longpushtimer = Convert.ToDouble(zkr3 & 0x00FF) / 10;
+			double longpushtimer = Convert.ToDouble(pushWord & 0x00FF) / 10;
 			Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", longpushtimer);
 
-			UInt16 zkr4 = (UInt16)i;
-			double superlongpushtimer = Convert.ToDouble((zkr4 & 0xFF00) >> 8) / 10;
+			UInt16 superPushWord = (UInt16)i;
+			double superlongpushtimer = Convert.ToDouble((superPushWord & 0xFF00) >> 8) / 10;
 			Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superlongpushtimer);
 
 		}

@@ -118,22 +118,22 @@ namespace Caldelio
             reg.Update(channel, realadresamoduluUC230, 0x0031);//Seconds and minutes
             // Each nibble of the register holds one decimal digit, so 0x47 in the low byte reads
             // as 4*10 + 7 = 47 seconds.
-            double csedstsec = (reg.LongValue & 0x0F) + ((reg.LongValue & 0xF0) >> 4) * 10;    //seconds
-            cassec = csedstsec.ToString().PadLeft(2, '0');
+            double seconds = (reg.LongValue & 0x0F) + ((reg.LongValue & 0xF0) >> 4) * 10;    //seconds
+            cassec = seconds.ToString().PadLeft(2, '0');
             // The minutes sit in the high byte in the same digit-per-nibble form, so 0x3500 reads
             // as 3*10 + 5 = 35 minutes.
-            double csedstmin = ((reg.LongValue & 0x0F00) >> 8) + ((reg.LongValue & 0xF000) >> 12) * 10;    //minutes
-            casmin = csedstmin.ToString().PadLeft(2, '0');
+            double minutes = ((reg.LongValue & 0x0F00) >> 8) + ((reg.LongValue & 0xF000) >> 12) * 10;    //minutes
+            casmin = minutes.ToString().PadLeft(2, '0');
             reg.Update(channel, realadresamoduluUC230, 0x0032);//Hours and day of week
-            double csedsthod = (reg.LongValue & 0x0F) + ((reg.LongValue & 0xF0) >> 4) * 10;    //hours
-            cashod = csedsthod.ToString().PadLeft(2, '0');
+            double hours = (reg.LongValue & 0x0F) + ((reg.LongValue & 0xF0) >> 4) * 10;    //hours
+            cashod = hours.ToString().PadLeft(2, '0');
             // The hour is cast to int and so is not padded like the minutes and seconds; 7 shows
             // as "7:05:09".
-            TbTime.Text = Convert.ToString((int)csedsthod) + ":" + casmin + ":" + cassec;
+            TbTime.Text = Convert.ToString((int)hours) + ":" + casmin + ":" + cassec;
 
             // The day of week is taken from register 0x0032 before reg is reused for 0x0033, so
             // this line must stay above the next Update.
-            double casdns = ((reg.LongValue & 0x0F00) >> 8) + ((reg.LongValue & 0xF000) >> 12) * 10;       //day of week
+            double weekday = ((reg.LongValue & 0x0F00) >> 8) + ((reg.LongValue & 0xF000) >> 12) * 10;       //day of week
             reg.Update(channel, realadresamoduluUC230, 0x0033);//Day and month
             double cassto = (reg.LongValue & 0x0F) + ((reg.LongValue & 0xF0) >> 4) * 10;       //day of month
             double casmsc = ((reg.LongValue & 0x0F00) >> 8) + ((reg.LongValue & 0xF000) >> 12) * 10;       //Month
@@ -143,13 +143,13 @@ namespace Caldelio
 
             // Only values 1 to 7 set the text; any other value leaves whatever day was shown
             // before.
-            if (casdns == 1) { TbDay.Text = "Monday"; }
-            else if (casdns == 2) { TbDay.Text = "Tuesday"; }
-            else if (casdns == 3) { TbDay.Text = "Wednesday"; }
-            else if (casdns == 4) { TbDay.Text = "Thursday"; }
-            else if (casdns == 5) { TbDay.Text = "Friday"; }
-            else if (casdns == 6) { TbDay.Text = "Saturday"; }
-            else if (casdns == 7) { TbDay.Text = "Sunday"; }
+            if (weekday == 1) { TbDay.Text = "Monday"; }
+            else if (weekday == 2) { TbDay.Text = "Tuesday"; }
+            else if (weekday == 3) { TbDay.Text = "Wednesday"; }
+            else if (weekday == 4) { TbDay.Text = "Thursday"; }
+            else if (weekday == 5) { TbDay.Text = "Friday"; }
+            else if (weekday == 6) { TbDay.Text = "Saturday"; }
+            else if (weekday == 7) { TbDay.Text = "Sunday"; }
             // The year register carries only two decimal digits, so 2000 is added: 0x24 reads as
             // 24 and is shown as 2024.
             TbDate.Text = Convert.ToString(cassto.ToString() + "." + casmsc.ToString() + ".") + Convert.ToString(2000 + casrok);
@@ -169,28 +169,28 @@ namespace Caldelio
             reg.Update(channel, realadresamoduluUC230, 12);//Actual temperature correction
             // The cast to short sign-extends the 16-bit register, so 0xFF9C becomes -100 instead
             // of 65436.
-            long value12 = (short)(reg.LongValue);
+            long tempCorrRaw = (short)(reg.LongValue);
             // ~v + 1 is -v in two's complement, and dividing by -100 turns it back into +v/100;
             // -100 gives -1.00 and 2150 gives 21.50.
-            double a12 = Convert.ToDouble(~value12 + 1) / -100.0;
-            TbSetTempCorr.Text = string.Format("{0:F2}", a12) + "°C";
+            double tempCorr = Convert.ToDouble(~tempCorrRaw + 1) / -100.0;
+            TbSetTempCorr.Text = string.Format("{0:F2}", tempCorr) + "°C";
 
             reg.Update(channel, realadresamoduluUC230, 13);//Actual heating temperature
-            long value13 = (short)(reg.LongValue);
-            double a13 = Convert.ToDouble(~value13 + 1) / -100.0;
-            TbSetptHeat.Text = string.Format("{0:F2}", a13) + "°C";
+            long setptHeatRaw = (short)(reg.LongValue);
+            double setptHeat = Convert.ToDouble(~setptHeatRaw + 1) / -100.0;
+            TbSetptHeat.Text = string.Format("{0:F2}", setptHeat) + "°C";
 
             reg.Update(channel, realadresamoduluUC230, 21);//Actual temperature
-            long value21 = (short)(reg.LongValue);
-            double a21 = Convert.ToDouble(~value21 + 1) / -100.0;
-            TbActTemp.Text = string.Format("{0:F2}", a21) + "°C";
+            long actTempRaw = (short)(reg.LongValue);
+            double actTemp = Convert.ToDouble(~actTempRaw + 1) / -100.0;
+            TbActTemp.Text = string.Format("{0:F2}", actTemp) + "°C";
             // The temperature is passed on as the same two-decimal text that is shown.
-            popis.Update(channel, realadresamoduluUC230, string.Format("{0:F2}", a21), 5);//modbus popis 5 FCB Enviroment Temperature
+            popis.Update(channel, realadresamoduluUC230, string.Format("{0:F2}", actTemp), 5);//modbus popis 5 FCB Enviroment Temperature
             reg.Update(channel, realadresamoduluUC230, 22);//Actual outside temperature
-            long value22 = (short)(reg.LongValue);
-            double a22 = Convert.ToDouble(~value22 + 1) / -100.0;
-            TbOutsideTemp.Text = string.Format("{0:F2}", a22) + "°C";
-            popis.Update(channel, realadresamoduluUC230, string.Format("{0:F2}", a22), 6);//modbus popis 6 FCB_OUTDOOR_TEMPERATURE
+            long outsideTempRaw = (short)(reg.LongValue);
+            double outsideTemp = Convert.ToDouble(~outsideTempRaw + 1) / -100.0;
+            TbOutsideTemp.Text = string.Format("{0:F2}", outsideTemp) + "°C";
+            popis.Update(channel, realadresamoduluUC230, string.Format("{0:F2}", outsideTemp), 6);//modbus popis 6 FCB_OUTDOOR_TEMPERATURE
             //Read setting form values
             reg.Update(channel, realadresamoduluUC230, 25);//Active mode register
             //Bit0 Comfort/Day  Bit1 Precomfort/Night  Bit2 Economy/Depresion  Bit3 Auto  Bit4 Party
