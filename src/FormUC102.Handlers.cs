@@ -568,65 +568,65 @@ namespace Caldelio
             status.Update(channel, realadresamoduluUC102, 49);
             // Register 49 holds BCD: the low byte is seconds and the high byte is minutes. For
             // example, 0x59 gives 9 + 5*10 = 59.
-            double tmpval1 = (status.LongValue & 0xF) + ((status.LongValue & 0xF0) >> 4) * 10;
+            double seconds = (status.LongValue & 0xF) + ((status.LongValue & 0xF0) >> 4) * 10;
             // Pads to two digits so 7 seconds shows as "07". Minutes are padded the same way
             // below; hours are not.
-            if (tmpval1 < 10)
-                cassec = "0" + Convert.ToString(tmpval1);
+            if (seconds < 10)
+                cassec = "0" + Convert.ToString(seconds);
             else
-                cassec = Convert.ToString(tmpval1);
-            double tmpval2 = ((status.LongValue & 0xF00) >> 8) + ((status.LongValue & 0xF000) >> 12) * 10;
-            if (tmpval2 < 10)
-                casmin = "0" + Convert.ToString(tmpval2);
+                cassec = Convert.ToString(seconds);
+            double minutes = ((status.LongValue & 0xF00) >> 8) + ((status.LongValue & 0xF000) >> 12) * 10;
+            if (minutes < 10)
+                casmin = "0" + Convert.ToString(minutes);
             else
-                casmin = Convert.ToString(tmpval2);
+                casmin = Convert.ToString(minutes);
             // In register 50, the low byte is the hour in BCD and the high byte is the weekday in
             // BCD.
             status.Update(channel, realadresamoduluUC102, 50);
-            double tmpval3 = (status.LongValue & 0xF) + ((status.LongValue & 0xF0) >> 4) * 10;
-            Tb_RTC_Time.Text = Convert.ToString(tmpval3) + ":" + casmin + ":" + cassec;
-            // tmpval4 is the weekday code. Only 1 (Monday) to 7 (Sunday) are mapped; any other
+            double hours = (status.LongValue & 0xF) + ((status.LongValue & 0xF0) >> 4) * 10;
+            Tb_RTC_Time.Text = Convert.ToString(hours) + ":" + casmin + ":" + cassec;
+            // weekday holds the day code. Only 1 (Monday) to 7 (Sunday) are mapped; any other
             // value leaves the previous day text in place.
-            double tmpval4 = ((status.LongValue & 0xF00) >> 8) + ((status.LongValue & 0xF000) >> 12) * 10;
+            double weekday = ((status.LongValue & 0xF00) >> 8) + ((status.LongValue & 0xF000) >> 12) * 10;
             // In register 51, the low byte is the day and the high byte is the month, both in BCD.
             // Register 52's low byte is the two-digit year.
             status.Update(channel, realadresamoduluUC102, 51);
-            double tmpval5 = (status.LongValue & 0xF) + ((status.LongValue & 0xF0) >> 4) * 10;
-            double tmpval6 = ((status.LongValue & 0xF00) >> 8) + ((status.LongValue & 0xF000) >> 12) * 10;
+            double day = (status.LongValue & 0xF) + ((status.LongValue & 0xF0) >> 4) * 10;
+            double month = ((status.LongValue & 0xF00) >> 8) + ((status.LongValue & 0xF000) >> 12) * 10;
             status.Update(channel, realadresamoduluUC102, 52);
-            double tmpval7 = (status.LongValue & 0xF) + ((status.LongValue & 0xF0) >> 4) * 10;
-            if (tmpval4 == 1)
+            double year = (status.LongValue & 0xF) + ((status.LongValue & 0xF0) >> 4) * 10;
+            if (weekday == 1)
             {
                 Tb_RTC_Day.Text = "Monday";
             }
-            else if (tmpval4 == 2)
+            else if (weekday == 2)
             {
                 Tb_RTC_Day.Text = "Tuesday";
             }
-            else if (tmpval4 == 3)
+            else if (weekday == 3)
             {
                 Tb_RTC_Day.Text = "Wednesday";
             }
-            else if (tmpval4 == 4)
+            else if (weekday == 4)
             {
                 Tb_RTC_Day.Text = "Thursday";
             }
-            else if (tmpval4 == 5)
+            else if (weekday == 5)
             {
                 Tb_RTC_Day.Text = "Friday";
             }
-            else if (tmpval4 == 6)
+            else if (weekday == 6)
             {
                 Tb_RTC_Day.Text = "Saturday";
             }
-            else if (tmpval4 == 7)
+            else if (weekday == 7)
             {
                 Tb_RTC_Day.Text = "Sunday";
             }
 
             // The year is stored as an offset from 2000, so 0x24 gives 2024. Day and month are not
             // padded, giving text such as "5.3.2024".
-            Tb_RTC_Date.Text = (Convert.ToString(tmpval5) + "." + Convert.ToString(tmpval6) + ".") + Convert.ToString(2000 + tmpval7);
+            Tb_RTC_Date.Text = (Convert.ToString(day) + "." + Convert.ToString(month) + ".") + Convert.ToString(2000 + year);
 
             // While the checkbox is ticked, every tick refreshes the synchronize fields with the
             // PC clock. Any manual edits in those fields are overwritten.

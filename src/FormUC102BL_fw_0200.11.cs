@@ -131,12 +131,12 @@ namespace Caldelio
 			// The low byte holds the temperature step in hundredths, so 0x0A32 gives 0x32 = 50,
 			// shown as 0.50.
 			long dispval = val & 0xFF;
-			double valued0 = Convert.ToDouble(dispval) / 100;
-			Tb_ControllerSettings_TempStep.Text = string.Format("{0:F2}", valued0);
+			double tempStep = Convert.ToDouble(dispval) / 100;
+			Tb_ControllerSettings_TempStep.Text = string.Format("{0:F2}", tempStep);
 			// The high byte holds the schedule step as a whole number, so 0x0A32 gives 10.
 			long dispval1 = val & 0xFF00;
-			double valued1 = Convert.ToDouble((dispval1 >> 8));
-			Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", valued1);
+			double scheduleStep = Convert.ToDouble((dispval1 >> 8));
+			Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", scheduleStep);
 
 			val = m100Variables[4].GetInt64(0, out mAttributes);
 			// All four boxes are cleared first because the bit tests below only ever set them.

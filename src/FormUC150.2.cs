@@ -166,7 +166,7 @@ namespace Caldelio
             double hodina = ((UC150_Module.LongValue & 0x000F) + (((UC150_Module.LongValue & 0x00F0) >> 4) * 10));
             Tb_RTC_Time.Text = Convert.ToString(hodina) + ":" + casmin + ":" + cassec;
             // Day
-            double denvtydnu = ((UC150_Module.LongValue & 0x0F00) >> 8) + (((UC150_Module.LongValue & 0xF000) >> 12) * 10);
+            double weekday = ((UC150_Module.LongValue & 0x0F00) >> 8) + (((UC150_Module.LongValue & 0xF000) >> 12) * 10);
             UC150_Module.Update(channel, realadresamodulu, 0x0033);
             // Register 0x0033 packs the day of month in the low byte and the month in the high
             // byte, both BCD.
@@ -178,31 +178,31 @@ namespace Caldelio
             double rok = ((UC150_Module.LongValue & 0x000F) + (((UC150_Module.LongValue & 0x00F0) >> 4) * 10));
             // Values 1 to 7 map to Monday to Sunday; any other value leaves the previous day text
             // on screen.
-            if (denvtydnu == 1)
+            if (weekday == 1)
             {
                 Tb_RTC_Day.Text = "Monday";
             }
-            else if (denvtydnu == 2)
+            else if (weekday == 2)
             {
                 Tb_RTC_Day.Text = "Tuesday";
             }
-            else if (denvtydnu == 3)
+            else if (weekday == 3)
             {
                 Tb_RTC_Day.Text = "Wednesday";
             }
-            else if (denvtydnu == 4)
+            else if (weekday == 4)
             {
                 Tb_RTC_Day.Text = "Thursday";
             }
-            else if (denvtydnu == 5)
+            else if (weekday == 5)
             {
                 Tb_RTC_Day.Text = "Friday";
             }
-            else if (denvtydnu == 6)
+            else if (weekday == 6)
             {
                 Tb_RTC_Day.Text = "Saturday";
             }
-            else if (denvtydnu == 7)
+            else if (weekday == 7)
             {
                 Tb_RTC_Day.Text = "Sunday";
             }

@@ -252,7 +252,7 @@ namespace Caldelio
 
             // The weekday must be decoded here, before the register is re-read. The next Update
             // replaces the register 50 value with register 51.
-            double castedni = (((register.LongValue & 0x0F00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10);
+            double weekday = (((register.LongValue & 0x0F00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10);
             register.Update(channel, realadresamoduluUC200, 51);
             // Register 51 holds the day in its low byte and the month in its high byte, both as
             // BCD.
@@ -264,31 +264,31 @@ namespace Caldelio
             double casrok = (((register.LongValue & 0x000F) >> 0) + ((register.LongValue & 0x00F0) >> 4) * 10);
             // Weekday 1 is Monday and 7 is Sunday. Any other value leaves the previous text in the
             // box.
-            if (castedni == 1)
+            if (weekday == 1)
             {
                 TbRTCDay.Text = ("Monday");
             }
-            else if (castedni == 2)
+            else if (weekday == 2)
             {
                 TbRTCDay.Text = ("Tuesday");
             }
-            else if (castedni == 3)
+            else if (weekday == 3)
             {
                 TbRTCDay.Text = ("Wednesday");
             }
-            else if (castedni == 4)
+            else if (weekday == 4)
             {
                 TbRTCDay.Text = ("Thursday");
             }
-            else if (castedni == 5)
+            else if (weekday == 5)
             {
                 TbRTCDay.Text = ("Friday");
             }
-            else if (castedni == 6)
+            else if (weekday == 6)
             {
                 TbRTCDay.Text = ("Saturday");
             }
-            else if (castedni == 7)
+            else if (weekday == 7)
             {
                 TbRTCDay.Text = ("Sunday");
             }
