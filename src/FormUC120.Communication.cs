@@ -231,13 +231,13 @@ namespace Caldelio
                 Thread.Sleep(100);
             }            
 
-            string message2 = "Cannot write to EEPROM!";
-            string caption2 = "Writing to EEPROM finished";
+            string errorMessage = "Cannot write to EEPROM!";
+            string errorCaption = "Writing to EEPROM finished";
                     
-            MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-            DialogResult result2;
+            MessageBoxButtons errorButtons = MessageBoxButtons.OK;
+            DialogResult errorResult;
 
-            result2 = MessageBox.Show(message2, caption2, buttons2);
+            errorResult = MessageBox.Show(errorMessage, errorCaption, errorButtons);
 
             ReadingTimer.Enabled = true;
 
