@@ -407,82 +407,82 @@ namespace Caldelio
             CreateAndRegisterVariables100(11, 9);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
-            Int64 temp1 = (Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            Int64 tempCorrectionRaw = (Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
             
-            double temp1a = Convert.ToDouble(temp1) / 100;
+            double tempCorrection = Convert.ToDouble(tempCorrectionRaw) / 100;
 
-            Tb_Temperature_SetTempCorrection.Text = String.Format("{0:F2}", temp1a);
+            Tb_Temperature_SetTempCorrection.Text = String.Format("{0:F2}", tempCorrection);
             
             //SetDayHeatingTemp
-            Int64 temp4 = (Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            Int64 dayHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
 
-            double temp4a = Convert.ToDouble(temp4) / 100;
+            double dayHeatingTemp = Convert.ToDouble(dayHeatingTempRaw) / 100;
 
-            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", temp4a);
+            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", dayHeatingTemp);
 
             //SetNightHeatingTemp
-            Int64 temp5 = (Int16)((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            Int64 nightHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
 
-            double temp5a = Convert.ToDouble(temp5) / 100;
+            double nightHeatingTemp = Convert.ToDouble(nightHeatingTempRaw) / 100;
 
-            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", temp5a);
+            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", nightHeatingTemp);
 
             //SetDepressionHeatingTemp
-            Int64 temp6 = (Int16)((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            Int64 depressionHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
 
-            double temp6a = Convert.ToDouble(temp6) / 100;
+            double depressionHeatingTemp = Convert.ToDouble(depressionHeatingTempRaw) / 100;
 
-            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", temp6a);
+            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", depressionHeatingTemp);
 
             //Set Day Cooling Temp
-            Int64 temp7 = (Int16)((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            Int64 dayCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
 
-            double temp7a = Convert.ToDouble(temp7) / 100;
+            double dayCoolingTemp = Convert.ToDouble(dayCoolingTempRaw) / 100;
 
-            Tb_Temperature_SetDayCoolingTemp.Text = String.Format("{0:F2}", temp7a);
+            Tb_Temperature_SetDayCoolingTemp.Text = String.Format("{0:F2}", dayCoolingTemp);
 
             //SetNightCoolingTemp
-            Int64 temp8 = (Int16)((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            Int64 nightCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
 
-            double temp8a = Convert.ToDouble(temp8) / 100;
+            double nightCoolingTemp = Convert.ToDouble(nightCoolingTempRaw) / 100;
 
-            Tb_Temperature_SetNightCoolingTemp.Text = String.Format("{0:F2}", temp8a);
+            Tb_Temperature_SetNightCoolingTemp.Text = String.Format("{0:F2}", nightCoolingTemp);
 
             //SetDepressionCoolingTemp
-            Int64 temp9 = (Int16)((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            Int64 depressionCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
 
-            double temp9a = Convert.ToDouble(temp9) / 100;
+            double depressionCoolingTemp = Convert.ToDouble(depressionCoolingTempRaw) / 100;
 
-            Tb_Temperature_SetDepressionCoolingTemp.Text = String.Format("{0:F2}", temp9a);
+            Tb_Temperature_SetDepressionCoolingTemp.Text = String.Format("{0:F2}", depressionCoolingTemp);
 
             //MinRelativeTempCorrection
             CreateAndRegisterVariables100(32, 7);
             mDriver.UpdateItem(mStatusItem);
-            Int64 temp11 = (Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            Int64 minRelativeTempCorrectionRaw = (Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
             // This value is divided by -100, unlike its neighbours, so raw 150 shows as -1.50.
-            double temp11a = Convert.ToDouble(temp11) / (-100.0);
+            double minRelativeTempCorrection = Convert.ToDouble(minRelativeTempCorrectionRaw) / (-100.0);
 
-            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", temp11a);
+            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", minRelativeTempCorrection);
             // The shown texts are kept so later edits can be compared against the limits read
             // here.
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
             //MaxRelativeTempCorrection 
-            Int64 temp12 = (Int16)((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
-            double temp12a = Convert.ToDouble(temp12) / 100;
+            Int64 maxRelativeTempCorrectionRaw = (Int16)((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            double maxRelativeTempCorrection = Convert.ToDouble(maxRelativeTempCorrectionRaw) / 100;
 
-            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", temp12a);
+            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", maxRelativeTempCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
             //GetMinUserSettingsTemp
-            Int64 temp13 = (Int16)((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
-            double temp13a = Convert.ToDouble(temp13) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", temp13a);
+            Int64 minUserSettingsTempRaw = (Int16)((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            double minUserSettingsTemp = Convert.ToDouble(minUserSettingsTempRaw) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", minUserSettingsTemp);
 
             //GetMaxUserSettingsTemp
-            Int64 temp14 = (Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
-            double temp14a = Convert.ToDouble(temp14) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", temp14a);
+            Int64 maxUserSettingsTempRaw = (Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.FromCommunication, out attributes, ValueTransformation.None);
+            double maxUserSettingsTemp = Convert.ToDouble(maxUserSettingsTempRaw) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", maxUserSettingsTemp);
 
 
             

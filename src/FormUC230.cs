@@ -112,8 +112,8 @@ namespace Caldelio
 
             iTemp = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Last, out iAttr);
             // P-band is sent in tenths. For example, 215 shows as "21.5".
-            double dTemperature2 = Convert.ToDouble(iTemp) / 10;
-            Tb_ControllerSettings_Pband.Text = string.Format("{0:F1}", dTemperature2);
+            double pband = Convert.ToDouble(iTemp) / 10;
+            Tb_ControllerSettings_Pband.Text = string.Format("{0:F1}", pband);
 
             iTemp = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Last, out iAttr);
             Tb_ControllerSettings_Iconst.Text = string.Format("{0:F0}", iTemp);
@@ -162,30 +162,30 @@ namespace Caldelio
             // The cast to short sign-extends the 16-bit register, so corrections can be negative.
             // For example, 0xFFCE becomes -50 and shows as "-0.50". Without the cast it would show
             // as 655.18.
-            Int64 iTemp5 = (short)iTemp;
-            double dTemperature5 = Convert.ToDouble(iTemp5) / 100;
-            Tb_ControllerSettings_TempSensCorr.Text = string.Format("{0:F2}", dTemperature5);
+            Int64 tempSensCorrRaw = (short)iTemp;
+            double tempSensCorr = Convert.ToDouble(tempSensCorrRaw) / 100;
+            Tb_ControllerSettings_TempSensCorr.Text = string.Format("{0:F2}", tempSensCorr);
 
 
             iTemp = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Last, out iAttr);
-            Int64 iTemp6 = (short)iTemp;
-            double dTemperature6 = Convert.ToDouble(iTemp6) / 100;
-            Tb_ControllerSettings_ExtSensCorr.Text = string.Format("{0:F2}", dTemperature6);
+            Int64 extSensCorrRaw = (short)iTemp;
+            double extSensCorr = Convert.ToDouble(extSensCorrRaw) / 100;
+            Tb_ControllerSettings_ExtSensCorr.Text = string.Format("{0:F2}", extSensCorr);
 
 
             iTemp = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Last, out iAttr);
-            Int64 iTemp7 = (iTemp);
+            Int64 tempStepRaw = (iTemp);
 
             // One register packs two bytes. The low byte is the temperature step in hundredths and
             // the high byte is the time schedule step. For example, 0x1E32 gives a step of 0.50
             // and a time step of 30.
-            double dTemperature7 = Convert.ToDouble(iTemp7 & (0xFF)) / 100;
-            Tb_ControllerSettings_TempStep.Text = string.Format("{0:F2}", dTemperature7);
+            double tempStep = Convert.ToDouble(tempStepRaw & (0xFF)) / 100;
+            Tb_ControllerSettings_TempStep.Text = string.Format("{0:F2}", tempStep);
 
-            Int64 iTemp9 = (iTemp);
+            Int64 timeSchedStepRaw = (iTemp);
             // The high byte is shifted down and shown unscaled.
-            double dTemperature9 = Convert.ToDouble((iTemp9 & (0xFF00)) >> 8);
-            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", dTemperature9);
+            double timeSchedStep = Convert.ToDouble((timeSchedStepRaw & (0xFF00)) >> 8);
+            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timeSchedStep);
 
             // Index 3 of this block is skipped and index 4 holds the show-mode bits.
             iTemp = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Last, out iAttr);
@@ -241,17 +241,17 @@ namespace Caldelio
 
 
             iTemp = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Last, out iAttr);
-            Int64 iTemp13 = (iTemp);
+            Int64 showtimeRaw = (iTemp);
 
             // The low byte is divided by 10 and shown with one decimal, so 25 shows as "2.5".
-            double dTemperature13 = Convert.ToDouble(iTemp13 & (0xFF)) / 10;
-            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", dTemperature13);
+            double showtime = Convert.ToDouble(showtimeRaw & (0xFF)) / 10;
+            Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", showtime);
 
-            Int64 iTemp15 = (iTemp);
+            Int64 editReturnTimeRaw = (iTemp);
 
             // The edit return time is the high byte, unscaled.
-            double dTemperature15 = Convert.ToDouble((iTemp15 & (0xFF00)) >> 8);
-            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", dTemperature15);
+            double editReturnTime = Convert.ToDouble((editReturnTimeRaw & (0xFF00)) >> 8);
+            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
 
             iTemp = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Last, out iAttr);
             // Only the low byte is tested. Values other than 0 or 1 leave the combo text
