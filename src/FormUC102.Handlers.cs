@@ -700,10 +700,10 @@ namespace Caldelio
             status.Update(channel, realadresamoduluUC102, 1000);
             // Uptime is a 32-bit value split across two registers: 1000 is the low word and 1001
             // is the high word. For example, high 2 and low 5 give 2*65536 + 5 = 131077.
-            long tmp00 = status.LongValue;
+            long uptimeLow = status.LongValue;
             status.Update(channel, realadresamoduluUC102, 1001);
-            long tmp11 = status.LongValue << 16;
-            toolStripStatusUPTIME.Text = Convert.ToString(tmp00 + tmp11);
+            long uptimeHigh = status.LongValue << 16;
+            toolStripStatusUPTIME.Text = Convert.ToString(uptimeLow + uptimeHigh);
         }
 
         private void TbOutsideTemp_Enter(object sender, EventArgs e)
@@ -2072,19 +2072,19 @@ namespace Caldelio
             CreateAndRegisterVariables100(9, 2);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attr;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            Int64 flags = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr, ValueTransformation.ProductionMask);
             // Bit 1 of register 9 is the manual overheat flag. Only the low byte of register 10 is
             // shown as its value.
-            if ((value1 & 0x02) > 0)
+            if ((flags & 0x02) > 0)
                 Tb_Outputs_ManualOverheat.Checked = true;
             else
                 Tb_Outputs_ManualOverheat.Checked = false;
-            Int64 value2 = (UInt16)((CommunicationVariable)m100Variables[1])
+            Int64 overrideValues = (UInt16)((CommunicationVariable)m100Variables[1])
                 .GetInt64(ValueSelection.PresentationMask,
                     out attr, ValueTransformation.ProductionMask);
-            Tb_Outputs_ManualOverheat_Value.Text = Convert.ToString(value2 & 0xFF);
+            Tb_Outputs_ManualOverheat_Value.Text = Convert.ToString(overrideValues & 0xFF);
         }
 
         private void presencemode()

@@ -255,10 +255,10 @@ namespace Caldelio
             status.Update(channel, realadresamoduluUC120, 1000);
             // Uptime is a 32-bit value split across two registers: 1000 is the low word and 1001
             // is the high word. For example, high 2 and low 5 give 2*65536 + 5 = 131077.
-            long tmp00 = status.LongValue;
+            long uptimeLow = status.LongValue;
             status.Update(channel, realadresamoduluUC120, 1001);
-            long tmp11 = status.LongValue << 16;
-            toolStripStatusUPTIME.Text = Convert.ToString(tmp00 + tmp11);
+            long uptimeHigh = status.LongValue << 16;
+            toolStripStatusUPTIME.Text = Convert.ToString(uptimeLow + uptimeHigh);
         }
 
         /// <summary>
@@ -318,47 +318,47 @@ namespace Caldelio
             // to 8 are registers 14 to 19. Indices 1 and 2 are not shown.
             CreateAndRegisterVariables100(11, 9);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
+            RuntimeValueAttributes attr;
             long value = (Int16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Values are signed hundredths. For example, 2150 is shown as 21.50.
             Double temp = Convert.ToDouble(value) / 100;
             Tb_Temperature_SetTempCorrection.Text = (String.Format("{0:F2}", temp));
             //
             long dayHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[3])
               .GetInt64(ValueSelection.PresentationMask,
-                  out attr1, ValueTransformation.ProductionMask);
+                  out attr, ValueTransformation.ProductionMask);
             Double dayHeatingTemp = Convert.ToDouble(dayHeatingTempRaw) / 100;
             Tb_Temperature_SetDayHeatingTemp.Text = (String.Format("{0:F2}", dayHeatingTemp));
 
             long nightHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[4])
              .GetInt64(ValueSelection.PresentationMask,
-                 out attr1, ValueTransformation.ProductionMask);
+                 out attr, ValueTransformation.ProductionMask);
             Double nightHeatingTemp = Convert.ToDouble(nightHeatingTempRaw) / 100;
             Tb_Temperature_SetNightHeatingTemp.Text = (String.Format("{0:F2}", nightHeatingTemp));
 
             long depressionHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[5])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             Double depressionHeatingTemp = Convert.ToDouble(depressionHeatingTempRaw) / 100;
             Tb_Temperature_SetDepressionHeatingTemp.Text = (String.Format("{0:F2}", depressionHeatingTemp));
 
             long dayCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[6])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             Double dayCoolingTemp = Convert.ToDouble(dayCoolingTempRaw) / 100;
             Tb_Temperature_SetDayCoolingTemp.Text = (String.Format("{0:F2}", dayCoolingTemp));
 
             long nightCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[7])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double nightCoolingTemp = Convert.ToDouble(nightCoolingTempRaw) / 100;
             Tb_Temperature_SetNightCoolingTemp.Text = (String.Format("{0:F2}", nightCoolingTemp));
 
             long depressionCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[8])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double depressionCoolingTemp = Convert.ToDouble(depressionCoolingTempRaw) / 100;
             Tb_Temperature_SetDepressionCoolingTemp.Text = (String.Format("{0:F2}", depressionCoolingTemp));
 
@@ -368,7 +368,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             long minRelativeTempCorrectionRaw = (Int16)((CommunicationVariable)m100Variables[0])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             // This value is divided by -100, so the register's sign is flipped for display. For
             // example, 300 shows as -3.00.
             Double minRelativeTempCorrection = Convert.ToDouble(minRelativeTempCorrectionRaw) / -100;
@@ -379,20 +379,20 @@ namespace Caldelio
 
             long maxRelativeTempCorrectionRaw = (Int16)((CommunicationVariable)m100Variables[1])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double maxRelativeTempCorrection = Convert.ToDouble(maxRelativeTempCorrectionRaw) / 100;
             Tb_Temperature_MaxRelativeTempCorrection.Text = (String.Format("{0:F2}", maxRelativeTempCorrection));
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
             long minUserSettingsTempRaw = (Int16)((CommunicationVariable)m100Variables[2])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double minUserSettingsTemp = Convert.ToDouble(minUserSettingsTempRaw) / 100;
             Tb_Temperature_MinUserSettingsTemp.Text = (String.Format("{0:F2}", minUserSettingsTemp));
 
             long maxUserSettingsTempRaw = (Int16)((CommunicationVariable)m100Variables[3])
                .GetInt64(ValueSelection.PresentationMask,
-                   out attr1, ValueTransformation.ProductionMask);
+                   out attr, ValueTransformation.ProductionMask);
             Double maxUserSettingsTemp = Convert.ToDouble(maxUserSettingsTempRaw) / 100;
             Tb_Temperature_MaxUserSettingsTemp.Text = (String.Format("{0:F2}", maxUserSettingsTemp));
         }
@@ -403,20 +403,20 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(9, 2);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
-            Int64 value1 = (UInt16)((CommunicationVariable)m100Variables[0])
+            RuntimeValueAttributes attr;
+            Int64 flags = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Bit 1 of register 9 is the manual overheat flag. Only the low byte of register 10 is
             // shown as its value.
-            if ((value1 & 0x02) > 0)
+            if ((flags & 0x02) > 0)
                 Tb_Outputs_ManualOverheat.Checked = true;
             else
                 Tb_Outputs_ManualOverheat.Checked = false;
-            Int64 value2 = (UInt16)((CommunicationVariable)m100Variables[1])
+            Int64 overrideValues = (UInt16)((CommunicationVariable)m100Variables[1])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
-            Tb_Outputs_ManualOverheat_Value.Text = Convert.ToString(value2 & 0xFF);
+                    out attr, ValueTransformation.ProductionMask);
+            Tb_Outputs_ManualOverheat_Value.Text = Convert.ToString(overrideValues & 0xFF);
         }
 
         /// <summary>
@@ -426,10 +426,10 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(4, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
+            RuntimeValueAttributes attr;
             Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Parity is checked in order: Odd overrides Even if both bits are set. "None" is shown
             // when neither parity bit is set.
             if ((bits & 0x01) > 0) CbSerialPortSettingsParity.Text = "Even";
@@ -447,10 +447,10 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(25, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
+            RuntimeValueAttributes attr;
             Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // In register 25, bit 8 enables regulation from digital input 1, and bit 10 selects
             // normally open.
             if ((bits & 0x100) > 0)
@@ -473,10 +473,10 @@ namespace Caldelio
             // Precomfort/Night, bit 2 Economy/Depression, bit 3 Auto, bit 4 Party.
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
+            RuntimeValueAttributes attr;
             Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             if ((bits & 0x01) > 0)
             {
                 Rb_PresenceMode_SET_Day.Enabled = true;
@@ -560,7 +560,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             if ((bits & 0x01) > 0)
             {
                 Rb_PresenceMode_SET_Comfort.Checked = true;
@@ -608,10 +608,10 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(45, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
+            RuntimeValueAttributes attr;
             Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Each allowed bit ticks two checkboxes, because the heating and cooling names share
             // one bit.
             if ((bits & 0x01) > 0)
@@ -661,10 +661,10 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(44, 1);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes attr1;
+            RuntimeValueAttributes attr;
             Int64 bits = (UInt16)((CommunicationVariable)m100Variables[0])
                 .GetInt64(ValueSelection.PresentationMask,
-                    out attr1, ValueTransformation.ProductionMask);
+                    out attr, ValueTransformation.ProductionMask);
             // Register 44 holds one bit per editable item. Bit 9 (0x200) is not mapped to any
             // checkbox here.
             if ((bits & 0x01) > 0)

@@ -315,33 +315,33 @@ namespace Caldelio
             Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", SetTempCorrectionValue);
 
             //Day Heating Temperature
-            long value2 = (Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
-            double SetDayHeatingTemp = Convert.ToDouble(value2) / 100;
+            long dayHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            double SetDayHeatingTemp = Convert.ToDouble(dayHeatingTempRaw) / 100;
             Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", SetDayHeatingTemp);
 
             //Night Heating Temperature
-            long value3 = (Int16)((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
-            double SetNightHeatingTemperature = Convert.ToDouble(value3) / 100;
+            long nightHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            double SetNightHeatingTemperature = Convert.ToDouble(nightHeatingTempRaw) / 100;
             Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", SetNightHeatingTemperature);
 
             //DepressionHeatingTemp
-            long value4 = (Int16)((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
-            double SetDepressionHeatingTemp = Convert.ToDouble(value4) / 100;
+            long depressionHeatingTempRaw = (Int16)((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            double SetDepressionHeatingTemp = Convert.ToDouble(depressionHeatingTempRaw) / 100;
             Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", SetDepressionHeatingTemp);
 
             //Day Cooling Temp
-            long value5 = (Int16)((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
-            double SetDayCoolingTemp = Convert.ToDouble(value5) / 100;
+            long dayCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            double SetDayCoolingTemp = Convert.ToDouble(dayCoolingTempRaw) / 100;
             Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", SetDayCoolingTemp);
 
             //Night Cooling Temp
-            long value6 = (Int16)((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
-            double SetNightCoolingTemp = Convert.ToDouble(value6) / 100;
+            long nightCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            double SetNightCoolingTemp = Convert.ToDouble(nightCoolingTempRaw) / 100;
             Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", SetNightCoolingTemp);
 
             //Depression Cool Temp
-            long value7 = (Int16)((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
-            double SetDepressCoolingTemp = Convert.ToDouble(value7) / 100;
+            long depressionCoolingTempRaw = (Int16)((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            double SetDepressCoolingTemp = Convert.ToDouble(depressionCoolingTempRaw) / 100;
             Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", SetDepressCoolingTemp);
 
             // Reusing CreateAndRegisterVariables100 replaces m100Variables, so the indices below
@@ -349,26 +349,26 @@ namespace Caldelio
             CreateAndRegisterVariables100(32, 7);
             mDriver.UpdateItem(mStatusItem);
             //MinRelativeTempCorrection
-            long value8 = (Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            long minRelativeTempCorrectionRaw = (Int16)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
             // The minimum correction is divided by -100, so a stored positive 300 is shown as
             // -3.00.
-            double SetMinRelativeTempCorrection = Convert.ToDouble(value8) / -100;
+            double SetMinRelativeTempCorrection = Convert.ToDouble(minRelativeTempCorrectionRaw) / -100;
             Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", SetMinRelativeTempCorrection);
             // The shown text is kept so the limits can be checked later when a correction is
             // entered.
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
             //MaxRelativeTempCorrection
-            long value9 = (Int16)((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
-            double SetMaxRelativeTempCorrection = Convert.ToDouble(value9) / 100;
+            long maxRelativeTempCorrectionRaw = (Int16)((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            double SetMaxRelativeTempCorrection = Convert.ToDouble(maxRelativeTempCorrectionRaw) / 100;
             Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", SetMaxRelativeTempCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
             //MinUserSettingsTemp
-            long value10 = (Int16)((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
-            double SetMinUserSettingsTemp = Convert.ToDouble(value10) / 100;
+            long minUserSettingsTempRaw = (Int16)((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            double SetMinUserSettingsTemp = Convert.ToDouble(minUserSettingsTempRaw) / 100;
             Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", SetMinUserSettingsTemp);
             //MaxUserSettingsTemp
-            long value11 = (Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
-            double SetMaxUserSettingsTemp = Convert.ToDouble(value11) / 100;
+            long maxUserSettingsTempRaw = (Int16)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.PrimaryValue, out attr, ValueTransformation.Default);
+            double SetMaxUserSettingsTemp = Convert.ToDouble(maxUserSettingsTempRaw) / 100;
             Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", SetMaxUserSettingsTemp);
         }
 
