@@ -344,12 +344,12 @@ namespace Caldelio
             // Uptime is 32 bits split across two registers. Register 1000 is the low word and
             // register 1001 is the high word. For example, high 1 and low 5 give 65541.
             newregister.Update(channel, realadresamoduluUC200, 1000);
-            Int64 regtime = (newregister.LongValue);
+            Int64 uptimeLow = (newregister.LongValue);
             newregister.Update(channel, realadresamoduluUC200, 1001);
             // The high word is shifted by 16 before adding. Reading the words in the other order
             // would give a different total.
-            Int64 regtime2 = (newregister.LongValue << 16);
-            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(regtime + regtime2);
+            Int64 uptimeHigh = (newregister.LongValue << 16);
+            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uptimeLow + uptimeHigh);
         }
 
         private void CbBaudrate_SelectedIndexChanged(object sender, EventArgs e)

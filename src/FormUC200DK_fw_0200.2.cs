@@ -9,13 +9,13 @@ namespace Caldelio
     {
         private void createRegisterFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frm1 = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluUC200, channel, false);
-            frm1.Show();
+            var registerList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluUC200, channel, false);
+            registerList.Show();
         }
         private void openSettingFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frm1 = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluUC200, channel, true);
-            frm1.Show();
+            var registerList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluUC200, channel, true);
+            registerList.Show();
         }
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -139,38 +139,38 @@ namespace Caldelio
             // The cast binds before the mask, so this is (short)LongValue & 255, an int from 0 to
             // 255; the sbyte cast then maps 128..255 to -128..-1, so a low byte of 0xF6 shows as
             // -10%.
-            var pidheat = (short) register.LongValue & 255;
-            var pidheat2 = (sbyte) pidheat;
-            TbPIDHeat.Text = Convert.ToString(pidheat2) + "%";
-            file.Update(channel, realadresamoduluUC200, Convert.ToString(pidheat2), 4);
+            var pidHeatRaw = (short) register.LongValue & 255;
+            var pidHeat = (sbyte) pidHeatRaw;
+            TbPIDHeat.Text = Convert.ToString(pidHeat) + "%";
+            file.Update(channel, realadresamoduluUC200, Convert.ToString(pidHeat), 4);
 
             register.Update(channel, realadresamoduluUC200, 8);
             // Register 8 is read again here; the high byte holds the cooling level and gets the
             // same signed-byte treatment as the heating level in the low byte. Example: 0xF60A
             // shows heating 10% and cooling -10%.
-            var pidcool = (short) register.LongValue & 65280;
-            pidcool = (short) (pidcool >> 8);
-            var pidcool2 = (sbyte) pidcool;
-            TbPIDCool.Text = Convert.ToString(pidcool2) + "%";
-            file.Update(channel, realadresamoduluUC200, Convert.ToString(pidcool2), 5);
+            var pidCoolRaw = (short) register.LongValue & 65280;
+            pidCoolRaw = (short) (pidCoolRaw >> 8);
+            var pidCool = (sbyte) pidCoolRaw;
+            TbPIDCool.Text = Convert.ToString(pidCool) + "%";
+            file.Update(channel, realadresamoduluUC200, Convert.ToString(pidCool), 5);
 
             register.Update(channel, realadresamoduluUC200, 12);
-            var setpointcorrection = (short) register.LongValue;
+            var tempCorrRaw = (short) register.LongValue;
             // (~x)+1 is -x, so dividing by -100 gives x/100: a raw 2150 shows as 21.50°C and a raw
             // -500 as -5.00°C. The short cast first makes values above 0x7FFF read as negative
             // temperatures.
-            var setpointcorrection2 = Convert.ToDouble((~setpointcorrection) + 1) / -100;
-            TbSetTempCorr.Text = String.Format("{0:F2}", setpointcorrection2) + "°C";
+            var tempCorr = Convert.ToDouble((~tempCorrRaw) + 1) / -100;
+            TbSetTempCorr.Text = String.Format("{0:F2}", tempCorr) + "°C";
 
             register.Update(channel, realadresamoduluUC200, 13);
-            var setpointheat = (short) register.LongValue;
-            var setpoint2 = Convert.ToDouble((~setpointheat) + 1) / -100;
-            TbSetptHeat.Text = String.Format("{0:F2}", setpoint2) + "°C";
+            var setptHeatRaw = (short) register.LongValue;
+            var setptHeat = Convert.ToDouble((~setptHeatRaw) + 1) / -100;
+            TbSetptHeat.Text = String.Format("{0:F2}", setptHeat) + "°C";
 
             register.Update(channel, realadresamoduluUC200, 14);
-            var setpoint = (short) register.LongValue;
-            var setpoint3 = Convert.ToDouble((~setpoint) + 1) / -100;
-            TbSetptCool.Text = String.Format("{0:F2}", setpoint3) + "°C";
+            var setptCoolRaw = (short) register.LongValue;
+            var setptCool = Convert.ToDouble((~setptCoolRaw) + 1) / -100;
+            TbSetptCool.Text = String.Format("{0:F2}", setptCool) + "°C";
 
             register.Update(channel, realadresamoduluUC200, 21);
             var acttemp = (short) register.LongValue;
