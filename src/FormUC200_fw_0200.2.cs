@@ -183,35 +183,35 @@ namespace Caldelio
             aktualizacia.Update(channel, realadresamoduluUC200, 12);
             // The cast to Int16 sign-extends the 16-bit register, so temperatures below zero come
             // out negative instead of near 65535.
-            Int64 value12 = ((Int16)(aktualizacia.LongValue));
+            Int64 tempCorrRaw = ((Int16)(aktualizacia.LongValue));
             // The ones' complement plus one negates the sign-extended register, and dividing by
             // -100 negates it back, so the result is the raw value in hundredths of a degree. For
             // example, raw 0xFF38 becomes Int16 -200, then 200, and 200 / -100 gives -2.00.
-            double Nastava1 = Convert.ToDouble(~value12 + 1) / (-(100));
+            double tempCorr = Convert.ToDouble(~tempCorrRaw + 1) / (-(100));
 
-            TbSetTempCorr.Text = String.Format("{0:F2}", Nastava1) + "°C";
+            TbSetTempCorr.Text = String.Format("{0:F2}", tempCorr) + "°C";
 
             aktualizacia.Update(channel, realadresamoduluUC200, 13);
-            Int64 value13 = ((Int16)(aktualizacia.LongValue));
-            double Nastava2 = Convert.ToDouble(~value13 + 1) / (-(100));
-            TbSetptHeat.Text = String.Format("{0:F2}", Nastava2) + "°C";
+            Int64 setptHeatRaw = ((Int16)(aktualizacia.LongValue));
+            double setptHeat = Convert.ToDouble(~setptHeatRaw + 1) / (-(100));
+            TbSetptHeat.Text = String.Format("{0:F2}", setptHeat) + "°C";
 
             aktualizacia.Update(channel, realadresamoduluUC200, 14);
-            Int64 value14 = ((Int16)(aktualizacia.LongValue));
-            double Nastava3 = Convert.ToDouble(~value14 + 1) / (-(100));
-            TbSetptCool.Text = String.Format("{0:F2}", Nastava3) + "°C";
+            Int64 setptCoolRaw = ((Int16)(aktualizacia.LongValue));
+            double setptCool = Convert.ToDouble(~setptCoolRaw + 1) / (-(100));
+            TbSetptCool.Text = String.Format("{0:F2}", setptCool) + "°C";
 
             aktualizacia.Update(channel, realadresamoduluUC200, 21);
-            Int64 value21 = ((Int16)(aktualizacia.LongValue));
-            double Aktual = Convert.ToDouble(~value21 + 1) / (-(100));
-            TbActTemp.Text = String.Format("{0:F2}", Aktual) + "°C";
-            lb_popis.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", Aktual), 6);
+            Int64 actTempRaw = ((Int16)(aktualizacia.LongValue));
+            double actTemp = Convert.ToDouble(~actTempRaw + 1) / (-(100));
+            TbActTemp.Text = String.Format("{0:F2}", actTemp) + "°C";
+            lb_popis.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", actTemp), 6);
 
             aktualizacia.Update(channel, realadresamoduluUC200, 22);
-            Int64 value22 = ((Int16)(aktualizacia.LongValue));
-            double Aktual2 = Convert.ToDouble(~value22 + 1) / (-(100));
-            TbOutsideTemp.Text = String.Format("{0:F2}", Aktual2) + "°C";
-            lb_popis.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", Aktual2), 7);
+            Int64 outsideTempRaw = ((Int16)(aktualizacia.LongValue));
+            double outsideTemp = Convert.ToDouble(~outsideTempRaw + 1) / (-(100));
+            TbOutsideTemp.Text = String.Format("{0:F2}", outsideTemp) + "°C";
+            lb_popis.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", outsideTemp), 7);
 
             aktualizacia.Update(channel, realadresamoduluUC200, 25);
 
@@ -336,19 +336,19 @@ namespace Caldelio
             aktualizacia.Update(channel, realadresamoduluUC200, 140);
             // Humidity is not sign-extended. It is taken as an unsigned value in hundredths of a
             // percent, so raw 4550 shows 45.50%.
-            Int64 Licvalue140 = (aktualizacia.LongValue);
-            double Licvalue140a = Convert.ToDouble(Licvalue140) / 100;
+            Int64 actualRhRaw = (aktualizacia.LongValue);
+            double actualRh = Convert.ToDouble(actualRhRaw) / 100;
 
-            TbActualRH.Text = String.Format("{0:F2}", Licvalue140a) + "%";
-            lb_popis.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", Licvalue140a), 8);
+            TbActualRH.Text = String.Format("{0:F2}", actualRh) + "%";
+            lb_popis.Update(channel, realadresamoduluUC200, String.Format("{0:F2}", actualRh), 8);
 
             //nacitanie uptime
             aktualizacia.Update(channel, realadresamoduluUC200, 1000);
-            Int64 value1000 = (aktualizacia.LongValue);
+            Int64 uptimeLow = (aktualizacia.LongValue);
 
             aktualizacia.Update(channel, realadresamoduluUC200, 1001);
-            Int64 value1001 = ((aktualizacia.LongValue) << 16);
-            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(value1000 + value1001);
+            Int64 uptimeHigh = ((aktualizacia.LongValue) << 16);
+            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uptimeLow + uptimeHigh);
         }
 
         private void CbBaudrate_SelectedIndexChanged(object sender, EventArgs e)
