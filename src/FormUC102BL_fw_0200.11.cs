@@ -130,12 +130,12 @@ namespace Caldelio
 			val = m100Variables[2].GetInt64(0, out mAttributes);
 			// The low byte holds the temperature step in hundredths, so 0x0A32 gives 0x32 = 50,
 			// shown as 0.50.
-			long dispval = val & 0xFF;
-			double tempStep = Convert.ToDouble(dispval) / 100;
+			long tempStepRaw = val & 0xFF;
+			double tempStep = Convert.ToDouble(tempStepRaw) / 100;
 			Tb_ControllerSettings_TempStep.Text = string.Format("{0:F2}", tempStep);
 			// The high byte holds the schedule step as a whole number, so 0x0A32 gives 10.
-			long dispval1 = val & 0xFF00;
-			double scheduleStep = Convert.ToDouble((dispval1 >> 8));
+			long scheduleStepRaw = val & 0xFF00;
+			double scheduleStep = Convert.ToDouble((scheduleStepRaw >> 8));
 			Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", scheduleStep);
 
 			val = m100Variables[4].GetInt64(0, out mAttributes);

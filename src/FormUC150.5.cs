@@ -138,10 +138,10 @@ namespace Caldelio
             CreateAndRegisterVariables100(02, 01);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
-            var value100 = m100Variables[0].GetInt64((ValueSelection) 0, out attributes, (ValueTransformation) 02);
+            var status = m100Variables[0].GetInt64((ValueSelection) 0, out attributes, (ValueTransformation) 02);
             // Initialisation counts as successful only when bit 10 (value 1024) of the freshly
             // read status word is set. Settings are reloaded only in that case.
-            if ((value100 & 1024) > 0)
+            if ((status & 1024) > 0)
             {
                 readsettings();
                 TbInitialization.AppendText("Initialization eeprom: OK!\r\n");

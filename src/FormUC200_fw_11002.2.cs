@@ -130,9 +130,9 @@ namespace Caldelio
 
          // The cast to Int16 sign-extends the low 16 bits so that negative corrections come out
          // right. Raw 0xFFCE becomes -50 and is shown as -0.50. Raw 120 is shown as 1.20.
-         Int64 tmp4 = (Int16)kod;
+         Int64 signedValue = (Int16)kod;
 
-         Double tscorr = Convert.ToDouble(tmp4) / 100;
+         Double tscorr = Convert.ToDouble(signedValue) / 100;
 
          Tb_ControllerSettings_TempSensCorr.Text = String.Format("{0:F2}", tscorr);
 

@@ -181,8 +181,8 @@ namespace Caldelio
             // Only the low byte of register 9 is the fan stage. Casting it to sbyte makes values
             // 0x80..0xFF show as negative numbers.
             long l = (Int16)reg.LongValue & 0xFF;
-            sbyte i1 = (sbyte)l;
-            TbFanSpeed.Text = Convert.ToString(i1);
+            sbyte fanStage = (sbyte)l;
+            TbFanSpeed.Text = Convert.ToString(fanStage);
             Pop1.Update(channel, realadresamoduluUC211, TbFanSpeed.Text, 9);
 
             //***********************************************************************
