@@ -78,38 +78,38 @@ namespace Caldelio
             // Nine registers are read from address 11; indices 3 to 8 hold the six setpoints.
             CreateAndRegisterVariables100(((Convert.ToInt32(adresaModelu))), (9));
             this.mDriver.UpdateItem(this.mStatusItem);
-            Int64 valueS = 0;
+            Int64 dayComfortHeating = 0;
             RuntimeValueAttributes runtimeValueAttributesS;
            
             // The Int16 cast reads each register as signed 16-bit, so setpoints below zero keep
             // their sign; dividing by 100 turns 2150 into 21.5 and 65526 (-10) into -0.1.
-            valueS = (Int16)(m100Variables[3].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS, ValueTransformation.Value));
-            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(valueS) / 100;
+            dayComfortHeating = (Int16)(m100Variables[3].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS, ValueTransformation.Value));
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayComfortHeating) / 100;
 
-            Int64 valueS2 = 0;
+            Int64 nightPrecomfortHeating = 0;
             RuntimeValueAttributes runtimeValueAttributesS2;
-            valueS2 = (Int16)(m100Variables[4].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS2, ValueTransformation.Value));
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(valueS2) / 100;
+            nightPrecomfortHeating = (Int16)(m100Variables[4].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS2, ValueTransformation.Value));
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightPrecomfortHeating) / 100;
 
-            Int64 valueS3 = 0;
+            Int64 depressionEconomyHeating = 0;
             RuntimeValueAttributes runtimeValueAttributesS3;
-            valueS3 = (Int16)(m100Variables[5].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS3, ValueTransformation.Value));
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(valueS3) / 100;
+            depressionEconomyHeating = (Int16)(m100Variables[5].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS3, ValueTransformation.Value));
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionEconomyHeating) / 100;
 
-            Int64 valueS4 = 0;
+            Int64 dayComfortCooling = 0;
             RuntimeValueAttributes runtimeValueAttributesS4;
-            valueS4 = (Int16)(m100Variables[6].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS4, ValueTransformation.Value));
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(valueS4) / 100;
+            dayComfortCooling = (Int16)(m100Variables[6].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS4, ValueTransformation.Value));
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayComfortCooling) / 100;
 
-            Int64 valueS5 = 0;
+            Int64 nightPrecomfortCooling = 0;
             RuntimeValueAttributes runtimeValueAttributesS5;
-            valueS5 = (Int16)(m100Variables[7].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS5, ValueTransformation.Value));
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(valueS5) / 100;
+            nightPrecomfortCooling = (Int16)(m100Variables[7].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS5, ValueTransformation.Value));
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightPrecomfortCooling) / 100;
 
-            Int64 valueS6 = 0;
+            Int64 depressionEconomyCooling = 0;
             RuntimeValueAttributes runtimeValueAttributesS6;
-            valueS6 = (Int16)(m100Variables[8].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS6, ValueTransformation.Value));
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(valueS6) / 100;
+            depressionEconomyCooling = (Int16)(m100Variables[8].GetInt64(ValueSelection.ShownValue, out runtimeValueAttributesS6, ValueTransformation.Value));
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionEconomyCooling) / 100;
 
             Grafy.FormTimeprogram.adresamodulubuffer = realadresamoduluUC200;
             Grafy.FormTimeprogram.module = "UC";

@@ -88,28 +88,28 @@ namespace Caldelio
       incommingNumber = m100Variables[0].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
       // The cast to short treats the register as signed 16-bit, so a correction can be negative.
       // For example, 0xFF9C becomes -100 and is shown as "-1.00".
-      Int64 numl = (short)incommingNumber;
-      double tempSensCorr = System.Convert.ToDouble(numl) / 100;//0111long divide numeric
+      Int64 tempSensCorrRaw = (short)incommingNumber;
+      double tempSensCorr = System.Convert.ToDouble(tempSensCorrRaw) / 100;//0111long divide numeric
       Tb_ControllerSettings_TempSensCorr.Text = string.Format("{0:F2}", tempSensCorr);//0111long divide numeric
       
 
       incommingNumber = m100Variables[1].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
       // This uses the same signed 16-bit reading in hundredths as the sensor correction above.
-      Int64 numl2 = (short)incommingNumber;
-      double extSensCorr = System.Convert.ToDouble(numl2) / 100;//0111long divide numeric
+      Int64 extSensCorrRaw = (short)incommingNumber;
+      double extSensCorr = System.Convert.ToDouble(extSensCorrRaw) / 100;//0111long divide numeric
       Tb_ControllerSettings_ExtSensCorr.Text = string.Format("{0:F2}", extSensCorr);//0111long divide numeric
       
 
       // One register holds two fields. The low byte is the temperature step in hundredths, and the
       // high byte is the schedule step as a whole number.
       incommingNumber = m100Variables[2].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
-      Int64 number = incommingNumber;
+      Int64 stepWord = incommingNumber;
       // For example, 0x0A32 gives a low byte of 0x32 (50), shown as "0.50".
-      double tempStep = System.Convert.ToDouble(number & 0xFF) / 100;//0111long divide numeric
+      double tempStep = System.Convert.ToDouble(stepWord & 0xFF) / 100;//0111long divide numeric
       Tb_ControllerSettings_TempStep.Text = string.Format("{0:F2}", tempStep);//0111long divide numeric
-      Int64 number1 = number;
+      Int64 scheduleWord = stepWord;
       // For the same 0x0A32, the high byte is 0x0A, shown as "10".
-      double timeSchedStep = System.Convert.ToDouble((number1 & 0xFF00) >> 8);
+      double timeSchedStep = System.Convert.ToDouble((scheduleWord & 0xFF00) >> 8);
       Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timeSchedStep);
 
       //0202//full
@@ -156,14 +156,14 @@ namespace Caldelio
 
       //0203//full
       incommingNumber = m100Variables[5].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);
-      Int64 number2 = incommingNumber;
+      Int64 showWord = incommingNumber;
       // The low byte is in tenths, so a raw 25 shows as 2.5.
-      double showTime = System.Convert.ToDouble(number2 & 0xFF) / 10;//0111long divide numeric
+      double showTime = System.Convert.ToDouble(showWord & 0xFF) / 10;//0111long divide numeric
       Tb_ControllerSettings_Showtime.Text = string.Format("{0:F1}", showTime);//0111long divide numeric
 
-      Int64 number3 = incommingNumber;
+      Int64 returnWord = incommingNumber;
       // The high byte is shown unscaled.
-      double editReturnTime = System.Convert.ToDouble((number3 & 0xFF00) >> 8);
+      double editReturnTime = System.Convert.ToDouble((returnWord & 0xFF00) >> 8);
       Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
 
 
@@ -181,14 +181,14 @@ namespace Caldelio
       }
 
       incommingNumber = m100Variables[7].GetInt64(ValueSelection.CurrentValue, out error, ValueTransformation.Raw);//0110long divide numeric
-      Int64 number4 = incommingNumber;//0111long divide numeric
+      Int64 pushWord = incommingNumber;//0111long divide numeric
       // Both push times share one register, each in tenths in its own byte. For example, 0x0F05
       // gives a long push of "0.5" and a super long push of "1.5".
-      double longPushTime = System.Convert.ToDouble(number4 & 0xFF) / 10;//0111long divide numeric
+      double longPushTime = System.Convert.ToDouble(pushWord & 0xFF) / 10;//0111long divide numeric
       Tb_ControllerSettings_TbLongPushTime.Text = string.Format("{0:F1}", longPushTime);//0111long divide numeric
 
-      Int64 number5 = incommingNumber;//0111long divide numeric
-      double superLongPushTime = System.Convert.ToDouble((number5 & 0xFF00) >> 8) / 10;//0111long divide numeric
+      Int64 superPushWord = incommingNumber;//0111long divide numeric
+      double superLongPushTime = System.Convert.ToDouble((superPushWord & 0xFF00) >> 8) / 10;//0111long divide numeric
       Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superLongPushTime);//0111long divide numeric
       
     }
