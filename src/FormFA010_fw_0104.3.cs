@@ -504,9 +504,9 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, text2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, text, buttons);
 				TbOutsideTemp.Text = lastvalue;
 				// Polling is resumed on the error path as well. A key other than Return leaves
 				// polling paused until the field loses focus.
@@ -539,9 +539,9 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(text2, text2, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, text, buttons);
 				TbOutsideTemp.Text = lastvalue;
 			}
 			ReadingTimer.Enabled = true;

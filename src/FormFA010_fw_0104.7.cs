@@ -33,19 +33,19 @@ namespace Caldelio
 				}
 				else
 				{
+					string text = "Only number (-199,99 -> +199,99)";
 					string caption = "Only number (-199,99 -> +199,99)";
-					string caption2 = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 			}
 		}
@@ -86,18 +86,18 @@ namespace Caldelio
 					Monitor.Exit(this);
 					return;
 				}
-				string caption = "Only number (0 -> 255)";
-				string caption2 = "Number of slave";
+				string text = "Only number (0 -> 255)";
+				string caption = "Number of slave";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (0 -> 255)";
-				string caption4 = "Number of slave";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (0 -> 255)";
+				string caption = "Number of slave";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		}
@@ -120,19 +120,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string caption = "Only number (0 -> 255)";
-					string caption2 = "Number of slave";
+					string text = "Only number (0 -> 255)";
+					string caption = "Number of slave";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (0 -> 255)";
-				string caption4 = "Number of slave";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (0 -> 255)";
+				string caption = "Number of slave";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		}
@@ -163,18 +163,18 @@ namespace Caldelio
 					Monitor.Exit(this);
 					return;
 				}
-				string caption = "Only number (-50 -> +50)";
-				string caption2 = "Value out of range";
+				string text = "Only number (-50 -> +50)";
+				string caption = "Value out of range";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_SetRhCorrection.Text = lastvalue;
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-50 -> +50)";
-				string caption4 = "Value out of range";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-50 -> +50)";
+				string caption = "Value out of range";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_SetRhCorrection.Text = lastvalue;
 			}
 		}
@@ -195,19 +195,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string caption = "Only number (-50 -> +50)";
-					string caption2 = "Value out of range";
+					string text = "Only number (-50 -> +50)";
+					string caption = "Value out of range";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_SetRhCorrection.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-50 -> +50)";
-				string caption4 = "Value out of range";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-50 -> +50)";
+				string caption = "Value out of range";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_SetRhCorrection.Text = lastvalue;
 			}
 		}
@@ -243,18 +243,18 @@ namespace Caldelio
 				}
 				// The message is built from the same two fields used in the check, so the range
 				// shown always matches the range applied.
-				string caption = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				string caption2 = "Value out of range";
+				string text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+				string caption = "Value out of range";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				string caption4 = "Value out of range";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+				string caption = "Value out of range";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		}
@@ -275,19 +275,19 @@ namespace Caldelio
 				}
 				else
 				{
-					string caption = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-					string caption2 = "Value out of range";
+					string text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+					string caption = "Value out of range";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetTempCorrection.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				string caption4 = "Value out of range";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+				string caption = "Value out of range";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		}
@@ -316,18 +316,18 @@ namespace Caldelio
 					Monitor.Exit(this);
 					return;
 				}
+				string text = "Only number (-199,99 -> +199,99)";
 				string caption = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -348,19 +348,19 @@ namespace Caldelio
 				}
 				else
 				{
+					string text = "Only number (-199,99 -> +199,99)";
 					string caption = "Only number (-199,99 -> +199,99)";
-					string caption2 = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -389,18 +389,18 @@ namespace Caldelio
 					Monitor.Exit(this);
 					return;
 				}
+				string text = "Only number (-199,99 -> +199,99)";
 				string caption = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -420,19 +420,19 @@ namespace Caldelio
 				}
 				else
 				{
+					string text = "Only number (-199,99 -> +199,99)";
 					string caption = "Only number (-199,99 -> +199,99)";
-					string caption2 = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -461,18 +461,18 @@ namespace Caldelio
 					Monitor.Exit(this);
 					return;
 				}
+				string text = "Only number (-199,99 -> +199,99)";
 				string caption = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -493,19 +493,19 @@ namespace Caldelio
 				}
 				else
 				{
+					string text = "Only number (-199,99 -> +199,99)";
 					string caption = "Only number (-199,99 -> +199,99)";
-					string caption2 = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -534,18 +534,18 @@ namespace Caldelio
 					Monitor.Exit(this);
 					return;
 				}
+				string text = "Only number (-199,99 -> +199,99)";
 				string caption = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -565,19 +565,19 @@ namespace Caldelio
 				}
 				else
 				{
+					string text = "Only number (-199,99 -> +199,99)";
 					string caption = "Only number (-199,99 -> +199,99)";
-					string caption2 = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -606,18 +606,18 @@ namespace Caldelio
 					Monitor.Exit(this);
 					return;
 				}
+				string text = "Only number (-199,99 -> +199,99)";
 				string caption = "Only number (-199,99 -> +199,99)";
-				string caption2 = "Only number (-199,99 -> +199,99)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
-				DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 			}
 		}
@@ -637,19 +637,19 @@ namespace Caldelio
 				}
 				else
 				{
+					string text = "Only number (-199,99 -> +199,99)";
 					string caption = "Only number (-199,99 -> +199,99)";
-					string caption2 = "Only number (-199,99 -> +199,99)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
-					DialogResult dialogResult = MessageBox.Show(caption, caption2, buttons);
+					DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				string caption3 = "Only number (-199,99 -> +199,99)";
-				string caption4 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult dialogResult2 = MessageBox.Show(caption3, caption4, buttons2);
+				string text = "Only number (-199,99 -> +199,99)";
+				string caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult dialogResult = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
 			}
 		}

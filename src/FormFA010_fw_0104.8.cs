@@ -40,10 +40,10 @@ namespace Caldelio
                     }
                     else
                     {
-                        String caption1 = "Only number (-199,99 -> +199,99)";
+                        String text = "Only number (-199,99 -> +199,99)";
                         String caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         // Rejected text is replaced with the last accepted value, so the box never
                         // shows a value that was not written.
                         Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
@@ -52,10 +52,10 @@ namespace Caldelio
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (-199,99 -> +199,99)";
+                String text = "Only number (-199,99 -> +199,99)";
                 String caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         }
@@ -85,19 +85,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String caption1 = "Only number (-199,99 -> +199,99)";
+                    String text = "Only number (-199,99 -> +199,99)";
                     String caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (-199,99 -> +199,99)";
+                String text = "Only number (-199,99 -> +199,99)";
                 String caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         }
@@ -138,20 +138,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String caption1 = "Only number (-199,99 -> 0)";
+                        String text = "Only number (-199,99 -> 0)";
                         String caption = "Only number (-199,99 -> 0)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                     }
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (-199,99 -> 0)";
+                String text = "Only number (-199,99 -> 0)";
                 String caption = "Only number (-199,99 -> 0)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         }
@@ -171,19 +171,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String caption1 = "Only number (-199,99 -> 0)";
+                    String text = "Only number (-199,99 -> 0)";
                     String caption = "Only number (-199,99 -> 0)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (-199,99 -> 0)";
+                String text = "Only number (-199,99 -> 0)";
                 String caption = "Only number (-199,99 -> 0)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         }
@@ -222,20 +222,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String caption1 = "Only number (0 -> 199,99)";
+                        String text = "Only number (0 -> 199,99)";
                         String caption = "Only number (0 -> 199,99)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                     }
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (0 -> 199,99)";
+                String text = "Only number (0 -> 199,99)";
                 String caption = "Only number (0 -> 199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -255,19 +255,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String caption1 = "Only number (0 -> 199,99)";
+                    String text = "Only number (0 -> 199,99)";
                     String caption = "Only number (0 -> 199,99)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (0 -> 199,99)";
+                String text = "Only number (0 -> 199,99)";
                 String caption = "Only number (0 -> 199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -305,20 +305,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String caption1 = "Only number (-199,99 -> +199,99)";
+                        String text = "Only number (-199,99 -> +199,99)";
                         String caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (-199,99 -> +199,99)";
+                String text = "Only number (-199,99 -> +199,99)";
                 String caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -338,19 +338,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String caption1 = "Only number (-199,99 -> +199,99)";
+                    String text = "Only number (-199,99 -> +199,99)";
                     String caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (-199,99 -> +199,99)";
+                String text = "Only number (-199,99 -> +199,99)";
                 String caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -385,20 +385,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String caption1 = "Only number (-199,99 -> +199,99)";
+                        String text = "Only number (-199,99 -> +199,99)";
                         String caption = "Only number (-199,99 -> +199,99)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                     }
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (-199,99 -> +199,99)";
+                String text = "Only number (-199,99 -> +199,99)";
                 String caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -418,19 +418,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String caption1 = "Only number (-199,99 -> +199,99)";
+                    String text = "Only number (-199,99 -> +199,99)";
                     String caption = "Only number (-199,99 -> +199,99)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (-199,99 -> +199,99)";
+                String text = "Only number (-199,99 -> +199,99)";
                 String caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Tb_Temperature_MaxUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -619,20 +619,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String caption1 = "Only number (0 -> 100)";
+                        String text = "Only number (0 -> 100)";
                         String caption = "Only number (0 -> 100)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (0 -> 100)";
+                String text = "Only number (0 -> 100)";
                 String caption = "Only number (0 -> 100)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }
@@ -652,19 +652,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String caption1 = "Only number (0 -> 100)";
+                    String text = "Only number (0 -> 100)";
                     String caption = "Only number (0 -> 100)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (0 -> 100)";
+                String text = "Only number (0 -> 100)";
                 String caption = "Only number (0 -> 100)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }
@@ -699,20 +699,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        String caption1 = "Only number (0 -> 100)";
+                        String text = "Only number (0 -> 100)";
                         String caption = "Only number (0 -> 100)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (0 -> 100)";
+                String text = "Only number (0 -> 100)";
                 String caption = "Only number (0 -> 100)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
         }
@@ -732,19 +732,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    String caption1 = "Only number (0 -> 100)";
+                    String text = "Only number (0 -> 100)";
                     String caption = "Only number (0 -> 100)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                 }
             }
             catch (Exception exc1)
             {
-                String caption1 = "Only number (0 -> 100)";
+                String text = "Only number (0 -> 100)";
                 String caption = "Only number (0 -> 100)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(caption1, caption, buttons);
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
         }

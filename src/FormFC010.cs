@@ -627,11 +627,11 @@ namespace Caldelio
 
             if (!resetDone)
             {
-                string message2 = "Reset error!";
-                string caption2 = "Reset error!";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2;
-                result2 = MessageBox.Show(message2, caption2, buttons2);
+                string message = "Reset error!";
+                string caption = "Reset error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
             }
 
             // Polling is re-enabled whether the reset succeeded or not.

@@ -44,10 +44,10 @@ namespace Caldelio
             {
                 // Parse failures such as empty or non-numeric text end up here. Any exception from
                 // SetMaskValue also ends up here.
-                string Text2 = "Only number (0 -> 25,5)";
-                string Caption2 = "Super long push time";
+                string Text = "Only number (0 -> 25,5)";
+                string Caption = "Super long push time";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -81,10 +81,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 25,5)";
-                string Caption2 = "Super long push time";
+                string Text = "Only number (0 -> 25,5)";
+                string Caption = "Super long push time";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -131,10 +131,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 6553,5)";
-                string Caption2 = "P band";
+                string Text = "Only number (0 -> 6553,5)";
+                string Caption = "P band";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -164,10 +164,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 6553,5)";
-                string Caption2 = "P band";
+                string Text = "Only number (0 -> 6553,5)";
+                string Caption = "P band";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -207,10 +207,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 65535)";
-                string Caption2 = "I const";
+                string Text = "Only number (0 -> 65535)";
+                string Caption = "I const";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -239,10 +239,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 65535)";
-                string Caption2 = "I const";
+                string Text = "Only number (0 -> 65535)";
+                string Caption = "I const";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -282,10 +282,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Time sched. step";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Time sched. step";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -315,10 +315,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Time sched. step";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Time sched. step";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -360,10 +360,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Edit return time";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Edit return time";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -393,10 +393,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Edit return time";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Edit return time";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -440,10 +440,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 2,55)";
-                string Caption2 = "Only number (0 -> 2,55)";
+                string Text = "Only number (0 -> 2,55)";
+                string Caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -472,10 +472,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 2,55)";
-                string Caption2 = "Only number (0 -> 2,55)";
+                string Text = "Only number (0 -> 2,55)";
+                string Caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -518,10 +518,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (-199,99 -> +199,99)";
-                string Caption2 = "Only number (-199,99 -> +199,99)";
+                string Text = "Only number (-199,99 -> +199,99)";
+                string Caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -551,10 +551,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (-199,99 -> +199,99)";
-                string Caption2 = "Only number (-199,99 -> +199,99)";
+                string Text = "Only number (-199,99 -> +199,99)";
+                string Caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -601,10 +601,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Number of slave";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Number of slave";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -640,10 +640,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Number of slave";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Number of slave";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -689,10 +689,10 @@ namespace Caldelio
             {
                 // The message is shown again when parsing fails, and this includes parse failures
                 // of the limit fields themselves.
-                string Text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string Caption2 = "Value out of range";
+                string Text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string Caption = "Value out of range";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -723,10 +723,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string Caption2 = "Value out of range";
+                string Text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string Caption = "Value out of range";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }

@@ -901,10 +901,10 @@ namespace Caldelio
         
             if (resetOk == false)
             {
-                string ti = "Reset error!";
-                string mes = "Reset error!";
-                MessageBoxButtons but = System.Windows.Forms.MessageBoxButtons.OK;
-                DialogResult dl = System.Windows.Forms.MessageBox.Show(ti, mes, but);
+                string text = "Reset error!";
+                string caption = "Reset error!";
+                MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
             }
             
             ReadingTimer.Enabled = true;
@@ -941,10 +941,10 @@ namespace Caldelio
             bool connected = ((attributes.Quality & VarQuality.ValueNotReceived) == VarQuality.ValueNotReceived);
            if (connected == true)
             {
-                string ti = "Set error!";
-                string mes = "Set error!";
-                MessageBoxButtons but = System.Windows.Forms.MessageBoxButtons.OK;
-                DialogResult dl = System.Windows.Forms.MessageBox.Show(ti, mes, but);
+                string text = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 return;
             }
            else

@@ -37,20 +37,20 @@ namespace Caldelio
 				}
 				else
 				{
-					String text2 = "Only number (0 -> 25,5)";
-					String caption2 = "Super long push time";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+					String text = "Only number (0 -> 25,5)";
+					String caption = "Super long push time";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					// Puts back the text saved when the box was entered or last written.
 					Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 25,5)";
-				String caption2 = "Super long push time";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 25,5)";
+				String caption = "Super long push time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
 			}
 			#endregion
@@ -88,20 +88,20 @@ namespace Caldelio
 					}
 					else
 					{
-						String text2 = "Only number (0 -> 6553,5)";
-						String caption2 = "P band";
-						MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-						DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+						String text = "Only number (0 -> 6553,5)";
+						String caption = "P band";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_PBand.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 65535)";
-				String caption2 = "P band";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 65535)";
+				String caption = "P band";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_PBand.Text = lastvalue;
 			}
 
@@ -126,19 +126,19 @@ namespace Caldelio
 				}
 				else
 				{
-					String text2 = "Only number (0 -> 6553,5)";
-					String caption2 = "P band";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+					String text = "Only number (0 -> 6553,5)";
+					String caption = "P band";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_PBand.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 65535)";
-				String caption2 = "P band";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 65535)";
+				String caption = "P band";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_PBand.Text = lastvalue;
 			}
 
@@ -174,20 +174,20 @@ namespace Caldelio
 					}
 					else
 					{
-						String text2 = "Only number (0 -> 65535)";
-						String caption2 = "I const";
-						MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-						DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+						String text = "Only number (0 -> 65535)";
+						String caption = "I const";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_Iconst.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 65535)";
-				String caption2 = "I const";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 65535)";
+				String caption = "I const";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_Iconst.Text = lastvalue;
 			}
 		#endregion
@@ -211,19 +211,19 @@ namespace Caldelio
 				}
 				else
 				{
-					String text2 = "Only number (0 -> 65535)";
-					String caption2 = "I const";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+					String text = "Only number (0 -> 65535)";
+					String caption = "I const";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_Iconst.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 65535)";
-				String caption2 = "I const";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 65535)";
+				String caption = "I const";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_Iconst.Text = lastvalue;
 			}
 		#endregion
@@ -259,20 +259,20 @@ namespace Caldelio
 					}
 					else
 					{
-						String text2 = "Only number (0 -> 255)";
-						String caption2 = "Time sched. step";
-						MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-						DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+						String text = "Only number (0 -> 255)";
+						String caption = "Time sched. step";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 255)";
-				String caption2 = "Time sched. step";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 255)";
+				String caption = "Time sched. step";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 			}
 		#endregion
@@ -295,19 +295,19 @@ namespace Caldelio
 				}
 				else
 				{
-					String text2 = "Only number (0 -> 255)";
-					String caption2 = "Time sched. step";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+					String text = "Only number (0 -> 255)";
+					String caption = "Time sched. step";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 255)";
-				String caption2 = "Time sched. step";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 255)";
+				String caption = "Time sched. step";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 			}
 		#endregion
@@ -342,20 +342,20 @@ namespace Caldelio
 					}
 					else
 					{
-						String text2 = "Only number (0 -> 255)";
-						String caption2 = "Edit return time";
-						MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-						DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+						String text = "Only number (0 -> 255)";
+						String caption = "Edit return time";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 255)";
-				String caption2 = "Edit return time";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 255)";
+				String caption = "Edit return time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		#endregion
@@ -379,19 +379,19 @@ namespace Caldelio
 				}
 				else
 				{
-					String text2 = "Only number (0 -> 255)";
-					String caption2 = "Edit return time";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+					String text = "Only number (0 -> 255)";
+					String caption = "Edit return time";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 255)";
-				String caption2 = "Edit return time";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 255)";
+				String caption = "Edit return time";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
 			}
 		#endregion
@@ -427,20 +427,20 @@ namespace Caldelio
 					}
 					else
 					{
-						String text2 = "Only number (0 -> 2,55)";
-						String caption2 = "Only number (0 -> 2,55)";
-						MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-						DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+						String text = "Only number (0 -> 2,55)";
+						String caption = "Only number (0 -> 2,55)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 2,55)";
-				String caption2 = "Only number (0 -> 2,55)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 2,55)";
+				String caption = "Only number (0 -> 2,55)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		#endregion
@@ -463,19 +463,19 @@ namespace Caldelio
 				}
 				else
 				{
-					String text2 = "Only number (0 -> 2,55)";
-					String caption2 = "Only number (0 -> 2,55)";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+					String text = "Only number (0 -> 2,55)";
+					String caption = "Only number (0 -> 2,55)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 2,55)";
-				String caption2 = "Only number (0 -> 2,55)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 2,55)";
+				String caption = "Only number (0 -> 2,55)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		#endregion
@@ -508,20 +508,20 @@ namespace Caldelio
 					}
 					else
 					{
-						String text2 = "Only number (-199,99 -> +199,99)";
-						String caption2 = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-						DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+						String text = "Only number (-199,99 -> +199,99)";
+						String caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (-199,99 -> +199,99)";
-				String caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (-199,99 -> +199,99)";
+				String caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 			}
 
@@ -546,19 +546,19 @@ namespace Caldelio
 				}
 				else
 				{
-					String text2 = "Only number (-199,99 -> +199,99)";
-					String caption2 = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+					String text = "Only number (-199,99 -> +199,99)";
+					String caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (-199,99 -> +199,99)";
-				String caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (-199,99 -> +199,99)";
+				String caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
 			}
 
@@ -595,20 +595,20 @@ namespace Caldelio
 					}
 					else
 					{
-						String text2 = "Only number (0 -> 255)";
-						String caption2 = "Number of slave";
-						MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-						DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+						String text = "Only number (0 -> 255)";
+						String caption = "Number of slave";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 255)";
-				String caption2 = "Number of slave";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 255)";
+				String caption = "Number of slave";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		#endregion
@@ -631,19 +631,19 @@ namespace Caldelio
 				}
 				else
 				{
-					String text2 = "Only number (0 -> 255)";
-					String caption2 = "Number of slave";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+					String text = "Only number (0 -> 255)";
+					String caption = "Number of slave";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (0 -> 255)";
-				String caption2 = "Number of slave";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (0 -> 255)";
+				String caption = "Number of slave";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
 			}
 		#endregion
@@ -679,20 +679,20 @@ namespace Caldelio
 					}
 					else
 					{
-						String text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-						String caption2 = "Value out of range";
-						MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-						DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+						String text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+						String caption = "Value out of range";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						Tb_Temperature_SetTempCorrection.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				String caption2 = "Value out of range";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+				String caption = "Value out of range";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		#endregion
@@ -716,19 +716,19 @@ namespace Caldelio
 				}
 				else
 				{
-					String text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-					String caption2 = "Value out of range";
-					MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-					DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+					String text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+					String caption = "Value out of range";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_Temperature_SetTempCorrection.Text = lastvalue;
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				String caption2 = "Value out of range";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+				String caption = "Value out of range";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetTempCorrection.Text = lastvalue;
 			}
 		#endregion
@@ -763,20 +763,20 @@ namespace Caldelio
 					}
 					else
 					{
-						String text2 = "Only number (-199,99 -> +199,99)";
-						String caption2 = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-						DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+						String text = "Only number (-199,99 -> +199,99)";
+						String caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				String text2 = "Only number (-199,99 -> +199,99)";
-				String caption2 = "Only number (-199,99 -> +199,99)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				String text = "Only number (-199,99 -> +199,99)";
+				String caption = "Only number (-199,99 -> +199,99)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
 			}
 		#endregion

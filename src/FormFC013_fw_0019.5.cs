@@ -591,10 +591,10 @@ namespace Caldelio
             // This is reached when none of the three polls saw bit 0x2000.
             if (!resetOk)
             {
-                const string message1 = "Reset error!";
-                const string caption1 = "Reset error!";
-                const MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                var result1 = MessageBox.Show(message1, caption1, buttons1);
+                const string message = "Reset error!";
+                const string caption = "Reset error!";
+                const MessageBoxButtons buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
         }

@@ -108,10 +108,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
 			}
 		}
@@ -152,10 +152,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-327.67 ->327.67)";
-				string caption2 = "Value out of range";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-327.67 ->327.67)";
+				string caption = "Value out of range";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				TbRHCorr.Text = lastvalue;
 			}
 		}
@@ -188,10 +188,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (-327.67 ->327.67)";
-				string caption2 = "Value out of range";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (-327.67 ->327.67)";
+				string caption = "Value out of range";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				TbRHCorr.Text = lastvalue;
 			}
 		}
@@ -251,10 +251,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
 			}
 		}
@@ -298,10 +298,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
 			}
 		}
@@ -330,10 +330,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 100)";
-				string caption2 = "Only number (0 -> 100)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
 			}
 		}
@@ -366,10 +366,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 10,00)";
-				string caption2 = "Only number (0 -> 10,00)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 10,00)";
+				string caption = "Only number (0 -> 10,00)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_FanMinimum.Text = lastvalue;
 			}
 		}
@@ -398,10 +398,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string text2 = "Only number (0 -> 10,00)";
-				string caption2 = "Only number (0 -> 10,00)";
-				MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-				DialogResult result2 = MessageBox.Show(text2, caption2, buttons2);
+				string text = "Only number (0 -> 10,00)";
+				string caption = "Only number (0 -> 10,00)";
+				MessageBoxButtons buttons = MessageBoxButtons.OK;
+				DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_FanMinimum.Text = lastvalue;
 			}
 		}

@@ -135,12 +135,12 @@ namespace Caldelio
 					}
 					else
 					{							
-						string st = "Only number (-327.67 ->327.67)";
-						string stt = "Value out of range";
+						string text = "Only number (-327.67 ->327.67)";
+						string caption = "Value out of range";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
 						DialogResult result;
 
-						result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+						result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 						// The text is restored instead of the value being clamped, so nothing is
 						// written for an out-of-range entry.
 						TbRHCorr.Text = lastvalue;
@@ -149,12 +149,12 @@ namespace Caldelio
 			}
 			catch(Exception ex)
 			{
-				string st = "Only number (-327.67 ->327.67)";
-				string stt = "Value out of range";
+				string text = "Only number (-327.67 ->327.67)";
+				string caption = "Value out of range";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result;
 
-				result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+				result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 				TbRHCorr.Text = lastvalue;
 			}
 		}
@@ -178,23 +178,23 @@ namespace Caldelio
 				}
 				else
 				{							
-					string st = "Only number (-327.67 ->327.67)";
-					string stt = "Value out of range";
+					string text = "Only number (-327.67 ->327.67)";
+					string caption = "Value out of range";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
 					DialogResult result;
 
-					result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+					result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 					TbRHCorr.Text = lastvalue;
 				}
 			}
 			catch(Exception ex)
 			{
-				string st = "Only number (-327.67 ->327.67)";
-				string stt = "Value out of range";
+				string text = "Only number (-327.67 ->327.67)";
+				string caption = "Value out of range";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result;
 
-				result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+				result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 				TbRHCorr.Text = lastvalue;
 			}
 		}
@@ -248,23 +248,23 @@ namespace Caldelio
 				}
 				else
 				{							
-					string st = "Only number (0 -> 100)";
-					string stt = "Only number (0 -> 100)";
+					string text = "Only number (0 -> 100)";
+					string caption = "Only number (0 -> 100)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
 					DialogResult result;
 
-					result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+					result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 					Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
 				}
 			}
 			catch(Exception ex)
 			{
-				string st = "Only number (0 -> 100)";
-				string stt = "Only number (0 -> 100)";
+				string text = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result;
 
-				result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+				result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 				Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
 			}
 		}
@@ -290,24 +290,24 @@ namespace Caldelio
 					}
 					else
 					{							
-						string st = "Only number (0 -> 100)";
-						string stt = "Only number (0 -> 100)";
+						string text = "Only number (0 -> 100)";
+						string caption = "Only number (0 -> 100)";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
 						DialogResult result;
 
-						result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+						result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 						Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
 					}
 				}
 			}
 			catch(Exception ex)
 			{
-				string st = "Only number (0 -> 100)";
-				string stt = "Only number (0 -> 100)";
+				string text = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result;
 
-				result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+				result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 				Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
 			}
 		}
@@ -336,24 +336,24 @@ namespace Caldelio
 					}
 					else
 					{							
-						string st = "Only number (0 -> 100)";
-						string stt = "Only number (0 -> 100)";
+						string text = "Only number (0 -> 100)";
+						string caption = "Only number (0 -> 100)";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
 						DialogResult result;
 
-						result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+						result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 						Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
 					}
 				}
 			}
 			catch(Exception ex)
 			{
-				string st = "Only number (0 -> 100)";
-				string stt = "Only number (0 -> 100)";
+				string text = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result;
 
-				result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+				result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 				Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
 			}
 		}
@@ -373,23 +373,23 @@ namespace Caldelio
 				}
 				else
 				{							
-					string st = "Only number (0 -> 100)";
-					string stt = "Only number (0 -> 100)";
+					string text = "Only number (0 -> 100)";
+					string caption = "Only number (0 -> 100)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
 					DialogResult result;
 
-					result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+					result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 					Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
 				}
 			}
 			catch(Exception ex)
 			{
-				string st = "Only number (0 -> 100)";
-				string stt = "Only number (0 -> 100)";
+				string text = "Only number (0 -> 100)";
+				string caption = "Only number (0 -> 100)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result;
 
-				result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+				result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 				Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
 			}
 		}
@@ -415,24 +415,24 @@ namespace Caldelio
 					}
 					else
 					{							
-						string st = "Only number (0 -> 10,00)";
-						string stt = "Only number (0 -> 10,00)";
+						string text = "Only number (0 -> 10,00)";
+						string caption = "Only number (0 -> 10,00)";
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
 						DialogResult result;
 
-						result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+						result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 						Tb_ControllerSettings_FanMinimum.Text = lastvalue;
 					}
 				}
 			}
 			catch(Exception ex)
 			{
-				string st = "Only number (0 -> 10,00)";
-				string stt = "Only number (0 -> 10,00)";
+				string text = "Only number (0 -> 10,00)";
+				string caption = "Only number (0 -> 10,00)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result;
 
-				result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+				result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 				Tb_ControllerSettings_FanMinimum.Text = lastvalue;
 			}
 		}
@@ -452,23 +452,23 @@ namespace Caldelio
 				}
 				else
 				{							
-					string st = "Only number (0 -> 10,00)";
-					string stt = "Only number (0 -> 10,00)";
+					string text = "Only number (0 -> 10,00)";
+					string caption = "Only number (0 -> 10,00)";
 					MessageBoxButtons buttons = MessageBoxButtons.OK;
 					DialogResult result;
 
-					result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+					result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 					Tb_ControllerSettings_FanMinimum.Text = lastvalue;
 				}
 			}
 			catch(Exception ex)
 			{
-				string st = "Only number (0 -> 10,00)";
-				string stt = "Only number (0 -> 10,00)";
+				string text = "Only number (0 -> 10,00)";
+				string caption = "Only number (0 -> 10,00)";
 				MessageBoxButtons buttons = MessageBoxButtons.OK;
 				DialogResult result;
 
-				result = System.Windows.Forms.MessageBox.Show(st,stt,buttons);
+				result = System.Windows.Forms.MessageBox.Show(text,caption,buttons);
 				Tb_ControllerSettings_FanMinimum.Text = lastvalue;
 			}
 		}

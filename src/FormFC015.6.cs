@@ -790,11 +790,11 @@ namespace Caldelio
             }
             if (!resetok)
             {
-                string message1 = "Reset error!";
-                string caption1 = "Reset error!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Reset error!";
+                string caption = "Reset error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
             }
             this.ReadingTimer.Enabled = true;
 

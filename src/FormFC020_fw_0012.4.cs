@@ -37,10 +37,10 @@ namespace Caldelio
 						}
 					else
 					{
-						string a = "Only number (-199,99 -> +199,99)";
-						string b = "Out temp sensor corr";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+						string text = "Only number (-199,99 -> +199,99)";
+						string caption = "Out temp sensor corr";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 						// Restores the text captured when the field was last entered or last
 						// accepted. Nothing is written to the register on this path.
 						Tb_ControllerSettings_OutTempSensorCorr.Text = lastvalue;
@@ -49,10 +49,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string a = "Only number (-199,99 -> +199,99)";
-						string b = "Out temp sensor corr";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (-199,99 -> +199,99)";
+						string caption = "Out temp sensor corr";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_OutTempSensorCorr.Text = lastvalue;
 			}
 		}
@@ -91,10 +91,10 @@ namespace Caldelio
 								}
 							else
 							{
-								string a = "Only number (1 -> 255)";
-								string b = "Change over period";
-								MessageBoxButtons c = MessageBoxButtons.OK;
-								DialogResult d = MessageBox.Show(a, b, c);
+								string text = "Only number (1 -> 255)";
+								string caption = "Change over period";
+								MessageBoxButtons buttons = MessageBoxButtons.OK;
+								DialogResult result = MessageBox.Show(text, caption, buttons);
 								Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
 								
 							};
@@ -103,10 +103,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string a = "Only number (1 -> 255)";
-						string b = "Change over period";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (1 -> 255)";
+						string caption = "Change over period";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
 			}
 		}
@@ -126,20 +126,20 @@ namespace Caldelio
 								}
 							else
 							{
-								string a = "Only number (1 -> 255)";
-								string b = "Change over period";
-								MessageBoxButtons c = MessageBoxButtons.OK;
-								DialogResult d = MessageBox.Show(a, b, c);
+								string text = "Only number (1 -> 255)";
+								string caption = "Change over period";
+								MessageBoxButtons buttons = MessageBoxButtons.OK;
+								DialogResult result = MessageBox.Show(text, caption, buttons);
 								Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
 								
 							};
 			}
 			catch (Exception)
 			{
-				string a = "Only number (1 -> 255)";
-						string b = "Change over period";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (1 -> 255)";
+						string caption = "Change over period";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_ChangeOverPeriod.Text = lastvalue;
 			}
 		}
@@ -171,20 +171,20 @@ namespace Caldelio
 				}
 				else
 				{
-					string a = "Only number (1 -> 655.35)";
-					string b = "Pot. correction";
-					MessageBoxButtons c = MessageBoxButtons.OK;
-					DialogResult d = MessageBox.Show(a, b, c);
+					string text = "Only number (1 -> 655.35)";
+					string caption = "Pot. correction";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_PotCorrrection.Text = lastvalue;
 					
 				};
 			}
 			catch (Exception)
 			{
-				string a = "Only number (1 -> 655.35)";
-						string b = "Pot. correction";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (1 -> 655.35)";
+						string caption = "Pot. correction";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_PotCorrrection.Text = lastvalue;
 			}
 		}
@@ -206,10 +206,10 @@ namespace Caldelio
 								}
 							else
 							{
-								string a = "Only number (1 -> 655.35)";
-								string b = "Pot. correction";
-								MessageBoxButtons c = MessageBoxButtons.OK;
-								DialogResult d = MessageBox.Show(a, b, c);
+								string text = "Only number (1 -> 655.35)";
+								string caption = "Pot. correction";
+								MessageBoxButtons buttons = MessageBoxButtons.OK;
+								DialogResult result = MessageBox.Show(text, caption, buttons);
 								Tb_ControllerSettings_PotCorrrection.Text = lastvalue;
 								
 							};
@@ -218,10 +218,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string a = "Only number (1 -> 655.35)";
-						string b = "Pot. correction";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (1 -> 655.35)";
+						string caption = "Pot. correction";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_PotCorrrection.Text = lastvalue;
 			}
 		}
@@ -252,20 +252,20 @@ namespace Caldelio
 					}
 				else
 				{
-					string a = "Only number (0.0 -> 6553.0)";
-					string b = "Pot. min";
-					MessageBoxButtons c = MessageBoxButtons.OK;
-					DialogResult d = MessageBox.Show(a, b, c);
+					string text = "Only number (0.0 -> 6553.0)";
+					string caption = "Pot. min";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_MinPotCorr.Text = lastvalue;
 					
 				};
 			}
 			} catch (Exception)
 			{
-				string a = "Only number (0.0 -> 6553.0)";
-						string b = "Pot. min";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (0.0 -> 6553.0)";
+						string caption = "Pot. min";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_MinPotCorr.Text = lastvalue;
 			}
 			}
@@ -284,20 +284,20 @@ namespace Caldelio
 					}
 				else
 				{
-					string a = "Only number (0.0 -> 6553.0)";
-					string b = "Pot. min";
-					MessageBoxButtons c = MessageBoxButtons.OK;
-					DialogResult d = MessageBox.Show(a, b, c);
+					string text = "Only number (0.0 -> 6553.0)";
+					string caption = "Pot. min";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_MinPotCorr.Text = lastvalue;
 					
 				};
 			}
 			catch (Exception)
 			{
-				string a = "Only number (0.0 -> 6553.0)";
-						string b = "Pot. min";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (0.0 -> 6553.0)";
+						string caption = "Pot. min";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_MinPotCorr.Text = lastvalue;
 			}
 		}
@@ -322,20 +322,20 @@ namespace Caldelio
 									}
 								else
 								{
-									string a = "Only number (0.0 -> 6553.0)";
-									string b = "Pot. max";
-									MessageBoxButtons c = MessageBoxButtons.OK;
-									DialogResult d = MessageBox.Show(a, b, c);
+									string text = "Only number (0.0 -> 6553.0)";
+									string caption = "Pot. max";
+									MessageBoxButtons buttons = MessageBoxButtons.OK;
+									DialogResult result = MessageBox.Show(text, caption, buttons);
 									Tb_ControllerSettings_MaxPotCorr.Text = lastvalue;
 									
 								};
 							}
 			} catch (Exception)
 			{
-				string a = "Only number (0.0 -> 6553.0)";
-						string b = "Pot. max";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (0.0 -> 6553.0)";
+						string caption = "Pot. max";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_MaxPotCorr.Text = lastvalue;
 			}
 			}
@@ -353,20 +353,20 @@ namespace Caldelio
 									}
 								else
 								{
-									string a = "Only number (0.0 -> 6553.0)";
-									string b = "Pot. max";
-									MessageBoxButtons c = MessageBoxButtons.OK;
-									DialogResult d = MessageBox.Show(a, b, c);
+									string text = "Only number (0.0 -> 6553.0)";
+									string caption = "Pot. max";
+									MessageBoxButtons buttons = MessageBoxButtons.OK;
+									DialogResult result = MessageBox.Show(text, caption, buttons);
 									Tb_ControllerSettings_MaxPotCorr.Text = lastvalue;
 									
 								};
 			}
 			catch (Exception)
 			{
-				string a = "Only number (0.0 -> 6553.0)";
-						string b = "Pot. max";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (0.0 -> 6553.0)";
+						string caption = "Pot. max";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_MaxPotCorr.Text = lastvalue;
 			}
 			}
@@ -404,10 +404,10 @@ namespace Caldelio
 						}
 							else
 							{
-								string a = "Only number (0.0 -> 2.55)";
-								string b = "Temperature step";
-								MessageBoxButtons c = MessageBoxButtons.OK;
-								DialogResult d = MessageBox.Show(a, b, c);
+								string text = "Only number (0.0 -> 2.55)";
+								string caption = "Temperature step";
+								MessageBoxButtons buttons = MessageBoxButtons.OK;
+								DialogResult result = MessageBox.Show(text, caption, buttons);
 								Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 								
 							};
@@ -416,10 +416,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string a = "Only number (0.0 -> 2.55)";
-						string b = "Temperature step";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (0.0 -> 2.55)";
+						string caption = "Temperature step";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		}
@@ -439,20 +439,20 @@ namespace Caldelio
 				}
 				else
 				{
-					string a = "Only number (0.0 -> 2.55)";
-					string b = "Temperature step";
-					MessageBoxButtons c = MessageBoxButtons.OK;
-					DialogResult d = MessageBox.Show(a, b, c);
+					string text = "Only number (0.0 -> 2.55)";
+					string caption = "Temperature step";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 					
 				};
 			}
 			catch (Exception)
 			{
-				string a = "Only number (0.0 -> 2.55)";
-						string b = "Temperature step";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (0.0 -> 2.55)";
+						string caption = "Temperature step";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
 			}
 		}
@@ -487,10 +487,10 @@ namespace Caldelio
 									}
 								else
 								{
-									string a = "Only number (0 -> 255)";
-									string b = "Time schedule step";
-									MessageBoxButtons c = MessageBoxButtons.OK;
-									DialogResult d = MessageBox.Show(a, b, c);
+									string text = "Only number (0 -> 255)";
+									string caption = "Time schedule step";
+									MessageBoxButtons buttons = MessageBoxButtons.OK;
+									DialogResult result = MessageBox.Show(text, caption, buttons);
 									Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 									
 								};
@@ -499,10 +499,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string a = "Only number (0 -> 255)";
-						string b = "Time schedule step";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (0 -> 255)";
+						string caption = "Time schedule step";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 			}
 		}
@@ -521,20 +521,20 @@ namespace Caldelio
 					}
 				else
 				{
-					string a = "Only number (0 -> 255)";
-					string b = "Time schedule step";
-					MessageBoxButtons c = MessageBoxButtons.OK;
-					DialogResult d = MessageBox.Show(a, b, c);
+					string text = "Only number (0 -> 255)";
+					string caption = "Time schedule step";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 					
 				};
 			}
 			catch (Exception)
 			{
-				string a = "Only number (0 -> 255)";
-						string b = "Time schedule step";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (0 -> 255)";
+						string caption = "Time schedule step";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
 			}
 		}
@@ -640,11 +640,11 @@ namespace Caldelio
 							}
 						else
 						{
-							string a = "Only number (-199,99 -> +199,99)";
+							string text = "Only number (-199,99 -> +199,99)";
 							// The message text is also used as the caption.
-							string b = "Only number (-199,99 -> +199,99)";
-							MessageBoxButtons c = MessageBoxButtons.OK;
-							DialogResult d = MessageBox.Show(a, b, c);
+							string caption = "Only number (-199,99 -> +199,99)";
+							MessageBoxButtons buttons = MessageBoxButtons.OK;
+							DialogResult result = MessageBox.Show(text, caption, buttons);
 							TbSetDayHeatingTemp.Text = lastvalue;
 							
 						};
@@ -653,10 +653,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string a = "Only number (-199,99 -> +199,99)";
-						string b = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				TbSetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -675,10 +675,10 @@ namespace Caldelio
 					}
 				else
 				{
-					string a = "Only number (-199,99 -> +199,99)";
-					string b = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons c = MessageBoxButtons.OK;
-					DialogResult d = MessageBox.Show(a, b, c);
+					string text = "Only number (-199,99 -> +199,99)";
+					string caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					TbSetDayHeatingTemp.Text = lastvalue;
 					
 				};
@@ -686,10 +686,10 @@ namespace Caldelio
 
 			catch (Exception)
 			{
-				string a = "Only number (-199,99 -> +199,99)";
-						string b = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				TbSetDayHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -717,10 +717,10 @@ namespace Caldelio
 							}
 						else
 						{
-							string a = "Only number (-199,99 -> +199,99)";
-							string b = "Only number (-199,99 -> +199,99)";
-							MessageBoxButtons c = MessageBoxButtons.OK;
-							DialogResult d = MessageBox.Show(a, b, c);
+							string text = "Only number (-199,99 -> +199,99)";
+							string caption = "Only number (-199,99 -> +199,99)";
+							MessageBoxButtons buttons = MessageBoxButtons.OK;
+							DialogResult result = MessageBox.Show(text, caption, buttons);
 							TbSetNightHeatingTemp.Text = lastvalue;
 							
 						};
@@ -729,10 +729,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string a = "Only number (-199,99 -> +199,99)";
-						string b = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				TbSetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -751,10 +751,10 @@ namespace Caldelio
 					}
 				else
 				{
-					string a = "Only number (-199,99 -> +199,99)";
-					string b = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons c = MessageBoxButtons.OK;
-					DialogResult d = MessageBox.Show(a, b, c);
+					string text = "Only number (-199,99 -> +199,99)";
+					string caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					TbSetNightHeatingTemp.Text = lastvalue;
 					
 				};
@@ -762,10 +762,10 @@ namespace Caldelio
 
 			catch (Exception)
 			{
-				string a = "Only number (-199,99 -> +199,99)";
-						string b = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				TbSetNightHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -793,10 +793,10 @@ namespace Caldelio
 							}
 						else
 						{
-							string a = "Only number (-199,99 -> +199,99)";
-							string b = "Only number (-199,99 -> +199,99)";
-							MessageBoxButtons c = MessageBoxButtons.OK;
-							DialogResult d = MessageBox.Show(a, b, c);
+							string text = "Only number (-199,99 -> +199,99)";
+							string caption = "Only number (-199,99 -> +199,99)";
+							MessageBoxButtons buttons = MessageBoxButtons.OK;
+							DialogResult result = MessageBox.Show(text, caption, buttons);
 							TbSetDepressionHeatingTemp.Text = lastvalue;
 							
 						};
@@ -805,10 +805,10 @@ namespace Caldelio
 			}
 			catch (Exception)
 			{
-				string a = "Only number (-199,99 -> +199,99)";
-						string b = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				TbSetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}
@@ -827,10 +827,10 @@ namespace Caldelio
 					}
 				else
 				{
-					string a = "Only number (-199,99 -> +199,99)";
-					string b = "Only number (-199,99 -> +199,99)";
-					MessageBoxButtons c = MessageBoxButtons.OK;
-					DialogResult d = MessageBox.Show(a, b, c);
+					string text = "Only number (-199,99 -> +199,99)";
+					string caption = "Only number (-199,99 -> +199,99)";
+					MessageBoxButtons buttons = MessageBoxButtons.OK;
+					DialogResult result = MessageBox.Show(text, caption, buttons);
 					TbSetDepressionHeatingTemp.Text = lastvalue;
 					
 				};
@@ -838,10 +838,10 @@ namespace Caldelio
 
 			catch (Exception)
 			{
-				string a = "Only number (-199,99 -> +199,99)";
-						string b = "Only number (-199,99 -> +199,99)";
-						MessageBoxButtons c = MessageBoxButtons.OK;
-						DialogResult d = MessageBox.Show(a, b, c);
+				string text = "Only number (-199,99 -> +199,99)";
+						string caption = "Only number (-199,99 -> +199,99)";
+						MessageBoxButtons buttons = MessageBoxButtons.OK;
+						DialogResult result = MessageBox.Show(text, caption, buttons);
 				TbSetDepressionHeatingTemp.Text = lastvalue;
 			}
 		}

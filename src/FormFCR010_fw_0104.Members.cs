@@ -1123,10 +1123,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Edit return time";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Edit return time";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -1154,10 +1154,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Edit return time";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Edit return time";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
             }
         }
@@ -1251,10 +1251,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 65535)";
-                string Caption2 = "I const";
+                string Text = "Only number (0 -> 65535)";
+                string Caption = "I const";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -1282,10 +1282,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 65535)";
-                string Caption2 = "I const";
+                string Text = "Only number (0 -> 65535)";
+                string Caption = "I const";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_Iconst.Text = lastvalue;
             }
         }
@@ -1321,10 +1321,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Number of slave";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Number of slave";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -1352,10 +1352,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Number of slave";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Number of slave";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
             }
         }
@@ -1391,10 +1391,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 6553,5)";
-                string Caption2 = "P band";
+                string Text = "Only number (0 -> 6553,5)";
+                string Caption = "P band";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -1422,10 +1422,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 6553,5)";
-                string Caption2 = "P band";
+                string Text = "Only number (0 -> 6553,5)";
+                string Caption = "P band";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_PBand.Text = lastvalue;
             }
         }
@@ -1514,10 +1514,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 25,5)";
-                string Caption2 = "Super long push time";
+                string Text = "Only number (0 -> 25,5)";
+                string Caption = "Super long push time";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -1545,10 +1545,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 25,5)";
-                string Caption2 = "Super long push time";
+                string Text = "Only number (0 -> 25,5)";
+                string Caption = "Super long push time";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_SuperLongPushTime.Text = lastvalue;
             }
         }
@@ -1584,10 +1584,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (-199,99 -> +199,99)";
-                string Caption2 = "Only number (-199,99 -> +199,99)";
+                string Text = "Only number (-199,99 -> +199,99)";
+                string Caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -1615,10 +1615,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (-199,99 -> +199,99)";
-                string Caption2 = "Only number (-199,99 -> +199,99)";
+                string Text = "Only number (-199,99 -> +199,99)";
+                string Caption = "Only number (-199,99 -> +199,99)";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
             }
         }
@@ -1654,10 +1654,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 2,55)";
-                string Caption2 = "Only number (0 -> 2,55)";
+                string Text = "Only number (0 -> 2,55)";
+                string Caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -1685,10 +1685,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 2,55)";
-                string Caption2 = "Only number (0 -> 2,55)";
+                string Text = "Only number (0 -> 2,55)";
+                string Caption = "Only number (0 -> 2,55)";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
             }
         }
@@ -1724,10 +1724,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Time sched. step";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Time sched. step";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -1755,10 +1755,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (0 -> 255)";
-                string Caption2 = "Time sched. step";
+                string Text = "Only number (0 -> 255)";
+                string Caption = "Time sched. step";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
             }
         }
@@ -2149,10 +2149,10 @@ namespace Caldelio
         
             if (resetOk == false)
             {
-                string ti = "Reset error!";
-                string mes = "Reset error!";
-                MessageBoxButtons but = System.Windows.Forms.MessageBoxButtons.OK;
-                DialogResult dl = System.Windows.Forms.MessageBox.Show(ti, mes, but);
+                string text = "Reset error!";
+                string caption = "Reset error!";
+                MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
             }
             
             ReadingTimer.Enabled = true;
@@ -2182,10 +2182,10 @@ namespace Caldelio
             bool connected = ((attributes.Quality & VarQuality.ValueNotReceived) == VarQuality.ValueNotReceived);
            if (connected == true)
             {
-                string ti = "Set error!";
-                string mes = "Set error!";
-                MessageBoxButtons but = System.Windows.Forms.MessageBoxButtons.OK;
-                DialogResult dl = System.Windows.Forms.MessageBox.Show(ti, mes, but);
+                string text = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+                DialogResult result = System.Windows.Forms.MessageBox.Show(text, caption, buttons);
                 return;
             }
            else
@@ -2549,10 +2549,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string Caption2 = "Value out of range";
+                string Text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string Caption = "Value out of range";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }
@@ -2580,10 +2580,10 @@ namespace Caldelio
             }
             catch (Exception ex)
             {
-                string Text2 = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-                string Caption2 = "Value out of range";
+                string Text = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
+                string Caption = "Value out of range";
                 MessageBoxButtons Buttons = MessageBoxButtons.OK;
-                DialogResult dialogResult = MessageBox.Show(Text2, Caption2, Buttons);
+                DialogResult dialogResult = MessageBox.Show(Text, Caption, Buttons);
                 Tb_Temperature_SetTempCorrection.Text = lastvalue;
             }
         }

@@ -34,10 +34,10 @@ namespace Caldelio
                     }
                     else
                     {
-                        string p = "Only number (0 -> 100)";
-                        string s = "Only number (0 -> 100)";
-                        MessageBoxButtons v = MessageBoxButtons.OK;
-                        DialogResult x = MessageBox.Show(p, s, v);
+                        string text = "Only number (0 -> 100)";
+                        string caption = "Only number (0 -> 100)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         // Rejected input is replaced by lastvalue, so the box never keeps a value
                         // that was not written.
                         Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
@@ -46,10 +46,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string y = "Only number (0 -> 100)";
-                string @as = "Only number (0 -> 100)";
-                MessageBoxButtons by = MessageBoxButtons.OK;
-                DialogResult @do = MessageBox.Show(y, @as, by);
+                string text = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }
@@ -73,19 +73,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string n = "Only number (0 -> 100)";
-                    string p = "Only number (0 -> 100)";
-                    MessageBoxButtons s = MessageBoxButtons.OK;
-                    DialogResult v = MessageBox.Show(n, p, s);
+                    string text = "Only number (0 -> 100)";
+                    string caption = "Only number (0 -> 100)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string x = "Only number (0 -> 100)";
-                string y = "Only number (0 -> 100)";
-                MessageBoxButtons @as = MessageBoxButtons.OK;
-                DialogResult by = MessageBox.Show(x, y, @as);
+                string text = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualOverHeat_Value.Text = lastvalue;
             }
         }
@@ -123,20 +123,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string p = "Only number (0 -> 100)";
-                        string s = "Only number (0 -> 100)";
-                        MessageBoxButtons v = MessageBoxButtons.OK;
-                        DialogResult x = MessageBox.Show(p, s, v);
+                        string text = "Only number (0 -> 100)";
+                        string caption = "Only number (0 -> 100)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string y = "Only number (0 -> 100)";
-                string @as = "Only number (0 -> 100)";
-                MessageBoxButtons by = MessageBoxButtons.OK;
-                DialogResult @do = MessageBox.Show(y, @as, by);
+                string text = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
         }
@@ -159,19 +159,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string n = "Only number (0 -> 100)";
-                    string p = "Only number (0 -> 100)";
-                    MessageBoxButtons s = MessageBoxButtons.OK;
-                    DialogResult v = MessageBox.Show(n, p, s);
+                    string text = "Only number (0 -> 100)";
+                    string caption = "Only number (0 -> 100)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string x = "Only number (0 -> 100)";
-                string y = "Only number (0 -> 100)";
-                MessageBoxButtons @as = MessageBoxButtons.OK;
-                DialogResult by = MessageBox.Show(x, y, @as);
+                string text = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualOverCool_Value.Text = lastvalue;
             }
         }
@@ -205,20 +205,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string p = "Only number (0 -> 10)";
-                        string s = "Only number (0 -> 10)";
-                        MessageBoxButtons v = MessageBoxButtons.OK;
-                        DialogResult x = MessageBox.Show(p, s, v);
+                        string text = "Only number (0 -> 10)";
+                        string caption = "Only number (0 -> 10)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         TbFanMinimum.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string y = "Only number (0 -> 10)";
-                string @as = "Only number (0 -> 10)";
-                MessageBoxButtons by = MessageBoxButtons.OK;
-                DialogResult @do = MessageBox.Show(y, @as, by);
+                string text = "Only number (0 -> 10)";
+                string caption = "Only number (0 -> 10)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 TbFanMinimum.Text = lastvalue;
             }
         }
@@ -239,19 +239,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string n = "Only number (0 -> 10)";
-                    string p = "Only number (0 -> 10)";
-                    MessageBoxButtons s = MessageBoxButtons.OK;
-                    DialogResult v = MessageBox.Show(n, p, s);
+                    string text = "Only number (0 -> 10)";
+                    string caption = "Only number (0 -> 10)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     TbFanMinimum.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string x = "Only number (0 -> 10)";
-                string y = "Only number (0 -> 10)";
-                MessageBoxButtons @as = MessageBoxButtons.OK;
-                DialogResult by = MessageBox.Show(x, y, @as);
+                string text = "Only number (0 -> 10)";
+                string caption = "Only number (0 -> 10)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 TbFanMinimum.Text = lastvalue;
             }
         }
@@ -275,19 +275,19 @@ namespace Caldelio
                 }
                 else
                 {
-                    string n = "Only number (0 -> 100)";
-                    string p = "Only number (0 -> 100)";
-                    MessageBoxButtons s = MessageBoxButtons.OK;
-                    DialogResult v = MessageBox.Show(n, p, s);
+                    string text = "Only number (0 -> 100)";
+                    string caption = "Only number (0 -> 100)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(text, caption, buttons);
                     Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string x = "Only number (0 -> 100)";
-                string y = "Only number (0 -> 100)";
-                MessageBoxButtons @as = MessageBoxButtons.OK;
-                DialogResult by = MessageBox.Show(x, y, @as);
+                string text = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
             }
         }
@@ -383,20 +383,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string p = "Only number (0 -> 100)";
-                        string s = "Only number (0 -> 100)";
-                        MessageBoxButtons v = MessageBoxButtons.OK;
-                        DialogResult x = MessageBox.Show(p, s, v);
+                        string text = "Only number (0 -> 100)";
+                        string caption = "Only number (0 -> 100)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string y = "Only number (0 -> 100)";
-                string @as = "Only number (0 -> 100)";
-                MessageBoxButtons by = MessageBoxButtons.OK;
-                DialogResult @do = MessageBox.Show(y, @as, by);
+                string text = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualDigitalHeat_Value.Text = lastvalue;
             }
         }
@@ -432,20 +432,20 @@ namespace Caldelio
                     }
                     else
                     {
-                        string p = "Only number (0 -> 100)";
-                        string s = "Only number (0 -> 100)";
-                        MessageBoxButtons v = MessageBoxButtons.OK;
-                        DialogResult x = MessageBox.Show(p, s, v);
+                        string text = "Only number (0 -> 100)";
+                        string caption = "Only number (0 -> 100)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result = MessageBox.Show(text, caption, buttons);
                         Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                string y = "Only number (0 -> 100)";
-                string @as = "Only number (0 -> 100)";
-                MessageBoxButtons by = MessageBoxButtons.OK;
-                DialogResult @do = MessageBox.Show(y, @as, by);
+                string text = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 Cb_Outputs_ManualDigitalCool_Value.Text = lastvalue;
             }
         }
