@@ -171,70 +171,70 @@ namespace Caldelio
 			// Each clock register packs two BCD bytes, one decimal digit per nibble: the low byte
 			// holds seconds here and the high byte minutes. Example: 0x4537 gives seconds 7 + 3*10
 			// = 37 and minutes 5 + 4*10 = 45.
-			double num = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
-			if (num < 10.0)
+			double seconds = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
+			if (seconds < 10.0)
 			{
-				cassec = "0" + Convert.ToString(num);
+				cassec = "0" + Convert.ToString(seconds);
 			}
 			else
 			{
-				cassec = Convert.ToString(num);
+				cassec = Convert.ToString(seconds);
 			}
 			// Minutes come from the high byte of the same register, and like seconds they are
 			// zero-padded to two digits for display.
-			double num2 = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
-			if (num2 < 10.0)
+			double minutes = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
+			if (minutes < 10.0)
 			{
-				casmin = "0" + Convert.ToString(num2);
+				casmin = "0" + Convert.ToString(minutes);
 			}
 			else
 			{
-				casmin = Convert.ToString(num2);
+				casmin = Convert.ToString(minutes);
 			}
 			// Register 50 holds the hour in its low byte and the weekday number in its high byte.
 			// The hour is shown without padding, so nine o'clock reads "9:05:07".
 			register.Update(channel, realadresamoduluFA010, 50 + FA_MB_OFFSET);
-			double num3 = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
-			Tb_RTC_Time.Text = Convert.ToString(num3) + ":" + casmin + ":" + cassec;
-			double num4 = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
+			double hours = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
+			Tb_RTC_Time.Text = Convert.ToString(hours) + ":" + casmin + ":" + cassec;
+			double weekday = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
 			// Register 51 holds the day of month in its low byte and the month in its high byte.
 			// Register 52 holds a two-digit year, which is displayed as 2000 plus its value.
 			register.Update(channel, realadresamoduluFA010, 51 + FA_MB_OFFSET);
-			double num5 = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
-			double num6 = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
+			double day = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
+			double month = ((register.LongValue & 0xF00) >> 8) + ((register.LongValue & 0xF000) >> 12) * 10;
 			register.Update(channel, realadresamoduluFA010, 52 + FA_MB_OFFSET);
-			double num7 = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
+			double year = (register.LongValue & 0xF) + ((register.LongValue & 0xF0) >> 4) * 10;
 			// The weekday runs from 1 for Monday to 7 for Sunday. Any other value leaves the
 			// previous text in place.
-			if (num4 == 1.0)
+			if (weekday == 1.0)
 			{
 				Tb_RTC_Day.Text = "Monday";
 			}
-			else if (num4 == 2.0)
+			else if (weekday == 2.0)
 			{
 				Tb_RTC_Day.Text = "Tuesday";
 			}
-			else if (num4 == 3.0)
+			else if (weekday == 3.0)
 			{
 				Tb_RTC_Day.Text = "Wednesday";
 			}
-			else if (num4 == 4.0)
+			else if (weekday == 4.0)
 			{
 				Tb_RTC_Day.Text = "Thursday";
 			}
-			else if (num4 == 5.0)
+			else if (weekday == 5.0)
 			{
 				Tb_RTC_Day.Text = "Friday";
 			}
-			else if (num4 == 6.0)
+			else if (weekday == 6.0)
 			{
 				Tb_RTC_Day.Text = "Saturday";
 			}
-			else if (num4 == 7.0)
+			else if (weekday == 7.0)
 			{
 				Tb_RTC_Day.Text = "Sunday";
 			}
-			Tb_RTC_Date.Text = Convert.ToString(num5 + "." + num6 + ".") + Convert.ToString(2000.0 + num7);
+			Tb_RTC_Date.Text = Convert.ToString(day + "." + month + ".") + Convert.ToString(2000.0 + year);
 			// While PC sync is ticked, the sync fields follow the PC clock on every tick, so
 			// pressing the synchronise button sends the current PC time.
 			if (ChbSynchronizePCTime.Checked)
@@ -250,22 +250,22 @@ namespace Caldelio
 			register.Update(channel, realadresamoduluFA010, 8 + FA_MB_OFFSET);
 			// The low byte is reinterpreted as signed, so heating output bytes above 127 appear as
 			// negative percentages. Example: 0xFF shows "-1%".
-			long num8 = (short)register.LongValue & 0xFF;
-			sbyte b = (sbyte)num8;
-			TbPIDHeat.Text = Convert.ToString(b) + "%";
-			popis.Update(channel, realadresamoduluFA010, Convert.ToString(b), 7);
+			long heatRaw = (short)register.LongValue & 0xFF;
+			sbyte heatOutput = (sbyte)heatRaw;
+			TbPIDHeat.Text = Convert.ToString(heatOutput) + "%";
+			popis.Update(channel, realadresamoduluFA010, Convert.ToString(heatOutput), 7);
 			register.Update(channel, realadresamoduluFA010, 8 + FA_MB_OFFSET);
 			// The high byte carries the cooling output. It is shifted down before the sign cast,
 			// so for example 0x3200 gives 50.
-			long num9 = (short)register.LongValue & 0xFF00;
-			num9 >>= 8;
-			sbyte b2 = (sbyte)num9;
-			TbPIDCool.Text = Convert.ToString(b2) + "%";
-			popis.Update(channel, realadresamoduluFA010, Convert.ToString(b2), 8);
+			long coolRaw = (short)register.LongValue & 0xFF00;
+			coolRaw >>= 8;
+			sbyte coolOutput = (sbyte)coolRaw;
+			TbPIDCool.Text = Convert.ToString(coolOutput) + "%";
+			popis.Update(channel, realadresamoduluFA010, Convert.ToString(coolOutput), 8);
 			register.Update(channel, realadresamoduluFA010, 9 + FA_MB_OFFSET);
-			long num10 = (short)register.LongValue & 0xFF;
-			sbyte b3 = (sbyte)num10;
-			TbFanspeed.Text = Convert.ToString(b3);
+			long fanRaw = (short)register.LongValue & 0xFF;
+			sbyte fanSpeed = (sbyte)fanRaw;
+			TbFanspeed.Text = Convert.ToString(fanSpeed);
 			popis.Update(channel, realadresamoduluFA010, TbFanspeed.Text, 9);
 			// Masking with zero makes this test always true, so "OK" is written first and then
 			// overwritten when the high byte equals 1, 2 or 3. For any other high byte the text
@@ -291,18 +291,18 @@ namespace Caldelio
 				popis.Update(channel, realadresamoduluFA010, "3", 10);
 			}
 			register.Update(channel, realadresamoduluFA010, 21 + FA_MB_OFFSET);
-			long num11 = (short)register.LongValue;
+			long actualRaw = (short)register.LongValue;
 			// ~x + 1 is two's-complement negation, and dividing by -100 undoes it, so this equals
 			// the signed register value divided by 100. Example: 0xFF38 becomes -200 and displays
 			// "-2.00°C".
-			double num12 = Convert.ToDouble(~num11 + 1) / -100.0;
-			TbActTemp.Text = $"{num12:F2}" + "°C";
-			popis.Update(channel, realadresamoduluFA010, $"{num12:F2}", 11);
+			double actualTemp = Convert.ToDouble(~actualRaw + 1) / -100.0;
+			TbActTemp.Text = $"{actualTemp:F2}" + "°C";
+			popis.Update(channel, realadresamoduluFA010, $"{actualTemp:F2}", 11);
 			register.Update(channel, realadresamoduluFA010, 22 + FA_MB_OFFSET);
-			long num13 = (short)register.LongValue;
-			double num14 = Convert.ToDouble(~num13 + 1) / -100.0;
-			TbOutsideTemp.Text = $"{num14:F2}" + "°C";
-			popis.Update(channel, realadresamoduluFA010, $"{num14:F2}", 12);
+			long outsideRaw = (short)register.LongValue;
+			double outsideTemp = Convert.ToDouble(~outsideRaw + 1) / -100.0;
+			TbOutsideTemp.Text = $"{outsideTemp:F2}" + "°C";
+			popis.Update(channel, realadresamoduluFA010, $"{outsideTemp:F2}", 12);
 			// Bit 0 of register 26 picks which set of mode names applies to the bits of register
 			// 25. When bit 0 is clear, the names are Comfort, Precomfort and Economy; when it is
 			// set, they are Day, Night and Depress.
@@ -351,17 +351,17 @@ namespace Caldelio
 				TbUCcommstate.Text = TbUCcommstate.Text + ",ERR" + Convert.ToString((register.LongValue & 65280) >> 8);
 			}
 			register.Update(channel, realadresamoduluFA010, 13 + FA_MB_OFFSET);
-			long num15 = (short)register.LongValue;
-			double num16 = Convert.ToDouble(~num15 + 1) / -100.0;
-			TbSetptHeat.Text = $"{num16:F2}" + "°C";
+			long heatSetpointRaw = (short)register.LongValue;
+			double heatSetpoint = Convert.ToDouble(~heatSetpointRaw + 1) / -100.0;
+			TbSetptHeat.Text = $"{heatSetpoint:F2}" + "°C";
 			register.Update(channel, realadresamoduluFA010, 14 + FA_MB_OFFSET);
-			long num17 = (short)register.LongValue;
-			double num18 = Convert.ToDouble(~num17 + 1) / -100.0;
-			TbSetptCool.Text = $"{num18:F2}" + "°C";
+			long coolSetpointRaw = (short)register.LongValue;
+			double coolSetpoint = Convert.ToDouble(~coolSetpointRaw + 1) / -100.0;
+			TbSetptCool.Text = $"{coolSetpoint:F2}" + "°C";
 			register.Update(channel, realadresamoduluFA010, 12 + FA_MB_OFFSET);
-			long num19 = (short)register.LongValue;
-			double num20 = Convert.ToDouble(~num19 + 1) / -100.0;
-			TbSetTempCorr.Text = $"{num20:F2}" + "°C";
+			long tempCorrectionRaw = (short)register.LongValue;
+			double tempCorrection = Convert.ToDouble(~tempCorrectionRaw + 1) / -100.0;
+			TbSetTempCorr.Text = $"{tempCorrection:F2}" + "°C";
 			register.Update(channel, realadresamoduluFA010, 6 + FA_MB_OFFSET);
 			PictureEepromWrite.Text = register.LongValue.ToString();
 			// Uptime is a 32-bit value split across two registers: 1000 holds the low word and
@@ -370,9 +370,9 @@ namespace Caldelio
 			register.Update(channel, realadresamoduluFA010, 1000);
 			long longValue = register.LongValue;
 			register.Update(channel, realadresamoduluFA010, 1001);
-			long num21 = register.LongValue << 16;
+			long highWord = register.LongValue << 16;
 			// Example: a low word of 5 and a high word of 1 give 65536 + 5 = 65541.
-			toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(longValue + num21);
+			toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(longValue + highWord);
 		}
 
 		private void CbBaudrate_SelectedIndexChanged(object sender, EventArgs e)
@@ -559,45 +559,45 @@ namespace Caldelio
 			RuntimeValueAttributes attributes;
 			// Setpoints are signed 16-bit hundredths of a degree. Nine registers are read from 11
 			// + offset, and indexes 1 and 2 are not displayed.
-			long num = (short)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value = Convert.ToDouble(num) / 100.0;
-			Tb_Temperature_SetTempCorrection.Text = $"{value:F2}";
-			long num2 = (short)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value2 = Convert.ToDouble(num2) / 100.0;
-			Tb_Temperature_SetDayHeatingTemp.Text = $"{value2:F2}";
-			long num3 = (short)((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value3 = Convert.ToDouble(num3) / 100.0;
-			Tb_Temperature_SetNightHeatingTemp.Text = $"{value3:F2}";
-			long num4 = (short)((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value4 = Convert.ToDouble(num4) / 100.0;
-			Tb_Temperature_SetDepressionHeatingTemp.Text = $"{value4:F2}";
-			long num5 = (short)((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value5 = Convert.ToDouble(num5) / 100.0;
-			Tb_Temperature_SetDayCoolingTemp.Text = $"{value5:F2}";
-			long num6 = (short)((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value6 = Convert.ToDouble(num6) / 100.0;
-			Tb_Temperature_SetNightCoolingTemp.Text = $"{value6:F2}";
-			long num7 = (short)((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value7 = Convert.ToDouble(num7) / 100.0;
-			Tb_Temperature_SetDepressionCoolingTemp.Text = $"{value7:F2}";
+			long tempCorrectionRaw = (short)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double tempCorrection = Convert.ToDouble(tempCorrectionRaw) / 100.0;
+			Tb_Temperature_SetTempCorrection.Text = $"{tempCorrection:F2}";
+			long dayHeatingRaw = (short)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double dayHeating = Convert.ToDouble(dayHeatingRaw) / 100.0;
+			Tb_Temperature_SetDayHeatingTemp.Text = $"{dayHeating:F2}";
+			long nightHeatingRaw = (short)((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double nightHeating = Convert.ToDouble(nightHeatingRaw) / 100.0;
+			Tb_Temperature_SetNightHeatingTemp.Text = $"{nightHeating:F2}";
+			long depressionHeatingRaw = (short)((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double depressionHeating = Convert.ToDouble(depressionHeatingRaw) / 100.0;
+			Tb_Temperature_SetDepressionHeatingTemp.Text = $"{depressionHeating:F2}";
+			long dayCoolingRaw = (short)((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double dayCooling = Convert.ToDouble(dayCoolingRaw) / 100.0;
+			Tb_Temperature_SetDayCoolingTemp.Text = $"{dayCooling:F2}";
+			long nightCoolingRaw = (short)((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double nightCooling = Convert.ToDouble(nightCoolingRaw) / 100.0;
+			Tb_Temperature_SetNightCoolingTemp.Text = $"{nightCooling:F2}";
+			long depressionCoolingRaw = (short)((CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double depressionCooling = Convert.ToDouble(depressionCoolingRaw) / 100.0;
+			Tb_Temperature_SetDepressionCoolingTemp.Text = $"{depressionCooling:F2}";
 			CreateAndRegisterVariables100(32 + FA_MB_OFFSET, 7);
 			mDriver.UpdateItem(mStatusItem);
 			// The minimum relative correction is divided by -100, so it displays with its sign
 			// flipped. Example: -150 shows "1.50". The text fields keep that shown form.
-			long num8 = (short)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value8 = Convert.ToDouble(num8) / -100.0;
-			Tb_Temperature_MinRelativeTempCorrection.Text = $"{value8:F2}";
+			long minRelativeCorrectionRaw = (short)((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double minRelativeCorrection = Convert.ToDouble(minRelativeCorrectionRaw) / -100.0;
+			Tb_Temperature_MinRelativeTempCorrection.Text = $"{minRelativeCorrection:F2}";
 			valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-			long num9 = (short)((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value9 = Convert.ToDouble(num9) / 100.0;
-			Tb_Temperature_MaxRelativeTempCorrection.Text = $"{value9:F2}";
+			long maxRelativeCorrectionRaw = (short)((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double maxRelativeCorrection = Convert.ToDouble(maxRelativeCorrectionRaw) / 100.0;
+			Tb_Temperature_MaxRelativeTempCorrection.Text = $"{maxRelativeCorrection:F2}";
 			valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
-			long num10 = (short)((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value10 = Convert.ToDouble(num10) / 100.0;
-			Tb_Temperature_MinUserSettingsTemp.Text = $"{value10:F2}";
-			long num11 = (short)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
-			double value11 = Convert.ToDouble(num11) / 100.0;
-			Tb_Temperature_MaxUserSettingsTemp.Text = $"{value11:F2}";
+			long minUserTempRaw = (short)((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double minUserTemp = Convert.ToDouble(minUserTempRaw) / 100.0;
+			Tb_Temperature_MinUserSettingsTemp.Text = $"{minUserTemp:F2}";
+			long maxUserTempRaw = (short)((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.DefaultValue, out attributes, ValueTransformation.TransformedValue);
+			double maxUserTemp = Convert.ToDouble(maxUserTempRaw) / 100.0;
+			Tb_Temperature_MaxUserSettingsTemp.Text = $"{maxUserTemp:F2}";
 		}
 
 		private void fanmode()

@@ -368,7 +368,7 @@ namespace Caldelio
         private void TbRFSetting_Key_Send()
         {
             long value;
-            long value2;
+            long highByte;
 
             // Short text is padded with spaces. Starting the loop at TextLength - 1 adds 17 -
             // length spaces, so a 10-character key grows to 17 characters. Only indices 0 to 15
@@ -384,44 +384,44 @@ namespace Caldelio
 
 
             value = Tb_RFSettings_Key.Text[0];
-            value2 = Tb_RFSettings_Key.Text[1];
-            value = ((value & 0xFF) | ((value2 & 0xFF) << 8));
+            highByte = Tb_RFSettings_Key.Text[1];
+            value = ((value & 0xFF) | ((highByte & 0xFF) << 8));
             SetMaskValue(0xFFFF, value, 152 + FA_MB_OFFSET);
 
             value = Tb_RFSettings_Key.Text[2];
-            value2 = Tb_RFSettings_Key.Text[3];
-            value = ((value & 0xFF) | ((value2 & 0xFF) << 8));
+            highByte = Tb_RFSettings_Key.Text[3];
+            value = ((value & 0xFF) | ((highByte & 0xFF) << 8));
             SetMaskValue(0xFFFF, value, 153 + FA_MB_OFFSET);
 
             value = Tb_RFSettings_Key.Text[4];
-            value2 = Tb_RFSettings_Key.Text[5];
-            value = ((value & 0xFF) | ((value2 & 0xFF) << 8));
+            highByte = Tb_RFSettings_Key.Text[5];
+            value = ((value & 0xFF) | ((highByte & 0xFF) << 8));
             SetMaskValue(0xFFFF, value, 154 + FA_MB_OFFSET);
 
             value = Tb_RFSettings_Key.Text[6];
-            value2 = Tb_RFSettings_Key.Text[7];
-            value = ((value & 0xFF) | ((value2 & 0xFF) << 8));
+            highByte = Tb_RFSettings_Key.Text[7];
+            value = ((value & 0xFF) | ((highByte & 0xFF) << 8));
             SetMaskValue(0xFFFF, value, 155 + FA_MB_OFFSET);
 
 
             value = Tb_RFSettings_Key.Text[8];
-            value2 = Tb_RFSettings_Key.Text[9];
-            value = ((value & 0xFF) | ((value2 & 0xFF) << 8));
+            highByte = Tb_RFSettings_Key.Text[9];
+            value = ((value & 0xFF) | ((highByte & 0xFF) << 8));
             SetMaskValue(0xFFFF, value, 156 + FA_MB_OFFSET);
 
             value = Tb_RFSettings_Key.Text[10];
-            value2 = Tb_RFSettings_Key.Text[11];
-            value = ((value & 0xFF) | ((value2 & 0xFF) << 8));
+            highByte = Tb_RFSettings_Key.Text[11];
+            value = ((value & 0xFF) | ((highByte & 0xFF) << 8));
             SetMaskValue(0xFFFF, value, 157 + FA_MB_OFFSET);
 
             value = Tb_RFSettings_Key.Text[12];
-            value2 = Tb_RFSettings_Key.Text[13];
-            value = ((value & 0xFF) | ((value2 & 0xFF) << 8));
+            highByte = Tb_RFSettings_Key.Text[13];
+            value = ((value & 0xFF) | ((highByte & 0xFF) << 8));
             SetMaskValue(0xFFFF, value, 158 + FA_MB_OFFSET);
 
             value = Tb_RFSettings_Key.Text[14];
-            value2 = Tb_RFSettings_Key.Text[15];
-            value = ((value & 0xFF) | ((value2 & 0xFF) << 8));
+            highByte = Tb_RFSettings_Key.Text[15];
+            value = ((value & 0xFF) | ((highByte & 0xFF) << 8));
             SetMaskValue(0xFFFF, value, 159 + FA_MB_OFFSET);
         }
 
@@ -485,8 +485,8 @@ namespace Caldelio
         {
 
             long value;
-            long value2;
-            string str2;
+            long highByte;
+            string hexPair;
 
             if (Tb_RFSettings_WmbusKey.TextLength < 16)
             {
@@ -496,19 +496,19 @@ namespace Caldelio
                 }
             }
 
-            string str1 = Tb_RFSettings_WmbusKey.Text;
+            string hexKey = Tb_RFSettings_WmbusKey.Text;
             char[] seps = { ',', ' ', '.' };
-            str1 = str1.Replace(" ", "");
+            hexKey = hexKey.Replace(" ", "");
 
             // Each register takes four hex digits, and the first pair becomes the low byte. For
             // example, "0A1B" is written as 0x1B0A.
             for (int i = 0; i < 8; i++)
             {
-                str2 = str1.Substring(i * 4, 2);
-                value = int.Parse(str2, System.Globalization.NumberStyles.HexNumber);
-                str2 = str1.Substring(i * 4 + 2, 2);
-                value2 = int.Parse(str2, System.Globalization.NumberStyles.HexNumber);
-                value = ((value & 0xFF) | ((value2 & 0xFF) << 8));
+                hexPair = hexKey.Substring(i * 4, 2);
+                value = int.Parse(hexPair, System.Globalization.NumberStyles.HexNumber);
+                hexPair = hexKey.Substring(i * 4 + 2, 2);
+                highByte = int.Parse(hexPair, System.Globalization.NumberStyles.HexNumber);
+                value = ((value & 0xFF) | ((highByte & 0xFF) << 8));
                 SetMaskValue(0xFFFF, value, 160 + FA_MB_OFFSET + i);
 
             }

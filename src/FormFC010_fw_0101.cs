@@ -147,18 +147,18 @@ namespace Caldelio
             // The cast to short keeps the low 16 bits as a signed number before scaling. A raw
             // 65526 becomes -10 and then -0.10; without the cast it would give 655.26. Values are
             // in hundredths, so a raw 2150 gives 21.50.
-            long num1 = (long)(short)((CommunicationVariable)m100Variables[3]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
-            FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(num1) / 100.0;
-            long num2 = (long)(short)((CommunicationVariable)m100Variables[4]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
-            FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(num2) / 100.0;
-            long num3 = (long)(short)((CommunicationVariable)m100Variables[5]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
-            FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(num3) / 100.0;
-            long num4 = (long)(short)((CommunicationVariable)m100Variables[6]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
-            FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(num4) / 100.0;
-            long num5 = (long)(short)((CommunicationVariable)m100Variables[7]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
-            FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(num5) / 100.0;
-            long num6 = (long)(short)((CommunicationVariable)m100Variables[8]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
-            FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(num6) / 100.0;
+            long dayHeating = (long)(short)((CommunicationVariable)m100Variables[3]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
+            FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100.0;
+            long nightHeating = (long)(short)((CommunicationVariable)m100Variables[4]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
+            FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100.0;
+            long depressionHeating = (long)(short)((CommunicationVariable)m100Variables[5]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
+            FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100.0;
+            long dayCooling = (long)(short)((CommunicationVariable)m100Variables[6]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
+            FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100.0;
+            long nightCooling = (long)(short)((CommunicationVariable)m100Variables[7]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
+            FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100.0;
+            long depressionCooling = (long)(short)((CommunicationVariable)m100Variables[8]).GetInt64((ValueSelection)0, out attributes, (ValueTransformation)2);
+            FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100.0;
             FormTimeprogram.adresamodulubuffer = realadresamoduluFC010;
             FormTimeprogram.module = "FC";
             FormTimeprogram.mDriverBuffer = mDriver;

@@ -715,7 +715,7 @@ namespace Caldelio
             // address 1001.
             if (!resetOk)
             {
-                DialogResult dialogResult1 = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
+                DialogResult dialogResult = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
             }
                 
             ReadingTimer.Enabled = true;

@@ -25,11 +25,11 @@ namespace Caldelio
 					// The lock keeps the register write and the update of lastvalue together, so
 					// that another handler cannot record a value that was never sent.
 					Monitor.Enter(this);	// ZNEPRISTUPNENI K ZAPISU
-					ushort value1;
+					ushort value;
 					// The fan level goes into the high byte of register 9, beside the override
 					// bits. For example, 100 becomes 0x6400 and is written under the 0xFF00 mask.
-					value1 = (ushort) (Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
-					SetMaskValue(0xFF00,value1,9);
+					value = (ushort) (Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
+					SetMaskValue(0xFF00,value,9);
 					lastvalue=Cb_Outputs_ManualOverFan_Value.Text;
 					Monitor.Exit(this);	// POVOLENI PRISTUPU K ZAPISU
 
@@ -50,11 +50,11 @@ namespace Caldelio
 					Cb_Outputs_ManualDigitalHeat_Value.Text="100";
 
 					Monitor.Enter(this);	// ZNEPRISTUPNENI K ZAPISU
-					ushort value1;
+					ushort value;
 					// The heating level fills the low byte of register 29, so 100 is written as
 					// 0x0064 under the 0xFF mask.
-					value1 = Convert.ToUInt16(Convert.ToInt64(Cb_Outputs_ManualDigitalHeat_Value.Text));
-					SetMaskValue(0xFF,value1,29);
+					value = Convert.ToUInt16(Convert.ToInt64(Cb_Outputs_ManualDigitalHeat_Value.Text));
+					SetMaskValue(0xFF,value,29);
 					lastvalue=Cb_Outputs_ManualDigitalHeat_Value.Text;
 					Monitor.Exit(this);
 
@@ -75,11 +75,11 @@ namespace Caldelio
 					Cb_Outputs_ManualDigitalCool_Value.Text="100";
 					
 					Monitor.Enter(this);	// ZNEPRISTUPNENI K ZAPISU
-					ushort value1;
+					ushort value;
 					// The cooling level is shifted into the high byte of register 29, so it does
 					// not overwrite the heating byte: 100 becomes 0x6400.
-					value1 = (ushort) (Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
-					SetMaskValue(0xFF00,value1,29);
+					value = (ushort) (Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
+					SetMaskValue(0xFF00,value,29);
 					lastvalue=Cb_Outputs_ManualDigitalCool_Value.Text;
 					Monitor.Exit(this);
 
@@ -103,11 +103,11 @@ namespace Caldelio
 						// passes and is rounded to 0. A value of 100.5 fails, because both
 						// comparisons are false.
 						Monitor.Enter(this);	// ZNEPRISTUPNENI K ZAPISU
-						ushort value1;
+						ushort value;
 						// Convert.ToInt64(double) rounds to the nearest integer, and ties go to
 						// the even number. So 49.5 is sent as 50, and 50.5 is also sent as 50.
-						value1 = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text)));
-						SetMaskValue(0xFF,value1,29);
+						value = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text)));
+						SetMaskValue(0xFF,value,29);
 						lastvalue=Cb_Outputs_ManualDigitalHeat_Value.Text;
 						Monitor.Exit(this);
 					}
@@ -147,9 +147,9 @@ namespace Caldelio
 				if (Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text)<=100 ^ Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text)<=-0.1)
 				{
 					Monitor.Enter(this);	// ZNEPRISTUPNENI K ZAPISU
-					ushort value1;
-					value1 = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text)));
-					SetMaskValue(0xFF,value1,29);
+					ushort value;
+					value = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text)));
+					SetMaskValue(0xFF,value,29);
 					lastvalue=Cb_Outputs_ManualDigitalHeat_Value.Text;
 					Monitor.Exit(this);
 				}
@@ -200,11 +200,11 @@ namespace Caldelio
 					if (Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text)<=100 ^ Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text)<=-0.1)
 					{
 						Monitor.Enter(this);	// ZNEPRISTUPNENI K ZAPISU
-						ushort value1;
+						ushort value;
 						// The cooling level is written into the high byte of register 29, the same
 						// way as in the checkbox handler.
-						value1 = (ushort) (Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
-						SetMaskValue(0xFF00,value1,29);
+						value = (ushort) (Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
+						SetMaskValue(0xFF00,value,29);
 						lastvalue=Cb_Outputs_ManualDigitalCool_Value.Text;
 						Monitor.Exit(this);
 					}
@@ -239,9 +239,9 @@ namespace Caldelio
 				if (Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text)<=100 ^ Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text)<=-0.1)
 				{
 					Monitor.Enter(this);	// ZNEPRISTUPNENI K ZAPISU
-					ushort value1;
-					value1 = (ushort) (Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
-					SetMaskValue(0xFF00,value1,29);
+					ushort value;
+					value = (ushort) (Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
+					SetMaskValue(0xFF00,value,29);
 					lastvalue=Cb_Outputs_ManualDigitalCool_Value.Text;
 					Monitor.Exit(this);
 				}
@@ -277,12 +277,12 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)<=10 & Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)>=0)
 					{
 						Monitor.Enter(this);	// ZNEPRISTUPNENI K ZAPISU
-						ushort value1;
+						ushort value;
 						// The fan minimum is sent with two decimals as a whole number of
 						// hundredths. For example, 2,5 becomes 250, and 10,00 becomes 1000, which
 						// uses the whole register 39.
-						value1 = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)*100));
-						SetMaskValue(0xFFFF,value1,39);
+						value = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)*100));
+						SetMaskValue(0xFFFF,value,39);
 						lastvalue=Tb_ControllerSettings_FanMinimum.Text;
 						Monitor.Exit(this);
 					}
@@ -317,9 +317,9 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)<=10 & Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)>=0)
 				{
 					Monitor.Enter(this);	// ZNEPRISTUPNENI K ZAPISU
-					ushort value1;
-					value1 = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)*100));
-					SetMaskValue(0xFFFF,value1,39);
+					ushort value;
+					value = Convert.ToUInt16(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)*100));
+					SetMaskValue(0xFFFF,value,39);
 					lastvalue=Tb_ControllerSettings_FanMinimum.Text;
 					Monitor.Exit(this);
 				}

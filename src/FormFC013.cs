@@ -168,18 +168,18 @@ namespace Caldelio
             // The cast to Int16 keeps only the low 16 bits and reads them as signed, so a register
             // word of 65036 becomes -500 instead of staying a large positive number. This lets
             // setpoints below zero come through with the right sign.
-            long value3 = (Int16)((Int64CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
-            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(value3) / 100;
-            long value4 = (Int16)((Int64CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(value4) / 100;
-            long value5 = (Int16)((Int64CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(value5) / 100;
-            long value6 = (Int16)((Int64CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(value6) / 100;
-            long value7 = (Int16)((Int64CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(value7) / 100;
-            long value8 = (Int16)((Int64CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(value8) / 100;
+            long dayHeating = (Int16)((Int64CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100;
+            long nightHeating = (Int16)((Int64CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;
+            long depressionHeating = (Int16)((Int64CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100;
+            long dayCooling = (Int16)((Int64CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100;
+            long nightCooling = (Int16)((Int64CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100;
+            long depressionCooling = (Int16)((Int64CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100;
 
 
             Grafy.FormTimeprogram.adresamodulubuffer = realadresamoduluFC013;

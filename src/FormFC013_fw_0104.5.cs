@@ -575,7 +575,7 @@ namespace Caldelio
             bool error = ((attributes.Quality & QualityStatus.CommError) == QualityStatus.CommError);
             if (error)
             {
-                DialogResult result2 = MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
             }
             else
             {

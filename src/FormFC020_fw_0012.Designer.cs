@@ -34,7 +34,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.SetDayCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -59,7 +59,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.SetDayCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -92,7 +92,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.TbSetNightCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -117,7 +117,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.TbSetNightCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -150,7 +150,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.TbSetDepressionCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -175,7 +175,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 this.TbSetDepressionCoolingTemp.Text = this.lastvalue;
             }
         }
@@ -208,7 +208,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-655,34 -> 0)", "Only number (-655,34 -> 0)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-655,34 -> 0)", "Only number (-655,34 -> 0)", MessageBoxButtons.OK);
                 this.TbMinRelativeTempCorrection.Text = this.lastvalue;
             }
         }
@@ -233,7 +233,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-655,35 -> 0)", "Only number (-655,35 -> 0)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-655,35 -> 0)", "Only number (-655,35 -> 0)", MessageBoxButtons.OK);
                 this.TbMinRelativeTempCorrection.Text = this.lastvalue;
             }
         }
@@ -266,7 +266,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 635,35)", "Only number (0 -> 635,35)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 635,35)", "Only number (0 -> 635,35)", MessageBoxButtons.OK);
                 this.TbMaxRelativeTempCorrection.Text = this.lastvalue;
             }
         }
@@ -291,7 +291,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 635,35)", "Only number (0 -> 635,35)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 635,35)", "Only number (0 -> 635,35)", MessageBoxButtons.OK);
                 this.TbMaxRelativeTempCorrection.Text = this.lastvalue;
             }
         }
@@ -347,7 +347,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 this.TbManualoverheat.Text = this.lastvalue;
             }
         }
@@ -372,7 +372,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 this.TbManualoverheat.Text = this.lastvalue;
             }
         }
@@ -463,7 +463,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 this.TbManualovercool.Text = this.lastvalue;
             }
         }
@@ -488,7 +488,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)", MessageBoxButtons.OK);
                 this.TbManualovercool.Text = this.lastvalue;
             }
         }

@@ -112,44 +112,44 @@ namespace Caldelio
 		value = m100Variables[0].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
 		// This register is not cast to Int16, so it is shown as unsigned: 0xFFCE would show as
 		// 655.18.
-		Int64 value30 = value;
-		Double tempd2 = Convert.ToDouble(value30) / 100.0;
-		Tb_ControllerSettings_PotCorrrection.Text = string.Format("{0:F2}",tempd2);
+		Int64 potCorrectionRaw = value;
+		Double potCorrection = Convert.ToDouble(potCorrectionRaw) / 100.0;
+		Tb_ControllerSettings_PotCorrrection.Text = string.Format("{0:F2}",potCorrection);
 
 		CreateAndRegisterVariables100(36, 2);
 		mDriver.UpdateItem(mStatusItem);
 		value = m100Variables[0].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
 		// The casts to Int16 treat the register as signed two's complement, so a correction can be
 		// negative. For example, 0xFFCE becomes -50 and is shown as -0.50.
-		Int64 value31 = (Int16)value;
-		Double tempd3 = Convert.ToDouble(value31) / 100.0;
-		Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", tempd3);
+		Int64 tempSensorCorrRaw = (Int16)value;
+		Double tempSensorCorr = Convert.ToDouble(tempSensorCorrRaw) / 100.0;
+		Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", tempSensorCorr);
 		
 		value = m100Variables[1].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
-		Int64 value32 = (Int16)value;
-		Double tempd4 = Convert.ToDouble(value32) / 100.0;
-		Tb_ControllerSettings_OutTempSensorCorr.Text = string.Format("{0:F2}", tempd4);
+		Int64 outTempSensorCorrRaw = (Int16)value;
+		Double outTempSensorCorr = Convert.ToDouble(outTempSensorCorrRaw) / 100.0;
+		Tb_ControllerSettings_OutTempSensorCorr.Text = string.Format("{0:F2}", outTempSensorCorr);
 
 		
 		CreateAndRegisterVariables100(37, 4);
 		mDriver.UpdateItem(mStatusItem);
 		value = m100Variables[0].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
-		Int64 value33 = (Int16)value;
-		Double tempd5 = Convert.ToDouble(value33) / 10.0;
-		Tb_ControllerSettings_MinPotCorr.Text = string.Format("{0:F1}",tempd5);
+		Int64 minPotCorrRaw = (Int16)value;
+		Double minPotCorr = Convert.ToDouble(minPotCorrRaw) / 10.0;
+		Tb_ControllerSettings_MinPotCorr.Text = string.Format("{0:F1}",minPotCorr);
 		value = m100Variables[1].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
 		// The low byte is taken as 0..255 before the cast, so the temperature step is never
 		// negative. For example, 0x0519 shows a step of 0.25 and a schedule step of 5.
-		Int64 value34 = ((Int16)(value & 0xFF));
-		Double temptsstep = Convert.ToDouble(value34) / 100.0;
+		Int64 temperatureStepRaw = ((Int16)(value & 0xFF));
+		Double temptsstep = Convert.ToDouble(temperatureStepRaw) / 100.0;
 		Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", temptsstep);
-		Int64 value35 = ((value & 0xFF00) >> 8);
-		Double tempwtsstep = Convert.ToDouble(value35);
+		Int64 timeSchedStepRaw = ((value & 0xFF00) >> 8);
+		Double tempwtsstep = Convert.ToDouble(timeSchedStepRaw);
 		Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", tempwtsstep);
 		value = m100Variables[2].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
-		Int64 value36 = value;
-		Double tempd6 = Convert.ToDouble(value36) / 10.0;
-		Tb_ControllerSettings_MaxPotCorr.Text = string.Format("{0:F1}", tempd6);
+		Int64 maxPotCorrRaw = value;
+		Double maxPotCorr = Convert.ToDouble(maxPotCorrRaw) / 10.0;
+		Tb_ControllerSettings_MaxPotCorr.Text = string.Format("{0:F1}", maxPotCorr);
 		value = m100Variables[3].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
 		if( (value & (1L << 0)) > 0L) 
 		{

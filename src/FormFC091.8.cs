@@ -36,14 +36,14 @@ namespace Caldelio
 
                     else
                     {
-                        DialogResult result6 = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
                         Tb_RH_speed3.Text = lastvalue;
                     }
                 }
             }
             catch (Exception)
             {
-                DialogResult result6 = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
                 Tb_RH_speed3.Text = lastvalue;
             }
         }
@@ -74,14 +74,14 @@ namespace Caldelio
 
                     else
                     {
-                        DialogResult result6 = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
                         Tb_RH_speed3.Text = lastvalue;
                     }
                 
             }
             catch (Exception)
             {
-                DialogResult result6 = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Only number (0 -> 255)", MessageBoxButtons.OK);
                 Tb_RH_speed3.Text = lastvalue;
             }
         }

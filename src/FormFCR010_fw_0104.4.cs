@@ -47,7 +47,7 @@ namespace Caldelio
                     {
                         // The message is shown before the text is restored, so the invalid entry
                         // stays visible while the dialog is open.
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         // lastvalue is shared by every setpoint box that uses it. It holds
                         // whatever the most recently focused one of those boxes captured on Enter,
                         // or its last accepted value.
@@ -58,7 +58,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -87,13 +87,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
             }
         }
@@ -127,7 +127,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
                     }
 
@@ -135,7 +135,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
         }
@@ -158,13 +158,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
             }
         }
@@ -197,7 +197,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
                     }
 
@@ -205,7 +205,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -227,13 +227,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
             }
         }
@@ -266,7 +266,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
                     }
 
@@ -274,7 +274,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }
@@ -296,13 +296,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
             }
         }
@@ -334,7 +334,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
                     }
 
@@ -342,7 +342,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
         }
@@ -364,13 +364,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetNightCoolingTemp.Text = lastvalue;
             }
         }
@@ -402,7 +402,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
                     }
 
@@ -410,7 +410,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         }
@@ -432,13 +432,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_SetDepressionCoolingTemp.Text = lastvalue;
             }
         }
@@ -481,7 +481,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                         Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                     }
 
@@ -489,7 +489,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         }
@@ -514,13 +514,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                     Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> 0)", "Only number (-199,99 -> 0)", MessageBoxButtons.OK);
                 Tb_Temperature_MinRelativeTempCorrection.Text = valueminreltempcorr;
             }
         }
@@ -556,7 +556,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                     }
 
@@ -564,7 +564,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -587,13 +587,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (0 -> 199,99)", "Only number (0 -> 199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MaxRelativeTempCorrection.Text = valuemaxreltempcorr;
             }
         }
@@ -627,7 +627,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                         Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                     }
 
@@ -635,7 +635,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }
@@ -657,13 +657,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                     Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result1 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", MessageBoxButtons.OK);
                 Tb_Temperature_MinUserSettingsTemp.Text = lastvalue;
             }
         }

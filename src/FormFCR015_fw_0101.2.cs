@@ -627,8 +627,8 @@ namespace Caldelio
             vStatus = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.FLTR_VALUE, out attrStatus, ValueTransformation.SIGNED);
             // The cast to Int16 keeps negative corrections negative when the register is 16 bits.
             // For example, 0xFFCE is -50 and is shown as "-0.50".
-            Int16 value1 = (Int16)vStatus;
-            double int1 = Convert.ToDouble(value1) / 100;
+            Int16 value = (Int16)vStatus;
+            double int1 = Convert.ToDouble(value) / 100;
             Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", int1);
 
             vStatus = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.FLTR_VALUE, out attrStatus, ValueTransformation.SIGNED);
