@@ -641,27 +641,27 @@ namespace Caldelio
             // CreateAndRegisterVariables100(start, count) reads a block of registers, and
             // m100Variables[i] is offset i from start. So here indexes 0 and 3 to 8 are registers
             // 11 and 14 to 19. Values are signed hundredths of a degree.
-            var hodnota = (Int16)m100Variables[0].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll = Convert.ToDouble(hodnota) / 100;
-            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", isll);
-            var hodnota1 = (Int16)m100Variables[3].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll1 = Convert.ToDouble(hodnota1) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", isll1);
-            var hodnota2 = (Int16)m100Variables[4].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll2 = Convert.ToDouble(hodnota2) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", isll2);
-            var hodnota3 = (Int16)m100Variables[5].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll3 = Convert.ToDouble(hodnota3) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", isll3);
-            var hodnota4 = (Int16)m100Variables[6].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll4 = Convert.ToDouble(hodnota4) / 100;
-            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", isll4);
-            var hodnota5 = (Int16)m100Variables[7].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll5 = Convert.ToDouble(hodnota5) / 100;
-            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", isll5);
-            var hodnota6 = (Int16)m100Variables[8].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll6 = Convert.ToDouble(hodnota6) / 100;
-            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", isll6);
+            var tempCorrectionRaw = (Int16)m100Variables[0].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double tempCorrection = Convert.ToDouble(tempCorrectionRaw) / 100;
+            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", tempCorrection);
+            var dayHeatingRaw = (Int16)m100Variables[3].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double dayHeating = Convert.ToDouble(dayHeatingRaw) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", dayHeating);
+            var nightHeatingRaw = (Int16)m100Variables[4].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double nightHeating = Convert.ToDouble(nightHeatingRaw) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", nightHeating);
+            var depressionHeatingRaw = (Int16)m100Variables[5].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double depressionHeating = Convert.ToDouble(depressionHeatingRaw) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", depressionHeating);
+            var dayCoolingRaw = (Int16)m100Variables[6].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double dayCooling = Convert.ToDouble(dayCoolingRaw) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", dayCooling);
+            var nightCoolingRaw = (Int16)m100Variables[7].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double nightCooling = Convert.ToDouble(nightCoolingRaw) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", nightCooling);
+            var depressionCoolingRaw = (Int16)m100Variables[8].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double depressionCooling = Convert.ToDouble(depressionCoolingRaw) / 100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", depressionCooling);
             CreateAndRegisterVariables100(32, 7);
             mDriver.UpdateItem(mStatusItem);
             // After the second block read, the indexes refer to registers 32 to 38, not the block
@@ -672,16 +672,16 @@ namespace Caldelio
             double isll7 = Convert.ToDouble(hodnota7) / -100;
             Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", isll7);
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
-            var hodnota8 = (Int16)m100Variables[1].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll8 = Convert.ToDouble(hodnota8) / 100;
-            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", isll8);
+            var maxRelativeCorrectionRaw = (Int16)m100Variables[1].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double maxRelativeCorrection = Convert.ToDouble(maxRelativeCorrectionRaw) / 100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", maxRelativeCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
-            var hodnota9 = (Int16)m100Variables[2].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll9 = Convert.ToDouble(hodnota9) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", isll9);
-            var hodnota10 = (Int16)m100Variables[3].GetInt64(ValueSelection.Online, out Attrsdouble);
-            double isll10 = Convert.ToDouble(hodnota10) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", isll10);
+            var minUserTempRaw = (Int16)m100Variables[2].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double minUserTemp = Convert.ToDouble(minUserTempRaw) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", minUserTemp);
+            var maxUserTempRaw = (Int16)m100Variables[3].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double maxUserTemp = Convert.ToDouble(maxUserTempRaw) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", maxUserTemp);
         }
 
         private void fanmode()

@@ -676,33 +676,33 @@ namespace Caldelio
             RuntimeValueAttributes valueAttribute;
             // Each value is cast to Int16 so a raw word such as 0xFFCE reads as -50, which shows
             // as -0.50.
-            Int64 nastaveniT5 = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT5 = Convert.ToDouble(nastaveniT5) / 100;
-            Tb_Temperature_SetTempCorrection.Text = String.Format("{0:F2}", pocitaniT5);
+            Int64 tempCorrectionRaw = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out valueAttribute);
+            double tempCorrection = Convert.ToDouble(tempCorrectionRaw) / 100;
+            Tb_Temperature_SetTempCorrection.Text = String.Format("{0:F2}", tempCorrection);
 
-            Int64 nastaveniT7 = (Int16)m100Variables[3].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT7 = Convert.ToDouble(nastaveniT7) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", pocitaniT7);
+            Int64 dayHeatingRaw = (Int16)m100Variables[3].GetInt64(ValueSelection.Current, out valueAttribute);
+            double dayHeating = Convert.ToDouble(dayHeatingRaw) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = String.Format("{0:F2}", dayHeating);
 
-            Int64 nastaveniT8 = (Int16)m100Variables[4].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT8 = Convert.ToDouble(nastaveniT8) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", pocitaniT8);
+            Int64 nightHeatingRaw = (Int16)m100Variables[4].GetInt64(ValueSelection.Current, out valueAttribute);
+            double nightHeating = Convert.ToDouble(nightHeatingRaw) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = String.Format("{0:F2}", nightHeating);
 
-            Int64 nastaveniT9 = (Int16)m100Variables[5].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT9 = Convert.ToDouble(nastaveniT9) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", pocitaniT9);
+            Int64 depressionHeatingRaw = (Int16)m100Variables[5].GetInt64(ValueSelection.Current, out valueAttribute);
+            double depressionHeating = Convert.ToDouble(depressionHeatingRaw) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = String.Format("{0:F2}", depressionHeating);
 
-            Int64 nastaveniT10 = (Int16)m100Variables[6].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT10 = Convert.ToDouble(nastaveniT10) / 100;
-            Tb_Temperature_SetDayCoolingTemp.Text = String.Format("{0:F2}", pocitaniT10);
+            Int64 dayCoolingRaw = (Int16)m100Variables[6].GetInt64(ValueSelection.Current, out valueAttribute);
+            double dayCooling = Convert.ToDouble(dayCoolingRaw) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = String.Format("{0:F2}", dayCooling);
 
-            Int64 nastaveniT11 = (Int16)m100Variables[7].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT11 = Convert.ToDouble(nastaveniT11) / 100;
-            Tb_Temperature_SetNightCoolingTemp.Text = String.Format("{0:F2}", pocitaniT11);
+            Int64 nightCoolingRaw = (Int16)m100Variables[7].GetInt64(ValueSelection.Current, out valueAttribute);
+            double nightCooling = Convert.ToDouble(nightCoolingRaw) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = String.Format("{0:F2}", nightCooling);
 
-            Int64 nastaveniT12 = (Int16)m100Variables[8].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT12 = Convert.ToDouble(nastaveniT12) / 100;
-            Tb_Temperature_SetDepressionCoolingTemp.Text = String.Format("{0:F2}", pocitaniT12);
+            Int64 depressionCoolingRaw = (Int16)m100Variables[8].GetInt64(ValueSelection.Current, out valueAttribute);
+            double depressionCooling = Convert.ToDouble(depressionCoolingRaw) / 100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = String.Format("{0:F2}", depressionCooling);
             #endregion
 
             #region Temperature 2
@@ -716,18 +716,18 @@ namespace Caldelio
             Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", pocitaniT31);
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
-            Int64 nastaveniT32 = (Int16)m100Variables[1].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT32 = Convert.ToDouble(nastaveniT32) / 100;
-            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", pocitaniT32);
+            Int64 maxRelativeCorrectionRaw = (Int16)m100Variables[1].GetInt64(ValueSelection.Current, out valueAttribute);
+            double maxRelativeCorrection = Convert.ToDouble(maxRelativeCorrectionRaw) / 100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = String.Format("{0:F2}", maxRelativeCorrection);
             valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
 
-            Int64 nastaveniT35 = (Int16)m100Variables[2].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT35 = Convert.ToDouble(nastaveniT35) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", pocitaniT35);
+            Int64 minUserTempRaw = (Int16)m100Variables[2].GetInt64(ValueSelection.Current, out valueAttribute);
+            double minUserTemp = Convert.ToDouble(minUserTempRaw) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = String.Format("{0:F2}", minUserTemp);
 
-            Int64 nastaveniT36 = (Int16)m100Variables[3].GetInt64(ValueSelection.Current, out valueAttribute);
-            double pocitaniT36 = Convert.ToDouble(nastaveniT36) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", pocitaniT36);
+            Int64 maxUserTempRaw = (Int16)m100Variables[3].GetInt64(ValueSelection.Current, out valueAttribute);
+            double maxUserTemp = Convert.ToDouble(maxUserTempRaw) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = String.Format("{0:F2}", maxUserTemp);
             #endregion
         }
         #endregion

@@ -582,34 +582,34 @@ namespace Caldelio
 
             // The short cast reads the register as signed. For example, 0xFF38 becomes -200, which
             // is shown as -2.00.
-            long settempcorr = (short)((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out attributes, ValueTransformation.Complement);
-            double settempcorr1 = Convert.ToDouble(settempcorr) / 100;
-            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", settempcorr1);
+            long tempCorrectionRaw = (short)((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out attributes, ValueTransformation.Complement);
+            double tempCorrection = Convert.ToDouble(tempCorrectionRaw) / 100;
+            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", tempCorrection);
 
 
-            long setdayheattemp = (short) (((CommunicationVariable)this.m100Variables[3]).GetInt64(0, out attributes, ValueTransformation.Complement));
-            double setdayheattemp1 = Convert.ToDouble(setdayheattemp) / 100;
-            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", setdayheattemp1);
+            long dayHeatingRaw = (short) (((CommunicationVariable)this.m100Variables[3]).GetInt64(0, out attributes, ValueTransformation.Complement));
+            double dayHeating = Convert.ToDouble(dayHeatingRaw) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", dayHeating);
 
-            long setnightheattemp = (short)((CommunicationVariable)this.m100Variables[4]).GetInt64(0, out attributes, ValueTransformation.Complement);
-            double setnightheattemp1 = Convert.ToDouble(setnightheattemp) / 100;
-            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", setnightheattemp1);
+            long nightHeatingRaw = (short)((CommunicationVariable)this.m100Variables[4]).GetInt64(0, out attributes, ValueTransformation.Complement);
+            double nightHeating = Convert.ToDouble(nightHeatingRaw) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", nightHeating);
 
-            long setdepresheattemp = (short)((CommunicationVariable)this.m100Variables[5]).GetInt64(0, out attributes, ValueTransformation.Complement);
-            double setdepresheattemp1 = Convert.ToDouble(setdepresheattemp) / 100;
-            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", setdepresheattemp1);
+            long depressionHeatingRaw = (short)((CommunicationVariable)this.m100Variables[5]).GetInt64(0, out attributes, ValueTransformation.Complement);
+            double depressionHeating = Convert.ToDouble(depressionHeatingRaw) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", depressionHeating);
 
-            long setdaycooltemp = (short)((CommunicationVariable)this.m100Variables[6]).GetInt64(0, out attributes, ValueTransformation.Complement);
-            double setdaycooltemp1 = Convert.ToDouble(setdaycooltemp) / 100;
-            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", setdaycooltemp1);
+            long dayCoolingRaw = (short)((CommunicationVariable)this.m100Variables[6]).GetInt64(0, out attributes, ValueTransformation.Complement);
+            double dayCooling = Convert.ToDouble(dayCoolingRaw) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", dayCooling);
 
-            long setnightcooltemp = (short)((CommunicationVariable)this.m100Variables[7]).GetInt64(0, out attributes, ValueTransformation.Complement);
-            double setnightcooltemp1 = Convert.ToDouble(setnightcooltemp) / 100;
-            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", setnightcooltemp1);
+            long nightCoolingRaw = (short)((CommunicationVariable)this.m100Variables[7]).GetInt64(0, out attributes, ValueTransformation.Complement);
+            double nightCooling = Convert.ToDouble(nightCoolingRaw) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", nightCooling);
 
-            long setdepressioncooltemp = (short)((CommunicationVariable)this.m100Variables[8]).GetInt64(0, out attributes, ValueTransformation.Complement);
-            double setdepressioncooltemp1 = Convert.ToDouble(setdepressioncooltemp) /100;
-            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", setdepressioncooltemp1);
+            long depressionCoolingRaw = (short)((CommunicationVariable)this.m100Variables[8]).GetInt64(0, out attributes, ValueTransformation.Complement);
+            double depressionCooling = Convert.ToDouble(depressionCoolingRaw) /100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", depressionCooling);
 
 
 
@@ -619,19 +619,19 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
 
-            long minreltempcorr = (short)((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out attributes, ValueTransformation.Complement);
-            double minreltempcorr1 = Convert.ToDouble(minreltempcorr) / 100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", minreltempcorr1);
+            long minRelativeCorrectionRaw = (short)((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out attributes, ValueTransformation.Complement);
+            double minRelativeCorrection = Convert.ToDouble(minRelativeCorrectionRaw) / 100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", minRelativeCorrection);
             // The read text is kept so that an invalid edit of this field can be put back.
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
-            long minusrtemp = (short)((CommunicationVariable)this.m100Variables[2]).GetInt64(0, out attributes, ValueTransformation.Complement);
-            double minusrtemp1 = Convert.ToDouble(minusrtemp) / 100;
-            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", minusrtemp1);
+            long minUserTempRaw = (short)((CommunicationVariable)this.m100Variables[2]).GetInt64(0, out attributes, ValueTransformation.Complement);
+            double minUserTemp = Convert.ToDouble(minUserTempRaw) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", minUserTemp);
 
-            long maxusrtemp = (short)((CommunicationVariable)this.m100Variables[3]).GetInt64(0, out attributes, ValueTransformation.Complement);
-            double maxusrtemp1 = Convert.ToDouble(maxusrtemp) / 100;
-            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", maxusrtemp1);
+            long maxUserTempRaw = (short)((CommunicationVariable)this.m100Variables[3]).GetInt64(0, out attributes, ValueTransformation.Complement);
+            double maxUserTemp = Convert.ToDouble(maxUserTempRaw) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", maxUserTemp);
 
         }
         
