@@ -118,11 +118,11 @@ namespace Caldelio
 
             // The low byte is the temperature step in hundredths, so raw 50 shows "0.50". The high
             // byte is the time-schedule step, shown unscaled.
-            procesni_promenna = (double)Convert.ToDouble(uzit & 0x00FF);
+            procesni_promenna = Convert.ToDouble(uzit & 0x00FF);
             procesni_promenna /= 100;
             Tb_ControllerSettings_TemperatureStep.Text = "" + string.Format("{0:F2}", procesni_promenna);
 
-            procesni_promenna = (double)Convert.ToDouble((uzit & 0xFF00) >> 8);
+            procesni_promenna = Convert.ToDouble((uzit & 0xFF00) >> 8);
            
             Tb_ControllerSettings_TimeSchedStep.Text = "" + string.Format("{0:F0}", procesni_promenna);
 
@@ -157,7 +157,7 @@ namespace Caldelio
        
 
             // The high byte counts fan start delay in tens, so raw 0x0600 shows "60".
-            procesni_promenna = (double)(Convert.ToDouble((uzit & 0xFF00) >> 8));
+            procesni_promenna = Convert.ToDouble((uzit & 0xFF00) >> 8);
             
             procesni_promenna *= 10;
             Tb_ControllerSettings_FanStartDelay.Text = "" + string.Format("{0:F0}", procesni_promenna);
@@ -169,13 +169,13 @@ namespace Caldelio
       
             // The low byte holds the show time in tenths and is displayed with one decimal. The
             // high byte is the edit return time, unscaled.
-            procesni_promenna = (double)Convert.ToDouble(uzit & 0x00FF);
+            procesni_promenna = Convert.ToDouble(uzit & 0x00FF);
            
             procesni_promenna /= 10;
             Tb_ControllerSettings_ShowTime.Text = "" + string.Format("{0:F1}", procesni_promenna);
 
 
-            procesni_promenna = (double)Convert.ToDouble((uzit & 0xFF00) >> 8);
+            procesni_promenna = Convert.ToDouble((uzit & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = "" + string.Format("{0:F0}", procesni_promenna);
 
 
@@ -192,13 +192,13 @@ namespace Caldelio
             ValueTransformation.Raw);
             // Both push times are in tenths, one per byte. Raw 0x1E0F gives a long push of 1.5 and
             // a super-long push of 3.0.
-            procesni_promenna = (double)Convert.ToDouble(uzit & 0x00FF);
+            procesni_promenna = Convert.ToDouble(uzit & 0x00FF);
            
             procesni_promenna /= 10;
 
             Tb_ControllerSettings_LongPushTime.Text = "" + string.Format("{0:F1}", procesni_promenna);
             
-            procesni_promenna = (double)Convert.ToDouble((uzit & 0xFF00) >> 8);
+            procesni_promenna = Convert.ToDouble((uzit & 0xFF00) >> 8);
             procesni_promenna /= 10;
             Tb_ControllerSettings_SuperLongPushTime.Text = "" + string.Format("{0:F1}", procesni_promenna);
 

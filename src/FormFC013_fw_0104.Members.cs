@@ -417,17 +417,17 @@ namespace Caldelio
         
             CreateAndRegisterVariables100(11, 9);
             mDriver.UpdateItem(mStatusItem);                                 
-            long dayHeating = (Int16)((Int64CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            long dayHeating = (Int16)m100Variables[3].GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
             Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100;
-            long nightHeating = (Int16)((Int64CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            long nightHeating = (Int16)m100Variables[4].GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
             Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;
-            long depressionHeating = (Int16)((Int64CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            long depressionHeating = (Int16)m100Variables[5].GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
             Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100;
-            long dayCooling = (Int16)((Int64CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            long dayCooling = (Int16)m100Variables[6].GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
             Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100;
-            long nightCooling = (Int16)((Int64CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            long nightCooling = (Int16)m100Variables[7].GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
             Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100;
-            long depressionCooling = (Int16)((Int64CommunicationVariable)m100Variables[8]).GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
+            long depressionCooling = (Int16)m100Variables[8].GetInt64(ValueSelection.Processed, out lvaRuntimeAttributes, ValueTransformation.ScalingAndLimiting);
             Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100;
         
         

@@ -16,7 +16,7 @@ namespace Caldelio
             {
                 // The text is parsed with the current culture, so which of comma or dot counts as
                 // the decimal separator depends on the machine's regional settings.
-                if (((double)Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text) >= 0))
                 {
                     Monitor.Enter(this);
 
@@ -76,7 +76,7 @@ namespace Caldelio
                 {
                     // A comma is replaced by a dot and the text is parsed with the invariant
                     // culture, so "12,5" and "12.5" both mean 12.5 on any machine.
-                    if (((double)Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 6553.5) & (Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 6553.5) & (Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
                     {
                         Monitor.Enter(this);
 
@@ -118,7 +118,7 @@ namespace Caldelio
             {
                 // The same check and write as the Return path in KeyDown, so Return and losing
                 // focus store the same value.
-                if (((double)Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 6553.5) & (Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 6553.5) & (Convert.ToDouble(Tb_ControllerSettings_PBand.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
                 {
                     Monitor.Enter(this);
 
@@ -162,7 +162,7 @@ namespace Caldelio
                 {
                     // This box uses the current culture and has no comma replacement. The value is
                     // a plain count with no scaling.
-                    if (((double)Convert.ToDouble(Tb_ControllerSettings_Iconst.Text) <= 65535) & (Convert.ToDouble(Tb_ControllerSettings_Iconst.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_Iconst.Text) <= 65535) & (Convert.ToDouble(Tb_ControllerSettings_Iconst.Text) >= 0))
                     {
                         Monitor.Enter(this);
 
@@ -201,7 +201,7 @@ namespace Caldelio
         {
             try
             {
-                if (((double)Convert.ToDouble(Tb_ControllerSettings_Iconst.Text) <= 65535) & (Convert.ToDouble(Tb_ControllerSettings_Iconst.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_Iconst.Text) <= 65535) & (Convert.ToDouble(Tb_ControllerSettings_Iconst.Text) >= 0))
                 {
                     Monitor.Enter(this);
 
@@ -244,7 +244,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     // The upper limit is 255 because the value must fit in one byte once shifted.
-                    if (((double)Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0))
                     {
                         Monitor.Enter(this);
 
@@ -283,7 +283,7 @@ namespace Caldelio
         {
             try
             {
-                if (((double)Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0))
                 {
                     Monitor.Enter(this);
 
@@ -328,7 +328,7 @@ namespace Caldelio
                 {
                     // The XOR is true only when the value is above 0 and at most 255. Zero and
                     // negative values both make the two sides true, so they are rejected.
-                    if (((double)Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255) ^ (Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255) ^ (Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0))
                     {
                         Monitor.Enter(this);
 
@@ -367,7 +367,7 @@ namespace Caldelio
             {
                 // The same XOR rule as KeyDown: 0 itself is rejected here, and any value from just
                 // above 0 up to 255 is accepted.
-                if (((double)Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255) ^ (Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255) ^ (Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0))
                 {
                     Monitor.Enter(this);
 
@@ -409,7 +409,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     // The dot-normalised invariant parse allows both "1,25" and "1.25".
-                    if (((double)Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 2.55) & (Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 2.55) & (Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
                     {
                         Monitor.Enter(this);
 
@@ -448,7 +448,7 @@ namespace Caldelio
         {
             try
             {
-                if (((double)Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 2.55) & (Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 2.55) & (Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text.Replace(",", "."), CultureInfo.InvariantCulture) >= 0))
                 {
                     Monitor.Enter(this);
 
@@ -493,7 +493,7 @@ namespace Caldelio
                 {
                     // The XOR is true only when the value is above -200 and at most 199.99. Values
                     // at or below -200 make both sides true and are rejected.
-                    if ((((double)Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 199.99) ^ (Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= -200)))
+                    if (((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 199.99) ^ (Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= -200)))
                     {
                         Monitor.Enter(this);
 
@@ -532,7 +532,7 @@ namespace Caldelio
         {
             try
             {
-                if ((((double)Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 199.99) ^ (Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= -200)))
+                if (((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= 199.99) ^ (Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text.Replace(",", "."), CultureInfo.InvariantCulture) <= -200)))
                 {
                     Monitor.Enter(this);
 
@@ -576,7 +576,7 @@ namespace Caldelio
                 {
                     // The range check parses the text as a double, but the write below parses it
                     // as an integer.
-                    if (((double)Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
+                    if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
                         Monitor.Enter(this);
 
@@ -616,7 +616,7 @@ namespace Caldelio
         {
             try
             {
-                if (((double)Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
+                if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                 {
                     Monitor.Enter(this);
 
@@ -661,7 +661,7 @@ namespace Caldelio
                 {
                     // The bounds come from valueminreltempcorr and valuemaxreltempcorr, parsed in
                     // the current culture. The XOR is true only when min <= value <= max.
-                    if (((double)Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr)) ^ (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < Convert.ToDouble(valueminreltempcorr)))
+                    if ((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr)) ^ (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < Convert.ToDouble(valueminreltempcorr)))
                     {
                         Monitor.Enter(this);
 
@@ -703,7 +703,7 @@ namespace Caldelio
             try
             {
                 // The same inclusive min/max XOR check as KeyDown.
-                if (((double)Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr)) ^ (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < Convert.ToDouble(valueminreltempcorr)))
+                if ((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= Convert.ToDouble(valuemaxreltempcorr)) ^ (Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < Convert.ToDouble(valueminreltempcorr)))
                 {
                     Monitor.Enter(this);
 

@@ -19,7 +19,7 @@ namespace Caldelio
 				// The XOR is true only when the value is above -200 and at most 199.99. So -200
 				// itself is rejected, and so is anything above 199.99. This text is parsed with
 				// the current culture and has no separator replacement, unlike the pot fields.
-				if (((double)Convert.ToDouble(Tb_ControllerSettings_OutTempSensorCorr.Text) <= 199.99 ^ (double)Convert.ToDouble(Tb_ControllerSettings_OutTempSensorCorr.Text) <= - 200))
+				if ((Convert.ToDouble(Tb_ControllerSettings_OutTempSensorCorr.Text) <= 199.99 ^ Convert.ToDouble(Tb_ControllerSettings_OutTempSensorCorr.Text) <= - 200))
 					{
 						// Holds the form's lock so that setting the shared value field and the
 						// register write that uses it happen as one step.
@@ -78,7 +78,7 @@ namespace Caldelio
 					{
 						// Accepts 1 to 255 inclusive, so 0 is rejected. The upper bound keeps the
 						// shifted value inside 16 bits.
-						if ((((double)Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255) & ((double)Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1)))
+						if (((Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1)))
 							{
 								Monitor.Enter(this);
                                 // The period goes into the high byte of register 42. For example,
@@ -115,7 +115,7 @@ namespace Caldelio
 		{
 			try
 			{
-				if ((((double)Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255) & ((double)Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1)))
+				if (((Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text) >= 1)))
 							{
 								Monitor.Enter(this);
 								// Same high-byte encoding as the Return path: 255 << 8 = 65280,

@@ -20,7 +20,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.SetDayCoolingTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        this.value = Convert.ToInt64((double) (Convert.ToDouble(this.SetDayCoolingTemp.Text) * 100.0));
+                        this.value = Convert.ToInt64(Convert.ToDouble(this.SetDayCoolingTemp.Text) * 100.0);
                         this.SetMaskValue(0xffffL, this.value, 0x11);
                         this.lastvalue = this.SetDayCoolingTemp.Text;
                         Monitor.Exit(this);
@@ -46,7 +46,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.SetDayCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.SetDayCoolingTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    this.value = Convert.ToInt64((double) (Convert.ToDouble(this.SetDayCoolingTemp.Text) * 100.0));
+                    this.value = Convert.ToInt64(Convert.ToDouble(this.SetDayCoolingTemp.Text) * 100.0);
                     this.SetMaskValue(0xffffL, this.value, 0x11);
                     this.lastvalue = this.SetDayCoolingTemp.Text;
                     Monitor.Exit(this);
@@ -78,7 +78,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.TbSetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.TbSetNightCoolingTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbSetNightCoolingTemp.Text) * 100.0));
+                        this.value = Convert.ToInt64(Convert.ToDouble(this.TbSetNightCoolingTemp.Text) * 100.0);
                         this.SetMaskValue(0xffffL, this.value, 0x12);
                         this.lastvalue = this.TbSetNightCoolingTemp.Text;
                         Monitor.Exit(this);
@@ -104,7 +104,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.TbSetNightCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.TbSetNightCoolingTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbSetNightCoolingTemp.Text) * 100.0));
+                    this.value = Convert.ToInt64(Convert.ToDouble(this.TbSetNightCoolingTemp.Text) * 100.0);
                     this.SetMaskValue(0xffffL, this.value, 0x12);
                     this.lastvalue = this.TbSetNightCoolingTemp.Text;
                     Monitor.Exit(this);
@@ -136,7 +136,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.TbSetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.TbSetDepressionCoolingTemp.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbSetDepressionCoolingTemp.Text) * 100.0));
+                        this.value = Convert.ToInt64(Convert.ToDouble(this.TbSetDepressionCoolingTemp.Text) * 100.0);
                         this.SetMaskValue(0xffffL, this.value, 0x13);
                         this.lastvalue = this.TbSetDepressionCoolingTemp.Text;
                         Monitor.Exit(this);
@@ -162,7 +162,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.TbSetDepressionCoolingTemp.Text) <= 199.99) ^ (Convert.ToDouble(this.TbSetDepressionCoolingTemp.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbSetDepressionCoolingTemp.Text) * 100.0));
+                    this.value = Convert.ToInt64(Convert.ToDouble(this.TbSetDepressionCoolingTemp.Text) * 100.0);
                     this.SetMaskValue(0xffffL, this.value, 0x13);
                     this.lastvalue = this.TbSetDepressionCoolingTemp.Text;
                     Monitor.Exit(this);
@@ -194,7 +194,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.TbMinRelativeTempCorrection.Text) <= 0.0) ^ (Convert.ToDouble(this.TbMinRelativeTempCorrection.Text) <= -655.35))
                     {
                         Monitor.Enter(this);
-                        this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbMinRelativeTempCorrection.Text) * -100.0));
+                        this.value = Convert.ToInt64(Convert.ToDouble(this.TbMinRelativeTempCorrection.Text) * -100.0);
                         this.SetMaskValue(0xffffL, this.value, 0x20);
                         this.lastvalue = this.TbMinRelativeTempCorrection.Text;
                         Monitor.Exit(this);
@@ -220,7 +220,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.TbMinRelativeTempCorrection.Text) <= 0.0) ^ (Convert.ToDouble(this.TbMinRelativeTempCorrection.Text) <= -655.35))
                 {
                     Monitor.Enter(this);
-                    this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbMinRelativeTempCorrection.Text) * -100.0));
+                    this.value = Convert.ToInt64(Convert.ToDouble(this.TbMinRelativeTempCorrection.Text) * -100.0);
                     this.SetMaskValue(0xffffL, this.value, 0x20);
                     this.lastvalue = this.TbMinRelativeTempCorrection.Text;
                     Monitor.Exit(this);
@@ -252,7 +252,7 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) <= 655.35) ^ (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) < 0.0))
                     {
                         Monitor.Enter(this);
-                        this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) * 100.0));
+                        this.value = Convert.ToInt64(Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) * 100.0);
                         this.SetMaskValue(0xffffL, this.value, 0x21);
                         this.lastvalue = this.TbMaxRelativeTempCorrection.Text;
                         Monitor.Exit(this);
@@ -278,7 +278,7 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) < 0.0) ^ (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) <= 655.35))
                 {
                     Monitor.Enter(this);
-                    this.value = Convert.ToInt64((double) (Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) * 100.0));
+                    this.value = Convert.ToInt64(Convert.ToDouble(this.TbMaxRelativeTempCorrection.Text) * 100.0);
                     this.SetMaskValue(0xffffL, this.value, 0x21);
                     this.lastvalue = this.TbMaxRelativeTempCorrection.Text;
                     Monitor.Exit(this);

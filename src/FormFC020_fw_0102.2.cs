@@ -40,7 +40,7 @@ namespace Caldelio
         {
             // Register 3 is read first; its ErrorValue drives the link state, and bit 8 (256) of
             // register 2 the INIT indicator.
-            Register frmRegister = new Register(channel, realadresamoduluFC020, (int)3);
+            Register frmRegister = new Register(channel, realadresamoduluFC020, 3);
             Register init = new Register(channel, realadresamoduluFC020, 2);
             Popis formPopis = new Popis();
             if (frmRegister.ErrorValue == 1)
@@ -58,7 +58,7 @@ namespace Caldelio
                 toolStripStatusINIT.Visible = false;
             else toolStripStatusINIT.Visible = true;
             // Register 7 holds outputs in bits 0..6 and inputs in bits 8..13; bit 7 is not shown.
-            frmRegister.Update(channel, realadresamoduluFC020, (int)7);
+            frmRegister.Update(channel, realadresamoduluFC020, 7);
             if ((frmRegister.LongValue & 1) > 0)
             {
                 BtDOFan1.BackColor = System.Drawing.Color.LightGreen;
@@ -195,7 +195,7 @@ namespace Caldelio
                 BtCoolReq.BackColor = System.Drawing.Color.Empty;
             }
 
-            frmRegister.Update(channel, realadresamoduluFC020, (int)49);
+            frmRegister.Update(channel, realadresamoduluFC020, 49);
 
             // Register 49 holds BCD: the low nibble is seconds units and the next nibble tens,
             // e.g. 0x0537 gives 37 s; the high byte gives 05 min by the same rule.
@@ -218,7 +218,7 @@ namespace Caldelio
             {
                 casmin = Convert.ToString(j);
             }
-            frmRegister.Update(channel, realadresamoduluFC020, (int)50);
+            frmRegister.Update(channel, realadresamoduluFC020, 50);
 
             // Register 50 low byte is BCD hours; unlike minutes and seconds, the hour is never
             // zero-padded, so 9 o'clock shows as "9:05:07".
@@ -227,14 +227,14 @@ namespace Caldelio
             // The high byte of register 50 is the BCD weekday, compared later against 1..7.
             double l = ((frmRegister.LongValue & 3840) >> 8) + ((frmRegister.LongValue & 61440) >> 12) * 10;
 
-            frmRegister.Update(channel, realadresamoduluFC020, (int)51);
+            frmRegister.Update(channel, realadresamoduluFC020, 51);
 
             // Register 51 carries BCD day in the low byte and BCD month in the high byte, e.g.
             // 0x1231 gives day 31, month 12.
             double d = ((frmRegister.LongValue & 15)) + ((frmRegister.LongValue & 240) >> 4) * 10;
             double m = ((frmRegister.LongValue & 3840) >> 8) + ((frmRegister.LongValue & 61440) >> 12) * 10;
 
-            frmRegister.Update(channel, realadresamoduluFC020, (int)52);
+            frmRegister.Update(channel, realadresamoduluFC020, 52);
 
             // Register 52 low byte is the BCD year within the century; 2000 is added when the date
             // is shown, so 0x0024 displays as 2024.
@@ -286,13 +286,13 @@ namespace Caldelio
                 CbSynchronizeDay.Text = System.DateTime.Now.DayOfWeek.ToString();
             }
 
-            frmRegister.Update(channel, realadresamoduluFC020, (int)8);
+            frmRegister.Update(channel, realadresamoduluFC020, 8);
             // The Int16 cast runs before the mask, so only the low byte is kept; casting that byte
             // to SByte makes 0x80..0xFF read as -128..-1, e.g. 0xF6 shows as -10%.
             long temp = (Int16)frmRegister.LongValue & 0B1111_1111;
             SByte DACsvalue = (SByte)temp;   // DACsvalue
             TbPIDHeat.Text = Convert.ToString(DACsvalue) + "%";
-            frmRegister.Update(channel, realadresamoduluFC020, (int)8);
+            frmRegister.Update(channel, realadresamoduluFC020, 8);
             // The high byte is masked and shifted down before the SByte cast, so 0xF600 gives 0xF6
             // and shows as -10%.
             temp = (Int16)frmRegister.LongValue & 0B1111_1111_0000_0000;
@@ -300,7 +300,7 @@ namespace Caldelio
             SByte PIDvalue = (SByte)temp;   // PIDvalue
             TbPIDCool.Text = Convert.ToString(PIDvalue) + "%";
 
-            frmRegister.Update(channel, realadresamoduluFC020, (int)9);
+            frmRegister.Update(channel, realadresamoduluFC020, 9);
             temp = (Int16)frmRegister.LongValue & 0B1111_1111;
             SByte fanspeedvalue = (SByte)temp;   // fanspeedvalue
             TbFanspeed.Text = Convert.ToString(fanspeedvalue);
@@ -311,27 +311,27 @@ namespace Caldelio
             if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 2) { TbUCcommstate.Text = "MB exception"; formPopis.Update(channel, realadresamoduluFC020, "2", 10); }
             if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 3) { TbUCcommstate.Text = "MB error"; formPopis.Update(channel, realadresamoduluFC020, "3", 10); }
 
-            frmRegister.Update(channel, realadresamoduluFC020, (int)21);
+            frmRegister.Update(channel, realadresamoduluFC020, 21);
             Int16 temp16 = (Int16)frmRegister.LongValue;
             // ~x + 1 is two's-complement negation, so dividing by -100 gives temp16 / 100 again;
             // e.g. raw 2150 becomes 21.50 and raw -350 (0xFEA2) becomes -3.50.
             Double ToutUC010 = Convert.ToDouble(~temp16 + 1) / (-100);
             TbActTempUC010.Text = string.Format("{0:F2}", ToutUC010);
             formPopis.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", ToutUC010), 11);
-            frmRegister.Update(channel, realadresamoduluFC020, (int)22);
+            frmRegister.Update(channel, realadresamoduluFC020, 22);
             temp16 = (Int16)frmRegister.LongValue;
             Double ToutFC020 = Convert.ToDouble(~temp16 + 1) / (-100);
             TbOutsideTemp.Text = string.Format("{0:F2}", ToutFC020) + "°C";
             TbActTempFC020.Text = string.Format("{0:F2}", ToutFC020);
             formPopis.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", ToutFC020), 12);
 
-            frmRegister.Update(channel, realadresamoduluFC020, (int)26);
+            frmRegister.Update(channel, realadresamoduluFC020, 26);
             // Bit 0 of register 26 chooses the mode naming: clear gives
             // Comfort/Precomfort/Economy, set gives Day/Night/Depress, both read from bits 0..2 of
             // register 25.
             if ((frmRegister.LongValue & 1) == 0)
             {
-                frmRegister.Update(channel, realadresamoduluFC020, (int)25);
+                frmRegister.Update(channel, realadresamoduluFC020, 25);
                 // Bits are tested in order 1, 2, 4, so the lowest set bit wins; if none is set the
                 // previous mode text stays.
                 if ((frmRegister.LongValue & 1) > 0) {
@@ -344,7 +344,7 @@ namespace Caldelio
             }
             else if ((frmRegister.LongValue & 1) > 0)
             {
-                frmRegister.Update(channel, realadresamoduluFC020, (int)25);
+                frmRegister.Update(channel, realadresamoduluFC020, 25);
                 if ((frmRegister.LongValue & 1) > 0) {
                     TbActMode.Text = "Day";
                 } else if ((frmRegister.LongValue & 2) > 0) {
@@ -362,46 +362,46 @@ namespace Caldelio
                 TbUCcommstate.Text = TbUCcommstate.Text + ",ERR" + Convert.ToString((frmRegister.LongValue & 0B1111111100000000) >> 8);
             }
 
-            frmRegister.Update(channel, realadresamoduluFC020, (int)13);
+            frmRegister.Update(channel, realadresamoduluFC020, 13);
             Int16 templimit = (Int16)frmRegister.LongValue;
             Double LimitSetpHeat = Convert.ToDouble(~templimit + 1) / (-100);
             TbSetptHeat.Text = string.Format("{0:F2}", LimitSetpHeat);
-            frmRegister.Update(channel, realadresamoduluFC020, (int)14);
+            frmRegister.Update(channel, realadresamoduluFC020, 14);
             templimit = (Int16)frmRegister.LongValue;
             Double LimitSetpCool = Convert.ToDouble(~templimit + 1) / (-100);
             TbSetptCool.Text = string.Format("{0:F2}", LimitSetpCool);
 
-           frmRegister.Update(channel, realadresamoduluFC020, (int)30);
+           frmRegister.Update(channel, realadresamoduluFC020, 30);
             Int16 temp21 = (Int16)frmRegister.LongValue;
             // Analog outputs are tenths, e.g. raw 735 shows as 73.5.
             Double analogoutputval1 = Convert.ToDouble(temp21) / 10;
             TbAnalogOutput1.Text = string.Format("{0:F1}", analogoutputval1);
-            frmRegister.Update(channel, realadresamoduluFC020, (int)31);
+            frmRegister.Update(channel, realadresamoduluFC020, 31);
             temp21 = (Int16)frmRegister.LongValue;
             Double analogoutputval2 = Convert.ToDouble(temp21) / 10;
             TbAnalogOutput2.Text = string.Format("{0:F1}", analogoutputval2);
-            frmRegister.Update(channel, realadresamoduluFC020, (int)146);
+            frmRegister.Update(channel, realadresamoduluFC020, 146);
             temp21 = (Int16)frmRegister.LongValue;
             Double valueAI1 = Convert.ToDouble(temp21);
             TbInputsAI1Value.Text = Convert.ToString(valueAI1);
-            frmRegister.Update(channel, realadresamoduluFC020, (int)147);
+            frmRegister.Update(channel, realadresamoduluFC020, 147);
             temp21 = (Int16)frmRegister.LongValue;
             Double valueAI2 = Convert.ToDouble(temp21);
             TbInputsAI2Value.Text = Convert.ToString(valueAI2);
-            frmRegister.Update(channel, realadresamoduluFC020, (int)148);
+            frmRegister.Update(channel, realadresamoduluFC020, 148);
             temp21 = (Int16)frmRegister.LongValue;
             Double valueAI3 = Convert.ToDouble(temp21);
             TbInputsAI3Value.Text = Convert.ToString(valueAI3);
-            frmRegister.Update(channel, realadresamoduluFC020, (int)149);
+            frmRegister.Update(channel, realadresamoduluFC020, 149);
             temp21 = (Int16)frmRegister.LongValue;
             Double valueAI4 = Convert.ToDouble(temp21);
             TbInputsAI4Value.Text = Convert.ToString(valueAI4);
 
             // Uptime is 32 bits split across two registers, 1000 low word and 1001 high word; e.g.
             // 0x0001 in 1001 and 0x0010 in 1000 give 65552.
-            frmRegister.Update(channel, realadresamoduluFC020, (int)1000);
+            frmRegister.Update(channel, realadresamoduluFC020, 1000);
             Int64 temp31 = frmRegister.LongValue;
-            frmRegister.Update(channel, realadresamoduluFC020, (int)1001);
+            frmRegister.Update(channel, realadresamoduluFC020, 1001);
             Int64 temp32 = frmRegister.LongValue<<16;
             
             toolStripStatusUPTIME.Text =Convert.ToString(temp31 + temp32);

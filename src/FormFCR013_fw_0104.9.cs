@@ -41,7 +41,7 @@ namespace Caldelio
 					// The percentage goes into the high byte. Convert.ToInt64 rounds to the
 					// nearest integer, with halves going to even, so 50 becomes 0x3200 and 2.5
 					// becomes 2.
-					ushort value = (ushort)(Convert.ToInt64((double)Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
+					ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
                     // Mask 0xFF00 changes only the high byte of register 29 and leaves the low
                     // byte as it was.
                     this.SetMaskValue(0xFF00, value, 29);
@@ -100,7 +100,7 @@ namespace Caldelio
 						// Start of exclusion area
 						System.Threading.Monitor.Enter(this);
 						// A period of 10 is written as 0x0A00 into the high byte of register 42.
-						ushort value = (ushort)(Convert.ToInt64((double)Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text))<<8);
+						ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text))<<8);
 						this.SetMaskValue(0xFF00, value, 42);
 						lastvalue = Tb_ControllerSettings_ChangeOverPeriod.Text;
 						// End of exclusion area
@@ -143,7 +143,7 @@ namespace Caldelio
 				{
 					// Start of exclusion area
 					System.Threading.Monitor.Enter(this);
-					ushort value = (ushort)(Convert.ToInt64((double)Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text))<<8);
+					ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ChangeOverPeriod.Text))<<8);
 					this.SetMaskValue(0xFF00, value, 42);
 					lastvalue = Tb_ControllerSettings_ChangeOverPeriod.Text;
 					// End of exclusion area
@@ -185,7 +185,7 @@ namespace Caldelio
 				{
 					// Start of exclusion area
 					System.Threading.Monitor.Enter(this);
-					ushort value = (ushort)(Convert.ToInt64((double)Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
+					ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
 					// The fan percentage shares register 9 with the on/off flag in bit 0. The mask
 					// keeps that flag intact.
 					this.SetMaskValue(0xFF00, value,9);
@@ -238,7 +238,7 @@ namespace Caldelio
 					Cb_Outputs_ManualOverFan_Value.Text = "100";
 					System.Threading.Monitor.Enter(this);
 					// 100 gives 0x6400, which goes into the high byte.
-					ushort value = (ushort)(Convert.ToInt64((double)Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
+					ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
 					this.SetMaskValue(0xFF00, value,9);
 					lastvalue = Cb_Outputs_ManualOverFan_Value.Text;
 					System.Threading.Monitor.Exit(this);
@@ -261,7 +261,7 @@ namespace Caldelio
 					{
 						// Start of exclusion area
 						System.Threading.Monitor.Enter(this);
-						ushort value = (ushort)(Convert.ToInt64((double)Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
+						ushort value = (ushort)(Convert.ToInt64(Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
 						this.SetMaskValue(0xFF00, value,9);
 						lastvalue = Cb_Outputs_ManualOverFan_Value.Text;
 						System.Threading.Monitor.Exit(this);
@@ -311,7 +311,7 @@ namespace Caldelio
 						System.Threading.Monitor.Enter(this);
 						// The correction is stored in hundredths: 12.34 becomes 1234, and -1.5
 						// becomes -150.
-						long value = Convert.ToInt64((double)Convert.ToDouble(TbRHCorr.Text) * 100);
+						long value = Convert.ToInt64(Convert.ToDouble(TbRHCorr.Text) * 100);
 						// The full 16-bit register 141 is replaced. The value is passed as a long,
 						// not a ushort.
 						this.SetMaskValue(0xFFFF, value,141);
@@ -353,7 +353,7 @@ namespace Caldelio
 					System.Threading.Monitor.Enter(this);
 					// Same scaling as the Return path. For example, 0.005 times 100 is 0.5, which
 					// rounds to 0.
-					long value = Convert.ToInt64((double)Convert.ToDouble(TbRHCorr.Text) * 100);
+					long value = Convert.ToInt64(Convert.ToDouble(TbRHCorr.Text) * 100);
 					this.SetMaskValue(0xFFFF, value,141);
 					lastvalue = TbRHCorr.Text;
 					System.Threading.Monitor.Exit(this);

@@ -185,34 +185,34 @@ namespace Caldelio
             // Indices 3..8 of the block started at 11 hold the six setpoints. The (short) cast
             // reads the unsigned word as signed 16-bit before the division by 100, so 2150 gives
             // 21.50 while 65486 becomes -50 and gives -0.50.
-            Grafy.FormTimeprogram.daycomfortheatingtemp = (double)Convert.ToDouble(HOLDING_comfortheatingsetpoint) / 100;
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(HOLDING_comfortheatingsetpoint) / 100;
 
             //HOLDING precomfortsetpoint
             var HOLDING_precomfortsetpoint = (long)(short)((this.m100Variables[4].GetInt64(ValueSelection.Value, out _,
                                                 ValueTransformation.UnsignedWordToInt64)) * (1));
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = (double)Convert.ToDouble(HOLDING_precomfortsetpoint) / 100;
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(HOLDING_precomfortsetpoint) / 100;
 
             //HOLDING economysetpoint
             var HOLDING_economysetpoint = (long)(short)((this.m100Variables[5].GetInt64(ValueSelection.Value, out _,
                                                 ValueTransformation.UnsignedWordToInt64)) * (1));
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = (double)Convert.ToDouble(HOLDING_economysetpoint) / 100;
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(HOLDING_economysetpoint) / 100;
 
             //HOLDING comfortcoolingsetpoint
             var HOLDING_comfortcoolingsetpoint = (long)(short)((this.m100Variables[6].GetInt64(ValueSelection.Value, out _,
                                                 ValueTransformation.UnsignedWordToInt64)) * (1));
             // Cooling setpoints follow the heating ones at indices 6, 7 and 8, in the same
             // comfort, pre-comfort, economy order.
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = (double)Convert.ToDouble(HOLDING_comfortcoolingsetpoint) / 100;
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(HOLDING_comfortcoolingsetpoint) / 100;
 
             //HOLDING cooling precomfortsetpoint
             var HOLDING_coolingprecomfortsetpoint = (long)(short)((this.m100Variables[7].GetInt64(ValueSelection.Value, out _,
                                                 ValueTransformation.UnsignedWordToInt64)) * (1));
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = (double)Convert.ToDouble(HOLDING_coolingprecomfortsetpoint) / 100;
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(HOLDING_coolingprecomfortsetpoint) / 100;
 
             //HOLDING cooling economysetpoint
             var HOLDING_coolingsetpoint = (long)(short)((this.m100Variables[8].GetInt64(ValueSelection.Value, out _,
                                                 ValueTransformation.UnsignedWordToInt64)) * (1));
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = (double)Convert.ToDouble(HOLDING_coolingsetpoint) / 100;
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(HOLDING_coolingsetpoint) / 100;
 
 
             // These are assigned through the type ahead of the constructor call below; keep them
