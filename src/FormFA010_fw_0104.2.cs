@@ -148,22 +148,22 @@ namespace Caldelio
             // This block reads the last six of the nine registers at 11 + FA_MB_OFFSET. Index 3 is
             // register 14 + FA_MB_OFFSET, and index 8 is register 19 + FA_MB_OFFSET. Indexes 0 to
             // 2 are read but not used here.
-            Int64 vedenidenheating = (Int16)m100Variables[3].GetInt64(ValueSelection.Final, out rva);
+            Int64 dayHeating = (Int16)m100Variables[3].GetInt64(ValueSelection.Final, out rva);
             // Each setpoint register is cast to Int16 before widening, so a raw word above 32767
             // reads as negative. A raw 0xFF38 becomes -200, giving -2.00 degrees; without the cast
             // it would give 653.36. The register holds hundredths of a degree, so 2150 becomes
             // 21.50.
-            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(vedenidenheating) / 100;
-            Int64 vedenidenheating2 = (Int16)m100Variables[4].GetInt64(ValueSelection.Final, out rva);
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(vedenidenheating2) / 100;
-            Int64 vedenidenheating3 = (Int16)m100Variables[5].GetInt64(ValueSelection.Final, out rva);
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(vedenidenheating3) / 100;
-            Int64 vedenidencooling = (Int16)m100Variables[6].GetInt64(ValueSelection.Final, out rva);
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(vedenidencooling) / 100;
-            Int64 vedenideencooling2 = (Int16)m100Variables[7].GetInt64(ValueSelection.Final, out rva);
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(vedenideencooling2) / 100;
-            Int64 vedenideencooling3 = (Int16)m100Variables[8].GetInt64(ValueSelection.Final, out rva);
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(vedenideencooling3) / 100;
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100;
+            Int64 nightHeating = (Int16)m100Variables[4].GetInt64(ValueSelection.Final, out rva);
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;
+            Int64 depressionHeating = (Int16)m100Variables[5].GetInt64(ValueSelection.Final, out rva);
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100;
+            Int64 dayCooling = (Int16)m100Variables[6].GetInt64(ValueSelection.Final, out rva);
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100;
+            Int64 nightCooling = (Int16)m100Variables[7].GetInt64(ValueSelection.Final, out rva);
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100;
+            Int64 depressionCooling = (Int16)m100Variables[8].GetInt64(ValueSelection.Final, out rva);
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100;
             //-------------------------------------zobrazeni grafisker casu------------------------------------
             Grafy.FormTimeprogram.adresamodulubuffer = realadresamoduluFA010;
             Grafy.FormTimeprogram.module = "FA";

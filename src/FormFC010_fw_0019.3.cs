@@ -217,22 +217,22 @@ namespace Caldelio
       // setpoints.
       Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(temp1) / 100;
 
-      long temp2 = (Int16)m100Variables[4].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
-      Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(temp2) / 100;
+      long nightHeating = (Int16)m100Variables[4].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
+      Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;
 
-      long temp3 = (Int16)m100Variables[5].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
-      Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(temp3) / 100;
+      long depressionHeating = (Int16)m100Variables[5].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
+      Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100;
 
       // The cooling setpoints follow the heating ones in the same order. Indices 3 to 5 feed the
       // heating day, night and depression values, and 6 to 8 the cooling ones.
-      long temp4 = (Int16)m100Variables[6].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
-      Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(temp4) / 100;
+      long dayCooling = (Int16)m100Variables[6].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
+      Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100;
 
-      long temp5 = (Int16)m100Variables[7].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
-      Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(temp5) / 100;
+      long nightCooling = (Int16)m100Variables[7].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
+      Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100;
 
-      long temp6 = (Int16)m100Variables[8].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
-      Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(temp6) / 100;
+      long depressionCooling = (Int16)m100Variables[8].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
+      Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100;
 
 
 

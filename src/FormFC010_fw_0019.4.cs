@@ -398,19 +398,19 @@ namespace Caldelio
             }
 
             Rd16.Update(channel, realadresamoduluFC010, 13);
-            var isl161 = (Int16)Rd16.LongValue;
-            double isll161 = Convert.ToDouble(~(isl161) + 1) / -100;
-            TbSetptHeat.Text = string.Format("{0:F2}", isll161) + "°C";
+            var heatSetpointRaw = (Int16)Rd16.LongValue;
+            double heatSetpoint = Convert.ToDouble(~(heatSetpointRaw) + 1) / -100;
+            TbSetptHeat.Text = string.Format("{0:F2}", heatSetpoint) + "°C";
 
             Rd16.Update(channel, realadresamoduluFC010, 14);
-            var isl162 = (Int16)Rd16.LongValue;
-            double isll162 = Convert.ToDouble(~(isl162) + 1) / -100;
-            TbSetptCool.Text = string.Format("{0:F2}", isll162) + "°C";
+            var coolSetpointRaw = (Int16)Rd16.LongValue;
+            double coolSetpoint = Convert.ToDouble(~(coolSetpointRaw) + 1) / -100;
+            TbSetptCool.Text = string.Format("{0:F2}", coolSetpoint) + "°C";
 
             Rd16.Update(channel, realadresamoduluFC010, 12);
-            var isl163 = (Int16)Rd16.LongValue;
-            double isll163 = Convert.ToDouble(~(isl163) + 1) / -100;
-            TbSetTempCorr.Text = string.Format("{0:F2}", isll163) + "°C";
+            var tempCorrectionRaw = (Int16)Rd16.LongValue;
+            double tempCorrection = Convert.ToDouble(~(tempCorrectionRaw) + 1) / -100;
+            TbSetTempCorr.Text = string.Format("{0:F2}", tempCorrection) + "°C";
 
             // Write to EEPROM done
 
@@ -424,11 +424,11 @@ namespace Caldelio
             Rd16.Update(channel, realadresamoduluFC010, 1000);
             // Uptime is a 32-bit count split across two registers, with 1000 as the low word and
             // 1001 as the high word. For example, a high word of 1 and a low word of 5 give 65541.
-            var uptime1 = Rd16.LongValue;
+            var lowWord = Rd16.LongValue;
             Rd16.Update(channel, realadresamoduluFC010, 1001);
-            var uptime2 = Rd16.LongValue << 16;
+            var highWord = Rd16.LongValue << 16;
 
-            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uptime1 + uptime2);
+            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(lowWord + highWord);
 
         }
 

@@ -319,13 +319,13 @@ namespace Caldelio
             this.TbActTempUC010.Text = string.Format("{0:F2}", dtemp);
             m.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", dtemp), 11);
             stav.Update(channel, realadresamoduluFC020, 22);                          //hodnota outdoor temp
-            Int64 return_val13 = (Int16)stav.LongValue;
-            double dtemp1 = Convert.ToDouble(~return_val13 + 1) / -100;
-            this.TbOutsideTemp.Text = string.Format("{0:F2}", dtemp1) + "°C";
+            Int64 outsideTempRaw = (Int16)stav.LongValue;
+            double outsideTemp = Convert.ToDouble(~outsideTempRaw + 1) / -100;
+            this.TbOutsideTemp.Text = string.Format("{0:F2}", outsideTemp) + "°C";
             // The FC020 temperature box shows the same register-22 value as the outdoor
             // temperature.
-            this.TbActTempFC020.Text = string.Format("{0:F2}", dtemp1);
-            m.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", dtemp1), 12);
+            this.TbActTempFC020.Text = string.Format("{0:F2}", outsideTemp);
+            m.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", outsideTemp), 12);
             // Bit 0 of register 26 picks which set of mode names is used for the bits of register
             // 25: Comfort/Precomfort/Economy when clear, Day/Night/Depress when set.
             stav.Update(channel, realadresamoduluFC020, 26);
@@ -359,13 +359,13 @@ namespace Caldelio
             }
 
             stav.Update(channel, realadresamoduluFC020, 13);                          //hodnota Set point heating
-            Int64 return_val14 = (Int16)stav.LongValue;
-            double setpheat = Convert.ToDouble(~return_val14 + 1) / -100;
+            Int64 heatSetpointRaw = (Int16)stav.LongValue;
+            double setpheat = Convert.ToDouble(~heatSetpointRaw + 1) / -100;
             this.TbSetptHeat.Text = string.Format("{0:F2}", setpheat);
 
             stav.Update(channel, realadresamoduluFC020, 14);                          //hodnota Set point cooling
-            Int64 return_val15 = (Int16)stav.LongValue;
-            double setpcool = Convert.ToDouble(~return_val15 + 1) / -100;
+            Int64 coolSetpointRaw = (Int16)stav.LongValue;
+            double setpcool = Convert.ToDouble(~coolSetpointRaw + 1) / -100;
             this.TbSetptCool.Text = string.Format("{0:F2}", setpcool);
 
 
@@ -404,10 +404,10 @@ namespace Caldelio
             stav.Update(channel, realadresamoduluFC020, 1000);                              //dolni polovina pocitace
             // The uptime counter is 32 bits split over two registers. Register 1000 is the low
             // half and 1001 the high half, shifted up by 16; low 5 with high 1 gives 65541.
-            Int64 res1 = stav.LongValue;
+            Int64 lowWord = stav.LongValue;
             stav.Update(channel, realadresamoduluFC020, 1001);                              //horni polovina pocitace
-            Int64 res2 = stav.LongValue << 16;
-            this.toolStripStatusUPTIME.Text = System.Convert.ToString(res1 + res2);
+            Int64 highWord = stav.LongValue << 16;
+            this.toolStripStatusUPTIME.Text = System.Convert.ToString(lowWord + highWord);
 
         }
 

@@ -334,8 +334,8 @@ namespace Caldelio
           TbActTempUC010.Text = string.Format("{0:F2}", tempfc010);
           popisR.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", tempfc010), 11);
           statusR.Update(channel, realadresamoduluFC020, 22);
-          long tmp4 = (short)statusR.LongValue;
-          double outtemp = Convert.ToDouble(~tmp4 + 1) / -100.0;
+          long outsideTempRaw = (short)statusR.LongValue;
+          double outtemp = Convert.ToDouble(~outsideTempRaw + 1) / -100.0;
           TbOutsideTemp.Text = string.Format("{0:F2}", outtemp) + "°C";
           TbActTempFC020.Text = string.Format("{0:F2}", outtemp);
           popisR.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", outtemp), 12);
@@ -389,12 +389,12 @@ namespace Caldelio
           }
 
           statusR.Update(channel, realadresamoduluFC020, 13);
-          long tmp5 = (short)statusR.LongValue;
-          double setph = Convert.ToDouble(~tmp5 + 1) / -100.0;
+          long heatSetpointRaw = (short)statusR.LongValue;
+          double setph = Convert.ToDouble(~heatSetpointRaw + 1) / -100.0;
           TbSetptHeat.Text = string.Format("{0:F2}", setph);
           statusR.Update(channel, realadresamoduluFC020, 14);
-          long tmp6 = (short)statusR.LongValue;
-          double setpc = Convert.ToDouble(~tmp6 + 1) / -100.0;
+          long coolSetpointRaw = (short)statusR.LongValue;
+          double setpc = Convert.ToDouble(~coolSetpointRaw + 1) / -100.0;
           TbSetptCool.Text = string.Format("{0:F2}", setpc);
           
           statusR.Update(channel, realadresamoduluFC020, 30);

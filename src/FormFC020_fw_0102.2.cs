@@ -400,11 +400,11 @@ namespace Caldelio
             // Uptime is 32 bits split across two registers, 1000 low word and 1001 high word; e.g.
             // 0x0001 in 1001 and 0x0010 in 1000 give 65552.
             frmRegister.Update(channel, realadresamoduluFC020, 1000);
-            Int64 temp31 = frmRegister.LongValue;
+            Int64 lowWord = frmRegister.LongValue;
             frmRegister.Update(channel, realadresamoduluFC020, 1001);
-            Int64 temp32 = frmRegister.LongValue<<16;
+            Int64 highWord = frmRegister.LongValue<<16;
             
-            toolStripStatusUPTIME.Text =Convert.ToString(temp31 + temp32);
+            toolStripStatusUPTIME.Text =Convert.ToString(lowWord + highWord);
         }
 
         /// <summary>
