@@ -133,14 +133,14 @@ namespace Caldelio
 					// order.
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long tmp1 = SCHEDULE[i+2];
-						long tmp2 = SCHEDULE[i+3];
+						long nextKey = SCHEDULE[i+2];
+						long nextPartner = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = tmp1;
+						SCHEDULE[i] = nextKey;
 						// The second element is swapped along with the first so that each pair
 						// stays together.
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = tmp2;
+						SCHEDULE[i+1] = nextPartner;
 					}
 					i++;
 				}
@@ -154,12 +154,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long tmp1 = SCHEDULE[i+2];
-						long tmp2 = SCHEDULE[i+3];
+						long nextKey = SCHEDULE[i+2];
+						long nextPartner = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = tmp1;
+						SCHEDULE[i] = nextKey;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = tmp2;
+						SCHEDULE[i+1] = nextPartner;
 					}
 					i++;
 				}
@@ -172,12 +172,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long tmp1 = SCHEDULE[i+2];
-						long tmp2 = SCHEDULE[i+3];
+						long nextKey = SCHEDULE[i+2];
+						long nextPartner = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = tmp1;
+						SCHEDULE[i] = nextKey;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = tmp2;
+						SCHEDULE[i+1] = nextPartner;
 					}
 					i++;
 				}
@@ -190,12 +190,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long tmp1 = SCHEDULE[i+2];
-						long tmp2 = SCHEDULE[i+3];
+						long nextKey = SCHEDULE[i+2];
+						long nextPartner = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = tmp1;
+						SCHEDULE[i] = nextKey;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = tmp2;
+						SCHEDULE[i+1] = nextPartner;
 					}
 					i++;
 				}
@@ -208,12 +208,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long tmp1 = SCHEDULE[i+2];
-						long tmp2 = SCHEDULE[i+3];
+						long nextKey = SCHEDULE[i+2];
+						long nextPartner = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = tmp1;
+						SCHEDULE[i] = nextKey;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = tmp2;
+						SCHEDULE[i+1] = nextPartner;
 					}
 					i++;
 				}
@@ -226,12 +226,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long tmp1 = SCHEDULE[i+2];
-						long tmp2 = SCHEDULE[i+3];
+						long nextKey = SCHEDULE[i+2];
+						long nextPartner = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = tmp1;
+						SCHEDULE[i] = nextKey;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = tmp2;
+						SCHEDULE[i+1] = nextPartner;
 					}
 					i++;
 				}
@@ -244,12 +244,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long tmp1 = SCHEDULE[i+2];
-						long tmp2 = SCHEDULE[i+3];
+						long nextKey = SCHEDULE[i+2];
+						long nextPartner = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = tmp1;
+						SCHEDULE[i] = nextKey;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = tmp2;
+						SCHEDULE[i+1] = nextPartner;
 					}
 					i++;
 				}

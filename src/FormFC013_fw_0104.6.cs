@@ -38,11 +38,11 @@ namespace Caldelio
 					Cb_Outputs_ManualOverFan_Value.Text = "100";
 					lock(this)
 					{
-						ushort tmp2;
+						ushort value;
 						// The fan value is shifted into the high byte of register 9 so it does not
 						// overwrite the flag bits in the low byte, e.g. 100 becomes 0x6400.
-						tmp2 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
-						SetMaskValue(0xFF00,(long)tmp2,9);
+						value = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualOverFan_Value.Text))<<8);
+						SetMaskValue(0xFF00,(long)value,9);
 						lastvalue = Cb_Outputs_ManualOverFan_Value.Text;
 					}
 				}
@@ -66,11 +66,11 @@ namespace Caldelio
 					Cb_Outputs_ManualDigitalHeat_Value.Text = "100";
 					lock(this)
 					{
-						ushort tmp1;
+						ushort value;
 						// The initial value comes straight from the "100" set just above, without
 						// the range check the edit handlers apply.
-						tmp1 = (ushort)System.Convert.ToInt64(Cb_Outputs_ManualDigitalHeat_Value.Text);
-						SetMaskValue(0x00FF,(long)tmp1,29);
+						value = (ushort)System.Convert.ToInt64(Cb_Outputs_ManualDigitalHeat_Value.Text);
+						SetMaskValue(0x00FF,(long)value,29);
 						lastvalue = Cb_Outputs_ManualDigitalHeat_Value.Text;
 					}
 				}
@@ -92,9 +92,9 @@ namespace Caldelio
 					Cb_Outputs_ManualDigitalCool_Value.Text = "100";
 					lock(this)
 					{
-						ushort tmp2;
-						tmp2 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
-						SetMaskValue(0xFF00,(long)tmp2,29);
+						ushort value;
+						value = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
+						SetMaskValue(0xFF00,(long)value,29);
 						lastvalue = Cb_Outputs_ManualDigitalCool_Value.Text;
 					}
 				}
@@ -238,11 +238,11 @@ namespace Caldelio
 				{
 					lock(this)
 					{
-						ushort tmp1;
+						ushort value;
 						// The heating value is kept in the low byte of register 29, so it shares
 						// that register with the cooling value in the high byte.
-						tmp1 = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text));
-						SetMaskValue(0x00FF,tmp1,29);
+						value = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text));
+						SetMaskValue(0x00FF,value,29);
 						lastvalue = Cb_Outputs_ManualDigitalHeat_Value.Text;
 					}
 				}
@@ -282,9 +282,9 @@ namespace Caldelio
 					{
 						lock(this)
 						{
-							ushort tmp1;
-							tmp1 = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text));
-							SetMaskValue(0x00FF,tmp1,29);
+							ushort value;
+							value = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalHeat_Value.Text));
+							SetMaskValue(0x00FF,value,29);
 							lastvalue = Cb_Outputs_ManualDigitalHeat_Value.Text;
 						}
 					}
@@ -325,12 +325,12 @@ namespace Caldelio
 					{
 						lock(this)
 						{
-							ushort tmp2;
+							ushort value;
 							// The cooling value goes in the high byte of register 29, e.g. 100 <<
 							// 8 = 25600 (0x6400). The 0xFF00 mask leaves the heating byte
 							// untouched.
-							tmp2 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
-							SetMaskValue(0xFF00,tmp2,29);
+							value = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
+							SetMaskValue(0xFF00,value,29);
 							lastvalue = Cb_Outputs_ManualDigitalCool_Value.Text;
 						}
 					}
@@ -365,9 +365,9 @@ namespace Caldelio
 				{
 					lock(this)
 					{
-						ushort tmp2;
-						tmp2 = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
-						SetMaskValue(0xFF00,tmp2,29);
+						ushort value;
+						value = (ushort)(System.Convert.ToInt64(System.Convert.ToDouble(Cb_Outputs_ManualDigitalCool_Value.Text))<<8);
+						SetMaskValue(0xFF00,value,29);
 						lastvalue = Cb_Outputs_ManualDigitalCool_Value.Text;
 					}
 				}
@@ -406,10 +406,10 @@ namespace Caldelio
 					{
 						lock(this)
 						{
-							ushort tmp3;
-							tmp3 = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)*100);
+							ushort value;
+							value = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)*100);
 							// This replaces all of register 39.
-							SetMaskValue(0xFFFF,tmp3,39);
+							SetMaskValue(0xFFFF,value,39);
 							lastvalue = Tb_ControllerSettings_FanMinimum.Text;
 						}
 					}
@@ -444,9 +444,9 @@ namespace Caldelio
 				{
 					lock(this)
 					{
-						ushort tmp3;
-						tmp3 = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)*100);
-						SetMaskValue(0xFFFF,tmp3,39);
+						ushort value;
+						value = (ushort)System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_FanMinimum.Text)*100);
+						SetMaskValue(0xFFFF,value,39);
 						lastvalue = Tb_ControllerSettings_FanMinimum.Text;
 					}
 				}

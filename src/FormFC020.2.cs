@@ -272,22 +272,22 @@ namespace Caldelio
             stav.Update(channel, realadresamoduluFC020, 8);                          //aktuální %heat, %cool
             // The cast to Int16 runs before the mask, so only the low byte survives; the sbyte
             // cast then restores the sign, e.g. 0xF6 shows as -10%.
-            Int64 return_val9 = (Int16)stav.LongValue & 0xFF;                      // First register has a negative number in it
-            sbyte acthPID = (sbyte)return_val9;
+            Int64 heatPidRaw = (Int16)stav.LongValue & 0xFF;                      // First register has a negative number in it
+            sbyte acthPID = (sbyte)heatPidRaw;
             this.TbPIDHeat.Text = Convert.ToString(acthPID) + '%';
             stav.Update(channel, realadresamoduluFC020, 8);                          //aktuální %heat, %cool
             // The high byte is masked and shifted down by 8 before the sbyte cast, so 0xF600 also
             // shows as -10%.
-            Int64 return_val10 = (Int16)stav.LongValue & 0xFF00;                     // Second register has a negative number in it
-            return_val10 = return_val10 >> 8;                                        // Adjust returned value to make sense
-            sbyte actcPID = (sbyte)return_val10;
+            Int64 coolPidRaw = (Int16)stav.LongValue & 0xFF00;                     // Second register has a negative number in it
+            coolPidRaw = coolPidRaw >> 8;                                        // Adjust returned value to make sense
+            sbyte actcPID = (sbyte)coolPidRaw;
             this.TbPIDCool.Text = Convert.ToString(actcPID) + '%';
 
             stav.Update(channel, realadresamoduluFC020, 9);                         //aktuální FAN speed
             // The low byte of register 9 is the fan speed; the high byte, tested below, is the
             // communication status code.
-            Int64 return_val11 = (Int16)stav.LongValue & 0xFF;
-            sbyte actFgrad = (sbyte)return_val11;
+            Int64 fanSpeedRaw = (Int16)stav.LongValue & 0xFF;
+            sbyte actFgrad = (sbyte)fanSpeedRaw;
             this.TbFanspeed.Text = Convert.ToString(actFgrad);
             // ComErrorStat - Status of communication state with UC010module
             if ((stav.LongValue & 0xFF00) >> 8 == 0)
@@ -312,10 +312,10 @@ namespace Caldelio
             }
 
             stav.Update(channel, realadresamoduluFC020, 21);                          //aktuální hodnota z UC010
-            Int64 return_val12 = (Int16)stav.LongValue;
+            Int64 actualTempRaw = (Int16)stav.LongValue;
             // Negating the two's complement and then dividing by -100 gives the signed value in
             // hundredths, e.g. raw -250 shows as -2.50.
-            double dtemp = Convert.ToDouble(~return_val12 + 1) / -100;
+            double dtemp = Convert.ToDouble(~actualTempRaw + 1) / -100;
             this.TbActTempUC010.Text = string.Format("{0:F2}", dtemp);
             m.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", dtemp), 11);
             stav.Update(channel, realadresamoduluFC020, 22);                          //hodnota outdoor temp
@@ -370,35 +370,35 @@ namespace Caldelio
 
 
             stav.Update(channel, realadresamoduluFC020, 30);                          //Analog out 1
-            Int64 return_val16 = (Int16)stav.LongValue;
+            Int64 ao1Raw = (Int16)stav.LongValue;
             // The analog outputs are signed tenths, e.g. raw 455 shows as 45.5.
-            double okno30 = Convert.ToDouble(return_val16) / 10;
+            double okno30 = Convert.ToDouble(ao1Raw) / 10;
             this.TbAnalogOutput1.Text = string.Format("{0:F1}", okno30);
 
             stav.Update(channel, realadresamoduluFC020, 31);                          //Analog out 2
-            Int64 return_val17 = (Int16)stav.LongValue;
-            double okno31 = Convert.ToDouble(return_val17) / 10;
+            Int64 ao2Raw = (Int16)stav.LongValue;
+            double okno31 = Convert.ToDouble(ao2Raw) / 10;
             this.TbAnalogOutput2.Text = string.Format("{0:F1}", okno31);
 
             stav.Update(channel, realadresamoduluFC020, 146);                          //Hodnota AI1
-            Int64 return_val18 = (Int16)stav.LongValue;
+            Int64 ai1Raw = (Int16)stav.LongValue;
             // Analog input values are shown raw and unscaled, as signed 16-bit numbers.
-            double okno146 = Convert.ToDouble(return_val18);
+            double okno146 = Convert.ToDouble(ai1Raw);
             this.TbInputsAI1Value.Text = Convert.ToString(okno146);
 
             stav.Update(channel, realadresamoduluFC020, 147);                          //Hodnota AI2
-            Int64 return_val19 = (Int16)stav.LongValue;
-            double okno147 = Convert.ToDouble(return_val19);
+            Int64 ai2Raw = (Int16)stav.LongValue;
+            double okno147 = Convert.ToDouble(ai2Raw);
             this.TbInputsAI2Value.Text = Convert.ToString(okno147);
 
             stav.Update(channel, realadresamoduluFC020, 148);                          //Hodnota AI3
-            Int64 return_val20 = (Int16)stav.LongValue;
-            double okno148 = Convert.ToDouble(return_val20);
+            Int64 ai3Raw = (Int16)stav.LongValue;
+            double okno148 = Convert.ToDouble(ai3Raw);
             this.TbInputsAI3Value.Text = Convert.ToString(okno148);
 
             stav.Update(channel, realadresamoduluFC020, 149);                          //Hodnota AI4
-            Int64 return_val21 = (Int16)stav.LongValue;
-            double okno149 = Convert.ToDouble(return_val21);
+            Int64 ai4Raw = (Int16)stav.LongValue;
+            double okno149 = Convert.ToDouble(ai4Raw);
             this.TbInputsAI4Value.Text = Convert.ToString(okno149);
 
             stav.Update(channel, realadresamoduluFC020, 1000);                              //dolni polovina pocitace
@@ -421,43 +421,43 @@ namespace Caldelio
             // return stale data.
             this.mDriver.UpdateItem(mStatusItem);
 
-            RuntimeValueAttributes quality3;
+            RuntimeValueAttributes quality;
 
-            Int64 return_val3 = (Int16)this.m100Variables[0].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //200011
+            Int64 tempCorrectionRaw = (Int16)this.m100Variables[0].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI); //200011
             // Temperature settings are signed hundredths of a degree, e.g. raw 2150 shows as
             // 21.50.
-            double temp3 = Convert.ToDouble(return_val3) / 100;
-            this.TbSetTempCorrection.Text = string.Format("{0:F2}", temp3);
-            Int64 return_val4 = (Int16)this.m100Variables[3].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //200014
-            double temp4 = Convert.ToDouble(return_val4) / 100;
-            this.TbSetDayHeatingTemp.Text = string.Format("{0:F2}", temp4);
-            Int64 return_val5 = (Int16)this.m100Variables[4].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI);//Adresa 200015
-            double temp5 = Convert.ToDouble(return_val5) / 100;
-            this.TbSetNightHeatingTemp.Text = string.Format("{0:F2}", temp5);
-            Int64 return_val6 = (Int16)this.m100Variables[5].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //200016
-            double temp6 = Convert.ToDouble(return_val6) / 100;
-            this.TbSetDepressionHeatingTemp.Text = string.Format("{0:F2}", temp6);
-            Int64 return_val7 = (Int16)this.m100Variables[6].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //200017
-            double temp7 = Convert.ToDouble(return_val7) / 100;
-            this.SetDayCoolingTemp.Text = string.Format("{0:F2}", temp7);
-            Int64 return_val8 = (Int16)this.m100Variables[7].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI);//200018
-            double temp8 = Convert.ToDouble(return_val8) / 100;
-            this.TbSetNightCoolingTemp.Text = string.Format("{0:F2}", temp8);
-            Int64 return_val9 = (Int16)this.m100Variables[8].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI);//200019
-            double temp9 = Convert.ToDouble(return_val9) / 100;
-            this.TbSetDepressionCoolingTemp.Text = string.Format("{0:F2}", temp9);
+            double tempCorrection = Convert.ToDouble(tempCorrectionRaw) / 100;
+            this.TbSetTempCorrection.Text = string.Format("{0:F2}", tempCorrection);
+            Int64 dayHeatingRaw = (Int16)this.m100Variables[3].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI); //200014
+            double dayHeating = Convert.ToDouble(dayHeatingRaw) / 100;
+            this.TbSetDayHeatingTemp.Text = string.Format("{0:F2}", dayHeating);
+            Int64 nightHeatingRaw = (Int16)this.m100Variables[4].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI);//Adresa 200015
+            double nightHeating = Convert.ToDouble(nightHeatingRaw) / 100;
+            this.TbSetNightHeatingTemp.Text = string.Format("{0:F2}", nightHeating);
+            Int64 depressionHeatingRaw = (Int16)this.m100Variables[5].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI); //200016
+            double depressionHeating = Convert.ToDouble(depressionHeatingRaw) / 100;
+            this.TbSetDepressionHeatingTemp.Text = string.Format("{0:F2}", depressionHeating);
+            Int64 dayCoolingRaw = (Int16)this.m100Variables[6].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI); //200017
+            double dayCooling = Convert.ToDouble(dayCoolingRaw) / 100;
+            this.SetDayCoolingTemp.Text = string.Format("{0:F2}", dayCooling);
+            Int64 nightCoolingRaw = (Int16)this.m100Variables[7].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI);//200018
+            double nightCooling = Convert.ToDouble(nightCoolingRaw) / 100;
+            this.TbSetNightCoolingTemp.Text = string.Format("{0:F2}", nightCooling);
+            Int64 depressionCoolingRaw = (Int16)this.m100Variables[8].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI);//200019
+            double depressionCooling = Convert.ToDouble(depressionCoolingRaw) / 100;
+            this.TbSetDepressionCoolingTemp.Text = string.Format("{0:F2}", depressionCooling);
             // Re-registering replaces the batch, so index 0 and 1 now mean 200032 and 200033. The
             // earlier values must already be read before this.
             CreateAndRegisterVariables100(32, 2);
 
             this.mDriver.UpdateItem(mStatusItem);
 
-            Int64 return_valMinT = (Int16)this.m100Variables[0].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI);//200032
+            Int64 return_valMinT = (Int16)this.m100Variables[0].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI);//200032
             // The minimum correction is divided by -100, so its sign is shown inverted relative to
             // the maximum below.
             double VminT = Convert.ToDouble(return_valMinT) / -100;
             this.TbMinRelativeTempCorrection.Text = string.Format("{0:F2}", VminT);
-            Int64 return_valMaxT = (Int16)this.m100Variables[1].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI);//200033
+            Int64 return_valMaxT = (Int16)this.m100Variables[1].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI);//200033
             double VmaxT = Convert.ToDouble(return_valMaxT) / 100;
             this.TbMaxRelativeTempCorrection.Text = string.Format("{0:F2}", VmaxT);
         }

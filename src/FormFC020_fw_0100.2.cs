@@ -326,11 +326,11 @@ namespace Caldelio
           }
 
           statusR.Update(channel, realadresamoduluFC020, 21);
-          long tmp3 = (short)statusR.LongValue;
+          long actualTempRaw = (short)statusR.LongValue;
           // ~x + 1 is two's-complement negation, so dividing by -100 gives the raw value divided
           // by 100. The short cast keeps the sign, so raw 0xFF06 (-250) displays as -2.50. The
           // same pattern applies to registers 22, 13 and 14.
-          double tempfc010 = Convert.ToDouble(~tmp3 + 1) / -100.0;
+          double tempfc010 = Convert.ToDouble(~actualTempRaw + 1) / -100.0;
           TbActTempUC010.Text = string.Format("{0:F2}", tempfc010);
           popisR.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", tempfc010), 11);
           statusR.Update(channel, realadresamoduluFC020, 22);
@@ -398,40 +398,40 @@ namespace Caldelio
           TbSetptCool.Text = string.Format("{0:F2}", setpc);
           
           statusR.Update(channel, realadresamoduluFC020, 30);
-          long tmp7 = (short)statusR.LongValue;
+          long ao1Raw = (short)statusR.LongValue;
           // Analog outputs are stored in tenths, so raw 105 shows as 10.5. The analog inputs below
           // are shown raw, with only the sign kept.
-          double AO1 = Convert.ToDouble(tmp7) / 10.0;
+          double AO1 = Convert.ToDouble(ao1Raw) / 10.0;
           TbAnalogOutput1.Text = string.Format("{0:F1}", AO1);
           statusR.Update(channel, realadresamoduluFC020, 31);
-          long tmp8 = (short)statusR.LongValue;
-          double AO2 = Convert.ToDouble(tmp8) / 10.0;
+          long ao2Raw = (short)statusR.LongValue;
+          double AO2 = Convert.ToDouble(ao2Raw) / 10.0;
           TbAnalogOutput2.Text = string.Format("{0:F1}", AO2);
           statusR.Update(channel, realadresamoduluFC020, 146);
-          long tmp9 = (short)statusR.LongValue;
-          double AI1 = Convert.ToDouble(tmp9);
+          long ai1Raw = (short)statusR.LongValue;
+          double AI1 = Convert.ToDouble(ai1Raw);
           TbInputsAI1Value.Text = Convert.ToString(AI1);
           statusR.Update(channel, realadresamoduluFC020, 147);
-          long tmp10 = (short)statusR.LongValue;
-          double AI2 = Convert.ToDouble(tmp10);
+          long ai2Raw = (short)statusR.LongValue;
+          double AI2 = Convert.ToDouble(ai2Raw);
           TbInputsAI2Value.Text = Convert.ToString(AI2);
           statusR.Update(channel, realadresamoduluFC020, 148);
-          long tmp11 = (short)statusR.LongValue;
-          double AI3 = Convert.ToDouble(tmp11);
+          long ai3Raw = (short)statusR.LongValue;
+          double AI3 = Convert.ToDouble(ai3Raw);
           TbInputsAI3Value.Text = Convert.ToString(AI3);
           statusR.Update(channel, realadresamoduluFC020, 149);
-          long tmp12 = (short)statusR.LongValue;
-          double AI4 = Convert.ToDouble(tmp12);
+          long ai4Raw = (short)statusR.LongValue;
+          double AI4 = Convert.ToDouble(ai4Raw);
           TbInputsAI4Value.Text = Convert.ToString(AI4);
 
           statusR.Update(channel, realadresamoduluFC020, 1000);
-          long tmp13 = statusR.LongValue;
+          long lowWord = statusR.LongValue;
           statusR.Update(channel, realadresamoduluFC020, 1001);
           // Uptime is a 32-bit count split across two registers: low word at 1000, high word at
           // 1001. For example, 1001 = 1 and 1000 = 5 give 65536 + 5 = 65541. Register 1000 must be
-          // stored in tmp13 before the second Update overwrites LongValue.
-          long tmp14 = statusR.LongValue << 16;
-          toolStripStatusUPTIME.Text = Convert.ToString(tmp13 + tmp14);
+          // stored in lowWord before the second Update overwrites LongValue.
+          long highWord = statusR.LongValue << 16;
+          toolStripStatusUPTIME.Text = Convert.ToString(lowWord + highWord);
     }
 
       private void temperature()
@@ -442,55 +442,55 @@ namespace Caldelio
           CreateAndRegisterVariables100(0x000B, 9);
           mDriver.UpdateItem(mStatusItem);
           RuntimeValueAttributes attributes;
-          long tmp0 = (short)m100Variables[0].GetInt64(ValueSelection.Any,
+          long tempCorrectionRaw = (short)m100Variables[0].GetInt64(ValueSelection.Any,
                                out attributes, ValueTransformation.Raw);
           // These settings are signed hundredths. Raw -50 displays as -0.50.
-          double tset = Convert.ToDouble(tmp0) / 100.0;
+          double tset = Convert.ToDouble(tempCorrectionRaw) / 100.0;
           TbSetTempCorrection.Text = string.Format("{0:F2}", tset);
 
-          long tmp3 = (short)m100Variables[3].GetInt64(ValueSelection.Any,
+          long dayHeatingRaw = (short)m100Variables[3].GetInt64(ValueSelection.Any,
                   out attributes, ValueTransformation.Raw);
-          double dayheat = Convert.ToDouble(tmp3) / 100.0;
+          double dayheat = Convert.ToDouble(dayHeatingRaw) / 100.0;
           TbSetDayHeatingTemp.Text = string.Format("{0:F2}", dayheat);
           
-          long tmp4 = (short)m100Variables[4].GetInt64(ValueSelection.Any,
+          long nightHeatingRaw = (short)m100Variables[4].GetInt64(ValueSelection.Any,
                 out attributes, ValueTransformation.Raw);
-          double nightheat = Convert.ToDouble(tmp4) / 100.0;
+          double nightheat = Convert.ToDouble(nightHeatingRaw) / 100.0;
           TbSetNightHeatingTemp.Text = string.Format("{0:F2}", nightheat);
 
-          long tmp5 = (short)m100Variables[5].GetInt64(ValueSelection.Any,
+          long depressionHeatingRaw = (short)m100Variables[5].GetInt64(ValueSelection.Any,
                 out attributes, ValueTransformation.Raw);
-          double depressheat = Convert.ToDouble(tmp5) / 100.0;
+          double depressheat = Convert.ToDouble(depressionHeatingRaw) / 100.0;
           TbSetDepressionHeatingTemp.Text = string.Format("{0:F2}", depressheat);
 
-          long tmp6 = (short)m100Variables[6].GetInt64(ValueSelection.Any,
+          long dayCoolingRaw = (short)m100Variables[6].GetInt64(ValueSelection.Any,
                 out attributes, ValueTransformation.Raw);
-          double daycool = Convert.ToDouble(tmp6) / 100.0;
+          double daycool = Convert.ToDouble(dayCoolingRaw) / 100.0;
           SetDayCoolingTemp.Text = string.Format("{0:F2}", daycool);
 
-          long tmp7 = (short)m100Variables[7].GetInt64(ValueSelection.Any,
+          long nightCoolingRaw = (short)m100Variables[7].GetInt64(ValueSelection.Any,
                 out attributes, ValueTransformation.Raw);
-          double nightcool = Convert.ToDouble(tmp7) / 100.0;
+          double nightcool = Convert.ToDouble(nightCoolingRaw) / 100.0;
           TbSetNightCoolingTemp.Text = string.Format("{0:F2}", nightcool);
 
-          long tmp8 = (short)m100Variables[8].GetInt64(ValueSelection.Any,
+          long depressionCoolingRaw = (short)m100Variables[8].GetInt64(ValueSelection.Any,
                 out attributes, ValueTransformation.Raw);
-          double depresscool = Convert.ToDouble(tmp8) / 100.0;
+          double depresscool = Convert.ToDouble(depressionCoolingRaw) / 100.0;
           TbSetDepressionCoolingTemp.Text = string.Format("{0:F2}", depresscool);
 
           CreateAndRegisterVariables100(0x20, 2);
           mDriver.UpdateItem(mStatusItem);
 
-          long tmp9 = (short)m100Variables[0].GetInt64(ValueSelection.Any,
+          long minRelativeCorrectionRaw = (short)m100Variables[0].GetInt64(ValueSelection.Any,
                  out attributes, ValueTransformation.Raw);
           // This divisor is negative, so the displayed sign is the opposite of the raw value. Raw
           // 150 shows as -1.50, while the max correction below keeps its sign.
-          double relmin = Convert.ToDouble(tmp9) / -100.0;
+          double relmin = Convert.ToDouble(minRelativeCorrectionRaw) / -100.0;
           TbMinRelativeTempCorrection.Text = string.Format("{0:F2}", relmin);
 
-          long tmp10 = (short)m100Variables[1].GetInt64(ValueSelection.Any,
+          long maxRelativeCorrectionRaw = (short)m100Variables[1].GetInt64(ValueSelection.Any,
                  out attributes, ValueTransformation.Raw);
-          double relmax = Convert.ToDouble(tmp10) / 100.0;
+          double relmax = Convert.ToDouble(maxRelativeCorrectionRaw) / 100.0;
           TbMaxRelativeTempCorrection.Text = string.Format("{0:F2}", relmax);
       }
 

@@ -23,8 +23,8 @@ namespace Caldelio
                     {
                     // Tenths go into the high byte of register 43. For example, 25.5 * 10 = 255,
                     // and 255 << 8 = 0xFF00, which fills the 0xFF00 mask exactly.
-                    UInt16 tmp2 = (UInt16)((Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)) * 10)) << 8);
-                    this.SetMaskValue(0xFF00, tmp2, 43);
+                    UInt16 value = (UInt16)((Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_SuperLongPushTime.Text)) * 10)) << 8);
+                    this.SetMaskValue(0xFF00, value, 43);
                     // lastvalue is updated only after a successful write, so a later bad entry
                     // falls back to the value last written.
                     lastvalue = Tb_ControllerSettings_SuperLongPushTime.Text;
@@ -78,8 +78,8 @@ namespace Caldelio
                         // Convert.ToInt64 rounds a midpoint to the even number. For example, 12.35
                         // * 10 lands near 123.5 and may become 124 or 123, depending on how the
                         // double rounding falls.
-                        Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_PBand.Text)) * 10);
-                        this.SetMaskValue(0xFFFF, tmp2, 26);
+                        Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_PBand.Text)) * 10);
+                        this.SetMaskValue(0xFFFF, value, 26);
                         lastvalue = Tb_ControllerSettings_PBand.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -109,8 +109,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_ControllerSettings_PBand.Text)) <= 6553.5) && ((Convert.ToDouble(Tb_ControllerSettings_PBand.Text)) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_PBand.Text)) * 10);
-                    this.SetMaskValue(0xFFFF, tmp2, 26);
+                    Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_PBand.Text)) * 10);
+                    this.SetMaskValue(0xFFFF, value, 26);
                     lastvalue = Tb_ControllerSettings_PBand.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -146,8 +146,8 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // A fraction is rounded, not rejected. For example, 12.5 becomes 12 and
                         // 13.5 becomes 14, because of round-half-to-even.
-                        Int64 tmp2 = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text));
-                        this.SetMaskValue(0xFFFF, tmp2, 27);
+                        Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text));
+                        this.SetMaskValue(0xFFFF, value, 27);
                         lastvalue = Tb_ControllerSettings_Iconst.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -173,8 +173,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_ControllerSettings_Iconst.Text))<= 65535) && ((Convert.ToDouble(Tb_ControllerSettings_Iconst.Text)) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    Int64 tmp2 = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text));
-                    this.SetMaskValue(0xFFFF, tmp2, 27);
+                    Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_Iconst.Text));
+                    this.SetMaskValue(0xFFFF, value, 27);
                     lastvalue = Tb_ControllerSettings_Iconst.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -211,10 +211,10 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // Shifting left by 8 places the step in the high byte. For example, 10 <<
                         // 8 = 0x0A00 under the 0xFF00 mask.
-                        UInt16 tmp2 = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text))) << 8);
+                        UInt16 value = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text))) << 8);
                         // The mask 0xFF00 limits the write to the high byte, which leaves the
                         // TemperatureStep byte in register 38 as it is.
-                        this.SetMaskValue(0xFF00, tmp2, 38);
+                        this.SetMaskValue(0xFF00, value, 38);
                         lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -239,8 +239,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) <= 255) && ((Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text)) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    UInt16 tmp2 = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text))) << 8);
-                    this.SetMaskValue(0xFF00, tmp2, 38);
+                    UInt16 value = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text))) << 8);
+                    this.SetMaskValue(0xFF00, value, 38);
                     lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -276,8 +276,8 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)) <= 255) ^ ((Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text)) <= 0))
                     {
                         System.Threading.Monitor.Enter(this);
-                        UInt16 tmp2 = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))) << 8);
-                        this.SetMaskValue(0xFF00, tmp2, 41);
+                        UInt16 value = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))) << 8);
+                        this.SetMaskValue(0xFF00, value, 41);
                         lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -306,8 +306,8 @@ namespace Caldelio
                     System.Threading.Monitor.Enter(this);
                     // The value goes into the high byte of register 41. For example, 30 << 8 =
                     // 0x1E00.
-                    UInt16 tmp2 = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))) << 8);
-                    this.SetMaskValue(0xFF00, tmp2, 41);
+                    UInt16 value = (UInt16)((Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))) << 8);
+                    this.SetMaskValue(0xFF00, value, 41);
                     lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -344,10 +344,10 @@ namespace Caldelio
                         // For example, 1.25 * 100 = 125 = 0x7D. This value is written under mask
                         // 0xFF, the low byte of register 38, and shares the register with
                         // TimeSchedStep.
-                        UInt16 tmp2 = (UInt16)(Convert.ToInt64(((Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)) * 100)));
+                        UInt16 value = (UInt16)(Convert.ToInt64(((Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)) * 100)));
                         // The 0xFF mask leaves the high byte of register 38, the schedule step, as
                         // it is.
-                        this.SetMaskValue(0xFF, tmp2, 38);
+                        this.SetMaskValue(0xFF, value, 38);
                         lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -372,8 +372,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)) <= 2.55) && ((Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
-                    UInt16 tmp2 = (UInt16)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)) * 100));
-                    this.SetMaskValue(0xFF, tmp2, 38);
+                    UInt16 value = (UInt16)(Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)) * 100));
+                    this.SetMaskValue(0xFF, value, 38);
                     lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -412,9 +412,9 @@ namespace Caldelio
                         // A signed value in hundredths. For example, -1.5 becomes -150, and 199.99
                         // becomes 19999. A negative number is passed to the register write as a
                         // negative Int64.
-                        Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100);
+                        Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100);
                         // This is the full 16-bit register 36.
-                        this.SetMaskValue(0xFFFF, tmp2, 36);
+                        this.SetMaskValue(0xFFFF, value, 36);
                         lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -440,8 +440,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) <= 199.99) ^ ((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100);
-                    this.SetMaskValue(0xFFFF, tmp2, 36);
+                    Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)) * 100);
+                    this.SetMaskValue(0xFFFF, value, 36);
                     lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -479,8 +479,8 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // For example, -20 * 100 = -2000 and 20 * 100 = 2000. The result is
                         // written to register 11 in hundredths.
-                        Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)) * 100);
-                        this.SetMaskValue(0xFFFF, tmp2, 11);
+                        Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)) * 100);
+                        this.SetMaskValue(0xFFFF, value, 11);
                         lastvalue = Tb_Temperature_SetTempCorrection.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -509,8 +509,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)) <= 20) ^ ((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)) < -20))
                 {
                     System.Threading.Monitor.Enter(this);
-                    Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)) * 100);
-                    this.SetMaskValue(0xFFFF, tmp2, 11);
+                    Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)) * 100);
+                    this.SetMaskValue(0xFFFF, value, 11);
                     lastvalue = Tb_Temperature_SetTempCorrection.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -547,8 +547,8 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // The day setpoint is stored in hundredths in register 14. For example,
                         // 21.5 becomes 2150.
-                        Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
-                        this.SetMaskValue(0xFFFF, tmp2, 14);
+                        Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
+                        this.SetMaskValue(0xFFFF, value, 14);
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -574,8 +574,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
-                    this.SetMaskValue(0xFFFF, tmp2, 14);
+                    Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text)) * 100);
+                    this.SetMaskValue(0xFFFF, value, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);
                 }
@@ -613,8 +613,8 @@ namespace Caldelio
                         System.Threading.Monitor.Enter(this);
                         // The night setpoint is stored in hundredths in register 15. For example,
                         // 18 becomes 1800.
-                        Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) * 100);
-                        this.SetMaskValue(0xFFFF, tmp2, 15);
+                        Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) * 100);
+                        this.SetMaskValue(0xFFFF, value, 15);
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         System.Threading.Monitor.Exit(this);
                     }
@@ -641,8 +641,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) <= -200))
                 {
                     System.Threading.Monitor.Enter(this);
-                    Int64 tmp2 = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) * 100);
-                    this.SetMaskValue(0xFFFF, tmp2, 15);
+                    Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)) * 100);
+                    this.SetMaskValue(0xFFFF, value, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     System.Threading.Monitor.Exit(this);
                 }

@@ -602,43 +602,43 @@ namespace Caldelio
 			{
 			if (ChbSynchronizePCTime.Checked)
 			{
-				Int64 val1;
+				Int64 value;
 				// Minute and second go out as packed BCD, one decimal digit per nibble: minute
 				// tens in bits 12-15, minute units in 8-11, second tens in 4-7 and second units
 				// in 0-3, taken one second ahead. Minute 37 puts 0x37 in the high byte.
 				DateTime next = DateTime.Now.AddSeconds(1);
-				val1 = (next.Minute / 10 << 12) + (next.Minute % 10 << 8) + (next.Second / 10 << 4) + (next.Second % 10);
+				value = (next.Minute / 10 << 12) + (next.Minute % 10 << 8) + (next.Second / 10 << 4) + (next.Second % 10);
 				// Every clock word is written right after the same SetMaskValue(1, 1, 2) call.
 				// Keep each pair together and in this order.
 				SetMaskValue(1, 1, 2);
-				SetMaskValue(65535, val1, 48);
+				SetMaskValue(65535, value, 48);
 				// The high byte carries DayOfWeek, which runs from Sunday = 0 to Saturday = 6. The
 				// low byte is the hour in BCD, so Wednesday at 14 gives 0x0314.
-				val1 = ((int)DateTime.Now.DayOfWeek << 8) + ((DateTime.Now.Hour / 10 << 4) + DateTime.Now.Hour % 10);
+				value = ((int)DateTime.Now.DayOfWeek << 8) + ((DateTime.Now.Hour / 10 << 4) + DateTime.Now.Hour % 10);
 				SetMaskValue(1, 1, 2);
-				SetMaskValue(65535, val1, 49);
+				SetMaskValue(65535, value, 49);
 				// Only two BCD digits of the year past 2000 are sent; 2037 gives 0x37. The year
 				// comes from the PC clock like the other fields.
-				val1 = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
+				value = ((DateTime.Now.Year - 2000) / 10 << 4) + (DateTime.Now.Year - 2000) % 10;
 				SetMaskValue(1, 1, 2);
-				SetMaskValue(65535, val1, 51);
+				SetMaskValue(65535, value, 51);
 				// Month in BCD goes in the high byte and day of month in BCD in the low byte, so
 				// month 9, day 23 gives 0x0923.
-				val1 = ((DateTime.Now.Month / 10 << 12) + (DateTime.Now.Month % 10 << 8) + ((DateTime.Now.Day / 10 << 4) + DateTime.Now.Day % 10));
+				value = ((DateTime.Now.Month / 10 << 12) + (DateTime.Now.Month % 10 << 8) + ((DateTime.Now.Day / 10 << 4) + DateTime.Now.Day % 10));
 				SetMaskValue(1, 1, 2);
-				SetMaskValue(65535, val1, 50);
+				SetMaskValue(65535, value, 50);
 			}
 			else
 			{
-				Int64 val1;
+				Int64 value;
 				// This uses the same nibble layout as the PC branch, built from the text boxes.
 				// Each box must hold a whole number from 0 to 99 so that each digit fits one
 				// nibble.
 				TimeSpan typed = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
-				val1 = (typed.Minutes / 10 << 12) + (typed.Minutes % 10 << 8) + (typed.Seconds / 10 << 4) + (typed.Seconds % 10);
+				value = (typed.Minutes / 10 << 12) + (typed.Minutes % 10 << 8) + (typed.Seconds / 10 << 4) + (typed.Seconds % 10);
 
 				SetMaskValue(1, 1, 2);
-				SetMaskValue(65535, val1, 48);
+				SetMaskValue(65535, value, 48);
 				// Here Monday maps to 1 through Sunday to 7. If the text matches no name, den
 				// keeps the value it already had.
 				if (CbSynchronizeDay.Text == "Monday") den = 1;
@@ -648,17 +648,17 @@ namespace Caldelio
 				if (CbSynchronizeDay.Text == "Friday") den = 5;
 				if (CbSynchronizeDay.Text == "Saturday") den = 6;
 				if (CbSynchronizeDay.Text == "Sunday") den = 7;
-				val1 = (den << 8) + ((Convert.ToInt16(TbSynchronizeHour.Text) / 10 << 4) + Convert.ToInt16(TbSynchronizeHour.Text) % 10);
+				value = (den << 8) + ((Convert.ToInt16(TbSynchronizeHour.Text) / 10 << 4) + Convert.ToInt16(TbSynchronizeHour.Text) % 10);
 				SetMaskValue(1, 1, 2);
-				SetMaskValue(65535, val1, 49);
+				SetMaskValue(65535, value, 49);
 				// Month goes in the high byte and day number in the low byte, both BCD, as in the
 				// PC branch.
-				val1 = (Convert.ToInt16(TbSynchronizeMonth.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMonth.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeDaynumber.Text) / 10 << 4) + (Convert.ToInt16(TbSynchronizeDaynumber.Text) % 10);
+				value = (Convert.ToInt16(TbSynchronizeMonth.Text) / 10 << 12) + (Convert.ToInt16(TbSynchronizeMonth.Text) % 10 << 8) + (Convert.ToInt16(TbSynchronizeDaynumber.Text) / 10 << 4) + (Convert.ToInt16(TbSynchronizeDaynumber.Text) % 10);
 				SetMaskValue(1, 1, 2);
-				SetMaskValue(65535, val1, 50);
-				val1 = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
+				SetMaskValue(65535, value, 50);
+				value = ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10 << 4) + (Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10;
 				SetMaskValue(1, 1, 2);
-				SetMaskValue(65535, val1, 51);
+				SetMaskValue(65535, value, 51);
 
 			}
 			}
