@@ -1712,8 +1712,8 @@ namespace Caldelio
             }
         
             data = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
-            double temp18 = Convert.ToDouble(data) / 10;
-            Tb_ControllerSettings_PBand.Text = String.Format("{0:F1}", temp18);
+            double pBand = Convert.ToDouble(data) / 10;
+            Tb_ControllerSettings_PBand.Text = String.Format("{0:F1}", pBand);
         
             data = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
             Tb_ControllerSettings_Iconst.Text = String.Format("{0:F0}", data);
@@ -1792,8 +1792,8 @@ namespace Caldelio
         
             data = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
             Int64 i16TemperatureCorrection = (Int16)data;
-            double temp20 = Convert.ToDouble(i16TemperatureCorrection) / 100;
-            Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", temp20);
+            double tempSensorCorrection = Convert.ToDouble(i16TemperatureCorrection) / 100;
+            Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", tempSensorCorrection);
         
             data = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
             Tb_ControllerSettings_PresenceOffDelay.Text = Convert.ToString((data & 0xFF00) >> 8);

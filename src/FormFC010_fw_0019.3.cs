@@ -211,11 +211,11 @@ namespace Caldelio
       // The (Int16) cast keeps only the low 16 bits as a signed value in the default unchecked
       // context. A raw 65486 therefore becomes -50, so a setpoint below zero comes out negative
       // instead of near 655.
-      long temp1 = (Int16)m100Variables[3].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
+      long dayHeating = (Int16)m100Variables[3].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
       // The value is made a double before dividing, which keeps the hundredths: raw 2150 gives
       // 21.5, where integer division would give 21. The same scaling by 100 applies to all six
       // setpoints.
-      Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(temp1) / 100;
+      Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating) / 100;
 
       long nightHeating = (Int16)m100Variables[4].GetInt64(ValueSelection.Actual, out i, ValueTransformation.None);
       Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;

@@ -334,13 +334,13 @@ namespace Caldelio
             // ===========
 
             Rd16.Update(channel, realadresamoduluFC010, 21);
-            var isl16 = (Int16)Rd16.LongValue;
+            var actualTempRaw = (Int16)Rd16.LongValue;
             // ~x + 1 equals -x for an Int16 widened to int, so dividing by -100 gives x / 100. For
             // example, raw 2150 gives 21.50 and raw -550 gives -5.50. The sign is kept because the
             // value is cast to Int16 before negation.
-            double isll16 = Convert.ToDouble(~(isl16) + 1) / -100;
-            TbActTemp.Text = string.Format("{0:F2}", isll16) + "°C";
-            newPopis.Update(channel, realadresamoduluFC010, string.Format("{0:F2}", isll16), 11);
+            double actualTemp = Convert.ToDouble(~(actualTempRaw) + 1) / -100;
+            TbActTemp.Text = string.Format("{0:F2}", actualTemp) + "°C";
+            newPopis.Update(channel, realadresamoduluFC010, string.Format("{0:F2}", actualTemp), 11);
 
             Rd16.Update(channel, realadresamoduluFC010, 22);
             var isl16outside = (Int16)Rd16.LongValue;
@@ -666,11 +666,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             // After the second block read, the indexes refer to registers 32 to 38, not the block
             // read before.
-            var hodnota7 = (Int16)m100Variables[0].GetInt64(ValueSelection.Online, out Attrsdouble);
+            var minRelativeCorrectionRaw = (Int16)m100Variables[0].GetInt64(ValueSelection.Online, out Attrsdouble);
             // This value alone is divided by -100, so a raw 300 is shown as -3.00. The shown text
             // is also kept in valueminreltempcorr.
-            double isll7 = Convert.ToDouble(hodnota7) / -100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", isll7);
+            double minRelativeCorrection = Convert.ToDouble(minRelativeCorrectionRaw) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", minRelativeCorrection);
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
             var maxRelativeCorrectionRaw = (Int16)m100Variables[1].GetInt64(ValueSelection.Online, out Attrsdouble);
             double maxRelativeCorrection = Convert.ToDouble(maxRelativeCorrectionRaw) / 100;

@@ -588,8 +588,8 @@ namespace Caldelio
 
             data = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
             // The P-band register is stored in tenths. For example, 25 is shown as 2.5.
-            double temp18 = Convert.ToDouble(data) / 10;
-            Tb_ControllerSettings_PBand.Text = String.Format("{0:F1}", temp18);
+            double pBand = Convert.ToDouble(data) / 10;
+            Tb_ControllerSettings_PBand.Text = String.Format("{0:F1}", pBand);
 
             data = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
             Tb_ControllerSettings_Iconst.Text = String.Format("{0:F0}", data);
@@ -675,8 +675,8 @@ namespace Caldelio
             // 0xFFF6 reads as -10, which displays as -0.10. Without the cast it would read as
             // 65526, which displays as 655.26.
             Int64 i16TemperatureCorrection = (Int16)data;
-            double temp20 = Convert.ToDouble(i16TemperatureCorrection) / 100;
-            Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", temp20);
+            double tempSensorCorrection = Convert.ToDouble(i16TemperatureCorrection) / 100;
+            Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", tempSensorCorrection);
 
             data = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
             Tb_ControllerSettings_PresenceOffDelay.Text = Convert.ToString((data & 0xFF00) >> 8);

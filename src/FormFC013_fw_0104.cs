@@ -361,8 +361,8 @@ namespace Caldelio
 			val = m100Variables[0].GetInt64(ValueSelection.Current, out attrs, ValueTransformation.User);
 			// The correction is a signed 16-bit value in hundredths. The cast restores the sign:
 			// 0xFFCE gives -50, shown as -0.50.
-			int val1 = (short)val;
-			double dbl = Convert.ToDouble(val1) / 100;
+			int tempSensorCorrRaw = (short)val;
+			double dbl = Convert.ToDouble(tempSensorCorrRaw) / 100;
 			Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", dbl);
 
 			val = m100Variables[1].GetInt64(ValueSelection.Current, out attrs, ValueTransformation.User);

@@ -461,8 +461,8 @@ namespace Caldelio
                 Rb_ControllerSettings_ValvePolarity_NC.Checked = true;
             }
             temp = m100Variables[1].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
-            double temp1 = Convert.ToDouble(temp) / 10;
-            Tb_ControllerSettings_PBand.Text = string.Format("{0:F1}", temp1);
+            double pBand = Convert.ToDouble(temp) / 10;
+            Tb_ControllerSettings_PBand.Text = string.Format("{0:F1}", pBand);
             temp = m100Variables[2].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             Tb_ControllerSettings_Iconst.Text = string.Format("{0:F0}", temp);
             temp = m100Variables[3].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
@@ -531,17 +531,17 @@ namespace Caldelio
             CreateAndRegisterVariables100(36, 8);
             mDriver.UpdateItem(mStatusItem);
             temp = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
-            Int64 temp3 = (Int16)temp;
-            Int64 negativecheck1 = temp3;
+            Int64 tempSensorCorrRaw = (Int16)temp;
+            Int64 negativecheck1 = tempSensorCorrRaw;
             double negativecheck2 = Convert.ToDouble(negativecheck1) / 100;
             Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", negativecheck2);
             temp = m100Variables[2].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
-            long temp5 = temp & 0xFF;
-            double temp6 = Convert.ToDouble(temp5) / 100;
-            Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", temp6);
-            long temp7 = temp;
-            double temp8 = Convert.ToDouble((temp7 & 0xFF00) >> 8);
-            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", temp8);
+            long tempStepRaw = temp & 0xFF;
+            double tempStep = Convert.ToDouble(tempStepRaw) / 100;
+            Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", tempStep);
+            long timeSchedStepRaw = temp;
+            double timeSchedStep = Convert.ToDouble((timeSchedStepRaw & 0xFF00) >> 8);
+            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timeSchedStep);
             temp = m100Variables[3].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             Int64 CO2check = (Int16)temp;
             double CO2check2 = Convert.ToDouble(CO2check);
@@ -571,12 +571,12 @@ namespace Caldelio
                 Chb_ControllerSettings_ShowMode_TempCorr.Checked = true;
             }
             temp = m100Variables[5].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
-            long temp9 = temp & 0xFF;
-            double temp10 = Convert.ToDouble(temp9) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", temp10);
-            long temp11 = temp;
-            double temp12 = Convert.ToDouble((temp11 & 0xFF00) >> 8);
-            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", temp12);
+            long showTimeRaw = temp & 0xFF;
+            double showTime = Convert.ToDouble(showTimeRaw) / 10;
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showTime);
+            long editReturnTimeRaw = temp;
+            double editReturnTime = Convert.ToDouble((editReturnTimeRaw & 0xFF00) >> 8);
+            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
             temp = m100Variables[6].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             if (((temp & 0xFF) == 0))
             {
@@ -590,23 +590,23 @@ namespace Caldelio
             {
                 Cb_ControllerSettings_QuickEditMode.Text = "Fan mode";
             }
-            long temp13 = temp;
-            double temp14 = Convert.ToDouble((temp13 & 0xFF00) >> 8);
-            TbTimedelayswitch.Text = string.Format("{0:F0}", temp14);
+            long timeDelayRaw = temp;
+            double timeDelay = Convert.ToDouble((timeDelayRaw & 0xFF00) >> 8);
+            TbTimedelayswitch.Text = string.Format("{0:F0}", timeDelay);
             temp = m100Variables[7].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
-            long temp15 = temp & 0xFF;
-            double temp16 = Convert.ToDouble(temp15) / 10;
-            Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", temp16);
-            long temp17 = temp;
-            double temp18 = Convert.ToDouble((temp17 & 0xFF00) >> 8) / 10;
-            Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", temp18);
+            long longPushRaw = temp & 0xFF;
+            double longPush = Convert.ToDouble(longPushRaw) / 10;
+            Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", longPush);
+            long superLongPushRaw = temp;
+            double superLongPush = Convert.ToDouble((superLongPushRaw & 0xFF00) >> 8) / 10;
+            Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superLongPush);
             #endregion
             #region VAV and CO2
             CreateAndRegisterVariables100(137, 3);
             mDriver.UpdateItem(mStatusItem);
             temp = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
-            Int64 temp50 = (Int16)temp;
-            Int64 CHI = temp50;
+            Int64 vavMinimumRaw = (Int16)temp;
+            Int64 CHI = vavMinimumRaw;
             double CHI2 = Convert.ToDouble(CHI) / 100;
             TbVAVminimum.Text = string.Format("{0:F2}", CHI2);
             temp = m100Variables[1].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);

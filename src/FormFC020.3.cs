@@ -94,22 +94,22 @@ namespace Caldelio
             value = m100Variables[0].GetInt64(ValueSelection.Recent, out attributes); //Ovl. Offset C
             // The cast to short treats the register as signed 16-bit, so 65526 becomes -10 and is
             // shown as -0.10.
-            long hodnota1 = (short)value;
-            double d3 = Convert.ToDouble(hodnota1) / 100;
-            Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", d3);
+            long tempSensorCorrRaw = (short)value;
+            double tempSensorCorr = Convert.ToDouble(tempSensorCorrRaw) / 100;
+            Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", tempSensorCorr);
 
             value = m100Variables[1].GetInt64(ValueSelection.Recent, out attributes); //Ext. offset C
-            long hodnota2 = (short)value;
-            double d4 = Convert.ToDouble(hodnota2) / 100;
-            Tb_ControllerSettings_OutTempSensorCorr.Text = String.Format("{0:F2}", d4);
+            long outTempSensorCorrRaw = (short)value;
+            double outTempSensorCorr = Convert.ToDouble(outTempSensorCorrRaw) / 100;
+            Tb_ControllerSettings_OutTempSensorCorr.Text = String.Format("{0:F2}", outTempSensorCorr);
 
             CreateAndRegisterVariables100(37, 4);
             mDriver.UpdateItem(mStatusItem);
 
             value = m100Variables[0].GetInt64(ValueSelection.Recent, out attributes); //Min. pot. update K
-            long hodnota3 = (short)value;
-            double d5 = Convert.ToDouble(hodnota3) / 10;
-            Tb_ControllerSettings_MinPotCorr.Text = String.Format("{0:F1}", d5);
+            long minPotCorrRaw = (short)value;
+            double minPotCorr = Convert.ToDouble(minPotCorrRaw) / 10;
+            Tb_ControllerSettings_MinPotCorr.Text = String.Format("{0:F1}", minPotCorr);
 
             value = m100Variables[1].GetInt64(ValueSelection.Recent, out attributes); //Jednotka krok programu a teploty
             // The low byte is the temperature step in hundredths, so 0x0532 gives 0.50; the high
@@ -122,9 +122,9 @@ namespace Caldelio
             Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", dp);
 
             value = m100Variables[2].GetInt64(ValueSelection.Recent, out attributes); //Ovl. off max pot.korekce
-            long hodnota4 = value;
-            double d6 = Convert.ToDouble(hodnota4) / 10;
-            Tb_ControllerSettings_MaxPotCorr.Text = String.Format("{0:F1}", d6);
+            long maxPotCorrRaw = value;
+            double maxPotCorr = Convert.ToDouble(maxPotCorrRaw) / 10;
+            Tb_ControllerSettings_MaxPotCorr.Text = String.Format("{0:F1}", maxPotCorr);
 
             value = m100Variables[3].GetInt64(ValueSelection.Recent, out attributes);
             if ((value & 0x01) > 0)

@@ -411,9 +411,9 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);   //Status_read              
 
             RuntimeValueAttributes Attributes;
-            Int64 nastaveni = (short)m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
-            var nastaveni2 = Convert.ToDouble (nastaveni) / 100;
-            TbSetTempCorrection.Text  = string.Format("{0:F2}", nastaveni2);
+            Int64 tempCorrectionRaw = (short)m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            var tempCorrection = Convert.ToDouble (tempCorrectionRaw) / 100;
+            TbSetTempCorrection.Text  = string.Format("{0:F2}", tempCorrection);
 
             Int64 SetHeatDay = (short)m100Variables[3].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
             double SetHeatDay2 = Convert.ToDouble(SetHeatDay) / 100;

@@ -288,11 +288,11 @@ namespace Caldelio
       mDriver.UpdateItem(mStatusItem);    //update
       RuntimeValueAttributes readedvalue; //variable is object, so we cant use typecastnig, we have to use read method
 
-      Int64 temp15 = m100Variables[0].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read  
+      Int64 modeBits = m100Variables[0].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read  
 
       // Address 46 holds the allowed modes; each clear bit disables the matching Set radio button.
       // Address 23 below then holds the current mode.
-      if ((temp15 & 0x0001) > 0)
+      if ((modeBits & 0x0001) > 0)
       {
         Chb_FanMode_Allowed_Auto.Checked = true;
         Rb_FanMode_Set_Auto.Enabled = true;
@@ -303,7 +303,7 @@ namespace Caldelio
         Rb_FanMode_Set_Auto.Enabled = false;
       }
 
-      if ((temp15 & 0x0002) > 0)
+      if ((modeBits & 0x0002) > 0)
       {
         Chb_FanMode_Allowed_Off.Checked = true;
         Rb_FanMode_Set_Off.Enabled = true;
@@ -314,7 +314,7 @@ namespace Caldelio
         Rb_FanMode_Set_Off.Enabled = false;
       }
 
-      if ((temp15 & 0x0004) > 0)
+      if ((modeBits & 0x0004) > 0)
       {
         Chb_FanMode_Allowed_Man1.Checked = true;
         Rb_FanMode_Set_Man1.Enabled = true;
@@ -325,7 +325,7 @@ namespace Caldelio
         Rb_FanMode_Set_Man1.Enabled = false;
       }
 
-      if ((temp15 & 0x0008) > 0)
+      if ((modeBits & 0x0008) > 0)
       {
         Chb_FanMode_Allowed_Man2.Checked = true;
         Rb_FanMode_Set_Man2.Enabled = true;
@@ -336,7 +336,7 @@ namespace Caldelio
         Rb_FanMode_Set_Man2.Enabled = false;
       }
 
-      if ((temp15 & 0x0010) > 0)
+      if ((modeBits & 0x0010) > 0)
       {
         Chb_FanMode_Allowed_Man3.Checked = true;
         Rb_FanMode_Set_Man3.Enabled = true;
@@ -349,9 +349,9 @@ namespace Caldelio
 
       CreateAndRegisterVariables100(23, 1);
       mDriver.UpdateItem(mStatusItem);
-      temp15 = m100Variables[0].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
+      modeBits = m100Variables[0].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
 
-      if ((temp15 & 0x0001) > 0)
+      if ((modeBits & 0x0001) > 0)
       {
         Rb_FanMode_Set_Auto.Checked = true;
       }
@@ -360,7 +360,7 @@ namespace Caldelio
         Rb_FanMode_Set_Auto.Checked = false;
       }
 
-      if ((temp15 & 0x0002) > 0)
+      if ((modeBits & 0x0002) > 0)
       {
         Rb_FanMode_Set_Off.Checked = true;
       }
@@ -369,7 +369,7 @@ namespace Caldelio
         Rb_FanMode_Set_Off.Checked = false;
       }
 
-      if ((temp15 & 0x0004) > 0)
+      if ((modeBits & 0x0004) > 0)
       {
         Rb_FanMode_Set_Man1.Checked = true;
       }
@@ -378,7 +378,7 @@ namespace Caldelio
         Rb_FanMode_Set_Man1.Checked = false;
       }
 
-      if ((temp15 & 0x0008) > 0)
+      if ((modeBits & 0x0008) > 0)
       {
         Rb_FanMode_Set_Man2.Checked = true;
       }
@@ -387,7 +387,7 @@ namespace Caldelio
         Rb_FanMode_Set_Man2.Checked = false;
       }
 
-      if ((temp15 & 0x0010) > 0)
+      if ((modeBits & 0x0010) > 0)
       {
         Rb_FanMode_Set_Man3.Checked = true;
       }

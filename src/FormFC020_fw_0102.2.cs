@@ -312,15 +312,15 @@ namespace Caldelio
             if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 3) { TbUCcommstate.Text = "MB error"; formPopis.Update(channel, realadresamoduluFC020, "3", 10); }
 
             frmRegister.Update(channel, realadresamoduluFC020, 21);
-            Int16 temp16 = (Int16)frmRegister.LongValue;
-            // ~x + 1 is two's-complement negation, so dividing by -100 gives temp16 / 100 again;
+            Int16 signedTemp = (Int16)frmRegister.LongValue;
+            // ~x + 1 is two's-complement negation, so dividing by -100 gives signedTemp / 100;
             // e.g. raw 2150 becomes 21.50 and raw -350 (0xFEA2) becomes -3.50.
-            Double ToutUC010 = Convert.ToDouble(~temp16 + 1) / (-100);
+            Double ToutUC010 = Convert.ToDouble(~signedTemp + 1) / (-100);
             TbActTempUC010.Text = string.Format("{0:F2}", ToutUC010);
             formPopis.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", ToutUC010), 11);
             frmRegister.Update(channel, realadresamoduluFC020, 22);
-            temp16 = (Int16)frmRegister.LongValue;
-            Double ToutFC020 = Convert.ToDouble(~temp16 + 1) / (-100);
+            signedTemp = (Int16)frmRegister.LongValue;
+            Double ToutFC020 = Convert.ToDouble(~signedTemp + 1) / (-100);
             TbOutsideTemp.Text = string.Format("{0:F2}", ToutFC020) + "°C";
             TbActTempFC020.Text = string.Format("{0:F2}", ToutFC020);
             formPopis.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", ToutFC020), 12);
@@ -372,29 +372,29 @@ namespace Caldelio
             TbSetptCool.Text = string.Format("{0:F2}", LimitSetpCool);
 
            frmRegister.Update(channel, realadresamoduluFC020, 30);
-            Int16 temp21 = (Int16)frmRegister.LongValue;
+            Int16 signedValue = (Int16)frmRegister.LongValue;
             // Analog outputs are tenths, e.g. raw 735 shows as 73.5.
-            Double analogoutputval1 = Convert.ToDouble(temp21) / 10;
+            Double analogoutputval1 = Convert.ToDouble(signedValue) / 10;
             TbAnalogOutput1.Text = string.Format("{0:F1}", analogoutputval1);
             frmRegister.Update(channel, realadresamoduluFC020, 31);
-            temp21 = (Int16)frmRegister.LongValue;
-            Double analogoutputval2 = Convert.ToDouble(temp21) / 10;
+            signedValue = (Int16)frmRegister.LongValue;
+            Double analogoutputval2 = Convert.ToDouble(signedValue) / 10;
             TbAnalogOutput2.Text = string.Format("{0:F1}", analogoutputval2);
             frmRegister.Update(channel, realadresamoduluFC020, 146);
-            temp21 = (Int16)frmRegister.LongValue;
-            Double valueAI1 = Convert.ToDouble(temp21);
+            signedValue = (Int16)frmRegister.LongValue;
+            Double valueAI1 = Convert.ToDouble(signedValue);
             TbInputsAI1Value.Text = Convert.ToString(valueAI1);
             frmRegister.Update(channel, realadresamoduluFC020, 147);
-            temp21 = (Int16)frmRegister.LongValue;
-            Double valueAI2 = Convert.ToDouble(temp21);
+            signedValue = (Int16)frmRegister.LongValue;
+            Double valueAI2 = Convert.ToDouble(signedValue);
             TbInputsAI2Value.Text = Convert.ToString(valueAI2);
             frmRegister.Update(channel, realadresamoduluFC020, 148);
-            temp21 = (Int16)frmRegister.LongValue;
-            Double valueAI3 = Convert.ToDouble(temp21);
+            signedValue = (Int16)frmRegister.LongValue;
+            Double valueAI3 = Convert.ToDouble(signedValue);
             TbInputsAI3Value.Text = Convert.ToString(valueAI3);
             frmRegister.Update(channel, realadresamoduluFC020, 149);
-            temp21 = (Int16)frmRegister.LongValue;
-            Double valueAI4 = Convert.ToDouble(temp21);
+            signedValue = (Int16)frmRegister.LongValue;
+            Double valueAI4 = Convert.ToDouble(signedValue);
             TbInputsAI4Value.Text = Convert.ToString(valueAI4);
 
             // Uptime is 32 bits split across two registers, 1000 low word and 1001 high word; e.g.

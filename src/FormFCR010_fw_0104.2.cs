@@ -717,8 +717,8 @@ namespace Caldelio
             // The cast to Int16 sign-extends the 16-bit word, so negative corrections are shown.
             // For example, 0xFFCE gives -50, which is shown as -0.50.
             Int64 temp = (Int16)value;
-            double var36 = Convert.ToDouble(temp) / 100.0;
-            Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", var36);
+            double tempSensorCorr = Convert.ToDouble(temp) / 100.0;
+            Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", tempSensorCorr);
 
 
 
@@ -730,17 +730,17 @@ namespace Caldelio
 
             value = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Physical);
 
-            Int64 tmp2 = value;
+            Int64 tempStepRaw = value;
 
             // Register 38 packs two values. The low byte is the temperature step in hundredths and
             // the high byte is the schedule step. For example, 0x0532 gives 0.50 and 5.
-            double var37 = Convert.ToDouble(tmp2 & 0x00FFL) / 100.0;
-            Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", var37);
+            double tempStep = Convert.ToDouble(tempStepRaw & 0x00FFL) / 100.0;
+            Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", tempStep);
 
-            Int64 tmp3 = value;
-            double var38 = Convert.ToDouble((tmp3 & 0xFF00L) >> 8);
+            Int64 timeSchedStepRaw = value;
+            double timeSchedStep = Convert.ToDouble((timeSchedStepRaw & 0xFF00L) >> 8);
 
-            Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", var38);
+            Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", timeSchedStep);
 
 
             // Index 4 is register 40. Index 3, which is register 39, is not read here.
@@ -769,24 +769,24 @@ namespace Caldelio
                 Chb_ControllerSettings_ShowMode_Time.Checked = true;
             }
 
-            Int64 tmp4 = value;
+            Int64 fanStartDelayRaw = value;
             // The high byte is in tens. For example, 0x0300 gives a fan start delay of 30.
-            double var40 = Convert.ToDouble((tmp4 & 0xFF00L) >> 8) * 10;
-            Tb_ControllerSettings_FanStartDelay.Text = String.Format("{0:F0}", var40);
+            double fanStartDelay = Convert.ToDouble((fanStartDelayRaw & 0xFF00L) >> 8) * 10;
+            Tb_ControllerSettings_FanStartDelay.Text = String.Format("{0:F0}", fanStartDelay);
 
             value = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Physical);
 
-            Int64 tmp5 = value;
+            Int64 showTimeRaw = value;
 
             // The low byte is in tenths and is formatted with one decimal, so 25 shows as 2.5.
-            double var41 = Convert.ToDouble(tmp5 & 0x00FFL) / 10.0; ;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", var41);
+            double showTime = Convert.ToDouble(showTimeRaw & 0x00FFL) / 10.0; ;
+            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", showTime);
 
 
-            Int64 tmp6 = value;
+            Int64 editReturnTimeRaw = value;
 
-            double var42 = Convert.ToDouble((tmp6 & 0xFF00L) >> 8) / 1.0; ;
-            Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", var42);
+            double editReturnTime = Convert.ToDouble((editReturnTimeRaw & 0xFF00L) >> 8) / 1.0; ;
+            Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", editReturnTime);
 
             value = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Physical);
 
@@ -809,17 +809,17 @@ namespace Caldelio
 
             value = ((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Physical);
 
-            Int64 tmp7 = value;
+            Int64 longPushRaw = value;
 
             // Register 43 holds both push times in tenths. For example, 0x280F gives 1.5 for the
             // low byte and 4.0 for the high byte.
-            double var43 = Convert.ToDouble(tmp7 & 0x00FFL) / 10;
-            Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", var43);
+            double longPush = Convert.ToDouble(longPushRaw & 0x00FFL) / 10;
+            Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", longPush);
 
-            Int64 tmp8 = value;
+            Int64 superLongPushRaw = value;
 
-            double var44 = Convert.ToDouble((tmp8 & 0xFF00L) >> 8) / 10;
-            Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", var44);
+            double superLongPush = Convert.ToDouble((superLongPushRaw & 0xFF00L) >> 8) / 10;
+            Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", superLongPush);
         }
 
         /// <summary>
@@ -972,38 +972,38 @@ namespace Caldelio
 
                 //48: ss,mm
                 DateTime next = DateTime.Now.AddSeconds(1);
-                Int64 var48 = ((next.Minute / 10) << 12) + (((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10));
+                Int64 minuteSecondWord = ((next.Minute / 10) << 12) + (((next.Minute % 10) << 8) + ((next.Second / 10) << 4) + (next.Second % 10));
                 // Minutes go in the high byte and seconds in the low byte, as BCD, taken one
                 // second ahead. For example, 37:52 gives 0x3753.
                 SetMaskValue(0x0001L, 0x0001L, 2); // reading of the time is stopped
-                SetMaskValue(0xFFFFL, var48, 48);  // setting minute and seconds
+                SetMaskValue(0xFFFFL, minuteSecondWord, 48);  // setting minute and seconds
                 System.Threading.Thread.Sleep(300);
 
                 //49: d.h
-                Int64 var49 = (den << 8) + ((DateTime.Now.Hour / 10) << 4) + (DateTime.Now.Hour % 10);
+                Int64 weekdayHourWord = (den << 8) + ((DateTime.Now.Hour / 10) << 4) + (DateTime.Now.Hour % 10);
                 SetMaskValue(0x0001L, 0x0001L, 2);
-                SetMaskValue(0xFFFFL, var49, 49);
+                SetMaskValue(0xFFFFL, weekdayHourWord, 49);
                 System.Threading.Thread.Sleep(300);
 
                 //51: 00,yyyy
-                Int64 var51 = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
+                Int64 yearWord = (((DateTime.Now.Year - 2000) / 10) << 4) + ((DateTime.Now.Year - 2000) % 10);
                 SetMaskValue(0x0001L, 0x0001L, 2);
-                SetMaskValue(0xFFFFL, var51, 51);
+                SetMaskValue(0xFFFFL, yearWord, 51);
                 System.Threading.Thread.Sleep(300);
 
                 //50: mm,dd
-                Int64 var50 = ((DateTime.Now.Month / 10) << 12) + ((DateTime.Now.Month % 10) << 8) + (((DateTime.Now.Day / 10) << 4) + DateTime.Now.Day % 10);
+                Int64 monthDayWord = ((DateTime.Now.Month / 10) << 12) + ((DateTime.Now.Month % 10) << 8) + (((DateTime.Now.Day / 10) << 4) + DateTime.Now.Day % 10);
                 SetMaskValue(0x0001L, 0x0001L, 2);
-                SetMaskValue(0xFFFFL, var50, 50);
+                SetMaskValue(0xFFFFL, monthDayWord, 50);
                 System.Threading.Thread.Sleep(300);
             }
             else//pokud se má synchronizovat čas z dialogového okna
             {
                 //48: ss,mm
                 TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
-                Int64 var48 = ((entered.Minutes / 10) << 12) + (((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
+                Int64 minuteSecondWord = ((entered.Minutes / 10) << 12) + (((entered.Minutes % 10) << 8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10));
                 SetMaskValue(0x0001L, 0x0001L, 2); // reading of the time is stopped
-                SetMaskValue(0xFFFFL, var48, 48);  // setting minute and seconds
+                SetMaskValue(0xFFFFL, minuteSecondWord, 48);  // setting minute and seconds
                 System.Threading.Thread.Sleep(300);
 
                 //49: d.h
@@ -1038,21 +1038,21 @@ namespace Caldelio
 
                 // Uses den from the day combo. If the combo text is not one of the seven listed
                 // day names, the previous den is written.
-                Int64 var49 = (den << 8) + ((((Convert.ToInt16(TbSynchronizeHour.Text)) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeHour.Text)) % 10));
+                Int64 weekdayHourWord = (den << 8) + ((((Convert.ToInt16(TbSynchronizeHour.Text)) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeHour.Text)) % 10));
                 SetMaskValue(0x0001L, 0x0001L, 2);
-                SetMaskValue(0xFFFFL, var49, 49);
+                SetMaskValue(0xFFFFL, weekdayHourWord, 49);
                 System.Threading.Thread.Sleep(500);
 
                 //50: mm,dd
-                Int64 var50 = (((Convert.ToInt16(TbSynchronizeMonth.Text)) / 10) << 12) + (((Convert.ToInt16(TbSynchronizeMonth.Text)) % 10) << 8) + ((((Convert.ToInt16(TbSynchronizeDaynumber.Text)) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeDaynumber.Text)) % 10));
+                Int64 monthDayWord = (((Convert.ToInt16(TbSynchronizeMonth.Text)) / 10) << 12) + (((Convert.ToInt16(TbSynchronizeMonth.Text)) % 10) << 8) + ((((Convert.ToInt16(TbSynchronizeDaynumber.Text)) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeDaynumber.Text)) % 10));
                 SetMaskValue(0x0001L, 0x0001L, 2);
-                SetMaskValue(0xFFFFL, var50, 50);
+                SetMaskValue(0xFFFFL, monthDayWord, 50);
                 System.Threading.Thread.Sleep(500);
 
                 //51: 00,yyyy
-                Int64 var51 = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
+                Int64 yearWord = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
                 SetMaskValue(0x0001L, 0x0001L, 2);
-                SetMaskValue(0xFFFFL, var51, 51);
+                SetMaskValue(0xFFFFL, yearWord, 51);
                 System.Threading.Thread.Sleep(500);
             }
             }

@@ -694,8 +694,8 @@ namespace Caldelio
             // The register holds a signed 16-bit correction in hundredths; casting to short makes
             // 0xFFCE read as -50, shown as -0.50, instead of 65486.
             long num = (short)((CommunicationVariable)this.m100Variables[0]).GetInt64(0, out attributes, ValueTransformation.ReadValue);
-            double num2 = Convert.ToDouble(num) / 100.0;
-            this.TbRHCorr.Text = string.Format("{0:F2}", num2);
+            double rhCorrection = Convert.ToDouble(num) / 100.0;
+            this.TbRHCorr.Text = string.Format("{0:F2}", rhCorrection);
         }
         private void readBacklight()
         {
@@ -741,24 +741,24 @@ namespace Caldelio
             num = ((CommunicationVariable)this.mStatus).GetInt64(0, out this.attributes, ValueTransformation.ReadValue);
             // Registers 0x8f to 0x91 each pack two byte-sized values, the low byte first and then
             // the high byte.
-            double num2 = Convert.ToDouble((long)(num & 0xFFL));
-            this.Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", num2);
-            num2 = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
-            this.Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", num2);
+            double lcdIntensity = Convert.ToDouble((long)(num & 0xFFL));
+            this.Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", lcdIntensity);
+            lcdIntensity = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
+            this.Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", lcdIntensity);
             this.CreateAndRegisterVariables(0x90);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = ((CommunicationVariable)this.mStatus).GetInt64(0, out this.attributes, ValueTransformation.ReadValue);
-            double num3 = Convert.ToDouble((long)(num & 0xFFL));
-            this.Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", num3);
-            num3 = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
-            this.Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", num3);
+            double knobIntensity = Convert.ToDouble((long)(num & 0xFFL));
+            this.Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", knobIntensity);
+            knobIntensity = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
+            this.Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", knobIntensity);
             this.CreateAndRegisterVariables(0x91);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = ((CommunicationVariable)this.mStatus).GetInt64(0, out this.attributes, ValueTransformation.ReadValue);
-            double num4 = Convert.ToDouble((long)(num & 0xFFL));
-            this.Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", num4);
-            num4 = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
-            this.Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", num4);
+            double afterglow = Convert.ToDouble((long)(num & 0xFFL));
+            this.Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", afterglow);
+            afterglow = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
+            this.Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", afterglow);
             // This method sets allowwrite to true on exit even though it does not clear it on
             // entry; the caller for this tab clears the flag before the call.
             allowwrite = true;
