@@ -1799,11 +1799,9 @@ namespace Caldelio
             Tb_ControllerSettings_PresenceOffDelay.Text = Convert.ToString((data & 0xFF00) >> 8);
         
             data = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
-            Int64 temp26 = data;
-            double TemperatureStep = Convert.ToDouble(temp26 & 0xFF) / 100;
+            double TemperatureStep = Convert.ToDouble(data & 0xFF) / 100;
             Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", TemperatureStep);
-            Int64 temp28 = data;
-            double TimeSchedStep = Convert.ToDouble((temp28 & 0xFF00) >> 8);
+            double TimeSchedStep = Convert.ToDouble((data & 0xFF00) >> 8);
             Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", TimeSchedStep);
         
             data = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
@@ -1826,16 +1824,13 @@ namespace Caldelio
                 Chb_ControllerSettings_ShowMode_Time.Checked = true;
             }
         
-            Int64 temp32 = data;
-            double FanStartDelay = Convert.ToDouble((temp32 & 0xFF00) >> 8) * 10;
+            double FanStartDelay = Convert.ToDouble((data & 0xFF00) >> 8) * 10;
             Tb_ControllerSettings_FanStartDelay.Text = String.Format("{0:F0}", FanStartDelay);
         
             data = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
-            Int64 temp36 = data;
-            double ShowTime = Convert.ToDouble(temp36 & 0xFF) / 10;
+            double ShowTime = Convert.ToDouble(data & 0xFF) / 10;
             Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", ShowTime);
-            Int64 temp38 = data;
-            double EditReturnTime = Convert.ToDouble((temp38 & 0xFF00) >> 8);
+            double EditReturnTime = Convert.ToDouble((data & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", EditReturnTime);
         
             data = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
@@ -1854,12 +1849,10 @@ namespace Caldelio
             }
         
             data = ((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
-            Int64 temp42 = data;
-            double LongPushTime = Convert.ToDouble(temp42 & 0xFF) / 10;
+            double LongPushTime = Convert.ToDouble(data & 0xFF) / 10;
             Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", LongPushTime);
         
-            Int64 temp44 = data;
-            double SuperLongPushTime = Convert.ToDouble((temp44 & 0xFF00) >> 8) / 10;
+            double SuperLongPushTime = Convert.ToDouble((data & 0xFF00) >> 8) / 10;
             Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", SuperLongPushTime);
         }
 

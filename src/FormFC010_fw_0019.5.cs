@@ -682,13 +682,11 @@ namespace Caldelio
             Tb_ControllerSettings_PresenceOffDelay.Text = Convert.ToString((data & 0xFF00) >> 8);
 
             data = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
-            Int64 temp26 = data;
             // The low byte is the temperature step in hundredths. For example, 0x0532 gives a step
             // of 0.50 and a schedule step of 5.
-            double TemperatureStep = Convert.ToDouble(temp26 & 0xFF) / 100;
+            double TemperatureStep = Convert.ToDouble(data & 0xFF) / 100;
             Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", TemperatureStep);
-            Int64 temp28 = data;
-            double TimeSchedStep = Convert.ToDouble((temp28 & 0xFF00) >> 8);
+            double TimeSchedStep = Convert.ToDouble((data & 0xFF00) >> 8);
             Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", TimeSchedStep);
 
             data = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
@@ -711,19 +709,16 @@ namespace Caldelio
                 Chb_ControllerSettings_ShowMode_Time.Checked = true;
             }
 
-            Int64 temp32 = data;
             // The high byte is the fan start delay in tens of units. For example, 0x0C00 is shown
             // as 120.
-            double FanStartDelay = Convert.ToDouble((temp32 & 0xFF00) >> 8) * 10;
+            double FanStartDelay = Convert.ToDouble((data & 0xFF00) >> 8) * 10;
             Tb_ControllerSettings_FanStartDelay.Text = String.Format("{0:F0}", FanStartDelay);
 
             data = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
-            Int64 temp36 = data;
             // The low byte is in tenths, so 25 (meaning 2.5) is displayed as 2.5.
-            double ShowTime = Convert.ToDouble(temp36 & 0xFF) / 10;
+            double ShowTime = Convert.ToDouble(data & 0xFF) / 10;
             Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", ShowTime);
-            Int64 temp38 = data;
-            double EditReturnTime = Convert.ToDouble((temp38 & 0xFF00) >> 8);
+            double EditReturnTime = Convert.ToDouble((data & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", EditReturnTime);
 
             data = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
@@ -744,14 +739,12 @@ namespace Caldelio
             }
 
             data = ((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
-            Int64 temp42 = data;
-            double LongPushTime = Convert.ToDouble(temp42 & 0xFF) / 10;
+            double LongPushTime = Convert.ToDouble(data & 0xFF) / 10;
             Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", LongPushTime);
 
-            Int64 temp44 = data;
             // Both bytes are in tenths. For example, 0x1E0A gives a long push time of 1.0 and a
             // super-long push time of 3.0.
-            double SuperLongPushTime = Convert.ToDouble((temp44 & 0xFF00) >> 8) / 10;
+            double SuperLongPushTime = Convert.ToDouble((data & 0xFF00) >> 8) / 10;
             Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", SuperLongPushTime);
         }
 

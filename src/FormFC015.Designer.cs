@@ -539,8 +539,7 @@ namespace Caldelio
             long tempStepRaw = temp & 0xFF;
             double tempStep = Convert.ToDouble(tempStepRaw) / 100;
             Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", tempStep);
-            long timeSchedStepRaw = temp;
-            double timeSchedStep = Convert.ToDouble((timeSchedStepRaw & 0xFF00) >> 8);
+            double timeSchedStep = Convert.ToDouble((temp & 0xFF00) >> 8);
             Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timeSchedStep);
             temp = m100Variables[3].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             Int64 CO2check = (Int16)temp;
@@ -574,8 +573,7 @@ namespace Caldelio
             long showTimeRaw = temp & 0xFF;
             double showTime = Convert.ToDouble(showTimeRaw) / 10;
             Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showTime);
-            long editReturnTimeRaw = temp;
-            double editReturnTime = Convert.ToDouble((editReturnTimeRaw & 0xFF00) >> 8);
+            double editReturnTime = Convert.ToDouble((temp & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
             temp = m100Variables[6].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             if (((temp & 0xFF) == 0))
@@ -590,15 +588,13 @@ namespace Caldelio
             {
                 Cb_ControllerSettings_QuickEditMode.Text = "Fan mode";
             }
-            long timeDelayRaw = temp;
-            double timeDelay = Convert.ToDouble((timeDelayRaw & 0xFF00) >> 8);
+            double timeDelay = Convert.ToDouble((temp & 0xFF00) >> 8);
             TbTimedelayswitch.Text = string.Format("{0:F0}", timeDelay);
             temp = m100Variables[7].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             long longPushRaw = temp & 0xFF;
             double longPush = Convert.ToDouble(longPushRaw) / 10;
             Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", longPush);
-            long superLongPushRaw = temp;
-            double superLongPush = Convert.ToDouble((superLongPushRaw & 0xFF00) >> 8) / 10;
+            double superLongPush = Convert.ToDouble((temp & 0xFF00) >> 8) / 10;
             Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", superLongPush);
             #endregion
             #region VAV and CO2

@@ -122,8 +122,7 @@ namespace Caldelio
             Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", dp);
 
             value = m100Variables[2].GetInt64(ValueSelection.Recent, out attributes); //Ovl. off max pot.korekce
-            long maxPotCorrRaw = value;
-            double maxPotCorr = Convert.ToDouble(maxPotCorrRaw) / 10;
+            double maxPotCorr = Convert.ToDouble(value) / 10;
             Tb_ControllerSettings_MaxPotCorr.Text = String.Format("{0:F1}", maxPotCorr);
 
             value = m100Variables[3].GetInt64(ValueSelection.Recent, out attributes);

@@ -112,8 +112,7 @@ namespace Caldelio
 		value = m100Variables[0].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
 		// This register is not cast to Int16, so it is shown as unsigned: 0xFFCE would show as
 		// 655.18.
-		Int64 potCorrectionRaw = value;
-		Double potCorrection = Convert.ToDouble(potCorrectionRaw) / 100.0;
+		Double potCorrection = Convert.ToDouble(value) / 100.0;
 		Tb_ControllerSettings_PotCorrrection.Text = string.Format("{0:F2}",potCorrection);
 
 		CreateAndRegisterVariables100(36, 2);
@@ -147,8 +146,7 @@ namespace Caldelio
 		Double tempwtsstep = Convert.ToDouble(timeSchedStepRaw);
 		Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", tempwtsstep);
 		value = m100Variables[2].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
-		Int64 maxPotCorrRaw = value;
-		Double maxPotCorr = Convert.ToDouble(maxPotCorrRaw) / 10.0;
+		Double maxPotCorr = Convert.ToDouble(value) / 10.0;
 		Tb_ControllerSettings_MaxPotCorr.Text = string.Format("{0:F1}", maxPotCorr);
 		value = m100Variables[3].GetInt64(0, out _, ValueTransformation.Bit_mask_algorithm_x2);
 		if( (value & (1L << 0)) > 0L) 

@@ -730,15 +730,13 @@ namespace Caldelio
 
             value = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Physical);
 
-            Int64 tempStepRaw = value;
 
             // Register 38 packs two values. The low byte is the temperature step in hundredths and
             // the high byte is the schedule step. For example, 0x0532 gives 0.50 and 5.
-            double tempStep = Convert.ToDouble(tempStepRaw & 0x00FFL) / 100.0;
+            double tempStep = Convert.ToDouble(value & 0x00FFL) / 100.0;
             Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", tempStep);
 
-            Int64 timeSchedStepRaw = value;
-            double timeSchedStep = Convert.ToDouble((timeSchedStepRaw & 0xFF00L) >> 8);
+            double timeSchedStep = Convert.ToDouble((value & 0xFF00L) >> 8);
 
             Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", timeSchedStep);
 
@@ -769,23 +767,20 @@ namespace Caldelio
                 Chb_ControllerSettings_ShowMode_Time.Checked = true;
             }
 
-            Int64 fanStartDelayRaw = value;
             // The high byte is in tens. For example, 0x0300 gives a fan start delay of 30.
-            double fanStartDelay = Convert.ToDouble((fanStartDelayRaw & 0xFF00L) >> 8) * 10;
+            double fanStartDelay = Convert.ToDouble((value & 0xFF00L) >> 8) * 10;
             Tb_ControllerSettings_FanStartDelay.Text = String.Format("{0:F0}", fanStartDelay);
 
             value = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Physical);
 
-            Int64 showTimeRaw = value;
 
             // The low byte is in tenths and is formatted with one decimal, so 25 shows as 2.5.
-            double showTime = Convert.ToDouble(showTimeRaw & 0x00FFL) / 10.0; ;
+            double showTime = Convert.ToDouble(value & 0x00FFL) / 10.0; ;
             Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", showTime);
 
 
-            Int64 editReturnTimeRaw = value;
 
-            double editReturnTime = Convert.ToDouble((editReturnTimeRaw & 0xFF00L) >> 8) / 1.0; ;
+            double editReturnTime = Convert.ToDouble((value & 0xFF00L) >> 8) / 1.0; ;
             Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", editReturnTime);
 
             value = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Physical);
@@ -809,16 +804,14 @@ namespace Caldelio
 
             value = ((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Physical);
 
-            Int64 longPushRaw = value;
 
             // Register 43 holds both push times in tenths. For example, 0x280F gives 1.5 for the
             // low byte and 4.0 for the high byte.
-            double longPush = Convert.ToDouble(longPushRaw & 0x00FFL) / 10;
+            double longPush = Convert.ToDouble(value & 0x00FFL) / 10;
             Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", longPush);
 
-            Int64 superLongPushRaw = value;
 
-            double superLongPush = Convert.ToDouble((superLongPushRaw & 0xFF00L) >> 8) / 10;
+            double superLongPush = Convert.ToDouble((value & 0xFF00L) >> 8) / 10;
             Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", superLongPush);
         }
 
