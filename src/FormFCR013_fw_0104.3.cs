@@ -741,23 +741,23 @@ namespace Caldelio
             num = ((CommunicationVariable)this.mStatus).GetInt64(0, out this.attributes, ValueTransformation.ReadValue);
             // Registers 0x8f to 0x91 each pack two byte-sized values, the low byte first and then
             // the high byte.
-            double lcdIntensity = Convert.ToDouble((long)(num & 0xFFL));
+            double lcdIntensity = Convert.ToDouble(num & 0xFFL);
             this.Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", lcdIntensity);
-            lcdIntensity = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
+            lcdIntensity = Convert.ToDouble((num & 0xFF00L) >> 8);
             this.Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", lcdIntensity);
             this.CreateAndRegisterVariables(0x90);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = ((CommunicationVariable)this.mStatus).GetInt64(0, out this.attributes, ValueTransformation.ReadValue);
-            double knobIntensity = Convert.ToDouble((long)(num & 0xFFL));
+            double knobIntensity = Convert.ToDouble(num & 0xFFL);
             this.Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", knobIntensity);
-            knobIntensity = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
+            knobIntensity = Convert.ToDouble((num & 0xFF00L) >> 8);
             this.Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", knobIntensity);
             this.CreateAndRegisterVariables(0x91);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = ((CommunicationVariable)this.mStatus).GetInt64(0, out this.attributes, ValueTransformation.ReadValue);
-            double afterglow = Convert.ToDouble((long)(num & 0xFFL));
+            double afterglow = Convert.ToDouble(num & 0xFFL);
             this.Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", afterglow);
-            afterglow = Convert.ToDouble((long)((num & 0xFF00L) >> 8));
+            afterglow = Convert.ToDouble((num & 0xFF00L) >> 8);
             this.Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", afterglow);
             // This method sets allowwrite to true on exit even though it does not clear it on
             // entry; the caller for this tab clears the flag before the call.
