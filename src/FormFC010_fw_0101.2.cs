@@ -805,14 +805,12 @@ namespace Caldelio
 
             Value = m100Variables[2].GetInt64(ValueSelection.Value, out rValueAttributes, ValueTransformation.DriverToClient);
 
-            Int64 Value2 = Value;
             // The low byte holds the temperature step in hundredths: 50 becomes "0.50". The high
             // byte holds the schedule step unscaled.
-            double TempStep = Convert.ToDouble(Value2 & 0xFF) / 100;
+            double TempStep = Convert.ToDouble(Value & 0xFF) / 100;
             Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", TempStep);
 
-            Int64 Value3 = Value;
-            double TimeStep = Convert.ToDouble((Value3 & 0xFF00) >> 8);
+            double TimeStep = Convert.ToDouble((Value & 0xFF00) >> 8);
             Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", TimeStep);
 
             Value = m100Variables[4].GetInt64(ValueSelection.Value, out rValueAttributes, ValueTransformation.DriverToClient);
@@ -838,22 +836,19 @@ namespace Caldelio
             }
 
             //FanStartDelay
-            Int64 Value4 = Value;
             // The high byte is in units of 10, so 3 is shown as 30. The low bits 0x01..0x04 of the
             // same word are the show-mode flags, cleared above before being set.
-            double FanStartDelay = Convert.ToDouble((Value4 & 0xFF00) >> 8) * 10;
+            double FanStartDelay = Convert.ToDouble((Value & 0xFF00) >> 8) * 10;
             Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}", FanStartDelay);
 
             Value = m100Variables[5].GetInt64(ValueSelection.Value, out rValueAttributes, ValueTransformation.DriverToClient);
 
-            Int64 Value5 = Value;
             // The low byte is in tenths and is shown with one decimal, so 25 shows as "2.5", like
             // the push times below.
-            double ShowTime = Convert.ToDouble(Value5 & 0xFF) / 10;
+            double ShowTime = Convert.ToDouble(Value & 0xFF) / 10;
             Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", ShowTime);
 
-            Int64 Value6 = Value;
-            double EditReturnTime = Convert.ToDouble((Value6 & 0xFF00) >> 8);
+            double EditReturnTime = Convert.ToDouble((Value & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", EditReturnTime);
 
             Value = m100Variables[6].GetInt64(ValueSelection.Value, out rValueAttributes, ValueTransformation.DriverToClient);
@@ -876,14 +871,12 @@ namespace Caldelio
 
             Value = m100Variables[7].GetInt64(ValueSelection.Value, out rValueAttributes, ValueTransformation.DriverToClient);
 
-            Int64 Value7 = Value;
             // Both push times are stored in tenths of a second, one per byte. 0x1E0F shows as 1.5
             // and 3.0.
-            double LongPushTime = Convert.ToDouble(Value7 & 0xFF) / 10;
+            double LongPushTime = Convert.ToDouble(Value & 0xFF) / 10;
             Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", LongPushTime);
 
-            Int64 Value8 = Value;
-            double SuperLongPushTime = Convert.ToDouble((Value8 & 0xFF00) >> 8) / 10;
+            double SuperLongPushTime = Convert.ToDouble((Value & 0xFF00) >> 8) / 10;
             Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", SuperLongPushTime);
         }
 

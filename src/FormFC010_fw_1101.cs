@@ -718,15 +718,13 @@ namespace Caldelio
 
             TmpInt = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
 
-            Int64 TmpInt2 = TmpInt;
             // The low byte is in hundredths, for example 50 shows as 0.50. The high byte is a
             // whole value, 0 to 255.
-            Double x3 = Convert.ToDouble(TmpInt2 & (Int64)0xFF) / 100;
+            Double x3 = Convert.ToDouble(TmpInt & (Int64)0xFF) / 100;
             Tb_ControllerSettings_TemperatureStep.Text =string.Format("{0:F2}" , x3);
 
 
-            Int64 TmpInt3 = TmpInt;
-            Double x4 = Convert.ToDouble((TmpInt3 & (Int64)0xFF00) >> 8);
+            Double x4 = Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8);
             Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}" , x4);
 
             TmpInt = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
@@ -747,18 +745,15 @@ namespace Caldelio
             {
                 Chb_ControllerSettings_ShowMode_Time.Checked = true;
             }
-            Int64 TmpInt4 = TmpInt;
             // The high byte counts in steps of 10. For example, 6 is shown as 60.
-            Double x5 = (Convert.ToDouble((TmpInt4 & (Int64)0xFF00) >> 8) ) * 10;
+            Double x5 = (Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8) ) * 10;
             Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}" , x5);
 
             TmpInt = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            Int64 TmpInt5 = TmpInt;
             // The byte is in tenths and is formatted with F1, so 15 shows as 1.5.
-            Double x6 = Convert.ToDouble(TmpInt5 & (Int64)0xFF) / 10;
+            Double x6 = Convert.ToDouble(TmpInt & (Int64)0xFF) / 10;
             Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}" , x6);
-            Int64 TmpInt6 = TmpInt;
-            Double x7 = Convert.ToDouble((TmpInt6 & (Int64)0xFF00) >> 8);
+            Double x7 = Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}" , x7);
 
             TmpInt = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
@@ -778,13 +773,11 @@ namespace Caldelio
             }
 
             TmpInt = ((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
-            Int64 TmpInt7 = TmpInt;
             // Both push times are one byte in tenths. For example, 0x1E0A shows long push 1.0 and
             // super-long push 3.0.
-            Double x8 = Convert.ToDouble(TmpInt7 & (Int64)0xFF) / 10;
+            Double x8 = Convert.ToDouble(TmpInt & (Int64)0xFF) / 10;
             Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}" , x8);
-            Int64 TmpInt8 = TmpInt;
-            Double x9 = Convert.ToDouble((TmpInt8 & (Int64)0xFF00) >> 8) / 10;
+            Double x9 = Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8) / 10;
             Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}" , x9);
         }
 

@@ -638,20 +638,17 @@ namespace Caldelio
             Tb_ControllerSettings_PresenceOffDelay.Text = Convert.ToString((Data & 0xFF00) >> 8);
 
             Data = ((CommunicationVariable)m100Variables[2]).GetInt64((ValueSelection)0, out q, (ValueTransformation)2);
-            Int64 Data_2 = Data;
             // The low byte is the temperature step in hundredths, and the high byte is the
             // schedule step. For example, 0x0F32 gives a step of 0.50 and a schedule step of 15.
-            double step = Convert.ToDouble((Data_2 & 0x00FF)) / 100;
+            double step = Convert.ToDouble((Data & 0x00FF)) / 100;
             Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", step);
-            Int64 Data_3 = Data;
-            Int64 Schedstep = (Data_3 & 0xFF00) >> 8;
+            Int64 Schedstep = (Data & 0xFF00) >> 8;
             Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", Schedstep);
 
             Data = ((CommunicationVariable)m100Variables[3]).GetInt64((ValueSelection)0, out q, (ValueTransformation)2);
-            Int64 Data_4 = Data;
             // The fan minimum is in hundredths of the whole word. For example, 3000 is shown as
             // 30.00.
-            double FanMinium = Convert.ToDouble(Data_4) / 100;
+            double FanMinium = Convert.ToDouble(Data) / 100;
             Tb_ControllerSettings_FanMinimum.Text = string.Format("{0:F2}", FanMinium);
 
             Data = ((CommunicationVariable)m100Variables[4]).GetInt64((ValueSelection)0, out q, (ValueTransformation)2);
@@ -681,20 +678,17 @@ namespace Caldelio
             {
                  Chb_ControllerSettings_ShowMode_Time.Checked = true;
             }
-            Int64 Data_6 = Data;
             // The high byte is the fan start delay in units of 10. For example, 0x0600 is shown as
             // 60.
-            double FanStartDelay = Convert.ToDouble((Data_6 & 0xFF00) >> 8) *10;
+            double FanStartDelay = Convert.ToDouble((Data & 0xFF00) >> 8) *10;
             Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}", FanStartDelay);
 
             Data = ((CommunicationVariable)m100Variables[5]).GetInt64((ValueSelection)0, out q, (ValueTransformation)2);
-            Int64 Data_7 = Data;
             // The low byte is the show time in tenths, and the high byte is the edit return time.
             // For example, 0x1E32 gives 5.0 and 30.
-            double Showtime = Convert.ToDouble((Data_7 & 0x00FF)) / 10;
+            double Showtime = Convert.ToDouble((Data & 0x00FF)) / 10;
             Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", Showtime);
-            Int64 Data_8 = Data;
-            double Edittime = Convert.ToDouble((Data_8 & 0xFF00) >> 8);
+            double Edittime = Convert.ToDouble((Data & 0xFF00) >> 8);
             Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", Edittime);
 
             Data = ((CommunicationVariable)m100Variables[6]).GetInt64((ValueSelection)0, out q, (ValueTransformation)2);
@@ -714,10 +708,9 @@ namespace Caldelio
             }
 
             Data = ((CommunicationVariable)m100Variables[7]).GetInt64((ValueSelection)0, out q, (ValueTransformation)2);
-            Int64 Data_9 = Data;
             // Both push times are in tenths. The low byte is the long push and the high byte is
             // the super-long push. For example, 0x3214 gives 2.0 and 5.0.
-            double LongButton = Convert.ToDouble((Data_9 & 0x00FF)) / 10;
+            double LongButton = Convert.ToDouble((Data & 0x00FF)) / 10;
             Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", LongButton);
 
             Int64 Data_b = Data;
