@@ -794,9 +794,9 @@ namespace Caldelio
 
             // The cast to Int16 sign-extends the 16-bit register, so negative corrections come out
             // negative. 0xFFCE gives -50, which is shown as "-0.50".
-            Int64 Value1 = (Int16)Value;
+            Int64 TempCorrRaw = (Int16)Value;
 
-            double TempCorr = Convert.ToDouble(Value1) / 100;
+            double TempCorr = Convert.ToDouble(TempCorrRaw) / 100;
             Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", TempCorr);
 
             Value = m100Variables[1].GetInt64(ValueSelection.Value, out rValueAttributes, ValueTransformation.DriverToClient);

@@ -613,8 +613,8 @@ namespace Caldelio
 
             TmpInt = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
             // The proportional band is stored in tenths. For example, 25 is shown as 2.5.
-            Double x1 = (Convert.ToDouble(TmpInt)) / 10;
-            Tb_ControllerSettings_PBand.Text = string.Format("{0:F1}", x1 );
+            Double pBand = (Convert.ToDouble(TmpInt)) / 10;
+            Tb_ControllerSettings_PBand.Text = string.Format("{0:F1}", pBand );
             
             TmpInt = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
             Tb_ControllerSettings_Iconst.Text = string.Format("{0:F0}" , TmpInt);
@@ -706,9 +706,9 @@ namespace Caldelio
             // The cast to short makes the low 16 bits of the register a signed value, so the
             // correction can be negative. For example, 0xFFCE becomes -50, which is shown as
             // -0.50. Without the cast it would read 655.34.
-            Int64 TmpInt1 = (short)TmpInt;
-            Double x2 = Convert.ToDouble(TmpInt1) / 100;
-            Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", x2);
+            Int64 tempSensorCorrRaw = (short)TmpInt;
+            Double tempSensorCorr = Convert.ToDouble(tempSensorCorrRaw) / 100;
+            Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", tempSensorCorr);
 
                             
             TmpInt = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
@@ -720,12 +720,12 @@ namespace Caldelio
 
             // The low byte is in hundredths, for example 50 shows as 0.50. The high byte is a
             // whole value, 0 to 255.
-            Double x3 = Convert.ToDouble(TmpInt & (Int64)0xFF) / 100;
-            Tb_ControllerSettings_TemperatureStep.Text =string.Format("{0:F2}" , x3);
+            Double tempStep = Convert.ToDouble(TmpInt & (Int64)0xFF) / 100;
+            Tb_ControllerSettings_TemperatureStep.Text =string.Format("{0:F2}" , tempStep);
 
 
-            Double x4 = Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8);
-            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}" , x4);
+            Double timeSchedStep = Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8);
+            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}" , timeSchedStep);
 
             TmpInt = ((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
             // The three checkboxes are cleared first because the tests below only ever set them.
@@ -746,15 +746,15 @@ namespace Caldelio
                 Chb_ControllerSettings_ShowMode_Time.Checked = true;
             }
             // The high byte counts in steps of 10. For example, 6 is shown as 60.
-            Double x5 = (Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8) ) * 10;
-            Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}" , x5);
+            Double fanStartDelay = (Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8) ) * 10;
+            Tb_ControllerSettings_FanStartDelay.Text = string.Format("{0:F0}" , fanStartDelay);
 
             TmpInt = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
             // The byte is in tenths and is formatted with F1, so 15 shows as 1.5.
-            Double x6 = Convert.ToDouble(TmpInt & (Int64)0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}" , x6);
-            Double x7 = Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8);
-            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}" , x7);
+            Double showTime = Convert.ToDouble(TmpInt & (Int64)0xFF) / 10;
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}" , showTime);
+            Double editReturnTime = Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8);
+            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}" , editReturnTime);
 
             TmpInt = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
             // Only values 0, 1 and 2 map to a radio button. Any other low-byte value leaves the
@@ -775,10 +775,10 @@ namespace Caldelio
             TmpInt = ((CommunicationVariable)m100Variables[7]).GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Scaled);
             // Both push times are one byte in tenths. For example, 0x1E0A shows long push 1.0 and
             // super-long push 3.0.
-            Double x8 = Convert.ToDouble(TmpInt & (Int64)0xFF) / 10;
-            Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}" , x8);
-            Double x9 = Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8) / 10;
-            Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}" , x9);
+            Double longPush = Convert.ToDouble(TmpInt & (Int64)0xFF) / 10;
+            Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}" , longPush);
+            Double superLongPush = Convert.ToDouble((TmpInt & (Int64)0xFF00) >> 8) / 10;
+            Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}" , superLongPush);
         }
 
         /// <summary>

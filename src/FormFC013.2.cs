@@ -709,11 +709,11 @@ namespace Caldelio
             CreateAndRegisterVariables100(32, 7);
             mDriver.UpdateItem(mStatusItem);
 
-            Int64 nastaveniT31 = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out valueAttribute);
+            Int64 minRelativeCorrectionRaw = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out valueAttribute);
             // Unlike its neighbours, this value is divided by -100, so the stored figure is shown
             // with its sign reversed. The formatted text is also kept in valueminreltempcorr.
-            double pocitaniT31 = Convert.ToDouble(nastaveniT31) / -100;
-            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", pocitaniT31);
+            double minRelativeCorrection = Convert.ToDouble(minRelativeCorrectionRaw) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = String.Format("{0:F2}", minRelativeCorrection);
             valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
 
             Int64 maxRelativeCorrectionRaw = (Int16)m100Variables[1].GetInt64(ValueSelection.Current, out valueAttribute);

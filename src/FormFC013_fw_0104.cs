@@ -336,8 +336,8 @@ namespace Caldelio
 
 			val = m100Variables[1].GetInt64(ValueSelection.Current, out attrs, ValueTransformation.User);
 			// The P-band is stored in tenths: a raw 35 shows as 3.5.
-			double dbl1 = Convert.ToDouble(val) / 10;
-			Tb_ControllerSettings_PBand.Text = string.Format("{0:F1}", dbl1);
+			double pBand = Convert.ToDouble(val) / 10;
+			Tb_ControllerSettings_PBand.Text = string.Format("{0:F1}", pBand);
 
 			val = m100Variables[2].GetInt64(ValueSelection.Current, out attrs, ValueTransformation.User);
 			Tb_ControllerSettings_Iconst.Text = string.Format("{0:F0}", val);

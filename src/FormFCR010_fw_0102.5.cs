@@ -22,11 +22,11 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                        long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                        long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
                         // The value goes to register 14 with mask 65535. Each setpoint box on this
                         // form uses its own register: 14 to 19 for the setpoints, 32 and 33 for
                         // the correction limits and 34 for the minimum user temperature.
-                        SetMaskValue(65535, newValueToWrite1, 14);
+                        SetMaskValue(65535, newValueToWrite, 14);
                         // This records the accepted text, so later rejected input is restored to
                         // it rather than to the text present at Enter.
                         lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
@@ -72,8 +72,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                    long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
-                    SetMaskValue(65535, newValueToWrite1, 14);
+                    long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) * 100);
+                    SetMaskValue(65535, newValueToWrite, 14);
                     lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
                     }
                     finally
@@ -124,8 +124,8 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                        long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                        SetMaskValue(65535, newValueToWrite1, 15);
+                        long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                        SetMaskValue(65535, newValueToWrite, 15);
                         lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                         }
                         finally
@@ -163,8 +163,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                    long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
-                    SetMaskValue(65535, newValueToWrite1, 15);
+                    long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) * 100);
+                    SetMaskValue(65535, newValueToWrite, 15);
                     lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
                     }
                     finally
@@ -209,8 +209,8 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                        long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                        SetMaskValue(65535, newValueToWrite1, 16);
+                        long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                        SetMaskValue(65535, newValueToWrite, 16);
                         lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                         }
                         finally
@@ -248,8 +248,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                    long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
-                    SetMaskValue(65535, newValueToWrite1, 16);
+                    long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) * 100);
+                    SetMaskValue(65535, newValueToWrite, 16);
                     lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
                     }
                     finally
@@ -294,8 +294,8 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                        long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                        SetMaskValue(65535, newValueToWrite1, 17);
+                        long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                        SetMaskValue(65535, newValueToWrite, 17);
                         lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                         }
                         finally
@@ -333,8 +333,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                    long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
-                    SetMaskValue(65535, newValueToWrite1, 17);
+                    long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) * 100);
+                    SetMaskValue(65535, newValueToWrite, 17);
                     lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
                     }
                     finally
@@ -379,8 +379,8 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                        long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                        SetMaskValue(65535, newValueToWrite1, 18);
+                        long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                        SetMaskValue(65535, newValueToWrite, 18);
                         lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                         }
                         finally
@@ -418,8 +418,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                    long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
-                    SetMaskValue(65535, newValueToWrite1, 18);
+                    long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightCoolingTemp.Text) * 100);
+                    SetMaskValue(65535, newValueToWrite, 18);
                     lastvalue = Tb_Temperature_SetNightCoolingTemp.Text;
                     }
                     finally
@@ -464,8 +464,8 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                        long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-                        SetMaskValue(65535, newValueToWrite1, 19);
+                        long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                        SetMaskValue(65535, newValueToWrite, 19);
                         lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                         }
                         finally
@@ -503,8 +503,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                    long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
-                    SetMaskValue(65535, newValueToWrite1, 19);
+                    long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDepressionCoolingTemp.Text) * 100);
+                    SetMaskValue(65535, newValueToWrite, 19);
                     lastvalue = Tb_Temperature_SetDepressionCoolingTemp.Text;
                     }
                     finally
@@ -556,9 +556,9 @@ namespace Caldelio
                         // Multiplying by -100 turns the non-positive input into a non-negative
                         // register value. For example, -1.5 becomes 150, 0 becomes 0 and -199.99
                         // becomes 19999.
-                        long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
+                        long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
                         // Register 32 receives the magnitude, not the signed value.
-                        SetMaskValue(65535, newValueToWrite1, 32);
+                        SetMaskValue(65535, newValueToWrite, 32);
                         valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
                         }
                         finally
@@ -598,8 +598,8 @@ namespace Caldelio
                     try
                     {
                     // Same sign flip: -2.25 is written as 225.
-                    long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
-                    SetMaskValue(65535, newValueToWrite1, 32);
+                    long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinRelativeTempCorrection.Text) * -100);
+                    SetMaskValue(65535, newValueToWrite, 32);
                     valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
                     }
                     finally
@@ -648,8 +648,8 @@ namespace Caldelio
                         {
                         // This scales by +100, so 1.5 becomes 150. Together with the minimum
                         // limit, both limits reach the device as non-negative numbers.
-                        long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
-                        SetMaskValue(65535, newValueToWrite1, 33);
+                        long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
+                        SetMaskValue(65535, newValueToWrite, 33);
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
                         }
                         finally
@@ -687,8 +687,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                    long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
-                    SetMaskValue(65535, newValueToWrite1, 33);
+                    long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
+                    SetMaskValue(65535, newValueToWrite, 33);
                     valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
                     }
                     finally
@@ -735,8 +735,8 @@ namespace Caldelio
                         Monitor.Enter(this);
                         try
                         {
-                        long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
-                        SetMaskValue(65535, newValueToWrite1, 34);
+                        long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                        SetMaskValue(65535, newValueToWrite, 34);
                         lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                         }
                         finally
@@ -774,8 +774,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     try
                     {
-                    long newValueToWrite1 = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
-                    SetMaskValue(65535, newValueToWrite1, 34);
+                    long newValueToWrite = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_MinUserSettingsTemp.Text) * 100);
+                    SetMaskValue(65535, newValueToWrite, 34);
                     lastvalue = Tb_Temperature_MinUserSettingsTemp.Text;
                     }
                     finally

@@ -628,19 +628,19 @@ namespace Caldelio
             // The cast to Int16 keeps negative corrections negative when the register is 16 bits.
             // For example, 0xFFCE is -50 and is shown as "-0.50".
             Int16 value = (Int16)vStatus;
-            double int1 = Convert.ToDouble(value) / 100;
-            Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", int1);
+            double tempSensorCorr = Convert.ToDouble(value) / 100;
+            Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", tempSensorCorr);
 
             vStatus = ((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.FLTR_VALUE, out attrStatus, ValueTransformation.SIGNED);
             // The low byte holds the temperature step in hundredths and the high byte holds the
             // schedule step as a whole number. For example, 0x0F32 gives a step of 0.50 and a
             // schedule step of 15.
-            double int2 = Convert.ToDouble(vStatus & 0x00FF) / 100;
-            Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", int2);
+            double tempStep = Convert.ToDouble(vStatus & 0x00FF) / 100;
+            Tb_ControllerSettings_TemperatureStep.Text = string.Format("{0:F2}", tempStep);
 
 
-            double int3 = Convert.ToDouble((vStatus & 0xFF00) >> 8);
-            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", int3);
+            double timeSchedStep = Convert.ToDouble((vStatus & 0xFF00) >> 8);
+            Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timeSchedStep);
 
             vStatus = ((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.FLTR_VALUE, out attrStatus, ValueTransformation.SIGNED);
             // Also cast to Int16 so that a negative CO2 correction keeps its sign. No scaling is
@@ -682,11 +682,11 @@ namespace Caldelio
 
             vStatus = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.FLTR_VALUE, out attrStatus, ValueTransformation.SIGNED);
             // The low byte is in tenths, so a low byte of 25 shows as "2.5".
-            double int4 = Convert.ToDouble(vStatus & 0x00FF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", int4);
+            double showTime = Convert.ToDouble(vStatus & 0x00FF) / 10;
+            Tb_ControllerSettings_ShowTime.Text = string.Format("{0:F1}", showTime);
 
-            double int5 = Convert.ToDouble((vStatus & 0xFF00) >> 8);
-            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", int5);
+            double editReturnTime = Convert.ToDouble((vStatus & 0xFF00) >> 8);
+            Tb_ControllerSettings_EditReturnTime.Text = string.Format("{0:F0}", editReturnTime);
 
             vStatus = ((CommunicationVariable)m100Variables[6]).GetInt64(ValueSelection.FLTR_VALUE, out attrStatus, ValueTransformation.SIGNED);
 
@@ -800,26 +800,26 @@ namespace Caldelio
             vStatus = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.FLTR_VALUE, out attributes, ValueTransformation.SIGNED);
             // Each intensity register holds two byte-sized values, with the low byte first and the
             // high byte second. For example, 0x1464 gives 100 and 20.
-            double int0 = Convert.ToDouble(vStatus & 0x00FF);
-            Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", int0);
-            double int1 = Convert.ToDouble((vStatus & 0xFF00) >> 8);
-            Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", int1);
+            double lcdIntensityHigh = Convert.ToDouble(vStatus & 0x00FF);
+            Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", lcdIntensityHigh);
+            double lcdIntensityLow = Convert.ToDouble((vStatus & 0xFF00) >> 8);
+            Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", lcdIntensityLow);
 
             CreateAndRegisterVariables(155);  //Register Variable
             mDriver.UpdateItem(mStatusItem);
             vStatus = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.FLTR_VALUE, out attributes, ValueTransformation.SIGNED);
-            double int2 = Convert.ToDouble(vStatus & 0x00FF);
-            Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", int2);
-            double int3 = Convert.ToDouble((vStatus & 0xFF00) >> 8);
-            Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", int3);
+            double knobIntensityHigh = Convert.ToDouble(vStatus & 0x00FF);
+            Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", knobIntensityHigh);
+            double knobIntensityLow = Convert.ToDouble((vStatus & 0xFF00) >> 8);
+            Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", knobIntensityLow);
 
             CreateAndRegisterVariables(156);  //Register Variable
             mDriver.UpdateItem(mStatusItem);
             vStatus = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.FLTR_VALUE, out attributes, ValueTransformation.SIGNED);
-            double int4 = Convert.ToDouble(vStatus & 0x00FF);
-            Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", int4);
-            double int5 = Convert.ToDouble((vStatus & 0xFF00) >> 8);
-            Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", int5);
+            double lcdAfterglow = Convert.ToDouble(vStatus & 0x00FF);
+            Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", lcdAfterglow);
+            double knobAfterglow = Convert.ToDouble((vStatus & 0xFF00) >> 8);
+            Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", knobAfterglow);
 
 
             // This sets allowwrite to true even though callers already set it themselves.
