@@ -279,19 +279,19 @@ namespace Caldelio
             Rd16.Update(channel, realadresamoduluFC010, 8);
             // The low byte of register 8 is the heating PID output and is reinterpreted as a
             // signed byte. For example, 0xFF shows as -1%, not 255%.
-            long cisl8 = (Int16)Rd16.LongValue & 0x00ff;
-            sbyte cisl88 = (sbyte)cisl8;
-            TbPIDHeat.Text = Convert.ToString(cisl88) + "%";
-            newPopis.Update(channel, realadresamoduluFC010, Convert.ToString(cisl88), 7);
+            long heatRaw = (Int16)Rd16.LongValue & 0x00ff;
+            sbyte heatOutput = (sbyte)heatRaw;
+            TbPIDHeat.Text = Convert.ToString(heatOutput) + "%";
+            newPopis.Update(channel, realadresamoduluFC010, Convert.ToString(heatOutput), 7);
 
             Rd16.Update(channel, realadresamoduluFC010, 8);
             // The high byte of the same register is the cooling PID output. It is shifted down and
             // then also reinterpreted as a signed byte.
-            long cisch8 = (Int16)Rd16.LongValue & 0xff00;
-            cisch8 >>= 8;
-            sbyte cislch88 = (sbyte)cisch8;
-            TbPIDCool.Text = Convert.ToString(cislch88) + "%";
-            newPopis.Update(channel, realadresamoduluFC010, Convert.ToString(cislch88), 8);
+            long coolRaw = (Int16)Rd16.LongValue & 0xff00;
+            coolRaw >>= 8;
+            sbyte coolOutput = (sbyte)coolRaw;
+            TbPIDCool.Text = Convert.ToString(coolOutput) + "%";
+            newPopis.Update(channel, realadresamoduluFC010, Convert.ToString(coolOutput), 8);
 
             Rd16.Update(channel, realadresamoduluFC010, 9);
             // The low byte of register 9 is the fan speed. Its high byte is the communication

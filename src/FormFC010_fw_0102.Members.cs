@@ -363,17 +363,17 @@ namespace Caldelio
         
         
             Rd16.Update(channel, realadresamoduluFC010, 8);
-            long cisl8 = (Int16)Rd16.LongValue & 0x00ff;
-            sbyte cisl88 = (sbyte)cisl8;
-            TbPIDHeat.Text = Convert.ToString(cisl88) + "%";
-            newPopis.Update(channel, realadresamoduluFC010, Convert.ToString(cisl88), 7);
+            long heatRaw = (Int16)Rd16.LongValue & 0x00ff;
+            sbyte heatOutput = (sbyte)heatRaw;
+            TbPIDHeat.Text = Convert.ToString(heatOutput) + "%";
+            newPopis.Update(channel, realadresamoduluFC010, Convert.ToString(heatOutput), 7);
         
             Rd16.Update(channel, realadresamoduluFC010, 8);
-            long cisch8 = (Int16)Rd16.LongValue & 0xff00;
-            cisch8 >>= 8;
-            sbyte cislch88 = (sbyte)cisch8;
-            TbPIDCool.Text = Convert.ToString(cislch88) + "%";
-            newPopis.Update(channel, realadresamoduluFC010, Convert.ToString(cislch88), 8);
+            long coolRaw = (Int16)Rd16.LongValue & 0xff00;
+            coolRaw >>= 8;
+            sbyte coolOutput = (sbyte)coolRaw;
+            TbPIDCool.Text = Convert.ToString(coolOutput) + "%";
+            newPopis.Update(channel, realadresamoduluFC010, Convert.ToString(coolOutput), 8);
         
             Rd16.Update(channel, realadresamoduluFC010, 9);
             long ci = (Int16)Rd16.LongValue & 0x00ff;

@@ -231,17 +231,17 @@ namespace Caldelio
         
         
             Rd16.Update(channel, realadresamoduluFC015, 8);
-            long cisl8 = (Int16)Rd16.LongValue & 0x00ff;
-            sbyte cisl88 = (sbyte)cisl8;
-            TbPIDHeat.Text = Convert.ToString(cisl88) + "%";
-            newPopis.Update(channel, realadresamoduluFC015, Convert.ToString(cisl88), 7);
+            long heatRaw = (Int16)Rd16.LongValue & 0x00ff;
+            sbyte heatOutput = (sbyte)heatRaw;
+            TbPIDHeat.Text = Convert.ToString(heatOutput) + "%";
+            newPopis.Update(channel, realadresamoduluFC015, Convert.ToString(heatOutput), 7);
         
             Rd16.Update(channel, realadresamoduluFC015, 8);
-            long cisch8 = (Int16)Rd16.LongValue & 0xff00;
-            cisch8 >>= 8;
-            sbyte cislch88 = (sbyte)cisch8;
-            TbPIDCool.Text = Convert.ToString(cislch88) + "%";
-            newPopis.Update(channel, realadresamoduluFC015, Convert.ToString(cislch88), 8);
+            long coolRaw = (Int16)Rd16.LongValue & 0xff00;
+            coolRaw >>= 8;
+            sbyte coolOutput = (sbyte)coolRaw;
+            TbPIDCool.Text = Convert.ToString(coolOutput) + "%";
+            newPopis.Update(channel, realadresamoduluFC015, Convert.ToString(coolOutput), 8);
         
             Rd16.Update(channel, realadresamoduluFC015, 9);
             long ci = (Int16)Rd16.LongValue & 0x00ff;
@@ -647,62 +647,62 @@ namespace Caldelio
                           CreateAndRegisterVariables100(53, 24);
                                                                                       mDriver.UpdateItem(mStatusItem);
         
-                                                                                      RuntimeValueAttributes m1;
+                                                                                      RuntimeValueAttributes attributes;
         
-                                                                                      SCHEDULE[54] = m100Variables[0].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[55] = m100Variables[1].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[56] = m100Variables[2].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[57] = m100Variables[3].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[58] = m100Variables[4].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[59] = m100Variables[5].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[60] = m100Variables[6].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[61] = m100Variables[7].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[62] = m100Variables[8].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[63] = m100Variables[9].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[64] = m100Variables[10].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[65] = m100Variables[11].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[66] = m100Variables[12].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[67] = m100Variables[13].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[68] = m100Variables[14].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[69] = m100Variables[15].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[70] = m100Variables[16].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[71] = m100Variables[17].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[72] = m100Variables[18].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[73] = m100Variables[19].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[74] = m100Variables[20].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[75] = m100Variables[21].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[76] = m100Variables[22].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[77] = m100Variables[23].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
+                                                                                      SCHEDULE[54] = m100Variables[0].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[55] = m100Variables[1].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[56] = m100Variables[2].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[57] = m100Variables[3].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[58] = m100Variables[4].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[59] = m100Variables[5].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[60] = m100Variables[6].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[61] = m100Variables[7].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[62] = m100Variables[8].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[63] = m100Variables[9].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[64] = m100Variables[10].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[65] = m100Variables[11].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[66] = m100Variables[12].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[67] = m100Variables[13].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[68] = m100Variables[14].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[69] = m100Variables[15].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[70] = m100Variables[16].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[71] = m100Variables[17].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[72] = m100Variables[18].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[73] = m100Variables[19].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[74] = m100Variables[20].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[75] = m100Variables[21].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[76] = m100Variables[22].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[77] = m100Variables[23].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
         
         
         
                                                                                       CreateAndRegisterVariables100(77, 24);
                                                                                       mDriver.UpdateItem(mStatusItem);
         
-                                                                                      SCHEDULE[78] = m100Variables[0].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[79] = m100Variables[1].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[80] = m100Variables[2].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[81] = m100Variables[3].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[82] = m100Variables[4].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[83] = m100Variables[5].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[84] = m100Variables[6].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[85] = m100Variables[7].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[86] = m100Variables[8].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[87] = m100Variables[9].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[88] = m100Variables[10].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[89] = m100Variables[11].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[90] = m100Variables[12].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[91] = m100Variables[13].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[92] = m100Variables[14].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[93] = m100Variables[15].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[94] = m100Variables[16].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[95] = m100Variables[17].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[96] = m100Variables[18].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[97] = m100Variables[19].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[98] = m100Variables[20].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[99] = m100Variables[21].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[100] = m100Variables[22].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[101] = m100Variables[23].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
+                                                                                      SCHEDULE[78] = m100Variables[0].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[79] = m100Variables[1].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[80] = m100Variables[2].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[81] = m100Variables[3].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[82] = m100Variables[4].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[83] = m100Variables[5].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[84] = m100Variables[6].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[85] = m100Variables[7].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[86] = m100Variables[8].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[87] = m100Variables[9].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[88] = m100Variables[10].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[89] = m100Variables[11].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[90] = m100Variables[12].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[91] = m100Variables[13].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[92] = m100Variables[14].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[93] = m100Variables[15].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[94] = m100Variables[16].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[95] = m100Variables[17].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[96] = m100Variables[18].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[97] = m100Variables[19].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[98] = m100Variables[20].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[99] = m100Variables[21].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[100] = m100Variables[22].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[101] = m100Variables[23].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
         
         
         
@@ -710,30 +710,30 @@ namespace Caldelio
                                                                                       CreateAndRegisterVariables100(101, 24);
                                                                                       mDriver.UpdateItem(mStatusItem);
         
-                                                                                      SCHEDULE[102] = m100Variables[0].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[103] = m100Variables[1].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[104] = m100Variables[2].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[105] = m100Variables[3].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[106] = m100Variables[4].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[107] = m100Variables[5].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[108] = m100Variables[6].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[109] = m100Variables[7].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[110] = m100Variables[8].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[111] = m100Variables[9].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[112] = m100Variables[10].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[113] = m100Variables[11].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[114] = m100Variables[12].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[115] = m100Variables[13].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[116] = m100Variables[14].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[117] = m100Variables[15].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[118] = m100Variables[16].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[119] = m100Variables[17].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[120] = m100Variables[18].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[121] = m100Variables[19].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[122] = m100Variables[20].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[123] = m100Variables[21].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[124] = m100Variables[22].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[125] = m100Variables[23].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
+                                                                                      SCHEDULE[102] = m100Variables[0].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[103] = m100Variables[1].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[104] = m100Variables[2].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[105] = m100Variables[3].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[106] = m100Variables[4].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[107] = m100Variables[5].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[108] = m100Variables[6].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[109] = m100Variables[7].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[110] = m100Variables[8].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[111] = m100Variables[9].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[112] = m100Variables[10].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[113] = m100Variables[11].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[114] = m100Variables[12].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[115] = m100Variables[13].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[116] = m100Variables[14].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[117] = m100Variables[15].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[118] = m100Variables[16].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[119] = m100Variables[17].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[120] = m100Variables[18].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[121] = m100Variables[19].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[122] = m100Variables[20].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[123] = m100Variables[21].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[124] = m100Variables[22].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[125] = m100Variables[23].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
         
         
         
@@ -741,18 +741,18 @@ namespace Caldelio
                                                                                       CreateAndRegisterVariables100(125, 12);
                                                                                       mDriver.UpdateItem(mStatusItem);
         
-                                                                                      SCHEDULE[126] = m100Variables[0].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[127] = m100Variables[1].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[128] = m100Variables[2].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[129] = m100Variables[3].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[130] = m100Variables[4].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[131] = m100Variables[5].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[132] = m100Variables[6].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[133] = m100Variables[7].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[134] = m100Variables[8].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[135] = m100Variables[9].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[136] = m100Variables[10].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
-                                                                                      SCHEDULE[137] = m100Variables[11].GetInt64(ValueSelection.Actual,out m1, ValueTransformation.None);
+                                                                                      SCHEDULE[126] = m100Variables[0].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[127] = m100Variables[1].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[128] = m100Variables[2].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[129] = m100Variables[3].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[130] = m100Variables[4].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[131] = m100Variables[5].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[132] = m100Variables[6].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[133] = m100Variables[7].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[134] = m100Variables[8].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[135] = m100Variables[9].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[136] = m100Variables[10].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
+                                                                                      SCHEDULE[137] = m100Variables[11].GetInt64(ValueSelection.Actual,out attributes, ValueTransformation.None);
         
                                                                                   #endregion
         
