@@ -30,16 +30,16 @@ namespace Caldelio
                         // their current order, whatever their minutes. Example: hours 8 and 6 at
                         // slots 54 and 56 are swapped, and their minutes at 55 and 57 move with
                         // them.
-                        long nextKey =  SCHEDULE[i + 2];
-                        long nextPartner = SCHEDULE[i + 3];
+                        long nextTime =  SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
                     
                         // The hour and the minute are swapped as a pair, so an entry never ends up
                         // with another entry's minute.
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = nextKey;
+                        SCHEDULE[i] = nextTime;
 
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = nextPartner;
+                        SCHEDULE[i + 1] = nextValue;
                     }
 
                     // This step and the loop's own i++ move i to the next entry's hour slot.

@@ -29,12 +29,12 @@ namespace Caldelio
                         {
                             // Both values of the later entry are saved first, because they are
                             // overwritten next.
-                            long data = SCHEDULE[(i) + 2];
-                            long data2 = SCHEDULE[(i) + 3];
+                            long nextTime = SCHEDULE[(i) + 2];
+                            long nextValue = SCHEDULE[(i) + 3];
                             SCHEDULE[(i) + 2] = SCHEDULE[(i)];
-                            SCHEDULE[(i)] = data;
+                            SCHEDULE[(i)] = nextTime;
                             SCHEDULE[(i) + 3] = SCHEDULE[(i) + 1];
-                            SCHEDULE[(i) + 1] = data2;
+                            SCHEDULE[(i) + 1] = nextValue;
                         }
                     }
                 }
@@ -47,12 +47,12 @@ namespace Caldelio
                     {
                         if (SCHEDULE[i] > SCHEDULE[i + 2])
                         {
-                            long data = SCHEDULE[(i) + 2];
-                            long data2 = SCHEDULE[(i) + 3];
+                            long nextTime = SCHEDULE[(i) + 2];
+                            long nextValue = SCHEDULE[(i) + 3];
                             SCHEDULE[(i) + 2] = SCHEDULE[(i)];
-                            SCHEDULE[(i)] = data;
+                            SCHEDULE[(i)] = nextTime;
                             SCHEDULE[(i) + 3] = SCHEDULE[(i) + 1];
-                            SCHEDULE[(i) + 1] = data2;
+                            SCHEDULE[(i) + 1] = nextValue;
                         }
                     }
                 }
@@ -65,12 +65,12 @@ namespace Caldelio
                     {
                         if (SCHEDULE[i] > SCHEDULE[i + 2])
                         {
-                            long data = SCHEDULE[(i) + 2];
-                            long data2 = SCHEDULE[(i) + 3];
+                            long nextTime = SCHEDULE[(i) + 2];
+                            long nextValue = SCHEDULE[(i) + 3];
                             SCHEDULE[(i) + 2] = SCHEDULE[(i)];
-                            SCHEDULE[(i)] = data;
+                            SCHEDULE[(i)] = nextTime;
                             SCHEDULE[(i) + 3] = SCHEDULE[(i) + 1];
-                            SCHEDULE[(i) + 1] = data2;
+                            SCHEDULE[(i) + 1] = nextValue;
                         }
                     }
                 }
@@ -83,12 +83,12 @@ namespace Caldelio
                     {
                         if (SCHEDULE[i] > SCHEDULE[i + 2])
                         {
-                            long data = SCHEDULE[(i) + 2];
-                            long data2 = SCHEDULE[(i) + 3];
+                            long nextTime = SCHEDULE[(i) + 2];
+                            long nextValue = SCHEDULE[(i) + 3];
                             SCHEDULE[(i) + 2] = SCHEDULE[(i)];
-                            SCHEDULE[(i)] = data;
+                            SCHEDULE[(i)] = nextTime;
                             SCHEDULE[(i) + 3] = SCHEDULE[(i) + 1];
-                            SCHEDULE[(i) + 1] = data2;
+                            SCHEDULE[(i) + 1] = nextValue;
                         }
                     }
                 }
@@ -101,12 +101,12 @@ namespace Caldelio
                     {
                         if (SCHEDULE[i] > SCHEDULE[i + 2])
                         {
-                            long data = SCHEDULE[(i) + 2];
-                            long data2 = SCHEDULE[(i) + 3];
+                            long nextTime = SCHEDULE[(i) + 2];
+                            long nextValue = SCHEDULE[(i) + 3];
                             SCHEDULE[(i) + 2] = SCHEDULE[(i)];
-                            SCHEDULE[(i)] = data;
+                            SCHEDULE[(i)] = nextTime;
                             SCHEDULE[(i) + 3] = SCHEDULE[(i) + 1];
-                            SCHEDULE[(i) + 1] = data2;
+                            SCHEDULE[(i) + 1] = nextValue;
                         }
                     }
                 }
@@ -119,12 +119,12 @@ namespace Caldelio
                     {
                         if (SCHEDULE[i] > SCHEDULE[i + 2])
                         {
-                            long data = SCHEDULE[(i) + 2];
-                            long data2 = SCHEDULE[(i) + 3];
+                            long nextTime = SCHEDULE[(i) + 2];
+                            long nextValue = SCHEDULE[(i) + 3];
                             SCHEDULE[(i) + 2] = SCHEDULE[(i)];
-                            SCHEDULE[(i)] = data;
+                            SCHEDULE[(i)] = nextTime;
                             SCHEDULE[(i) + 3] = SCHEDULE[(i) + 1];
-                            SCHEDULE[(i) + 1] = data2;
+                            SCHEDULE[(i) + 1] = nextValue;
                         }
                     }
                 }
@@ -138,12 +138,12 @@ namespace Caldelio
                     {
                         if (SCHEDULE[i] > SCHEDULE[i + 2])
                         {
-                            long data = SCHEDULE[(i) + 2];
-                            long data2 = SCHEDULE[(i) + 3];
+                            long nextTime = SCHEDULE[(i) + 2];
+                            long nextValue = SCHEDULE[(i) + 3];
                             SCHEDULE[(i) + 2] = SCHEDULE[(i)];
-                            SCHEDULE[(i)] = data;
+                            SCHEDULE[(i)] = nextTime;
                             SCHEDULE[(i) + 3] = SCHEDULE[(i) + 1];
-                            SCHEDULE[(i) + 1] = data2;
+                            SCHEDULE[(i) + 1] = nextValue;
                         }
                     }
                 }

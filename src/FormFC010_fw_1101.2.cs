@@ -133,14 +133,14 @@ namespace Caldelio
 					// order.
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long nextKey = SCHEDULE[i+2];
-						long nextPartner = SCHEDULE[i+3];
+						long nextTime = SCHEDULE[i+2];
+						long nextValue = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = nextKey;
+						SCHEDULE[i] = nextTime;
 						// The second element is swapped along with the first so that each pair
 						// stays together.
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = nextPartner;
+						SCHEDULE[i+1] = nextValue;
 					}
 					i++;
 				}
@@ -154,12 +154,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long nextKey = SCHEDULE[i+2];
-						long nextPartner = SCHEDULE[i+3];
+						long nextTime = SCHEDULE[i+2];
+						long nextValue = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = nextKey;
+						SCHEDULE[i] = nextTime;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = nextPartner;
+						SCHEDULE[i+1] = nextValue;
 					}
 					i++;
 				}
@@ -172,12 +172,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long nextKey = SCHEDULE[i+2];
-						long nextPartner = SCHEDULE[i+3];
+						long nextTime = SCHEDULE[i+2];
+						long nextValue = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = nextKey;
+						SCHEDULE[i] = nextTime;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = nextPartner;
+						SCHEDULE[i+1] = nextValue;
 					}
 					i++;
 				}
@@ -190,12 +190,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long nextKey = SCHEDULE[i+2];
-						long nextPartner = SCHEDULE[i+3];
+						long nextTime = SCHEDULE[i+2];
+						long nextValue = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = nextKey;
+						SCHEDULE[i] = nextTime;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = nextPartner;
+						SCHEDULE[i+1] = nextValue;
 					}
 					i++;
 				}
@@ -208,12 +208,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long nextKey = SCHEDULE[i+2];
-						long nextPartner = SCHEDULE[i+3];
+						long nextTime = SCHEDULE[i+2];
+						long nextValue = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = nextKey;
+						SCHEDULE[i] = nextTime;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = nextPartner;
+						SCHEDULE[i+1] = nextValue;
 					}
 					i++;
 				}
@@ -226,12 +226,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long nextKey = SCHEDULE[i+2];
-						long nextPartner = SCHEDULE[i+3];
+						long nextTime = SCHEDULE[i+2];
+						long nextValue = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = nextKey;
+						SCHEDULE[i] = nextTime;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = nextPartner;
+						SCHEDULE[i+1] = nextValue;
 					}
 					i++;
 				}
@@ -244,12 +244,12 @@ namespace Caldelio
 				{
 					if (SCHEDULE[i] > SCHEDULE[i+2])
 					{
-						long nextKey = SCHEDULE[i+2];
-						long nextPartner = SCHEDULE[i+3];
+						long nextTime = SCHEDULE[i+2];
+						long nextValue = SCHEDULE[i+3];
 						SCHEDULE[i+2] = SCHEDULE[i];
-						SCHEDULE[i] = nextKey;
+						SCHEDULE[i] = nextTime;
 						SCHEDULE[i+3] = SCHEDULE[i+1];
-						SCHEDULE[i+1] = nextPartner;
+						SCHEDULE[i+1] = nextValue;
 					}
 					i++;
 				}

@@ -28,17 +28,17 @@ namespace Caldelio
                     {
                         // The second slot moves with the time (b + 1 with b + 3), so each time
                         // stays paired with its own value after the swap.
-                        long swapboth;
-                        swapboth = SCHEDULE[b + 2];
-                        long swapboth1;
-                        swapboth1 = SCHEDULE[b + 3];
+                        long nextTime;
+                        nextTime = SCHEDULE[b + 2];
+                        long nextValue;
+                        nextValue = SCHEDULE[b + 3];
 
 
                         SCHEDULE[b + 2] = SCHEDULE[b];
-                        SCHEDULE[b] = swapboth;
+                        SCHEDULE[b] = nextTime;
 
                         SCHEDULE[b + 3] = SCHEDULE[b + 1];
-                        SCHEDULE[b + 1] = swapboth1;
+                        SCHEDULE[b + 1] = nextValue;
 
                     }
                     // Together with the loop's own b++, this steps b by 2, so b always points at
@@ -57,17 +57,17 @@ namespace Caldelio
                 {
                     if (SCHEDULE[b] > SCHEDULE[b + 2])
                     {
-                        long swapboth;
-                        swapboth = SCHEDULE[b + 2];
-                        long swapboth1;
-                        swapboth1 = SCHEDULE[b + 3];
+                        long nextTime;
+                        nextTime = SCHEDULE[b + 2];
+                        long nextValue;
+                        nextValue = SCHEDULE[b + 3];
 
 
                         SCHEDULE[b + 2] = SCHEDULE[b];
-                        SCHEDULE[b] = swapboth;
+                        SCHEDULE[b] = nextTime;
 
                         SCHEDULE[b + 3] = SCHEDULE[b + 1];
-                        SCHEDULE[b + 1] = swapboth1;
+                        SCHEDULE[b + 1] = nextValue;
 
                     }
                     b++;
@@ -83,17 +83,17 @@ namespace Caldelio
                 {
                     if (SCHEDULE[b] > SCHEDULE[b + 2])
                     {
-                        long swapboth;
-                        swapboth = SCHEDULE[b + 2];
-                        long swapboth1;
-                        swapboth1 = SCHEDULE[b + 3];
+                        long nextTime;
+                        nextTime = SCHEDULE[b + 2];
+                        long nextValue;
+                        nextValue = SCHEDULE[b + 3];
 
 
                         SCHEDULE[b + 2] = SCHEDULE[b];
-                        SCHEDULE[b] = swapboth;
+                        SCHEDULE[b] = nextTime;
 
                         SCHEDULE[b + 3] = SCHEDULE[b + 1];
-                        SCHEDULE[b + 1] = swapboth1;
+                        SCHEDULE[b + 1] = nextValue;
 
                     }
                      b++;
@@ -109,17 +109,17 @@ namespace Caldelio
                 {
                     if (SCHEDULE[b] > SCHEDULE[b + 2])
                     {
-                        long swapboth;
-                        swapboth = SCHEDULE[b + 2];
-                        long swapboth1;
-                        swapboth1 = SCHEDULE[b + 3];
+                        long nextTime;
+                        nextTime = SCHEDULE[b + 2];
+                        long nextValue;
+                        nextValue = SCHEDULE[b + 3];
 
 
                         SCHEDULE[b + 2] = SCHEDULE[b];
-                        SCHEDULE[b] = swapboth;
+                        SCHEDULE[b] = nextTime;
 
                         SCHEDULE[b + 3] = SCHEDULE[b + 1];
-                        SCHEDULE[b + 1] = swapboth1;
+                        SCHEDULE[b + 1] = nextValue;
 
                     }
                     b++;
@@ -135,17 +135,17 @@ namespace Caldelio
                 {
                     if (SCHEDULE[b] > SCHEDULE[b + 2])
                     {
-                        long swapboth;
-                        swapboth = SCHEDULE[b + 2];
-                        long swapboth1;
-                        swapboth1 = SCHEDULE[b + 3];
+                        long nextTime;
+                        nextTime = SCHEDULE[b + 2];
+                        long nextValue;
+                        nextValue = SCHEDULE[b + 3];
 
 
                         SCHEDULE[b + 2] = SCHEDULE[b];
-                        SCHEDULE[b] = swapboth;
+                        SCHEDULE[b] = nextTime;
 
                         SCHEDULE[b + 3] = SCHEDULE[b + 1];
-                        SCHEDULE[b + 1] = swapboth1;
+                        SCHEDULE[b + 1] = nextValue;
 
                     }
                     b++;
@@ -161,17 +161,17 @@ namespace Caldelio
                 {
                     if (SCHEDULE[b] > SCHEDULE[b + 2])
                     {
-                        long swapboth;
-                        swapboth = SCHEDULE[b + 2];
-                        long swapboth1;
-                        swapboth1 = SCHEDULE[b + 3];
+                        long nextTime;
+                        nextTime = SCHEDULE[b + 2];
+                        long nextValue;
+                        nextValue = SCHEDULE[b + 3];
 
 
                         SCHEDULE[b + 2] = SCHEDULE[b];
-                        SCHEDULE[b] = swapboth;
+                        SCHEDULE[b] = nextTime;
 
                         SCHEDULE[b + 3] = SCHEDULE[b + 1];
-                        SCHEDULE[b + 1] = swapboth1;
+                        SCHEDULE[b + 1] = nextValue;
 
                     }
                     b++;
@@ -188,17 +188,17 @@ namespace Caldelio
                 {
                     if (SCHEDULE[b] > SCHEDULE[b + 2])
                     {
-                        long swapboth;
-                        swapboth = SCHEDULE[b + 2];
-                        long swapboth1;
-                        swapboth1 = SCHEDULE[b + 3];
+                        long nextTime;
+                        nextTime = SCHEDULE[b + 2];
+                        long nextValue;
+                        nextValue = SCHEDULE[b + 3];
 
 
                         SCHEDULE[b + 2] = SCHEDULE[b];
-                        SCHEDULE[b] = swapboth;
+                        SCHEDULE[b] = nextTime;
 
                         SCHEDULE[b + 3] = SCHEDULE[b + 1];
-                        SCHEDULE[b + 1] = swapboth1;
+                        SCHEDULE[b + 1] = nextValue;
 
                     }
                     b++;

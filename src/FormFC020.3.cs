@@ -323,12 +323,12 @@ namespace Caldelio
                     {
                         // Both values of the later pair are saved first, because the next two
                         // assignments overwrite them with the earlier pair.
-                        long tb1 = SCHEDULE[j + 2];
-                        long tb2 = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = tb1;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = tb2;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                 }
             }
@@ -339,12 +339,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long tb1 = SCHEDULE[j + 2];
-                        long tb2 = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = tb1;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = tb2;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                 }
             }
@@ -355,12 +355,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long tb1 = SCHEDULE[j + 2];
-                        long tb2 = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = tb1;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = tb2;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                 }
             }
@@ -371,12 +371,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long tb1 = SCHEDULE[j + 2];
-                        long tb2 = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = tb1;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = tb2;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                 }
             }
@@ -387,12 +387,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long tb1 = SCHEDULE[j + 2];
-                        long tb2 = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = tb1;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = tb2;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                 }
             }
@@ -403,12 +403,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long tb1 = SCHEDULE[j + 2];
-                        long tb2 = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = tb1;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = tb2;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                 }
             }
@@ -419,12 +419,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long tb1 = SCHEDULE[j + 2];
-                        long tb2 = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = tb1;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = tb2;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                 }
             }

@@ -505,14 +505,14 @@ namespace Caldelio
         {
           if (SCHEDULE[t1] > SCHEDULE[t1 + 2])
           {
-            long temationavar1 = 0;
-            long temationavar2 = 0;
-            temationavar1 = SCHEDULE[t1 + 2];
-            temationavar2 = SCHEDULE[t1 + 3];
+            long nextTime = 0;
+            long nextValue = 0;
+            nextTime = SCHEDULE[t1 + 2];
+            nextValue = SCHEDULE[t1 + 3];
             SCHEDULE[t1 + 2] = SCHEDULE[t1];
-            SCHEDULE[t1] = temationavar1;
+            SCHEDULE[t1] = nextTime;
             SCHEDULE[t1 + 3] = SCHEDULE[t1 + 1];
-            SCHEDULE[t1 + 1] = temationavar2;
+            SCHEDULE[t1 + 1] = nextValue;
           }
           t1++;
         }
@@ -528,14 +528,14 @@ namespace Caldelio
         {
           if (SCHEDULE[t2] > SCHEDULE[t2 + 2])
           {
-            long temationavar1 = 0;
-            long temationavar2 = 0;
-            temationavar1 = SCHEDULE[t2 + 2];
-            temationavar2 = SCHEDULE[t2 + 3];
+            long nextTime = 0;
+            long nextValue = 0;
+            nextTime = SCHEDULE[t2 + 2];
+            nextValue = SCHEDULE[t2 + 3];
             SCHEDULE[t2 + 2] = SCHEDULE[t2];
-            SCHEDULE[t2] = temationavar1;
+            SCHEDULE[t2] = nextTime;
             SCHEDULE[t2 + 3] = SCHEDULE[t2 + 1];
-            SCHEDULE[t2 + 1] = temationavar2;
+            SCHEDULE[t2 + 1] = nextValue;
           }
           t2++;
         }
@@ -548,14 +548,14 @@ namespace Caldelio
         {
           if (SCHEDULE[t3] > SCHEDULE[t3 + 2])
           {
-            long temationavar1 = 0;
-            long temationavar2 = 0;
-            temationavar1 = SCHEDULE[t3 + 2];
-            temationavar2 = SCHEDULE[t3 + 3];
+            long nextTime = 0;
+            long nextValue = 0;
+            nextTime = SCHEDULE[t3 + 2];
+            nextValue = SCHEDULE[t3 + 3];
             SCHEDULE[t3 + 2] = SCHEDULE[t3];
-            SCHEDULE[t3] = temationavar1;
+            SCHEDULE[t3] = nextTime;
             SCHEDULE[t3 + 3] = SCHEDULE[t3 + 1];
-            SCHEDULE[t3 + 1] = temationavar2;
+            SCHEDULE[t3 + 1] = nextValue;
           }
           t3++;
         }
@@ -568,14 +568,14 @@ namespace Caldelio
         {
           if (SCHEDULE[t4] > SCHEDULE[t4 + 2])
           {
-            long temationavar1 = 0;
-            long temationavar2 = 0;
-            temationavar1 = SCHEDULE[t4 + 2];
-            temationavar2 = SCHEDULE[t4 + 3];
+            long nextTime = 0;
+            long nextValue = 0;
+            nextTime = SCHEDULE[t4 + 2];
+            nextValue = SCHEDULE[t4 + 3];
             SCHEDULE[t4 + 2] = SCHEDULE[t4];
-            SCHEDULE[t4] = temationavar1;
+            SCHEDULE[t4] = nextTime;
             SCHEDULE[t4 + 3] = SCHEDULE[t4 + 1];
-            SCHEDULE[t4 + 1] = temationavar2;
+            SCHEDULE[t4 + 1] = nextValue;
           }
           t4++;
         }
@@ -588,14 +588,14 @@ namespace Caldelio
         {
           if (SCHEDULE[t5] > SCHEDULE[t5 + 2])
           {
-            long temationavar1 = 0;
-            long temationavar2 = 0;
-            temationavar1 = SCHEDULE[t5 + 2];
-            temationavar2 = SCHEDULE[t5 + 3];
+            long nextTime = 0;
+            long nextValue = 0;
+            nextTime = SCHEDULE[t5 + 2];
+            nextValue = SCHEDULE[t5 + 3];
             SCHEDULE[t5 + 2] = SCHEDULE[t5];
-            SCHEDULE[t5] = temationavar1;
+            SCHEDULE[t5] = nextTime;
             SCHEDULE[t5 + 3] = SCHEDULE[t5 + 1];
-            SCHEDULE[t5 + 1] = temationavar2;
+            SCHEDULE[t5 + 1] = nextValue;
           }
           t5++;
         }
@@ -608,14 +608,14 @@ namespace Caldelio
         {
           if (SCHEDULE[t6] > SCHEDULE[t6 + 2])
           {
-            long temationavar1 = 0;
-            long temationavar2 = 0;
-            temationavar1 = SCHEDULE[t6 + 2];
-            temationavar2 = SCHEDULE[t6 + 3];
+            long nextTime = 0;
+            long nextValue = 0;
+            nextTime = SCHEDULE[t6 + 2];
+            nextValue = SCHEDULE[t6 + 3];
             SCHEDULE[t6 + 2] = SCHEDULE[t6];
-            SCHEDULE[t6] = temationavar1;
+            SCHEDULE[t6] = nextTime;
             SCHEDULE[t6 + 3] = SCHEDULE[t6 + 1];
-            SCHEDULE[t6 + 1] = temationavar2;
+            SCHEDULE[t6 + 1] = nextValue;
           }
           t6++;
         }
@@ -630,14 +630,14 @@ namespace Caldelio
         {
           if (SCHEDULE[t7] > SCHEDULE[t7 + 2])
           {
-            long temationavar1 = 0;
-            long temationavar2 = 0;
-            temationavar1 = SCHEDULE[t7 + 2];
-            temationavar2 = SCHEDULE[t7 + 3];
+            long nextTime = 0;
+            long nextValue = 0;
+            nextTime = SCHEDULE[t7 + 2];
+            nextValue = SCHEDULE[t7 + 3];
             SCHEDULE[t7 + 2] = SCHEDULE[t7];
-            SCHEDULE[t7] = temationavar1;
+            SCHEDULE[t7] = nextTime;
             SCHEDULE[t7 + 3] = SCHEDULE[t7 + 1];
-            SCHEDULE[t7 + 1] = temationavar2;
+            SCHEDULE[t7 + 1] = nextValue;
           }
           t7++;
         }

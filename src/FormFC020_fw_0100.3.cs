@@ -394,12 +394,12 @@ namespace Caldelio
             // compare reads index 65, so a block spans twelve entries.
             if(SCHEDULE[i] > SCHEDULE[i+2])
                 {
-                Int64 _Work_Variable0 = SCHEDULE[i+2];
-                Int64 _Work_Variable1 = SCHEDULE[i+3];
+                Int64 nextTime = SCHEDULE[i+2];
+                Int64 nextValue = SCHEDULE[i+3];
                 SCHEDULE[i+2] = SCHEDULE[i];
-                SCHEDULE[i] = _Work_Variable0;
+                SCHEDULE[i] = nextTime;
                 SCHEDULE[i+3] = SCHEDULE[i+1];
-                SCHEDULE[i+1] = _Work_Variable1;
+                SCHEDULE[i+1] = nextValue;
                 }
             i = i+1;
            }
@@ -412,12 +412,12 @@ namespace Caldelio
 	   {
             if(SCHEDULE[i] > SCHEDULE[i+2])
                 {
-                Int64 _Work_Variable0 = SCHEDULE[i+2];
-                Int64 _Work_Variable1 = SCHEDULE[i+3];
+                Int64 nextTime = SCHEDULE[i+2];
+                Int64 nextValue = SCHEDULE[i+3];
                 SCHEDULE[i+2] = SCHEDULE[i];
-                SCHEDULE[i] = _Work_Variable0;
+                SCHEDULE[i] = nextTime;
                 SCHEDULE[i+3] = SCHEDULE[i+1];
-                SCHEDULE[i+1] = _Work_Variable1;
+                SCHEDULE[i+1] = nextValue;
                 }
             i = i+1;
            }
@@ -431,12 +431,12 @@ namespace Caldelio
 	   {
             if(SCHEDULE[i] > SCHEDULE[i+2])
                 {
-                Int64 _Work_Variable0 = SCHEDULE[i+2];
-                Int64 _Work_Variable1 = SCHEDULE[i+3];
+                Int64 nextTime = SCHEDULE[i+2];
+                Int64 nextValue = SCHEDULE[i+3];
                 SCHEDULE[i+2] = SCHEDULE[i];
-                SCHEDULE[i] = _Work_Variable0;
+                SCHEDULE[i] = nextTime;
                 SCHEDULE[i+3] = SCHEDULE[i+1];
-                SCHEDULE[i+1] = _Work_Variable1;
+                SCHEDULE[i+1] = nextValue;
                 }
             i = i+1;
            }
@@ -449,12 +449,12 @@ namespace Caldelio
 	   {
             if(SCHEDULE[i] > SCHEDULE[i+2])
                 {
-                Int64 _Work_Variable0 = SCHEDULE[i+2];
-                Int64 _Work_Variable1 = SCHEDULE[i+3];
+                Int64 nextTime = SCHEDULE[i+2];
+                Int64 nextValue = SCHEDULE[i+3];
                 SCHEDULE[i+2] = SCHEDULE[i];
-                SCHEDULE[i] = _Work_Variable0;
+                SCHEDULE[i] = nextTime;
                 SCHEDULE[i+3] = SCHEDULE[i+1];
-                SCHEDULE[i+1] = _Work_Variable1;
+                SCHEDULE[i+1] = nextValue;
                 }
             i = i+1;
            }
@@ -467,12 +467,12 @@ namespace Caldelio
 	   {
             if(SCHEDULE[i] > SCHEDULE[i+2])
                 {
-                Int64 _Work_Variable0 = SCHEDULE[i+2];
-                Int64 _Work_Variable1 = SCHEDULE[i+3];
+                Int64 nextTime = SCHEDULE[i+2];
+                Int64 nextValue = SCHEDULE[i+3];
                 SCHEDULE[i+2] = SCHEDULE[i];
-                SCHEDULE[i] = _Work_Variable0;
+                SCHEDULE[i] = nextTime;
                 SCHEDULE[i+3] = SCHEDULE[i+1];
-                SCHEDULE[i+1] = _Work_Variable1;
+                SCHEDULE[i+1] = nextValue;
                 }
             i = i+1;
            }
@@ -485,12 +485,12 @@ namespace Caldelio
 	   {
             if(SCHEDULE[i] > SCHEDULE[i+2])
                 {
-                Int64 _Work_Variable0 = SCHEDULE[i+2];
-                Int64 _Work_Variable1 = SCHEDULE[i+3];
+                Int64 nextTime = SCHEDULE[i+2];
+                Int64 nextValue = SCHEDULE[i+3];
                 SCHEDULE[i+2] = SCHEDULE[i];
-                SCHEDULE[i] = _Work_Variable0;
+                SCHEDULE[i] = nextTime;
                 SCHEDULE[i+3] = SCHEDULE[i+1];
-                SCHEDULE[i+1] = _Work_Variable1;
+                SCHEDULE[i+1] = nextValue;
                 }
             i = i+1;
            }
@@ -504,12 +504,12 @@ namespace Caldelio
 	   {
             if(SCHEDULE[i] > SCHEDULE[i+2])
                 {
-                Int64 _Work_Variable0 = SCHEDULE[i+2];
-                Int64 _Work_Variable1 = SCHEDULE[i+3];
+                Int64 nextTime = SCHEDULE[i+2];
+                Int64 nextValue = SCHEDULE[i+3];
                 SCHEDULE[i+2] = SCHEDULE[i];
-                SCHEDULE[i] = _Work_Variable0;
+                SCHEDULE[i] = nextTime;
                 SCHEDULE[i+3] = SCHEDULE[i+1];
-                SCHEDULE[i+1] = _Work_Variable1;
+                SCHEDULE[i+1] = nextValue;
                 }
             i = i+1;
            }

@@ -29,12 +29,12 @@ namespace Caldelio
                     {
                         // Both halves of the pair move together, so each action stays with its own
                         // time. Example: (600, 1, 300, 2) becomes (300, 2, 600, 1).
-                        long mincas1 = SCHEDULE[i + 2];
-                        long minakt1 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = mincas1;
+                        SCHEDULE[i] = nextTime;
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = minakt1;
+                        SCHEDULE[i + 1] = nextValue;
                     }
                     i++;
 
@@ -49,12 +49,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
-                        long mincas1 = SCHEDULE[i + 2];
-                        long minakt1 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = mincas1;
+                        SCHEDULE[i] = nextTime;
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = minakt1;
+                        SCHEDULE[i + 1] = nextValue;
                     }
                     i++;
                 }
@@ -66,12 +66,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
-                        long mincas1 = SCHEDULE[i + 2];
-                        long minakt1 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = mincas1;
+                        SCHEDULE[i] = nextTime;
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = minakt1;
+                        SCHEDULE[i + 1] = nextValue;
                     }
                     i++;
                 }
@@ -83,12 +83,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
-                        long mincas1 = SCHEDULE[i + 2];
-                        long minakt1 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = mincas1;
+                        SCHEDULE[i] = nextTime;
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = minakt1;
+                        SCHEDULE[i + 1] = nextValue;
                     }
                     i++;
 
@@ -101,12 +101,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
-                        long mincas1 = SCHEDULE[i + 2];
-                        long minakt1 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = mincas1;
+                        SCHEDULE[i] = nextTime;
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = minakt1;
+                        SCHEDULE[i + 1] = nextValue;
                     }
                     i++;
                 }
@@ -118,12 +118,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
-                        long mincas1 = SCHEDULE[i + 2];
-                        long minakt1 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = mincas1;
+                        SCHEDULE[i] = nextTime;
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = minakt1;
+                        SCHEDULE[i + 1] = nextValue;
                     }
                     i++;
                 }
@@ -135,12 +135,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
-                        long mincas1 = SCHEDULE[i + 2];
-                        long minakt1 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = mincas1;
+                        SCHEDULE[i] = nextTime;
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = minakt1;
+                        SCHEDULE[i + 1] = nextValue;
                     }
                     i++;
                 }
