@@ -226,10 +226,10 @@ namespace Caldelio
             // of register 2 flags INIT mode.
             CreateAndRegisterVariables100(2, 2);
             mDriver.UpdateItem(mStatusItem);
-            long r1 = m100Variables[0].GetInt64(ValueSelection.KeepLast, out attributes);
-            long r2 = m100Variables[1].GetInt64(ValueSelection.KeepLast, out attributes);
-            readadresamoduluFA010 = (Convert.ToInt32(r2 & 0xff));
-            if ((r1 & 0x100) > 0)
+            long statusWord = m100Variables[0].GetInt64(ValueSelection.KeepLast, out attributes);
+            long addressWord = m100Variables[1].GetInt64(ValueSelection.KeepLast, out attributes);
+            readadresamoduluFA010 = (Convert.ToInt32(addressWord & 0xff));
+            if ((statusWord & 0x100) > 0)
             {
                 TbAddress.Text = Convert.ToString(readadresamoduluFA010) + " (INIT)";
                 TbAddress.BackColor = System.Drawing.Color.Yellow;

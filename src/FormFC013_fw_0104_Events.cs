@@ -172,9 +172,9 @@ namespace Caldelio
             // Register 49 holds seconds in its low byte and minutes in its high byte as packed
             // BCD, one decimal digit per nibble. For example 0x3759 gives 9 + 5*10 = 59 seconds
             // and 7 + 3*10 = 37 minutes.
-            double caszs1 = (RTCReadAdresses.LongValue & 0xF);
-            double caszs2 = ((RTCReadAdresses.LongValue & 0xF0) >> 0x04) * 10;
-            double CasZs = caszs1 + caszs2;
+            double secondUnits = (RTCReadAdresses.LongValue & 0xF);
+            double secondTens = ((RTCReadAdresses.LongValue & 0xF0) >> 0x04) * 10;
+            double CasZs = secondUnits + secondTens;
             // Seconds and minutes are padded to two digits so the time reads hh:mm:ss. Hours are
             // not padded.
             if (CasZs < 10)
@@ -189,9 +189,9 @@ namespace Caldelio
 
 
 
-            double caszm1 = ((RTCReadAdresses.LongValue & 0xF00) >> 0x08);
-            double caszm2 = ((RTCReadAdresses.LongValue & 0xF000) >> 0x0C) * 10;
-            double CasZm = caszm1 + caszm2;
+            double minuteUnits = ((RTCReadAdresses.LongValue & 0xF00) >> 0x08);
+            double minuteTens = ((RTCReadAdresses.LongValue & 0xF000) >> 0x0C) * 10;
+            double CasZm = minuteUnits + minuteTens;
             if (CasZm < 10)
             {
                 casmin = "0" + Convert.ToString(CasZm);
@@ -204,13 +204,13 @@ namespace Caldelio
 
 
             RTCReadAdresses.Update(channel, realadresamoduluFC013,50);
-            double caszh1 = (RTCReadAdresses.LongValue & 0xF);
-            double caszh2 = ((RTCReadAdresses.LongValue & 0xF0) >> 0x04) * 10;
-            double CasZh = caszh1 + caszh2;
+            double hourUnits = (RTCReadAdresses.LongValue & 0xF);
+            double hourTens = ((RTCReadAdresses.LongValue & 0xF0) >> 0x04) * 10;
+            double CasZh = hourUnits + hourTens;
             Tb_RTC_Time.Text = Convert.ToString(CasZh) + ":" + casmin + ":" + cassec;
             // The high byte of register 50 is the BCD day-of-week number that the day name below
             // is chosen from.
-            double caszd2 = ((RTCReadAdresses.LongValue & 0xF00) >> 0x08) + ((RTCReadAdresses.LongValue & 0xF000) >> 0x0C) * 10;
+            double weekday = ((RTCReadAdresses.LongValue & 0xF00) >> 0x08) + ((RTCReadAdresses.LongValue & 0xF000) >> 0x0C) * 10;
 
             RTCReadAdresses.Update(channel, realadresamoduluFC013,51);
             double casdaten1 = (RTCReadAdresses.LongValue & 0xF);
@@ -227,37 +227,37 @@ namespace Caldelio
             double CasRok = casrok1 + casrok2;
             // Day numbers 1 to 7 map Monday to Sunday. Any other value leaves the previous day
             // text in place.
-            if (caszd2 == 1)
+            if (weekday == 1)
             {
                 Tb_RTC_Day.Text = "Monday";
             }
 
-            else if (caszd2 == 2)
+            else if (weekday == 2)
             {
                 Tb_RTC_Day.Text = "Tuesday";
             }
 
-            else if (caszd2 == 3)
+            else if (weekday == 3)
             {
                 Tb_RTC_Day.Text = "Wednesday"; 
             }
 
-            else if (caszd2 == 4)
+            else if (weekday == 4)
             {
                 Tb_RTC_Day.Text = "Thursday";
             }
 
-            else if (caszd2 == 5)
+            else if (weekday == 5)
             {
                 Tb_RTC_Day.Text = "Friday";
             }
 
-            else if (caszd2 == 6)
+            else if (weekday == 6)
             {
                 Tb_RTC_Day.Text = "Saturday";
             }
 
-            else if (caszd2 == 7)
+            else if (weekday == 7)
             {
                 Tb_RTC_Day.Text = "Sunday";
             }

@@ -1080,8 +1080,8 @@ namespace Caldelio
                         // Stored in tenths of a second. Example: 2.5 becomes 25, and 25.5 becomes
                         // 255, the largest value that fits the 0xff mask. Convert.ToInt64 rounds
                         // to even, so 1.25 gives 12.5, which becomes 12.
-                        ushort id1 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) * 10);
-                        SetMaskValue(0xff, (ushort)id1, 41);
+                        ushort showTime = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) * 10);
+                        SetMaskValue(0xff, (ushort)showTime, 41);
                         // The accepted text becomes the new fallback for later rejected input.
                         lastvalue = Tb_ControllerSettings_ShowTime.Text;
                         Monitor.Exit(this);
@@ -1123,8 +1123,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    ushort id1 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) * 10);
-                    SetMaskValue(0xff, (ushort)id1, 41);
+                    ushort showTime = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) * 10);
+                    SetMaskValue(0xff, (ushort)showTime, 41);
                     lastvalue = Tb_ControllerSettings_ShowTime.Text;
                     Monitor.Exit(this);
                 }
@@ -1172,8 +1172,8 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         // Example: 0.8 becomes 8 tenths in register 43.
-                        ushort id1 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10);
-                        SetMaskValue(0xff, (ushort)id1, 43);
+                        ushort longPushTime = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10);
+                        SetMaskValue(0xff, (ushort)longPushTime, 43);
                         lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                         Monitor.Exit(this);
                     }
@@ -1208,8 +1208,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) <= 25.5 & Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) >= 0)
                 {
                     Monitor.Enter(this);
-                    ushort id1 = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10);
-                    SetMaskValue(0xff, (ushort)id1, 43);
+                    ushort longPushTime = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10);
+                    SetMaskValue(0xff, (ushort)longPushTime, 43);
                     lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                     Monitor.Exit(this);
                 }
