@@ -777,7 +777,7 @@ namespace Caldelio
 				// The full 16-bit word goes to register 48. Each field write is preceded by
 				// setting bit 1 of register 2. Register order here is 48, 49, 51, 50, so year is
 				// written before month and day.
-				SetMaskValue((long)65535, (long)inttimer, 48);
+				SetMaskValue((long)65535, inttimer, 48);
 				// The pause after each write spaces out the next mask write. This branch waits 300
 				// ms; the manual branch waits 500 ms after every write except the first.
 				Thread.Sleep(300);
@@ -786,21 +786,21 @@ namespace Caldelio
 				// holds the hour as BCD. Wednesday at 14 h gives 0x0314.
 				inttimer = ((long)den <<  8) + ((DateTime.Now.Hour / 10) << 4)   +  (DateTime.Now.Hour % 10);
 				SetMaskValue((long)1, (long)1, 2);
-				SetMaskValue((long)65535, (long)inttimer, 49);
+				SetMaskValue((long)65535, inttimer, 49);
 				Thread.Sleep(300);
 
 				// The year comes from the PC clock in PC-time mode, stored as two BCD digits
 				// counted from 2000. 2024 gives 0x24.
 				inttimer =  (((DateTime.Now.Year-2000) /10) << 4)  + ((DateTime.Now.Year-2000) % 10);
 				SetMaskValue((long)1, (long)1, 2);
-				SetMaskValue((long)65535, (long)inttimer, 51);
+				SetMaskValue((long)65535, inttimer, 51);
 				Thread.Sleep(300);
 
 				// Month fills the high byte as BCD and day fills the low byte. 7 March gives
 				// 0x0307.
 				inttimer= ((DateTime.Now.Month / 10) << 12)   + ((DateTime.Now.Month % 10) <<  8) + ((DateTime.Now.Day / 10) << 4)   +  (DateTime.Now.Day % 10);
 				SetMaskValue((long)1, (long)1, 2);
-				SetMaskValue((long)65535, (long)inttimer, 50);
+				SetMaskValue((long)65535, inttimer, 50);
 				Thread.Sleep(300);
 			} 
 			else 
@@ -810,7 +810,7 @@ namespace Caldelio
 				TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
 				long inttimer=((entered.Minutes /10) << 12)   + ((entered.Minutes %10) <<  8) + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
 				SetMaskValue((long)1, (long)1, 2);
-				SetMaskValue((long)65535, (long)inttimer, 48);
+				SetMaskValue((long)65535, inttimer, 48);
 				Thread.Sleep(300);
 
 				// The weekday comes from the combo text. If the text is not one of these exact
@@ -825,19 +825,19 @@ namespace Caldelio
 
 				inttimer = ((long)den <<  8) + ((Convert.ToInt16(TbSynchronizeHour.Text) / 10) << 4)   +  (Convert.ToInt16(TbSynchronizeHour.Text) % 10);
 				SetMaskValue((long)1, (long)1, 2);
-				SetMaskValue((long)65535, (long)inttimer, 49);
+				SetMaskValue((long)65535, inttimer, 49);
 				Thread.Sleep(500);
 
 				// Manual entry writes register 50 (month/day) before 51 (year), which is the
 				// reverse of the PC-time branch.
 				inttimer= ((Convert.ToInt16(TbSynchronizeMonth.Text) / 10) << 12)   + ((Convert.ToInt16(TbSynchronizeMonth.Text) % 10) <<  8) + ((Convert.ToInt16(TbSynchronizeDaynumber.Text) / 10) << 4)   +  (Convert.ToInt16(TbSynchronizeDaynumber.Text) % 10);
 				SetMaskValue((long)1, (long)1, 2);
-				SetMaskValue((long)65535, (long)inttimer, 50);
+				SetMaskValue((long)65535, inttimer, 50);
 				Thread.Sleep(500);
 
 				inttimer =  (((Convert.ToInt16(TbSynchronizeYear.Text)-2000) /10) << 4)  + ((Convert.ToInt16(TbSynchronizeYear.Text)-2000) % 10);
 				SetMaskValue((long)1, (long)1, 2);
-				SetMaskValue((long)65535, (long)inttimer, 51);
+				SetMaskValue((long)65535, inttimer, 51);
 				Thread.Sleep(500);
 
 			}

@@ -1081,7 +1081,7 @@ namespace Caldelio
                         // 255, the largest value that fits the 0xff mask. Convert.ToInt64 rounds
                         // to even, so 1.25 gives 12.5, which becomes 12.
                         ushort showTime = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) * 10);
-                        SetMaskValue(0xff, (ushort)showTime, 41);
+                        SetMaskValue(0xff, showTime, 41);
                         // The accepted text becomes the new fallback for later rejected input.
                         lastvalue = Tb_ControllerSettings_ShowTime.Text;
                         Monitor.Exit(this);
@@ -1124,7 +1124,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     ushort showTime = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_ShowTime.Text) * 10);
-                    SetMaskValue(0xff, (ushort)showTime, 41);
+                    SetMaskValue(0xff, showTime, 41);
                     lastvalue = Tb_ControllerSettings_ShowTime.Text;
                     Monitor.Exit(this);
                 }
@@ -1173,7 +1173,7 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Example: 0.8 becomes 8 tenths in register 43.
                         ushort longPushTime = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10);
-                        SetMaskValue(0xff, (ushort)longPushTime, 43);
+                        SetMaskValue(0xff, longPushTime, 43);
                         lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                         Monitor.Exit(this);
                     }
@@ -1209,7 +1209,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     ushort longPushTime = (ushort)Convert.ToInt64(Convert.ToDouble(Tb_ControllerSettings_LongPushTime.Text) * 10);
-                    SetMaskValue(0xff, (ushort)longPushTime, 43);
+                    SetMaskValue(0xff, longPushTime, 43);
                     lastvalue = Tb_ControllerSettings_LongPushTime.Text;
                     Monitor.Exit(this);
                 }

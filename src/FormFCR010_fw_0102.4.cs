@@ -494,7 +494,7 @@ public partial class FormFCR010_fw_0102 : Form
 						// For example 0.5 -> 50. Convert.ToUInt16 rounds entries with more than
 						// two decimals.
 						tmpsen = Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)*100d);
-						unscorr=(UInt16) tmpsen;		
+						unscorr=tmpsen;		
 						
 						// Mask 255 touches only the low byte, which keeps the time schedule step
 						// in the high byte of register 38.
@@ -536,7 +536,7 @@ public partial class FormFCR010_fw_0102 : Form
 						UInt16 unscorr;
 					
 						tmpsen = Convert.ToUInt16(Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)*100d);
-						unscorr=(UInt16) tmpsen;		
+						unscorr=tmpsen;		
 						
 						SetMaskValue(255, unscorr, 38);
 					
