@@ -533,8 +533,8 @@ namespace Caldelio
             temp = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             Int64 tempSensorCorrRaw = (Int16)temp;
             Int64 negativecheck1 = tempSensorCorrRaw;
-            double negativecheck2 = Convert.ToDouble(negativecheck1) / 100;
-            Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", negativecheck2);
+            double tempSensorCorr = Convert.ToDouble(negativecheck1) / 100;
+            Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", tempSensorCorr);
             temp = m100Variables[2].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             long tempStepRaw = temp & 0xFF;
             double tempStep = Convert.ToDouble(tempStepRaw) / 100;
@@ -603,16 +603,16 @@ namespace Caldelio
             temp = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             Int64 vavMinimumRaw = (Int16)temp;
             Int64 CHI = vavMinimumRaw;
-            double CHI2 = Convert.ToDouble(CHI) / 100;
-            TbVAVminimum.Text = string.Format("{0:F2}", CHI2);
+            double vavMinimum = Convert.ToDouble(CHI) / 100;
+            TbVAVminimum.Text = string.Format("{0:F2}", vavMinimum);
             temp = m100Variables[1].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
-            Int64 CH2 = (Int16)temp;
-            double CH3 = Convert.ToDouble(CH2);
-            TbAQPband.Text = string.Format("{0:F0}", CH3);
+            Int64 aqPbandRaw = (Int16)temp;
+            double aqPband = Convert.ToDouble(aqPbandRaw);
+            TbAQPband.Text = string.Format("{0:F0}", aqPband);
             temp = m100Variables[2].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
-            Int64 CH4 = (Int16)temp;
-            double CH5 = Convert.ToDouble(CH4);
-            TbAQsetpoint.Text = string.Format("{0:F0}", CH5);
+            Int64 aqSetpointRaw = (Int16)temp;
+            double aqSetpoint = Convert.ToDouble(aqSetpointRaw);
+            TbAQsetpoint.Text = string.Format("{0:F0}", aqSetpoint);
 
             #endregion
         }
