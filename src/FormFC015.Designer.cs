@@ -532,8 +532,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             temp = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             Int64 tempSensorCorrRaw = (Int16)temp;
-            Int64 negativecheck1 = tempSensorCorrRaw;
-            double tempSensorCorr = Convert.ToDouble(negativecheck1) / 100;
+            double tempSensorCorr = Convert.ToDouble(tempSensorCorrRaw) / 100;
             Tb_ControllerSettings_TempSensorCorr.Text = string.Format("{0:F2}", tempSensorCorr);
             temp = m100Variables[2].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             long tempStepRaw = temp & 0xFF;
@@ -602,8 +601,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             temp = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             Int64 vavMinimumRaw = (Int16)temp;
-            Int64 CHI = vavMinimumRaw;
-            double vavMinimum = Convert.ToDouble(CHI) / 100;
+            double vavMinimum = Convert.ToDouble(vavMinimumRaw) / 100;
             TbVAVminimum.Text = string.Format("{0:F2}", vavMinimum);
             temp = m100Variables[1].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             Int64 aqPbandRaw = (Int16)temp;
