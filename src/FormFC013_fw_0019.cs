@@ -713,8 +713,7 @@ namespace Caldelio
             double LongButton = Convert.ToDouble((Data & 0x00FF)) / 10;
             Tb_ControllerSettings_LongPushTime.Text = string.Format("{0:F1}", LongButton);
 
-            Int64 Data_b = Data;
-            double SuperLongButton = Convert.ToDouble((Data_b & 0xFF00) >> 8) / 10;
+            double SuperLongButton = Convert.ToDouble((Data & 0xFF00) >> 8) / 10;
             Tb_ControllerSettings_SuperLongPushTime.Text = string.Format("{0:F1}", SuperLongButton);
         }
 #endregion

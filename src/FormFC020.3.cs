@@ -83,8 +83,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             value = m100Variables[0].GetInt64(ValueSelection.Recent, out attributes); //Ovl. off nast pot.korekce
-            long hodnota = value;
-            double d2 = Convert.ToDouble(hodnota) / 100;
+            double d2 = Convert.ToDouble(value) / 100;
             Tb_ControllerSettings_PotCorrrection.Text = String.Format("{0:F2}", d2);
 
             // Registers 36 and 37 are read here, and 37 is read again as the first item of the

@@ -151,8 +151,7 @@ namespace Caldelio
 
       // The value is not cast to short, so a negative register reads as a large positive number;
       // 150 shows "1.50".
-      Int64 i = value;
-      Double B = Convert.ToDouble(i) / 100;
+      Double B = Convert.ToDouble(value) / 100;
       Tb_ControllerSettings_PotCorrrection.Text = String.Format("{0:F2}", B);
 
 
@@ -199,8 +198,7 @@ namespace Caldelio
 
       value = m100Variables[2].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
 
-      Int64 n = value;
-      Double o = Convert.ToDouble(n) / 10;
+      Double o = Convert.ToDouble(value) / 10;
       Tb_ControllerSettings_MaxPotCorr.Text = String.Format("{0:F1}", o);
 
       value = m100Variables[3].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
@@ -235,9 +233,8 @@ namespace Caldelio
       CreateAndRegisterVariables100(42, 1);
       mDriver.UpdateItem(mStatusItem);
       value = m100Variables[0].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
-      Int64 r = value;
       // Only the high byte of address 42 is shown; the low byte is ignored.
-      double v = Convert.ToDouble((r & 0xFF00) >> 8);
+      double v = Convert.ToDouble((value & 0xFF00) >> 8);
       Tb_ControllerSettings_ChangeOverPeriod.Text = String.Format("{0:F0}", v);
     }
 
