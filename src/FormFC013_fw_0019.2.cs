@@ -26,14 +26,14 @@ namespace Caldelio
           {
             // Both halves of the later pair are saved first, so the time and its companion value
             // move together and stay matched.
-            long n = this.SCHEDULE[i2 + 2];
-            long nn = this.SCHEDULE[i2 + 3];
+            long nextTime = this.SCHEDULE[i2 + 2];
+            long nextValue = this.SCHEDULE[i2 + 3];
 
             this.SCHEDULE[i2 + 2] = this.SCHEDULE[i2];
-            this.SCHEDULE[i2] = n;
+            this.SCHEDULE[i2] = nextTime;
 
             this.SCHEDULE[i2 + 3] = this.SCHEDULE[i2 + 1];
-            this.SCHEDULE[i2 + 1] = nn;
+            this.SCHEDULE[i2 + 1] = nextValue;
 
           }
 
@@ -51,14 +51,14 @@ namespace Caldelio
         {
           if (this.SCHEDULE[i2] > this.SCHEDULE[i2 + 2])
           {
-            long n = this.SCHEDULE[i2 + 2];
-            long nn = this.SCHEDULE[i2 + 3];
+            long nextTime = this.SCHEDULE[i2 + 2];
+            long nextValue = this.SCHEDULE[i2 + 3];
 
             this.SCHEDULE[i2 + 2] = this.SCHEDULE[i2];
-            this.SCHEDULE[i2] = n;
+            this.SCHEDULE[i2] = nextTime;
 
             this.SCHEDULE[i2 + 3] = this.SCHEDULE[i2 + 1];
-            this.SCHEDULE[i2 + 1] = nn;
+            this.SCHEDULE[i2 + 1] = nextValue;
 
           }
 
@@ -75,14 +75,14 @@ namespace Caldelio
         {
           if (this.SCHEDULE[i2] > this.SCHEDULE[i2 + 2])
           {
-            long n = this.SCHEDULE[i2 + 2];
-            long nn = this.SCHEDULE[i2 + 3];
+            long nextTime = this.SCHEDULE[i2 + 2];
+            long nextValue = this.SCHEDULE[i2 + 3];
 
             this.SCHEDULE[i2 + 2] = this.SCHEDULE[i2];
-            this.SCHEDULE[i2] = n;
+            this.SCHEDULE[i2] = nextTime;
 
             this.SCHEDULE[i2 + 3] = this.SCHEDULE[i2 + 1];
-            this.SCHEDULE[i2 + 1] = nn;
+            this.SCHEDULE[i2 + 1] = nextValue;
 
           }
 
@@ -99,14 +99,14 @@ namespace Caldelio
         {
           if (this.SCHEDULE[i2] > this.SCHEDULE[i2 + 2])
           {
-            long n = this.SCHEDULE[i2 + 2];
-            long nn = this.SCHEDULE[i2 + 3];
+            long nextTime = this.SCHEDULE[i2 + 2];
+            long nextValue = this.SCHEDULE[i2 + 3];
 
             this.SCHEDULE[i2 + 2] = this.SCHEDULE[i2];
-            this.SCHEDULE[i2] = n;
+            this.SCHEDULE[i2] = nextTime;
 
             this.SCHEDULE[i2 + 3] = this.SCHEDULE[i2 + 1];
-            this.SCHEDULE[i2 + 1] = nn;
+            this.SCHEDULE[i2 + 1] = nextValue;
 
           }
 
@@ -123,14 +123,14 @@ namespace Caldelio
         {
           if (this.SCHEDULE[i2] > this.SCHEDULE[i2 + 2])
           {
-            long n = this.SCHEDULE[i2 + 2];
-            long nn = this.SCHEDULE[i2 + 3];
+            long nextTime = this.SCHEDULE[i2 + 2];
+            long nextValue = this.SCHEDULE[i2 + 3];
 
             this.SCHEDULE[i2 + 2] = this.SCHEDULE[i2];
-            this.SCHEDULE[i2] = n;
+            this.SCHEDULE[i2] = nextTime;
 
             this.SCHEDULE[i2 + 3] = this.SCHEDULE[i2 + 1];
-            this.SCHEDULE[i2 + 1] = nn;
+            this.SCHEDULE[i2 + 1] = nextValue;
 
           }
 
@@ -147,14 +147,14 @@ namespace Caldelio
         {
           if (this.SCHEDULE[i2] > this.SCHEDULE[i2 + 2])
           {
-            long n = this.SCHEDULE[i2 + 2];
-            long nn = this.SCHEDULE[i2 + 3];
+            long nextTime = this.SCHEDULE[i2 + 2];
+            long nextValue = this.SCHEDULE[i2 + 3];
 
             this.SCHEDULE[i2 + 2] = this.SCHEDULE[i2];
-            this.SCHEDULE[i2] = n;
+            this.SCHEDULE[i2] = nextTime;
 
             this.SCHEDULE[i2 + 3] = this.SCHEDULE[i2 + 1];
-            this.SCHEDULE[i2 + 1] = nn;
+            this.SCHEDULE[i2 + 1] = nextValue;
 
           }
 
@@ -171,14 +171,14 @@ namespace Caldelio
         {
           if (this.SCHEDULE[i2] > this.SCHEDULE[i2 + 2])
           {
-            long n = this.SCHEDULE[i2 + 2];
-            long nn = this.SCHEDULE[i2 + 3];
+            long nextTime = this.SCHEDULE[i2 + 2];
+            long nextValue = this.SCHEDULE[i2 + 3];
 
             this.SCHEDULE[i2 + 2] = this.SCHEDULE[i2];
-            this.SCHEDULE[i2] = n;
+            this.SCHEDULE[i2] = nextTime;
 
             this.SCHEDULE[i2 + 3] = this.SCHEDULE[i2 + 1];
-            this.SCHEDULE[i2 + 1] = nn;
+            this.SCHEDULE[i2 + 1] = nextValue;
 
           }
 

@@ -151,8 +151,8 @@ namespace Caldelio
 
       // The value is not cast to short, so a negative register reads as a large positive number;
       // 150 shows "1.50".
-      Double B = Convert.ToDouble(value) / 100;
-      Tb_ControllerSettings_PotCorrrection.Text = String.Format("{0:F2}", B);
+      Double potCorrection = Convert.ToDouble(value) / 100;
+      Tb_ControllerSettings_PotCorrrection.Text = String.Format("{0:F2}", potCorrection);
 
 
       CreateAndRegisterVariables100(36, 2);
@@ -161,50 +161,50 @@ namespace Caldelio
 
       // The cast to short sign-extends the 16-bit register, e.g. 0xFFF6 becomes -10 and is shown
       // as "-0.10".
-      Int64 i1 = (short)value;
-      Double B1 = Convert.ToDouble(i1) / 100;
-      Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", B1);
+      Int64 tempSensorCorrRaw = (short)value;
+      Double tempSensorCorr = Convert.ToDouble(tempSensorCorrRaw) / 100;
+      Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", tempSensorCorr);
 
       //***************************************OutTempSensorCorr*************
       value = m100Variables[1].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
 
-      Int64 c = (short)value;
-      Double d = Convert.ToDouble(c) / 100;
-      Tb_ControllerSettings_OutTempSensorCorr.Text = String.Format("{0:F2}", d);
+      Int64 outTempSensorCorrRaw = (short)value;
+      Double outTempSensorCorr = Convert.ToDouble(outTempSensorCorrRaw) / 100;
+      Tb_ControllerSettings_OutTempSensorCorr.Text = String.Format("{0:F2}", outTempSensorCorr);
 
       //*************minimal amount of potential distortion*************************
       CreateAndRegisterVariables100(37, 4);
       mDriver.UpdateItem(mStatusItem);
       value = m100Variables[0].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
 
-      Int64 i2 = (short)value;
-      Double B2 = Convert.ToDouble(i2) / 10;
-      Tb_ControllerSettings_MinPotCorr.Text = String.Format("{0:F1}", B2);
+      Int64 minPotCorrRaw = (short)value;
+      Double minPotCorr = Convert.ToDouble(minPotCorrRaw) / 10;
+      Tb_ControllerSettings_MinPotCorr.Text = String.Format("{0:F1}", minPotCorr);
 
 
       value = m100Variables[1].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read
 
       // The low byte is in hundredths; casting the masked byte to short keeps it 0..255, so 50
       // gives "0.50" and it never goes negative.
-      Int64 j = (short)(value & 0x00FF);
-      Double k = Convert.ToDouble(j) / 100;
-      Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", k);
+      Int64 tempStepRaw = (short)(value & 0x00FF);
+      Double tempStep = Convert.ToDouble(tempStepRaw) / 100;
+      Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", tempStep);
 
       // The high byte is shown as a whole number, e.g. 0x0F32 gives 15 here and 0.50 for the
       // temperature step.
-      Int64 l = (value & 0xFF00) >> 8;
-      Double m = Convert.ToDouble(l);
-      Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", m);
+      Int64 timeSchedStepRaw = (value & 0xFF00) >> 8;
+      Double timeSchedStep = Convert.ToDouble(timeSchedStepRaw);
+      Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", timeSchedStep);
 
       value = m100Variables[2].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
 
-      Double o = Convert.ToDouble(value) / 10;
-      Tb_ControllerSettings_MaxPotCorr.Text = String.Format("{0:F1}", o);
+      Double maxPotCorr = Convert.ToDouble(value) / 10;
+      Tb_ControllerSettings_MaxPotCorr.Text = String.Format("{0:F1}", maxPotCorr);
 
       value = m100Variables[3].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
 
-      Int64 p = value;
-      if ((p & 0x0001) > 0)
+      Int64 showMode = value;
+      if ((showMode & 0x0001) > 0)
       {
         Chb_ControllerSettings_ShowMode_Temp.Checked = true;
       }
@@ -212,7 +212,7 @@ namespace Caldelio
       {
         Chb_ControllerSettings_ShowMode_Temp.Checked = false;
       }
-      if ((p & 0x0002) > 0)
+      if ((showMode & 0x0002) > 0)
       {
         Chb_ControllerSettings_ShowMode_OutTemp.Checked = true;
       }
@@ -220,7 +220,7 @@ namespace Caldelio
       {
         Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
       }
-      if ((p & 0x0004) > 0)
+      if ((showMode & 0x0004) > 0)
       {
         Chb_ControllerSettings_ShowMode_Time.Checked = true;
       }
@@ -234,8 +234,8 @@ namespace Caldelio
       mDriver.UpdateItem(mStatusItem);
       value = m100Variables[0].GetInt64(ValueSelection.Actual, out readedvalue, ValueTransformation.Bypass);  //read 
       // Only the high byte of address 42 is shown; the low byte is ignored.
-      double v = Convert.ToDouble((value & 0xFF00) >> 8);
-      Tb_ControllerSettings_ChangeOverPeriod.Text = String.Format("{0:F0}", v);
+      double changeOverPeriod = Convert.ToDouble((value & 0xFF00) >> 8);
+      Tb_ControllerSettings_ChangeOverPeriod.Text = String.Format("{0:F0}", changeOverPeriod);
     }
 
     private void readpresencemode()

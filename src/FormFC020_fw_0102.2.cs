@@ -199,78 +199,78 @@ namespace Caldelio
 
             // Register 49 holds BCD: the low nibble is seconds units and the next nibble tens,
             // e.g. 0x0537 gives 37 s; the high byte gives 05 min by the same rule.
-            double i = ((frmRegister.LongValue & 15)) + ((frmRegister.LongValue & 240) >> 4) * 10;
+            double seconds = ((frmRegister.LongValue & 15)) + ((frmRegister.LongValue & 240) >> 4) * 10;
 
-            if (i < 10)
+            if (seconds < 10)
             {
-                cassec = "0" + Convert.ToString(i);
+                cassec = "0" + Convert.ToString(seconds);
             }
-            else cassec = Convert.ToString(i);
+            else cassec = Convert.ToString(seconds);
             // Bits 8..15 of register 49 are BCD minutes, e.g. 0x4500 gives 45.
-            double j = ((frmRegister.LongValue & 3840) >> 8) + ((frmRegister.LongValue & 61440) >> 12) * 10;
+            double minutes = ((frmRegister.LongValue & 3840) >> 8) + ((frmRegister.LongValue & 61440) >> 12) * 10;
 
 
-            if (j < 10)
+            if (minutes < 10)
             {
-                casmin = "0" + Convert.ToString(j);
+                casmin = "0" + Convert.ToString(minutes);
             }
             else
             {
-                casmin = Convert.ToString(j);
+                casmin = Convert.ToString(minutes);
             }
             frmRegister.Update(channel, realadresamoduluFC020, 50);
 
             // Register 50 low byte is BCD hours; unlike minutes and seconds, the hour is never
             // zero-padded, so 9 o'clock shows as "9:05:07".
-            double k = ((frmRegister.LongValue & 15)) + ((frmRegister.LongValue & 240) >> 4) * 10;
-            Tb_RTC_Time.Text = Convert.ToString(k) + ":" + casmin + ":" + cassec;
+            double hours = ((frmRegister.LongValue & 15)) + ((frmRegister.LongValue & 240) >> 4) * 10;
+            Tb_RTC_Time.Text = Convert.ToString(hours) + ":" + casmin + ":" + cassec;
             // The high byte of register 50 is the BCD weekday, compared later against 1..7.
-            double l = ((frmRegister.LongValue & 3840) >> 8) + ((frmRegister.LongValue & 61440) >> 12) * 10;
+            double weekday = ((frmRegister.LongValue & 3840) >> 8) + ((frmRegister.LongValue & 61440) >> 12) * 10;
 
             frmRegister.Update(channel, realadresamoduluFC020, 51);
 
             // Register 51 carries BCD day in the low byte and BCD month in the high byte, e.g.
             // 0x1231 gives day 31, month 12.
-            double d = ((frmRegister.LongValue & 15)) + ((frmRegister.LongValue & 240) >> 4) * 10;
-            double m = ((frmRegister.LongValue & 3840) >> 8) + ((frmRegister.LongValue & 61440) >> 12) * 10;
+            double day = ((frmRegister.LongValue & 15)) + ((frmRegister.LongValue & 240) >> 4) * 10;
+            double month = ((frmRegister.LongValue & 3840) >> 8) + ((frmRegister.LongValue & 61440) >> 12) * 10;
 
             frmRegister.Update(channel, realadresamoduluFC020, 52);
 
             // Register 52 low byte is the BCD year within the century; 2000 is added when the date
             // is shown, so 0x0024 displays as 2024.
-            double n = ((frmRegister.LongValue & 15)) + ((frmRegister.LongValue & 240) >> 4) * 10;
+            double year = ((frmRegister.LongValue & 15)) + ((frmRegister.LongValue & 240) >> 4) * 10;
 
             // Only 1 means Monday through 7 means Sunday; any other weekday value leaves the
             // previous text in place.
-            if (l == 1)
+            if (weekday == 1)
             {
                 Tb_RTC_Day.Text = "Monday";
             }
-            else if (l == 2)
+            else if (weekday == 2)
             {
                 Tb_RTC_Day.Text = "Tuesday";
             }
-            else if (l == 3)
+            else if (weekday == 3)
             {
                 Tb_RTC_Day.Text = "Wednesday";
             }
-            else if (l == 4)
+            else if (weekday == 4)
             {
                 Tb_RTC_Day.Text = "Thursday";
             }
-            else if (l == 5)
+            else if (weekday == 5)
             {
                 Tb_RTC_Day.Text = "Friday";
             }
-            else if (l == 6)
+            else if (weekday == 6)
             {
                 Tb_RTC_Day.Text = "Saturday";
             }
-            else if (l == 7)
+            else if (weekday == 7)
             {
                 Tb_RTC_Day.Text = "Sunday";
             }
-            Tb_RTC_Date.Text = Convert.ToString(d.ToString() + "." + m.ToString() + ".") + Convert.ToString(2000 + n);
+            Tb_RTC_Date.Text = Convert.ToString(day.ToString() + "." + month.ToString() + ".") + Convert.ToString(2000 + year);
 
 
             // With synchronisation ticked, the fields are overwritten with the PC clock every

@@ -186,13 +186,13 @@ namespace Caldelio
                     {
                         // The right-hand pair is saved first, because both of its slots get
                         // overwritten before the left pair receives the saved values.
-                        long p = SCHEDULE[j + 2];
-                        long Time = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
 
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = p;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = Time;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                     ++j;
                 }
@@ -209,13 +209,13 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j1] > SCHEDULE[j1 + 2])
                     {
-                        long p1 = SCHEDULE[j1 + 2];
-                        long Time1 = SCHEDULE[j1 + 3];
+                        long nextTime = SCHEDULE[j1 + 2];
+                        long nextValue = SCHEDULE[j1 + 3];
 
                         SCHEDULE[j1 + 2] = SCHEDULE[j1];
-                        SCHEDULE[j1] = p1;
+                        SCHEDULE[j1] = nextTime;
                         SCHEDULE[j1 + 3] = SCHEDULE[j1 + 1];
-                        SCHEDULE[j1 + 1] = Time1;
+                        SCHEDULE[j1 + 1] = nextValue;
                     }
                     ++j1;
                 }
@@ -228,13 +228,13 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j2] > SCHEDULE[j2 + 2])
                     {
-                        long p2 = SCHEDULE[j2 + 2];
-                        long Time2 = SCHEDULE[j2 + 3];
+                        long nextTime = SCHEDULE[j2 + 2];
+                        long nextValue = SCHEDULE[j2 + 3];
 
                         SCHEDULE[j2 + 2] = SCHEDULE[j2];
-                        SCHEDULE[j2] = p2;
+                        SCHEDULE[j2] = nextTime;
                         SCHEDULE[j2 + 3] = SCHEDULE[j2 + 1];
-                        SCHEDULE[j2 + 1] = Time2;
+                        SCHEDULE[j2 + 1] = nextValue;
                     }
                     ++j2;
                 }
@@ -247,13 +247,13 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j3] > SCHEDULE[j3 + 2])
                     {
-                        long p3 = SCHEDULE[j3 + 2];
-                        long Time3 = SCHEDULE[j3 + 3];
+                        long nextTime = SCHEDULE[j3 + 2];
+                        long nextValue = SCHEDULE[j3 + 3];
 
                         SCHEDULE[j3 + 2] = SCHEDULE[j3];
-                        SCHEDULE[j3] = p3;
+                        SCHEDULE[j3] = nextTime;
                         SCHEDULE[j3 + 3] = SCHEDULE[j3 + 1];
-                        SCHEDULE[j3 + 1] = Time3;
+                        SCHEDULE[j3 + 1] = nextValue;
                     }
                     ++j3;
                 }
@@ -266,13 +266,13 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j4] > SCHEDULE[j4 + 2])
                     {
-                        long p4 = SCHEDULE[j4 + 2];
-                        long Time4 = SCHEDULE[j4 + 3];
+                        long nextTime = SCHEDULE[j4 + 2];
+                        long nextValue = SCHEDULE[j4 + 3];
 
                         SCHEDULE[j4 + 2] = SCHEDULE[j4];
-                        SCHEDULE[j4] = p4;
+                        SCHEDULE[j4] = nextTime;
                         SCHEDULE[j4 + 3] = SCHEDULE[j4 + 1];
-                        SCHEDULE[j4 + 1] = Time4;
+                        SCHEDULE[j4 + 1] = nextValue;
                     }
                     ++j4;
                 }
@@ -285,13 +285,13 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j5] > SCHEDULE[j5 + 2])
                     {
-                        long p5 = SCHEDULE[j5 + 2];
-                        long Time5 = SCHEDULE[j5 + 3];
+                        long nextTime = SCHEDULE[j5 + 2];
+                        long nextValue = SCHEDULE[j5 + 3];
 
                         SCHEDULE[j5 + 2] = SCHEDULE[j5];
-                        SCHEDULE[j5] = p5;
+                        SCHEDULE[j5] = nextTime;
                         SCHEDULE[j5 + 3] = SCHEDULE[j5 + 1];
-                        SCHEDULE[j5 + 1] = Time5;
+                        SCHEDULE[j5 + 1] = nextValue;
                     }
                     ++j5;
                 }
@@ -305,13 +305,13 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j6] > SCHEDULE[j6 + 2])
                     {
-                        long p6 = SCHEDULE[j6 + 2];
-                        long Time6 = SCHEDULE[j6 + 3];
+                        long nextTime = SCHEDULE[j6 + 2];
+                        long nextValue = SCHEDULE[j6 + 3];
 
                         SCHEDULE[j6 + 2] = SCHEDULE[j6];
-                        SCHEDULE[j6] = p6;
+                        SCHEDULE[j6] = nextTime;
                         SCHEDULE[j6 + 3] = SCHEDULE[j6 + 1];
-                        SCHEDULE[j6 + 1] = Time6;
+                        SCHEDULE[j6 + 1] = nextValue;
                     }
                     ++j6;
                 }

@@ -184,12 +184,12 @@ namespace Caldelio
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
                         // Saves the later pair's key and value before they are overwritten.
-                        long x = SCHEDULE[j + 2];
-                        long y = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = x;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = y;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                     j++;
                 }
@@ -202,12 +202,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long x = SCHEDULE[j + 2];
-                        long y = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = x;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = y;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                     j++;
                 }
@@ -220,12 +220,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long x = SCHEDULE[j + 2];
-                        long y = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = x;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = y;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                     j++;
                 }
@@ -238,12 +238,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long x = SCHEDULE[j + 2];
-                        long y = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = x;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = y;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                     j++;
                 }
@@ -256,12 +256,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long x = SCHEDULE[j + 2];
-                        long y = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = x;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = y;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                     j++;
                 }
@@ -274,12 +274,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long x = SCHEDULE[j + 2];
-                        long y = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = x;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = y;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                     j++;
                 }
@@ -292,12 +292,12 @@ namespace Caldelio
                 {
                     if (SCHEDULE[j] > SCHEDULE[j + 2])
                     {
-                        long x = SCHEDULE[j + 2];
-                        long y = SCHEDULE[j + 3];
+                        long nextTime = SCHEDULE[j + 2];
+                        long nextValue = SCHEDULE[j + 3];
                         SCHEDULE[j + 2] = SCHEDULE[j];
-                        SCHEDULE[j] = x;
+                        SCHEDULE[j] = nextTime;
                         SCHEDULE[j + 3] = SCHEDULE[j + 1];
-                        SCHEDULE[j + 1] = y;
+                        SCHEDULE[j + 1] = nextValue;
                     }
                     j++;
                 }
