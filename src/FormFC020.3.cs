@@ -55,8 +55,8 @@ namespace Caldelio
 
             value = m100Variables[1].GetInt64(ValueSelection.Recent, out attributes); //Pásmo proporcionality
             // Stored in tenths, so 25 is shown as 2.5.
-            double d1 = (Convert.ToDouble(value) / 10);
-            Tb_ControllerSettings_Pband.Text = String.Format("{0:F1}", d1);
+            double pBand = (Convert.ToDouble(value) / 10);
+            Tb_ControllerSettings_Pband.Text = String.Format("{0:F1}", pBand);
 
             value = m100Variables[2].GetInt64(ValueSelection.Recent, out attributes); //Integral constant
             Tb_ControllerSettings_Iconst.Text = String.Format("{0:F0}", value);
@@ -83,8 +83,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             value = m100Variables[0].GetInt64(ValueSelection.Recent, out attributes); //Ovl. off nast pot.korekce
-            double d2 = Convert.ToDouble(value) / 100;
-            Tb_ControllerSettings_PotCorrrection.Text = String.Format("{0:F2}", d2);
+            double potCorrection = Convert.ToDouble(value) / 100;
+            Tb_ControllerSettings_PotCorrrection.Text = String.Format("{0:F2}", potCorrection);
 
             // Registers 36 and 37 are read here, and 37 is read again as the first item of the
             // next block.

@@ -198,8 +198,8 @@ namespace Caldelio
                         // The value is scaled by 100 into a 16-bit field in register 39. For
                         // example, 2.5 writes 250 and 10 writes 1000, which fits well inside
                         // 0xFFFF.
-                        long n = Convert.ToInt64(Convert.ToDouble(TbFanMinimum.Text) * 100.0);
-                        SetMaskValue(0xFFFFL, n, 39);
+                        long fanMinimum = Convert.ToInt64(Convert.ToDouble(TbFanMinimum.Text) * 100.0);
+                        SetMaskValue(0xFFFFL, fanMinimum, 39);
                         lastvalue = TbFanMinimum.Text;
                         Monitor.Exit(this);
                     }
@@ -232,8 +232,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     // This uses the same ×100 scaling as the KeyDown path, so 0.75 writes 75.
-                    long m = Convert.ToInt64(Convert.ToDouble(TbFanMinimum.Text) * 100.0);
-                    SetMaskValue(0xFFFFL, m, 39);
+                    long fanMinimum = Convert.ToInt64(Convert.ToDouble(TbFanMinimum.Text) * 100.0);
+                    SetMaskValue(0xFFFFL, fanMinimum, 39);
                     lastvalue = TbFanMinimum.Text;
                     Monitor.Exit(this);
                 }

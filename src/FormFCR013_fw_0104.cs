@@ -239,26 +239,26 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             // The (short) cast reads the raw value as a signed 16-bit number before scaling, so a
             // raw 65036 becomes -500 and then -5.00.
-            long s = (short)m100Variables[3].GetInt64(ValueSelection.CommunicationValue, out attribs,
+            long dayHeating = (short)m100Variables[3].GetInt64(ValueSelection.CommunicationValue, out attribs,
                 ValueTransformation.Raw);
             // Converting to double before dividing by 100 keeps two decimal places: raw 2150
             // becomes 21.50, where integer division would give 21.
-            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(s)/100;
-            long ss = (short)m100Variables[4].GetInt64(ValueSelection.CommunicationValue, out attribs,
+            Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(dayHeating)/100;
+            long nightHeating = (short)m100Variables[4].GetInt64(ValueSelection.CommunicationValue, out attribs,
                 ValueTransformation.Raw);
-            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(ss) / 100;
-            long sss = (short)m100Variables[5].GetInt64(ValueSelection.CommunicationValue, out attribs,
+            Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(nightHeating) / 100;
+            long depressionHeating = (short)m100Variables[5].GetInt64(ValueSelection.CommunicationValue, out attribs,
                 ValueTransformation.Raw);
-            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(sss) / 100;
-            long ssss = (short)m100Variables[6].GetInt64(ValueSelection.CommunicationValue, out attribs,
+            Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(depressionHeating) / 100;
+            long dayCooling = (short)m100Variables[6].GetInt64(ValueSelection.CommunicationValue, out attribs,
                 ValueTransformation.Raw);
-            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(ssss) / 100;
-            long sssss = (short)m100Variables[7].GetInt64(ValueSelection.CommunicationValue, out attribs,
+            Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(dayCooling) / 100;
+            long nightCooling = (short)m100Variables[7].GetInt64(ValueSelection.CommunicationValue, out attribs,
                 ValueTransformation.Raw);
-            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(sssss) / 100;
-            long ssssss = (short)m100Variables[8].GetInt64(ValueSelection.CommunicationValue, out attribs,
+            Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(nightCooling) / 100;
+            long depressionCooling = (short)m100Variables[8].GetInt64(ValueSelection.CommunicationValue, out attribs,
                 ValueTransformation.Raw);
-            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(ssssss) / 100;
+            Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(depressionCooling) / 100;
 
             // The editor takes its inputs through static fields, so they are set before the window
             // is created. They are shared by every open editor window.
