@@ -60,14 +60,14 @@ namespace Caldelio
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
 
-                        long temp2 = SCHEDULE[i + 2];
-                        long temp3 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
 
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = temp2;
+                        SCHEDULE[i] = nextTime;
 
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = temp3;
+                        SCHEDULE[i + 1] = nextValue;
                     }
 
                     i = i + 1; // incremence hodiny
@@ -84,14 +84,14 @@ namespace Caldelio
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
 
-                        long temp2 = SCHEDULE[i + 2];
-                        long temp3 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
 
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = temp2;
+                        SCHEDULE[i] = nextTime;
 
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = temp3;
+                        SCHEDULE[i + 1] = nextValue;
                     }
 
                     i = i + 1; // incremence hodiny
@@ -108,14 +108,14 @@ namespace Caldelio
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
 
-                        long temp2 = SCHEDULE[i + 2];
-                        long temp3 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
 
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = temp2;
+                        SCHEDULE[i] = nextTime;
 
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = temp3;
+                        SCHEDULE[i + 1] = nextValue;
                     }
 
                     i = i + 1; // incremence hodiny
@@ -132,14 +132,14 @@ namespace Caldelio
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
 
-                        long temp2 = SCHEDULE[i + 2];
-                        long temp3 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
 
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = temp2;
+                        SCHEDULE[i] = nextTime;
 
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = temp3;
+                        SCHEDULE[i + 1] = nextValue;
                     }
 
                     i = i + 1; // incremence hodiny
@@ -156,14 +156,14 @@ namespace Caldelio
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
 
-                        long temp2 = SCHEDULE[i + 2];
-                        long temp3 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
 
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = temp2;
+                        SCHEDULE[i] = nextTime;
 
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = temp3;
+                        SCHEDULE[i + 1] = nextValue;
                     }
 
                     i = i + 1; // incremence hodiny
@@ -181,14 +181,14 @@ namespace Caldelio
                     if (SCHEDULE[i] > SCHEDULE[i + 2])
                     {
 
-                        long temp2 = SCHEDULE[i + 2];
-                        long temp3 = SCHEDULE[i + 3];
+                        long nextTime = SCHEDULE[i + 2];
+                        long nextValue = SCHEDULE[i + 3];
 
                         SCHEDULE[i + 2] = SCHEDULE[i];
-                        SCHEDULE[i] = temp2;
+                        SCHEDULE[i] = nextTime;
 
                         SCHEDULE[i + 3] = SCHEDULE[i + 1];
-                        SCHEDULE[i + 1] = temp3;
+                        SCHEDULE[i + 1] = nextValue;
                     }
 
                     i = i + 1; // incremence hodiny

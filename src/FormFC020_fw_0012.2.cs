@@ -314,20 +314,20 @@ namespace Caldelio
                 }
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x15); // set temperature required by TTW
-            Int64 SetTemp = (short)RegisterValue.LongValue;
+            Int64 actualTempRaw = (short)RegisterValue.LongValue;
                 // For a 64-bit value, ~x + 1 is -x, so dividing by -100 gives back x / 100. The
                 // short cast before it keeps the register signed. Example: 0xFF38 becomes -200 and
                 // displays as -2.00.
-                Double SetTemp2 = Convert.ToDouble(~SetTemp + 1) / -100;
-                TbActTempUC010.Text = string.Format("{0:F2}", SetTemp2);
-            tPopis.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", SetTemp2),11);
+                Double actualTemp = Convert.ToDouble(~actualTempRaw + 1) / -100;
+                TbActTempUC010.Text = string.Format("{0:F2}", actualTemp);
+            tPopis.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", actualTemp),11);
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x16);
-            Int64 OutTemp = (short)RegisterValue.LongValue;
-                Double OutTemp2 = Convert.ToDouble(~OutTemp + 1) / -100;
-                TbOutsideTemp.Text = string.Format("{0:F2}", OutTemp2)+"°C";
-                TbActTempFC020.Text = string.Format("{0:F2}", OutTemp2);
-            tPopis.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", OutTemp2), 12);
+            Int64 outsideTempRaw = (short)RegisterValue.LongValue;
+                Double outsideTemp = Convert.ToDouble(~outsideTempRaw + 1) / -100;
+                TbOutsideTemp.Text = string.Format("{0:F2}", outsideTemp)+"°C";
+                TbActTempFC020.Text = string.Format("{0:F2}", outsideTemp);
+            tPopis.Update(channel, realadresamoduluFC020, string.Format("{0:F2}", outsideTemp), 12);
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x1A);
             // Bit 0 of register 0x1A selects which set of names is used for the mode bits in 0x19.
@@ -351,54 +351,54 @@ namespace Caldelio
             // Registers 13 and 14 are decimal addresses, unlike the hex addresses around them.
             // They are signed setpoints in hundredths of a degree.
             RegisterValue.Update(channel, realadresamoduluFC020, 13);   //value of heating conditions
-            Int64 Heating = (short)RegisterValue.LongValue;
-                Double Heating1 = Convert.ToDouble(~Heating + 1) / -100;
-                TbSetptHeat.Text = string.Format("{0:F2}", Heating1);
+            Int64 heatSetpointRaw = (short)RegisterValue.LongValue;
+                Double heatSetpoint = Convert.ToDouble(~heatSetpointRaw + 1) / -100;
+                TbSetptHeat.Text = string.Format("{0:F2}", heatSetpoint);
 
             RegisterValue.Update(channel, realadresamoduluFC020, 14);
-            Int64 Cooling = (short)RegisterValue.LongValue;
-                Double Cooling1 = Convert.ToDouble(~Cooling + 1) / -100;
-                TbSetptCool.Text = string.Format("{0:F2}", Cooling1);
+            Int64 coolSetpointRaw = (short)RegisterValue.LongValue;
+                Double coolSetpoint = Convert.ToDouble(~coolSetpointRaw + 1) / -100;
+                TbSetptCool.Text = string.Format("{0:F2}", coolSetpoint);
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x1E);
-            Int64 Analog1 = (short)RegisterValue.LongValue;
+            Int64 ao1Raw = (short)RegisterValue.LongValue;
                 // Analog outputs are read in tenths. Example: 57 displays as 5.7.
-                Double Analog11 = Convert.ToDouble(Analog1) / 10;
-                TbAnalogOutput1.Text = string.Format("{0:F1}", Analog11);
+                Double ao1 = Convert.ToDouble(ao1Raw) / 10;
+                TbAnalogOutput1.Text = string.Format("{0:F1}", ao1);
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x1F);
-            Int64 Analog2 = (short)RegisterValue.LongValue;
-                Double Analog22 = Convert.ToDouble(Analog2) / 10;
-                TbAnalogOutput2.Text = string.Format("{0:F1}", Analog22);
+            Int64 ao2Raw = (short)RegisterValue.LongValue;
+                Double ao2 = Convert.ToDouble(ao2Raw) / 10;
+                TbAnalogOutput2.Text = string.Format("{0:F1}", ao2);
                 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x92);
             // Analog input values are shown raw, with sign but without any scaling.
-            Int64 vstup1 = (short)RegisterValue.LongValue;
-                Double vstup12 = Convert.ToDouble(vstup1);
-                TbInputsAI1Value.Text = Convert.ToString (vstup12);
+            Int64 ai1Raw = (short)RegisterValue.LongValue;
+                Double ai1 = Convert.ToDouble(ai1Raw);
+                TbInputsAI1Value.Text = Convert.ToString (ai1);
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x93);
-            Int64 vstup2 = (short)RegisterValue.LongValue;
-            Double vstup22 = Convert.ToDouble(vstup2);
-            TbInputsAI2Value.Text = Convert.ToString(vstup22);
+            Int64 ai2Raw = (short)RegisterValue.LongValue;
+            Double ai2 = Convert.ToDouble(ai2Raw);
+            TbInputsAI2Value.Text = Convert.ToString(ai2);
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x94);
-            Int64 vstup3 = (short)RegisterValue.LongValue;
-            Double vstup32 = Convert.ToDouble(vstup3);
-            TbInputsAI3Value.Text = Convert.ToString(vstup32);
+            Int64 ai3Raw = (short)RegisterValue.LongValue;
+            Double ai3 = Convert.ToDouble(ai3Raw);
+            TbInputsAI3Value.Text = Convert.ToString(ai3);
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x95);
-            Int64 vstup4 = (short)RegisterValue.LongValue;
-                Double vstup42 = Convert.ToDouble(vstup4);
-                TbInputsAI4Value.Text = Convert.ToString (vstup42);
+            Int64 ai4Raw = (short)RegisterValue.LongValue;
+                Double ai4 = Convert.ToDouble(ai4Raw);
+                TbInputsAI4Value.Text = Convert.ToString (ai4);
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x03E8);  //read uptime
-            Int64 uptime1 = RegisterValue.LongValue;
+            Int64 lowWord = RegisterValue.LongValue;
             RegisterValue.Update(channel, realadresamoduluFC020, 0x03E9);
             // Uptime is a 32-bit value, with the low word at 0x3E8 and the high word at 0x3E9.
             // Example: 0x0001 and 0x0002 give 131073.
-            Int64 uptime2 = RegisterValue.LongValue << 16;
-            toolStripStatusUPTIME.Text = Convert.ToString(uptime1+uptime2); 
+            Int64 highWord = RegisterValue.LongValue << 16;
+            toolStripStatusUPTIME.Text = Convert.ToString(lowWord+highWord); 
         }
 
         //readngs from input-output registers
@@ -415,44 +415,44 @@ namespace Caldelio
             var tempCorrection = Convert.ToDouble (tempCorrectionRaw) / 100;
             TbSetTempCorrection.Text  = string.Format("{0:F2}", tempCorrection);
 
-            Int64 SetHeatDay = (short)m100Variables[3].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
-            double SetHeatDay2 = Convert.ToDouble(SetHeatDay) / 100;
-            TbSetDayHeatingTemp.Text = string.Format("{0:F2}", SetHeatDay2);
+            Int64 dayHeatingRaw = (short)m100Variables[3].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            double dayHeating = Convert.ToDouble(dayHeatingRaw) / 100;
+            TbSetDayHeatingTemp.Text = string.Format("{0:F2}", dayHeating);
 
-            Int64 SetHeatNight = (short)m100Variables[4].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
-            double SetHeatNight2 = Convert.ToDouble(SetHeatNight) / 100;
-            TbSetNightHeatingTemp.Text = string.Format("{0:F2}", SetHeatNight2);
+            Int64 nightHeatingRaw = (short)m100Variables[4].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            double nightHeating = Convert.ToDouble(nightHeatingRaw) / 100;
+            TbSetNightHeatingTemp.Text = string.Format("{0:F2}", nightHeating);
 
-            Int64 SetHeatDepress = (short)m100Variables[5].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
-            double SetHeatDepress2 = Convert.ToDouble(SetHeatDepress) / 100;
-            TbSetDepressionHeatingTemp.Text = string.Format("{0:F2}", SetHeatDepress2);
+            Int64 depressionHeatingRaw = (short)m100Variables[5].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            double depressionHeating = Convert.ToDouble(depressionHeatingRaw) / 100;
+            TbSetDepressionHeatingTemp.Text = string.Format("{0:F2}", depressionHeating);
 
-            Int64 SetCoolDay = (short)m100Variables[6].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
-            double SetCoolDay2 = Convert.ToDouble(SetCoolDay) / 100;
-            SetDayCoolingTemp.Text = string.Format("{0:F2}", SetCoolDay2);
+            Int64 dayCoolingRaw = (short)m100Variables[6].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            double dayCooling = Convert.ToDouble(dayCoolingRaw) / 100;
+            SetDayCoolingTemp.Text = string.Format("{0:F2}", dayCooling);
 
-            Int64 SetCoolNight = (short)m100Variables[7].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
-            double SetCoolNight2 = Convert.ToDouble(SetCoolNight) / 100;
-            TbSetNightCoolingTemp.Text = string.Format("{0:F2}", SetCoolNight2);
+            Int64 nightCoolingRaw = (short)m100Variables[7].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            double nightCooling = Convert.ToDouble(nightCoolingRaw) / 100;
+            TbSetNightCoolingTemp.Text = string.Format("{0:F2}", nightCooling);
 
-            Int64 SetCoolDepress = (short)m100Variables[8].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
-            double SetCoolDepress2 =Convert.ToDouble(SetCoolDepress)/100;
-            TbSetDepressionCoolingTemp.Text = string.Format("{0:F2}", SetCoolDepress2);            
+            Int64 depressionCoolingRaw = (short)m100Variables[8].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            double depressionCooling =Convert.ToDouble(depressionCoolingRaw)/100;
+            TbSetDepressionCoolingTemp.Text = string.Format("{0:F2}", depressionCooling);            
 
             // Registering again replaces the contents of m100Variables, so every index from here
             // on refers to registers 0x20 and 0x21.
             CreateAndRegisterVariables100(0x20,2);
             mDriver.UpdateItem(mStatusItem);   //Status_read  
 
-            Int64 MinRelOutTemp = (short)m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            Int64 minRelativeCorrectionRaw = (short)m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
             // The minimum correction is divided by -100, so its sign is flipped for display,
             // unlike the maximum. Example: 250 shows as -2.50.
-            double MinRelOutTemp2 = Convert.ToDouble(MinRelOutTemp) / -100;
-            TbMinRelativeTempCorrection.Text = string.Format("{0:F2}", MinRelOutTemp2);
+            double minRelativeCorrection = Convert.ToDouble(minRelativeCorrectionRaw) / -100;
+            TbMinRelativeTempCorrection.Text = string.Format("{0:F2}", minRelativeCorrection);
 
-            Int64 MaxRelOutTemp = (short)m100Variables[1].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
-            double MaxRelOutTemp2 = Convert.ToDouble(MaxRelOutTemp) / 100;
-            TbMaxRelativeTempCorrection.Text = string.Format("{0:F2}", MaxRelOutTemp2);
+            Int64 maxRelativeCorrectionRaw = (short)m100Variables[1].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            double maxRelativeCorrection = Convert.ToDouble(maxRelativeCorrectionRaw) / 100;
+            TbMaxRelativeTempCorrection.Text = string.Format("{0:F2}", maxRelativeCorrection);
 
         }
 
