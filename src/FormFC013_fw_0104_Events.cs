@@ -213,18 +213,18 @@ namespace Caldelio
             double weekday = ((RTCReadAdresses.LongValue & 0xF00) >> 0x08) + ((RTCReadAdresses.LongValue & 0xF000) >> 0x0C) * 10;
 
             RTCReadAdresses.Update(channel, realadresamoduluFC013,51);
-            double casdaten1 = (RTCReadAdresses.LongValue & 0xF);
-            double casdaten2 = ((RTCReadAdresses.LongValue & 0xF0) >> 0x04) * 10;
-            double CasDat = casdaten1 + casdaten2;
+            double dayUnits = (RTCReadAdresses.LongValue & 0xF);
+            double dayTens = ((RTCReadAdresses.LongValue & 0xF0) >> 0x04) * 10;
+            double CasDat = dayUnits + dayTens;
             // Register 51 holds the day of month in its low byte and the month in its high byte,
             // both BCD.
-            double casden2 = ((RTCReadAdresses.LongValue & 0xF00) >> 0x08) + ((RTCReadAdresses.LongValue & 0xF000) >> 0x0C) * 10;
+            double month = ((RTCReadAdresses.LongValue & 0xF00) >> 0x08) + ((RTCReadAdresses.LongValue & 0xF000) >> 0x0C) * 10;
 
 
             RTCReadAdresses.Update(channel, realadresamoduluFC013,52);
-            double casrok1 = (RTCReadAdresses.LongValue & 0xF);
-            double casrok2 = ((RTCReadAdresses.LongValue & 0xF0) >> 0x04) * 10;
-            double CasRok = casrok1 + casrok2;
+            double yearUnits = (RTCReadAdresses.LongValue & 0xF);
+            double yearTens = ((RTCReadAdresses.LongValue & 0xF0) >> 0x04) * 10;
+            double CasRok = yearUnits + yearTens;
             // Day numbers 1 to 7 map Monday to Sunday. Any other value leaves the previous day
             // text in place.
             if (weekday == 1)
@@ -264,7 +264,7 @@ namespace Caldelio
 
             // The year register holds only two BCD digits, so 2000 is added. For example 0x24
             // gives 2024.
-            Tb_RTC_Date.Text = Convert.ToString(CasDat.ToString() + "." + casden2.ToString() + ".") + Convert.ToString(2000+ CasRok);
+            Tb_RTC_Date.Text = Convert.ToString(CasDat.ToString() + "." + month.ToString() + ".") + Convert.ToString(2000+ CasRok);
 
             // The PC clock fields follow the current time only while the box is checked, so the
             // user can edit them when it is unchecked. The day of week is written as the English

@@ -469,38 +469,38 @@ namespace Caldelio
             CreateAndRegisterVariables100(9, 2);
             this.mDriver.UpdateItem(mStatusItem);
 
-            RuntimeValueAttributes quality3;
+            RuntimeValueAttributes quality;
 
-            Int64 return_val3 = this.m100Variables[0].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //200009
+            Int64 overrideBits = this.m100Variables[0].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI); //200009
             // The low byte holds one enable flag per output: fan, heat, cool, DO4, DO5 and
             // switch-over, in bits 0 to 5.
-            if ((return_val3 & 0x0001) > 0)
+            if ((overrideBits & 0x0001) > 0)
             {
                 this.ChbManualoverfan.Checked = true;
             }
             else this.ChbManualoverfan.Checked = false;
-            if ((return_val3 & 0x0002) > 0)
+            if ((overrideBits & 0x0002) > 0)
             {
                 this.ChbManualOverheat.Checked = true;
             }
             else this.ChbManualOverheat.Checked = false;
-            if ((return_val3 & 0x0004) > 0)
+            if ((overrideBits & 0x0004) > 0)
             {
                 this.ChbManualOverCool.Checked = true;
             }
             else this.ChbManualOverCool.Checked = false;
 
-            if ((return_val3 & 0x0008) > 0)
+            if ((overrideBits & 0x0008) > 0)
             {
                 this.ChbOutputsManualDO4.Checked = true;
             }
             else this.ChbOutputsManualDO4.Checked = false;
-            if ((return_val3 & 0x0010) > 0)
+            if ((overrideBits & 0x0010) > 0)
             {
                 this.ChbOutputsManualDO5.Checked = true;
             }
             else this.ChbOutputsManualDO5.Checked = false;
-            if ((return_val3 & 0x0020) > 0)
+            if ((overrideBits & 0x0020) > 0)
             {
                 this.ChbOutputsManualSWCO.Checked = true;
 
@@ -508,20 +508,20 @@ namespace Caldelio
             else this.ChbOutputsManualSWCO.Checked = false;
 
             // The high byte is the fan stage, 0 to 3. Other values leave the combo text unchanged.
-            if ((return_val3 & 0xFF00) == 0)
+            if ((overrideBits & 0xFF00) == 0)
             { this.CbManualoverfan.Text = "Off"; }
-            if ((return_val3 & 0xFF00) == 0x0100)
+            if ((overrideBits & 0xFF00) == 0x0100)
             { this.CbManualoverfan.Text = "Stage 1"; }
-            if ((return_val3 & 0xFF00) == 0x0200)
+            if ((overrideBits & 0xFF00) == 0x0200)
             { this.CbManualoverfan.Text = "Stage 2"; }
-            if ((return_val3 & 0xFF00) == 0x0300)
+            if ((overrideBits & 0xFF00) == 0x0300)
             { this.CbManualoverfan.Text = "Stage 3"; }
 
-            Int64 return_val4 = this.m100Variables[1].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //Manual heat cool setting
+            Int64 manualLevels = this.m100Variables[1].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI); //Manual heat cool setting
             // Heat level is in the low byte and cool level in the high byte, e.g. 0x3214 gives 20
             // and 50.
-            this.TbManualoverheat.Text = Convert.ToString(return_val4 & 0x00FF);
-            this.TbManualovercool.Text = Convert.ToString((return_val4 & 0xFF00) >> 8);
+            this.TbManualoverheat.Text = Convert.ToString(manualLevels & 0x00FF);
+            this.TbManualovercool.Text = Convert.ToString((manualLevels & 0xFF00) >> 8);
 
         }
         private void serialport()
@@ -529,24 +529,24 @@ namespace Caldelio
             CreateAndRegisterVariables100(4, 1);
             this.mDriver.UpdateItem(mStatusItem);
 
-            RuntimeValueAttributes quality3;
+            RuntimeValueAttributes quality;
 
-            Int64 return_val3 = this.m100Variables[0].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //200004 Status
+            Int64 portSettings = this.m100Variables[0].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI); //200004 Status
             // Order matters: the Mark test comes after Even and overrides it, and a value with
             // neither parity bit finally forces None.
-            if ((return_val3 & 0x01) > 0)
+            if ((portSettings & 0x01) > 0)
                 this.CbSerialPortSettingsParity.Text = "Even";
-            if ((return_val3 & 0x10) > 0)
+            if ((portSettings & 0x10) > 0)
                 this.CbSerialPortSettingsParity.Text = "Mark";
 
-            if ((return_val3 & 0x11) == 0)
+            if ((portSettings & 0x11) == 0)
                 this.CbSerialPortSettingsParity.Text = "None";
 
             // Bit 1 alone decides the stop bits; the two tests are exclusive, so one of the texts
             // is always set.
-            if ((return_val3 & 0x2) > 0)
+            if ((portSettings & 0x2) > 0)
                 this.CbSerialPortSettingsStopBits.Text = "Two";
-            if ((return_val3 & 0x2) == 0)
+            if ((portSettings & 0x2) == 0)
                 this.CbSerialPortSettingsStopBits.Text = "One";
 
         }
@@ -555,45 +555,45 @@ namespace Caldelio
             CreateAndRegisterVariables100(25, 1);
             this.mDriver.UpdateItem(mStatusItem);//Inputs
 
-            RuntimeValueAttributes quality3;
+            RuntimeValueAttributes quality;
 
-            Int64 return_val3 = this.m100Variables[0].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //200025
+            Int64 inputBits = this.m100Variables[0].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI); //200025
             // The high byte of 200025 carries per-input flags: bits 8 to 11 pick the regulation
             // index for DI1 to DI4, and bits 12 to 15 the normal state.
-            if ((return_val3 & 0x0100) > 0)
+            if ((inputBits & 0x0100) > 0)
                 this.CbInputsDI1regulationDI1.SelectedIndex = 0;
             else this.CbInputsDI1regulationDI1.SelectedIndex = 1;
-            if ((return_val3 & 0x0200) > 0)
+            if ((inputBits & 0x0200) > 0)
                 this.CbInputsDI2regulationDI2.SelectedIndex = 0;
             else this.CbInputsDI2regulationDI2.SelectedIndex = 1;
-            if ((return_val3 & 0x0400) > 0)
+            if ((inputBits & 0x0400) > 0)
                 this.CbInputsDI3regulationDI3.SelectedIndex = 0;
             else this.CbInputsDI3regulationDI3.SelectedIndex = 1;
-            if ((return_val3 & 0x0800) > 0)
+            if ((inputBits & 0x0800) > 0)
                 this.CbInputsDI4regulationDI4.SelectedIndex = 0;
             else this.CbInputsDI4regulationDI4.SelectedIndex = 1;
-            if ((return_val3 & 0x1000) > 0)
+            if ((inputBits & 0x1000) > 0)
                 this.CbInputsNormalStateDI1.SelectedIndex = 1;//'Open/Closed'
             else this.CbInputsNormalStateDI1.SelectedIndex = 0;
-            if ((return_val3 & 0x2000) > 0)
+            if ((inputBits & 0x2000) > 0)
                 this.CbInputsNormalStateDI2.SelectedIndex = 1;
             else this.CbInputsNormalStateDI2.SelectedIndex = 0;
-            if ((return_val3 & 0x4000) > 0)
+            if ((inputBits & 0x4000) > 0)
                 this.CbInputsNormalStateDI3.SelectedIndex = 1;
             else this.CbInputsNormalStateDI3.SelectedIndex = 0;
-            if ((return_val3 & 0x8000) > 0)
+            if ((inputBits & 0x8000) > 0)
                 this.CbInputsNormalStateDI4.SelectedIndex = 1;
             else this.CbInputsNormalStateDI4.SelectedIndex = 0;
 
             CreateAndRegisterVariables100(52, 1);
             this.mDriver.UpdateItem(mStatusItem);
-            Int64 return_val4 = this.m100Variables[0].GetInt64(ValueSelection.Value, out quality3, ValueTransformation.CAI); //200052 Status
+            Int64 aiRanges = this.m100Variables[0].GetInt64(ValueSelection.Value, out quality, ValueTransformation.CAI); //200052 Status
             // Each nibble of 200052 is a 1-based range code for AI1 to AI4 and is shifted to a
             // 0-based index. A nibble of 0 gives -1, which clears the selection.
-            this.CbAI1Range.SelectedIndex = Convert.ToInt16(((return_val4 & 0x0F)) - 1);
-            this.CbAI2Range.SelectedIndex = Convert.ToInt16(((return_val4 & 0xF0) >> 4) - 1);
-            this.CbAI3Range.SelectedIndex = Convert.ToInt16(((return_val4 & 0xF00) >> 8) - 1);
-            this.CbAI4Range.SelectedIndex = Convert.ToInt16(((return_val4 & 0xF000) >> 12) - 1);
+            this.CbAI1Range.SelectedIndex = Convert.ToInt16(((aiRanges & 0x0F)) - 1);
+            this.CbAI2Range.SelectedIndex = Convert.ToInt16(((aiRanges & 0xF0) >> 4) - 1);
+            this.CbAI3Range.SelectedIndex = Convert.ToInt16(((aiRanges & 0xF00) >> 8) - 1);
+            this.CbAI4Range.SelectedIndex = Convert.ToInt16(((aiRanges & 0xF000) >> 12) - 1);
         }
     }
 }
