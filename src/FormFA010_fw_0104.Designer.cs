@@ -126,12 +126,12 @@ namespace Caldelio
             }
             Tb_RFSettings_UaRssi.Text = string.Format("{0,0:D}", System.Convert.ToInt32(i64_value));
 
-            Int64 i64_value2 = System.Convert.ToInt64((value & 0xff00) >> 8);
-            if (i64_value2 > 127)
+            Int64 rssi = System.Convert.ToInt64((value & 0xff00) >> 8);
+            if (rssi > 127)
             {
-                i64_value2 = i64_value2 - 256;
+                rssi = rssi - 256;
             }
-            Tb_RFSettings_UaRssiRx.Text = string.Format("{0,0:D}", System.Convert.ToInt32(i64_value2));
+            Tb_RFSettings_UaRssiRx.Text = string.Format("{0,0:D}", System.Convert.ToInt32(rssi));
 
 
 
@@ -185,37 +185,37 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             value = ((CommunicationVariable)m100Variables[0]).GetInt64(0, out attributes);
-            i64_value2 = System.Convert.ToInt64((value & 0xff00) >> 8);
+            rssi = System.Convert.ToInt64((value & 0xff00) >> 8);
             
-            if (i64_value2 > 127)
+            if (rssi > 127)
             {
-                i64_value2 = i64_value2 - 256;
+                rssi = rssi - 256;
             }
-            Tb_RFSettings_W1Rssi.Text = string.Format("{0,0:D}", System.Convert.ToInt32(i64_value2));
+            Tb_RFSettings_W1Rssi.Text = string.Format("{0,0:D}", System.Convert.ToInt32(rssi));
 
             value = ((CommunicationVariable)m100Variables[1]).GetInt64(0, out attributes);
-            i64_value2 = System.Convert.ToInt64((value & 0xff00) >> 8);
-            if (i64_value2 > 127)
+            rssi = System.Convert.ToInt64((value & 0xff00) >> 8);
+            if (rssi > 127)
             {
-                i64_value2 = i64_value2 - 256;
+                rssi = rssi - 256;
             }
-            Tb_RFSettings_W2Rssi.Text = string.Format("{0,0:D}", System.Convert.ToInt32(i64_value2));
+            Tb_RFSettings_W2Rssi.Text = string.Format("{0,0:D}", System.Convert.ToInt32(rssi));
 
             value = ((CommunicationVariable)m100Variables[2]).GetInt64(0, out attributes);
-            i64_value2 = System.Convert.ToInt64((value & 0xff00) >> 8);
-            if (i64_value2 > 127)
+            rssi = System.Convert.ToInt64((value & 0xff00) >> 8);
+            if (rssi > 127)
             {
-                i64_value2 = i64_value2 - 256;
+                rssi = rssi - 256;
             }
-            Tb_RFSettings_W3Rssi.Text = string.Format("{0,0:D}", System.Convert.ToInt32(i64_value2));
+            Tb_RFSettings_W3Rssi.Text = string.Format("{0,0:D}", System.Convert.ToInt32(rssi));
 
             value = ((CommunicationVariable)m100Variables[3]).GetInt64(0, out attributes);
-            i64_value2 = System.Convert.ToInt64((value & 0xff00) >> 8);
-            if (i64_value2 > 127)
+            rssi = System.Convert.ToInt64((value & 0xff00) >> 8);
+            if (rssi > 127)
             {
-                i64_value2 = i64_value2 - 256;
+                rssi = rssi - 256;
             }
-            Tb_RFSettings_W4Rssi.Text = string.Format("{0,0:D}", System.Convert.ToInt32(i64_value2));
+            Tb_RFSettings_W4Rssi.Text = string.Format("{0,0:D}", System.Convert.ToInt32(rssi));
 
         }
 

@@ -124,22 +124,22 @@ namespace Caldelio{
 
             CreateAndRegisterVariables100(11, 9);
             mDriver.UpdateItem(mStatusItem);
-            RuntimeValueAttributes statusAttributes2;
+            RuntimeValueAttributes setpointAttributes;
 
             long tempcomfortheat, tempprecomfortheat, tempdepressioneconomyheat, tempcomfortcool, tempprecomfortcool, tempdepressioneconomycool;
 
-            tempcomfortheat = (Int16)m100Variables[3].GetInt64(ValueSelection.Actual, out statusAttributes2);
+            tempcomfortheat = (Int16)m100Variables[3].GetInt64(ValueSelection.Actual, out setpointAttributes);
             Grafy.FormTimeprogram.daycomfortheatingtemp = Convert.ToDouble(tempcomfortheat) / 100;
-            tempprecomfortheat = (Int16)m100Variables[4].GetInt64(ValueSelection.Actual, out statusAttributes2);
+            tempprecomfortheat = (Int16)m100Variables[4].GetInt64(ValueSelection.Actual, out setpointAttributes);
             Grafy.FormTimeprogram.nightprecomfortheatingtemp = Convert.ToDouble(tempprecomfortheat) / 100;
-            tempdepressioneconomyheat = (Int16)m100Variables[5].GetInt64(ValueSelection.Actual, out statusAttributes2);
+            tempdepressioneconomyheat = (Int16)m100Variables[5].GetInt64(ValueSelection.Actual, out setpointAttributes);
             Grafy.FormTimeprogram.depressioneconomyheatingtemp = Convert.ToDouble(tempdepressioneconomyheat) / 100;
 
-            tempcomfortcool = (Int16)m100Variables[6].GetInt64(ValueSelection.Actual, out statusAttributes2);
+            tempcomfortcool = (Int16)m100Variables[6].GetInt64(ValueSelection.Actual, out setpointAttributes);
             Grafy.FormTimeprogram.daycomfortcoolingtemp = Convert.ToDouble(tempcomfortcool) / 100;
-            tempprecomfortcool = (Int16)m100Variables[7].GetInt64(ValueSelection.Actual, out statusAttributes2);
+            tempprecomfortcool = (Int16)m100Variables[7].GetInt64(ValueSelection.Actual, out setpointAttributes);
             Grafy.FormTimeprogram.nightprecomfortcoolingtemp = Convert.ToDouble(tempprecomfortcool) / 100;
-            tempdepressioneconomycool = (Int16)m100Variables[8].GetInt64(ValueSelection.Actual, out statusAttributes2);
+            tempdepressioneconomycool = (Int16)m100Variables[8].GetInt64(ValueSelection.Actual, out setpointAttributes);
             Grafy.FormTimeprogram.depressioneconomycoolingtemp = Convert.ToDouble(tempdepressioneconomycool) / 100;//read tempdata
 
             Grafy.FormTimeprogram.adresamodulubuffer = realadresamoduluFC013;

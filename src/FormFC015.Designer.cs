@@ -541,9 +541,9 @@ namespace Caldelio
             double timeSchedStep = Convert.ToDouble((temp & 0xFF00) >> 8);
             Tb_ControllerSettings_TimeSchedStep.Text = string.Format("{0:F0}", timeSchedStep);
             temp = m100Variables[3].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
-            Int64 CO2check = (Int16)temp;
-            double CO2check2 = Convert.ToDouble(CO2check);
-            TbCO2sensorcorr.Text = string.Format("{0:F0}", CO2check2);
+            Int64 co2CorrectionRaw = (Int16)temp;
+            double co2Correction = Convert.ToDouble(co2CorrectionRaw);
+            TbCO2sensorcorr.Text = string.Format("{0:F0}", co2Correction);
             temp = m100Variables[4].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.Full);
             Chb_ControllerSettings_ShowMode_Temp.Checked = false;
             Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;

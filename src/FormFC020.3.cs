@@ -142,9 +142,9 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             value = m100Variables[0].GetInt64(ValueSelection.Recent, out attributes);
             // Only the high byte is used as the change-over period; 0x0A00 shows 10.
-            long pt = value & 0xFF00;
-            double pt1 = Convert.ToDouble((pt) >> 8);
-            Tb_ControllerSettings_ChangeOverPeriod.Text = String.Format("{0:F0}", pt1);
+            long changeOverRaw = value & 0xFF00;
+            double changeOverPeriod = Convert.ToDouble((changeOverRaw) >> 8);
+            Tb_ControllerSettings_ChangeOverPeriod.Text = String.Format("{0:F0}", changeOverPeriod);
 
         }
 

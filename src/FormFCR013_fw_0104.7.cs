@@ -390,7 +390,7 @@ namespace Caldelio
                 {
                     // After confirmation, 1 is written to address 1001, and the loop ends at once.
                     SetValue(1, 1001);
-                    DialogResult dr6 = MessageBox.Show("Reset OK!", "Reset", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Reset OK!", "Reset", MessageBoxButtons.OK);
                     break;
                 }
                 else
@@ -400,7 +400,7 @@ namespace Caldelio
                 // This runs only on the third attempt without the bit, so the error shows once.
                 if (i == 2)
                 {
-                    DialogResult dr6 = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
+                    DialogResult result = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
                 }
 
             }
