@@ -284,8 +284,8 @@ namespace Caldelio
             RTCReadAdresses.Update(channel, realadresamoduluFC013,8);
             // Only the low byte of register 8 is kept, and the sbyte cast reads it as signed. For
             // example 0x64 gives 100% and 0xFF gives -1%.
-            long valueheat1 = (((short)(RTCReadAdresses.LongValue & 0xFF)));
-            sbyte hodnotaheat = (sbyte)(valueheat1);
+            long heatRaw = (((short)(RTCReadAdresses.LongValue & 0xFF)));
+            sbyte hodnotaheat = (sbyte)(heatRaw);
             TbPIDHeat.Text = Convert.ToString(hodnotaheat) + "%";
             pomerbodypocetadres.Update(channel, realadresamoduluFC013, Convert.ToString(hodnotaheat), 7);
 
@@ -293,9 +293,9 @@ namespace Caldelio
             RTCReadAdresses.Update(channel, realadresamoduluFC013,8);
             // The high byte is masked in place, cast to short, then shifted down, so bit 15
             // carries the sign. For example 0x8000 becomes -32768, then -128 after the shift.
-            long valuecool1 = (((short)(RTCReadAdresses.LongValue & 0xFF00)));
-            valuecool1 >>= 8;
-            sbyte hodnotacool = (sbyte)(valuecool1);
+            long coolRaw = (((short)(RTCReadAdresses.LongValue & 0xFF00)));
+            coolRaw >>= 8;
+            sbyte hodnotacool = (sbyte)(coolRaw);
             TbPIDCool.Text = Convert.ToString(hodnotacool) + "%";
             pomerbodypocetadres.Update(channel, realadresamoduluFC013, Convert.ToString(hodnotacool), 8);
 
@@ -338,24 +338,24 @@ namespace Caldelio
 
            //Aktualní teplota////////////////////////////////////
            RTCReadAdresses.Update(channel, realadresamoduluFC013,21);
-            long valueacttemp1 = (((short)(RTCReadAdresses.LongValue)));
+            long actualTempRaw = (((short)(RTCReadAdresses.LongValue)));
             // For a 16-bit value x, ~x + 1 is -x, and dividing by -100 gives x/100. The short cast
             // keeps the sign. For example raw 0xFF38 becomes -200 and shows -2.00°C, while 0x0834
             // (2100) shows 21.00°C.
-            double hodnotaacttemp = Convert.ToDouble(~valueacttemp1 + 1) / -100;
+            double hodnotaacttemp = Convert.ToDouble(~actualTempRaw + 1) / -100;
             TbActTemp.Text = (string.Format("{0:F2}", hodnotaacttemp) + "°C");
             pomerbodypocetadres.Update(channel, realadresamoduluFC013, string.Format("{0:F2}", hodnotaacttemp), 11);
 
             /*Venkovní teplota*/
             RTCReadAdresses.Update(channel, realadresamoduluFC013,22);
-            long valueacttempout1 = (((short)(RTCReadAdresses.LongValue)));
-            double hodnotaacttempout = Convert.ToDouble(~valueacttempout1 + 1) / -100;
+            long outsideTempRaw = (((short)(RTCReadAdresses.LongValue)));
+            double hodnotaacttempout = Convert.ToDouble(~outsideTempRaw + 1) / -100;
             TbOutsideTemp.Text = (string.Format("{0:F2}", hodnotaacttempout) + "°C");
             pomerbodypocetadres.Update(channel, realadresamoduluFC013, string.Format("{0:F2}", hodnotaacttempout), 12);
 
             RTCReadAdresses.Update(channel, realadresamoduluFC013,140);
-            long valueactrh1 = (((short)(RTCReadAdresses.LongValue)));
-            double hodnotaactrh = Convert.ToDouble(~valueactrh1 + 1) / -100;
+            long actualRhRaw = (((short)(RTCReadAdresses.LongValue)));
+            double hodnotaactrh = Convert.ToDouble(~actualRhRaw + 1) / -100;
             TbActRH.Text = (string.Format("{0:F2}", hodnotaactrh) + "%");
             
 
@@ -425,20 +425,20 @@ namespace Caldelio
             /*Nastavovany teploty Occupied*/ 
             /*HEATINK*/
             RTCReadAdresses.Update(channel, realadresamoduluFC013,13);
-            long valueheatsett1 = (short)(RTCReadAdresses.LongValue);
-            double hodnotaheatsett = Convert.ToDouble(~valueheatsett1 + 1) / -100;
+            long heatSetpointRaw = (short)(RTCReadAdresses.LongValue);
+            double hodnotaheatsett = Convert.ToDouble(~heatSetpointRaw + 1) / -100;
             TbSetptHeat.Text = (string.Format("{0:F2}", hodnotaheatsett) + "°C");
 
             /*COOLINK*/
             RTCReadAdresses.Update(channel, realadresamoduluFC013,14);
-            long valuecoolsett1 = (short)(RTCReadAdresses.LongValue);
-            double hodnotacoolsett = Convert.ToDouble(~valuecoolsett1 + 1) / -100;
+            long coolSetpointRaw = (short)(RTCReadAdresses.LongValue);
+            double hodnotacoolsett = Convert.ToDouble(~coolSetpointRaw + 1) / -100;
             TbSetptCool.Text = (string.Format("{0:F2}", hodnotacoolsett) + "°C");
 
             /*SetTempCorr*/
             RTCReadAdresses.Update(channel, realadresamoduluFC013,12);
-            long valuesettempcorr1 = (short)(RTCReadAdresses.LongValue);
-            double hodnotasettempcorr = Convert.ToDouble(~valuesettempcorr1 + 1) / -100;
+            long tempCorrectionRaw = (short)(RTCReadAdresses.LongValue);
+            double hodnotasettempcorr = Convert.ToDouble(~tempCorrectionRaw + 1) / -100;
             TbSetTempCorr.Text = (string.Format("{0:F2}", hodnotasettempcorr) + "°C");
 
 
@@ -565,11 +565,11 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             RuntimeValueAttributes TB;
-            long register1 = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Actual, out TB);
+            long statusWord = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Actual, out TB);
 
             // Bit 0x0400 of register 2 is taken as success. Only then are the settings read again
             // into the form.
-            if ((register1 & 0x0400) > 0)
+            if ((statusWord & 0x0400) > 0)
             {
                 readsettings();
                 TbInitialization.AppendText("Initialization eeprom: OK!\r\n");
@@ -981,10 +981,10 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             RuntimeValueAttributes ots;
-            long valueapp1 = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Actual, out ots);
+            long overrideBits = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Actual, out ots);
 
 
-            if ((valueapp1 & 0x0001) > 0)
+            if ((overrideBits & 0x0001) > 0)
             {
                 Chb_Outputs_ManualOverFan.Checked = true;
             }
@@ -994,7 +994,7 @@ namespace Caldelio
                 Chb_Outputs_ManualOverFan.Checked = false;
             }
 
-            if ((valueapp1 & 0x0002) > 0)
+            if ((overrideBits & 0x0002) > 0)
             {
                 Chb_Outputs_ManualOverHeat.Checked = true;
             }
@@ -1004,7 +1004,7 @@ namespace Caldelio
                 Chb_Outputs_ManualOverHeat.Checked = false;
             }
 
-            if ((valueapp1 & 0x0004) > 0)
+            if ((overrideBits & 0x0004) > 0)
             {
                 Chb_Outputs_ManualOverCool.Checked = true;
             }
@@ -1014,7 +1014,7 @@ namespace Caldelio
                 Chb_Outputs_ManualOverCool.Checked = false;
             }
 
-            if ((valueapp1 & 0x0008) > 0)
+            if ((overrideBits & 0x0008) > 0)
             {
                 Chb_Outputs_ManualHeatDigitalOutput.Checked = true;
             }
@@ -1024,7 +1024,7 @@ namespace Caldelio
                 Chb_Outputs_ManualHeatDigitalOutput.Checked = false;
             }
 
-            if ((valueapp1 & 0x0010) > 0)
+            if ((overrideBits & 0x0010) > 0)
             {
                 Chb_Outputs_ManualCoolDigitalOutput.Checked = true;
             }
@@ -1034,7 +1034,7 @@ namespace Caldelio
                 Chb_Outputs_ManualCoolDigitalOutput.Checked = false;
             }
 
-            if ((valueapp1 & 0x0020) > 0)
+            if ((overrideBits & 0x0020) > 0)
             {
                 ChbOutputsManualSWCO.Checked = true;
             }
@@ -1044,15 +1044,15 @@ namespace Caldelio
                 ChbOutputsManualSWCO.Checked = false;
             }
 
-            Cb_Outputs_ManualOverFan_Value.Text = Convert.ToString(((valueapp1 & 0xFF00)>> 0x08));
+            Cb_Outputs_ManualOverFan_Value.Text = Convert.ToString(((overrideBits & 0xFF00)>> 0x08));
 
-            long valueapp2test = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Actual, out ots);
+            long manualLevels = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Actual, out ots);
             // Masking to the low byte before the short cast keeps the value in 0 to 255, so it is
             // never negative. The high byte of register 10 is the manual cool value.
-            long val = (short)((valueapp2test & 0xFF));
+            long val = (short)((manualLevels & 0xFF));
             Cb_Outputs_ManualOverHeat_Value.Text = (Convert.ToString(val));
 
-            Cb_Outputs_ManualOverCool_Value.Text = Convert.ToString(((valueapp2test & 0xFF00)>>0x08));
+            Cb_Outputs_ManualOverCool_Value.Text = Convert.ToString(((manualLevels & 0xFF00)>>0x08));
 
 
 
@@ -1062,10 +1062,10 @@ namespace Caldelio
 
             // Register 29 holds the manual digital heat value in its low byte and the manual
             // digital cool value in its high byte.
-            long valueapp3 = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Actual, out ots));
-            Cb_Outputs_ManualDigitalHeat_Value.Text = Convert.ToString(valueapp3 & 0x00FF);
+            long digitalLevels = (((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Actual, out ots));
+            Cb_Outputs_ManualDigitalHeat_Value.Text = Convert.ToString(digitalLevels & 0x00FF);
 
-            Cb_Outputs_ManualDigitalCool_Value.Text = Convert.ToString(((valueapp3 & 0xFF00) >> 0x08));
+            Cb_Outputs_ManualDigitalCool_Value.Text = Convert.ToString(((digitalLevels & 0xFF00) >> 0x08));
 
 
         }
