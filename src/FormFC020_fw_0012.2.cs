@@ -463,30 +463,30 @@ namespace Caldelio
             CreateAndRegisterVariables100(9, 2);
             mDriver.UpdateItem(mStatusItem);     //Status_read  
               RuntimeValueAttributes Attributes;
-            Int64 Output1 = m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
-            if ((Output1 & 0x1) > 0) ChbManualoverfan.Checked = true;
+            Int64 overrideBits = m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            if ((overrideBits & 0x1) > 0) ChbManualoverfan.Checked = true;
             else ChbManualoverfan.Checked = false;
-            if ((Output1 & 0x2) > 0) ChbManualOverheat.Checked = true;
+            if ((overrideBits & 0x2) > 0) ChbManualOverheat.Checked = true;
             else ChbManualOverheat.Checked = false;
-            if ((Output1 & 0x4) > 0) ChbManualOverCool.Checked = true;
+            if ((overrideBits & 0x4) > 0) ChbManualOverCool.Checked = true;
             else ChbManualOverCool.Checked = false;
-            if ((Output1 & 0x8) > 0) ChbOutputsManualDO4.Checked = true;
+            if ((overrideBits & 0x8) > 0) ChbOutputsManualDO4.Checked = true;
             else ChbOutputsManualDO4.Checked = false;
-            if ((Output1 & 0x10) > 0) ChbOutputsManualDO5.Checked = true;
+            if ((overrideBits & 0x10) > 0) ChbOutputsManualDO5.Checked = true;
             else ChbOutputsManualDO5.Checked = false;
-            if ((Output1 & 0x20) > 0) ChbOutputsManualSWCO.Checked = true;
+            if ((overrideBits & 0x20) > 0) ChbOutputsManualSWCO.Checked = true;
             else ChbOutputsManualSWCO.Checked = false;
             // Only fan stages 0 to 3 update the combo box; any other value leaves it unchanged.
-            if ((Output1 & 0xFF00) == 0) CbManualoverfan.Text = "Off";
-            if ((Output1 & 0xFF00) == 0x100) CbManualoverfan.Text = "Stage 1";
-            if ((Output1 & 0xFF00) == 0x200) CbManualoverfan.Text = "Stage 2";
-            if ((Output1 & 0xFF00) == 0x300) CbManualoverfan.Text = "Stage 3";
+            if ((overrideBits & 0xFF00) == 0) CbManualoverfan.Text = "Off";
+            if ((overrideBits & 0xFF00) == 0x100) CbManualoverfan.Text = "Stage 1";
+            if ((overrideBits & 0xFF00) == 0x200) CbManualoverfan.Text = "Stage 2";
+            if ((overrideBits & 0xFF00) == 0x300) CbManualoverfan.Text = "Stage 3";
 
-            Int64 Output2 = m100Variables[1].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            Int64 manualLevels = m100Variables[1].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
             // Register 10 packs the manual heating value in its low byte and the manual cooling
             // value in its high byte. They are shown as unsigned numbers.
-            TbManualoverheat.Text = Convert.ToString((Output2 & 0xFF));
-            TbManualovercool.Text = Convert.ToString((Output2 & 0xFF00)>>8); 
+            TbManualoverheat.Text = Convert.ToString((manualLevels & 0xFF));
+            TbManualovercool.Text = Convert.ToString((manualLevels & 0xFF00)>>8); 
         }
 
         private void serialport()
@@ -494,14 +494,14 @@ namespace Caldelio
             CreateAndRegisterVariables100(4, 1);
             mDriver.UpdateItem(mStatusItem);   //Status_read  
             RuntimeValueAttributes Attributes;
-            Int64 Nastaveni1 = m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            Int64 portSettings = m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
             // The order of these checks matters. "Mark" overrides "Even" when both bits are set,
             // and a value with neither parity bit forces "None".
-            if ((Nastaveni1 & 0x1) > 0) CbSerialPortSettingsParity.Text = "Even";
-            if ((Nastaveni1 & 0x10) > 0) CbSerialPortSettingsParity.Text = "Mark";
-            if ((Nastaveni1 & 0x11) == 0) CbSerialPortSettingsParity.Text = "None";
-            if ((Nastaveni1 & 0x2) > 0) CbSerialPortSettingsStopBits.Text = "Two";
-            if ((Nastaveni1 & 0x2) == 0) CbSerialPortSettingsStopBits.Text = "One";  
+            if ((portSettings & 0x1) > 0) CbSerialPortSettingsParity.Text = "Even";
+            if ((portSettings & 0x10) > 0) CbSerialPortSettingsParity.Text = "Mark";
+            if ((portSettings & 0x11) == 0) CbSerialPortSettingsParity.Text = "None";
+            if ((portSettings & 0x2) > 0) CbSerialPortSettingsStopBits.Text = "Two";
+            if ((portSettings & 0x2) == 0) CbSerialPortSettingsStopBits.Text = "One";  
         }
 
         private void inputss()
@@ -510,38 +510,38 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);   //Status_read  
 
             RuntimeValueAttributes Attributes;
-            Int64 SetINPUTS1 = m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            Int64 inputBits = m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
             // In register 0x19, bits 8 to 11 map to combo index 0 when set. Bits 12 to 15 are the
             // other way round and select index 1 when set.
-            if ((SetINPUTS1 & 0x100) > 0) CbInputsDI1regulationDI1.SelectedIndex = 0;
+            if ((inputBits & 0x100) > 0) CbInputsDI1regulationDI1.SelectedIndex = 0;
             else CbInputsDI1regulationDI1.SelectedIndex = 1;
-            if ((SetINPUTS1 & 0x200) > 0) CbInputsDI2regulationDI2.SelectedIndex = 0;
+            if ((inputBits & 0x200) > 0) CbInputsDI2regulationDI2.SelectedIndex = 0;
             else CbInputsDI2regulationDI2.SelectedIndex = 1;
-            if ((SetINPUTS1 & 0x400) > 0) CbInputsDI3regulationDI3.SelectedIndex = 0;
+            if ((inputBits & 0x400) > 0) CbInputsDI3regulationDI3.SelectedIndex = 0;
             else CbInputsDI3regulationDI3.SelectedIndex = 1;
-            if ((SetINPUTS1 & 0x800) > 0) CbInputsDI4regulationDI4.SelectedIndex = 0;
+            if ((inputBits & 0x800) > 0) CbInputsDI4regulationDI4.SelectedIndex = 0;
             else CbInputsDI4regulationDI4.SelectedIndex = 1;
-            if ((SetINPUTS1 & 0x1000) > 0) CbInputsNormalStateDI1.SelectedIndex = 1;
+            if ((inputBits & 0x1000) > 0) CbInputsNormalStateDI1.SelectedIndex = 1;
             else CbInputsNormalStateDI1.SelectedIndex = 0;
-            if ((SetINPUTS1 & 0x2000) > 0) CbInputsNormalStateDI2.SelectedIndex = 1;
+            if ((inputBits & 0x2000) > 0) CbInputsNormalStateDI2.SelectedIndex = 1;
             else CbInputsNormalStateDI2.SelectedIndex = 0;
-            if ((SetINPUTS1 & 0x4000) > 0) CbInputsNormalStateDI3.SelectedIndex = 1;
+            if ((inputBits & 0x4000) > 0) CbInputsNormalStateDI3.SelectedIndex = 1;
             else CbInputsNormalStateDI3.SelectedIndex = 0;
-            if ((SetINPUTS1 & 0x8000) > 0) CbInputsNormalStateDI4.SelectedIndex = 1;
+            if ((inputBits & 0x8000) > 0) CbInputsNormalStateDI4.SelectedIndex = 1;
             else CbInputsNormalStateDI4.SelectedIndex = 0;
 
             CreateAndRegisterVariables100(0x34, 1);
             mDriver.UpdateItem(mStatusItem);   //Status_read 
             
-            Int64 SetINPUTS2 = m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
+            Int64 aiRanges = m100Variables[0].GetInt64(ValueSelection.Current, out Attributes, ValueTransformation.None);
 
             // Register 0x34 holds four AI range codes, one per nibble, numbered from 1. A nibble
             // of 0 gives index -1, which clears the selection. A code larger than the number of
             // list items makes SelectedIndex throw.
-            CbAI1Range.SelectedIndex = Convert.ToInt16((SetINPUTS2 & 0xF)-1);
-            CbAI2Range.SelectedIndex = Convert.ToInt16(((SetINPUTS2 & 0xF0)>>4)-1);
-            CbAI3Range.SelectedIndex = Convert.ToInt16(((SetINPUTS2 & 0xF00)>>8)-1);
-            CbAI4Range.SelectedIndex = Convert.ToInt16(((SetINPUTS2 & 0xF000)>>12)-1);
+            CbAI1Range.SelectedIndex = Convert.ToInt16((aiRanges & 0xF)-1);
+            CbAI2Range.SelectedIndex = Convert.ToInt16(((aiRanges & 0xF0)>>4)-1);
+            CbAI3Range.SelectedIndex = Convert.ToInt16(((aiRanges & 0xF00)>>8)-1);
+            CbAI4Range.SelectedIndex = Convert.ToInt16(((aiRanges & 0xF000)>>12)-1);
         }
  
     }

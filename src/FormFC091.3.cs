@@ -122,17 +122,17 @@ namespace Caldelio
             // The clock registers hold packed BCD, one decimal digit per nibble. For example,
             // 0x3725 in register 49 gives 25 seconds from the low byte and 37 minutes from the
             // high byte.
-            double RTCСEC1 = (reg.LongValue & 0x000F) >> 0;
-            double RTCСEC2 = ((reg.LongValue & 0x00F0) >> 4) * 10;
-            double RTCСEC = RTCСEC1 + RTCСEC2;
-            if (RTCСEC < 10)
+            double RTCSec1 = (reg.LongValue & 0x000F) >> 0;
+            double RTCSec2 = ((reg.LongValue & 0x00F0) >> 4) * 10;
+            double RTCSec = RTCSec1 + RTCSec2;
+            if (RTCSec < 10)
             {
                 // Seconds and minutes are padded to two digits by hand. The hour is not padded, so
                 // 9:05:03 is shown as it is.
-                cassec = "0" + Convert.ToString(RTCСEC); //pridani nuly u sekund pro lepsi zobrazeni
+                cassec = "0" + Convert.ToString(RTCSec); //pridani nuly u sekund pro lepsi zobrazeni
             }
             else
-                cassec = Convert.ToString(RTCСEC);
+                cassec = Convert.ToString(RTCSec);
 
             double RTCMin1 = (reg.LongValue & 0x0F00) >> 8;
             double RTCMin2 = ((reg.LongValue & 0xF000) >> 12) * 10;
