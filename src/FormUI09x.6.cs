@@ -35,7 +35,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                         MessageBoxButtons.OK);
                         // Restoring lastvalue puts the field back to the text it held before
                         // editing. lastvalue is a single field shared by every textbox on this
@@ -47,7 +47,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetOutsideTemp_Max.Text = lastvalue;
             }
@@ -75,14 +75,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                     Tb_Temperature_SetOutsideTemp_Max.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetOutsideTemp_Max.Text = lastvalue;
             }
@@ -119,7 +119,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                         MessageBoxButtons.OK);
                         Tb_Temperature_SetDHWTemp.Text = lastvalue;
                     }
@@ -127,7 +127,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetDHWTemp.Text = lastvalue;
             }
@@ -149,14 +149,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                     Tb_Temperature_SetDHWTemp.Text = lastvalue;
                 }
             }
             catch(Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetDHWTemp.Text = lastvalue;
             }
@@ -187,7 +187,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                         MessageBoxButtons.OK);
                         Tb_Temperature_SetDHWTemp_Min.Text = lastvalue;
                     }
@@ -195,7 +195,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetDHWTemp_Min.Text = lastvalue;
             }
@@ -217,14 +217,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                     Tb_Temperature_SetDHWTemp_Min.Text = lastvalue;
                 }
             }
             catch(Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetDHWTemp_Min.Text = lastvalue;
             }
@@ -255,7 +255,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                        DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                         MessageBoxButtons.OK);
                         Tb_Temperature_SetDHWTemp_Max.Text = lastvalue;
                     }
@@ -263,7 +263,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetDHWTemp_Max.Text = lastvalue;
             }
@@ -285,14 +285,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                    DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                     Tb_Temperature_SetDHWTemp_Max.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetDHWTemp_Max.Text = lastvalue;
             }
@@ -325,7 +325,7 @@ namespace Caldelio
                     {
                         // The message is shown both for parse failures and for out-of-range
                         // values. Either way the field is reset to lastvalue.
-                        DialogResult result2 = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)",
+                        DialogResult result = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)",
                         MessageBoxButtons.OK);
                         Tb_Temperature_SetHeatingCurve.Text = lastvalue;
                     }
@@ -333,7 +333,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)",
+                DialogResult result = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetHeatingCurve.Text = lastvalue;
             }
@@ -357,14 +357,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)",
+                    DialogResult result = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)",
                     MessageBoxButtons.OK);
                     Tb_Temperature_SetHeatingCurve.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)",
+                DialogResult result = MessageBox.Show("Only number (1 -> 4)", "Only number (1 -> 4)",
                     MessageBoxButtons.OK);
                 Tb_Temperature_SetHeatingCurve.Text = lastvalue;
             }
@@ -451,7 +451,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                         MessageBoxButtons.OK);
                         // This falls back to the text captured by Tb_Humidity_SetRH_Enter.
                         Tb_Humidity_SetRH.Text = lastvalue;
@@ -462,7 +462,7 @@ namespace Caldelio
             {
                 // The catch is reached for empty or unparsable text and for any exception thrown
                 // by SetValue. In both cases the user sees the range message.
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                 Tb_Humidity_SetRH.Text = lastvalue;
             }
@@ -486,14 +486,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                     Tb_Humidity_SetRH.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                 Tb_Humidity_SetRH.Text = lastvalue;
             }
@@ -525,7 +525,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                         MessageBoxButtons.OK);
                         Tb_Humidity_MinRH.Text = lastvalue;
                     }
@@ -533,7 +533,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                 Tb_Humidity_MinRH.Text = lastvalue;
             }
@@ -555,14 +555,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                     Tb_Humidity_MinRH.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                 Tb_Humidity_MinRH.Text = lastvalue;
             }
@@ -594,7 +594,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                         MessageBoxButtons.OK);
                         Tb_Humidity_MaxRH.Text = lastvalue;
                     }
@@ -602,7 +602,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                 Tb_Humidity_MaxRH.Text = lastvalue;
             }
@@ -624,14 +624,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                     Tb_Humidity_MaxRH.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                 Tb_Humidity_MaxRH.Text = lastvalue;
             }
@@ -663,7 +663,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                        DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                         MessageBoxButtons.OK);
                         Tb_Humidity_CorrRH.Text = lastvalue;
                     }
@@ -671,7 +671,7 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                 Tb_Humidity_CorrRH.Text = lastvalue;
             }
@@ -693,14 +693,14 @@ namespace Caldelio
                 }
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                    DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                     Tb_Humidity_CorrRH.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                DialogResult result2 = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
+                DialogResult result = MessageBox.Show("Only number (0 -> 100)", "Only number (0 -> 100)",
                     MessageBoxButtons.OK);
                 Tb_Humidity_CorrRH.Text = lastvalue;
             }

@@ -353,10 +353,10 @@ namespace Caldelio
             // decimal and hex, for example 99 shows as "99 (63)".
             if (longvalue < 100)
             {
-                string message1 = "Old version of firmware! Some functions may not be available.";
-                string caption1 = "Old version of firmware!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message1, caption1, buttons1);
+                string message = "Old version of firmware! Some functions may not be available.";
+                string caption = "Old version of firmware!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
                 TbFirmwareHex.BackColor = System.Drawing.Color.Red;
             }
             LbFirmware.Text = "Firmware: ";

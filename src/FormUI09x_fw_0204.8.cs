@@ -22,8 +22,8 @@ namespace Caldelio
           // The register holds hundredths as an integer, so 12.34 is sent as 1234. Convert.ToInt64
           // rounds to the nearest whole number, with ties going to the even one, so digits past
           // the second decimal are rounded rather than cut off.
-          Int64 Value_413 = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Max.Text)) * 100);
-          SetValue(Value_413, maxremote0);
+          Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Max.Text)) * 100);
+          SetValue(value, maxremote0);
 
           // Records the accepted text as the restore point for the next rejected entry in this
           // box.
@@ -33,22 +33,22 @@ namespace Caldelio
         }
         else
         {
-          String message1 = "Only number (-199,99 -> +199,99)";
-          String caption1 = "Only number (-199,99 -> +199,99)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (-199,99 -> +199,99)";
+          String caption = "Only number (-199,99 -> +199,99)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           // Puts back the text saved on Enter or on the last accepted write.
           Tb_Rem0_Max.Text = lastvalue;
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (-199,99 -> +199,99)";
-        String caption1 = "Only number (-199,99 -> +199,99)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (-199,99 -> +199,99)";
+        String caption = "Only number (-199,99 -> +199,99)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem0_Max.Text = lastvalue;
 
       }
@@ -88,8 +88,8 @@ namespace Caldelio
             Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
             // SetPlace goes in the high byte and ShowPlace in the low byte. For example, SetPlace
             // 2 and ShowPlace 1 give (2 << 8) + 1 = 513.
-            Int64 Value_117 = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
-            SetValue(Value_117, decplaces3);
+            Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+            SetValue(value, decplaces3);
 
             lastvalue = Tb_Rem0_ShowPlace.Text;
             }
@@ -100,22 +100,22 @@ namespace Caldelio
           }
           else
           {
-            String message1 = "Only number (0 -> 2)";
-            String caption1 = "Only number (0 -> 2)";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            String message = "Only number (0 -> 2)";
+            String caption = "Only number (0 -> 2)";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
             Tb_Rem0_ShowPlace.Text = lastvalue;
           }
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2)";
-        String caption1 = "Only number (0 -> 2)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2)";
+        String caption = "Only number (0 -> 2)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem0_ShowPlace.Text = lastvalue;
 
       }
@@ -132,8 +132,8 @@ namespace Caldelio
 
           Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
           Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-          Int64 Value_117 = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
-          SetValue(Value_117, decplaces3);
+          Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+          SetValue(value, decplaces3);
 
           lastvalue = Tb_Rem0_ShowPlace.Text;
 
@@ -141,21 +141,21 @@ namespace Caldelio
         }
         else
         {
-          String message1 = "Only number (0 -> 2)";
-          String caption1 = "Only number (0 -> 2)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (0 -> 2)";
+          String caption = "Only number (0 -> 2)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           Tb_Rem0_ShowPlace.Text = lastvalue;
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2)";
-        String caption1 = "Only number (0 -> 2)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2)";
+        String caption = "Only number (0 -> 2)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem0_ShowPlace.Text = lastvalue;
 
       }
@@ -184,8 +184,8 @@ namespace Caldelio
             // hold a number or the write fails into the catch.
             Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
             Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-            Int64 Value_117 = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
-            SetValue(Value_117, decplaces3);
+            Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+            SetValue(value, decplaces3);
 
             lastvalue = Tb_Rem0_SetPlace.Text;
 
@@ -193,22 +193,22 @@ namespace Caldelio
           }
           else
           {
-            String message1 = "Only number (0 -> 2)";
-            String caption1 = "Only number (0 -> 2)";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            String message = "Only number (0 -> 2)";
+            String caption = "Only number (0 -> 2)";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
             Tb_Rem0_SetPlace.Text = lastvalue;
           }
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2)";
-        String caption1 = "Only number (0 -> 2)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2)";
+        String caption = "Only number (0 -> 2)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem0_SetPlace.Text = lastvalue;
 
       }
@@ -224,8 +224,8 @@ namespace Caldelio
 
           Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
           Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-          Int64 Value_117 = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
-          SetValue(Value_117, decplaces3);
+          Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+          SetValue(value, decplaces3);
 
           lastvalue = Tb_Rem0_SetPlace.Text;
 
@@ -233,21 +233,21 @@ namespace Caldelio
         }
         else
         {
-          String message1 = "Only number (0 -> 2)";
-          String caption1 = "Only number (0 -> 2)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (0 -> 2)";
+          String caption = "Only number (0 -> 2)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           Tb_Rem0_SetPlace.Text = lastvalue;
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2)";
-        String caption1 = "Only number (0 -> 2)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2)";
+        String caption = "Only number (0 -> 2)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem0_SetPlace.Text = lastvalue;
 
       }
@@ -273,8 +273,8 @@ namespace Caldelio
             Monitor.Enter(this);
 
             // Scaled to hundredths. For example, -12,5 becomes -1250.
-            Int64 Value_71 = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text)) * 100);
-            SetValue(Value_71, remote1);
+            Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text)) * 100);
+            SetValue(value, remote1);
 
             lastvalue = Tb_Rem1_Value.Text;
 
@@ -282,22 +282,22 @@ namespace Caldelio
           }
           else
           {
-            String message1 = "Only number (-199,99 -> +199,99)";
-            String caption1 = "Only number (-199,99 -> +199,99)";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            String message = "Only number (-199,99 -> +199,99)";
+            String caption = "Only number (-199,99 -> +199,99)";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
             Tb_Rem1_Value.Text = lastvalue;
           }
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (-199,99 -> +199,99)";
-        String caption1 = "Only number (-199,99 -> +199,99)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (-199,99 -> +199,99)";
+        String caption = "Only number (-199,99 -> +199,99)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem1_Value.Text = lastvalue;
 
       }
@@ -311,8 +311,8 @@ namespace Caldelio
         {
           Monitor.Enter(this);
 
-          Int64 Value_71 = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text)) * 100);
-          SetValue(Value_71, remote1);
+          Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text)) * 100);
+          SetValue(value, remote1);
 
           lastvalue = Tb_Rem1_Value.Text;
 
@@ -320,21 +320,21 @@ namespace Caldelio
         }
         else
         {
-          String message1 = "Only number (-199,99 -> +199,99)";
-          String caption1 = "Only number (-199,99 -> +199,99)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (-199,99 -> +199,99)";
+          String caption = "Only number (-199,99 -> +199,99)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           Tb_Rem1_Value.Text = lastvalue;
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (-199,99 -> +199,99)";
-        String caption1 = "Only number (-199,99 -> +199,99)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (-199,99 -> +199,99)";
+        String caption = "Only number (-199,99 -> +199,99)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem1_Value.Text = lastvalue;
 
       }
@@ -362,30 +362,30 @@ namespace Caldelio
 
             // Hundredths are shifted into the high byte. For example, 1.25 becomes 125, and 125 <<
             // 8 = 32000. The maximum of 2.55 gives 255 << 8 = 65280.
-            UInt16 Value_222 = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100) << 8);
+            UInt16 value = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100) << 8);
             // 65280 is 0xFF00, so only the high byte of the register changes and the low byte
             // keeps its current contents.
-            SetMaskValue(65280, Value_222, step2);
+            SetMaskValue(65280, value, step2);
 
             Monitor.Exit(this);
           }
           else
           {
-            String message1 = "Only number (0 -> 2,55)";
-            String caption1 = "Only number (0 -> 2,55)";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            String message = "Only number (0 -> 2,55)";
+            String caption = "Only number (0 -> 2,55)";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
           }
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2,55)";
-        String caption1 = "Only number (0 -> 2,55)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2,55)";
+        String caption = "Only number (0 -> 2,55)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
 
       }
     }
@@ -401,8 +401,8 @@ namespace Caldelio
 
           // The cast to UInt16 is lossless here because the range check caps the shifted value at
           // 65280.
-          UInt16 Value_222 = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100) << 8);
-          SetMaskValue(65280, Value_222, step2);
+          UInt16 value = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_Step.Text) * 100) << 8);
+          SetMaskValue(65280, value, step2);
 
           lastvalue = Tb_Rem1_Step.Text;
 
@@ -410,22 +410,22 @@ namespace Caldelio
         }
         else
         {
-          String message1 = "Only number (0 -> 2,55)";
-          String caption1 = "Only number (0 -> 2,55)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (0 -> 2,55)";
+          String caption = "Only number (0 -> 2,55)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           // Restores the text captured when the box gained focus.
           Tb_Rem1_Step.Text = lastvalue;
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2,55)";
-        String caption1 = "Only number (0 -> 2,55)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2,55)";
+        String caption = "Only number (0 -> 2,55)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem1_Step.Text = lastvalue;
 
       }
@@ -450,28 +450,28 @@ namespace Caldelio
             Monitor.Enter(this);
 
             // Minimum is sent in hundredths. For example, 5,25 becomes 525.
-            Int64 Value_70 = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Min.Text)) * 100);
-            SetValue(Value_70, minremote1);
+            Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Min.Text)) * 100);
+            SetValue(value, minremote1);
 
             Monitor.Exit(this);
           }
           else
           {
-            String message1 = "Only number (-199,99 -> +199,99)";
-            String caption1 = "Only number (-199,99 -> +199,99)";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            String message = "Only number (-199,99 -> +199,99)";
+            String caption = "Only number (-199,99 -> +199,99)";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
           }
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (-199,99 -> +199,99)";
-        String caption1 = "Only number (-199,99 -> +199,99)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (-199,99 -> +199,99)";
+        String caption = "Only number (-199,99 -> +199,99)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
 
       }
     }
@@ -485,8 +485,8 @@ namespace Caldelio
         {
           Monitor.Enter(this);
 
-          Int64 Value_70 = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Min.Text)) * 100);
-          SetValue(Value_70, minremote1);
+          Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Min.Text)) * 100);
+          SetValue(value, minremote1);
 
           lastvalue = Tb_Rem1_Min.Text;
 
@@ -494,21 +494,21 @@ namespace Caldelio
         }
         else
         {
-          String message1 = "Only number (-199,99 -> +199,99)";
-          String caption1 = "Only number (-199,99 -> +199,99)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (-199,99 -> +199,99)";
+          String caption = "Only number (-199,99 -> +199,99)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           Tb_Rem1_Min.Text = lastvalue;
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (-199,99 -> +199,99)";
-        String caption1 = "Only number (-199,99 -> +199,99)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (-199,99 -> +199,99)";
+        String caption = "Only number (-199,99 -> +199,99)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem1_Min.Text = lastvalue;
 
       }
@@ -534,28 +534,28 @@ namespace Caldelio
 
             // For example, 199,99 is sent as 19999, the largest value the range check lets
             // through.
-            Int64 Value_135 = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Max.Text)) * 100);
-            SetValue(Value_135, maxremote1);
+            Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Max.Text)) * 100);
+            SetValue(value, maxremote1);
 
             Monitor.Exit(this);
           }
           else
           {
-            String message1 = "Only number (-199,99 -> +199,99)";
-            String caption1 = "Only number (-199,99 -> +199,99)";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            String message = "Only number (-199,99 -> +199,99)";
+            String caption = "Only number (-199,99 -> +199,99)";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
           }
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (-199,99 -> +199,99)";
-        String caption1 = "Only number (-199,99 -> +199,99)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (-199,99 -> +199,99)";
+        String caption = "Only number (-199,99 -> +199,99)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
 
       }
     }
@@ -568,8 +568,8 @@ namespace Caldelio
           {
               Monitor.Enter(this);
 
-              Int64 Value_135 = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Max.Text)) * 100);
-              SetValue(Value_135, maxremote1);
+              Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Max.Text)) * 100);
+              SetValue(value, maxremote1);
 
               lastvalue = Tb_Rem1_Max.Text;
 
@@ -577,21 +577,21 @@ namespace Caldelio
           }
           else
           {
-              String message1 = "Only number (-199,99 -> +199,99)";
-              String caption1 = "Only number (-199,99 -> +199,99)";
-              MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-              DialogResult result1;
-              result1 = MessageBox.Show(message1, caption1, buttons1);
+              String message = "Only number (-199,99 -> +199,99)";
+              String caption = "Only number (-199,99 -> +199,99)";
+              MessageBoxButtons buttons = MessageBoxButtons.OK;
+              DialogResult result;
+              result = MessageBox.Show(message, caption, buttons);
               Tb_Rem1_Max.Text = lastvalue;
           }
       }
       catch (System.Exception ee)
       {
-          String message1 = "Only number (-199,99 -> +199,99)";
-          String caption1 = "Only number (-199,99 -> +199,99)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (-199,99 -> +199,99)";
+          String caption = "Only number (-199,99 -> +199,99)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           Tb_Rem1_Max.Text = lastvalue;
 
       }
@@ -620,8 +620,8 @@ namespace Caldelio
             Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
             // Same byte layout: SetPlace high, ShowPlace low. For example, SetPlace 0 and
             // ShowPlace 2 give 2.
-            Int64 Value_127 = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
-            SetValue(Value_127, decplaces4);
+            Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+            SetValue(value, decplaces4);
 
             lastvalue = Tb_Rem1_ShowPlace.Text;
 
@@ -629,22 +629,22 @@ namespace Caldelio
           }
           else
           {
-            String message1 = "Only number (0 -> 2)";
-            String caption1 = "Only number (0 -> 2)";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            String message = "Only number (0 -> 2)";
+            String caption = "Only number (0 -> 2)";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
             Tb_Rem1_ShowPlace.Text = lastvalue;
           }
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2)";
-        String caption1 = "Only number (0 -> 2)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2)";
+        String caption = "Only number (0 -> 2)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem1_ShowPlace.Text = lastvalue;
 
       }
@@ -661,8 +661,8 @@ namespace Caldelio
 
           Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
           Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-          Int64 Value_127 = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
-          SetValue(Value_127, decplaces4);
+          Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+          SetValue(value, decplaces4);
 
           lastvalue = Tb_Rem1_ShowPlace.Text;
 
@@ -670,21 +670,21 @@ namespace Caldelio
         }
         else
         {
-          String message1 = "Only number (0 -> 2)";
-          String caption1 = "Only number (0 -> 2)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (0 -> 2)";
+          String caption = "Only number (0 -> 2)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           Tb_Rem1_ShowPlace.Text = lastvalue;
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2)";
-        String caption1 = "Only number (0 -> 2)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2)";
+        String caption = "Only number (0 -> 2)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem1_ShowPlace.Text = lastvalue;
 
       }
@@ -713,8 +713,8 @@ namespace Caldelio
             Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
             // Both halves are re-read on each write, so the register always carries the current
             // text of both boxes.
-            Int64 Value_127 = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
-            SetValue(Value_127, decplaces4);
+            Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+            SetValue(value, decplaces4);
 
             // Saved before the length change so a later rejection restores the accepted places
             // setting.
@@ -731,22 +731,22 @@ namespace Caldelio
           }
           else
           {
-            String message1 = "Only number (0 -> 2)";
-            String caption1 = "Only number (0 -> 2)";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            String message = "Only number (0 -> 2)";
+            String caption = "Only number (0 -> 2)";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
             Tb_Rem1_SetPlace.Text = lastvalue;
           }
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2)";
-        String caption1 = "Only number (0 -> 2)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2)";
+        String caption = "Only number (0 -> 2)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem1_SetPlace.Text = lastvalue;
 
       }
@@ -765,8 +765,8 @@ namespace Caldelio
           // SetPlace text is restored.
           Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
           Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-          Int64 Value_127 = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
-          SetValue(Value_127, decplaces4);
+          Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+          SetValue(value, decplaces4);
 
           lastvalue = Tb_Rem1_SetPlace.Text;
 
@@ -774,21 +774,21 @@ namespace Caldelio
         }
         else
         {
-          String message1 = "Only number (0 -> 2)";
-          String caption1 = "Only number (0 -> 2)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (0 -> 2)";
+          String caption = "Only number (0 -> 2)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           Tb_Rem1_SetPlace.Text = lastvalue;
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (0 -> 2)";
-        String caption1 = "Only number (0 -> 2)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (0 -> 2)";
+        String caption = "Only number (0 -> 2)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem1_SetPlace.Text = lastvalue;
 
       }
@@ -815,8 +815,8 @@ namespace Caldelio
             Monitor.Enter(this);
 
             // Hundredths again. For example, 20,5 becomes 2050.
-            Int64 Value_199 = Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Value.Text)) * 100);
-            SetValue(Value_199, remote2);
+            Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Value.Text)) * 100);
+            SetValue(value, remote2);
 
             lastvalue = Tb_Rem2_Value.Text;
 
@@ -824,22 +824,22 @@ namespace Caldelio
           }
           else
           {
-            String message1 = "Only number (-199,99 -> +199,99)";
-            String caption1 = "Only number (-199,99 -> +199,99)";
-            MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-            DialogResult result1;
-            result1 = MessageBox.Show(message1, caption1, buttons1);
+            String message = "Only number (-199,99 -> +199,99)";
+            String caption = "Only number (-199,99 -> +199,99)";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
             Tb_Rem2_Value.Text = lastvalue;
           }
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (-199,99 -> +199,99)";
-        String caption1 = "Only number (-199,99 -> +199,99)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (-199,99 -> +199,99)";
+        String caption = "Only number (-199,99 -> +199,99)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem2_Value.Text = lastvalue;
 
       }
@@ -855,8 +855,8 @@ namespace Caldelio
         {
           Monitor.Enter(this);
 
-          Int64 Value_199 = Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Value.Text)) * 100);
-          SetValue(Value_199, remote2);
+          Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Value.Text)) * 100);
+          SetValue(value, remote2);
 
           lastvalue = Tb_Rem2_Value.Text;
 
@@ -864,21 +864,21 @@ namespace Caldelio
         }
         else
         {
-          String message1 = "Only number (-199,99 -> +199,99)";
-          String caption1 = "Only number (-199,99 -> +199,99)";
-          MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-          DialogResult result1;
-          result1 = MessageBox.Show(message1, caption1, buttons1);
+          String message = "Only number (-199,99 -> +199,99)";
+          String caption = "Only number (-199,99 -> +199,99)";
+          MessageBoxButtons buttons = MessageBoxButtons.OK;
+          DialogResult result;
+          result = MessageBox.Show(message, caption, buttons);
           Tb_Rem2_Value.Text = lastvalue;
         }
       }
       catch (System.Exception ee)
       {
-        String message1 = "Only number (-199,99 -> +199,99)";
-        String caption1 = "Only number (-199,99 -> +199,99)";
-        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-        DialogResult result1;
-        result1 = MessageBox.Show(message1, caption1, buttons1);
+        String message = "Only number (-199,99 -> +199,99)";
+        String caption = "Only number (-199,99 -> +199,99)";
+        MessageBoxButtons buttons = MessageBoxButtons.OK;
+        DialogResult result;
+        result = MessageBox.Show(message, caption, buttons);
         Tb_Rem2_Value.Text = lastvalue;
         
       }

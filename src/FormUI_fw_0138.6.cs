@@ -39,13 +39,13 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
 
                     // Puts back the last accepted or entered text, so the box never keeps a
                     // rejected value.
@@ -54,13 +54,13 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 // Reached on unparsable text, for example empty or letters. Restores the same way
                 // as an out-of-range value.
@@ -103,13 +103,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
 
                         // Displays the MessageBox.
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
 
                         Tb_Rem2_Max.Text = lastvalue;
                     }
@@ -117,13 +117,13 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem2_Max.Text = lastvalue;
             }
@@ -151,26 +151,26 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
 
                     Tb_Rem2_Max.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem2_Max.Text = lastvalue;
             }
@@ -219,13 +219,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (0 -> 2)";
-                        string caption1 = "Only number (0 -> 2)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
 
                         // Displays the MessageBox.
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
 
                         Tb_Rem2_ShowPlace.Text = lastvalue;
                     }
@@ -233,13 +233,13 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2)";
-                string caption1 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem2_ShowPlace.Text = lastvalue;
             }
@@ -275,26 +275,26 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (0 -> 2)";
-                    string caption1 = "Only number (0 -> 2)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
 
                     Tb_Rem2_ShowPlace.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2)";
-                string caption1 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem2_ShowPlace.Text = lastvalue;
             }
@@ -337,13 +337,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (0 -> 2)";
-                        string caption1 = "Only number (0 -> 2)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
 
                         // Displays the MessageBox.
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
 
                         Tb_Rem2_SetPlace.Text = lastvalue;
                     }
@@ -351,13 +351,13 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2)";
-                string caption1 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem2_SetPlace.Text = lastvalue;
             }
@@ -390,26 +390,26 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (0 -> 2)";
-                    string caption1 = "Only number (0 -> 2)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
 
                     Tb_Rem2_SetPlace.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2)";
-                string caption1 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem2_SetPlace.Text = lastvalue;
             }
@@ -448,13 +448,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
 
                         // Displays the MessageBox.
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
 
                         Tb_Rem3_Value.Text = lastvalue;
                     }
@@ -462,13 +462,13 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem3_Value.Text = lastvalue;
             }
@@ -496,26 +496,26 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
 
                     Tb_Rem3_Value.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem3_Value.Text = lastvalue;
             }
@@ -558,13 +558,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (0 -> 2,55)";
-                        string caption1 = "Only number (0 -> 2,55)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
+                        string message = "Only number (0 -> 2,55)";
+                        string caption = "Only number (0 -> 2,55)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
 
                         // Displays the MessageBox.
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
 
                         Tb_Rem3_Step.Text = lastvalue;
                     }
@@ -572,13 +572,13 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2,55)";
-                string caption1 = "Only number (0 -> 2,55)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem3_Step.Text = lastvalue;
             }
@@ -609,26 +609,26 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (0 -> 2,55)";
-                    string caption1 = "Only number (0 -> 2,55)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (0 -> 2,55)";
+                    string caption = "Only number (0 -> 2,55)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
 
                     Tb_Rem3_Step.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2,55)";
-                string caption1 = "Only number (0 -> 2,55)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem3_Step.Text = lastvalue;
             }
@@ -666,25 +666,25 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
 
                         // Displays the MessageBox.
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
             }
         }
 
@@ -708,24 +708,24 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
             }
         }
 
@@ -760,25 +760,25 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (-199,99 -> +199,99)";
-                        string caption1 = "Only number (-199,99 -> +199,99)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
+                        string message = "Only number (-199,99 -> +199,99)";
+                        string caption = "Only number (-199,99 -> +199,99)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
 
                         // Displays the MessageBox.
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
                     }
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
             }
         }
 
@@ -802,24 +802,24 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (-199,99 -> +199,99)";
-                    string caption1 = "Only number (-199,99 -> +199,99)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (-199,99 -> +199,99)";
+                    string caption = "Only number (-199,99 -> +199,99)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (-199,99 -> +199,99)";
-                string caption1 = "Only number (-199,99 -> +199,99)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (-199,99 -> +199,99)";
+                string caption = "Only number (-199,99 -> +199,99)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
             }
         }
 
@@ -884,13 +884,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (0 -> 2)";
-                        string caption1 = "Only number (0 -> 2)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
 
                         // Displays the MessageBox.
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
 
                         Tb_Rem3_ShowPlace.Text = lastvalue;
                     }
@@ -898,13 +898,13 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2)";
-                string caption1 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem3_ShowPlace.Text = lastvalue;
             }
@@ -957,26 +957,26 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (0 -> 2)";
-                    string caption1 = "Only number (0 -> 2)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
 
                     Tb_Rem3_ShowPlace.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2)";
-                string caption1 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem3_ShowPlace.Text = lastvalue;
             }
@@ -1021,13 +1021,13 @@ namespace Caldelio
                     }
                     else
                     {
-                        string message1 = "Only number (0 -> 2)";
-                        string caption1 = "Only number (0 -> 2)";
-                        MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                        DialogResult result1;
+                        string message = "Only number (0 -> 2)";
+                        string caption = "Only number (0 -> 2)";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        DialogResult result;
 
                         // Displays the MessageBox.
-                        result1 = MessageBox.Show(message1, caption1, buttons1);
+                        result = MessageBox.Show(message, caption, buttons);
 
                         Tb_Rem3_SetPlace.Text = lastvalue;
                     }
@@ -1035,13 +1035,13 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2)";
-                string caption1 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem3_SetPlace.Text = lastvalue;
             }
@@ -1074,26 +1074,26 @@ namespace Caldelio
                 }
                 else
                 {
-                    string message1 = "Only number (0 -> 2)";
-                    string caption1 = "Only number (0 -> 2)";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
+                    string message = "Only number (0 -> 2)";
+                    string caption = "Only number (0 -> 2)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
 
                     // Displays the MessageBox.
-                    result1 = MessageBox.Show(message1, caption1, buttons1);
+                    result = MessageBox.Show(message, caption, buttons);
 
                     Tb_Rem3_SetPlace.Text = lastvalue;
                 }
             }
             catch (Exception)
             {
-                string message1 = "Only number (0 -> 2)";
-                string caption1 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
                 // Displays the MessageBox.
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
 
                 Tb_Rem3_SetPlace.Text = lastvalue;
             }

@@ -718,12 +718,12 @@ namespace Caldelio
             if (!written)
             {
                 // The caption matches the success caption; only the message text differs.
-                string message1 = ("Cannot write to EEPROM!");
-                string caption1 = "Writing to EEPROM finished";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                DialogResult result1;
+                string message = ("Cannot write to EEPROM!");
+                string caption = "Writing to EEPROM finished";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
 
-                result1 = MessageBox.Show(message1, caption1, buttons1);
+                result = MessageBox.Show(message, caption, buttons);
             }
             ReadingTimer.Enabled = true;
         }

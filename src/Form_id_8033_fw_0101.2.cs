@@ -341,7 +341,7 @@ namespace Caldelio
                     if (Convert.ToDouble(CbPWMTime.Text) > 6553.5 || Convert.ToDouble(CbPWMTime.Text) < 0.1)
                     {
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons);
+                        DialogResult result = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons);
                         // Out-of-range input is never written. The box goes back to lastvalue.
                         CbPWMTime.Text = lastvalue;
                     }
@@ -366,7 +366,7 @@ namespace Caldelio
                     else
                     {
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons);
+                        DialogResult result = MessageBox.Show("Only number <0,1 - 6553,5>", "Warning", buttons);
                         CbPWMTime.Text = lastvalue;
                     }
 

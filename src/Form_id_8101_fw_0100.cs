@@ -360,11 +360,11 @@ namespace Caldelio
                 // calibrator port is closed so the next run can open it again.
                 if (CalibratorPort.IsOpen) CalibratorPort.Close();
                 TbInitialization.AppendText(ex.Message + "\r\n");
-                string message1 = ex.Message;
-                string caption1 = "Exception!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                string message = ex.Message;
+                string caption = "Exception!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult resultsg;
-                resultsg = MessageBox.Show(message1, caption1, buttons1);
+                resultsg = MessageBox.Show(message, caption, buttons);
                 
                 ReadingTimer.Enabled = true;
             }

@@ -455,10 +455,10 @@ namespace Caldelio
             }
             if (!written)
             {
-                var message1 = "Cannot write to EEPROM!";
-                var caption1 = "Writing to EEPROM finished";
-                var buttons1 = MessageBoxButtons.OK;
-                var result1 = MessageBox.Show(message1, caption1, buttons1);
+                var message = "Cannot write to EEPROM!";
+                var caption = "Writing to EEPROM finished";
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(message, caption, buttons);
             }
             // Polling resumes on both the success path and the failure path.
             ReadingTimer.Enabled = true;
