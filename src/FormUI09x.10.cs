@@ -257,15 +257,15 @@ namespace Caldelio
                     // Both decimal-place fields are read on every write because they share the
                     // single decplaces5 register. Editing one field re-sends the other field's
                     // current text.
-                    short num1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     // If Tb_Rem2_SetPlace does not parse, the exception lands in the catch block.
                     // The ShowPlace text is then reverted, even though the ShowPlace entry itself
                     // was valid.
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     // SetPlace goes in the high byte and ShowPlace in the low byte. For example
                     // SetPlace 1 and ShowPlace 2 give (1 << 8) + 2 = 258.
-                    long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-                    this.SetValue(num3, this.decplaces5);
+                    long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
+                    this.SetValue(places, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -289,10 +289,10 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    short num1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-                    this.SetValue(num3, this.decplaces5);
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
+                    this.SetValue(places, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -325,10 +325,10 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // The SetPlace handlers build the same combined word as the ShowPlace
                     // handlers, so the result does not depend on which field was edited.
-                    short num1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-                    this.SetValue(num3, this.decplaces5);
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
+                    this.SetValue(places, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -352,10 +352,10 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    short num1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-                    this.SetValue(num3, this.decplaces5);
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
+                    this.SetValue(places, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                     Monitor.Exit(this);
                 }

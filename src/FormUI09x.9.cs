@@ -103,13 +103,13 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-						short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-						short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+						short showPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
+						short setPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
 						// Both decimal-place settings share one register. SetPlace goes in the
 						// high byte and ShowPlace in the low byte. For example, SetPlace 2 and
 						// ShowPlace 1 give 0x0201, which is 513. The other box is read here as
 						// well, so an invalid value in it fails the whole write.
-						long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
+						long value = (long)System.Convert.ToInt16(setPlaces << 8) + (long)System.Convert.ToInt16(showPlaces);
 						this.SetValue(value, this.decplaces3);
 						this.lastvalue = this.Tb_Rem0_ShowPlace.Text;
 						}
@@ -140,9 +140,9 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-					short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-					short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
-					long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
+					short showPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
+					short setPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+					long value = (long)System.Convert.ToInt16(setPlaces << 8) + (long)System.Convert.ToInt16(showPlaces);
 					this.SetValue(value, this.decplaces3);
 					this.lastvalue = this.Tb_Rem0_ShowPlace.Text;
 					}
@@ -181,9 +181,9 @@ namespace Caldelio
 						// The same packing is used when SetPlace changes, so both fields are
 						// always written together. Changing one box writes the other box's current
 						// text as well.
-						short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-						short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
-						long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
+						short showPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
+						short setPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+						long value = (long)System.Convert.ToInt16(setPlaces << 8) + (long)System.Convert.ToInt16(showPlaces);
 						this.SetValue(value, this.decplaces3);
 						this.lastvalue = this.Tb_Rem0_SetPlace.Text;
 						}
@@ -214,9 +214,9 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-					short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
-					short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
-					long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
+					short showPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
+					short setPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
+					long value = (long)System.Convert.ToInt16(setPlaces << 8) + (long)System.Convert.ToInt16(showPlaces);
 					this.SetValue(value, this.decplaces3);
 					this.lastvalue = this.Tb_Rem0_SetPlace.Text;
 					}
@@ -523,9 +523,9 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-						short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
-						short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-						long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
+						short showPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
+						short setPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
+						long value = (long)System.Convert.ToInt16(setPlaces << 8) + (long)System.Convert.ToInt16(showPlaces);
 						this.SetValue(value, this.decplaces4);
 						this.lastvalue = this.Tb_Rem1_ShowPlace.Text;
 						}
@@ -556,9 +556,9 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-					short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
-					short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-					long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
+					short showPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
+					short setPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
+					long value = (long)System.Convert.ToInt16(setPlaces << 8) + (long)System.Convert.ToInt16(showPlaces);
 					this.SetValue(value, this.decplaces4);
 					this.lastvalue = this.Tb_Rem1_ShowPlace.Text;
 					}
@@ -594,9 +594,9 @@ namespace Caldelio
 						Monitor.Enter(this);
 						try
 						{
-						short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
-						short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-						long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
+						short showPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
+						short setPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
+						long value = (long)System.Convert.ToInt16(setPlaces << 8) + (long)System.Convert.ToInt16(showPlaces);
 						this.SetValue(value, this.decplaces4);
 						this.lastvalue = this.Tb_Rem1_SetPlace.Text;
 						// The input length of the Rem1 value box follows the number of set decimal
@@ -647,9 +647,9 @@ namespace Caldelio
 					Monitor.Enter(this);
 					try
 					{
-					short num = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
-					short num2 = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
-					long value = (long)System.Convert.ToInt16(num2 << 8) + (long)System.Convert.ToInt16(num);
+					short showPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
+					short setPlaces = (short)System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
+					long value = (long)System.Convert.ToInt16(setPlaces << 8) + (long)System.Convert.ToInt16(showPlaces);
 					this.SetValue(value, this.decplaces4);
 					this.lastvalue = this.Tb_Rem1_SetPlace.Text;
 					}

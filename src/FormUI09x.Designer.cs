@@ -395,67 +395,67 @@ namespace Caldelio
             this.CreateAndRegisterVariables(this.remote0);
             this.mDriver.UpdateItem(this.mStatusItem);
             short num = (short) this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
-            double num2 = Convert.ToDouble((int) (~num + 1)) / -100.0;
+            double value = Convert.ToDouble((int) (~num + 1)) / -100.0;
             this.CreateAndRegisterVariables(this.decplaces3);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long num3 = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
-            if ((num3 & 15L) == 0L)
+            long register = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
+            if ((register & 15L) == 0L)
             {
                 this.Tb_Rem0_ShowPlace.Text = "0";
             }
-            if ((num3 & 15L) == 1L)
+            if ((register & 15L) == 1L)
             {
                 this.Tb_Rem0_ShowPlace.Text = "1";
             }
-            if ((num3 & 15L) == 2L)
+            if ((register & 15L) == 2L)
             {
                 this.Tb_Rem0_ShowPlace.Text = "2";
             }
-            if ((num3 & 0xf00L) == 0L)
+            if ((register & 0xf00L) == 0L)
             {
                 this.Tb_Rem0_SetPlace.Text = "0";
-                this.Tb_Rem0_Value.Text = $"{num2:F2}";
+                this.Tb_Rem0_Value.Text = $"{value:F2}";
             }
-            if ((num3 & 0xf00L) == 0x100L)
+            if ((register & 0xf00L) == 0x100L)
             {
                 this.Tb_Rem0_SetPlace.Text = "1";
-                this.Tb_Rem0_Value.Text = $"{num2:F2}";
+                this.Tb_Rem0_Value.Text = $"{value:F2}";
             }
-            if ((num3 & 0xf00L) == 0x200L)
+            if ((register & 0xf00L) == 0x200L)
             {
                 this.Tb_Rem0_SetPlace.Text = "2";
-                this.Tb_Rem0_Value.Text = $"{num2:F2}";
+                this.Tb_Rem0_Value.Text = $"{value:F2}";
             }
             this.CreateAndRegisterVariables(this.remote0symbols0);
             this.mDriver.UpdateItem(this.mStatusItem);
-            num3 = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
+            register = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
             this.display_Remote0.SymbolRegisterAllow0 = 0xffffL;
-            this.display_Remote0.SymbolRegister0 = num3;
+            this.display_Remote0.SymbolRegister0 = register;
             this.CreateAndRegisterVariables(this.remote0symbols1);
             this.mDriver.UpdateItem(this.mStatusItem);
-            num3 = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
+            register = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
             this.display_Remote0.SymbolRegisterAllow1 = 0xffffL;
-            this.display_Remote0.SymbolRegister1 = num3;
+            this.display_Remote0.SymbolRegister1 = register;
             this.CreateAndRegisterVariables(this.remote0symbols2);
             this.mDriver.UpdateItem(this.mStatusItem);
-            num3 = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
+            register = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
             this.display_Remote0.SymbolRegisterAllow2 = 0xffffL;
-            this.display_Remote0.SymbolRegister2 = num3;
+            this.display_Remote0.SymbolRegister2 = register;
             this.CreateAndRegisterVariables(this.minremote0);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long num4 = (short) this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
-            double num5 = Convert.ToDouble((int) (~num4 + 1L)) / -100.0;
-            this.Tb_Rem0_Min.Text = $"{num5:F2}";
+            long rawMin = (short) this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
+            double min = Convert.ToDouble((int) (~rawMin + 1L)) / -100.0;
+            this.Tb_Rem0_Min.Text = $"{min:F2}";
             this.CreateAndRegisterVariables(this.maxremote0);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long num6 = (short) this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
-            double num7 = Convert.ToDouble((int) (~num6 + 1L)) / -100.0;
-            this.Tb_Rem0_Max.Text = $"{num7:F2}";
+            long rawMax = (short) this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
+            double max = Convert.ToDouble((int) (~rawMax + 1L)) / -100.0;
+            this.Tb_Rem0_Max.Text = $"{max:F2}";
             this.CreateAndRegisterVariables(this.step2);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long num8 = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
-            double num9 = Convert.ToDouble((int) (num8 & 0xffL)) / 100.0;
-            this.Tb_Rem0_Step.Text = $"{num9:F2}";
+            long rawStep = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
+            double step = Convert.ToDouble((int) (rawStep & 0xffL)) / 100.0;
+            this.Tb_Rem0_Step.Text = $"{step:F2}";
         }
 
         private void readTPUserPattern()

@@ -292,14 +292,14 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // Fractional input is rounded to a whole count. For example, 1.5 becomes 2 and
                     // 0.5 becomes 0 (ties to even).
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     // The SetPlace box is parsed too. If it holds non-numeric text, the exception
                     // lands in the catch block and the ShowPlace box is reset, even though this
                     // field was not the bad one.
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    short setPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     // SetPlace goes in the high byte and ShowPlace in the low byte. For example,
                     // SetPlace 1 and ShowPlace 2 give 0x0102 = 258.
-                    long txtvalue = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+                    long txtvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(txtvalue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -333,9 +333,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long txtvalue = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+                    short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long txtvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(txtvalue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -379,9 +379,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long txtvalue = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+                    short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long txtvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(txtvalue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                     Monitor.Exit(this);
@@ -415,9 +415,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
-                    long txtvalue = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+                    short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
+                    short setPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
+                    long txtvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(txtvalue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
                     Monitor.Exit(this);
@@ -769,11 +769,11 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    short num = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
-                    short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
+                    short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
+                    short setPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                     // Same layout as Rem2, sent to decplaces6: SetPlace in the high byte,
                     // ShowPlace in the low byte.
-                    long txtvalue = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num);
+                    long txtvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(txtvalue, this.decplaces6);
                     this.lastvalue = this.Tb_Rem3_ShowPlace.Text;
                     // The comparison is on the raw text, so an entry such as "2.0" passes the

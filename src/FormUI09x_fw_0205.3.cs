@@ -441,79 +441,79 @@ namespace Caldelio
             // 100 with its sign. Raw 65486 becomes -50 after the cast, then 50 after negation,
             // then -0.50. The short is widened to int before ~, so -32768 negates to 32768 without
             // overflow.
-            double num2 = Convert.ToDouble(~num + 1) / -100.0;
+            double value = Convert.ToDouble(~num + 1) / -100.0;
             this.CreateAndRegisterVariables(this.decplaces3);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long num3 = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
+            long register = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             // The low nibble of this register gives the display decimal places and bits 8–11 give
             // the setpoint decimal places. Only 0, 1 and 2 are recognised, and any other nibble
             // value leaves the matching text box as it was.
-            if ((num3 & 15L) == 0L)
+            if ((register & 15L) == 0L)
             {
                 this.Tb_Rem0_ShowPlace.Text = "0";
             }
-            if ((num3 & 15L) == 1L)
+            if ((register & 15L) == 1L)
             {
                 this.Tb_Rem0_ShowPlace.Text = "1";
             }
-            if ((num3 & 15L) == 2L)
+            if ((register & 15L) == 2L)
             {
                 this.Tb_Rem0_ShowPlace.Text = "2";
             }
             // The value text is written only when the setpoint nibble is 0, 1 or 2. It always gets
             // two decimals, whatever the nibble holds.
-            if ((num3 & 0xf00L) == 0L)
+            if ((register & 0xf00L) == 0L)
             {
                 this.Tb_Rem0_SetPlace.Text = "0";
-                this.Tb_Rem0_Value.Text = string.Format("{0:F2}", num2);
+                this.Tb_Rem0_Value.Text = string.Format("{0:F2}", value);
             }
-            if ((num3 & 0xf00L) == 0x100L)
+            if ((register & 0xf00L) == 0x100L)
             {
                 this.Tb_Rem0_SetPlace.Text = "1";
-                this.Tb_Rem0_Value.Text = string.Format("{0:F2}", num2);
+                this.Tb_Rem0_Value.Text = string.Format("{0:F2}", value);
             }
-            if ((num3 & 0xf00L) == 0x200L)
+            if ((register & 0xf00L) == 0x200L)
             {
                 this.Tb_Rem0_SetPlace.Text = "2";
-                this.Tb_Rem0_Value.Text = string.Format("{0:F2}", num2);
+                this.Tb_Rem0_Value.Text = string.Format("{0:F2}", value);
             }
             this.CreateAndRegisterVariables(this.remote0symbols0);
             this.mDriver.UpdateItem(this.mStatusItem);
-            num3 = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
+            register = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             // With all 16 bits allowed, the display shows exactly the bits set in each symbol
             // register.
             this.display_Remote0.SymbolRegisterAllow0 = 65535L;
-            this.display_Remote0.SymbolRegister0 = num3;
+            this.display_Remote0.SymbolRegister0 = register;
             this.CreateAndRegisterVariables(this.remote0symbols1);
             this.mDriver.UpdateItem(this.mStatusItem);
-            num3 = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
+            register = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             this.display_Remote0.SymbolRegisterAllow1 = 65535L;
-            this.display_Remote0.SymbolRegister1 = num3;
+            this.display_Remote0.SymbolRegister1 = register;
             this.CreateAndRegisterVariables(this.remote0symbols2);
             this.mDriver.UpdateItem(this.mStatusItem);
-            num3 = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
+            register = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             this.display_Remote0.SymbolRegisterAllow2 = 65535L;
-            this.display_Remote0.SymbolRegister2 = num3;
+            this.display_Remote0.SymbolRegister2 = register;
             this.CreateAndRegisterVariables(this.minremote0);
             this.mDriver.UpdateItem(this.mStatusItem);
             // This uses the same signed 16-bit hundredths scaling as the remote value, with the
             // short widened to long before negating. Raw 1800 shows as 18.00 and raw 0xFC18
             // (-1000) as -10.00.
-            long num4 = (short) this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
-            double num5 = Convert.ToDouble(~num4 + 1L) / -100.0;
-            this.Tb_Rem0_Min.Text = string.Format("{0:F2}", num5);
+            long rawMin = (short) this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
+            double min = Convert.ToDouble(~rawMin + 1L) / -100.0;
+            this.Tb_Rem0_Min.Text = string.Format("{0:F2}", min);
             this.CreateAndRegisterVariables(this.maxremote0);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long num6 = (short) this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
-            double num7 = Convert.ToDouble(~num6 + 1L) / -100.0;
-            this.Tb_Rem0_Max.Text = string.Format("{0:F2}", num7);
+            long rawMax = (short) this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
+            double max = Convert.ToDouble(~rawMax + 1L) / -100.0;
+            this.Tb_Rem0_Max.Text = string.Format("{0:F2}", max);
             this.CreateAndRegisterVariables(this.step2);
             this.mDriver.UpdateItem(this.mStatusItem);
-            long num8 = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
+            long rawStep = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             // Only the low byte holds the step, unsigned and in hundredths, and the upper byte is
             // dropped. 0x0132 keeps 0x32 = 50 and shows 0.50.
-            double num9 = Convert.ToDouble((long) (num8 & 0xffL)) / 100.0;
-            this.Tb_Rem0_Step.Text = string.Format("{0:F2}", num9);
+            double step = Convert.ToDouble((long) (rawStep & 0xffL)) / 100.0;
+            this.Tb_Rem0_Step.Text = string.Format("{0:F2}", step);
         }
 
         /// <summary>

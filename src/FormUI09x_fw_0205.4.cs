@@ -429,8 +429,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", buttons2);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", buttons);
                 this.Tb_Rem2_Max.Text = this.lastvalue;
             }
         }
@@ -456,8 +456,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", buttons2);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", buttons);
             }
         }
 
@@ -750,8 +750,8 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", buttons2);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show("Only number (-199,99 -> +199,99)", "Only number (-199,99 -> +199,99)", buttons);
                 this.Tb_Temperature_SetTemp.Text = this.lastvalue;
             }
         }

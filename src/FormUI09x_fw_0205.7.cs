@@ -45,10 +45,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 100)";
-                string str4 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string text = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Humidity_CorrRH.Text = this.lastvalue;
             }
         }
@@ -78,10 +78,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 100)";
-                string str4 = "Only number (0 -> 100)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string text = "Only number (0 -> 100)";
+                string caption = "Only number (0 -> 100)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Humidity_CorrRH.Text = this.lastvalue;
             }
         }
@@ -106,10 +106,10 @@ namespace Caldelio
                         // The register packs both decimal settings, so the other box is read too
                         // and a single edit rewrites both fields. If the other box holds
                         // unparsable text, the catch below fires and nothing is written.
-                        short num3 = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
+                        short setPlaces = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
                         // The set places go in the high byte and the shown places in the low byte.
                         // For example, set = 2 and show = 1 give (2 << 8) + 1 = 513 = 0x0201.
-                        long newvalue = Convert.ToInt16(num3 << 8) + Convert.ToInt16((int)num);
+                        long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                         this.SetValue(newvalue, this.decplaces2);
                         this.lastvalue = this.Tb_Humidity_DecShowPlace.Text;
                         Monitor.Exit(this);
@@ -126,10 +126,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 2)";
-                string str4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Humidity_DecShowPlace.Text = this.lastvalue;
             }
         }
@@ -144,8 +144,8 @@ namespace Caldelio
                     // This packs the same two fields as the KeyDown handler, so both handlers
                     // produce an identical register value for identical text.
                     short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
-                    short num3 = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
-                    long newvalue = Convert.ToInt16(num3 << 8) + Convert.ToInt16((int)num);
+                    short setPlaces = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
+                    long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                     this.SetValue(newvalue, this.decplaces2);
                     this.lastvalue = this.Tb_Humidity_DecShowPlace.Text;
                     Monitor.Exit(this);
@@ -161,10 +161,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 2)";
-                string str4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Humidity_DecShowPlace.Text = this.lastvalue;
             }
         }
@@ -186,8 +186,8 @@ namespace Caldelio
                         short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
                         // The packing mirrors the ShowPlace handlers: SetPlaces goes in the high
                         // byte and ShowPlace in the low byte.
-                        short num3 = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
-                        long newvalue = Convert.ToInt16(num3 << 8) + Convert.ToInt16((int)num);
+                        short setPlaces = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
+                        long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                         this.SetValue(newvalue, this.decplaces2);
                         this.lastvalue = this.Tb_Humidity_DecSetPlaces.Text;
                         Monitor.Exit(this);
@@ -204,10 +204,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 2)";
-                string str4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Humidity_DecSetPlaces.Text = this.lastvalue;
             }
         }
@@ -220,8 +220,8 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
-                    short num3 = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
-                    long newvalue = Convert.ToInt16(num3 << 8) + Convert.ToInt16((int)num);
+                    short setPlaces = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
+                    long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                     this.SetValue(newvalue, this.decplaces2);
                     Monitor.Exit(this);
                 }
@@ -236,10 +236,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 2)";
-                string str4 = "Only number (0 -> 2)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string text = "Only number (0 -> 2)";
+                string caption = "Only number (0 -> 2)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Humidity_DecSetPlaces.Text = this.lastvalue;
             }
         }
@@ -293,10 +293,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 2,55)";
-                string str4 = "Only number (0 -> 2,55)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Humidity_Step1.Text = this.lastvalue;
             }
         }
@@ -333,10 +333,10 @@ namespace Caldelio
             }
             catch (Exception)
             {
-                string str3 = "Only number (0 -> 2,55)";
-                string str4 = "Only number (0 -> 2,55)";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(str3, str4, buttons2);
+                string text = "Only number (0 -> 2,55)";
+                string caption = "Only number (0 -> 2,55)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
                 this.Tb_Humidity_Step1.Text = this.lastvalue;
             }
         }

@@ -75,12 +75,12 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Convert.ToInt64 rounds the parsed double to the nearest whole number
                         // before the cast to short.
-                        short num = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-                        short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+                        short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                         // The packed word is set place times 256 plus show place. For example, set
                         // place 2 and show place 1 give 0x0201, which is 513.
-                        long num3 = (Convert.ToInt16((num2 << 8)) + Convert.ToInt16(num));
-                        SetValue(num3, decplaces3);
+                        long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
+                        SetValue(places, decplaces3);
                         lastvalue = Tb_Rem0_SetPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -120,10 +120,10 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-                    long num3 = (Convert.ToInt16((num2 << 8)) + Convert.ToInt16(num));
-                    SetValue(num3, decplaces3);
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+                    long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
+                    SetValue(places, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -491,14 +491,14 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
-                        short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                        short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         // The set place is taken from its own box as it reads now. Non-numeric
                         // text there throws and restores this box instead.
-                        short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // The packing matches the decplaces3 word: high byte is the set place, low
                         // byte is the show place, written to decplaces4.
-                        long num3 = (Convert.ToInt16((num2 << 8)) + Convert.ToInt16(num));
-                        SetValue(num3, decplaces4);
+                        long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
+                        SetValue(places, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -532,10 +532,10 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-                    long num3 = (Convert.ToInt16((num2 << 8)) + Convert.ToInt16(num));
-                    SetValue(num3, decplaces4);
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                    long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
+                    SetValue(places, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -576,10 +576,10 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
-                        short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                        short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-                        long num3 = (Convert.ToInt16((num2 << 8)) + Convert.ToInt16(num));
-                        SetValue(num3, decplaces4);
+                        short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                        long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
+                        SetValue(places, decplaces4);
                         lastvalue = Tb_Rem1_SetPlace.Text;
 
                         // Compares the raw text, so entries such as "2.0" or " 2" pass the range
@@ -636,10 +636,10 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    short num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-                    short num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-                    long num3 = (Convert.ToInt16((num2 << 8)) + Convert.ToInt16(num));
-                    SetValue(num3, decplaces4);
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+                    long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
+                    SetValue(places, decplaces4);
                     lastvalue = Tb_Rem1_SetPlace.Text;
                     Monitor.Exit(this);
                 }

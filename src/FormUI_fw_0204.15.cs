@@ -42,7 +42,7 @@ namespace Caldelio
                         string message = "Only number (0 -> 2)";
                         string title = "Only number (0 -> 2)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message, title, buttons);
+                        DialogResult result = MessageBox.Show(message, title, buttons);
                         Tb_TPG_TimeDecPlaces.Text = this.lastvalue;
                     }
                 }
@@ -52,7 +52,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 2)";
                 string title = "Only number (0 -> 2)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_TPG_TimeDecPlaces.Text = this.lastvalue;
             }
         }
@@ -99,7 +99,7 @@ namespace Caldelio
                         string message = "Only number (0 -> 255)";
                         string title = "Only number (0 -> 255)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message, title, buttons);
+                        DialogResult result = MessageBox.Show(message, title, buttons);
                         TPG_Step_Minutes.Text = this.lastvalue;
 
                     }
@@ -110,7 +110,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 255)";
                 string title = "Only number (0 -> 255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 TPG_Step_Minutes.Text = this.lastvalue;
             }
         }
@@ -136,7 +136,7 @@ namespace Caldelio
                     string message = "Only number (0 -> 255)";
                     string title = "Only number (0 -> 255)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message, title, buttons);
+                    DialogResult result = MessageBox.Show(message, title, buttons);
                     TPG_Step_Minutes.Text = this.lastvalue;
                 }
             }
@@ -145,7 +145,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 255)";
                 string title = "Only number (0 -> 255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 TPG_Step_Minutes.Text = this.lastvalue;
             }
         }
@@ -184,7 +184,7 @@ namespace Caldelio
                         string message = "Only number (0 -> 25,5)";
                         string title = "Only number (0 -> 25,5)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message, title, buttons);
+                        DialogResult result = MessageBox.Show(message, title, buttons);
                         Tb_SB_RotationTime.Text = this.lastvalue;
 
                     }
@@ -195,7 +195,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 25,5)";
                 string title = "Only number (0 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_RotationTime.Text = this.lastvalue;
             }
         }
@@ -217,7 +217,7 @@ namespace Caldelio
                     string message = "Only number (0 -> 25,5)";
                     string title = "Only number (0 -> 25,5)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message, title, buttons);
+                    DialogResult result = MessageBox.Show(message, title, buttons);
                     Tb_SB_RotationTime.Text = this.lastvalue;
                 }
             }
@@ -226,7 +226,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 25,5)";
                 string title = "Only number (0 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_RotationTime.Text = this.lastvalue;
             }
         }
@@ -260,7 +260,7 @@ namespace Caldelio
                         string message = "Only number (0 -> 25,5)";
                         string title = "Only number (0 -> 25,5)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message, title, buttons);
+                        DialogResult result = MessageBox.Show(message, title, buttons);
                         Tb_SB_SwitchShortTime.Text = this.lastvalue;
 
                     }
@@ -271,7 +271,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 25,5)";
                 string title = "Only number (0 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_SwitchShortTime.Text = this.lastvalue;
             }
         }
@@ -298,7 +298,7 @@ namespace Caldelio
                     string message = "Only number (0 -> 25,5)";
                     string title = "Only number (0 -> 25,5)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message, title, buttons);
+                    DialogResult result = MessageBox.Show(message, title, buttons);
                     Tb_SB_SwitchShortTime.Text = this.lastvalue;
                 }
             }
@@ -307,7 +307,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 25,5)";
                 string title = "Only number (0 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_SwitchShortTime.Text = this.lastvalue;
             }
         }
@@ -338,7 +338,7 @@ namespace Caldelio
                         string message = "Only number (0 -> 255)";
                         string title = "Only number (0 -> 255)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message, title, buttons);
+                        DialogResult result = MessageBox.Show(message, title, buttons);
                         Tb_SB_WholePositionTime.Text = this.lastvalue;
                     }
                 }
@@ -348,7 +348,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 255)";
                 string title = "Only number (0 -> 255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_WholePositionTime.Text = this.lastvalue;
             }
         }
@@ -370,7 +370,7 @@ namespace Caldelio
                     string message = "Only number (0 -> 255)";
                     string title = "Only number (0 -> 255)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message, title, buttons);
+                    DialogResult result = MessageBox.Show(message, title, buttons);
                     Tb_SB_WholePositionTime.Text = this.lastvalue;
                 }
             }
@@ -379,7 +379,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 255)";
                 string title = "Only number (0 -> 255)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_WholePositionTime.Text = this.lastvalue;
             }
         }
@@ -414,7 +414,7 @@ namespace Caldelio
                         string message = "Only number (0 -> 25,5)";
                         string title = "Only number (0 -> 25,5)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message, title, buttons);
+                        DialogResult result = MessageBox.Show(message, title, buttons);
                         Tb_SB_MoveShortTime.Text = this.lastvalue;
                     }
                 }
@@ -424,7 +424,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 25,5)";
                 string title = "Only number (0 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_MoveShortTime.Text = this.lastvalue;
             }
         }
@@ -446,7 +446,7 @@ namespace Caldelio
                     string message = "Only number (0 -> 25,5)";
                     string title = "Only number (0 -> 25,5)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message, title, buttons);
+                    DialogResult result = MessageBox.Show(message, title, buttons);
                     Tb_SB_MoveShortTime.Text = this.lastvalue;
                 }
             }
@@ -455,7 +455,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 25,5)";
                 string title = "Only number (0 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_MoveShortTime.Text = this.lastvalue;
             }
         }
@@ -493,7 +493,7 @@ namespace Caldelio
                         string message = "Only number (6 -> 25,5)";
                         string title = "Only number (6 -> 25,5)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message, title, buttons);
+                        DialogResult result = MessageBox.Show(message, title, buttons);
                         Tb_SB_WaitingTimeUpDown.Text = this.lastvalue;
                     }
                 }
@@ -503,7 +503,7 @@ namespace Caldelio
                 string message = "Only number (6 -> 25,5)";
                 string title = "Only number (6 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_WaitingTimeUpDown.Text = this.lastvalue;
             }
         }
@@ -525,7 +525,7 @@ namespace Caldelio
                     string message = "Only number (6 -> 25,5)";
                     string title = "Only number (6 -> 25,5)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message, title, buttons);
+                    DialogResult result = MessageBox.Show(message, title, buttons);
                     Tb_SB_WaitingTimeUpDown.Text = this.lastvalue;
                 }
             }
@@ -534,7 +534,7 @@ namespace Caldelio
                 string message = "Only number (6 -> 25,5)";
                 string title = "Only number (6 -> 25,5)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_WaitingTimeUpDown.Text = this.lastvalue;
             }
         }
@@ -569,7 +569,7 @@ namespace Caldelio
                         string message = "Only number (0 -> 100)";
                         string title = "Only number (0 -> 100)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result1 = MessageBox.Show(message, title, buttons);
+                        DialogResult result = MessageBox.Show(message, title, buttons);
                         Tb_SB_PositionCommand.Text = this.lastvalue;
                     }
                 }
@@ -579,7 +579,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_PositionCommand.Text = this.lastvalue;
             }
         }
@@ -601,7 +601,7 @@ namespace Caldelio
                     string message = "Only number (0 -> 100)";
                     string title = "Only number (0 -> 100)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(message, title, buttons);
+                    DialogResult result = MessageBox.Show(message, title, buttons);
                     Tb_SB_PositionCommand.Text = this.lastvalue;
                 }
             }
@@ -610,7 +610,7 @@ namespace Caldelio
                 string message = "Only number (0 -> 100)";
                 string title = "Only number (0 -> 100)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result1 = MessageBox.Show(message, title, buttons);
+                DialogResult result = MessageBox.Show(message, title, buttons);
                 Tb_SB_PositionCommand.Text = this.lastvalue;
             }
         }
@@ -757,10 +757,10 @@ namespace Caldelio
                 {
                     // After the acknowledgement, writes 1 to register 1001 (0x3e9).
                     this.SetValue(1, 0x3e9);
-                    string text1 = "Reset OK!";
-                    string text2 = "Reset";
+                    string message = "Reset OK!";
+                    string caption = "Reset";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult result1 = MessageBox.Show(text1, text2, buttons);
+                    DialogResult result = MessageBox.Show(message, caption, buttons);
                     resetDone = true;
                     break;
                 }
@@ -770,8 +770,8 @@ namespace Caldelio
             {
                 string message = "Reset error!";
                 string caption = "Reset error!";
-                MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                DialogResult result2 = MessageBox.Show(message, caption, buttons2);
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(message, caption, buttons);
             }
             // Polling resumes whether or not the reset was acknowledged.
             this.ReadingTimer.Enabled = true;

@@ -18,19 +18,19 @@ namespace Caldelio
             CreateAndRegisterVariables(22);
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes num;
-            // num32 is read once here and decoded again for each of the mode checks below, so
+            // status is read once here and decoded again for each of the mode checks below, so
             // every check uses the same status value.
-            long num32 = this.mStatus.GetInt64(ValueSelection.Current, out num, ValueTransformation.Unscale);
+            long status = this.mStatus.GetInt64(ValueSelection.Current, out num, ValueTransformation.Unscale);
             // The mode is bits 2-3 of the low nibble, so it is always 0 to 3 and higher bits are
             // ignored. For example, 0x0B gives 11 >> 2 = 2 (DayNight), 0x17 gives 7 >> 2 = 1
             // (Presence), and 0x03 gives 0 (not allowed).
-            if (((int)((num32 & 15L) >> 2)) == 0)
+            if (((int)((status & 15L) >> 2)) == 0)
             {
-                string text1 = "Time schedule is not allowed!";
-                string text2 = "Time schedule is not allowed!";
-                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                MessageBoxIcon icon1 = MessageBoxIcon.Hand;
-                DialogResult result1 = MessageBox.Show(text1, text2, buttons1, icon1);
+                string message = "Time schedule is not allowed!";
+                string caption = "Time schedule is not allowed!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBoxIcon icon = MessageBoxIcon.Hand;
+                DialogResult result = MessageBox.Show(message, caption, buttons, icon);
             }
             else
             {
@@ -149,22 +149,22 @@ namespace Caldelio
                 Grafy.FormTimeprogram.mDriverBuffer = this.mDriver;
                 Grafy.FormTimeprogram.SCHEDULEBUFFER = SCHEDULE;
                 Grafy.FormTimeprogram.module = "UI";
-                // The three mode checks decode the same num32 value, so at most one of them
+                // The three mode checks decode the same status value, so at most one of them
                 // matches and only one editor form is opened. The else branch is only reached with
                 // a mode of 1 to 3, so one of these checks always matches.
-                if (((int)((num32 & 15L) >> 2)) == 1)
+                if (((int)((status & 15L) >> 2)) == 1)
                 {
                     Grafy.FormTimeprogram.programtype = "Presence";
                     Grafy.FormTimeprogram form1 = new Grafy.FormTimeprogram();
                     form1.Show();
                 }
-                if (((int)((num32 & 15L) >> 2)) == 2)
+                if (((int)((status & 15L) >> 2)) == 2)
                 {
                     Grafy.FormTimeprogram.programtype = "DayNight";
                     Grafy.FormTimeprogram form2 = new Grafy.FormTimeprogram();
                     form2.Show();
                 }
-                if (((int)((num32 & 15L) >> 2)) == 3)
+                if (((int)((status & 15L) >> 2)) == 3)
                 {
                     Grafy.FormTimeprogram.programtype = "Analog";
                     Grafy.FormTimeprogram form3 = new Grafy.FormTimeprogram();

@@ -495,13 +495,13 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
-                        var num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                        var showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         // The other box is parsed here too. If its text is not a number, the catch
                         // restores this box, not the other one.
-                        var num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                        var setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                         // Set places go in the high byte and show places in the low byte. For
                         // example, set 1 and show 2 gives (1 << 8) + 2 = 258, which is 0x0102.
-                        var Value = (Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+                        var Value = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                         SetValue(Value, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
                         Monitor.Exit(this);
@@ -534,9 +534,9 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    var num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                    var num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
-                    var Value = (Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+                    var showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                    var setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                    var Value = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                     SetValue(Value, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
                     Monitor.Exit(this);
@@ -576,9 +576,9 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                     {
                         Monitor.Enter(this);
-                        var num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                        var num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
-                        var Value = (Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+                        var showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                        var setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                        var Value = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                         SetValue(Value, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
                         Monitor.Exit(this);
@@ -611,9 +611,9 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                 {
                     Monitor.Enter(this);
-                    var num = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                    var num2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
-                    var Value = (Convert.ToInt16(num2 << 8) + Convert.ToInt16(num));
+                    var showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                    var setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                    var Value = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                     SetValue(Value, decplaces2);
                     Monitor.Exit(this);
                 }
