@@ -579,8 +579,8 @@ namespace Caldelio
 
                         // The device takes hundredths as an integer, so 12.34 is sent as 1234 and
                         // -5.5 as -550; Convert.ToInt64 rounds any third decimal.
-                        long value2 = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Value.Text.ToString()) * 100));
-                        SetValue(value2, remote0);
+                        long value = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Value.Text.ToString()) * 100));
+                        SetValue(value, remote0);
                         // Only a value that was sent becomes the fallback restored after a later
                         // bad entry.
                         lastvalue = Tb_Rem0_Value.Text;
@@ -628,8 +628,8 @@ namespace Caldelio
 
                     // Leaving the box commits as well, so Return followed by a focus change sends
                     // the same value twice.
-                    long value2 = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Value.Text.ToString()) * 100));
-                    SetValue(value2, remote0);
+                    long value = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Value.Text.ToString()) * 100));
+                    SetValue(value, remote0);
                     lastvalue = Tb_Rem0_Value.Text;
 
 
@@ -779,8 +779,8 @@ namespace Caldelio
                         Monitor.Enter(this);
 
                         // Hundredths, as for the value: 20.5 becomes 2050.
-                        long value2 = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Min.Text.ToString()) * 100));
-                        SetValue(value2, minremote0);
+                        long value = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Min.Text.ToString()) * 100));
+                        SetValue(value, minremote0);
                         lastvalue = Tb_Rem0_Min.Text;
 
                         Monitor.Exit(this);
@@ -821,8 +821,8 @@ namespace Caldelio
 
                     Monitor.Enter(this);
 
-                    long value2 = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Min.Text.ToString()) * 100));
-                    SetValue(value2, minremote0);
+                    long value = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Min.Text.ToString()) * 100));
+                    SetValue(value, minremote0);
                     lastvalue = Tb_Rem0_Min.Text;
 
 
@@ -873,8 +873,8 @@ namespace Caldelio
                         Monitor.Enter(this);
 
                         // 25 becomes 2500 in hundredths.
-                        long value2 = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Max.Text.ToString()) * 100));
-                        SetValue(value2, maxremote0);
+                        long value = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Max.Text.ToString()) * 100));
+                        SetValue(value, maxremote0);
                         lastvalue = Tb_Rem0_Max.Text;
 
                         Monitor.Exit(this);
@@ -915,8 +915,8 @@ namespace Caldelio
 
                     Monitor.Enter(this);
 
-                    long value2 = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Max.Text.ToString()) * 100));
-                    SetValue(value2, maxremote0);
+                    long value = Convert.ToInt64((Convert.ToDouble(Tb_Rem0_Max.Text.ToString()) * 100));
+                    SetValue(value, maxremote0);
                     lastvalue = Tb_Rem0_Max.Text;
 
 
@@ -967,17 +967,17 @@ namespace Caldelio
                         {
 
                         // Fractions are rounded to a whole count of places.
-                        short value = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_ShowPlace.Text.ToString())));
+                        short showPlaces = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_ShowPlace.Text.ToString())));
                         // The SetPlace box is read too, because both counts share one register;
                         // non-numeric text there also ends in the catch.
-                        short value1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_SetPlace.Text.ToString())));
+                        short setPlaces = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_SetPlace.Text.ToString())));
 
                         // SetPlace goes in the high byte and ShowPlace in the low byte: SetPlace 1
                         // and ShowPlace 2 give 0x0102, which is 258.
-                        long value2 = Convert.ToInt16(value1 << 8) + Convert.ToInt16(value);
+                        long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
 
                         // Writing decplaces3 rewrites both counts at once.
-                        SetValue(value2, decplaces3);
+                        SetValue(places, decplaces3);
 
                         lastvalue = Tb_Rem0_ShowPlace.Text;
                         }
@@ -1024,13 +1024,13 @@ namespace Caldelio
                     try
                     {
 
-                    short value = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_ShowPlace.Text.ToString())));
-                    short value1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_SetPlace.Text.ToString())));
+                    short showPlaces = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_ShowPlace.Text.ToString())));
+                    short setPlaces = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem0_SetPlace.Text.ToString())));
 
                     // SetPlace 2 and ShowPlace 0 give 0x0200, which is 512.
-                    long value2 = Convert.ToInt16(value1 << 8) + Convert.ToInt16(value);
+                    long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
 
-                    SetValue(value2, decplaces3);
+                    SetValue(places, decplaces3);
 
                     lastvalue = Tb_Rem0_ShowPlace.Text;
                     }

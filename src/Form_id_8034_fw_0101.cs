@@ -36,11 +36,11 @@ namespace Caldelio
                     {
                         // The register holds tenths of a percent, so 37.5 becomes 375 and 100
                         // becomes 1000. The largest value fits easily in 16 bits.
-                        double num1 = Convert.ToDouble(CbSSROnTime3.Text) * 10;
+                        double onTime = Convert.ToDouble(CbSSROnTime3.Text) * 10;
                         // Convert.ToUInt16 rounds to the nearest whole number rather than
                         // truncating, so 12.34 is sent as 123. Mask 0xFFFF lets the scaled value
                         // cover the whole register word.
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 11);
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 11);
                     }
                 }
                 catch (Exception)
@@ -76,8 +76,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime4.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 12);
+                        double onTime = Convert.ToDouble(CbSSROnTime4.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 12);
                     }
                 }
                 catch (Exception)
@@ -113,8 +113,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime5.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 13);
+                        double onTime = Convert.ToDouble(CbSSROnTime5.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 13);
                     }
                 }
                 catch (Exception)
@@ -150,8 +150,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime6.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 14);
+                        double onTime = Convert.ToDouble(CbSSROnTime6.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 14);
                     }
                 }
                 catch (Exception)
@@ -187,8 +187,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime7.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 15);
+                        double onTime = Convert.ToDouble(CbSSROnTime7.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 15);
                     }
                 }
                 catch (Exception)
@@ -224,8 +224,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime8.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 16);
+                        double onTime = Convert.ToDouble(CbSSROnTime8.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 16);
                     }
                 }
                 catch (Exception)
@@ -267,8 +267,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double num1 = Convert.ToDouble(CbSSROnTime1.Text) * 10;
-                            SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 9);
+                            double onTime = Convert.ToDouble(CbSSROnTime1.Text) * 10;
+                            SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 9);
                         }
                     }
                     catch (Exception)
@@ -307,8 +307,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double num1 = Convert.ToDouble(CbSSROnTime2.Text) * 10;
-                            SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 10);
+                            double onTime = Convert.ToDouble(CbSSROnTime2.Text) * 10;
+                            SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 10);
                         }
                     }
                     catch (Exception)
@@ -348,8 +348,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double num1 = Convert.ToDouble(CbSSROnTime3.Text) * 10;
-                            SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 11);
+                            double onTime = Convert.ToDouble(CbSSROnTime3.Text) * 10;
+                            SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 11);
                         }
                     }
                     catch (Exception)
@@ -388,8 +388,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double num1 = Convert.ToDouble(CbSSROnTime4.Text) * 10;
-                            SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 12);
+                            double onTime = Convert.ToDouble(CbSSROnTime4.Text) * 10;
+                            SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 12);
                         }
                     }
                     catch (Exception)
@@ -428,8 +428,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double num1 = Convert.ToDouble(CbSSROnTime5.Text) * 10;
-                            SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 13);
+                            double onTime = Convert.ToDouble(CbSSROnTime5.Text) * 10;
+                            SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 13);
                         }
                     }
                     catch (Exception)
@@ -468,8 +468,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double num1 = Convert.ToDouble(CbSSROnTime6.Text) * 10;
-                            SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 14);
+                            double onTime = Convert.ToDouble(CbSSROnTime6.Text) * 10;
+                            SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 14);
                         }
                     }
                     catch (Exception)
@@ -508,8 +508,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double num1 = Convert.ToDouble(CbSSROnTime7.Text) * 10;
-                            SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 15);
+                            double onTime = Convert.ToDouble(CbSSROnTime7.Text) * 10;
+                            SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 15);
                         }
                     }
                     catch (Exception)
@@ -548,8 +548,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double num1 = Convert.ToDouble(CbSSROnTime8.Text) * 10;
-                            SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 16);
+                            double onTime = Convert.ToDouble(CbSSROnTime8.Text) * 10;
+                            SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 16);
                         }
                     }
                     catch (Exception)
@@ -631,8 +631,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime1.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 9);
+                        double onTime = Convert.ToDouble(CbSSROnTime1.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 9);
                     }
                 }
                 catch (Exception)
@@ -668,8 +668,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime2.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 10);
+                        double onTime = Convert.ToDouble(CbSSROnTime2.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 10);
                     }
                 }
                 catch (Exception)
@@ -705,8 +705,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime3.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 11);
+                        double onTime = Convert.ToDouble(CbSSROnTime3.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 11);
                     }
                 }
                 catch (Exception)
@@ -742,8 +742,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime4.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 12);
+                        double onTime = Convert.ToDouble(CbSSROnTime4.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 12);
                     }
                 }
                 catch (Exception)
@@ -779,8 +779,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime5.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 13);
+                        double onTime = Convert.ToDouble(CbSSROnTime5.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 13);
                     }
                 }
                 catch (Exception)
@@ -816,8 +816,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime6.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 14);
+                        double onTime = Convert.ToDouble(CbSSROnTime6.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 14);
                     }
                 }
                 catch (Exception)
@@ -853,8 +853,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime7.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 15);
+                        double onTime = Convert.ToDouble(CbSSROnTime7.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 15);
                     }
                 }
                 catch (Exception)
@@ -890,8 +890,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double num1 = Convert.ToDouble(CbSSROnTime8.Text) * 10;
-                        SetMaskValue(0xFFFF, Convert.ToUInt16(num1), 16);
+                        double onTime = Convert.ToDouble(CbSSROnTime8.Text) * 10;
+                        SetMaskValue(0xFFFF, Convert.ToUInt16(onTime), 16);
                     }
                 }
                 catch (Exception)

@@ -324,9 +324,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if voltage sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 2 selects the 0-10 V range and the unit label shows V.
                     SetMaskValue(0x000F, 2, 4);
@@ -337,9 +337,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 3 selects 0-1600 Ohm; both Ni1000 entries write this same code but
                     // label the input in °C.
@@ -351,9 +351,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if current sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(text, caption, buttons2);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     // Code 4 selects the 0-20 mA range.
                     SetMaskValue(0x000F, 4, 4);
                     AI1Jednotka.Text = "mA";
@@ -364,9 +364,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     // Code 5 selects 0-5000 Ohm.
                     SetMaskValue(0x000F, 5, 4);
                     AI1Jednotka.Text = "Ohm";
@@ -377,9 +377,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 5000ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1); ;
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons); ;
                     ReadingTimer.Enabled = true;
                     // Same code 3 as the 0-1600 Ohm range; only the unit label differs, showing
                     // °C.
@@ -391,9 +391,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 6180ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x000F, 3, 4);
                     AI1Jednotka.Text = "°C";
@@ -403,9 +403,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Pt1000 (Tk = 3850ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x000F, 1, 4);
                     AI1Jednotka.Text = "°C";
@@ -440,9 +440,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if voltage sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 2 shifted: 2 << 4 = 32.
                     SetMaskValue(0x00F0, 32, 4);
@@ -453,9 +453,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 3 shifted: 3 << 4 = 48; the Ni1000 entries below reuse 48.
                     SetMaskValue(0x00F0, 48, 4);
@@ -466,9 +466,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if current sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(text, caption, buttons2);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     // Code 4 shifted: 4 << 4 = 0x0040.
                     SetMaskValue(0x00F0, 0x0040, 4);
                     AI2Jednotka.Text = "mA";
@@ -479,9 +479,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     // Code 5 shifted: 5 << 4 = 0x0050.
                     SetMaskValue(0x00F0, 0x0050, 4);
                     AI2Jednotka.Text = "Ohm";
@@ -492,9 +492,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 5000ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x00F0, 48, 4);
                     AI2Jednotka.Text = "°C";
@@ -504,9 +504,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 6180ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x00F0, 48, 4);
                     AI2Jednotka.Text = "°C";
@@ -516,9 +516,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Pt1000 (Tk = 3850ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x00F0, 16, 4);
                     AI2Jednotka.Text = "°C";
@@ -553,9 +553,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if voltage sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 2 << 8 = 512.
                     SetMaskValue(0x0F00, 512, 4);
@@ -566,9 +566,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 3 << 8 = 768, also written by both Ni1000 entries.
                     SetMaskValue(0x0F00, 768, 4);
@@ -579,9 +579,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if current sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(text, caption, buttons2);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     // Code 4 << 8 = 1024.
                     SetMaskValue(0x0F00, 1024, 4);
                     AI3Jednotka.Text = "mA";
@@ -592,9 +592,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     // Code 5 << 8 = 0x0500.
                     SetMaskValue(0x0F00, 0x0500, 4);
                     AI3Jednotka.Text = "Ohm";
@@ -605,9 +605,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 5000ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x0F00, 768, 4);
                     AI3Jednotka.Text = "°C";
@@ -617,9 +617,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 6180ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x0F00, 768, 4);
                     AI3Jednotka.Text = "°C";
@@ -629,9 +629,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Pt1000 (Tk = 3850ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x0F00, 256, 4);
                     AI3Jednotka.Text = "°C";
@@ -666,9 +666,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if voltage sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 2 << 12 = 8192.
                     SetMaskValue(0xF000, 8192, 4);
@@ -679,9 +679,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 3 << 12 = 12288, also written by both Ni1000 entries.
                     SetMaskValue(0xF000, 12288, 4);
@@ -692,9 +692,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if current sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(text, caption, buttons2);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     // Code 4 << 12 = 16384.
                     SetMaskValue(0xF000, 16384, 4);
                     AI4Jednotka.Text = "mA";
@@ -705,9 +705,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     // Code 5 << 12 = 20480.
                     SetMaskValue(0xF000, 20480, 4);
                     AI4Jednotka.Text = "Ohm";
@@ -718,9 +718,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 5000ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0xF000, 12288, 4);
                     AI4Jednotka.Text = "°C";
@@ -730,9 +730,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 6180ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0xF000, 12288, 4);
                     AI4Jednotka.Text = "°C";
@@ -742,9 +742,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Pt1000 (Tk = 3850ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0xF000, 4096, 4);
                     AI4Jednotka.Text = "°C";
@@ -780,9 +780,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if voltage sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 2, 0-10 V.
                     SetMaskValue(0x000F, 2, 5);
@@ -793,9 +793,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     // Code 3, 0-1600 Ohm; the Ni1000 entries reuse it with °C as the unit.
                     SetMaskValue(0x000F, 3, 5);
@@ -806,9 +806,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if resistance sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons2 = MessageBoxButtons.OK;
-                    DialogResult result2;
-                    result2 = MessageBox.Show(text, caption, buttons2);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     // Code 5, 0-5000 Ohm.
                     SetMaskValue(0x000F, 5, 5);
                     AI5Jednotka.Text = "Ohm";
@@ -819,9 +819,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 5000ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x000F, 3, 5);
                     AI5Jednotka.Text = "°C";
@@ -831,9 +831,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Ni1000 (Tk = 6180ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x000F, 3, 5);
                     AI5Jednotka.Text = "°C";
@@ -843,9 +843,9 @@ namespace Caldelio
                     ReadingTimer.Enabled = false;
                     string text = "Check if Pt1000 (Tk = 3850ppm/°C) sensor connected!";
                     string caption = "CHECK!";
-                    MessageBoxButtons buttons1 = MessageBoxButtons.OK;
-                    DialogResult result1;
-                    result1 = MessageBox.Show(text, caption, buttons1);
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(text, caption, buttons);
                     ReadingTimer.Enabled = true;
                     SetMaskValue(0x000F, 1, 5);
                     AI5Jednotka.Text = "°C";
