@@ -67,18 +67,18 @@ namespace Caldelio
             //display symbols   
             CreateAndRegisterVariables(remote1symbols0);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             // All 16 symbol bits are marked as allowed before the register value is assigned.
             display_Remote1.SymbolRegisterAllow0 = 0xFFFF;
             display_Remote1.SymbolRegister0 = statuscode;
             CreateAndRegisterVariables(remote1symbols1);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote1.SymbolRegisterAllow1 = 0xFFFF;
             display_Remote1.SymbolRegister1 = statuscode;
             CreateAndRegisterVariables(remote1symbols2);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote1.SymbolRegisterAllow2 = 0xFFFF;
             display_Remote1.SymbolRegister2 = statuscode;
 
@@ -101,7 +101,7 @@ namespace Caldelio
             //display step value
             CreateAndRegisterVariables(step2);
             mDriver.UpdateItem(mStatusItem);
-            Int64 valueSTEP = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 valueSTEP = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             // The step comes from the high byte of the register in hundredths. For example, 0x3205
             // gives 0x32 = 50, which displays as 0.50.
             Double STEP = Convert.ToDouble((valueSTEP & 0xff00) >> 8) / 100;
@@ -159,17 +159,17 @@ namespace Caldelio
             //display symbols
             CreateAndRegisterVariables(remote2symbols0);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote2.SymbolRegisterAllow0 = 0xFFFF;
             display_Remote2.SymbolRegister0 = statuscode;
             CreateAndRegisterVariables(remote2symbols1);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote2.SymbolRegisterAllow1 = 0xFFFF;
             display_Remote2.SymbolRegister1 = statuscode;
             CreateAndRegisterVariables(remote2symbols2);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote2.SymbolRegisterAllow2 = 0xFFFF;
             display_Remote2.SymbolRegister2 = statuscode;
 
@@ -190,7 +190,7 @@ namespace Caldelio
             //display step value
             CreateAndRegisterVariables(step3);
             mDriver.UpdateItem(mStatusItem);            
-            Int64 valueSTEP = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 valueSTEP = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             // This reads the low byte of step3. readTPRemote3 reads the high byte of the same
             // register. For example, 0x3205 gives 5 here, which displays as 0.05.
             Double STEP = Convert.ToDouble(valueSTEP & 0x00ff) / 100;
@@ -247,17 +247,17 @@ namespace Caldelio
             //display symbols
             CreateAndRegisterVariables(remote3symbols0);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote3.SymbolRegisterAllow0 = 0xFFFF;
             display_Remote3.SymbolRegister0 = statuscode;
             CreateAndRegisterVariables(remote3symbols1);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote3.SymbolRegisterAllow1 = 0xFFFF;
             display_Remote3.SymbolRegister1 = statuscode;
             CreateAndRegisterVariables(remote3symbols2);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote3.SymbolRegisterAllow2 = 0xFFFF;
             display_Remote3.SymbolRegister2 = statuscode;
 
@@ -278,7 +278,7 @@ namespace Caldelio
             //display step value
             CreateAndRegisterVariables(step3);
             mDriver.UpdateItem(mStatusItem);
-            Int64 valueSTEP = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 valueSTEP = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             // The high byte of step3 is used, while readTPRemote2 takes the low byte of the same
             // register.
             Double STEP = Convert.ToDouble((valueSTEP & 0xff00) >> 8) / 100;
@@ -335,17 +335,17 @@ namespace Caldelio
             //display symbols 
             CreateAndRegisterVariables(remote4symbols0);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote4.SymbolRegisterAllow0 = 0xFFFF;
             display_Remote4.SymbolRegister0 = statuscode;
             CreateAndRegisterVariables(remote4symbols1);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote4.SymbolRegisterAllow1 = 0xFFFF;
             display_Remote4.SymbolRegister1 = statuscode;
             CreateAndRegisterVariables(remote4symbols2);
             mDriver.UpdateItem(mStatusItem);
-            statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             display_Remote4.SymbolRegisterAllow2 = 0xFFFF;
             display_Remote4.SymbolRegister2 = statuscode;
 
@@ -366,7 +366,7 @@ namespace Caldelio
             //display step value
             CreateAndRegisterVariables(step4);
             mDriver.UpdateItem(mStatusItem);
-            Int64 valueSTEP = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 valueSTEP = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             Double STEP = Convert.ToDouble((valueSTEP & 0xff00) >> 8) / 100;
             Tb_Rem4_Step.Text = string.Format("{0:F2}", STEP);
 
@@ -380,7 +380,7 @@ namespace Caldelio
             //get CO2 SETPOINT
             CreateAndRegisterVariables(69); //register
             mDriver.UpdateItem(mStatusItem);
-            Int64 value = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 value = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
 
             // The CO2 setpoint is shown unscaled as a whole number, with no two's-complement
             // handling.
@@ -391,7 +391,7 @@ namespace Caldelio
             //get CO2 last calirbation
             CreateAndRegisterVariables(201); //register
             mDriver.UpdateItem(mStatusItem);
-            Int64 value2 = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 value2 = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
       
             Double Z = Convert.ToDouble(value2);
             Tb_CO2_100percentCO2.Text = string.Format("{0:F0}", Z);
@@ -399,7 +399,7 @@ namespace Caldelio
             //get CO2 last calirbation
             CreateAndRegisterVariables(202); //register
             mDriver.UpdateItem(mStatusItem);
-            Int64 value3 = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 value3 = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
 
             Double Z2 = Convert.ToDouble(value3);
             Tb_CO2_0percentCO2.Text = string.Format("{0:F0}", Z2);
@@ -408,7 +408,7 @@ namespace Caldelio
             //get CO2 calirbation correction
             CreateAndRegisterVariables(203); //register
             mDriver.UpdateItem(mStatusItem);
-            Int64 value4 = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 value4 = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
 
             // Register 203 is treated as signed 16-bit, so a correction of 0xFFF6 shows as -10.
             value4 = (Int16)value4;
@@ -418,7 +418,7 @@ namespace Caldelio
             //get CO2 OperationMode
             CreateAndRegisterVariables(22); //register
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            longvalue = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             // Bit 5 of register 22 selects ppm. When it is clear, percent is shown.
             if((longvalue & 0x0020) > 0)
             {
@@ -432,7 +432,7 @@ namespace Caldelio
             //get CO2 Hysteresis and DO1 SETTINGS
             CreateAndRegisterVariables(5); //register
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            longvalue = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             // The low byte of register 5 is the hysteresis. The Int16 cast does not change it
             // because the mask already limits it to 0 to 255.
             Int64 hyst = (Int16)(longvalue & 0x00ff);
@@ -480,7 +480,7 @@ namespace Caldelio
             CreateAndRegisterVariables(serialportsettings); //status
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
-            Int64 statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
 
             //display serialport settings Parity
             if ((statuscode & 0x0001) > 0)
@@ -665,7 +665,7 @@ namespace Caldelio
             // The read is only used to obtain the attributes passed to SetInt64Value. No
             // UpdateItem is called first, so the value read is not used.
             RuntimeValueAttributes attributes;
-            Int64 statuscode = (Int64)mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 statuscode = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             // The value read is discarded, and the write always sends 1 regardless of the
             // register's current contents.
             statuscode =  longvalue;

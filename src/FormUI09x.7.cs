@@ -249,7 +249,7 @@ namespace Caldelio
                         R_Value = R_Value & ~0x0000ff00L;
 
                         double A;
-                        A = (double)System.Convert.ToDouble(Tb_Humidity_Step1.Text);
+                        A = System.Convert.ToDouble(Tb_Humidity_Step1.Text);
                         // The step is stored in hundredths. For example 0.5 becomes 50, and 50 <<
                         // 8 = 0x3200 lands in bits 8..15.
                         A = A * 100;
@@ -308,7 +308,7 @@ namespace Caldelio
                     R_Value = R_Value & ~0x0000ff00L;
 
                     double A;
-                    A = (double)System.Convert.ToDouble(Tb_Humidity_Step1.Text);
+                    A = System.Convert.ToDouble(Tb_Humidity_Step1.Text);
                     A = A * 100;
 
                     R_Value = R_Value | (System.Convert.ToInt64(A) << 8);

@@ -102,11 +102,11 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) >= 0.0)
                     {
                         Monitor.Enter(this);
-                        short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
+                        short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
                         // The register packs both decimal settings, so the other box is read too
                         // and a single edit rewrites both fields. If the other box holds
                         // unparsable text, the catch below fires and nothing is written.
-                        short setPlaces = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
                         // The set places go in the high byte and the shown places in the low byte.
                         // For example, set = 2 and show = 1 give (2 << 8) + 1 = 513 = 0x0201.
                         long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
@@ -143,8 +143,8 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This packs the same two fields as the KeyDown handler, so both handlers
                     // produce an identical register value for identical text.
-                    short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
-                    short setPlaces = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
+                    short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
                     long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                     this.SetValue(newvalue, this.decplaces2);
                     this.lastvalue = this.Tb_Humidity_DecShowPlace.Text;
@@ -183,10 +183,10 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) >= 0.0)
                     {
                         Monitor.Enter(this);
-                        short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
+                        short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
                         // The packing mirrors the ShowPlace handlers: SetPlaces goes in the high
                         // byte and ShowPlace in the low byte.
-                        short setPlaces = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
                         long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                         this.SetValue(newvalue, this.decplaces2);
                         this.lastvalue = this.Tb_Humidity_DecSetPlaces.Text;
@@ -219,8 +219,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
-                    short num = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
-                    short setPlaces = (short)Convert.ToInt64((double)Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
+                    short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
                     long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                     this.SetValue(newvalue, this.decplaces2);
                     Monitor.Exit(this);

@@ -181,7 +181,7 @@ namespace Caldelio
             CreateAndRegisterVariables(relay); 
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes valueattributes;
-            long value = (long)mStatus.GetInt64(ValueSelection.DeviceValue, out valueattributes, ValueTransformation.Scaled);
+            long value = mStatus.GetInt64(ValueSelection.DeviceValue, out valueattributes, ValueTransformation.Scaled);
             // This toggles the masked bits. If any bit under the mask is set, all of them are
             // cleared. Otherwise all of them are set.
             if ((value & mask)>0)
@@ -203,7 +203,7 @@ namespace Caldelio
             RuntimeValueAttributes valueattributes;
             // The read is kept only for valueattributes, which SetInt64Value needs. The read value
             // itself is replaced by hodnota.
-            long value = (long)mStatus.GetInt64(ValueSelection.DeviceValue, out valueattributes, ValueTransformation.Scaled);
+            long value = mStatus.GetInt64(ValueSelection.DeviceValue, out valueattributes, ValueTransformation.Scaled);
             value =hodnota;
             mStatus.SetInt64Value(ValueSelection.EdittedValue, value, valueattributes, ValueTransformation.Scaled);
             mDriver.WriteItem(mStatusItem); 
@@ -218,7 +218,7 @@ namespace Caldelio
             SetMaskValue((byte)1, (byte)1, 2);
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
-            long value = (long)mStatus.GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
+            long value = mStatus.GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
             mStatus.SetInt64Value(ValueSelection.EdittedValue, value, attributes, ValueTransformation.Scaled);
             mDriver.WriteItem(mStatusItem);
             System.Threading.Monitor.Exit(this);
@@ -416,8 +416,8 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(213, 2);
             mDriver.UpdateItem(mStatusItem);	
-            long serialnumberlsb = (long)m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
-            long serialnumbermsb = (long)m100Variables[1].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
+            long serialnumberlsb = m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
+            long serialnumbermsb = m100Variables[1].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
             // The serial number is a 32-bit value built from two registers, with 213 as the low
             // word. Example: lsb 1, msb 2 gives 1 + (2 << 16) = 131073.
             long serialnumber = serialnumberlsb + (serialnumbermsb << 16);
@@ -469,7 +469,7 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(0, 1);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
+            longvalue = m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
             TbModulHexa.Text = Convert.ToString(longvalue) + "(" + string.Format("{0:X}", longvalue) + ")";
             // The model code in register 0 decides which tabs and panels are removed or hidden. An
             // unknown code changes no layout and marks the field red.
@@ -574,8 +574,8 @@ namespace Caldelio
             // Dynamic ID Adresa       -------> z registru 2
             CreateAndRegisterVariables100(2, 2);
             mDriver.UpdateItem(mStatusItem);
-            long statuslsb = (long)m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
-            long statusmsb = (long)m100Variables[1].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
+            long statuslsb = m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
+            long statusmsb = m100Variables[1].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
             // The bus address is the low byte of register 3.
             readadresamoduluUI = Convert.ToInt32(statusmsb & (long)255);
             // Bit 8 (256) of register 2 flags the INIT state. In that state the address is shown
@@ -605,7 +605,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(3, 1);
             mDriver.UpdateItem(mStatusItem);
             CbBaudrate.BackColor = SystemColors.Window;
-            longvalue = (long)m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
+            longvalue = m100Variables[0].GetInt64(ValueSelection.DeviceValue, out attributes, ValueTransformation.Scaled);
             // The baud code is the high byte of register 3. Codes 10 to 17 map to 1200 through
             // 115200. Any other code marks the box red and keeps its old text.
             br = Convert.ToInt16((longvalue & 0xFF00) >> 8);

@@ -168,7 +168,7 @@ namespace Caldelio
                 {
                     // Accepts -0.1 < x <= 25.5, so 0 is allowed here. The upper bound keeps the
                     // tenths within one byte: 25.5 * 10 = 255.
-                    if ((Convert.ToDouble(Tb_SB_RotationTime.Text) <= (double)25.5) ^ (Convert.ToDouble(Tb_SB_RotationTime.Text) <= (double)-0.1))
+                    if ((Convert.ToDouble(Tb_SB_RotationTime.Text) <= 25.5) ^ (Convert.ToDouble(Tb_SB_RotationTime.Text) <= -0.1))
                     {
                         Monitor.Enter(this);
                         // The value is scaled to tenths and then shifted. For example, 12.3
@@ -204,7 +204,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_SB_RotationTime.Text) <= (double)25.5) ^ (Convert.ToDouble(Tb_SB_RotationTime.Text) <= (double)-0.1))
+                if ((Convert.ToDouble(Tb_SB_RotationTime.Text) <= 25.5) ^ (Convert.ToDouble(Tb_SB_RotationTime.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
                     shortvalue = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_SB_RotationTime.Text) * (double)10) << 8);
@@ -247,7 +247,7 @@ namespace Caldelio
                 // Determine if key is Return.
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_SB_SwitchShortTime.Text) <= (double)25.5) ^ (Convert.ToDouble(Tb_SB_SwitchShortTime.Text) <= (double)-0.1))
+                    if ((Convert.ToDouble(Tb_SB_SwitchShortTime.Text) <= 25.5) ^ (Convert.ToDouble(Tb_SB_SwitchShortTime.Text) <= -0.1))
                     {
                         Monitor.Enter(this);
                         shortvalue = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_SB_SwitchShortTime.Text) * (double)10) << 8);
@@ -285,7 +285,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_SB_SwitchShortTime.Text) <= (double)25.5) ^ (Convert.ToDouble(Tb_SB_SwitchShortTime.Text) <= (double)-0.1))
+                if ((Convert.ToDouble(Tb_SB_SwitchShortTime.Text) <= 25.5) ^ (Convert.ToDouble(Tb_SB_SwitchShortTime.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
                     shortvalue = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_SB_SwitchShortTime.Text) * (double)10) << 8);
@@ -323,7 +323,7 @@ namespace Caldelio
                 // Determine if key is Return.
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_SB_WholePositionTime.Text) <= (double)255) ^ (Convert.ToDouble(Tb_SB_WholePositionTime.Text) <= (double)-0.1))
+                    if ((Convert.ToDouble(Tb_SB_WholePositionTime.Text) <= (double)255) ^ (Convert.ToDouble(Tb_SB_WholePositionTime.Text) <= -0.1))
                     {
                         Monitor.Enter(this);
                         // This parses the raw text as an integer, not through double. Decimal
@@ -357,7 +357,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_SB_WholePositionTime.Text) <= (double)255) ^ (Convert.ToDouble(Tb_SB_WholePositionTime.Text) <= (double)-0.1))
+                if ((Convert.ToDouble(Tb_SB_WholePositionTime.Text) <= (double)255) ^ (Convert.ToDouble(Tb_SB_WholePositionTime.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
                     shortvalue = (UInt16)Convert.ToInt64(Tb_SB_WholePositionTime.Text);
@@ -400,7 +400,7 @@ namespace Caldelio
                 // Determine if key is Return.
                 if (e.KeyCode == Keys.Return)
                 {
-                    if ((Convert.ToDouble(Tb_SB_MoveShortTime.Text) <= (double)25.5) ^ (Convert.ToDouble(Tb_SB_MoveShortTime.Text) <= (double)-0.1))
+                    if ((Convert.ToDouble(Tb_SB_MoveShortTime.Text) <= 25.5) ^ (Convert.ToDouble(Tb_SB_MoveShortTime.Text) <= -0.1))
                     {
                         Monitor.Enter(this);
                         // For example, 2.4 becomes 24, which is 0x18 under the 0xFF mask.
@@ -433,7 +433,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_SB_MoveShortTime.Text) <= (double)25.5) ^ (Convert.ToDouble(Tb_SB_MoveShortTime.Text) <= (double)-0.1))
+                if ((Convert.ToDouble(Tb_SB_MoveShortTime.Text) <= 25.5) ^ (Convert.ToDouble(Tb_SB_MoveShortTime.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
                     shortvalue = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_SB_MoveShortTime.Text) * (double)10);
@@ -556,7 +556,7 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return)
                 {
                     // Accepts -0.1 < x <= 100. After rounding, that gives 0 to 100.
-                    if ((Convert.ToDouble(Tb_SB_PositionCommand.Text) <= (double)100) ^ (Convert.ToDouble(Tb_SB_PositionCommand.Text) <= (double)-0.1))
+                    if ((Convert.ToDouble(Tb_SB_PositionCommand.Text) <= (double)100) ^ (Convert.ToDouble(Tb_SB_PositionCommand.Text) <= -0.1))
                     {
                         Monitor.Enter(this);
                         shortvalue = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_SB_PositionCommand.Text)) << 8);
@@ -588,7 +588,7 @@ namespace Caldelio
         {
             try
             {
-                if ((Convert.ToDouble(Tb_SB_PositionCommand.Text) <= (double)100) ^ (Convert.ToDouble(Tb_SB_PositionCommand.Text) <= (double)-0.1))
+                if ((Convert.ToDouble(Tb_SB_PositionCommand.Text) <= (double)100) ^ (Convert.ToDouble(Tb_SB_PositionCommand.Text) <= -0.1))
                 {
                     Monitor.Enter(this);
                     shortvalue = (UInt16)(Convert.ToInt64(Convert.ToDouble(Tb_SB_PositionCommand.Text)) << 8);

@@ -77,10 +77,10 @@ namespace Caldelio
                     // The module reports resistance in tenths of an ohm, so the 800 Ohm midpoint
                     // reads 8000; a reading of 8007 gives 7 pieces and 0.7 Ohm, which passes
                     // because the limit is fewer than 10 pieces.
-                    double sss = Math.Abs((long)longvalue - 8000);
+                    double sss = Math.Abs(longvalue - 8000);
                     // This keeps the sign so the operator can see the direction of the error; sss
                     // above keeps only the magnitude for the pass test.
-                    double sss2 = (long)longvalue - 8000;
+                    double sss2 = longvalue - 8000;
                     sss2 = sss2 / 10;
                     string sss3 = String.Format("{0:F1}", sss2);
                     if (sss < 10)
@@ -122,8 +122,8 @@ namespace Caldelio
 
                     // The 0-5000 Ohm range also reads in tenths of an ohm. The 2500 Ohm midpoint
                     // is expected as 25000, which is still below the short limit of 32767.
-                    double sss = Math.Abs((long)longvalue - 25000);
-                    double sss2 = (long)longvalue - 25000;
+                    double sss = Math.Abs(longvalue - 25000);
+                    double sss2 = longvalue - 25000;
                     sss2 = sss2 / 10;
                     string sss3 = String.Format("{0:F1}", sss2);
                     if (sss < 10)
@@ -179,8 +179,8 @@ namespace Caldelio
 
                     // Voltage is read in millivolts: 5 V reads 5000, so a reading of 5012 gives 12
                     // pieces, which is 0.012 V and BAD.
-                    double sss = Math.Abs((long)longvalue - 5000);
-                    double sss2 = (long)longvalue - 5000;
+                    double sss = Math.Abs(longvalue - 5000);
+                    double sss2 = longvalue - 5000;
                     sss2 = sss2 / 1000;
                     string sss3 = String.Format("{0:F3}", sss2);
                     if (sss < 10)
@@ -232,8 +232,8 @@ namespace Caldelio
 
                     // Current is read in microamps: 10 mA reads 10000, so the pass limit of under
                     // 10 pieces means less than 0.010 mA.
-                    double sss = Math.Abs((long)longvalue - 10000);
-                    double sss2 = (long)longvalue - 10000;
+                    double sss = Math.Abs(longvalue - 10000);
+                    double sss2 = longvalue - 10000;
                     sss2 = sss2 / 1000;
                     string sss3 = String.Format("{0:F3}", sss2);
                     if (sss < 10)
@@ -280,8 +280,8 @@ namespace Caldelio
                     mDriver.UpdateItem(mStatusItem);
                     longvalue = (short)((CommunicationVariable)mStatus).GetInt64(0, out _, ValueTransformation.Nothing); ;
 
-                    double sss = Math.Abs((long)longvalue - 8000);
-                    double sss2 = (long)longvalue - 8000;
+                    double sss = Math.Abs(longvalue - 8000);
+                    double sss2 = longvalue - 8000;
                     sss2 = sss2 / 10;
                     string sss3 = String.Format("{0:F1}", sss2);
                     if (sss < 10)
@@ -318,8 +318,8 @@ namespace Caldelio
                     mDriver.UpdateItem(mStatusItem);
                     longvalue = (short)((CommunicationVariable)mStatus).GetInt64(0, out _, ValueTransformation.Nothing); ;
 
-                    double sss = Math.Abs((long)longvalue - 25000);
-                    double sss2 = (long)longvalue - 25000;
+                    double sss = Math.Abs(longvalue - 25000);
+                    double sss2 = longvalue - 25000;
                     sss2 = sss2 / 10;
                     string sss3 = String.Format("{0:F1}", sss2);
                     if (sss < 10)

@@ -831,7 +831,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    ushort mask = (ushort)Convert.ToInt16((string)CbNewAddress.Text);
+                    ushort mask = (ushort)Convert.ToInt16(CbNewAddress.Text);
                     // The address is written to the low byte of register 3 through mask 255, and
                     // the baud code is written to the upper byte of the same register. For
                     // example, address 32 is written as 0x0020. lastvalue moves only after this
@@ -870,7 +870,7 @@ namespace Caldelio
                     }
                     else
                     {
-                        ushort mask = (ushort)Convert.ToInt16((string)CbNewAddress.Text);
+                        ushort mask = (ushort)Convert.ToInt16(CbNewAddress.Text);
                         SetMaskValue(255, mask, 3);
                         lastvalue = CbNewAddress.Text;
 
@@ -895,7 +895,7 @@ namespace Caldelio
                 }
                 else
                 {
-                    ushort mask = (ushort)Convert.ToInt16((string)CbNewAddress.Text);
+                    ushort mask = (ushort)Convert.ToInt16(CbNewAddress.Text);
                     SetMaskValue(255, mask, 3);
                     lastvalue = CbNewAddress.Text;
 

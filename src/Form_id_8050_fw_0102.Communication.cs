@@ -72,7 +72,7 @@ namespace Caldelio
             // read-modify-write of the whole register.
             CreateAndRegisterVariables(adress);
             mDriver.UpdateItem(mStatusItem);
-            longvalue = (long)mStatus.GetInt64(ValueSelection.Value, out attributes);
+            longvalue = mStatus.GetInt64(ValueSelection.Value, out attributes);
             // If the read came back with bad quality, nothing is written, because writing would
             // merge the mask into a stale or zero value and overwrite the other bits.
             if ((attributes.Quality & ValueQuality.Bad) == ValueQuality.Bad)
@@ -248,7 +248,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(0,1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
-            long modul = (long)m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
+            long modul = m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
             // Module id 0x8050 is the expected one here; any other id is still shown, but in salmon.
             if (modul == 0x8050)
             {
@@ -271,9 +271,9 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             RuntimeValueAttributes attributes;
-            long addrhex = (long)m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
+            long addrhex = m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
             //adresa je v dolnim bajtu druheho registru
-            long inithex = (long)m100Variables[1].GetInt64(ValueSelection.Value, out attributes);
+            long inithex = m100Variables[1].GetInt64(ValueSelection.Value, out attributes);
             // The address is the low byte of the second register. Example: 0x0105 gives address 5.
             readadresamodulu500 = Convert.ToInt32(inithex & 255);
             //pokud je modul v rezimu init
@@ -303,7 +303,7 @@ namespace Caldelio
             CreateAndRegisterVariables100(3, 1);
             mDriver.UpdateItem(mStatusItem);
             CbBaudrate.BackColor = SystemColors.Window;
-            longvalue = (long)m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
+            longvalue = m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
             // The baud rate code is the high byte of the register. Example: 0x0D00 gives 13, shown
             // as 9600. Codes outside 10 to 17 leave the text unchanged and colour the box red.
             br = Convert.ToInt16((longvalue & 0xFF00) >> 8);
