@@ -142,11 +142,10 @@ namespace Caldelio
             CreateAndRegisterVariables(adress);
             mDriver.UpdateItem(mStatusItem);
             longvalue = mStatus.GetInt64(ValueSelection.RawValue, out attributes, ValueTransformation.PostIOServer);
-            bool error1 = (attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad;
 
             // The write is skipped when the read came back with bad quality, so a failed read is
             // never combined with the mask and written back.
-            if (error1)
+            if ((attributes.Quality & RuntimeValueQuality.Bad) == RuntimeValueQuality.Bad)
             {
                 string message = "Set error!";
                 string caption = "Set error!";

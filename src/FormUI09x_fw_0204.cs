@@ -131,8 +131,7 @@ namespace Caldelio
             longvalue = Convert.ToInt64(mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.User));
             // A read that comes back offline aborts the write. Without this check, a stale
             // longvalue would be masked and written back to the unit.
-            bool err = (attributes.Quality & ValueQuality.Offline) == ValueQuality.Offline;
-            if (err)
+            if ((attributes.Quality & ValueQuality.Offline) == ValueQuality.Offline)
             {
                 string message = "Set error!";
                 string caption = "Set error!";
