@@ -194,11 +194,11 @@ namespace Caldelio
 				// Only "%" clears bit 5 of register 22; any other selection sets it.
 				if (Cb_CO2_OperationMode.Text == "%")
 				{
-					SetMaskValue(32, 0, 22);
+					SetMaskValue(32, 0, settings);
 				}
 				else
 				{
-					SetMaskValue(32, 32, 22);
+					SetMaskValue(32, 32, settings);
 				}
 			}
 		}

@@ -416,7 +416,7 @@ namespace Caldelio
             Tb_CO2_CO2corr.Text = Convert.ToString(value4);
 
             //get CO2 OperationMode
-            CreateAndRegisterVariables(22); //register
+            CreateAndRegisterVariables(settings); //register
             mDriver.UpdateItem(mStatusItem);
             longvalue = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
             // Bit 5 of register 22 selects ppm. When it is clear, percent is shown.

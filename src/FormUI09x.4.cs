@@ -670,9 +670,9 @@ namespace Caldelio
         /// </summary>
         private void display_V22_SymbolRegisterChange(object sender, EventArgs e)
         {
-            SetValue(Display_Display.SymbolRegister0, 73);
-            SetValue(Display_Display.SymbolRegister1, 74);
-            SetValue(Display_Display.SymbolRegister2, 75);
+            SetValue(Display_Display.SymbolRegister0, displaysymbols0);
+            SetValue(Display_Display.SymbolRegister1, displaysymbols1);
+            SetValue(Display_Display.SymbolRegister2, displaysymbols2);
         }
 
 
@@ -682,9 +682,9 @@ namespace Caldelio
         /// </summary>
         private void display_V21_SymbolRegisterChange(object sender, EventArgs e)
         {
-            SetValue(Display_Remote.SymbolRegister0, 70);
-            SetValue(Display_Remote.SymbolRegister1, 71);
-            SetValue(Display_Remote.SymbolRegister2, 72);
+            SetValue(Display_Remote.SymbolRegister0, remotelocalsymbols0);
+            SetValue(Display_Remote.SymbolRegister1, remotelocalsymbols1);
+            SetValue(Display_Remote.SymbolRegister2, remotelocalsymbols2);
         }
 
         private void display_Remote0_SymbolRegisterChange(object sender, EventArgs e)

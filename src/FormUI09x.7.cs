@@ -1082,7 +1082,7 @@ namespace Caldelio
 			if (allowwrite)
 			{
                 shortvalue = Convert.ToUInt16(Convert.ToInt64(Chb_Settings_KnobSettings_InstantEdit.Text) << 8);
-				SetMaskValue(0x00000F00, shortvalue , 22);
+				SetMaskValue(0x00000F00, shortvalue , settings);
 			}
 		}
 		
@@ -1095,7 +1095,7 @@ namespace Caldelio
 			if (allowwrite)
 			{
                 shortvalue = Convert.ToUInt16(Convert.ToInt64(Chb_Settings_KnobSettings_LongEdit.Text) << 12);
-				SetMaskValue(0x0000F000, shortvalue, 22);
+				SetMaskValue(0x0000F000, shortvalue, settings);
 			}
 		}
 		

@@ -35,15 +35,15 @@ namespace Caldelio
                 // or edited entry, writes nothing.
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    this.SetMaskValue(0x11L, 0L, 4);
+                    this.SetMaskValue(0x11L, 0L, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    this.SetMaskValue(0x11L, 1L, 4);
+                    this.SetMaskValue(0x11L, 1L, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    this.SetMaskValue(0x11L, 0x10L, 4);
+                    this.SetMaskValue(0x11L, 0x10L, serialportsettings);
                 }
             }
         }
@@ -58,11 +58,11 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    this.SetMaskValue(2L, 0L, 4);
+                    this.SetMaskValue(2L, 0L, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    this.SetMaskValue(2L, 2L, 4);
+                    this.SetMaskValue(2L, 2L, serialportsettings);
                 }
             }
         }

@@ -356,34 +356,34 @@ namespace Caldelio
 
         private void readTPSymbolControl()
         {
-            this.CreateAndRegisterVariables(70);
+            this.CreateAndRegisterVariables(this.remotelocalsymbols0);
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes attributes;
             long num = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
             this.Display_Display.SymbolRegisterAllow0 = num;
             this.Display_Remote.SymbolRegisterAllow0 = 0xffffL;
             this.Display_Remote.SymbolRegister0 = num;
-            this.CreateAndRegisterVariables(0x47);
+            this.CreateAndRegisterVariables(this.remotelocalsymbols1);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
             this.Display_Display.SymbolRegisterAllow1 = num;
             this.Display_Remote.SymbolRegisterAllow1 = 0xffffL;
             this.Display_Remote.SymbolRegister1 = num;
-            this.CreateAndRegisterVariables(0x48);
+            this.CreateAndRegisterVariables(this.remotelocalsymbols2);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
             this.Display_Display.SymbolRegisterAllow2 = num;
             this.Display_Remote.SymbolRegisterAllow2 = 0xffffL;
             this.Display_Remote.SymbolRegister2 = num;
-            this.CreateAndRegisterVariables(0x49);
+            this.CreateAndRegisterVariables(this.displaysymbols0);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
             this.Display_Display.SymbolRegister0 = num;
-            this.CreateAndRegisterVariables(0x4a);
+            this.CreateAndRegisterVariables(this.displaysymbols1);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
             this.Display_Display.SymbolRegister1 = num;
-            this.CreateAndRegisterVariables(0x4b);
+            this.CreateAndRegisterVariables(this.displaysymbols2);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
             this.Display_Display.SymbolRegister2 = num;

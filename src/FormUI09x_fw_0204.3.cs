@@ -152,7 +152,7 @@ namespace Caldelio
 		/// </summary>
 		private void readTPSymbolControl()
 		{
-			CreateAndRegisterVariables(70);
+			CreateAndRegisterVariables(remotelocalsymbols0);
 			mDriver.UpdateItem(mStatusItem);
 			RuntimeValueAttributes attributes;
 			Int64 value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
@@ -163,33 +163,33 @@ namespace Caldelio
 			Display_Remote.SymbolRegisterAllow0 = 0xffff;
 			Display_Remote.SymbolRegister0 = value;
 
-			CreateAndRegisterVariables(71);
+			CreateAndRegisterVariables(remotelocalsymbols1);
 			mDriver.UpdateItem(mStatusItem);
 			value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
 			Display_Display.SymbolRegisterAllow1 = value;
 			Display_Remote.SymbolRegisterAllow1 = 0xffff;
 			Display_Remote.SymbolRegister1 = value;
 
-			CreateAndRegisterVariables(72);
+			CreateAndRegisterVariables(remotelocalsymbols2);
 			mDriver.UpdateItem(mStatusItem);
 			value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
 			Display_Display.SymbolRegisterAllow2 = value;
 			Display_Remote.SymbolRegisterAllow2 = 0xffff;
 			Display_Remote.SymbolRegister2 = value;
 
-			CreateAndRegisterVariables(73);
+			CreateAndRegisterVariables(displaysymbols0);
 			mDriver.UpdateItem(mStatusItem);
 			value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
 			// Registers 73 to 75 are Display_Display's symbol words. Its allow words were set from
 			// 70 to 72 above.
 			Display_Display.SymbolRegister0 = value;
 
-			CreateAndRegisterVariables(74);
+			CreateAndRegisterVariables(displaysymbols1);
 			mDriver.UpdateItem(mStatusItem);
 			value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
 			Display_Display.SymbolRegister1 = value;
 
-			CreateAndRegisterVariables(75);
+			CreateAndRegisterVariables(displaysymbols2);
 			mDriver.UpdateItem(mStatusItem);
 			value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
 			Display_Display.SymbolRegister2 = value;

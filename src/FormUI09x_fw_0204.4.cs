@@ -670,17 +670,17 @@ namespace Caldelio
         private void display_V22_SymbolRegisterChange(object sender, EventArgs e)
         {
             // Display symbol words go to registers 0x49..0x4B, in order 0 to 2.
-            this.SetValue(this.Display_Display.SymbolRegister0, 0x49);
-            this.SetValue(this.Display_Display.SymbolRegister1, 0x4a);
-            this.SetValue(this.Display_Display.SymbolRegister2, 0x4b);
+            this.SetValue(this.Display_Display.SymbolRegister0, displaysymbols0);
+            this.SetValue(this.Display_Display.SymbolRegister1, displaysymbols1);
+            this.SetValue(this.Display_Display.SymbolRegister2, displaysymbols2);
         }
 
         private void display_V21_SymbolRegisterChange(object sender, EventArgs e)
         {
             // Remote-local symbol words go to registers 0x46..0x48.
-            this.SetValue(this.Display_Remote.SymbolRegister0, 0x46);
-            this.SetValue(this.Display_Remote.SymbolRegister1, 0x47);
-            this.SetValue(this.Display_Remote.SymbolRegister2, 0x48);
+            this.SetValue(this.Display_Remote.SymbolRegister0, remotelocalsymbols0);
+            this.SetValue(this.Display_Remote.SymbolRegister1, remotelocalsymbols1);
+            this.SetValue(this.Display_Remote.SymbolRegister2, remotelocalsymbols2);
         }
 
         private void display_Remote0_SymbolRegisterChange(object sender, EventArgs e)

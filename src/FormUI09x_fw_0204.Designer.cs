@@ -276,7 +276,7 @@ namespace Caldelio
             longvalue = (Int16)longvalue;
             Tb_CO2_CO2corr.Text = Convert.ToString(longvalue);
 
-            CreateAndRegisterVariables(22);                                    //  %/ppm
+            CreateAndRegisterVariables(settings);                                    //  %/ppm
            mDriver.UpdateItem(mStatusItem);
            longvalue = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
             if ((longvalue & 0x0020) > 0)                      

@@ -1109,7 +1109,7 @@ namespace Caldelio
 
                 // Convert.ToUInt16 throws if the shifted value exceeds 0xFFFF.
                 shortvalue = Convert.ToUInt16(Convert.ToInt64(Chb_Settings_KnobSettings_InstantEdit.Text) << 8);
-                SetMaskValue(0xF00, shortvalue, 22);
+                SetMaskValue(0xF00, shortvalue, settings);
             }
         }
 
@@ -1125,7 +1125,7 @@ namespace Caldelio
             {
 
                 shortvalue = Convert.ToUInt16(Convert.ToInt64(Chb_Settings_KnobSettings_LongEdit.Text) << 12);
-                SetMaskValue(0xF000, shortvalue, 22);
+                SetMaskValue(0xF000, shortvalue, settings);
             }
         }
 
@@ -1209,17 +1209,17 @@ namespace Caldelio
                 // None clears both parity bits.
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(0x1 + 0x10, 0x0, 4);
+                    SetMaskValue(0x1 + 0x10, 0x0, serialportsettings);
 
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(0x1 + 0x10, 0x1, 4);
+                    SetMaskValue(0x1 + 0x10, 0x1, serialportsettings);
 
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(0x1 + 0x10, 0x10, 4);
+                    SetMaskValue(0x1 + 0x10, 0x10, serialportsettings);
 
                 }
 
@@ -1236,12 +1236,12 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(0x2, 0x0, 4);
+                    SetMaskValue(0x2, 0x0, serialportsettings);
 
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(0x2, 0x2, 4);
+                    SetMaskValue(0x2, 0x2, serialportsettings);
 
                 }
 

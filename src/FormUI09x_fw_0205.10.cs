@@ -749,7 +749,7 @@ namespace Caldelio
                         // 400.6 becomes 401. The range check above keeps the result inside UInt16.
                         UInt16 Tb_CO2_100percentCO2_int64 = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_CO2_100percentCO2.Text));
                         // Mask 65535 covers the whole register, so all 16 bits are written.
-                        SetMaskValue(65535, Tb_CO2_100percentCO2_int64, 201);
+                        SetMaskValue(65535, Tb_CO2_100percentCO2_int64, co2sensorhigh);
                         lastvalue = Tb_CO2_100percentCO2.Text;
                         Monitor.Exit(this);
                     }
@@ -786,7 +786,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     UInt16 Tb_CO2_100percentCO2_int64 = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_CO2_100percentCO2.Text));
-                    SetMaskValue(65535, Tb_CO2_100percentCO2_int64, 201);
+                    SetMaskValue(65535, Tb_CO2_100percentCO2_int64, co2sensorhigh);
                     lastvalue = Tb_CO2_100percentCO2.Text;
                     Monitor.Exit(this);
                 }
@@ -834,7 +834,7 @@ namespace Caldelio
                         UInt16 Tb_CO2_0percentCO2_int64 = (UInt16)Convert.ToInt64(Convert.ToDouble(Tb_CO2_0percentCO2.Text));
                         // Each calibration point is written on its own. Nothing checks the 0%
                         // point against the 100% point.
-                        SetMaskValue(65535, Tb_CO2_0percentCO2_int64, 202);
+                        SetMaskValue(65535, Tb_CO2_0percentCO2_int64, co2sensorlow);
                         lastvalue = Tb_CO2_0percentCO2.Text;
                         Monitor.Exit(this);
                     }

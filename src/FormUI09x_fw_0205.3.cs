@@ -389,7 +389,7 @@ namespace Caldelio
         /// </summary>
         private void readTPSymbolControl()
         {
-            this.CreateAndRegisterVariables(0x46);
+            this.CreateAndRegisterVariables(this.remotelocalsymbols0);
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes attributes;
             long num = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
@@ -397,29 +397,29 @@ namespace Caldelio
             // 65535 allows all 16 bits, so every set bit of the mask appears as a symbol.
             this.Display_Remote.SymbolRegisterAllow0 = 65535L;
             this.Display_Remote.SymbolRegister0 = num;
-            this.CreateAndRegisterVariables(0x47);
+            this.CreateAndRegisterVariables(this.remotelocalsymbols1);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             this.Display_Display.SymbolRegisterAllow1 = num;
             this.Display_Remote.SymbolRegisterAllow1 = 65535L;
             this.Display_Remote.SymbolRegister1 = num;
-            this.CreateAndRegisterVariables(0x48);
+            this.CreateAndRegisterVariables(this.remotelocalsymbols2);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             this.Display_Display.SymbolRegisterAllow2 = num;
             this.Display_Remote.SymbolRegisterAllow2 = 65535L;
             this.Display_Remote.SymbolRegister2 = num;
-            this.CreateAndRegisterVariables(0x49);
+            this.CreateAndRegisterVariables(this.displaysymbols0);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             // Symbol registers pair with masks by index: 0x49 with 0x46, 0x4A with 0x47, 0x4B with
             // 0x48.
             this.Display_Display.SymbolRegister0 = num;
-            this.CreateAndRegisterVariables(0x4a);
+            this.CreateAndRegisterVariables(this.displaysymbols1);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             this.Display_Display.SymbolRegister1 = num;
-            this.CreateAndRegisterVariables(0x4b);
+            this.CreateAndRegisterVariables(this.displaysymbols2);
             this.mDriver.UpdateItem(this.mStatusItem);
             num = this.mStatus.GetInt64(ValueSelection.Actual, out attributes, ValueTransformation.Numeric);
             this.Display_Display.SymbolRegister2 = num;

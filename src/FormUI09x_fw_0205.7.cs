@@ -948,15 +948,15 @@ namespace Caldelio
                 // own mask and value pair.
                 if (this.Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    this.SetMaskValue(0x11L, 0L, 4);
+                    this.SetMaskValue(0x11L, 0L, serialportsettings);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    this.SetMaskValue(0x11L, 1L, 4);
+                    this.SetMaskValue(0x11L, 1L, serialportsettings);
                 }
                 if (this.Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    this.SetMaskValue(0x11L, 0x10L, 4);
+                    this.SetMaskValue(0x11L, 0x10L, serialportsettings);
                 }
             }
         }

@@ -19,11 +19,11 @@ namespace Caldelio
                 {
                     // Bit 0x02 of register 4 selects the stop bits. The bit is cleared for one
                     // stop bit and set for two.
-                    SetMaskValue(0x02, 0x00, 4); //masky    
+                    SetMaskValue(0x02, 0x00, serialportsettings); //masky    
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(0x02, 0x02, 4); //masky  
+                    SetMaskValue(0x02, 0x02, serialportsettings); //masky  
                 }
 
             }

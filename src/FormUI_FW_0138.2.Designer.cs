@@ -740,20 +740,20 @@ namespace Caldelio
 
         private void Bt_Digital_LatchDI1Clear_Click(object sender, System.EventArgs e)
         {
-            SetMaskValue(256, 0, 6);
-            SetMaskValue(256, 256, 6);
+            SetMaskValue(256, 0, latchenable);
+            SetMaskValue(256, 256, latchenable);
         }
 
         private void Bt_Digital_DI2Clear_Click(object sender, System.EventArgs e)
         {
-            SetMaskValue(512, 0, 6);
-            SetMaskValue(512, 512, 6);
+            SetMaskValue(512, 0, latchenable);
+            SetMaskValue(512, 512, latchenable);
         }
 
         private void Bt_Digital_PUSHClear_Click(object sender, System.EventArgs e)
         {
-            SetMaskValue(1024, 0, 6);
-            SetMaskValue(1024, 1024, 6);
+            SetMaskValue(1024, 0, latchenable);
+            SetMaskValue(1024, 1024, latchenable);
         }
         private void Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged(object sender, System.EventArgs e)
         {
@@ -761,19 +761,19 @@ namespace Caldelio
             {
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Disabled")
                 {
-                    SetMaskValue(256, 0, 6);
+                    SetMaskValue(256, 0, latchenable);
                 }
 
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(1)")
                 {
-                    SetMaskValue(256, 256, 6);
-                    SetMaskValue(1, 1, 23);
+                    SetMaskValue(256, 256, latchenable);
+                    SetMaskValue(1, 1, latchstate);
                 }
 
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
                 {
-                    SetMaskValue(256, 256, 6);
-                    SetMaskValue(1, 0, 23);
+                    SetMaskValue(256, 256, latchenable);
+                    SetMaskValue(1, 0, latchstate);
                 }
             }
 

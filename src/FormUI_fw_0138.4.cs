@@ -21,19 +21,19 @@ namespace Caldelio
                     // Disabling clears only the enable bit. The level bit in register 23 keeps its
                     // old state, so re-enabling restores the level last chosen unless Log(1) or
                     // Log(0) is picked.
-                    SetMaskValue(0x200, 0x0, 6);
+                    SetMaskValue(0x200, 0x0, latchenable);
                 }
 
                 if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(1)")
                 {
-                    SetMaskValue(0x200, 0x200, 6);
-                    SetMaskValue(0x2, 0x2, 23);
+                    SetMaskValue(0x200, 0x200, latchenable);
+                    SetMaskValue(0x2, 0x2, latchstate);
                 }
 
                 if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(0)")
                 {
-                    SetMaskValue(0x200, 0x200, 6);
-                    SetMaskValue(0x2, 0x0, 23);
+                    SetMaskValue(0x200, 0x200, latchenable);
+                    SetMaskValue(0x2, 0x0, latchstate);
                 }
             }
         }
@@ -48,12 +48,12 @@ namespace Caldelio
             {
                 if (Cb_Digital_LatchStatePUSHEnabled.Text == "Disabled")
                 {
-                    SetMaskValue(0x400, 0x0, 6);
+                    SetMaskValue(0x400, 0x0, latchenable);
                 }
 
                 if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(1)")
                 {
-                    SetMaskValue(0x400, 0x400, 6);
+                    SetMaskValue(0x400, 0x400, latchenable);
                 }
             }
         }
@@ -968,7 +968,7 @@ namespace Caldelio
             {
                 // Convert.ToUInt16 throws OverflowException if the shifted value is above 65535.
                 shortvalue = Convert.ToUInt16(Convert.ToInt64(Chb_Settings_KnobSettings_InstantEdit.Text) << 8);
-                SetMaskValue(0x0F00, shortvalue, 22);
+                SetMaskValue(0x0F00, shortvalue, settings);
             }
             
         }
@@ -982,7 +982,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 shortvalue = Convert.ToUInt16(Convert.ToInt64(Chb_Settings_KnobSettings_LongEdit.Text) << 12);
-                SetMaskValue(0xF000, shortvalue, 22);
+                SetMaskValue(0xF000, shortvalue, settings);
             }
             
         }
@@ -1061,17 +1061,17 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(0x3, 0x0, 4);
+                    SetMaskValue(0x3, 0x0, serialportsettings);
                 }
 
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(0x3, 0x1, 4);
+                    SetMaskValue(0x3, 0x1, serialportsettings);
                 }
 
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(0x3, 0x2, 4);
+                    SetMaskValue(0x3, 0x2, serialportsettings);
                 }
             }
         }
@@ -1083,12 +1083,12 @@ namespace Caldelio
                 // Bit 0x4 of register 4 clear means one stop bit, and set means two.
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(0x4, 0x0, 4);
+                    SetMaskValue(0x4, 0x0, serialportsettings);
                 }
 
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(0x4, 0x4, 4);
+                    SetMaskValue(0x4, 0x4, serialportsettings);
                 }
             }
         }

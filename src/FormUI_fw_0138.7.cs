@@ -440,10 +440,10 @@ namespace Caldelio
             if (allowwrite && Rb_TPG_Off.Checked)
             {
                 // Clears bit 2 (mask 4) of register 22 and leaves the other bits unchanged.
-                SetMaskValue(4L, 0L, 22);
+                SetMaskValue(4L, 0L, settings);
                 // Clears bit 3 (mask 8) in a second masked write. The two bits are not changed
                 // atomically together.
-                SetMaskValue(8L, 0L, 22);
+                SetMaskValue(8L, 0L, settings);
             }
         }
 

@@ -133,7 +133,7 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 11)
             {
                 allowwrite = false;
-                CreateAndRegisterVariables(22);
+                CreateAndRegisterVariables(settings);
                 mDriver.UpdateItem(mStatusItem);
 
                 RuntimeValueAttributes ad022;

@@ -16,7 +16,7 @@ namespace Caldelio
         /// </summary>
         private void TimeSchedule()
         {
-            this.CreateAndRegisterVariables(22);
+            this.CreateAndRegisterVariables(this.settings);
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes attributes;
             // The status is read as a raw 64-bit value with no conversion, so the bit test below

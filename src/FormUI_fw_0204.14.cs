@@ -508,8 +508,8 @@ namespace Caldelio
             {
                 // Bits 4 and 8 of register 22 are cleared in two separate masked writes; the other
                 // bits are kept.
-                this.SetMaskValue(4L, 0L, 22);
-                this.SetMaskValue(8L, 0L, 22);
+                this.SetMaskValue(4L, 0L, settings);
+                this.SetMaskValue(8L, 0L, settings);
             }
         }
 

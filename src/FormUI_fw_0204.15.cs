@@ -673,8 +673,8 @@ namespace Caldelio
                 {
                     // Setting bit 2 and then clearing bit 3 takes two separate writes. Between
                     // them, the register can briefly read as analog (11) if bit 3 was set before.
-                    SetMaskValue(0x04, 0x04, 22);
-                    SetMaskValue(0x08,   00, 22);
+                    SetMaskValue(0x04, 0x04, settings);
+                    SetMaskValue(0x08,   00, settings);
 
                 }
             }
@@ -686,8 +686,8 @@ namespace Caldelio
             {
                 if (Rb_TPG_DayNight.Checked == true)
                 {
-                    SetMaskValue(0x04, 00, 22);
-                    SetMaskValue(0x08,   8, 22);
+                    SetMaskValue(0x04, 00, settings);
+                    SetMaskValue(0x08,   8, settings);
 
                 }
             }
@@ -700,7 +700,7 @@ namespace Caldelio
                 if (Rb_TPG_Analog.Checked == true)
                 {
                     // Both mode bits are set in one write, so the result is 0x0C.
-                    SetMaskValue(0x0C, 0xC, 22);
+                    SetMaskValue(0x0C, 0xC, settings);
 
                 }
             }

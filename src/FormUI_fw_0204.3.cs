@@ -15,7 +15,7 @@ namespace Caldelio
         /// </summary>
         private void TimeSchedule()
         {
-            CreateAndRegisterVariables(22);
+            CreateAndRegisterVariables(settings);
             this.mDriver.UpdateItem(this.mStatusItem);
             RuntimeValueAttributes num;
             // status is read once here and decoded again for each of the mode checks below, so

@@ -150,7 +150,7 @@ namespace Caldelio
             if (tabControl1.SelectedIndex == 11) //TPG
             {
                 allowwrite = false;
-                CreateAndRegisterVariables(22);
+                CreateAndRegisterVariables(settings);
                 mDriver.UpdateItem(mStatusItem);
                 RuntimeValueAttributes attributes;
                 Int64 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
@@ -1582,35 +1582,35 @@ namespace Caldelio
             // give Display_Display its values for the same three slots.
             if (tabControl1.SelectedIndex == 5)//displaymap
             {
-                CreateAndRegisterVariables(70); //Display_Display/Display_Remote - r
+                CreateAndRegisterVariables(remotelocalsymbols0); //Display_Display/Display_Remote - r
                 mDriver.UpdateItem(mStatusItem);
                 RuntimeValueAttributes attributes;
                 Int64 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 Display_Display.SymbolRegisterAllow0 = a;
                 Display_Remote.SymbolRegisterAllow0 = 0xffff;
                 Display_Remote.SymbolRegister0 = a;
-                CreateAndRegisterVariables(71); //Display_Display/Display_Remote - w
+                CreateAndRegisterVariables(remotelocalsymbols1); //Display_Display/Display_Remote - w
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 Display_Display.SymbolRegisterAllow1 = a;
                 Display_Remote.SymbolRegisterAllow1 = 0xffff;
                 Display_Remote.SymbolRegister1 = a;
-                CreateAndRegisterVariables(72); //Display_Display/Display_Remote - a
+                CreateAndRegisterVariables(remotelocalsymbols2); //Display_Display/Display_Remote - a
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 Display_Display.SymbolRegisterAllow2 = a;
                 Display_Remote.SymbolRegisterAllow2 = 0xffff;
                 Display_Remote.SymbolRegister2 = a;
 
-                CreateAndRegisterVariables(73);
+                CreateAndRegisterVariables(displaysymbols0);
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 Display_Display.SymbolRegister0 = a;
-                CreateAndRegisterVariables(74);
+                CreateAndRegisterVariables(displaysymbols1);
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 Display_Display.SymbolRegister1 = a;
-                CreateAndRegisterVariables(75);
+                CreateAndRegisterVariables(displaysymbols2);
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 Display_Display.SymbolRegister2 = a;

@@ -149,17 +149,17 @@ namespace Caldelio
 		{
 			// Sends the local display's three symbol registers. The second argument picks the
 			// target, here by number, elsewhere by a named variable.
-			SetValue(Display_Display.SymbolRegister0, 73);
-			SetValue(Display_Display.SymbolRegister1, 74);
-			SetValue(Display_Display.SymbolRegister2, 75);
+			SetValue(Display_Display.SymbolRegister0, displaysymbols0);
+			SetValue(Display_Display.SymbolRegister1, displaysymbols1);
+			SetValue(Display_Display.SymbolRegister2, displaysymbols2);
 		}
 		private void display_V21_SymbolRegisterChange(object sender, EventArgs e)
 		{
 			// The remote display's symbol registers go to targets 70 to 72.
-			SetValue(Display_Remote.SymbolRegister0, 70);
-			SetValue(Display_Remote.SymbolRegister1, 71);
+			SetValue(Display_Remote.SymbolRegister0, remotelocalsymbols0);
+			SetValue(Display_Remote.SymbolRegister1, remotelocalsymbols1);
 			// Only the low byte of register 2 is written. For example, 0x1234 & 0xff gives 0x34.
-			SetValue(Display_Remote.SymbolRegister2 & 0xff, 72);
+			SetValue(Display_Remote.SymbolRegister2 & 0xff, remotelocalsymbols2);
 		}
 		/// <summary>
 		/// Remote

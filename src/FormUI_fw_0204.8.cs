@@ -790,12 +790,12 @@ namespace Caldelio
                     // Both logic choices set bit 8 first. They then differ only in bit 0 (mask 1)
                     // of the target given as 23: 1 for "Log(1)" and 0 for "Log(0)".
                     SetMaskValue(256L, 256L, 6);
-                    SetMaskValue(1L, 1L, 23);
+                    SetMaskValue(1L, 1L, latchstate);
                 }
                 if (Cb_Digital_LatchStateDI1Enabled.Text == "Log(0)")
                 {
                     SetMaskValue(256L, 256L, 6);
-                    SetMaskValue(1L, 0L, 23);
+                    SetMaskValue(1L, 0L, latchstate);
                 }
             }
         }

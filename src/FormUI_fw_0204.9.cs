@@ -24,14 +24,14 @@ namespace Caldelio
                 {
                     // Log(1) sets the enable bit first and then sets the level bit to 1.
                     SetMaskValue(512, 512, 6);
-                    SetMaskValue(2, 2, 23);
+                    SetMaskValue(2, 2, latchstate);
                 }
 
                 if (Cb_Digital_LatchStateDI2Enabled.Text == "Log(0)")
                 {
                     // Log(0) sets the same enable bit but clears the level bit.
                     SetMaskValue(512, 512, 6);
-                    SetMaskValue(2, 0, 23);
+                    SetMaskValue(2, 0, latchstate);
                 }
             }
         }
@@ -960,7 +960,7 @@ namespace Caldelio
             {
                 // Text that is not a number throws here, and this handler has no catch block.
                 shortvalue = Convert.ToUInt16(Convert.ToInt64(Chb_Settings_KnobSettings_InstantEdit.Text) << 8);
-                SetMaskValue(3840, shortvalue, 22);
+                SetMaskValue(3840, shortvalue, settings);
             }
         }
         /// <summary>
@@ -973,7 +973,7 @@ namespace Caldelio
             if (allowwrite == true)
             {
                 shortvalue = Convert.ToUInt16(Convert.ToInt64(Chb_Settings_KnobSettings_LongEdit.Text) << 12);
-                SetMaskValue(61440, shortvalue, 22);
+                SetMaskValue(61440, shortvalue, settings);
             }
         }
 
@@ -1048,15 +1048,15 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort_Parity.Text == "None")
                 {
-                    SetMaskValue(3, 0, 4);
+                    SetMaskValue(3, 0, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Even")
                 {
-                    SetMaskValue(3, 1, 4);
+                    SetMaskValue(3, 1, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort_Parity.Text == "Odd")
                 {
-                    SetMaskValue(3, 2, 4);
+                    SetMaskValue(3, 2, serialportsettings);
                 }
             }
         }
@@ -1070,11 +1070,11 @@ namespace Caldelio
             {
                 if (Cb_Settings_SerialPort__StopBits.Text == "One")
                 {
-                    SetMaskValue(4, 0, 4);
+                    SetMaskValue(4, 0, serialportsettings);
                 }
                 if (Cb_Settings_SerialPort__StopBits.Text == "Two")
                 {
-                    SetMaskValue(4, 4, 4);
+                    SetMaskValue(4, 4, serialportsettings);
                 }
             }
         }
