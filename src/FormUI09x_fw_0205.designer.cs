@@ -52,9 +52,9 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0) 
 					{
 						Monitor.Enter(this);
-						Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-						Int16 nr1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-						Int64 value = Convert.ToInt16(nr1<<8) + Convert.ToInt16(nr);
+						Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+						Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+						Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 						SetValue(value,decplaces3);
 						lastvalue = Tb_Rem0_ShowPlace.Text;
 						Monitor.Exit(this);
@@ -87,9 +87,9 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
-					Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-					Int16 nr1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-					Int64 value = Convert.ToInt16(nr1<<8) + Convert.ToInt16(nr);
+					Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+					Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+					Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 					SetValue(value,decplaces3);
 					lastvalue = Tb_Rem0_ShowPlace.Text;
 					Monitor.Exit(this);
@@ -128,9 +128,9 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0) 
 						{
 							Monitor.Enter(this);
-							Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-							Int16 nr1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-							Int64 value = Convert.ToInt16(nr1<<8) + Convert.ToInt16(nr);
+							Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+							Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+							Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 							SetValue(value,decplaces3);
 							lastvalue = Tb_Rem0_SetPlace.Text;
 							Monitor.Exit(this);
@@ -162,9 +162,9 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
-					Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-					Int16 nr1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-					Int64 value = Convert.ToInt16(nr1<<8) + Convert.ToInt16(nr);
+					Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+					Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+					Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 					SetValue(value,decplaces3);
 					lastvalue = Tb_Rem0_SetPlace.Text;
 					Monitor.Exit(this);
@@ -477,9 +477,9 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0) 
 					{
 						Monitor.Enter(this);
-						Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-						Int16 nr1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-						Int64 value = Convert.ToInt16(nr1<<8) + Convert.ToInt16(nr);
+						Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+						Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+						Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 						SetValue(value,decplaces4);
 						lastvalue = Tb_Rem1_ShowPlace.Text;
 						Monitor.Exit(this);
@@ -511,9 +511,9 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
-					Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-					Int16 nr1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-					Int64 value = Convert.ToInt16(nr1<<8) + Convert.ToInt16(nr);
+					Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+					Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+					Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 					SetValue(value,decplaces4);
 					lastvalue = Tb_Rem1_ShowPlace.Text;
 					Monitor.Exit(this);
@@ -552,9 +552,9 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0) 
 						{
 							Monitor.Enter(this);
-							Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-							Int16 nr1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-							Int64 value = Convert.ToInt16(nr1<<8) + Convert.ToInt16(nr);
+							Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+							Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+							Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 							SetValue(value,decplaces4);
 							lastvalue = Tb_Rem1_SetPlace.Text;
 							if (Tb_Rem1_SetPlace.Text == "2") 
@@ -594,9 +594,9 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
-					Int16 nr = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-					Int16 nr1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-					Int64 value = Convert.ToInt16(nr1<<8) + Convert.ToInt16(nr);
+					Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+					Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+					Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 					SetValue(value,decplaces4);
 					lastvalue = Tb_Rem1_SetPlace.Text;
 					Monitor.Exit(this);

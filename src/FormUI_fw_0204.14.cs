@@ -45,8 +45,8 @@ namespace Caldelio
                         // The register holds hundredths: 12.34 becomes 1234 and -5.5 becomes -550.
                         // Convert.ToInt64(double) rounds to the nearest whole number, with
                         // midpoints going to the even one.
-                        long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0);
-                        this.SetValue(int64, this.remote4);
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0);
+                        this.SetValue(value, this.remote4);
                         // lastvalue is updated only after a successful write, so a rejected entry
                         // can be rolled back to it.
                         this.lastvalue = this.Tb_Rem4_Value.Text;
@@ -84,8 +84,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Value.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Value.Text) <= -200.0)
                 {
                     Monitor.Enter((object)this);
-                    long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0);
-                    this.SetValue(int64, this.remote4);
+                    long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0);
+                    this.SetValue(value, this.remote4);
                     this.lastvalue = this.Tb_Rem4_Value.Text;
                     Monitor.Exit((object)this);
                 }
@@ -194,9 +194,9 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Min.Text) <= -200.0)
                     {
                         Monitor.Enter((object)this);
-                        long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0);
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0);
                         // The minimum is written in hundredths, as the value is.
-                        this.SetValue(int64, this.minremote4);
+                        this.SetValue(value, this.minremote4);
                         Monitor.Exit((object)this);
                     }
                     else
@@ -224,9 +224,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Min.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Min.Text) <= -200.0)
                 {
                     Monitor.Enter((object)this);
-                    long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0);
+                    long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0);
                     // The Leave path writes the same hundredths value as the Return handler.
-                    this.SetValue(int64, this.minremote4);
+                    this.SetValue(value, this.minremote4);
                     Monitor.Exit((object)this);
                 }
                 else
@@ -256,10 +256,10 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Max.Text) <= -200.0)
                     {
                         Monitor.Enter((object)this);
-                        long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0);
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0);
                         // The maximum is written in hundredths. No check against the minimum is
                         // made here.
-                        this.SetValue(int64, this.maxremote4);
+                        this.SetValue(value, this.maxremote4);
                         Monitor.Exit((object)this);
                     }
                     else
@@ -287,8 +287,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_Max.Text) <= 199.99 ^ Convert.ToDouble(this.Tb_Rem4_Max.Text) <= -200.0)
                 {
                     Monitor.Enter((object)this);
-                    long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0);
-                    this.SetValue(int64, this.maxremote4);
+                    long value = Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0);
+                    this.SetValue(value, this.maxremote4);
                     Monitor.Exit((object)this);
                 }
                 else
@@ -526,9 +526,9 @@ namespace Caldelio
                         Monitor.Enter((object)this);
                         // Hundredths again: 655 becomes 65500, which still fits in an unsigned
                         // 16-bit register. 12.5 becomes 1250.
-                        long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_MinTime.Text) * 100.0);
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_MinTime.Text) * 100.0);
                         // The minimum time goes to register 46.
-                        this.SetValue(int64, 46);
+                        this.SetValue(value, 46);
                         this.lastvalue = this.Tb_TPG_MinTime.Text;
                         Monitor.Exit((object)this);
                     }
@@ -557,9 +557,9 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_TPG_MinTime.Text) <= 655.0 ^ Convert.ToDouble(this.Tb_TPG_MinTime.Text) <= 0.0)
                 {
                     Monitor.Enter((object)this);
-                    long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_MinTime.Text) * 100.0);
+                    long value = Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_MinTime.Text) * 100.0);
                     // The Leave path writes the same hundredths value to register 46.
-                    this.SetValue(int64, 46);
+                    this.SetValue(value, 46);
                     this.lastvalue = this.Tb_TPG_MinTime.Text;
                     Monitor.Exit((object)this);
                 }
@@ -592,10 +592,10 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_TPG_MaxTime.Text) <= 655.0 ^ Convert.ToDouble(this.Tb_TPG_MaxTime.Text) <= 0.0)
                     {
                         Monitor.Enter((object)this);
-                        long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_MaxTime.Text) * 100.0);
+                        long value = Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_MaxTime.Text) * 100.0);
                         // The maximum time goes to register 47. Nothing here compares it with
                         // register 46.
-                        this.SetValue(int64, 47);
+                        this.SetValue(value, 47);
                         this.lastvalue = this.Tb_TPG_MaxTime.Text;
                         Monitor.Exit((object)this);
                     }
@@ -624,8 +624,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_TPG_MaxTime.Text) <= 655.0 ^ Convert.ToDouble(this.Tb_TPG_MaxTime.Text) <= 0.0)
                 {
                     Monitor.Enter((object)this);
-                    long int64 = Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_MaxTime.Text) * 100.0);
-                    this.SetValue(int64, 47);
+                    long value = Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_MaxTime.Text) * 100.0);
+                    this.SetValue(value, 47);
                     this.lastvalue = this.Tb_TPG_MaxTime.Text;
                     Monitor.Exit((object)this);
                 }
@@ -730,8 +730,8 @@ namespace Caldelio
                     Monitor.Enter((object)this);
                     // The fraction is cut off, so 1.9 becomes 1. Only the low byte of register 55
                     // is written, through the 0x00FF mask.
-                    short int64 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text));
-                    this.SetMaskValue(0x00FF, (long)int64, 55);
+                    short value = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_TPG_TimeDecPlaces.Text));
+                    this.SetMaskValue(0x00FF, (long)value, 55);
                     this.lastvalue = this.Tb_TPG_TimeDecPlaces.Text;
                     Monitor.Exit((object)this);
                 }

@@ -46,8 +46,8 @@ namespace Caldelio
                 // The caption repeats the message text.
                 var strMessage = "Only number (-199,99 -> +199,99)";
                 var strHeader = "Only number (-199,99 -> +199,99)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Temperature_SetDHWTemp_Max.Text = lastvalue;
             }
             catch (Exception E)
@@ -57,8 +57,8 @@ namespace Caldelio
                 // thrown by SetValue.
                 var strMessage = "Only number (-199,99 -> +199,99)";
                 var strHeader = "Only number (-199,99 -> +199,99)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Temperature_SetDHWTemp_Max.Text = lastvalue;
             }
         }
@@ -97,8 +97,8 @@ namespace Caldelio
                     }
                     var strMessage = "Only number (1 -> 4)";
                     var strHeader = "Only number (1 -> 4)";
-                    var insultButtons = MessageBoxButtons.OK;
-                    var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                    var buttons = MessageBoxButtons.OK;
+                    var result = MessageBox.Show(strMessage, strHeader, buttons);
                     Tb_Temperature_SetHeatingCurve.Text = lastvalue;
                 }
             }
@@ -106,8 +106,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (1 -> 4)";
                 var strHeader = "Only number (1 -> 4)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Temperature_SetHeatingCurve.Text = lastvalue;
             }
         }
@@ -128,16 +128,16 @@ namespace Caldelio
                 }
                 var strMessage = "Only number (1 -> 4)";
                 var strHeader = "Only number (1 -> 4)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Temperature_SetHeatingCurve.Text = lastvalue;
             }
             catch (Exception E)
             {
                 var strMessage = "Only number (1 -> 4)";
                 var strHeader = "Only number (1 -> 4)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Temperature_SetHeatingCurve.Text = lastvalue;
             }
         }
@@ -210,8 +210,8 @@ namespace Caldelio
                     {
                         var strMessage = "Only number (0 -> 100)";
                         var strHeader = "Only number (0 -> 100)";
-                        var insultButtons = MessageBoxButtons.OK;
-                        var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                        var buttons = MessageBoxButtons.OK;
+                        var result = MessageBox.Show(strMessage, strHeader, buttons);
                         Tb_Humidity_SetRH.Text = lastvalue;
                     }
                 }
@@ -220,8 +220,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 100)";
                 var strHeader = "Only number (0 -> 100)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_SetRH.Text = lastvalue;
             }
         }
@@ -243,8 +243,8 @@ namespace Caldelio
                 {
                     var strMessage = "Only number (0 -> 100)";
                     var strHeader = "Only number (0 -> 100)";
-                    var insultButtons = MessageBoxButtons.OK;
-                    var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                    var buttons = MessageBoxButtons.OK;
+                    var result = MessageBox.Show(strMessage, strHeader, buttons);
                     Tb_Humidity_SetRH.Text = lastvalue;
                 }
             }
@@ -252,8 +252,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 100)";
                 var strHeader = "Only number (0 -> 100)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_SetRH.Text = lastvalue;
             }
         }
@@ -282,8 +282,8 @@ namespace Caldelio
                     {
                         var strMessage = "Only number (0 -> 100)";
                         var strHeader = "Only number (0 -> 100)";
-                        var insultButtons = MessageBoxButtons.OK;
-                        var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                        var buttons = MessageBoxButtons.OK;
+                        var result = MessageBox.Show(strMessage, strHeader, buttons);
                         Tb_Humidity_MinRH.Text = lastvalue;
                     }
                 }
@@ -292,8 +292,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 100)";
                 var strHeader = "Only number (0 -> 100)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_MinRH.Text = lastvalue;
             }
         }
@@ -315,8 +315,8 @@ namespace Caldelio
                 {
                     var strMessage = "Only number (0 -> 100)";
                     var strHeader = "Only number (0 -> 100)";
-                    var insultButtons = MessageBoxButtons.OK;
-                    var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                    var buttons = MessageBoxButtons.OK;
+                    var result = MessageBox.Show(strMessage, strHeader, buttons);
                     Tb_Humidity_MinRH.Text = lastvalue;
                 }
             }
@@ -324,8 +324,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 100)";
                 var strHeader = "Only number (0 -> 100)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_MinRH.Text = lastvalue;
             }
         }
@@ -355,8 +355,8 @@ namespace Caldelio
                     {
                         var strMessage = "Only number (0 -> 100)";
                         var strHeader = "Only number (0 -> 100)";
-                        var insultButtons = MessageBoxButtons.OK;
-                        var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                        var buttons = MessageBoxButtons.OK;
+                        var result = MessageBox.Show(strMessage, strHeader, buttons);
                         Tb_Humidity_MaxRH.Text = lastvalue;
                     }
                 }
@@ -365,8 +365,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 100)";
                 var strHeader = "Only number (0 -> 100)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_MaxRH.Text = lastvalue;
             }
         }
@@ -388,8 +388,8 @@ namespace Caldelio
                 {
                     var strMessage = "Only number (0 -> 100)";
                     var strHeader = "Only number (0 -> 100)";
-                    var insultButtons = MessageBoxButtons.OK;
-                    var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                    var buttons = MessageBoxButtons.OK;
+                    var result = MessageBox.Show(strMessage, strHeader, buttons);
                     Tb_Humidity_MaxRH.Text = lastvalue;
                 }
             }
@@ -397,8 +397,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 100)";
                 var strHeader = "Only number (0 -> 100)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_MaxRH.Text = lastvalue;
             }
         }
@@ -428,8 +428,8 @@ namespace Caldelio
                     {
                         var strMessage = "Only number (0 -> 100)";
                         var strHeader = "Only number (0 -> 100)";
-                        var insultButtons = MessageBoxButtons.OK;
-                        var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                        var buttons = MessageBoxButtons.OK;
+                        var result = MessageBox.Show(strMessage, strHeader, buttons);
                         Tb_Humidity_CorrRH.Text = lastvalue;
                     }
                 }
@@ -438,8 +438,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 100)";
                 var strHeader = "Only number (0 -> 100)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_CorrRH.Text = lastvalue;
             }
         }
@@ -461,8 +461,8 @@ namespace Caldelio
                 {
                     var strMessage = "Only number (0 -> 100)";
                     var strHeader = "Only number (0 -> 100)";
-                    var insultButtons = MessageBoxButtons.OK;
-                    var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                    var buttons = MessageBoxButtons.OK;
+                    var result = MessageBox.Show(strMessage, strHeader, buttons);
                     Tb_Humidity_CorrRH.Text = lastvalue;
                 }
             }
@@ -470,8 +470,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 100)";
                 var strHeader = "Only number (0 -> 100)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_CorrRH.Text = lastvalue;
             }
         }
@@ -510,8 +510,8 @@ namespace Caldelio
                     {
                         var strMessage = "Only number (0 -> 2)";
                         var strHeader = "Only number (0 -> 2)";
-                        var insultButtons = MessageBoxButtons.OK;
-                        var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                        var buttons = MessageBoxButtons.OK;
+                        var result = MessageBox.Show(strMessage, strHeader, buttons);
                         Tb_Humidity_DecShowPlace.Text = lastvalue;
                     }
                 }
@@ -520,8 +520,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 2)";
                 var strHeader = "Only number (0 -> 2)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_DecShowPlace.Text = lastvalue;
             }
         }
@@ -545,8 +545,8 @@ namespace Caldelio
                 {
                     var strMessage = "Only number (0 -> 2)";
                     var strHeader = "Only number (0 -> 2)";
-                    var insultButtons = MessageBoxButtons.OK;
-                    var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                    var buttons = MessageBoxButtons.OK;
+                    var result = MessageBox.Show(strMessage, strHeader, buttons);
                     Tb_Humidity_DecShowPlace.Text = lastvalue;
                 }
             }
@@ -554,8 +554,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 2)";
                 var strHeader = "Only number (0 -> 2)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_DecShowPlace.Text = lastvalue;
             }
         }
@@ -587,8 +587,8 @@ namespace Caldelio
                     {
                         var strMessage = "Only number (0 -> 2)";
                         var strHeader = "Only number (0 -> 2)";
-                        var insultButtons = MessageBoxButtons.OK;
-                        var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                        var buttons = MessageBoxButtons.OK;
+                        var result = MessageBox.Show(strMessage, strHeader, buttons);
                         Tb_Humidity_DecSetPlaces.Text = lastvalue;
                     }
                 }
@@ -597,8 +597,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 2)";
                 var strHeader = "Only number (0 -> 2)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_DecSetPlaces.Text = lastvalue;
             }
         }
@@ -621,8 +621,8 @@ namespace Caldelio
                 {
                     var strMessage = "Only number (0 -> 2)";
                     var strHeader = "Only number (0 -> 2)";
-                    var insultButtons = MessageBoxButtons.OK;
-                    var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                    var buttons = MessageBoxButtons.OK;
+                    var result = MessageBox.Show(strMessage, strHeader, buttons);
                     Tb_Humidity_DecSetPlaces.Text = lastvalue;
                 }
             }
@@ -630,8 +630,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 2)";
                 var strHeader = "Only number (0 -> 2)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_DecSetPlaces.Text = lastvalue;
             }
         }
@@ -687,8 +687,8 @@ namespace Caldelio
                     {
                         var strMessage = "Only number (0 -> 2,55)";
                         var strHeader = "Only number (0 -> 2,55)";
-                        var insultButtons = MessageBoxButtons.OK;
-                        var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                        var buttons = MessageBoxButtons.OK;
+                        var result = MessageBox.Show(strMessage, strHeader, buttons);
                         Tb_Humidity_Step1.Text = lastvalue;
                     }
                 }
@@ -697,8 +697,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 2,55)";
                 var strHeader = "Only number (0 -> 2,55)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_Step1.Text = lastvalue;
             }
         }
@@ -728,8 +728,8 @@ namespace Caldelio
                 {
                     var strMessage = "Only number (0 -> 2,55)";
                     var strHeader = "Only number (0 -> 2,55)";
-                    var insultButtons = MessageBoxButtons.OK;
-                    var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                    var buttons = MessageBoxButtons.OK;
+                    var result = MessageBox.Show(strMessage, strHeader, buttons);
                     Tb_Humidity_Step1.Text = lastvalue;
                 }
             }
@@ -737,8 +737,8 @@ namespace Caldelio
             {
                 var strMessage = "Only number (0 -> 2,55)";
                 var strHeader = "Only number (0 -> 2,55)";
-                var insultButtons = MessageBoxButtons.OK;
-                var insultResult1 = MessageBox.Show(strMessage, strHeader, insultButtons);
+                var buttons = MessageBoxButtons.OK;
+                var result = MessageBox.Show(strMessage, strHeader, buttons);
                 Tb_Humidity_Step1.Text = lastvalue;
             }
         }

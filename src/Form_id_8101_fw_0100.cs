@@ -396,12 +396,12 @@ namespace Caldelio
             }
             else if (doublevalue > 913.5 && doublevalue < 956.2)
             {
-                // Segment width 956.2 - 913.5 Ohm. Each numerator3 is the Ohm difference between
+                // Segment width 956.2 - 913.5 Ohm. Each segmentWidth is the Ohm difference between
                 // its two table points, written with floating-point residue.
-                double numerator3 = (42.7000000000000455);
+                double segmentWidth = (42.7000000000000455);
                 double subtractor = (956.2000 - doublevalue);
                 // At 935 Ohm: 21.2 / 42.7 × 10 ≈ 4.96, so -14.96 °C.
-                teplotacidla = -1 * (10 + (10 / numerator3) * subtractor);
+                teplotacidla = -1 * (10 + (10 / segmentWidth) * subtractor);
             }
             else if (doublevalue == 956.2)
             {
@@ -409,9 +409,9 @@ namespace Caldelio
             }
             else if (doublevalue > 956.2 && doublevalue < 1000)
             {
-                double numerator3 = (43.7999999999999545);
+                double segmentWidth = (43.7999999999999545);
                 double subtractor = (1000 - doublevalue);
-                teplotacidla = -1 * (0 + (10 / numerator3) * subtractor);
+                teplotacidla = -1 * (0 + (10 / segmentWidth) * subtractor);
             }
             else if (doublevalue == 1000)
             {
@@ -419,10 +419,10 @@ namespace Caldelio
             }
             else if (doublevalue > 1000 && doublevalue < 1044.8)
             {
-                double numerator3 = (44.7999999999999545);
+                double segmentWidth = (44.7999999999999545);
                 double subtractor = (1044.8 - doublevalue);
                 // Example: 1022.4 Ohm gives 10 - (10 / 44.8) × 22.4 = 5 °C.
-                teplotacidla = 10 - (10 / numerator3) * subtractor;
+                teplotacidla = 10 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1044.8)
             {
@@ -430,9 +430,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1044.8 && doublevalue < 1090.7)
             {
-                double numerator3 = (45.9000000000000909);
+                double segmentWidth = (45.9000000000000909);
                 double subtractor = (1090.7 - doublevalue);
-                teplotacidla = 20 - (10 / numerator3) * subtractor;
+                teplotacidla = 20 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1090.7)
             {
@@ -440,9 +440,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1090.7 && doublevalue < 1137.6)
             {
-                double numerator3 = (46.8999999999998636);
+                double segmentWidth = (46.8999999999998636);
                 double subtractor = (1137.6 - doublevalue);
-                teplotacidla = 30 - (10 / numerator3) * subtractor;
+                teplotacidla = 30 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1137.6)
             {
@@ -450,9 +450,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1137.6 && doublevalue < 1185.7)
             {
-                double numerator3 = (48.1000000000001364);
+                double segmentWidth = (48.1000000000001364);
                 double subtractor = (1185.7 - doublevalue);
-                teplotacidla = 40 - (10 / numerator3) * subtractor;
+                teplotacidla = 40 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1185.7)
             {
@@ -460,9 +460,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1185.7 && doublevalue < 1235)
             {
-                double numerator3 = (49.2999999999999545);
+                double segmentWidth = (49.2999999999999545);
                 double subtractor = (1235 - doublevalue);
-                teplotacidla = 50 - (10 / numerator3) * subtractor;
+                teplotacidla = 50 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1235)
             {
@@ -470,9 +470,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1235 && doublevalue < 1285.4)
             {
-                double numerator3 = (50.4000000000000913);
+                double segmentWidth = (50.4000000000000913);
                 double subtractor = (1285.4 - doublevalue);
-                teplotacidla = 60 - (10 / numerator3) * subtractor;
+                teplotacidla = 60 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1285.4)
             {
@@ -480,9 +480,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1285.4 && doublevalue < 1337.1)
             {
-                double numerator3 = (51.6999999999998180);
+                double segmentWidth = (51.6999999999998180);
                 double subtractor = (1337.1 - doublevalue);
-                teplotacidla = 70 - (10 / numerator3) * subtractor;
+                teplotacidla = 70 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1337.1)
             {
@@ -490,9 +490,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1337.1 && doublevalue < 1390.1)
             {
-                double numerator3 = (53);
+                double segmentWidth = (53);
                 double subtractor = (1390.1 - doublevalue);
-                teplotacidla = 80 - (10 / numerator3) * subtractor;
+                teplotacidla = 80 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1390.1)
             {
@@ -500,9 +500,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1390.1 && doublevalue < 1444.4)
             {
-                double numerator3 = (54.3000000000001819);
+                double segmentWidth = (54.3000000000001819);
                 double subtractor = (1444.4 - doublevalue);
-                teplotacidla = 90 - (10 / numerator3) * subtractor;
+                teplotacidla = 90 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1444.4)
             {
@@ -510,9 +510,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1444.4 && doublevalue < 1500)
             {
-                double numerator3 = (55.5999999999999090);
+                double segmentWidth = (55.5999999999999090);
                 double subtractor = (1500 - doublevalue);
-                teplotacidla = 100 - (10 / numerator3) * subtractor;
+                teplotacidla = 100 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1500)
             {
@@ -541,9 +541,9 @@ namespace Caldelio
             }
             else if (doublevalue > 893 && doublevalue < 945.8)
             {
-                double numerator3 = (52.7999999999999545);
+                double segmentWidth = (52.7999999999999545);
                 double subtractor = (945.8 - doublevalue);
-                teplotacidla = -1 * (10 + (10 / numerator3) * subtractor);
+                teplotacidla = -1 * (10 + (10 / segmentWidth) * subtractor);
             }
             else if (doublevalue == 945.8)
             {
@@ -551,9 +551,9 @@ namespace Caldelio
             }
             else if (doublevalue > 945.8 && doublevalue < 1000)
             {
-                double numerator3 = (54.2000000000000455);
+                double segmentWidth = (54.2000000000000455);
                 double subtractor = (1000 - doublevalue);
-                teplotacidla = -1 * (0 + (10 / numerator3) * subtractor);
+                teplotacidla = -1 * (0 + (10 / segmentWidth) * subtractor);
             }
             else if (doublevalue == 1000)
             {
@@ -561,10 +561,10 @@ namespace Caldelio
             }
             else if (doublevalue > 1000 && doublevalue < 1055.5)
             {
-                double numerator3 = (55.5);
+                double segmentWidth = (55.5);
                 double subtractor = (1055.5 - doublevalue);
                 // Example: 1027.75 Ohm gives 10 - (10 / 55.5) × 27.75 = 5 °C.
-                teplotacidla = 10 - (10 / numerator3) * subtractor;
+                teplotacidla = 10 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1055.5)
             {
@@ -572,9 +572,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1055.5 && doublevalue < 1112.4)
             {
-                double numerator3 = (56.9000000000000909);
+                double segmentWidth = (56.9000000000000909);
                 double subtractor = (1112.4 - doublevalue);
-                teplotacidla = 20 - (10 / numerator3) * subtractor;
+                teplotacidla = 20 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1112.4)
             {
@@ -582,9 +582,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1112.4 && doublevalue < 1170.6)
             {
-                double numerator3 = (58.1999999999998181);
+                double segmentWidth = (58.1999999999998181);
                 double subtractor = (1170.6 - doublevalue);
-                teplotacidla = 30 - (10 / numerator3) * subtractor;
+                teplotacidla = 30 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1170.6)
             {
@@ -592,9 +592,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1170.6 && doublevalue < 1230.1)
             {
-                double numerator3 = (59.5);
+                double segmentWidth = (59.5);
                 double subtractor = (1230.1 - doublevalue);
-                teplotacidla = 40 - (10 / numerator3) * subtractor;
+                teplotacidla = 40 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1230.1)
             {
@@ -602,9 +602,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1230.1 && doublevalue < 1291.1)
             {
-                double numerator3 = (61);
+                double segmentWidth = (61);
                 double subtractor = (1291.1 - doublevalue);
-                teplotacidla = 50 - (10 / numerator3) * subtractor;
+                teplotacidla = 50 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1291.1)
             {
@@ -612,9 +612,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1291.1 && doublevalue < 1353.4)
             {
-                double numerator3 = (62.3000000000001819);
+                double segmentWidth = (62.3000000000001819);
                 double subtractor = (1353.4 - doublevalue);
-                teplotacidla = 60 - (10 / numerator3) * subtractor;
+                teplotacidla = 60 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1353.4)
             {
@@ -622,9 +622,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1353.4 && doublevalue < 1417.2)
             {
-                double numerator3 = (63.7999999999999545);
+                double segmentWidth = (63.7999999999999545);
                 double subtractor = (1417.2 - doublevalue);
-                teplotacidla = 70 - (10 / numerator3) * subtractor;
+                teplotacidla = 70 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1417.2)
             {
@@ -632,9 +632,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1417.2 && doublevalue < 1482.5)
             {
-                double numerator3 = (65.2999999999999545);
+                double segmentWidth = (65.2999999999999545);
                 double subtractor = (1482.5 - doublevalue);
-                teplotacidla = 80 - (10 / numerator3) * subtractor;
+                teplotacidla = 80 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1482.5)
             {
@@ -642,9 +642,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1482.5 && doublevalue < 1549.3)
             {
-                double numerator3 = (66.7999999999999545);
+                double segmentWidth = (66.7999999999999545);
                 double subtractor = (1549.3 - doublevalue);
-                teplotacidla = 90 - (10 / numerator3) * subtractor;
+                teplotacidla = 90 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1549.3)
             {
@@ -652,9 +652,9 @@ namespace Caldelio
             }
             else if (doublevalue > 1549.3 && doublevalue < 1617.8)
             {
-                double numerator3 = (68.5);
+                double segmentWidth = (68.5);
                 double subtractor = (1617.8 - doublevalue);
-                teplotacidla = 100 - (10 / numerator3) * subtractor;
+                teplotacidla = 100 - (10 / segmentWidth) * subtractor;
             }
             else if (doublevalue == 1617.8)
             {

@@ -547,8 +547,8 @@ namespace Caldelio
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
                 // For 0-10V the raw value is in millivolts. For example, 7350 shows as 7.350.
-                double calc1 = helpvalue / 1000;
-                LbAIvalue1.Text = String.Format("{0:F3}", calc1);
+                double value = helpvalue / 1000;
+                LbAIvalue1.Text = String.Format("{0:F3}", value);
                 LbAOvalueHexa1.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange1.Text == "Pt1000/3850")
@@ -556,16 +556,16 @@ namespace Caldelio
                 double helpvalue = Convert.ToDouble(read1.LongValue);
                 // For Pt1000 the raw value is hundredths of a degree offset by +50. For example,
                 // 7550 shows as 25.50 °C and 0 shows as -50.00.
-                double calc1 = (helpvalue / 100) - 50;
-                LbAIvalue1.Text = String.Format("{0:F2}", calc1);
+                double value = (helpvalue / 100) - 50;
+                LbAIvalue1.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa1.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange1.Text == "0-20mA")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
                 // For 0-20mA the raw value is in microamps. For example, 12000 shows as 12.00.
-                double calc1 = helpvalue / 1000;
-                LbAIvalue1.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 1000;
+                LbAIvalue1.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa1.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange1.Text == "0-1600Ohm")
@@ -573,15 +573,15 @@ namespace Caldelio
                 double helpvalue = Convert.ToDouble(read1.LongValue);
                 // For both resistance ranges the raw value is tenths of an ohm. For example, 10850
                 // shows as 1085.00.
-                double calc1 = helpvalue / 10;
-                LbAIvalue1.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 10;
+                LbAIvalue1.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa1.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange1.Text == "0-5000Ohm")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = helpvalue / 10;
-                LbAIvalue1.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 10;
+                LbAIvalue1.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa1.Text = String.Format("{0:X}", read1.LongValue);
             }
             Popis.Update(channel, realadresamodulu, LbAIvalue1.Text, 11);
@@ -589,36 +589,36 @@ namespace Caldelio
             if (CbAOChangeRange2.Text == "0-10V")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = helpvalue / 1000;
-                LbAIValue2.Text = String.Format("{0:F3}", calc1);
+                double value = helpvalue / 1000;
+                LbAIValue2.Text = String.Format("{0:F3}", value);
                 LbAOvalueHexa2.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange2.Text == "Pt1000/3850")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = (helpvalue / 100) - 50;
-                LbAIValue2.Text = String.Format("{0:F2}", calc1);
+                double value = (helpvalue / 100) - 50;
+                LbAIValue2.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa2.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange2.Text == "0-20mA")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = helpvalue / 1000;
-                LbAIValue2.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 1000;
+                LbAIValue2.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa2.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange2.Text == "0-1600Ohm")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = helpvalue / 10;
-                LbAIValue2.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 10;
+                LbAIValue2.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa2.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange2.Text == "0-5000Ohm")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = helpvalue / 10;
-                LbAIValue2.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 10;
+                LbAIValue2.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa2.Text = String.Format("{0:X}", read1.LongValue);
             }
             Popis.Update(channel, realadresamodulu, LbAIValue2.Text, 12);
@@ -627,22 +627,22 @@ namespace Caldelio
             if (CbAOChangeRange3.Text == "Pt1000/3850")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = (helpvalue / 100) - 50;
-                LbAIValue3.Text = String.Format("{0:F2}", calc1);
+                double value = (helpvalue / 100) - 50;
+                LbAIValue3.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa3.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange3.Text == "0-1600Ohm")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = helpvalue / 10;
-                LbAIValue3.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 10;
+                LbAIValue3.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa3.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange3.Text == "0-5000Ohm")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = helpvalue / 10;
-                LbAIValue3.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 10;
+                LbAIValue3.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa3.Text = String.Format("{0:X}", read1.LongValue);
             }
             Popis.Update(channel, realadresamodulu, LbAIValue3.Text, 13);
@@ -650,22 +650,22 @@ namespace Caldelio
             if (CbAOChangeRange4.Text == "Pt1000/3850")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = (helpvalue / 100) - 50;
-                LbAIValue4.Text = String.Format("{0:F2}", calc1);
+                double value = (helpvalue / 100) - 50;
+                LbAIValue4.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa4.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange4.Text == "0-1600Ohm")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = helpvalue / 10;
-                LbAIValue4.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 10;
+                LbAIValue4.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa4.Text = String.Format("{0:X}", read1.LongValue);
             }
             else if (CbAOChangeRange4.Text == "0-5000Ohm")
             {
                 double helpvalue = Convert.ToDouble(read1.LongValue);
-                double calc1 = helpvalue / 10;
-                LbAIValue4.Text = String.Format("{0:F2}", calc1);
+                double value = helpvalue / 10;
+                LbAIValue4.Text = String.Format("{0:F2}", value);
                 LbAOvalueHexa4.Text = String.Format("{0:X}", read1.LongValue);
             }
             Popis.Update(channel, realadresamodulu, LbAIValue4.Text, 14);

@@ -77,10 +77,10 @@ namespace Caldelio
 
                             // ReadLine waits for the port's NewLine sequence. A device that
                             // answers without it times out and is skipped like an absent one.
-                            string response1 = CalibratorSerialPort.ReadLine();
+                            string response = CalibratorSerialPort.ReadLine();
                             // Identification is a substring match on the reply. The branch taken
                             // decides which command set is used for the rest of the block.
-                            if (response1.Contains("CALYS10"))
+                            if (response.Contains("CALYS10"))
                             {
                                 // The CALYS10 branch takes remote control first and, at the end,
                                 // sets a 5 V output range at 0 before handing back local control.
@@ -174,7 +174,7 @@ namespace Caldelio
                                 calibratorFound = true;
                                 break;
                             }
-                            else if (response1.Contains("MEATE"))
+                            else if (response.Contains("MEATE"))
                             {
                                 // The Meatest branch uses its own command set, FO/FS/F0 and
                                 // A<value>. FO is sent both first and last, and FS comes before
@@ -255,8 +255,8 @@ namespace Caldelio
                             CalibratorSerialPort.ReadTimeout = 1000;
                             CalibratorSerialPort.Write("*IDN?" + "\n");
 
-                            string response1 = CalibratorSerialPort.ReadLine();
-                            if (response1.Contains("CALYS10"))
+                            string response = CalibratorSerialPort.ReadLine();
+                            if (response.Contains("CALYS10"))
                             {
                                 CalibratorSerialPort.Write("REM" + "\n");
                                 SetMaskBit = 6;
@@ -313,7 +313,7 @@ namespace Caldelio
                                 calibratorFound = true;
                                 break;
                             } 
-                            else if (response1.Contains("MEATE"))
+                            else if (response.Contains("MEATE"))
                             {
                                 CalibratorSerialPort.Write("FO" + "\n");
                                 TbInfo.AppendText("Meatest M-622 connected! (" + s + ")" + "\r\n");                                
@@ -396,8 +396,8 @@ namespace Caldelio
                             CalibratorSerialPort.ReadTimeout = 1000;
                             CalibratorSerialPort.Write("*IDN?" + "\n");
 
-                            string response1 = CalibratorSerialPort.ReadLine();
-                            if (response1.Contains("CALYS10"))
+                            string response = CalibratorSerialPort.ReadLine();
+                            if (response.Contains("CALYS10"))
                             {
                                 CalibratorSerialPort.Write("REM" + "\n");
                                 // AI9-AI16 use mask bits 8 and 9 for the range and bit 5 for the
@@ -452,7 +452,7 @@ namespace Caldelio
                                 calibratorFound = true;
                                 break;
                             }
-                            else if (response1.Contains("MEATE"))
+                            else if (response.Contains("MEATE"))
                             {
                                 CalibratorSerialPort.Write("FO" + "\n");
                                 TbInfo.AppendText("Meatest M-622 connected! (" + s + ")" + "\r\n"); 
@@ -524,8 +524,8 @@ namespace Caldelio
                             CalibratorSerialPort.ReadTimeout = 1000;
                             CalibratorSerialPort.Write("*IDN?" + "\n");
 
-                            string response1 = CalibratorSerialPort.ReadLine();
-                            if (response1.Contains("CALYS10"))
+                            string response = CalibratorSerialPort.ReadLine();
+                            if (response.Contains("CALYS10"))
                             {
                                 CalibratorSerialPort.Write("REM" + "\n");
                                 SetMaskBit = 8;
@@ -575,7 +575,7 @@ namespace Caldelio
                                 calibratorFound = true;
                                 break;
                             }
-                            else if (response1.Contains("MEATE"))
+                            else if (response.Contains("MEATE"))
                             {
                                 CalibratorSerialPort.Write("FO" + "\n");
                                 TbInfo.AppendText("Meatest M-622 connected! (" + s + ")" + "\r\n");                                
@@ -647,8 +647,8 @@ namespace Caldelio
                             CalibratorSerialPort.ReadTimeout = 1000;
                             CalibratorSerialPort.Write("*IDN?" + "\n");
 
-                            string response1 = CalibratorSerialPort.ReadLine();
-                            if (response1.Contains("CALYS10"))
+                            string response = CalibratorSerialPort.ReadLine();
+                            if (response.Contains("CALYS10"))
                             {
                                 CalibratorSerialPort.Write("REM" + "\n");                                
                                 SetMaskBit = 8;
@@ -727,10 +727,10 @@ namespace Caldelio
                                 CalibratorSerialPort.ReadTimeout = 1000;
                                 CalibratorSerialPort.Write("*IDN?" + "\n");
 
-                                string response1 = CalibratorSerialPort.ReadLine();
+                                string response = CalibratorSerialPort.ReadLine();
                                 // The match here is case-sensitive and includes the space, so it
                                 // does not overlap the CALYS10 match used in the first scan.
-                                if (response1.Contains("Calys 75"))
+                                if (response.Contains("Calys 75"))
                                 {
                                     CalibratorSerialPort.Write("REM" + "\n");
                                     TbInfo.AppendText("Calys 75 connected! (" + s + ")" + "\r\n");
@@ -813,8 +813,8 @@ namespace Caldelio
                             CalibratorSerialPort.ReadTimeout = 1000;
                             CalibratorSerialPort.Write("*IDN?" + "\n");
 
-                            string response1 = CalibratorSerialPort.ReadLine();
-                            if (response1.Contains("CALYS10"))
+                            string response = CalibratorSerialPort.ReadLine();
+                            if (response.Contains("CALYS10"))
                             {
                                 // The operator is asked to fit the current connection before any
                                 // current is sourced. Later, once the output is back at 0 V, the
@@ -920,8 +920,8 @@ namespace Caldelio
                                 // A single ReadLine follows the two identification requests, so
                                 // only the first reply line is matched. Any later reply stays in
                                 // the input buffer until DiscardInBuffer runs below.
-                                string response1_ = CalibratorSerialPort.ReadLine();
-                                if (response1_.Contains("Calys 75"))
+                                string response = CalibratorSerialPort.ReadLine();
+                                if (response.Contains("Calys 75"))
                                 {
                                     string message = "Plug current range!";
                                     string caption = "Plug current range!";
