@@ -126,12 +126,12 @@ namespace Caldelio
                         Monitor.Enter(this);
 
                         // Truncating to Int16 drops the fraction left over from the double parse.
-                        Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                        Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                        Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                        Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
                         // The set places go in the high byte and the show places in the low byte.
                         // With show = 1 and set = 2 the word is 0x0201 = 513.
-                        Int64 mVal = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                        Int64 mVal = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
 
                         SetValue(mVal, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
@@ -171,10 +171,10 @@ namespace Caldelio
 
                     Monitor.Enter(this);
 
-                    Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                    Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                    Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                    Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
-                    Int64 mVal = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                    Int64 mVal = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
 
                     SetValue(mVal, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
@@ -222,10 +222,10 @@ namespace Caldelio
 
                         Monitor.Enter(this);
 
-                        Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                        Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                        Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                        Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
-                        Int64 mVal = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                        Int64 mVal = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
 
                         SetValue(mVal, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
@@ -266,10 +266,10 @@ namespace Caldelio
 
                     Monitor.Enter(this);
 
-                    Int16 b1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
-                    Int16 b2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
+                    Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
+                    Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
-                    Int64 mVal = Convert.ToInt16(b2 << 8) + Convert.ToInt16(b1);
+                    Int64 mVal = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
 
                     SetValue(mVal, decplaces2);
 

@@ -218,10 +218,10 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                        short number2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                        short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         Int64 valh;
-                        valh = (Convert.ToInt16(number2 << 8) + Convert.ToInt16(number1));
+                        valh = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                         SetValue(valh, this.decplaces5);
                         this.lastvalue = Tb_Rem2_ShowPlace.Text;
                         Monitor.Exit(this);
@@ -252,10 +252,10 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
-                    short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                    short number2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     Int64 valh;
-                    valh = (Convert.ToInt16(number2 << 8) + Convert.ToInt16(number1));
+                    valh = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                     SetValue(valh, this.decplaces5);
                     this.lastvalue = Tb_Rem2_ShowPlace.Text;
                     Monitor.Exit(this);
@@ -289,10 +289,10 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                        short number2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                        short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         Int64 valh;
-                        valh = (Convert.ToInt16(number2 << 8) + Convert.ToInt16(number1));
+                        valh = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                         SetValue(valh, this.decplaces5);
                         this.lastvalue = Tb_Rem2_SetPlace.Text;
                         Monitor.Exit(this);
@@ -323,10 +323,10 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
-                    short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
-                    short number2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     Int64 valh;
-                    valh = (Convert.ToInt16(number2 << 8) + Convert.ToInt16(number1));
+                    valh = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                     SetValue(valh, this.decplaces5);
                     this.lastvalue = Tb_Rem2_SetPlace.Text;
                     Monitor.Exit(this);
@@ -622,10 +622,10 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
-                        short number1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
-                        short number2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
+                        short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         Int64 valh;
-                        valh = (Convert.ToInt16(number2 << 8) + Convert.ToInt16(number1));
+                        valh = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                         SetValue(valh, this.decplaces6);
                         this.lastvalue = Tb_Rem3_ShowPlace.Text;
 

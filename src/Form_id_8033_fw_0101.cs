@@ -40,10 +40,10 @@ namespace Caldelio
                         // becomes 1000, which fits in a UInt16. ToUInt16 rounds halves to even, so
                         // "0.25" gives 2.5 and then 2. Extra decimals are rounded away, so "12.34"
                         // is stored as 123.
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime3.Text) * 10;
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime3.Text) * 10;
                         // A mask of 65535 covers all 16 bits, so the whole value replaces what was
                         // there before. No other setting shares this slot.
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 11);
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 11);
                     }
                 }
                 catch (Exception err)
@@ -77,8 +77,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime4.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 12);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime4.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 12);
                     }
                 }
                 catch (Exception err)
@@ -112,8 +112,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime5.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 13);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime5.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 13);
                     }
                 }
                 catch (Exception err)
@@ -147,8 +147,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime6.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 14);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime6.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 14);
                     }
                 }
                 catch (Exception err)
@@ -182,8 +182,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime7.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 15);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime7.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 15);
                     }
                 }
                 catch (Exception err)
@@ -217,8 +217,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime8.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 16);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime8.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 16);
                     }
                 }
                 catch (Exception err)
@@ -257,8 +257,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double i2 = System.Convert.ToDouble(this.CbSSROnTime1.Text) * 10;
-                            SetMaskValue(65535, System.Convert.ToUInt16(i2), 9);
+                            double onTime = System.Convert.ToDouble(this.CbSSROnTime1.Text) * 10;
+                            SetMaskValue(65535, System.Convert.ToUInt16(onTime), 9);
                         }
                     }
                     catch (Exception err)
@@ -297,8 +297,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double i2 = System.Convert.ToDouble(this.CbSSROnTime2.Text) * 10;
-                            SetMaskValue(65535, System.Convert.ToUInt16(i2), 10);
+                            double onTime = System.Convert.ToDouble(this.CbSSROnTime2.Text) * 10;
+                            SetMaskValue(65535, System.Convert.ToUInt16(onTime), 10);
                         }
                     }
                     catch (Exception err)
@@ -336,8 +336,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double i2 = System.Convert.ToDouble(this.CbSSROnTime3.Text) * 10;
-                            SetMaskValue(65535, System.Convert.ToUInt16(i2), 11);
+                            double onTime = System.Convert.ToDouble(this.CbSSROnTime3.Text) * 10;
+                            SetMaskValue(65535, System.Convert.ToUInt16(onTime), 11);
                         }
                     }
                     catch (Exception err)
@@ -374,8 +374,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double i2 = System.Convert.ToDouble(this.CbSSROnTime4.Text) * 10;
-                            SetMaskValue(65535, System.Convert.ToUInt16(i2), 12);
+                            double onTime = System.Convert.ToDouble(this.CbSSROnTime4.Text) * 10;
+                            SetMaskValue(65535, System.Convert.ToUInt16(onTime), 12);
                         }
                     }
                     catch (Exception err)
@@ -412,8 +412,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double i2 = System.Convert.ToDouble(this.CbSSROnTime5.Text) * 10;
-                            SetMaskValue(65535, System.Convert.ToUInt16(i2), 13);
+                            double onTime = System.Convert.ToDouble(this.CbSSROnTime5.Text) * 10;
+                            SetMaskValue(65535, System.Convert.ToUInt16(onTime), 13);
                         }
                     }
                     catch (Exception err)
@@ -450,8 +450,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double i2 = System.Convert.ToDouble(this.CbSSROnTime6.Text) * 10;
-                            SetMaskValue(65535, System.Convert.ToUInt16(i2), 14);
+                            double onTime = System.Convert.ToDouble(this.CbSSROnTime6.Text) * 10;
+                            SetMaskValue(65535, System.Convert.ToUInt16(onTime), 14);
                         }
                     }
                     catch (Exception err)
@@ -488,8 +488,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double i2 = System.Convert.ToDouble(this.CbSSROnTime7.Text) * 10;
-                            SetMaskValue(65535, System.Convert.ToUInt16(i2), 15);
+                            double onTime = System.Convert.ToDouble(this.CbSSROnTime7.Text) * 10;
+                            SetMaskValue(65535, System.Convert.ToUInt16(onTime), 15);
                         }
                     }
                     catch (Exception err)
@@ -526,8 +526,8 @@ namespace Caldelio
                         }
                         else
                         {
-                            double i2 = System.Convert.ToDouble(this.CbSSROnTime8.Text) * 10;
-                            SetMaskValue(65535, System.Convert.ToUInt16(i2), 16);
+                            double onTime = System.Convert.ToDouble(this.CbSSROnTime8.Text) * 10;
+                            SetMaskValue(65535, System.Convert.ToUInt16(onTime), 16);
                         }
                     }
                     catch (Exception err)
@@ -612,8 +612,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime1.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 9);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime1.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 9);
                     }
                 }
                 catch (Exception err)
@@ -647,8 +647,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime2.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 10);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime2.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 10);
                     }
                 }
                 catch (Exception err)
@@ -682,8 +682,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime3.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 11);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime3.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 11);
                     }
                 }
                 catch (Exception err)
@@ -717,8 +717,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime4.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 12);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime4.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 12);
                     }
                 }
                 catch (Exception err)
@@ -752,8 +752,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime5.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 13);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime5.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 13);
                     }
                 }
                 catch (Exception err)
@@ -787,8 +787,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime6.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 14);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime6.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 14);
                     }
                 }
                 catch (Exception err)
@@ -822,8 +822,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime7.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 15);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime7.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 15);
                     }
                 }
                 catch (Exception err)
@@ -857,8 +857,8 @@ namespace Caldelio
                     }
                     else
                     {
-                        double i2 = System.Convert.ToDouble(this.CbSSROnTime8.Text) * 10;
-                        SetMaskValue(65535, System.Convert.ToUInt16(i2), 16);
+                        double onTime = System.Convert.ToDouble(this.CbSSROnTime8.Text) * 10;
+                        SetMaskValue(65535, System.Convert.ToUInt16(onTime), 16);
                     }
                 }
                 catch (Exception err)
