@@ -426,8 +426,8 @@ namespace Caldelio
         }
         private void Bt_Digital_DI2Clear_Click_1(object sender, EventArgs e)
         {
-            SetMaskValue(0x200, 0x000, (int)latchenable);
-            SetMaskValue(0x200, 0x200, (int)latchenable);
+            SetMaskValue(0x200, 0x000, latchenable);
+            SetMaskValue(0x200, 0x200, latchenable);
         }
 
         private void BTRelay1_Click_1(object sender, EventArgs e)
