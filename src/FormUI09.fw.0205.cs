@@ -459,15 +459,15 @@ namespace Caldelio
             CreateAndRegisterVariables(Devices.co2sensorhigh);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
-            double value1 = Convert.ToDouble(temp_long);
-            Tb_CO2_100percentCO2.Text = string.Format("{0:F0}", value1);
+            double co2High = Convert.ToDouble(temp_long);
+            Tb_CO2_100percentCO2.Text = string.Format("{0:F0}", co2High);
 
 
             CreateAndRegisterVariables(Devices.co2sensorlow);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
-            double value2 = Convert.ToDouble(temp_long);
-            Tb_CO2_0percentCO2.Text = string.Format("{0:F0}", value2);
+            double co2Low = Convert.ToDouble(temp_long);
+            Tb_CO2_0percentCO2.Text = string.Format("{0:F0}", co2Low);
 
             CreateAndRegisterVariables(Devices.co2sensorbias);
             mDriver.UpdateItem(mStatusItem);
@@ -581,8 +581,8 @@ namespace Caldelio
 
             // The low byte is the high intensity and the high byte is the low intensity. For
             // example, 0x1464 gives high = 100 and low = 20.
-            double value1 = Convert.ToDouble(temp_long & 0xff);
-            Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", value1);
+            double lcdHigh = Convert.ToDouble(temp_long & 0xff);
+            Tb_Backlight_LCDIntensityHight.Text = string.Format("{0:F0}", lcdHigh);
 
 
             double value = Convert.ToDouble(((temp_long & 0xff00)) >> 8);
@@ -594,22 +594,22 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
-            double value3 = Convert.ToDouble(temp_long & 0xff);
-            Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", value3);
+            double knobHigh = Convert.ToDouble(temp_long & 0xff);
+            Tb_Backlight_KNOBIntensityHight.Text = string.Format("{0:F0}", knobHigh);
 
-            double value2 = Convert.ToDouble(((temp_long & 0xff00)) >> 8);
-            Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", value2);
+            double knobLow = Convert.ToDouble(((temp_long & 0xff00)) >> 8);
+            Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", knobLow);
 
             CreateAndRegisterVariables(Devices.backlightafterglow);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
             // The low byte is the LCD afterglow and the high byte is the knob afterglow.
-            double value4 = Convert.ToDouble(temp_long & 0xff);
-            Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", value4);
+            double lcdAfterglow = Convert.ToDouble(temp_long & 0xff);
+            Tb_Backlight_LCDAfterglow.Text = string.Format("{0:F0}", lcdAfterglow);
 
-            double value5 = Convert.ToDouble(((temp_long & 0xff00)) >> 8);
-            Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", value5);
+            double knobAfterglow = Convert.ToDouble(((temp_long & 0xff00)) >> 8);
+            Tb_Backlight_KNOBAfterglow.Text = string.Format("{0:F0}", knobAfterglow);
 
             // Set only after every backlight control has been filled from the controller.
             allowwrite = true;

@@ -391,29 +391,29 @@ namespace Caldelio
             //get CO2 last calirbation
             CreateAndRegisterVariables(201); //register
             mDriver.UpdateItem(mStatusItem);
-            Int64 value2 = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 rawHigh = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
       
-            Double Z = Convert.ToDouble(value2);
-            Tb_CO2_100percentCO2.Text = string.Format("{0:F0}", Z);
+            Double high = Convert.ToDouble(rawHigh);
+            Tb_CO2_100percentCO2.Text = string.Format("{0:F0}", high);
 
             //get CO2 last calirbation
             CreateAndRegisterVariables(202); //register
             mDriver.UpdateItem(mStatusItem);
-            Int64 value3 = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 rawLow = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
 
-            Double Z2 = Convert.ToDouble(value3);
-            Tb_CO2_0percentCO2.Text = string.Format("{0:F0}", Z2);
+            Double low = Convert.ToDouble(rawLow);
+            Tb_CO2_0percentCO2.Text = string.Format("{0:F0}", low);
 
 
             //get CO2 calirbation correction
             CreateAndRegisterVariables(203); //register
             mDriver.UpdateItem(mStatusItem);
-            Int64 value4 = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
+            Int64 correction = mStatus.GetInt64(0, out attributes, ValueTransformation.None);
 
             // Register 203 is treated as signed 16-bit, so a correction of 0xFFF6 shows as -10.
-            value4 = (Int16)value4;
+            correction = (Int16)correction;
             
-            Tb_CO2_CO2corr.Text = Convert.ToString(value4);
+            Tb_CO2_CO2corr.Text = Convert.ToString(correction);
 
             //get CO2 OperationMode
             CreateAndRegisterVariables(settings); //register

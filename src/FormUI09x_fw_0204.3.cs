@@ -249,23 +249,23 @@ namespace Caldelio
 			mDriver.UpdateItem(mStatusItem);
 			// The cast to Int16 comes first so the 16-bit word is sign-extended into the Int64.
 			// Scaling is the same as for Remote0Value, so 0xFFCE (-50) gives -0.50.
-			Int64 value1 = (Int16)mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
-			double Remote0Value1 = Convert.ToDouble(~value1 + 1)/-100;
-			Tb_Rem0_Min.Text =  String.Format("{0:F2}", Remote0Value1);
+			Int64 rawLimit = (Int16)mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+			double Remote0Min = Convert.ToDouble(~rawLimit + 1)/-100;
+			Tb_Rem0_Min.Text =  String.Format("{0:F2}", Remote0Min);
 			
 			CreateAndRegisterVariables(maxremote0);  
 			mDriver.UpdateItem(mStatusItem);
-			value1 = (Int16)mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
-			double Remote0Value2 = Convert.ToDouble(~value1 + 1)/-100;
-			Tb_Rem0_Max.Text =  String.Format("{0:F2}", Remote0Value2);
+			rawLimit = (Int16)mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+			double Remote0Max = Convert.ToDouble(~rawLimit + 1)/-100;
+			Tb_Rem0_Max.Text =  String.Format("{0:F2}", Remote0Max);
 
 			CreateAndRegisterVariables(step2);
 			mDriver.UpdateItem(mStatusItem);
-			Int64 value2 = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+			Int64 rawStep = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
 			// Only the low byte is used, unsigned, in hundredths, and the high byte is ignored.
 			// 0x32 (50) gives 0.50.
-			double Remote0Value3 = Convert.ToDouble(value2 & 0xFF)/100;
-			Tb_Rem0_Step.Text =  String.Format("{0:F2}", Remote0Value3);
+			double Remote0Step = Convert.ToDouble(rawStep & 0xFF)/100;
+			Tb_Rem0_Step.Text =  String.Format("{0:F2}", Remote0Step);
 		}
 
 		/// <summary>

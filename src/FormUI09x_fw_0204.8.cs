@@ -82,13 +82,13 @@ namespace Caldelio
 
             // The value is truncated to a whole number of places after parsing, so text such as
             // "1,0" is accepted as 1.
-            Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+            Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
             // The paired SetPlace box is read as well, because both settings share one register
             // and each write must carry both halves.
-            Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+            Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
             // SetPlace goes in the high byte and ShowPlace in the low byte. For example, SetPlace
             // 2 and ShowPlace 1 give (2 << 8) + 1 = 513.
-            Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+            Int64 value = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
             SetValue(value, decplaces3);
 
             lastvalue = Tb_Rem0_ShowPlace.Text;
@@ -130,9 +130,9 @@ namespace Caldelio
         {
           Monitor.Enter(this);
 
-          Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-          Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-          Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+          Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+          Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+          Int64 value = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
           SetValue(value, decplaces3);
 
           lastvalue = Tb_Rem0_ShowPlace.Text;
@@ -182,9 +182,9 @@ namespace Caldelio
 
             // The low byte comes from the ShowPlace box as it currently reads, so that box must
             // hold a number or the write fails into the catch.
-            Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-            Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-            Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+            Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+            Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+            Int64 value = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
             SetValue(value, decplaces3);
 
             lastvalue = Tb_Rem0_SetPlace.Text;
@@ -222,9 +222,9 @@ namespace Caldelio
         {
           Monitor.Enter(this);
 
-          Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
-          Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
-          Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+          Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
+          Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
+          Int64 value = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
           SetValue(value, decplaces3);
 
           lastvalue = Tb_Rem0_SetPlace.Text;
@@ -616,11 +616,11 @@ namespace Caldelio
           {
             Monitor.Enter(this);
 
-            Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-            Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+            Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+            Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
             // Same byte layout: SetPlace high, ShowPlace low. For example, SetPlace 0 and
             // ShowPlace 2 give 2.
-            Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+            Int64 value = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
             SetValue(value, decplaces4);
 
             lastvalue = Tb_Rem1_ShowPlace.Text;
@@ -659,9 +659,9 @@ namespace Caldelio
         {
           Monitor.Enter(this);
 
-          Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-          Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-          Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+          Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+          Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+          Int64 value = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
           SetValue(value, decplaces4);
 
           lastvalue = Tb_Rem1_ShowPlace.Text;
@@ -709,11 +709,11 @@ namespace Caldelio
           {
             Monitor.Enter(this);
 
-            Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-            Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+            Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+            Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
             // Both halves are re-read on each write, so the register always carries the current
             // text of both boxes.
-            Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+            Int64 value = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
             SetValue(value, decplaces4);
 
             // Saved before the length change so a later rejection restores the accepted places
@@ -763,9 +763,9 @@ namespace Caldelio
 
           // This throws into the catch if the ShowPlace box does not hold a number, and then the
           // SetPlace text is restored.
-          Int16 tmp1a = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
-          Int16 tmp1b = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
-          Int64 value = (Convert.ToInt16((tmp1b << 8)) + Convert.ToInt16(tmp1a));
+          Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
+          Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
+          Int64 value = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
           SetValue(value, decplaces4);
 
           lastvalue = Tb_Rem1_SetPlace.Text;

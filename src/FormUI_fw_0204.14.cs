@@ -319,16 +319,16 @@ namespace Caldelio
                     {
                         Monitor.Enter((object)this);
                         // The fraction is cut off, so 1.7 becomes 1.
-                        short int64_1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+                        short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
                         // The other decimal-places box is read as well, because both share one
                         // register. Bad text there throws and triggers the message for this box.
-                        short int64_2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
                         // SetPlace goes in the high byte and ShowPlace in the low byte. For
                         // SetPlace 1 and ShowPlace 2 the result is 0x0102 = 258.
-                        long q7ValueCompose = (long)Convert.ToInt16((int)int64_2 << 8) + (long)Convert.ToInt16((int)int64_1);
+                        long places = (long)Convert.ToInt16((int)setPlaces << 8) + (long)Convert.ToInt16((int)showPlaces);
                         // The full word is written without a mask, so both bytes are always
                         // rewritten together.
-                        this.SetValue(q7ValueCompose, this.decplaces7);
+                        this.SetValue(places, this.decplaces7);
                         this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
                         Monitor.Exit((object)this);
                     }
@@ -359,10 +359,10 @@ namespace Caldelio
                     Monitor.Enter((object)this);
                     // This uses the same packing as the Return handler: SetPlace << 8 plus
                     // ShowPlace.
-                    short int64_1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
-                    short int64_2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
-                    long q7ValueCompose = (long)Convert.ToInt16((int)int64_2 << 8) + (long)Convert.ToInt16((int)int64_1);
-                    this.SetValue(q7ValueCompose, this.decplaces7);
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+                    long places = (long)Convert.ToInt16((int)setPlaces << 8) + (long)Convert.ToInt16((int)showPlaces);
+                    this.SetValue(places, this.decplaces7);
                     this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
                     Monitor.Exit((object)this);
                 }
@@ -396,11 +396,11 @@ namespace Caldelio
                         Monitor.Enter((object)this);
                         // Editing SetPlace still rebuilds the whole word from both boxes.
                         // ShowPlace keeps its current text in the low byte.
-                        short int64_1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
-                        short int64_2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+                        short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+                        short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
                         // Example: SetPlace 2 and ShowPlace 0 give 0x0200 = 512.
-                        long q7ValueCompose = (long)Convert.ToInt16((int)int64_2 << 8) + (long)Convert.ToInt16((int)int64_1);
-                        this.SetValue(q7ValueCompose, this.decplaces7);
+                        long places = (long)Convert.ToInt16((int)setPlaces << 8) + (long)Convert.ToInt16((int)showPlaces);
+                        this.SetValue(places, this.decplaces7);
                         this.lastvalue = this.Tb_Rem4_SetPlace.Text;
                         Monitor.Exit((object)this);
                     }
@@ -430,10 +430,10 @@ namespace Caldelio
                 {
                     Monitor.Enter((object)this);
                     // The Leave path packs both boxes the same way as the Return handler.
-                    short int64_1 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
-                    short int64_2 = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
-                    long q7ValueCompose = (long)Convert.ToInt16((int)int64_2 << 8) + (long)Convert.ToInt16((int)int64_1);
-                    this.SetValue(q7ValueCompose, this.decplaces7);
+                    short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
+                    short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
+                    long places = (long)Convert.ToInt16((int)setPlaces << 8) + (long)Convert.ToInt16((int)showPlaces);
+                    this.SetValue(places, this.decplaces7);
                     this.lastvalue = this.Tb_Rem4_SetPlace.Text;
                     Monitor.Exit((object)this);
                 }
