@@ -148,8 +148,8 @@ namespace Caldelio
             tmpval = mStatus.GetInt64(ValueSelection.Current, out ss);
             // The temperature step is the low byte divided by 100, so 50 shows as 0.50.
             tmpval = tmpval & 255;
-            double num1 = Convert.ToDouble(tmpval) / (100.00);
-            Tb_Temperature_Step.Text = String.Format("{0:F2}", num1);
+            double step = Convert.ToDouble(tmpval) / (100.00);
+            Tb_Temperature_Step.Text = String.Format("{0:F2}", step);
             }
             finally
             {
@@ -176,19 +176,19 @@ namespace Caldelio
             // Min and max are signed but divided directly. This gives the same result as the
             // negate-and-divide-by-minus-100 form used for the correction.
             Int64 tempval1 = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out ss);
-            double num1 = Convert.ToDouble(tempval1) / 100.0;
-            Tb_Humidity_MinRH.Text = String.Format("{0:F2}", num1);
+            double minRH = Convert.ToDouble(tempval1) / 100.0;
+            Tb_Humidity_MinRH.Text = String.Format("{0:F2}", minRH);
 
             Int64 tempval2 = (Int16)m100Variables[1].GetInt64(ValueSelection.Current, out ss);
-            double num2 = Convert.ToDouble(tempval2) / (100.00);
-            Tb_Humidity_MaxRH.Text = String.Format("{0:F2}", num2);
+            double maxRH = Convert.ToDouble(tempval2) / (100.00);
+            Tb_Humidity_MaxRH.Text = String.Format("{0:F2}", maxRH);
 
             Int64 tempval3 = (Int16)m100Variables[2].GetInt64(ValueSelection.Current, out ss);
             // The humidity correction uses the negate form, which also gives the register divided
             // by 100.
             Int64 tempval4 = (Int64)(~tempval3 + 1);
-            double num3 = Convert.ToDouble(tempval4) / (-100.00);
-            Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", num3);
+            double corrRH = Convert.ToDouble(tempval4) / (-100.00);
+            Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", corrRH);
 
             CreateAndRegisterVariables(decplaces2);
             mDriver.UpdateItem(mStatusItem);
@@ -224,8 +224,8 @@ namespace Caldelio
             // This reads the high byte of the same step1 register whose low byte gives the
             // temperature step. For example, 0x1932 gives a humidity step of 0.25 (0x19 = 25) and
             // a temperature step of 0.50 (0x32 = 50).
-            double num4 = Convert.ToDouble((tempval & 65280) >> 8) / 100.0;
-            Tb_Humidity_Step1.Text = String.Format("{0:F2}", num4);
+            double step = Convert.ToDouble((tempval & 65280) >> 8) / 100.0;
+            Tb_Humidity_Step1.Text = String.Format("{0:F2}", step);
             }
             finally
             {
@@ -448,18 +448,18 @@ namespace Caldelio
             // edit return time on the same scale.
             double num = Convert.ToDouble(tempval & 255) / 10.0;
             Tb_Settings_ShowTime.Text = String.Format("{0:F2}", num);
-            double num1 = Convert.ToDouble((tempval & 65280) >> 8) / 10.0;
-            Tb_Settings_EditReturnTime.Text = String.Format("{0:F2}", num1);
+            double editReturnTime = Convert.ToDouble((tempval & 65280) >> 8) / 10.0;
+            Tb_Settings_EditReturnTime.Text = String.Format("{0:F2}", editReturnTime);
 
             CreateAndRegisterVariables(mbtimeout);
             mDriver.UpdateItem(mStatusItem);
             tempval = mStatus.GetInt64(ValueSelection.Current, out ss);
             // The high byte is the answer delay and the low byte is the timeout, both multiplied
             // by 5. For example, 0x0A14 gives a delay of 50 and a timeout of 100.
-            double num2 = Convert.ToDouble((tempval & 65280) >> 8);
-            Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(num2 * 5);
-            double num3 = Convert.ToDouble(tempval & 255);
-            Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(num3 * 5);
+            double answerDelay = Convert.ToDouble((tempval & 65280) >> 8);
+            Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(answerDelay * 5);
+            double timeout = Convert.ToDouble(tempval & 255);
+            Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(timeout * 5);
 
             CreateAndRegisterVariables(quckeditmodenumber);
             mDriver.UpdateItem(mStatusItem);
@@ -552,8 +552,8 @@ namespace Caldelio
             CreateAndRegisterVariables(longpushtime);
             mDriver.UpdateItem(mStatusItem);
             tempval = mStatus.GetInt64(ValueSelection.Current, out ss);
-            double num4 = Convert.ToDouble(tempval & 255) / 10.0;
-            Tb_Settings_LongPushTime.Text = String.Format("{0:F2}", num4);
+            double longPushTime = Convert.ToDouble(tempval & 255) / 10.0;
+            Tb_Settings_LongPushTime.Text = String.Format("{0:F2}", longPushTime);
 
             CreateAndRegisterVariables(settings);
             mDriver.UpdateItem(mStatusItem);

@@ -365,11 +365,11 @@ namespace Caldelio
         {
             CreateAndRegisterVariables100(213, 2);
            mDriver.UpdateItem(mStatusItem);
-            long retezec1 = Convert.ToInt64( m100Variables[0].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.User)) & 0xFFFF;
-            long retezec2 = Convert.ToInt64( m100Variables[1].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.User));
+            long serialLow = Convert.ToInt64( m100Variables[0].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.User)) & 0xFFFF;
+            long serialHigh = Convert.ToInt64( m100Variables[1].GetInt64(ValueSelection.Value, out attributes, ValueTransformation.User));
             // The serial number is two 16-bit registers with the low word first. Example: 0x0001
             // and 0x0002 give 1 + (2 << 16) = 131073.
-            PictureSerialNumber.Text = " " + Convert.ToString(retezec1 + (retezec2 << 16));    
+            PictureSerialNumber.Text = " " + Convert.ToString(serialLow + (serialHigh << 16));    
         }
         private void readfirmware()
         {

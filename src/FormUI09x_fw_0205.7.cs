@@ -266,15 +266,15 @@ namespace Caldelio
                         // cache.
                         this.mDriver.UpdateItem(this.mStatusItem);
                         RuntimeValueAttributes attributes;
-                        long num = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
+                        long register = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                         // -65281 is ~0xFF00. It clears bits 8–15 and keeps every other bit.
-                        num &= -65281L;
-                        double num2 = Convert.ToDouble(this.Tb_Humidity_Step1.Text);
-                        num2 *= 100.0;
+                        register &= -65281L;
+                        double step = Convert.ToDouble(this.Tb_Humidity_Step1.Text);
+                        step *= 100.0;
                         // The step is scaled to hundredths and placed in bits 8–15. For example,
                         // 1.5 becomes 150, and 150 << 8 = 0x9600.
-                        num |= Convert.ToInt64(num2) << 8;
-                        ((CommunicationVariable)this.mStatus).SetInt64Value((ValueSelection)1, num, attributes, (ValueTransformation)2);
+                        register |= Convert.ToInt64(step) << 8;
+                        ((CommunicationVariable)this.mStatus).SetInt64Value((ValueSelection)1, register, attributes, (ValueTransformation)2);
                         // WriteItem sends the merged value back. The write has to follow
                         // SetInt64Value, or the old value would be sent.
                         this.mDriver.WriteItem(this.mStatusItem);
@@ -313,12 +313,12 @@ namespace Caldelio
                     // read, mask, set, write.
                     this.mDriver.UpdateItem(this.mStatusItem);
                     RuntimeValueAttributes attributes;
-                    long num = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
-                    num &= -65281L;
-                    double num2 = Convert.ToDouble(this.Tb_Humidity_Step1.Text);
-                    num2 *= 100.0;
-                    num |= Convert.ToInt64(num2) << 8;
-                    ((CommunicationVariable)this.mStatus).SetInt64Value((ValueSelection)1, num, attributes, (ValueTransformation)2);
+                    long register = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
+                    register &= -65281L;
+                    double step = Convert.ToDouble(this.Tb_Humidity_Step1.Text);
+                    step *= 100.0;
+                    register |= Convert.ToInt64(step) << 8;
+                    ((CommunicationVariable)this.mStatus).SetInt64Value((ValueSelection)1, register, attributes, (ValueTransformation)2);
                     this.mDriver.WriteItem(this.mStatusItem);
                     Monitor.Exit(this);
                 }

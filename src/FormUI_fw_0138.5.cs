@@ -173,9 +173,9 @@ namespace Caldelio
                         Monitor.Enter(this);
                         // Two decimals become an integer. For example, 12.34 becomes 1234 and -5.5
                         // becomes -550. Convert.ToInt64 rounds any third decimal.
-                        long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text) * 100)));
+                        long value = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text) * 100)));
                         // Writes to the register selected by remote1, as the Leave handler does.
-                        SetValue(num2, remote1);
+                        SetValue(value, remote1);
                         lastvalue = Tb_Rem1_Value.Text;
                         Monitor.Exit(this);
                     }
@@ -210,9 +210,9 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Value.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Value.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text) * 100)));
+                    long value = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Value.Text) * 100)));
                     // Writes to the register selected by remote1.
-                    SetValue(num2, remote1);
+                    SetValue(value, remote1);
                     lastvalue = Tb_Rem1_Value.Text;
                     Monitor.Exit(this);
                 }
@@ -339,10 +339,10 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Min.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Min.Text) * 100)));
+                        long value = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Min.Text) * 100)));
                         // Written to the minremote1 register. Neither this path nor its error
                         // branches touch lastvalue or the box text.
-                        SetValue(num2, minremote1);
+                        SetValue(value, minremote1);
                         Monitor.Exit(this);
                     }
                     else
@@ -374,8 +374,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Min.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Min.Text) * 100)));
-                    SetValue(num2, minremote1);
+                    long value = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Min.Text) * 100)));
+                    SetValue(value, minremote1);
                     lastvalue = Tb_Rem1_Min.Text;
                     Monitor.Exit(this);
                 }
@@ -417,8 +417,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Max.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Max.Text) * 100)));
-                        SetValue(num2, maxremote1);
+                        long value = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Max.Text) * 100)));
+                        SetValue(value, maxremote1);
                         Monitor.Exit(this);
                     }
                     else
@@ -449,8 +449,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem1_Max.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Max.Text) * 100)));
-                    SetValue(num2, maxremote1);
+                    long value = (Convert.ToInt64((Convert.ToDouble(Tb_Rem1_Max.Text) * 100)));
+                    SetValue(value, maxremote1);
                     lastvalue = Tb_Rem1_Max.Text;
                     Monitor.Exit(this);
                 }
@@ -680,8 +680,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem2_Value.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem2_Value.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Value.Text) * 100)));
-                        SetValue(num2, remote2);
+                        long value = (Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Value.Text) * 100)));
+                        SetValue(value, remote2);
                         lastvalue = Tb_Rem2_Value.Text;
                         Monitor.Exit(this);
                     }
@@ -715,8 +715,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem2_Value.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem2_Value.Text) <= -200))
                 {
                     Monitor.Enter(this);
-                    long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Value.Text) * 100)));
-                    SetValue(num2, remote2);
+                    long value = (Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Value.Text) * 100)));
+                    SetValue(value, remote2);
                     lastvalue = Tb_Rem2_Value.Text;
                     Monitor.Exit(this);
                 }
@@ -836,8 +836,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem2_Min.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Rem2_Min.Text) <= -200))
                     {
                         Monitor.Enter(this);
-                        long num2 = (Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Min.Text) * 100)));
-                        SetValue(num2, minremote2);
+                        long value = (Convert.ToInt64((Convert.ToDouble(Tb_Rem2_Min.Text) * 100)));
+                        SetValue(value, minremote2);
                         lastvalue = Tb_Rem2_Min.Text;
                         Monitor.Exit(this);
                     }
