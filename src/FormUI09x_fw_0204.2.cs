@@ -27,27 +27,27 @@ namespace Caldelio
             // example, 0xFF38 becomes -200 and shows as -2.00, and 2150 shows as 21.50. The same
             // pattern repeats for each setpoint below.
             Int64 tempval = (short)m100Variables[0].GetInt64(ValueSelection.Current, out ss);
-            Int64 tempval1 = (Int64)(~tempval + 1);
+            Int64 tempval1 = ~tempval + 1;
             Double num = Convert.ToDouble(tempval1) / (-100.00);
             Tb_Temperature_SetTemp.Text = String.Format("{0:F2}", num);
 
             Int64 Dtempval = (short)m100Variables[1].GetInt64(ValueSelection.Current, out ss);
-            Int64 Dtempval1 = (Int64)(~Dtempval + 1);
+            Int64 Dtempval1 = ~Dtempval + 1;
             Double Dnum = Convert.ToDouble(Dtempval1) / (-100.00);
             Tb_Temperature_SetDayTemp.Text = String.Format("{0:F2}", Dnum);
 
             Int64 Ntempval = (short)m100Variables[2].GetInt64(ValueSelection.Current, out ss);
-            Int64 Ntempval1 = (Int64)(~Ntempval + 1);
+            Int64 Ntempval1 = ~Ntempval + 1;
             Double Nnum = Convert.ToDouble(Ntempval1) / (-100.00);
             Tb_Temperature_SetNightTemp.Text = String.Format("{0:F2}", Nnum);
 
             Int64 Otempval = (short)m100Variables[3].GetInt64(ValueSelection.Current, out ss);
-            Int64 Otempval1 = (Int64)(~Otempval + 1);
+            Int64 Otempval1 = ~Otempval + 1;
             Double Onum = Convert.ToDouble(Otempval1) / (-100.00);
             Tb_Temperature_SetOutsideTemp.Text = String.Format("{0:F2}", Onum);
 
             Int64 DWtempval = (short)m100Variables[4].GetInt64(ValueSelection.Current, out ss);
-            Int64 DWtempval1 = (Int64)(~DWtempval + 1);
+            Int64 DWtempval1 = ~DWtempval + 1;
             Double DWnum = Convert.ToDouble(DWtempval1) / (-100.00);
             Tb_Temperature_SetDHWTemp.Text = String.Format("{0:F2}", DWnum);
 
@@ -59,32 +59,32 @@ namespace Caldelio
             CreateAndRegisterVariables100(mintemp, 6);
             mDriver.UpdateItem(mStatusItem);
             Int64 Mtempval = (Int16)m100Variables[0].GetInt64(ValueSelection.Current, out ss);
-            Int64 Mtempval1 = (Int64)(~Mtempval + 1);
+            Int64 Mtempval1 = ~Mtempval + 1;
             Double Mnum = Convert.ToDouble(Mtempval1) / (-100.00);
             Tb_Temperature_SetTemp_Min.Text = String.Format("{0:F2}", Mnum);
 
             Int64 MAtempval = (Int16)m100Variables[1].GetInt64(ValueSelection.Current, out ss);
-            Int64 MAtempval1 = (Int64)(~MAtempval + 1);
+            Int64 MAtempval1 = ~MAtempval + 1;
             Double MAnum = Convert.ToDouble(MAtempval1) / (-100.00);
             Tb_Temperature_SetTemp_Max.Text = String.Format("{0:F2}", MAnum);
 
             Int64 MOtempval = (Int16)m100Variables[2].GetInt64(ValueSelection.Current, out ss);
-            Int64 MOtempval1 = (Int64)(~MOtempval + 1);
+            Int64 MOtempval1 = ~MOtempval + 1;
             Double MOnum = Convert.ToDouble(MOtempval1) / (-100.00);
             Tb_Temperature_SetOutsideTemp_Min.Text = String.Format("{0:F2}", MOnum);
 
             Int64 MAOtempval = (Int16)m100Variables[3].GetInt64(ValueSelection.Current, out ss);
-            Int64 MAOtempval1 = (Int64)(~MAOtempval + 1);
+            Int64 MAOtempval1 = ~MAOtempval + 1;
             Double MAOnum = Convert.ToDouble(MAOtempval1) / (-100.00);
             Tb_Temperature_SetOutsideTemp_Max.Text = String.Format("{0:F2}", MAOnum);
 
             Int64 MDWtempval = (Int16)m100Variables[4].GetInt64(ValueSelection.Current, out ss);
-            Int64 MDWtempval1 = (Int64)(~MDWtempval + 1);
+            Int64 MDWtempval1 = ~MDWtempval + 1;
             Double MDWnum = Convert.ToDouble(MDWtempval1) / (-100.00);
             Tb_Temperature_SetDHWTemp_Min.Text = String.Format("{0:F2}", MDWnum);
 
             Int64 MADWtempval = (Int16)m100Variables[5].GetInt64(ValueSelection.Current, out ss);
-            Int64 MADWtempval1 = (Int64)(~MADWtempval + 1);
+            Int64 MADWtempval1 = ~MADWtempval + 1;
             Double MADWnum = Convert.ToDouble(MADWtempval1) / (-100.00);
             Tb_Temperature_SetDHWTemp_Max.Text = String.Format("{0:F2}", MADWnum);
 
@@ -138,7 +138,7 @@ namespace Caldelio
             // The correction is signed and scaled the same way as the setpoints, so -50 shows as
             // -0.50.
             Int64 tmpCorr = (short)mStatus.GetInt64(ValueSelection.Current, out ss);
-            Int64 tmpCorr1 = (Int64)(~tmpCorr + 1);
+            Int64 tmpCorr1 = ~tmpCorr + 1;
             double numCorr = Convert.ToDouble(tmpCorr1) / (-100.00);
             Tb_Temperature_Corr.Text = String.Format("{0:F2}", numCorr);
 
@@ -186,7 +186,7 @@ namespace Caldelio
             Int64 tempval3 = (Int16)m100Variables[2].GetInt64(ValueSelection.Current, out ss);
             // The humidity correction uses the negate form, which also gives the register divided
             // by 100.
-            Int64 tempval4 = (Int64)(~tempval3 + 1);
+            Int64 tempval4 = ~tempval3 + 1;
             double corrRH = Convert.ToDouble(tempval4) / (-100.00);
             Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", corrRH);
 

@@ -317,14 +317,14 @@ namespace Caldelio
             // dividing by -100 gives x / 100. For example, raw 0xF830 becomes -2000, which is
             // shown as -20.00 °C, and raw 2150 is shown as 21.50 °C.
             long rawSetTemp = (short) register.LongValue;
-            double setTempValue = Convert.ToDouble((long) (~rawSetTemp + 1L)) / -100.0;
+            double setTempValue = Convert.ToDouble(~rawSetTemp + 1L) / -100.0;
             this.TbTimeSetTemp.Text = string.Format("{0:F2}", setTempValue) + "°C";
             popis.Update(this.channel, this.realadresamoduluUI, string.Format("{0:F2}", setTempValue), 6);
             register.Update(this.channel, this.realadresamoduluUI, 0x11);
             // The same signed hundredths conversion is applied to the actual temperature in
             // register 0x11.
             long rawActualTemp = (short) register.LongValue;
-            double actualTemp = Convert.ToDouble((long) (~rawActualTemp + 1L)) / -100.0;
+            double actualTemp = Convert.ToDouble(~rawActualTemp + 1L) / -100.0;
             this.TbTimeActualTemp.Text = string.Format("{0:F2}", actualTemp) + "°C";
             popis.Update(this.channel, this.realadresamoduluUI, string.Format("{0:F2}", actualTemp), 7);
             register.Update(this.channel, this.realadresamoduluUI, 0x12);

@@ -284,12 +284,12 @@ namespace Caldelio
             // gives x/100. Example: 2150 gives 21.50 °C, and raw 0xFF9C becomes -100, which gives
             // -1.00 °C.
             long rawSetTemp = (short) modbusRegisterValue.LongValue;
-            double setTemp = Convert.ToDouble((long) (~rawSetTemp + 1L)) / -100.0;
+            double setTemp = Convert.ToDouble(~rawSetTemp + 1L) / -100.0;
             this.TbTimeSetTemp.Text = string.Format("{0:F2}", setTemp) + "°C";
             popis.Update(this.channel, this.realadresamoduluUI, string.Format("{0:F2}", setTemp), 6);
             modbusRegisterValue.Update(this.channel, this.realadresamoduluUI, 0x11);
             long rawActualTemp = (short) modbusRegisterValue.LongValue;
-            double actualTemp = Convert.ToDouble((long) (~rawActualTemp + 1L)) / -100.0;
+            double actualTemp = Convert.ToDouble(~rawActualTemp + 1L) / -100.0;
             this.TbTimeActualTemp.Text = string.Format("{0:F2}", actualTemp) + "°C";
             popis.Update(this.channel, this.realadresamoduluUI, string.Format("{0:F2}", actualTemp), 7);
             modbusRegisterValue.Update(this.channel, this.realadresamoduluUI, 0x12);
