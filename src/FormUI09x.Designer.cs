@@ -395,7 +395,7 @@ namespace Caldelio
             this.CreateAndRegisterVariables(this.remote0);
             this.mDriver.UpdateItem(this.mStatusItem);
             short num = (short) this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
-            double value = Convert.ToDouble((int) (~num + 1)) / -100.0;
+            double value = Convert.ToDouble(~num + 1) / -100.0;
             this.CreateAndRegisterVariables(this.decplaces3);
             this.mDriver.UpdateItem(this.mStatusItem);
             long register = this.mStatus.GetInt64(0, out attributes, (ValueTransformation) 2L);
