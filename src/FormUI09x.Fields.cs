@@ -17,7 +17,7 @@ namespace Caldelio
         private RuntimeValueAttributes attributes;
         private long longvalue;
 
-        // FormUI09x.8.cs passes the value as ulong.
+        // Takes a set value given as ulong.
         void SetMaskValue(Int64 mask, UInt64 setvalue, int adress)
         {
             SetMaskValue(mask, (Int64)setvalue, adress);

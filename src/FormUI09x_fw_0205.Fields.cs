@@ -35,7 +35,7 @@ namespace Caldelio
         private int backlightintensity = 209;
         private int backlightknobintensity = 210;
         private int backlightafterglow = 211;
-        // FormUI09.fw.0205.cs names the register numbers above as Devices.<name>.
+        // Lets the reading methods name the register numbers above as Devices.<name>.
         private FormUI09x_fw_0205 Devices { get { return this; } }
     }
 }

@@ -10,8 +10,7 @@ using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
 namespace Caldelio
 {
-    // The reading, settings and channel part of the module window, as the sibling
-    // Form_id_8034_fw_0101 has it (Form8033.b312.cs, Form_id_8034_fw_0101.cs, its Register/Popis).
+    // The reading, settings and channel part of the module window.
     public partial class Form_id_8034_fw_0101 : System.Windows.Forms.Form
     {
         /// <summary>
