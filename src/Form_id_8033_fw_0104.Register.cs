@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Caldelio
 {
-    // Register and Popis as the sibling Form312 has them, and its ChangeFormSize.
+    // The nested Register and Popis classes, and ChangeFormSize.
     public partial class Form_id_8033_fw_0104 : System.Windows.Forms.Form
     {
         private class Register
