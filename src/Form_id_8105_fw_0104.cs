@@ -455,14 +455,14 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
 
             RuntimeValueAttributes tempattributes;
-            Int64 temp1 = m100Variables[0].GetInt64(ValueSelection.NonConvertedValue, out tempattributes, ValueTransformation.UseScalingIfAvailable);
-            Int64 temp2 = m100Variables[1].GetInt64(ValueSelection.NonConvertedValue, out tempattributes, ValueTransformation.UseScalingIfAvailable);
+            Int64 status = m100Variables[0].GetInt64(ValueSelection.NonConvertedValue, out tempattributes, ValueTransformation.UseScalingIfAvailable);
+            Int64 address = m100Variables[1].GetInt64(ValueSelection.NonConvertedValue, out tempattributes, ValueTransformation.UseScalingIfAvailable);
 
             // Example: register 3 = 0x0D05 gives address 5; the high byte holds the baud rate
             // code.
-            readadresamodulu = Convert.ToInt32(temp2 & 0xFF);
+            readadresamodulu = Convert.ToInt32(address & 0xFF);
 
-            if ((temp1 & 256) > 0)
+            if ((status & 256) > 0)
             {
                 TbAddress.Text = Convert.ToString(readadresamodulu) + " (INIT)";
                 TbAddress.BackColor = Color.Yellow;

@@ -399,10 +399,10 @@ namespace Caldelio
 			this.CreateAndRegisterVariables100(2, 2);
 			this.mDriver.UpdateItem(this.mStatusItem);
 			RuntimeValueAttributes attributes;
-			long num = this.m100Variables[0].GetInt64(ValueSelection.Read, out attributes, ValueTransformation.Raw);
-			long num2 = this.m100Variables[1].GetInt64(ValueSelection.Read, out attributes, ValueTransformation.Raw);
-			this.readadresamodulu = Convert.ToInt32(num2 & 255L);
-			if ((num & 256L) > 0L)
+			long status = this.m100Variables[0].GetInt64(ValueSelection.Read, out attributes, ValueTransformation.Raw);
+			long address = this.m100Variables[1].GetInt64(ValueSelection.Read, out attributes, ValueTransformation.Raw);
+			this.readadresamodulu = Convert.ToInt32(address & 255L);
+			if ((status & 256L) > 0L)
 			{
 				TbAddress.Text = Convert.ToString(this.readadresamodulu) + " (INIT)";
 				TbAddress.BackColor = Color.Yellow;
@@ -916,13 +916,13 @@ namespace Caldelio
 		{
 			this.TbInitialization.AppendText("");
 			this.TbInitialization.AppendText("Initializating eeprom...\r\n");
-			long num = 16L;
+			long initCommand = 16L;
 			this.CreateAndRegisterVariables(2);
 			// This read only obtains the attributes passed to SetInt64Value; the value is replaced
 			// by 16 on the next line.
-			long num2 = this.mStatus.GetInt64(ValueSelection.Read, out this.attributes, ValueTransformation.Raw);
-			num2 = num;
-			this.mStatus.SetInt64Value(ValueSelection.Write, num2, this.attributes, ValueTransformation.Raw);
+			long value = this.mStatus.GetInt64(ValueSelection.Read, out this.attributes, ValueTransformation.Raw);
+			value = initCommand;
+			this.mStatus.SetInt64Value(ValueSelection.Write, value, this.attributes, ValueTransformation.Raw);
 			this.mDriver.WriteItem(this.mStatusItem);
 			this.CreateAndRegisterVariables(2);
 			this.mDriver.UpdateItem(this.mStatusItem);
