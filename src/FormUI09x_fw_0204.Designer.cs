@@ -12,7 +12,7 @@ namespace Caldelio
 
             RuntimeValueAttributes attributes;
             Int16 sint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double sbintja = System.Convert.ToDouble(~sint + 1) / -100;
+            double remoteValue = System.Convert.ToDouble(~sint + 1) / -100;
             CreateAndRegisterVariables(decplaces4);
             mDriver.UpdateItem(mStatusItem);
 
@@ -23,17 +23,17 @@ namespace Caldelio
             if ((longvalue & 0xf00) == 0x00)
             {
                 Tb_Rem1_SetPlace.Text = "0";
-                Tb_Rem1_Value.Text = string.Format("{0:F2}", sbintja);
+                Tb_Rem1_Value.Text = string.Format("{0:F2}", remoteValue);
             }
             if ((longvalue & 0xf00) == 0x100)
             {
                 Tb_Rem1_SetPlace.Text = "1";
-                Tb_Rem1_Value.Text = string.Format("{0:F2}", sbintja);
+                Tb_Rem1_Value.Text = string.Format("{0:F2}", remoteValue);
             }
             if ((longvalue & 0xf00) == 0x200)
             {
                 Tb_Rem1_SetPlace.Text = "2";
-                Tb_Rem1_Value.Text = string.Format("{0:F2}", sbintja);
+                Tb_Rem1_Value.Text = string.Format("{0:F2}", remoteValue);
             }
             CreateAndRegisterVariables(remote1symbols0);
             mDriver.UpdateItem(mStatusItem);
@@ -56,20 +56,20 @@ namespace Caldelio
             CreateAndRegisterVariables(minremote1);
             mDriver.UpdateItem(mStatusItem);
             Int64 minint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double minbintja = System.Convert.ToDouble(~minint + 1) / -100;
-            Tb_Rem1_Min.Text = string.Format("{0:F2}", minbintja);
+            double remoteMin = System.Convert.ToDouble(~minint + 1) / -100;
+            Tb_Rem1_Min.Text = string.Format("{0:F2}", remoteMin);
 
             CreateAndRegisterVariables(maxremote1);
             mDriver.UpdateItem(mStatusItem);
             Int64 maxint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double maxbintja = System.Convert.ToDouble(~maxint + 1) / -100;
-            Tb_Rem1_Max.Text = string.Format("{0:F2}", maxbintja);
+            double remoteMax = System.Convert.ToDouble(~maxint + 1) / -100;
+            Tb_Rem1_Max.Text = string.Format("{0:F2}", remoteMax);
 
             CreateAndRegisterVariables(step2);
             mDriver.UpdateItem(mStatusItem);
             Int64 step = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
-            double bintja = System.Convert.ToDouble((step & 0xff00) >> 8) / 100;
-            Tb_Rem1_Step.Text = string.Format("{0:F2}", bintja);
+            double remoteStep = System.Convert.ToDouble((step & 0xff00) >> 8) / 100;
+            Tb_Rem1_Step.Text = string.Format("{0:F2}", remoteStep);
             #endregion
         }
 
@@ -80,7 +80,7 @@ namespace Caldelio
 
             RuntimeValueAttributes attributes;
             Int16 sint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double sbintja = (System.Convert.ToDouble(~sint + 2) / -100) + 0.01;
+            double remoteValue = (System.Convert.ToDouble(~sint + 2) / -100) + 0.01;
 
             CreateAndRegisterVariables(decplaces5);
             mDriver.UpdateItem(mStatusItem);
@@ -89,9 +89,9 @@ namespace Caldelio
             if ((longvalue & 0xf) == 0x00) Tb_Rem2_ShowPlace.Text = "0";
             if ((longvalue & 0xf) == 0x01) Tb_Rem2_ShowPlace.Text = "1";
             if ((longvalue & 0xf) == 0x02) Tb_Rem2_ShowPlace.Text = "2";
-            if ((longvalue & 0xf00) == 0x00) { Tb_Rem2_SetPlace.Text = "0"; Tb_Rem2_Value.Text = string.Format("{0:F2}", sbintja); }
-            if ((longvalue & 0xf00) == 0x100) { Tb_Rem2_SetPlace.Text = "1"; Tb_Rem2_Value.Text = string.Format("{0:F2}", sbintja); }
-            if ((longvalue & 0xf00) == 0x200) { Tb_Rem2_SetPlace.Text = "2"; Tb_Rem2_Value.Text = string.Format("{0:F2}", sbintja); }
+            if ((longvalue & 0xf00) == 0x00) { Tb_Rem2_SetPlace.Text = "0"; Tb_Rem2_Value.Text = string.Format("{0:F2}", remoteValue); }
+            if ((longvalue & 0xf00) == 0x100) { Tb_Rem2_SetPlace.Text = "1"; Tb_Rem2_Value.Text = string.Format("{0:F2}", remoteValue); }
+            if ((longvalue & 0xf00) == 0x200) { Tb_Rem2_SetPlace.Text = "2"; Tb_Rem2_Value.Text = string.Format("{0:F2}", remoteValue); }
 
 
             CreateAndRegisterVariables(remote2symbols0);
@@ -115,20 +115,20 @@ namespace Caldelio
             CreateAndRegisterVariables(minremote2);
             mDriver.UpdateItem(mStatusItem);
             Int64 minint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double minbintja = System.Convert.ToDouble(~minint + 1) / -100;
-            Tb_Rem2_Min.Text = string.Format("{0:F2}", minbintja);
+            double remoteMin = System.Convert.ToDouble(~minint + 1) / -100;
+            Tb_Rem2_Min.Text = string.Format("{0:F2}", remoteMin);
 
             CreateAndRegisterVariables(maxremote2);
             mDriver.UpdateItem(mStatusItem);
             Int64 maxint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double maxbintja = System.Convert.ToDouble(~maxint + 1) / -100;
-            Tb_Rem2_Max.Text = string.Format("{0:F2}", maxbintja);
+            double remoteMax = System.Convert.ToDouble(~maxint + 1) / -100;
+            Tb_Rem2_Max.Text = string.Format("{0:F2}", remoteMax);
 
             CreateAndRegisterVariables(step3);
             mDriver.UpdateItem(mStatusItem);
             Int64 step = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
-            double bintja = System.Convert.ToDouble(step & 0x00ff ) / 100;
-            Tb_Rem2_Step.Text = string.Format("{0:F2}", bintja);
+            double remoteStep = System.Convert.ToDouble(step & 0x00ff ) / 100;
+            Tb_Rem2_Step.Text = string.Format("{0:F2}", remoteStep);
             #endregion
         }
 
@@ -139,7 +139,7 @@ namespace Caldelio
 
             RuntimeValueAttributes attributes;
             Int16 sint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double sbintja = (System.Convert.ToDouble(~sint + 2) / -100) + 0.01;
+            double remoteValue = (System.Convert.ToDouble(~sint + 2) / -100) + 0.01;
 
             CreateAndRegisterVariables(decplaces6);
             mDriver.UpdateItem(mStatusItem);
@@ -148,9 +148,9 @@ namespace Caldelio
             if ((longvalue & 0xf) == 0x00) Tb_Rem3_ShowPlace.Text = "0";
             if ((longvalue & 0xf) == 0x01) Tb_Rem3_ShowPlace.Text = "1";
             if ((longvalue & 0xf) == 0x02) Tb_Rem3_ShowPlace.Text = "2";
-            if ((longvalue & 0xf00) == 0x00) { Tb_Rem3_SetPlace.Text = "0"; Tb_Rem3_Value.Text = string.Format("{0:F2}", sbintja); }
-            if ((longvalue & 0xf00) == 0x100) { Tb_Rem3_SetPlace.Text = "1"; Tb_Rem3_Value.Text = string.Format("{0:F2}", sbintja); }
-            if ((longvalue & 0xf00) == 0x200) { Tb_Rem3_SetPlace.Text = "2"; Tb_Rem3_Value.Text = string.Format("{0:F2}", sbintja); }
+            if ((longvalue & 0xf00) == 0x00) { Tb_Rem3_SetPlace.Text = "0"; Tb_Rem3_Value.Text = string.Format("{0:F2}", remoteValue); }
+            if ((longvalue & 0xf00) == 0x100) { Tb_Rem3_SetPlace.Text = "1"; Tb_Rem3_Value.Text = string.Format("{0:F2}", remoteValue); }
+            if ((longvalue & 0xf00) == 0x200) { Tb_Rem3_SetPlace.Text = "2"; Tb_Rem3_Value.Text = string.Format("{0:F2}", remoteValue); }
 
             CreateAndRegisterVariables(remote3symbols0);
             mDriver.UpdateItem(mStatusItem);
@@ -173,20 +173,20 @@ namespace Caldelio
             CreateAndRegisterVariables(minremote3);
             mDriver.UpdateItem(mStatusItem);
             Int64 minint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double minbintja = System.Convert.ToDouble(~minint + 1) / -100;
-            Tb_Rem3_Min.Text = string.Format("{0:F2}", minbintja);
+            double remoteMin = System.Convert.ToDouble(~minint + 1) / -100;
+            Tb_Rem3_Min.Text = string.Format("{0:F2}", remoteMin);
 
             CreateAndRegisterVariables(maxremote3);
             mDriver.UpdateItem(mStatusItem);
             Int64 maxint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double maxbintja = System.Convert.ToDouble(~maxint + 1) / -100;
-            Tb_Rem3_Max.Text = string.Format("{0:F2}", maxbintja);
+            double remoteMax = System.Convert.ToDouble(~maxint + 1) / -100;
+            Tb_Rem3_Max.Text = string.Format("{0:F2}", remoteMax);
 
             CreateAndRegisterVariables(step3);
             mDriver.UpdateItem(mStatusItem);
             Int64 step = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
-            double bintja = System.Convert.ToDouble((step & 0xff00) >> 8) / 100;
-            Tb_Rem3_Step.Text = string.Format("{0:F2}", bintja);
+            double remoteStep = System.Convert.ToDouble((step & 0xff00) >> 8) / 100;
+            Tb_Rem3_Step.Text = string.Format("{0:F2}", remoteStep);
             #endregion
         }
 
@@ -197,7 +197,7 @@ namespace Caldelio
 
             RuntimeValueAttributes attributes;
             Int16 sint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double sbintja = (System.Convert.ToDouble(~sint + 2) / -100) + 0.01;
+            double remoteValue = (System.Convert.ToDouble(~sint + 2) / -100) + 0.01;
 
             CreateAndRegisterVariables(decplaces7);
             mDriver.UpdateItem(mStatusItem);
@@ -206,9 +206,9 @@ namespace Caldelio
             if ((longvalue & 0xf) == 0x00) Tb_Rem4_ShowPlace.Text = "0";
             if ((longvalue & 0xf) == 0x01) Tb_Rem4_ShowPlace.Text = "1";
             if ((longvalue & 0xf) == 0x02) Tb_Rem4_ShowPlace.Text = "2";
-            if ((longvalue & 0xf00) == 0x00) { Tb_Rem4_SetPlace.Text = "0"; Tb_Rem4_Value.Text = string.Format("{0:F2}", sbintja); }
-            if ((longvalue & 0xf00) == 0x100) { Tb_Rem4_SetPlace.Text = "1"; Tb_Rem4_Value.Text = string.Format("{0:F2}", sbintja); }
-            if ((longvalue & 0xf00) == 0x200) { Tb_Rem4_SetPlace.Text = "2"; Tb_Rem4_Value.Text = string.Format("{0:F2}", sbintja); }
+            if ((longvalue & 0xf00) == 0x00) { Tb_Rem4_SetPlace.Text = "0"; Tb_Rem4_Value.Text = string.Format("{0:F2}", remoteValue); }
+            if ((longvalue & 0xf00) == 0x100) { Tb_Rem4_SetPlace.Text = "1"; Tb_Rem4_Value.Text = string.Format("{0:F2}", remoteValue); }
+            if ((longvalue & 0xf00) == 0x200) { Tb_Rem4_SetPlace.Text = "2"; Tb_Rem4_Value.Text = string.Format("{0:F2}", remoteValue); }
 
             CreateAndRegisterVariables(remote4symbols0);
             mDriver.UpdateItem(mStatusItem);
@@ -231,20 +231,20 @@ namespace Caldelio
             CreateAndRegisterVariables(minremote4);
             mDriver.UpdateItem(mStatusItem);
             Int64 minint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double minbintja = System.Convert.ToDouble(~minint + 1) / -100;
-            Tb_Rem4_Min.Text = string.Format("{0:F2}", minbintja);
+            double remoteMin = System.Convert.ToDouble(~minint + 1) / -100;
+            Tb_Rem4_Min.Text = string.Format("{0:F2}", remoteMin);
 
             CreateAndRegisterVariables(maxremote4);
             mDriver.UpdateItem(mStatusItem);
             Int64 maxint = (Int16)mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);     // pokud je mala teplota, tak to v kompu je 
-            double maxbintja = System.Convert.ToDouble(~maxint + 1) / -100;
-            Tb_Rem4_Max.Text = string.Format("{0:F2}", maxbintja);
+            double remoteMax = System.Convert.ToDouble(~maxint + 1) / -100;
+            Tb_Rem4_Max.Text = string.Format("{0:F2}", remoteMax);
 
             CreateAndRegisterVariables(step4);
             mDriver.UpdateItem(mStatusItem);
             Int64 step = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
-            double bintja = System.Convert.ToDouble(step & 0x00ff) / 100;
-            Tb_Rem4_Step.Text = string.Format("{0:F2}", bintja);
+            double remoteStep = System.Convert.ToDouble(step & 0x00ff) / 100;
+            Tb_Rem4_Step.Text = string.Format("{0:F2}", remoteStep);
             #endregion
         }
 
@@ -254,8 +254,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);                                 // CO2 setpoint
             RuntimeValueAttributes attributes;
             long longvalue = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
-            double SIPed = System.Convert.ToDouble(longvalue);
-            Tb_CO2_CO2set.Text = string.Format("{0:F0}", SIPed);
+            double co2Set = System.Convert.ToDouble(longvalue);
+            Tb_CO2_CO2set.Text = string.Format("{0:F0}", co2Set);
 
 
             CreateAndRegisterVariables(201);
@@ -291,9 +291,9 @@ namespace Caldelio
             CreateAndRegisterVariables(5);                                    //  hystereze CO2 
            mDriver.UpdateItem(mStatusItem);
            longvalue = mStatus.GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
-           Int64 dataggg = 0;
-           dataggg = (Int16)(longvalue & 0xff);
-           Tb_CO2_CO2Hysteresis.Text = Convert.ToString(dataggg); 
+           Int64 hysteresis = 0;
+           hysteresis = (Int16)(longvalue & 0xff);
+           Tb_CO2_CO2Hysteresis.Text = Convert.ToString(hysteresis); 
 
            if (((longvalue & 0xff00) >> 8) == 0x00)                      //  DO1 settings
             {

@@ -564,8 +564,8 @@ namespace Caldelio
                 // The baud code, 10 for 1200 up to 17 for 115200, goes in the high byte of
                 // register 3. The mask 0xff00 leaves the low byte unchanged. If the text is not
                 // listed, br keeps its last value.
-                ushort data_system = Convert.ToUInt16(br << 8);
-                SetMaskValue(0xff00, data_system, 3);
+                ushort baudBits = Convert.ToUInt16(br << 8);
+                SetMaskValue(0xff00, baudBits, 3);
                 CbBaudrate.BackColor = SystemColors.Window;
             }
         }

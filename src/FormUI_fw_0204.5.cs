@@ -380,26 +380,26 @@ namespace Caldelio
                 Int64 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 // a is converted before the division so the fraction survives. For example, a =
                 // 4550 gives 45.50.
-                double xep = Convert.ToDouble(a) / 100;
-                Tb_Humidity_SetRH.Text = String.Format("{0:F2}", xep);
+                double setRH = Convert.ToDouble(a) / 100;
+                Tb_Humidity_SetRH.Text = String.Format("{0:F2}", setRH);
                 CreateAndRegisterVariables(minrh); //Min RH
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
-                double xex = Convert.ToDouble(a) / 100;
-                Tb_Humidity_MinRH.Text = String.Format("{0:F2}", xex);
+                double minRH = Convert.ToDouble(a) / 100;
+                Tb_Humidity_MinRH.Text = String.Format("{0:F2}", minRH);
                 CreateAndRegisterVariables(maxrh); //Max RH
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
-                double xev = Convert.ToDouble(a) / 100;
-                Tb_Humidity_MaxRH.Text = String.Format("{0:F2}", xev);
+                double maxRH = Convert.ToDouble(a) / 100;
+                Tb_Humidity_MaxRH.Text = String.Format("{0:F2}", maxRH);
                 CreateAndRegisterVariables(corrh); //RH correction
                 mDriver.UpdateItem(mStatusItem);
                 a = (Int16)((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 // In two's complement ~a + 1 equals −a, and dividing by −100 turns the sign back,
                 // so this is a / 100. For example, a = 150 gives −150 and then 1.50. a is cast to
                 // Int16 first, so a register value of 65386 is shown as −1.50.
-                double xee = Convert.ToDouble(~a + 1) / -100;
-                Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", xee);
+                double corrRH = Convert.ToDouble(~a + 1) / -100;
+                Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", corrRH);
 
                 CreateAndRegisterVariables(decplaces2); //---------------------------// RH display precision
                 mDriver.UpdateItem(mStatusItem);
@@ -444,14 +444,14 @@ namespace Caldelio
                 CreateAndRegisterVariables(step1); // RH Step
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
-                double xex1;
+                double humidityStep;
                 // The step is in the high byte (mask 0xFF00), in hundredths. For example, 0x0A00
                 // gives 10, shown as 0.10.
                 i = 65280;
                 Int64 a2;
                 a2 = a & i;
-                xex1 = (Convert.ToDouble(a2 >> 8)) / 100;
-                Tb_Humidity_Step1.Text = string.Format("{0:F2}", xex1);
+                humidityStep = (Convert.ToDouble(a2 >> 8)) / 100;
+                Tb_Humidity_Step1.Text = string.Format("{0:F2}", humidityStep);
                 Monitor.Exit((this));
             }
             // In remote 1, the value, min and max are signed 16-bit registers in hundredths.
@@ -531,27 +531,27 @@ namespace Caldelio
                 mDriver.UpdateItem(mStatusItem);
                 // The cast to Int16 comes before widening to Int64 and keeps the sign. For
                 // example, 0xFFF6 becomes −10, shown as −0.10.
-                Int64 xavant = (Int16)((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
-                double xep = Convert.ToDouble(~xavant + 1) / -100;
-                Tb_Rem1_Min.Text = String.Format("{0:F2}", xep);
+                Int64 rawMin = (Int16)((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
+                double remoteMin = Convert.ToDouble(~rawMin + 1) / -100;
+                Tb_Rem1_Min.Text = String.Format("{0:F2}", remoteMin);
                 
                 CreateAndRegisterVariables(maxremote1); //max
                 mDriver.UpdateItem(mStatusItem);
-                Int64 xavante = (Int16)((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
-                double xepe = Convert.ToDouble(~xavante + 1) / -100;
-                Tb_Rem1_Max.Text = String.Format("{0:F2}", xepe);
+                Int64 rawMax = (Int16)((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
+                double remoteMax = Convert.ToDouble(~rawMax + 1) / -100;
+                Tb_Rem1_Max.Text = String.Format("{0:F2}", remoteMax);
 
                 CreateAndRegisterVariables(step2);//_______________________________________// step
                 mDriver.UpdateItem(mStatusItem);
                 Int64 X = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
-                double xex1;
+                double remoteStep;
                 i = 65280;
                 Int64 a1;
                 // The step comes from the high byte (mask 0xFF00), in hundredths. For example,
                 // 0x3200 gives 50, shown as 0.50.
                 a1 = X & i;
-                xex1 = (Convert.ToDouble(a1 >> 8)) / 100;
-                Tb_Rem1_Step.Text = string.Format("{0:F2}", xex1);
+                remoteStep = (Convert.ToDouble(a1 >> 8)) / 100;
+                Tb_Rem1_Step.Text = string.Format("{0:F2}", remoteStep);
 
             }
             // Remote 2 has the same layout as remote 1, apart from how the value and the step are
@@ -1760,15 +1760,15 @@ namespace Caldelio
                 // × 5 = 100.
                 b = 65280;
                 a = a & b;
-                double qr;
-                qr = Convert.ToDouble(a >> 8);
-                Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(qr * 5);
+                double answerDelay;
+                answerDelay = Convert.ToDouble(a >> 8);
+                Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(answerDelay * 5);
                 b = 255;
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 a = a & b;
-                double zz;
-                zz = Convert.ToDouble(a);
-                Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(zz * 5);
+                double timeout;
+                timeout = Convert.ToDouble(a);
+                Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(timeout * 5);
                 CreateAndRegisterVariables(quckeditmodenumber); //quick edit mode number
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
