@@ -213,17 +213,17 @@ namespace Caldelio
 
             // CO2 ppm and percent are shown with no decimals, but are passed to p with two.
             Int64 ppm = r.LongValue;
-            double ee = (Convert.ToDouble(ppm));
-            Tb_CO2_ActualCO2ppm.Text = string.Format("{0:F0}", ee) + " ppm";
-            p.Update(channel, realadresamoduluUI, string.Format("{0:F2}", ee), 10);
+            double ppmValue = (Convert.ToDouble(ppm));
+            Tb_CO2_ActualCO2ppm.Text = string.Format("{0:F0}", ppmValue) + " ppm";
+            p.Update(channel, realadresamoduluUI, string.Format("{0:F2}", ppmValue), 10);
 
 
             r.Update(channel, realadresamoduluUI, 201);
 
-            Int64 f = r.LongValue;
-            double ff = (Convert.ToDouble(f));
-            Tb_CO2_ActualCO2percent.Text = string.Format("{0:F0}", ff) + " %";
-            p.Update(channel, realadresamoduluUI, string.Format("{0:F2}", ff), 11);
+            Int64 percent = r.LongValue;
+            double percentValue = (Convert.ToDouble(percent));
+            Tb_CO2_ActualCO2percent.Text = string.Format("{0:F0}", percentValue) + " %";
+            p.Update(channel, realadresamoduluUI, string.Format("{0:F2}", percentValue), 11);
             System.Threading.Monitor.Exit(this);
         }
         #endregion
