@@ -1,957 +1,1080 @@
+using Caldelio;
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.IO.Ports;
+using System.Threading;
+using System.Windows.Forms;
+
 namespace Caldelio
 {
-	public partial class FormFC013_fw_0104
-	{
-	    private void InitializeComponentPart3()
-	    {
+    public partial class FormFC013_fw_0104 : Form
+    {
+        /// <summary>
+        /// Creates every control and suspends layout before the Part methods run.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormFC013_fw_0104));
-            this.Cb_Inputs_DI2_regulation.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Inputs_DI2_regulation.FormattingEnabled = true;
-            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
-            "Regulation enable",
-            "Regulation disable"});
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(70, 1);
-            this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
-            this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(138, 21);
-            this.Cb_Inputs_DI2_regulation.TabIndex = 47;
-
-            this.Cb_Inputs_DI2_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_regulation_SelectedIndexChanged);
-
-            this.PanelDI1.Controls.Add(this.BtInputsDI1);
-            this.PanelDI1.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.PanelDI1.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.PanelDI1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PanelDI1.Location = new System.Drawing.Point(0, 0);
-            this.PanelDI1.Name = "PanelDI1";
-            this.PanelDI1.Size = new System.Drawing.Size(392, 23);
-            this.PanelDI1.TabIndex = 59;
-
-            this.BtInputsDI1.Enabled = false;
-            this.BtInputsDI1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtInputsDI1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.BtInputsDI1.Location = new System.Drawing.Point(6, 1);
-            this.BtInputsDI1.Name = "BtInputsDI1";
-            this.BtInputsDI1.Size = new System.Drawing.Size(56, 21);
-            this.BtInputsDI1.TabIndex = 46;
-            this.BtInputsDI1.Text = "DI1";
-            this.BtInputsDI1.UseVisualStyleBackColor = true;
-
-            this.Cb_Inputs_DI1_NormalState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.Cb_Inputs_DI1_NormalState.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Inputs_DI1_NormalState.FormattingEnabled = true;
-            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
-            "Normally close",
-            "Normally open"});
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(214, 1);
-            this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
-            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(147, 21);
-            this.Cb_Inputs_DI1_NormalState.TabIndex = 48;
-
-            this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
-
-            this.Cb_Inputs_DI1_regulation.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.Cb_Inputs_DI1_regulation.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Inputs_DI1_regulation.FormattingEnabled = true;
-            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
-            "Regulation enable",
-            "Regulation disable"});
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(70, 1);
-            this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
-            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(138, 21);
-            this.Cb_Inputs_DI1_regulation.TabIndex = 47;
-
-            this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
-
-            this.TpOutputs.Controls.Add(this.label41);
-            this.TpOutputs.Controls.Add(this.label42);
-            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
-            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
-            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
-            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
-            this.TpOutputs.Controls.Add(this.label40);
-            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
-            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.TpOutputs.Controls.Add(this.ChbOutputsManualSWCO);
-            this.TpOutputs.Controls.Add(this.label29);
-            this.TpOutputs.Controls.Add(this.label9);
-            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.TpOutputs.Location = new System.Drawing.Point(4, 40);
-            this.TpOutputs.Name = "TpOutputs";
-            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TpOutputs.Size = new System.Drawing.Size(392, 381);
-            this.TpOutputs.TabIndex = 1;
-            this.TpOutputs.Text = "Outputs";
-            this.TpOutputs.UseVisualStyleBackColor = true;
-
-            this.label41.AutoSize = true;
-            this.label41.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label41.Location = new System.Drawing.Point(273, 100);
-            this.label41.Name = "label41";
-            this.label41.Size = new System.Drawing.Size(15, 13);
-            this.label41.TabIndex = 55;
-            this.label41.Text = "%";
-
-            this.label42.AutoSize = true;
-            this.label42.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label42.Location = new System.Drawing.Point(273, 77);
-            this.label42.Name = "label42";
-            this.label42.Size = new System.Drawing.Size(15, 13);
-            this.label42.TabIndex = 56;
-            this.label42.Text = "%";
-
-            this.Cb_Outputs_ManualDigitalCool_Value.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Outputs_ManualDigitalCool_Value.Location = new System.Drawing.Point(199, 97);
-            this.Cb_Outputs_ManualDigitalCool_Value.MaxLength = 7;
-            this.Cb_Outputs_ManualDigitalCool_Value.Name = "Cb_Outputs_ManualDigitalCool_Value";
-            this.Cb_Outputs_ManualDigitalCool_Value.Size = new System.Drawing.Size(68, 20);
-            this.Cb_Outputs_ManualDigitalCool_Value.TabIndex = 54;
-            this.Cb_Outputs_ManualDigitalCool_Value.Text = "100";
-
-            this.Cb_Outputs_ManualDigitalCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Enter);
-
-            this.Cb_Outputs_ManualDigitalCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalCool_Value_KeyDown);
-
-            this.Cb_Outputs_ManualDigitalCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Leave);
-
-            this.Cb_Outputs_ManualDigitalHeat_Value.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Outputs_ManualDigitalHeat_Value.Location = new System.Drawing.Point(199, 74);
-            this.Cb_Outputs_ManualDigitalHeat_Value.MaxLength = 7;
-            this.Cb_Outputs_ManualDigitalHeat_Value.Name = "Cb_Outputs_ManualDigitalHeat_Value";
-            this.Cb_Outputs_ManualDigitalHeat_Value.Size = new System.Drawing.Size(68, 20);
-            this.Cb_Outputs_ManualDigitalHeat_Value.TabIndex = 53;
-            this.Cb_Outputs_ManualDigitalHeat_Value.Text = "100";
-
-            this.Cb_Outputs_ManualDigitalHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Enter);
-
-            this.Cb_Outputs_ManualDigitalHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_KeyDown);
-
-            this.Cb_Outputs_ManualDigitalHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Leave);
-
-            this.Chb_Outputs_ManualHeatDigitalOutput.AutoSize = true;
-            this.Chb_Outputs_ManualHeatDigitalOutput.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(6, 75);
-            this.Chb_Outputs_ManualHeatDigitalOutput.Name = "Chb_Outputs_ManualHeatDigitalOutput";
-            this.Chb_Outputs_ManualHeatDigitalOutput.Size = new System.Drawing.Size(148, 17);
-            this.Chb_Outputs_ManualHeatDigitalOutput.TabIndex = 51;
-            this.Chb_Outputs_ManualHeatDigitalOutput.Text = "Manual heat digital output";
-            this.Chb_Outputs_ManualHeatDigitalOutput.UseVisualStyleBackColor = true;
-
-            this.Chb_Outputs_ManualHeatDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualHeatDigitalOutput_CheckedChanged);
-
-            this.Chb_Outputs_ManualCoolDigitalOutput.AutoSize = true;
-            this.Chb_Outputs_ManualCoolDigitalOutput.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_Outputs_ManualCoolDigitalOutput.Location = new System.Drawing.Point(6, 98);
-            this.Chb_Outputs_ManualCoolDigitalOutput.Name = "Chb_Outputs_ManualCoolDigitalOutput";
-            this.Chb_Outputs_ManualCoolDigitalOutput.Size = new System.Drawing.Size(147, 17);
-            this.Chb_Outputs_ManualCoolDigitalOutput.TabIndex = 52;
-            this.Chb_Outputs_ManualCoolDigitalOutput.Text = "Manual cool digital output";
-            this.Chb_Outputs_ManualCoolDigitalOutput.UseVisualStyleBackColor = true;
-
-            this.Chb_Outputs_ManualCoolDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualCoolDigitalOutput_CheckedChanged);
-
-            this.label40.AutoSize = true;
-            this.label40.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label40.Location = new System.Drawing.Point(273, 8);
-            this.label40.Name = "label40";
-            this.label40.Size = new System.Drawing.Size(15, 13);
-            this.label40.TabIndex = 50;
-            this.label40.Text = "%";
-
-            this.Cb_Outputs_ManualOverFan_Value.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Outputs_ManualOverFan_Value.Location = new System.Drawing.Point(199, 5);
-            this.Cb_Outputs_ManualOverFan_Value.MaxLength = 7;
-            this.Cb_Outputs_ManualOverFan_Value.Name = "Cb_Outputs_ManualOverFan_Value";
-            this.Cb_Outputs_ManualOverFan_Value.Size = new System.Drawing.Size(68, 20);
-            this.Cb_Outputs_ManualOverFan_Value.TabIndex = 49;
-            this.Cb_Outputs_ManualOverFan_Value.Text = "100";
-
-            this.Cb_Outputs_ManualOverFan_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Enter);
-
-            this.Cb_Outputs_ManualOverFan_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverFan_Value_KeyDown);
-
-            this.Cb_Outputs_ManualOverFan_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Leave);
-
-            this.Chb_Outputs_ManualOverFan.AutoSize = true;
-            this.Chb_Outputs_ManualOverFan.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
-            this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
-            this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(123, 17);
-            this.Chb_Outputs_ManualOverFan.TabIndex = 48;
-            this.Chb_Outputs_ManualOverFan.Text = "Manual override fan ";
-            this.Chb_Outputs_ManualOverFan.UseVisualStyleBackColor = true;
-
-            this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualFan_CheckedChanged);
-
-            this.ChbOutputsManualSWCO.AutoSize = true;
-            this.ChbOutputsManualSWCO.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 121);
-            this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
-            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(105, 17);
-            this.ChbOutputsManualSWCO.TabIndex = 47;
-            this.ChbOutputsManualSWCO.Text = "Manual SW C/O";
-            this.ChbOutputsManualSWCO.UseVisualStyleBackColor = true;
-
-            this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
-
-            this.label29.AutoSize = true;
-            this.label29.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label29.Location = new System.Drawing.Point(273, 54);
-            this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(15, 13);
-            this.label29.TabIndex = 45;
-            this.label29.Text = "%";
-
-            this.label9.AutoSize = true;
-            this.label9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label9.Location = new System.Drawing.Point(273, 31);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(15, 13);
-            this.label9.TabIndex = 45;
-            this.label9.Text = "%";
-
-            this.Cb_Outputs_ManualOverCool_Value.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(199, 51);
-            this.Cb_Outputs_ManualOverCool_Value.MaxLength = 7;
-            this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
-            this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(68, 20);
-            this.Cb_Outputs_ManualOverCool_Value.TabIndex = 44;
-            this.Cb_Outputs_ManualOverCool_Value.Text = "100";
-
-            this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
-
-            this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
-
-            this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
-
-            this.Cb_Outputs_ManualOverHeat_Value.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(199, 28);
-            this.Cb_Outputs_ManualOverHeat_Value.MaxLength = 7;
-            this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
-            this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(68, 20);
-            this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 44;
-            this.Cb_Outputs_ManualOverHeat_Value.Text = "100";
-
-            this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
-
-            this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
-
-            this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
-
-            this.Chb_Outputs_ManualOverHeat.AutoSize = true;
-            this.Chb_Outputs_ManualOverHeat.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 29);
-            this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(129, 17);
-            this.Chb_Outputs_ManualOverHeat.TabIndex = 42;
-            this.Chb_Outputs_ManualOverHeat.Text = "Manual override heat ";
-            this.Chb_Outputs_ManualOverHeat.UseVisualStyleBackColor = true;
-
-            this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
-
-            this.Chb_Outputs_ManualOverCool.AutoSize = true;
-            this.Chb_Outputs_ManualOverCool.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(6, 52);
-            this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
-            this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(125, 17);
-            this.Chb_Outputs_ManualOverCool.TabIndex = 43;
-            this.Chb_Outputs_ManualOverCool.Text = "Manual override cool";
-            this.Chb_Outputs_ManualOverCool.UseVisualStyleBackColor = true;
-
-            this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
-
-            this.TpSerialPortsSettings.Controls.Add(this.label2);
-            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.TpSerialPortsSettings.Controls.Add(this.label3);
-            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.TpSerialPortsSettings.Controls.Add(this.label7);
-            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 40);
-            this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
-            this.TpSerialPortsSettings.Size = new System.Drawing.Size(392, 381);
-            this.TpSerialPortsSettings.TabIndex = 10;
-            this.TpSerialPortsSettings.Text = "SP settings";
-            this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
-
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label2.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.label2.Location = new System.Drawing.Point(12, 57);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(48, 13);
-            this.label2.TabIndex = 17;
-            this.label2.Text = "Stop bits";
-
-            this.Cb_SerialPortSettings_StopBits.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_SerialPortSettings_StopBits.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.Cb_SerialPortSettings_StopBits.FormattingEnabled = true;
-            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
-            "One",
-            "Two"});
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(79, 54);
-            this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
-            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(60, 21);
-            this.Cb_SerialPortSettings_StopBits.TabIndex = 16;
-
-            this.Cb_SerialPortSettings_StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_StopBits_SelectedIndexChanged);
-
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.label3.Location = new System.Drawing.Point(12, 36);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(33, 13);
-            this.label3.TabIndex = 15;
-            this.label3.Text = "Parity";
-
-            this.Cb_SerialPortSettings_Parity.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_SerialPortSettings_Parity.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.Cb_SerialPortSettings_Parity.FormattingEnabled = true;
-            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
-            "None",
-            "Even",
-            "Odd"});
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(79, 33);
-            this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
-            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(60, 21);
-            this.Cb_SerialPortSettings_Parity.TabIndex = 14;
-
-            this.Cb_SerialPortSettings_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_Parity_SelectedIndexChanged);
-
-            this.label7.AutoSize = true;
-            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label7.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.label7.Location = new System.Drawing.Point(12, 15);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(50, 13);
-            this.label7.TabIndex = 13;
-            this.label7.Text = "Baudrate";
-
-            this.Cb_SerialPortSettings_Baudrate.Enabled = false;
-            this.Cb_SerialPortSettings_Baudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_SerialPortSettings_Baudrate.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.Cb_SerialPortSettings_Baudrate.FormattingEnabled = true;
-            this.Cb_SerialPortSettings_Baudrate.Items.AddRange(new object[] {
+            this.btdi2 = new System.Windows.Forms.Button();
+            this.btdi1 = new System.Windows.Forms.Button();
+            this.groupBox17 = new System.Windows.Forms.GroupBox();
+            this.TbAddress = new System.Windows.Forms.Label();
+            this.TbFirmwareHex = new System.Windows.Forms.Label();
+            this.TbModulHexa = new System.Windows.Forms.Label();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.LbNewAddress = new System.Windows.Forms.Label();
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.LbAddress = new System.Windows.Forms.Label();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.btoutheat = new System.Windows.Forms.Button();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.TbUCcommstate = new System.Windows.Forms.TextBox();
+            this.TbFanspeed = new System.Windows.Forms.TextBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.TbActTemp = new System.Windows.Forms.TextBox();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.TpPresenceMode = new System.Windows.Forms.TabPage();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            this.pictureBox10 = new System.Windows.Forms.PictureBox();
+            this.pictureBox25 = new System.Windows.Forms.PictureBox();
+            this.pictureBox19 = new System.Windows.Forms.PictureBox();
+            this.pictureBox11 = new System.Windows.Forms.PictureBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.pictureBox22 = new System.Windows.Forms.PictureBox();
+            this.pictureBox23 = new System.Windows.Forms.PictureBox();
+            this.pictureBox24 = new System.Windows.Forms.PictureBox();
+            this.pictureBox21 = new System.Windows.Forms.PictureBox();
+            this.pictureBox18 = new System.Windows.Forms.PictureBox();
+            this.pictureBox12 = new System.Windows.Forms.PictureBox();
+            this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            this.pictureBox16 = new System.Windows.Forms.PictureBox();
+            this.pictureBox17 = new System.Windows.Forms.PictureBox();
+            this.pictureBox15 = new System.Windows.Forms.PictureBox();
+            this.pictureBox13 = new System.Windows.Forms.PictureBox();
+            this.pictureBox14 = new System.Windows.Forms.PictureBox();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox29 = new System.Windows.Forms.PictureBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.TbEditModes = new System.Windows.Forms.TabPage();
+            this.groupBox27 = new System.Windows.Forms.GroupBox();
+            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.groupBox26 = new System.Windows.Forms.GroupBox();
+            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            this.groupBox25 = new System.Windows.Forms.GroupBox();
+            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            this.groupBox24 = new System.Windows.Forms.GroupBox();
+            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
+            this.label127 = new System.Windows.Forms.Label();
+            this.label128 = new System.Windows.Forms.Label();
+            this.label129 = new System.Windows.Forms.Label();
+            this.label126 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label130 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.label125 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.label124 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.label37 = new System.Windows.Forms.Label();
+            this.label123 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label34 = new System.Windows.Forms.Label();
+            this.label36 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label121 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.label122 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.TpInputs = new System.Windows.Forms.TabPage();
+            this.LbDI2Count = new System.Windows.Forms.Label();
+            this.PanelLatchDI2 = new System.Windows.Forms.Panel();
+            this.BtLatchDI2 = new System.Windows.Forms.Button();
+            this.LbLatchStateDI2 = new System.Windows.Forms.Label();
+            this.Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            this.Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            this.PanelLatchDI1 = new System.Windows.Forms.Panel();
+            this.LbDI1Count = new System.Windows.Forms.Label();
+            this.BtLatchDI1 = new System.Windows.Forms.Button();
+            this.LbLatchStateDI1 = new System.Windows.Forms.Label();
+            this.Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            this.PanelDI2 = new System.Windows.Forms.Panel();
+            this.Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            this.BtInputsDI2 = new System.Windows.Forms.Button();
+            this.Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            this.PanelDI1 = new System.Windows.Forms.Panel();
+            this.BtInputsDI1 = new System.Windows.Forms.Button();
+            this.Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            this.TpOutputs = new System.Windows.Forms.TabPage();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label42 = new System.Windows.Forms.Label();
+            this.Cb_Outputs_ManualDigitalCool_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualDigitalHeat_Value = new System.Windows.Forms.TextBox();
+            this.Chb_Outputs_ManualHeatDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualCoolDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.label40 = new System.Windows.Forms.Label();
+            this.Cb_Outputs_ManualOverFan_Value = new System.Windows.Forms.TextBox();
+            this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
+            this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            this.label2 = new System.Windows.Forms.Label();
+            this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.Cb_SerialPortSettings_Baudrate = new System.Windows.Forms.ComboBox();
+            this.TpFanMode = new System.Windows.Forms.TabPage();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.pictureBox42 = new System.Windows.Forms.PictureBox();
+            this.pictureBox48 = new System.Windows.Forms.PictureBox();
+            this.pictureBox49 = new System.Windows.Forms.PictureBox();
+            this.pictureBox54 = new System.Windows.Forms.PictureBox();
+            this.pictureBox52 = new System.Windows.Forms.PictureBox();
+            this.pictureBox50 = new System.Windows.Forms.PictureBox();
+            this.pictureBox57 = new System.Windows.Forms.PictureBox();
+            this.pictureBox55 = new System.Windows.Forms.PictureBox();
+            this.pictureBox53 = new System.Windows.Forms.PictureBox();
+            this.pictureBox51 = new System.Windows.Forms.PictureBox();
+            this.pictureBox59 = new System.Windows.Forms.PictureBox();
+            this.pictureBox61 = new System.Windows.Forms.PictureBox();
+            this.pictureBox60 = new System.Windows.Forms.PictureBox();
+            this.pictureBox58 = new System.Windows.Forms.PictureBox();
+            this.pictureBox56 = new System.Windows.Forms.PictureBox();
+            this.pictureBox62 = new System.Windows.Forms.PictureBox();
+            this.Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.pictureBox47 = new System.Windows.Forms.PictureBox();
+            this.pictureBox46 = new System.Windows.Forms.PictureBox();
+            this.pictureBox39 = new System.Windows.Forms.PictureBox();
+            this.pictureBox45 = new System.Windows.Forms.PictureBox();
+            this.pictureBox40 = new System.Windows.Forms.PictureBox();
+            this.pictureBox33 = new System.Windows.Forms.PictureBox();
+            this.pictureBox38 = new System.Windows.Forms.PictureBox();
+            this.pictureBox34 = new System.Windows.Forms.PictureBox();
+            this.pictureBox35 = new System.Windows.Forms.PictureBox();
+            this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox31 = new System.Windows.Forms.PictureBox();
+            this.pictureBox32 = new System.Windows.Forms.PictureBox();
+            this.pictureBox43 = new System.Windows.Forms.PictureBox();
+            this.pictureBox37 = new System.Windows.Forms.PictureBox();
+            this.pictureBox41 = new System.Windows.Forms.PictureBox();
+            this.pictureBox36 = new System.Windows.Forms.PictureBox();
+            this.Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            this.TpSetStates = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.Rb_SettingsStates_InputLevel_Logical = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Physical = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsShowMode = new System.Windows.Forms.GroupBox();
+            this.Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_RH = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_RegulationType_OnOff = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.RadioButton();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_None = new System.Windows.Forms.RadioButton();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.TpSetValues = new System.Windows.Forms.TabPage();
+            this.label61 = new System.Windows.Forms.Label();
+            this.label62 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_FanMinimum = new System.Windows.Forms.TextBox();
+            this.label59 = new System.Windows.Forms.Label();
+            this.label60 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
+            this.label57 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label47 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            this.label46 = new System.Windows.Forms.Label();
+            this.label51 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            this.label48 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.label71 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            this.label72 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.TpRH = new System.Windows.Forms.TabPage();
+            this.label64 = new System.Windows.Forms.Label();
+            this.TbRHCorr = new System.Windows.Forms.TextBox();
+            this.label65 = new System.Windows.Forms.Label();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.groupBox11 = new System.Windows.Forms.GroupBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.label56 = new System.Windows.Forms.Label();
+            this.label58 = new System.Windows.Forms.Label();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.label53 = new System.Windows.Forms.Label();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.label52 = new System.Windows.Forms.Label();
+            this.label50 = new System.Windows.Forms.Label();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.label49 = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.TbSetTempCorr = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.GbDigitalInputs = new System.Windows.Forms.GroupBox();
+            this.label45 = new System.Windows.Forms.Label();
+            this.label44 = new System.Windows.Forms.Label();
+            this.GbDigitalOutputs = new System.Windows.Forms.GroupBox();
+            this.label43 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.PictureEepromWrite = new System.Windows.Forms.ToolStripStatusLabel();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.LbAnalogInput2 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.LbAnalogInput1 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.TbActRH = new System.Windows.Forms.TextBox();
+            this.label63 = new System.Windows.Forms.Label();
+            this.groupBox17.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.TpPresenceMode.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox11)).BeginInit();
+            this.groupBox10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox14)).BeginInit();
+            this.tabPage8.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
+            this.groupBox13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
+            this.TbEditModes.SuspendLayout();
+            this.groupBox27.SuspendLayout();
+            this.groupBox26.SuspendLayout();
+            this.groupBox25.SuspendLayout();
+            this.groupBox24.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.PanelLatchDI2.SuspendLayout();
+            this.PanelLatchDI1.SuspendLayout();
+            this.PanelDI2.SuspendLayout();
+            this.PanelDI1.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortsSettings.SuspendLayout();
+            this.TpFanMode.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox42)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox48)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox49)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox54)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox52)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox50)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox57)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox55)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox53)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox51)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox59)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox61)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox60)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox58)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox56)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox62)).BeginInit();
+            this.tabPage12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox46)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox39)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox45)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox33)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox38)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox34)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox35)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox36)).BeginInit();
+            this.TpSetStates.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.GbControllerSettingsShowMode.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.TpSetValues.SuspendLayout();
+            this.TpRH.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
+            this.GbDigitalInputs.SuspendLayout();
+            this.GbDigitalOutputs.SuspendLayout();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btdi2
+            // 
+            this.btdi2.Enabled = false;
+            this.btdi2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btdi2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btdi2.Location = new System.Drawing.Point(66, 36);
+            this.btdi2.Name = "btdi2";
+            this.btdi2.Size = new System.Drawing.Size(77, 21);
+            this.btdi2.TabIndex = 0;
+            this.btdi2.Text = "DI2";
+            this.btdi2.UseVisualStyleBackColor = true;
+            // 
+            // btdi1
+            // 
+            this.btdi1.Enabled = false;
+            this.btdi1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btdi1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btdi1.Location = new System.Drawing.Point(66, 15);
+            this.btdi1.Name = "btdi1";
+            this.btdi1.Size = new System.Drawing.Size(77, 21);
+            this.btdi1.TabIndex = 0;
+            this.btdi1.Text = "DI1";
+            this.btdi1.UseVisualStyleBackColor = true;
+            // 
+            // groupBox17
+            // 
+            this.groupBox17.BackColor = System.Drawing.Color.Transparent;
+            this.groupBox17.Controls.Add(this.TbAddress);
+            this.groupBox17.Controls.Add(this.TbFirmwareHex);
+            this.groupBox17.Controls.Add(this.TbModulHexa);
+            this.groupBox17.Controls.Add(this.BtWriteAllToEeprom);
+            this.groupBox17.Controls.Add(this.CbBaudrate);
+            this.groupBox17.Controls.Add(this.CbNewAddress);
+            this.groupBox17.Controls.Add(this.LbBaudrate);
+            this.groupBox17.Controls.Add(this.LbNewAddress);
+            this.groupBox17.Controls.Add(this.LbFirmware);
+            this.groupBox17.Controls.Add(this.LbModul);
+            this.groupBox17.Controls.Add(this.LbAddress);
+            this.groupBox17.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.groupBox17.Location = new System.Drawing.Point(3, 27);
+            this.groupBox17.Name = "groupBox17";
+            this.groupBox17.Size = new System.Drawing.Size(150, 161);
+            this.groupBox17.TabIndex = 3;
+            this.groupBox17.TabStop = false;
+            this.groupBox17.Text = "Settings";
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.TbAddress.Location = new System.Drawing.Point(75, 59);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(69, 21);
+            this.TbAddress.TabIndex = 163;
+            this.TbAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.TbFirmwareHex.Location = new System.Drawing.Point(75, 37);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(69, 21);
+            this.TbFirmwareHex.TabIndex = 162;
+            this.TbFirmwareHex.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.TbModulHexa.Location = new System.Drawing.Point(75, 15);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(69, 21);
+            this.TbModulHexa.TabIndex = 161;
+            this.TbModulHexa.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.BackColor = System.Drawing.SystemColors.Control;
+            this.BtWriteAllToEeprom.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
+            this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(9, 129);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 25);
+            this.BtWriteAllToEeprom.TabIndex = 30;
+            this.BtWriteAllToEeprom.Text = "Write all to eeprom";
+            this.BtWriteAllToEeprom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.toolTip1.SetToolTip(this.BtWriteAllToEeprom, "Write all to eeprom");
+            this.BtWriteAllToEeprom.UseVisualStyleBackColor = true;
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.CbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] {
             "1200",
             "2400",
             "4800",
             "9600",
-            "14400",
-            "19200"});
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(79, 12);
-            this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
-            this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(60, 21);
-            this.Cb_SerialPortSettings_Baudrate.TabIndex = 11;
-
-            this.TpFanMode.Controls.Add(this.tabControl3);
-            this.TpFanMode.Location = new System.Drawing.Point(4, 40);
-            this.TpFanMode.Name = "TpFanMode";
-            this.TpFanMode.Size = new System.Drawing.Size(392, 381);
-            this.TpFanMode.TabIndex = 13;
-            this.TpFanMode.Text = "Fan mode";
-            this.TpFanMode.UseVisualStyleBackColor = true;
-
-            this.tabControl3.Alignment = System.Windows.Forms.TabAlignment.Bottom;
-            this.tabControl3.Controls.Add(this.tabPage11);
-            this.tabControl3.Controls.Add(this.tabPage12);
-            this.tabControl3.Location = new System.Drawing.Point(-4, -1);
-            this.tabControl3.Multiline = true;
-            this.tabControl3.Name = "tabControl3";
-            this.tabControl3.SelectedIndex = 0;
-            this.tabControl3.Size = new System.Drawing.Size(400, 377);
-            this.tabControl3.TabIndex = 137;
-
-            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
-
-            this.tabPage11.Controls.Add(this.pictureBox42);
-            this.tabPage11.Controls.Add(this.pictureBox48);
-            this.tabPage11.Controls.Add(this.pictureBox49);
-            this.tabPage11.Controls.Add(this.pictureBox54);
-            this.tabPage11.Controls.Add(this.pictureBox52);
-            this.tabPage11.Controls.Add(this.pictureBox50);
-            this.tabPage11.Controls.Add(this.pictureBox57);
-            this.tabPage11.Controls.Add(this.pictureBox55);
-            this.tabPage11.Controls.Add(this.pictureBox53);
-            this.tabPage11.Controls.Add(this.pictureBox51);
-            this.tabPage11.Controls.Add(this.pictureBox59);
-            this.tabPage11.Controls.Add(this.pictureBox61);
-            this.tabPage11.Controls.Add(this.pictureBox60);
-            this.tabPage11.Controls.Add(this.pictureBox58);
-            this.tabPage11.Controls.Add(this.pictureBox56);
-            this.tabPage11.Controls.Add(this.pictureBox62);
-            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.tabPage11.Location = new System.Drawing.Point(4, 4);
-            this.tabPage11.Name = "tabPage11";
-            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage11.Size = new System.Drawing.Size(392, 351);
-            this.tabPage11.TabIndex = 0;
-            this.tabPage11.Text = "Allowed modes";
-            this.tabPage11.UseVisualStyleBackColor = true;
-
-            this.pictureBox42.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox42.Image")));
-            this.pictureBox42.Location = new System.Drawing.Point(178, 182);
-            this.pictureBox42.Name = "pictureBox42";
-            this.pictureBox42.Size = new System.Drawing.Size(35, 28);
-            this.pictureBox42.TabIndex = 187;
-            this.pictureBox42.TabStop = false;
-
-            this.pictureBox48.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox48.Image")));
-            this.pictureBox48.Location = new System.Drawing.Point(219, 195);
-            this.pictureBox48.Name = "pictureBox48";
-            this.pictureBox48.Size = new System.Drawing.Size(35, 15);
-            this.pictureBox48.TabIndex = 186;
-            this.pictureBox48.TabStop = false;
-
-            this.pictureBox49.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox49.Image")));
-            this.pictureBox49.Location = new System.Drawing.Point(219, 154);
-            this.pictureBox49.Name = "pictureBox49";
-            this.pictureBox49.Size = new System.Drawing.Size(35, 15);
-            this.pictureBox49.TabIndex = 185;
-            this.pictureBox49.TabStop = false;
-
-            this.pictureBox54.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox54.Image")));
-            this.pictureBox54.Location = new System.Drawing.Point(260, 122);
-            this.pictureBox54.Name = "pictureBox54";
-            this.pictureBox54.Size = new System.Drawing.Size(35, 9);
-            this.pictureBox54.TabIndex = 190;
-            this.pictureBox54.TabStop = false;
-
-            this.pictureBox52.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox52.Image")));
-            this.pictureBox52.Location = new System.Drawing.Point(260, 160);
-            this.pictureBox52.Name = "pictureBox52";
-            this.pictureBox52.Size = new System.Drawing.Size(35, 9);
-            this.pictureBox52.TabIndex = 190;
-            this.pictureBox52.TabStop = false;
-
-            this.pictureBox50.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox50.Image")));
-            this.pictureBox50.Location = new System.Drawing.Point(260, 201);
-            this.pictureBox50.Name = "pictureBox50";
-            this.pictureBox50.Size = new System.Drawing.Size(35, 9);
-            this.pictureBox50.TabIndex = 190;
-            this.pictureBox50.TabStop = false;
-
-            this.pictureBox57.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox57.Image")));
-            this.pictureBox57.Location = new System.Drawing.Point(301, 17);
-            this.pictureBox57.Name = "pictureBox57";
-            this.pictureBox57.Size = new System.Drawing.Size(35, 29);
-            this.pictureBox57.TabIndex = 179;
-            this.pictureBox57.TabStop = false;
-
-            this.pictureBox55.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox55.Image")));
-            this.pictureBox55.Location = new System.Drawing.Point(301, 59);
-            this.pictureBox55.Name = "pictureBox55";
-            this.pictureBox55.Size = new System.Drawing.Size(35, 29);
-            this.pictureBox55.TabIndex = 179;
-            this.pictureBox55.TabStop = false;
-
-            this.pictureBox53.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox53.Image")));
-            this.pictureBox53.Location = new System.Drawing.Point(301, 103);
-            this.pictureBox53.Name = "pictureBox53";
-            this.pictureBox53.Size = new System.Drawing.Size(35, 29);
-            this.pictureBox53.TabIndex = 179;
-            this.pictureBox53.TabStop = false;
-
-            this.pictureBox51.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox51.Image")));
-            this.pictureBox51.Location = new System.Drawing.Point(301, 144);
-            this.pictureBox51.Name = "pictureBox51";
-            this.pictureBox51.Size = new System.Drawing.Size(35, 29);
-            this.pictureBox51.TabIndex = 179;
-            this.pictureBox51.TabStop = false;
-
-            this.pictureBox59.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox59.Image")));
-            this.pictureBox59.Location = new System.Drawing.Point(301, 182);
-            this.pictureBox59.Name = "pictureBox59";
-            this.pictureBox59.Size = new System.Drawing.Size(35, 29);
-            this.pictureBox59.TabIndex = 179;
-            this.pictureBox59.TabStop = false;
-
-            this.pictureBox61.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox61.Image")));
-            this.pictureBox61.Location = new System.Drawing.Point(126, 15);
-            this.pictureBox61.Name = "pictureBox61";
-            this.pictureBox61.Size = new System.Drawing.Size(30, 33);
-            this.pictureBox61.TabIndex = 180;
-            this.pictureBox61.TabStop = false;
-
-            this.pictureBox60.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox60.Image")));
-            this.pictureBox60.Location = new System.Drawing.Point(126, 180);
-            this.pictureBox60.Name = "pictureBox60";
-            this.pictureBox60.Size = new System.Drawing.Size(30, 30);
-            this.pictureBox60.TabIndex = 181;
-            this.pictureBox60.TabStop = false;
-
-            this.pictureBox58.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox58.Image")));
-            this.pictureBox58.Location = new System.Drawing.Point(126, 139);
-            this.pictureBox58.Name = "pictureBox58";
-            this.pictureBox58.Size = new System.Drawing.Size(30, 30);
-            this.pictureBox58.TabIndex = 181;
-            this.pictureBox58.TabStop = false;
-
-            this.pictureBox56.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox56.Image")));
-            this.pictureBox56.Location = new System.Drawing.Point(126, 101);
-            this.pictureBox56.Name = "pictureBox56";
-            this.pictureBox56.Size = new System.Drawing.Size(30, 30);
-            this.pictureBox56.TabIndex = 181;
-            this.pictureBox56.TabStop = false;
-
-            this.pictureBox62.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox62.Image")));
-            this.pictureBox62.Location = new System.Drawing.Point(126, 58);
-            this.pictureBox62.Name = "pictureBox62";
-            this.pictureBox62.Size = new System.Drawing.Size(30, 30);
-            this.pictureBox62.TabIndex = 181;
-            this.pictureBox62.TabStop = false;
-
-            this.Chb_FanMode_Allowed_Auto.AutoSize = true;
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(15, 31);
-            this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
-            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(52, 17);
-            this.Chb_FanMode_Allowed_Auto.TabIndex = 130;
-            this.Chb_FanMode_Allowed_Auto.Text = "Auto";
-            this.Chb_FanMode_Allowed_Auto.UseVisualStyleBackColor = true;
-
-            this.Chb_FanMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Auto_CheckedChanged);
-
-            this.Chb_FanMode_Allowed_Man1.AutoSize = true;
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(15, 114);
-            this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
-            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(61, 17);
-            this.Chb_FanMode_Allowed_Man1.TabIndex = 130;
-            this.Chb_FanMode_Allowed_Man1.Text = "Man 1";
-            this.Chb_FanMode_Allowed_Man1.UseVisualStyleBackColor = true;
-
-            this.Chb_FanMode_Allowed_Man1.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man1_CheckedChanged);
-
-            this.Chb_FanMode_Allowed_Off.AutoSize = true;
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(15, 73);
-            this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
-            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(43, 17);
-            this.Chb_FanMode_Allowed_Off.TabIndex = 130;
-            this.Chb_FanMode_Allowed_Off.Text = "Off";
-            this.Chb_FanMode_Allowed_Off.UseVisualStyleBackColor = true;
-
-            this.Chb_FanMode_Allowed_Off.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Off_CheckedChanged);
-
-            this.Chb_FanMode_Allowed_Man2.AutoSize = true;
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(15, 152);
-            this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
-            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(61, 17);
-            this.Chb_FanMode_Allowed_Man2.TabIndex = 130;
-            this.Chb_FanMode_Allowed_Man2.Text = "Man 2";
-            this.Chb_FanMode_Allowed_Man2.UseVisualStyleBackColor = true;
-
-            this.Chb_FanMode_Allowed_Man2.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man2_CheckedChanged);
-
-            this.Chb_FanMode_Allowed_Man3.AutoSize = true;
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(15, 193);
-            this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
-            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(61, 17);
-            this.Chb_FanMode_Allowed_Man3.TabIndex = 130;
-            this.Chb_FanMode_Allowed_Man3.Text = "Man 3";
-            this.Chb_FanMode_Allowed_Man3.UseVisualStyleBackColor = true;
-
-            this.Chb_FanMode_Allowed_Man3.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man3_CheckedChanged);
-
-            this.tabPage12.Controls.Add(this.pictureBox47);
-            this.tabPage12.Controls.Add(this.pictureBox46);
-            this.tabPage12.Controls.Add(this.pictureBox39);
-            this.tabPage12.Controls.Add(this.pictureBox45);
-            this.tabPage12.Controls.Add(this.pictureBox40);
-            this.tabPage12.Controls.Add(this.pictureBox33);
-            this.tabPage12.Controls.Add(this.pictureBox38);
-            this.tabPage12.Controls.Add(this.pictureBox34);
-            this.tabPage12.Controls.Add(this.pictureBox35);
-            this.tabPage12.Controls.Add(this.pictureBox44);
-            this.tabPage12.Controls.Add(this.pictureBox31);
-            this.tabPage12.Controls.Add(this.pictureBox32);
-            this.tabPage12.Controls.Add(this.pictureBox43);
-            this.tabPage12.Controls.Add(this.pictureBox37);
-            this.tabPage12.Controls.Add(this.pictureBox41);
-            this.tabPage12.Controls.Add(this.pictureBox36);
-            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.tabPage12.Location = new System.Drawing.Point(4, 4);
-            this.tabPage12.Name = "tabPage12";
-            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage12.Size = new System.Drawing.Size(392, 351);
-            this.tabPage12.TabIndex = 1;
-            this.tabPage12.Text = "Set mode";
-            this.tabPage12.UseVisualStyleBackColor = true;
-
-            this.pictureBox47.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox47.Image")));
-            this.pictureBox47.Location = new System.Drawing.Point(178, 182);
-            this.pictureBox47.Name = "pictureBox47";
-            this.pictureBox47.Size = new System.Drawing.Size(35, 28);
-            this.pictureBox47.TabIndex = 171;
-            this.pictureBox47.TabStop = false;
-
-            this.pictureBox46.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox46.Image")));
-            this.pictureBox46.Location = new System.Drawing.Point(219, 195);
-            this.pictureBox46.Name = "pictureBox46";
-            this.pictureBox46.Size = new System.Drawing.Size(35, 15);
-            this.pictureBox46.TabIndex = 170;
-            this.pictureBox46.TabStop = false;
-
-            this.pictureBox39.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox39.Image")));
-            this.pictureBox39.Location = new System.Drawing.Point(219, 154);
-            this.pictureBox39.Name = "pictureBox39";
-            this.pictureBox39.Size = new System.Drawing.Size(35, 15);
-            this.pictureBox39.TabIndex = 169;
-            this.pictureBox39.TabStop = false;
-
-            this.pictureBox45.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox45.Image")));
-            this.pictureBox45.Location = new System.Drawing.Point(260, 201);
-            this.pictureBox45.Name = "pictureBox45";
-            this.pictureBox45.Size = new System.Drawing.Size(35, 11);
-            this.pictureBox45.TabIndex = 174;
-            this.pictureBox45.TabStop = false;
-
-            this.pictureBox40.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox40.Image")));
-            this.pictureBox40.Location = new System.Drawing.Point(301, 17);
-            this.pictureBox40.Name = "pictureBox40";
-            this.pictureBox40.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox40.TabIndex = 160;
-            this.pictureBox40.TabStop = false;
-
-            this.pictureBox33.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox33.Image")));
-            this.pictureBox33.Location = new System.Drawing.Point(260, 160);
-            this.pictureBox33.Name = "pictureBox33";
-            this.pictureBox33.Size = new System.Drawing.Size(35, 11);
-            this.pictureBox33.TabIndex = 173;
-            this.pictureBox33.TabStop = false;
-
-            this.pictureBox38.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox38.Image")));
-            this.pictureBox38.Location = new System.Drawing.Point(301, 59);
-            this.pictureBox38.Name = "pictureBox38";
-            this.pictureBox38.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox38.TabIndex = 159;
-            this.pictureBox38.TabStop = false;
-
-            this.pictureBox34.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox34.Image")));
-            this.pictureBox34.Location = new System.Drawing.Point(260, 122);
-            this.pictureBox34.Name = "pictureBox34";
-            this.pictureBox34.Size = new System.Drawing.Size(35, 11);
-            this.pictureBox34.TabIndex = 172;
-            this.pictureBox34.TabStop = false;
-
-            this.pictureBox35.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox35.Image")));
-            this.pictureBox35.Location = new System.Drawing.Point(301, 103);
-            this.pictureBox35.Name = "pictureBox35";
-            this.pictureBox35.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox35.TabIndex = 161;
-            this.pictureBox35.TabStop = false;
-
-            this.pictureBox44.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox44.Image")));
-            this.pictureBox44.Location = new System.Drawing.Point(126, 180);
-            this.pictureBox44.Name = "pictureBox44";
-            this.pictureBox44.Size = new System.Drawing.Size(31, 35);
-            this.pictureBox44.TabIndex = 168;
-            this.pictureBox44.TabStop = false;
-
-            this.pictureBox31.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox31.Image")));
-            this.pictureBox31.Location = new System.Drawing.Point(301, 144);
-            this.pictureBox31.Name = "pictureBox31";
-            this.pictureBox31.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox31.TabIndex = 162;
-            this.pictureBox31.TabStop = false;
-
-            this.pictureBox32.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox32.Image")));
-            this.pictureBox32.Location = new System.Drawing.Point(126, 139);
-            this.pictureBox32.Name = "pictureBox32";
-            this.pictureBox32.Size = new System.Drawing.Size(31, 35);
-            this.pictureBox32.TabIndex = 166;
-            this.pictureBox32.TabStop = false;
-
-            this.pictureBox43.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox43.Image")));
-            this.pictureBox43.Location = new System.Drawing.Point(301, 182);
-            this.pictureBox43.Name = "pictureBox43";
-            this.pictureBox43.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox43.TabIndex = 163;
-            this.pictureBox43.TabStop = false;
-
-            this.pictureBox37.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox37.Image")));
-            this.pictureBox37.Location = new System.Drawing.Point(126, 101);
-            this.pictureBox37.Name = "pictureBox37";
-            this.pictureBox37.Size = new System.Drawing.Size(31, 35);
-            this.pictureBox37.TabIndex = 167;
-            this.pictureBox37.TabStop = false;
-
-            this.pictureBox41.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox41.Image")));
-            this.pictureBox41.Location = new System.Drawing.Point(126, 15);
-            this.pictureBox41.Name = "pictureBox41";
-            this.pictureBox41.Size = new System.Drawing.Size(31, 35);
-            this.pictureBox41.TabIndex = 164;
-            this.pictureBox41.TabStop = false;
-
-            this.pictureBox36.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox36.Image")));
-            this.pictureBox36.Location = new System.Drawing.Point(126, 58);
-            this.pictureBox36.Name = "pictureBox36";
-            this.pictureBox36.Size = new System.Drawing.Size(31, 35);
-            this.pictureBox36.TabIndex = 165;
-            this.pictureBox36.TabStop = false;
-
-            this.Rb_FanMode_Set_Man3.AutoSize = true;
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(15, 193);
-            this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
-            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(60, 17);
-            this.Rb_FanMode_Set_Man3.TabIndex = 158;
-            this.Rb_FanMode_Set_Man3.TabStop = true;
-            this.Rb_FanMode_Set_Man3.Text = "Man 3";
-            this.Rb_FanMode_Set_Man3.UseVisualStyleBackColor = true;
-
-            this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
-
-            this.Rb_FanMode_Set_Man2.AutoSize = true;
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(15, 152);
-            this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
-            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(60, 17);
-            this.Rb_FanMode_Set_Man2.TabIndex = 158;
-            this.Rb_FanMode_Set_Man2.TabStop = true;
-            this.Rb_FanMode_Set_Man2.Text = "Man 2";
-            this.Rb_FanMode_Set_Man2.UseVisualStyleBackColor = true;
-
-            this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
-
-            this.Rb_FanMode_Set_Man1.AutoSize = true;
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(15, 114);
-            this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
-            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(60, 17);
-            this.Rb_FanMode_Set_Man1.TabIndex = 158;
-            this.Rb_FanMode_Set_Man1.TabStop = true;
-            this.Rb_FanMode_Set_Man1.Text = "Man 1";
-            this.Rb_FanMode_Set_Man1.UseVisualStyleBackColor = true;
-
-            this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
-
-            this.Rb_FanMode_Set_Off.AutoSize = true;
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(15, 73);
-            this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
-            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(42, 17);
-            this.Rb_FanMode_Set_Off.TabIndex = 158;
-            this.Rb_FanMode_Set_Off.TabStop = true;
-            this.Rb_FanMode_Set_Off.Text = "Off";
-            this.Rb_FanMode_Set_Off.UseVisualStyleBackColor = true;
-
-            this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
-
-            this.Rb_FanMode_Set_Auto.AutoSize = true;
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(15, 31);
-            this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
-            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(51, 17);
-            this.Rb_FanMode_Set_Auto.TabIndex = 158;
-            this.Rb_FanMode_Set_Auto.TabStop = true;
-            this.Rb_FanMode_Set_Auto.Text = "Auto";
-            this.Rb_FanMode_Set_Auto.UseVisualStyleBackColor = true;
-
-            this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
-
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsInputLevel);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsShowMode);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsFancoilType);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsSlave);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsAutoResetFan);
-            this.TpSetStates.Controls.Add(this.ValvePolarityFC010);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsRegulationType);
-            this.TpSetStates.Controls.Add(this.GbValveExcerciseFC);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsResetTempCorrection);
-            this.TpSetStates.Controls.Add(this.groupBox6);
-            this.TpSetStates.Controls.Add(this.groupBox1);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
-            this.TpSetStates.Controls.Add(this.GbControllerSettingsPresenceModeType);
-            this.TpSetStates.Location = new System.Drawing.Point(4, 40);
-            this.TpSetStates.Name = "TpSetStates";
-            this.TpSetStates.Size = new System.Drawing.Size(392, 381);
-            this.TpSetStates.TabIndex = 9;
-            this.TpSetStates.Text = "Settings States";
-            this.TpSetStates.UseVisualStyleBackColor = true;
-
-            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(3, 344);
-            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
-            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(190, 35);
-            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 146;
-            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
-            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
-
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.AutoSize = true;
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(75, 13);
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(60, 17);
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 1;
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabStop = true;
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Disable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.UseVisualStyleBackColor = true;
-
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.AutoSize = true;
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(7, 13);
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(58, 17);
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 0;
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabStop = true;
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Enable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.UseVisualStyleBackColor = true;
-
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
-
-            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
-            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(198, 309);
-            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
-            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(190, 35);
-            this.GbControllerSettingsInputLevel.TabIndex = 159;
-            this.GbControllerSettingsInputLevel.TabStop = false;
-            this.GbControllerSettingsInputLevel.Text = "Input level";
-
-            this.Rb_SettingsStates_InputLevel_Logical.AutoSize = true;
-            this.Rb_SettingsStates_InputLevel_Logical.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(7, 13);
-            this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
-            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(59, 17);
-            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 1;
-            this.Rb_SettingsStates_InputLevel_Logical.Text = "Logical";
-            this.Rb_SettingsStates_InputLevel_Logical.UseVisualStyleBackColor = true;
-
-            this.Rb_SettingsStates_InputLevel_Logical.CheckedChanged += new System.EventHandler(this.Rb_SettingsStates_InputLevel_Logical_CheckedChanged);
-
-            this.Rb_SettingsStates_InputLevel_Physical.AutoSize = true;
-            this.Rb_SettingsStates_InputLevel_Physical.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(75, 13);
-            this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
-            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(64, 17);
-            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 0;
-            this.Rb_SettingsStates_InputLevel_Physical.Text = "Physical";
-            this.Rb_SettingsStates_InputLevel_Physical.UseVisualStyleBackColor = true;
-
-            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
-            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.GbControllerSettingsShowMode.Location = new System.Drawing.Point(198, 5);
-            this.GbControllerSettingsShowMode.Name = "GbControllerSettingsShowMode";
-            this.GbControllerSettingsShowMode.Size = new System.Drawing.Size(190, 67);
-            this.GbControllerSettingsShowMode.TabIndex = 133;
-            this.GbControllerSettingsShowMode.TabStop = false;
-            this.GbControllerSettingsShowMode.Text = "Show mode";
-
-            this.Chb_ControllerSettings_ShowMode_TempCorr.AutoSize = true;
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(7, 45);
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(74, 17);
-            this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 2;
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Text = "Temp corr";
-            this.Chb_ControllerSettings_ShowMode_TempCorr.UseVisualStyleBackColor = true;
-
-            this.Chb_ControllerSettings_ShowMode_TempCorr.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_TempCorr_CheckedChanged);
-
-            this.Chb_ControllerSettings_ShowMode_RH.AutoSize = true;
-            this.Chb_ControllerSettings_ShowMode_RH.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(104, 29);
-            this.Chb_ControllerSettings_ShowMode_RH.Name = "Chb_ControllerSettings_ShowMode_RH";
-            this.Chb_ControllerSettings_ShowMode_RH.Size = new System.Drawing.Size(42, 17);
-            this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 1;
-            this.Chb_ControllerSettings_ShowMode_RH.Text = "RH";
-            this.Chb_ControllerSettings_ShowMode_RH.UseVisualStyleBackColor = true;
-
-            this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
-
-            this.Chb_ControllerSettings_ShowMode_Time.AutoSize = true;
-            this.Chb_ControllerSettings_ShowMode_Time.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(104, 13);
-            this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
-            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(49, 17);
-            this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 0;
-            this.Chb_ControllerSettings_ShowMode_Time.Text = "Time";
-            this.Chb_ControllerSettings_ShowMode_Time.UseVisualStyleBackColor = true;
-
-            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
-
-            this.Chb_ControllerSettings_ShowMode_OutTemp.AutoSize = true;
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(7, 29);
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(69, 17);
-            this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 0;
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Out temp";
-            this.Chb_ControllerSettings_ShowMode_OutTemp.UseVisualStyleBackColor = true;
-
-            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
-
-            this.Chb_ControllerSettings_ShowMode_Temp.AutoSize = true;
-            this.Chb_ControllerSettings_ShowMode_Temp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(7, 13);
-            this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
-            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(53, 17);
-            this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 0;
-            this.Chb_ControllerSettings_ShowMode_Temp.Text = "Temp";
-            this.Chb_ControllerSettings_ShowMode_Temp.UseVisualStyleBackColor = true;
-
-            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
-
-            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(198, 343);
-            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
-            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(190, 35);
-            this.GbControllerSettingsFancoilType.TabIndex = 158;
-            this.GbControllerSettingsFancoilType.TabStop = false;
-            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
-
-            this.Rb_ControllerType_FancoilType_2pipe.AutoSize = true;
-            this.Rb_ControllerType_FancoilType_2pipe.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(7, 13);
-            this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
-            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(54, 17);
-            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 1;
-            this.Rb_ControllerType_FancoilType_2pipe.Text = "2-pipe";
-            this.Rb_ControllerType_FancoilType_2pipe.UseVisualStyleBackColor = true;
-
-            this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
-
-            this.Rb_ControllerType_FancoilType_4pipe.AutoSize = true;
-            this.Rb_ControllerType_FancoilType_4pipe.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(75, 13);
-            this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
-            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(54, 17);
-            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 0;
-            this.Rb_ControllerType_FancoilType_4pipe.Text = "4-pipe";
-            this.Rb_ControllerType_FancoilType_4pipe.UseVisualStyleBackColor = true;
-
-            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(2, 241);
-            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
-            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(190, 35);
-            this.GbControllerSettingsSlave.TabIndex = 144;
-            this.GbControllerSettingsSlave.TabStop = false;
-            this.GbControllerSettingsSlave.Text = "Slave";
-
-            this.Rb_ControllerSettings_Slave_Disable.AutoSize = true;
-            this.Rb_ControllerSettings_Slave_Disable.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(75, 13);
-            this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
-            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(60, 17);
-            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 1;
-            this.Rb_ControllerSettings_Slave_Disable.TabStop = true;
-            this.Rb_ControllerSettings_Slave_Disable.Text = "Disable";
-            this.Rb_ControllerSettings_Slave_Disable.UseVisualStyleBackColor = true;
-
-            this.Rb_ControllerSettings_Slave_Enable.AutoSize = true;
-            this.Rb_ControllerSettings_Slave_Enable.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
+            this.CbBaudrate.Location = new System.Drawing.Point(75, 105);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(69, 21);
+            this.CbBaudrate.TabIndex = 29;
+            this.CbBaudrate.Visible = false;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.CbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbNewAddress.FormattingEnabled = true;
+            this.CbNewAddress.Items.AddRange(new object[] {
+            "1",
+            "2",
+            "3",
+            "4",
+            "5",
+            "6",
+            "7",
+            "8",
+            "9",
+            "10"});
+            this.CbNewAddress.Location = new System.Drawing.Point(75, 82);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(69, 21);
+            this.CbNewAddress.TabIndex = 28;
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
+            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.AutoSize = true;
+            this.LbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 108);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(53, 13);
+            this.LbBaudrate.TabIndex = 0;
+            this.LbBaudrate.Text = "Baudrate:";
+            this.LbBaudrate.Visible = false;
+            // 
+            // LbNewAddress
+            // 
+            this.LbNewAddress.AutoSize = true;
+            this.LbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbNewAddress.Location = new System.Drawing.Point(6, 85);
+            this.LbNewAddress.Name = "LbNewAddress";
+            this.LbNewAddress.Size = new System.Drawing.Size(72, 13);
+            this.LbNewAddress.TabIndex = 0;
+            this.LbNewAddress.Text = "New address:";
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.AutoSize = true;
+            this.LbFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbFirmware.Location = new System.Drawing.Point(6, 41);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(52, 13);
+            this.LbFirmware.TabIndex = 0;
+            this.LbFirmware.Text = "Firmware:";
+            // 
+            // LbModul
+            // 
+            this.LbModul.AutoSize = true;
+            this.LbModul.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbModul.Location = new System.Drawing.Point(6, 19);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(45, 13);
+            this.LbModul.TabIndex = 0;
+            this.LbModul.Text = "Module:";
+            // 
+            // LbAddress
+            // 
+            this.LbAddress.AutoSize = true;
+            this.LbAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbAddress.Location = new System.Drawing.Point(6, 63);
+            this.LbAddress.Name = "LbAddress";
+            this.LbAddress.Size = new System.Drawing.Size(48, 13);
+            this.LbAddress.TabIndex = 0;
+            this.LbAddress.Text = "Address:";
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.BackColor = System.Drawing.Color.Transparent;
+            this.btoutcool.Enabled = false;
+            this.btoutcool.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btoutcool.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btoutcool.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btoutcool.Location = new System.Drawing.Point(66, 37);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(77, 21);
+            this.btoutcool.TabIndex = 0;
+            this.btoutcool.Text = "DO Cool";
+            this.btoutcool.UseVisualStyleBackColor = false;
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.BackColor = System.Drawing.Color.Transparent;
+            this.btoutheat.Enabled = false;
+            this.btoutheat.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btoutheat.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btoutheat.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btoutheat.Location = new System.Drawing.Point(66, 16);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(77, 21);
+            this.btoutheat.TabIndex = 0;
+            this.btoutheat.Text = "DO Heat";
+            this.btoutheat.UseVisualStyleBackColor = false;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(78, 11);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.ReadOnly = true;
+            this.TbPIDHeat.Size = new System.Drawing.Size(68, 20);
+            this.TbPIDHeat.TabIndex = 0;
+            // 
+            // TbUCcommstate
+            // 
+            this.TbUCcommstate.Location = new System.Drawing.Point(78, 71);
+            this.TbUCcommstate.Name = "TbUCcommstate";
+            this.TbUCcommstate.ReadOnly = true;
+            this.TbUCcommstate.Size = new System.Drawing.Size(68, 20);
+            this.TbUCcommstate.TabIndex = 0;
+            // 
+            // TbFanspeed
+            // 
+            this.TbFanspeed.Location = new System.Drawing.Point(78, 51);
+            this.TbFanspeed.Name = "TbFanspeed";
+            this.TbFanspeed.ReadOnly = true;
+            this.TbFanspeed.Size = new System.Drawing.Size(68, 20);
+            this.TbFanspeed.TabIndex = 0;
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(78, 31);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.ReadOnly = true;
+            this.TbPIDCool.Size = new System.Drawing.Size(68, 20);
+            this.TbPIDCool.TabIndex = 0;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(78, 91);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.ReadOnly = true;
+            this.TbSetptHeat.Size = new System.Drawing.Size(68, 20);
+            this.TbSetptHeat.TabIndex = 0;
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(78, 111);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.ReadOnly = true;
+            this.TbSetptCool.Size = new System.Drawing.Size(68, 20);
+            this.TbSetptCool.TabIndex = 0;
+            // 
+            // TbActTemp
+            // 
+            this.TbActTemp.Location = new System.Drawing.Point(78, 131);
+            this.TbActTemp.Name = "TbActTemp";
+            this.TbActTemp.ReadOnly = true;
+            this.TbActTemp.Size = new System.Drawing.Size(68, 20);
+            this.TbActTemp.TabIndex = 0;
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.TpPresenceMode);
+            this.tabControl1.Controls.Add(this.TbEditModes);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortsSettings);
+            this.tabControl1.Controls.Add(this.TpFanMode);
+            this.tabControl1.Controls.Add(this.TpSetStates);
+            this.tabControl1.Controls.Add(this.TpSetValues);
+            this.tabControl1.Controls.Add(this.TpRH);
+            this.tabControl1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.tabControl1.Location = new System.Drawing.Point(315, 27);
+            this.tabControl1.Multiline = true;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(400, 425);
+            this.tabControl1.TabIndex = 5;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // TpPresenceMode
+            // 
+            this.TpPresenceMode.Controls.Add(this.tabControl2);
+            this.TpPresenceMode.Location = new System.Drawing.Point(4, 40);
+            this.TpPresenceMode.Name = "TpPresenceMode";
+            this.TpPresenceMode.Size = new System.Drawing.Size(392, 381);
+            this.TpPresenceMode.TabIndex = 8;
+            this.TpPresenceMode.Text = "Presence mode";
+            this.TpPresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Alignment = System.Windows.Forms.TabAlignment.Bottom;
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(-4, -1);
+            this.tabControl2.Multiline = true;
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(399, 375);
+            this.tabControl2.TabIndex = 2;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Controls.Add(this.groupBox9);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Location = new System.Drawing.Point(4, 4);
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Size = new System.Drawing.Size(391, 349);
+            this.tabPage7.TabIndex = 0;
+            this.tabPage7.Text = "Allowed modes";
+            this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Controls.Add(this.pictureBox10);
+            this.groupBox9.Controls.Add(this.pictureBox25);
+            this.groupBox9.Controls.Add(this.pictureBox19);
+            this.groupBox9.Controls.Add(this.pictureBox11);
+            this.groupBox9.Location = new System.Drawing.Point(3, 3);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(191, 144);
+            this.groupBox9.TabIndex = 1;
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Hotel";
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 34);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(69, 17);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 74);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(87, 17);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 117);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(77, 17);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Economy";
+            this.Chb_PresenceMode_Allowed_Economy.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            // 
+            // pictureBox10
+            // 
+            this.pictureBox10.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox10.Image")));
+            this.pictureBox10.Location = new System.Drawing.Point(151, 27);
+            this.pictureBox10.Name = "pictureBox10";
+            this.pictureBox10.Size = new System.Drawing.Size(16, 25);
+            this.pictureBox10.TabIndex = 129;
+            this.pictureBox10.TabStop = false;
+            // 
+            // pictureBox25
+            // 
+            this.pictureBox25.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox25.Image")));
+            this.pictureBox25.Location = new System.Drawing.Point(136, 99);
+            this.pictureBox25.Name = "pictureBox25";
+            this.pictureBox25.Size = new System.Drawing.Size(46, 35);
+            this.pictureBox25.TabIndex = 132;
+            this.pictureBox25.TabStop = false;
+            // 
+            // pictureBox19
+            // 
+            this.pictureBox19.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox19.Image")));
+            this.pictureBox19.Location = new System.Drawing.Point(136, 56);
+            this.pictureBox19.Name = "pictureBox19";
+            this.pictureBox19.Size = new System.Drawing.Size(46, 35);
+            this.pictureBox19.TabIndex = 132;
+            this.pictureBox19.TabStop = false;
+            // 
+            // pictureBox11
+            // 
+            this.pictureBox11.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox11.Image")));
+            this.pictureBox11.Location = new System.Drawing.Point(136, 16);
+            this.pictureBox11.Name = "pictureBox11";
+            this.pictureBox11.Size = new System.Drawing.Size(46, 35);
+            this.pictureBox11.TabIndex = 128;
+            this.pictureBox11.TabStop = false;
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.pictureBox22);
+            this.groupBox10.Controls.Add(this.pictureBox23);
+            this.groupBox10.Controls.Add(this.pictureBox24);
+            this.groupBox10.Controls.Add(this.pictureBox21);
+            this.groupBox10.Controls.Add(this.pictureBox18);
+            this.groupBox10.Controls.Add(this.pictureBox12);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.pictureBox16);
+            this.groupBox10.Controls.Add(this.pictureBox17);
+            this.groupBox10.Controls.Add(this.pictureBox15);
+            this.groupBox10.Controls.Add(this.pictureBox13);
+            this.groupBox10.Controls.Add(this.pictureBox14);
+            this.groupBox10.Location = new System.Drawing.Point(200, 3);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(191, 223);
+            this.groupBox10.TabIndex = 1;
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "Residential";
+            // 
+            // pictureBox22
+            // 
+            this.pictureBox22.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox22.Image")));
+            this.pictureBox22.Location = new System.Drawing.Point(145, 176);
+            this.pictureBox22.Name = "pictureBox22";
+            this.pictureBox22.Size = new System.Drawing.Size(37, 37);
+            this.pictureBox22.TabIndex = 138;
+            this.pictureBox22.TabStop = false;
+            // 
+            // pictureBox23
+            // 
+            this.pictureBox23.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox23.Image")));
+            this.pictureBox23.Location = new System.Drawing.Point(113, 176);
+            this.pictureBox23.Name = "pictureBox23";
+            this.pictureBox23.Size = new System.Drawing.Size(26, 37);
+            this.pictureBox23.TabIndex = 137;
+            this.pictureBox23.TabStop = false;
+            // 
+            // pictureBox24
+            // 
+            this.pictureBox24.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox24.Image")));
+            this.pictureBox24.Location = new System.Drawing.Point(72, 178);
+            this.pictureBox24.Name = "pictureBox24";
+            this.pictureBox24.Size = new System.Drawing.Size(35, 35);
+            this.pictureBox24.TabIndex = 136;
+            this.pictureBox24.TabStop = false;
+            // 
+            // pictureBox21
+            // 
+            this.pictureBox21.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox21.Image")));
+            this.pictureBox21.Location = new System.Drawing.Point(145, 136);
+            this.pictureBox21.Name = "pictureBox21";
+            this.pictureBox21.Size = new System.Drawing.Size(37, 37);
+            this.pictureBox21.TabIndex = 135;
+            this.pictureBox21.TabStop = false;
+            // 
+            // pictureBox18
+            // 
+            this.pictureBox18.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox18.Image")));
+            this.pictureBox18.Location = new System.Drawing.Point(136, 98);
+            this.pictureBox18.Name = "pictureBox18";
+            this.pictureBox18.Size = new System.Drawing.Size(46, 35);
+            this.pictureBox18.TabIndex = 134;
+            this.pictureBox18.TabStop = false;
+            // 
+            // pictureBox12
+            // 
+            this.pictureBox12.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox12.Image")));
+            this.pictureBox12.Location = new System.Drawing.Point(151, 68);
+            this.pictureBox12.Name = "pictureBox12";
+            this.pictureBox12.Size = new System.Drawing.Size(16, 25);
+            this.pictureBox12.TabIndex = 133;
+            this.pictureBox12.TabStop = false;
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 196);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(55, 17);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Party";
+            this.Chb_PresenceMode_Allowed_Party.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 157);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(52, 17);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Auto";
+            this.Chb_PresenceMode_Allowed_Auto.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 117);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(89, 17);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Depression";
+            this.Chb_PresenceMode_Allowed_Depression.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Night
+            // 
+            this.Chb_PresenceMode_Allowed_Night.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 76);
+            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(56, 17);
+            this.Chb_PresenceMode_Allowed_Night.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Night.Text = "Night";
+            this.Chb_PresenceMode_Allowed_Night.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Day
+            // 
+            this.Chb_PresenceMode_Allowed_Day.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 34);
+            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(48, 17);
+            this.Chb_PresenceMode_Allowed_Day.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Day.Text = "Day";
+            this.Chb_PresenceMode_Allowed_Day.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
+            // 
+            // pictureBox16
+            // 
+            this.pictureBox16.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox16.Image")));
+            this.pictureBox16.Location = new System.Drawing.Point(136, 58);
+            this.pictureBox16.Name = "pictureBox16";
+            this.pictureBox16.Size = new System.Drawing.Size(46, 35);
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
         }
     }
 }

@@ -1,1130 +1,715 @@
 using System;
-using System.IO.Ports;
-using ESG.RcWare.SCADA.Runtime.Shared.Data;
+using System.Collections.Generic;
 using System.Windows.Forms;
+using System.Threading;
+using System.Drawing;
+using System.IO;
+using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
+using ESG.RcWare.SCADA.Runtime.Shared.Alarms;
+using ESG.RcWare.SCADA.Runtime.Shared.Channels;
+using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
+using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
+using ESG.RcWare.SCADA.Runtime.Shared.Data;
+using ESG.RcWare.SCADA.Runtime.Shared.Processes;
+using ESG.RcWare.SCADA.Runtime.Shared.Utils;
+using ESG.RcWare.SCADA.Runtime.Drivers;
+using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
+using graph_demo;
 
-namespace Caldelio {
-    public partial class FormMXIO_fw_0008 : Form {
+namespace Caldelio
+{
+    public partial class FormMXIO_fw_0008 : Form
+    {
+        private string[] ports = new string[1];
         /// <summary>
-        /// Runs the whole factory test in one blocking pass. For each checked range it asks the
-        /// operator to wire the calibrator, finds the calibrator on the serial ports, drives a
-        /// zero, a full-scale and a midpoint value, and reads the module's input back to log
-        /// OK/BAD. It then writes the final range setup, reads the ranges back, and optionally
-        /// steps all 32 relay outputs.
+        /// Firmware versions this window supports; readfirmware marks any other value red and warns
+        /// that some functions may be missing.
         /// </summary>
-        private void kalibrujnew() {
-            // Used only by the Meatest branches to wait after a calibrator command.
-            Int32 kalibrujDelay_RelayControl = 2000; // kontrola pozice relatek
-            // Used only by the CALYS10 branches to wait after a calibrator command.
-            Int32 kalibrujDelay_CalibratorControl = 2000; // kontrola pozice kalibratoru
-            // Used only by the Calys 75 branches to wait after a calibrator command.
-            Int32 kalibrujDelay_valueMeasure = 2000; // doba cekani na ustaleni hodnoty na vstupech
-            // Used by every branch after each LOW/HIGH register write and before the reading. One
-            // CALYS10 pass sleeps 3 × (2000 + 4000) = 18000 ms, plus 1000 ms for each port that
-            // has to be closed first.
-            Int32 kalibrujDelay_MeasureControl = 4000; // kontrola ustaleni namerene hodnoty
-
-            try {
-
-                // Ranges 1 and 2 share the AI1 wiring, so the operator is prompted once for either
-                // or both of them.
-                if (ChBRange1.Checked | ChBRange2.Checked) {
-
-                    String message = "Connect calibrator on clips AI1 - AGND";
-                    String caption = "Connect calibrator";
-
-                    MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult connectnotice = MessageBox.Show(message, caption, buttons);
-
-                }
-
-                // Appended unconditionally, even when no range box is checked.
-                TbInfo.AppendText("Calibrator connected\r\n");
-                TbInfo.AppendText("Calibrating...\r\n");
-
-                // range 0 - 1600R
-
-                if (ChBRange1.Checked) {
-
-                    // Every port is tried in turn until one identifies as a supported calibrator.
-                    // Open failures, timeouts and any exception thrown during the measurement
-                    // itself all land in the empty catch, and the next port is tried. If ports is
-                    // empty, the loop body never runs and the message after the loop is shown.
-                    foreach (String port in ports)
-                        try {
-
-                            // PortName can only be changed on a closed port, so a port left open
-                            // by an earlier range or an earlier loop pass is closed before the
-                            // assignment below.
-                            if (CalibratorSerialPort.IsOpen) { CalibratorSerialPort.Close(); System.Threading.Thread.Sleep(1000); }
-                            CalibratorSerialPort.PortName = port; CalibratorSerialPort.BaudRate = 9600;
-                            CalibratorSerialPort.Open();
-
-                            // With a 1 s read timeout, a port with nothing attached makes ReadLine
-                            // throw a TimeoutException. The empty catch then moves the scan on to
-                            // the next port.
-                            CalibratorSerialPort.ReadTimeout = 1000;
-                            CalibratorSerialPort.Write("*IDN?\n");
-
-                            // ReadLine blocks until a newline or the timeout. The Contains checks
-                            // below are case-sensitive, so "CALYS10" and "Calys 75" must match the
-                            // reply exactly.
-                            var IdentificationString = CalibratorSerialPort.ReadLine();
-
-                            // CALYS10
-                            if (IdentificationString.Contains("CALYS10")) {
-
-                                // rezistencni mod + zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("REM\n"); SetMaskValue(0xFFFF, 13107, 6); SetMaskValue(0xFFFF, 13107, 7);
-
-                                // The same 5000 Ohm output range is used for the 1600 Ohm test
-                                // points.
-                                CalibratorSerialPort.Write("RANGE_OUT OHM5000\n");
-                                CalibratorSerialPort.Write("OUT 0.0000e+0000\n"); // nastav na nulu
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                // The first call sets bit 7 of register 4. The second call's mask
-                                // 0xF0 also covers bit 7, so bit 7 is cleared again and bits 4–7
-                                // end as 0x20 (bit 5 only). Both calls run while the calibrator
-                                // holds 0, so this LOW step is taken at the bottom of the range.
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 4); SetMaskValue(0b0000000011110000, 0b0000000000100000, 4); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                // Full scale for this range. The HIGH step below is taken at this
-                                // level, so the LOW/OUT/HIGH order must stay as it is.
-                                CalibratorSerialPort.Write("OUT +1.6000e+0003\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                // Same two-step write as the LOW step, but bits 4–7 end as 0x40
-                                // (bit 6 only). It runs while the calibrator holds the full-scale
-                                // value, so it must stay between the full-scale OUT and the
-                                // midpoint OUT.
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 4); SetMaskValue(0b0000000011110000, 0b0000000001000000, 4); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                // Midpoint check. The module is expected to read 800 Ohm, which is
-                                // 8000 counts at 0.1 Ohm per count.
-                                CalibratorSerialPort.Write("OUT +8.0000e+0002\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(37);
-                                mDriver.UpdateItem(mStatusItem);
-                                // The raw value is read for variable 37, the one selected for
-                                // AI1–AI8 here. Ranges on AI9–AI16 select variable 45 instead.
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                // The cast keeps only the low 16 bits. Expected readings up to
-                                // 25000 fit under the Int16 limit of 32767, but a raw value above
-                                // that turns negative before the comparison.
-                                longvalue = (Int16)value;
-
-                                // Pass/fail uses the absolute count error. Example: a reading of
-                                // 7985 gives dif 15, which is BAD; a reading of 8009 gives dif 9,
-                                // which is OK.
-                                Double dif = Math.Abs(longvalue - 8000);
-
-                                // Signed deviation in engineering units at 0.1 Ohm per count.
-                                // Example: 7985 − 8000 = −15, and −15 / 10 = −1.5 Ohm.
-                                Double realdif = longvalue - 8000;
-                                realdif = realdif / 10;
-                                // String.Format uses the current culture, so the decimal separator
-                                // may be a comma on some systems.
-                                String stredif = String.Format("{0:F1}", realdif);
-
-                                // The limit is 10 counts on every range, so the allowed error
-                                // depends on the resolution: under 1 Ohm here, under 10 mV on the
-                                // 10 V range, and under 10 µA on the 20 mA range.
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI1-AI8 (0-1600 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI1-AI8 (0-1600 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|BAD|\r\n");
-                                }
-
-                                // Calys 10
-
-                                CalibratorSerialPort.Write("RANGE_OUT V5\n"); CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
-                                // REM at the start and LOC here bracket the remote session. The
-                                // calibrator is left on the V5 range at 0 before LOC is sent.
-                                CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.DiscardOutBuffer();
-                                // The jump leaves both the loop and the try, skipping the
-                                // remaining ports and the "None connected" message. The port stays
-                                // open; the next scan or the final Close handles it.
-                                goto Range1Done;
-
-                            }
-
-                            // MEATE
-                            if (IdentificationString.Contains("MEATE")) {
-
-                                // rezistencni mod + zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("FO\n"); TbInfo.AppendText("Meatest M-622 connected! (" + port + ")\r\n"); SetMaskValue(0xFFFF, 13107, 6); SetMaskValue(0xFFFF, 13107, 7);
-                                // Sent before the first settle delay, so the Meatest branch starts
-                                // from its zero level just as the CALYS10 branch does with OUT 0.
-                                CalibratorSerialPort.Write("FS\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 4); SetMaskValue(0b0000000011110000, 0b0000000000100000, 4); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                // Full-scale 1600 Ohm. As in the CALYS10 branch, the HIGH write
-                                // that follows must be taken at this level.
-                                CalibratorSerialPort.Write("F0\n"); CalibratorSerialPort.Write("A1600.0\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 4); SetMaskValue(0b0000000011110000, 0b0000000001000000, 4); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("A800.0\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                // Same readback and evaluation as the CALYS10 branch, so the
-                                // logged lines stay comparable whichever calibrator is connected.
-                                CreateAndRegisterVariables(37);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                Double dif = Math.Abs(longvalue - 8000);
-
-                                Double realdif = longvalue - 8000;
-                                realdif = realdif / 10;
-                                String stredif = String.Format("{0:F1}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI1-AI8 (0-1600 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI1-AI8 (0-1600 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|BAD|\r\n");
-                                }
-
-                                // Meatest M-622
-                                CalibratorSerialPort.Write("FO\n");
-                                // Skips the remaining ports and the "None connected" message.
-                                goto Range1Done;
-
-                            }
-                            
-                        }
-
-                        catch { }
-
-                    // Reached only when no port identified as a supported calibrator, because
-                    // every success path jumps past this line.
-                    TbInfo.AppendText("None connected calibrator!\r\n");
-                    // The empty statement gives the label a target at the end of the block.
-                    Range1Done:;
-
-                }
-
-                // range 0 - 5000R
-
-                if (ChBRange2.Checked) {
-
-                    // Each range rescans all ports, because the branch above may have ended on a
-                    // different port or closed it.
-                    foreach (String port in ports)
-                        try {
-
-                            if (CalibratorSerialPort.IsOpen) { CalibratorSerialPort.Close(); System.Threading.Thread.Sleep(1000); }
-                            CalibratorSerialPort.PortName = port; CalibratorSerialPort.BaudRate = 9600;
-                            CalibratorSerialPort.Open();
-
-                            CalibratorSerialPort.ReadTimeout = 1000;
-                            CalibratorSerialPort.Write("*IDN?\n");
-
-                            var IdentificationString = CalibratorSerialPort.ReadLine();
-
-                            // CALYS10
-                            if (IdentificationString.Contains("CALYS10")) {
-
-                                // rezistencni mod + zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("REM\n"); SetMaskValue(0xFFFF, 21845, 6); SetMaskValue(0xFFFF, 21845, 7);
-
-                                CalibratorSerialPort.Write("RANGE_OUT OHM5000\n");
-                                CalibratorSerialPort.Write("OUT 0.0000e+0000\n"); // nastav na nulu
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 4); SetMaskValue(0b0000000011110000, 0b0000000000100000, 4); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +5.000e+0003\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 4); SetMaskValue(0b0000000011110000, 0b0000000001000000, 4); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +2.5000e+0003\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(37);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                // The midpoint of 2500 Ohm is expected as 25000 counts, at the
-                                // same 0.1 Ohm per count.
-                                Double dif = Math.Abs(longvalue - 25000);
-
-                                // Example: a reading of 25012 gives +12 counts, which is +1.2 Ohm
-                                // and fails the limit of 10.
-                                Double realdif = longvalue - 25000;
-                                realdif = realdif / 10;
-                                String stredif = String.Format("{0:F1}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI1-AI8 (0-5000 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI1-AI8 (0-5000 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|BAD|\r\n");
-                                }
-
-                                // Calys 10
-
-                                CalibratorSerialPort.Write("RANGE_OUT V5\n"); CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
-                                CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.DiscardOutBuffer();
-
-                                goto Range2Done;
-
-                            }
-
-                            if (IdentificationString.Contains("MEATE")) {
-
-                                // rezistencni mod + zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("FO\n"); TbInfo.AppendText("Meatest M-622 connected! (" + port + ")\r\n"); SetMaskValue(0xFFFF, 21845, 6); SetMaskValue(0xFFFF, 21845, 7);
-                                CalibratorSerialPort.Write("FS\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 4); SetMaskValue(0b0000000011110000, 0b0000000000100000, 4); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("F0\n"); CalibratorSerialPort.Write("A5000.0\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 4); SetMaskValue(0b0000000011110000, 0b0000000001000000, 4); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("A2500.0\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(37);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                Double dif = Math.Abs(longvalue - 25000);
-
-                                Double realdif = longvalue - 25000;
-                                realdif = realdif / 10;
-                                String stredif = String.Format("{0:F1}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI1-AI8 (0-5000 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI1-AI8 (0-5000 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|BAD|\r\n");
-                                }
-
-                                // Meatest M-622
-                                CalibratorSerialPort.Write("FO\n");
-                                goto Range2Done;
-
-                            }
-
-                        }
-
-                        catch { }
-
-                    TbInfo.AppendText("None connected calibrator!\r\n");
-                    Range2Done:;
-
-                }
-
-                // AI9-AI16 -----------------------------------------
-
-                // range 0 - 1600R
-
-                if (ChBRange5.Checked | ChBRange6.Checked | ChBRange3.Checked | ChBRange4.Checked) {
-
-                    // Ranges 3–6 all use the AI9 wiring, so one prompt covers any combination of
-                    // them.
-                    String message = "Connect calibrator on clips AI9 - AGND";
-                    String caption = "Connect calibrator";
-
-                    MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    DialogResult connectnotice = MessageBox.Show(message, caption, buttons);
-
-                }
-
-                // Same procedure as range 1, but it uses registers 8 and 9 for the range, register
-                // 5 for LOW/HIGH, and variable 45 for the reading.
-                if (ChBRange3.Checked) {
-
-                    foreach (String port in ports)
-                        try {
-
-                            if (CalibratorSerialPort.IsOpen) { CalibratorSerialPort.Close(); System.Threading.Thread.Sleep(1000); }
-                            CalibratorSerialPort.PortName = port; CalibratorSerialPort.BaudRate = 9600;
-                            CalibratorSerialPort.Open();
-
-                            CalibratorSerialPort.ReadTimeout = 1000;
-                            CalibratorSerialPort.Write("*IDN?\n");
-
-                            var IdentificationString = CalibratorSerialPort.ReadLine();
-
-                            // CALYS10
-                            if (IdentificationString.Contains("CALYS10")) {
-
-                                // rezistencni mod + zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("REM\n"); SetMaskValue(0xFFFF, 13107, 8); SetMaskValue(0xFFFF, 13107, 9);
-
-                                CalibratorSerialPort.Write("RANGE_OUT OHM5000\n");
-                                CalibratorSerialPort.Write("OUT 0.0000e+0000\n"); // nastav na nulu
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000000100000, 5); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +1.6000e+0003\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000001000000, 5); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +8.0000e+0002\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(45);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                Double dif = Math.Abs(longvalue - 8000);
-
-                                Double realdif = longvalue - 8000;
-                                realdif = realdif / 10;
-                                String stredif = String.Format("{0:F1}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI9-AI16 (0-1600 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI9-AI16 (0-1600 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|BAD|\r\n");
-                                }
-
-                                // Calys 10
-
-                                CalibratorSerialPort.Write("RANGE_OUT V5\n"); CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
-                                CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.DiscardOutBuffer();
-                                goto Range3Done;
-
-                            }
-
-                            // MEATE
-                            if (IdentificationString.Contains("MEATE")) {
-
-                                // rezistencni mod + zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("FO\n"); TbInfo.AppendText("Meatest M-622 connected! (" + port + ")\r\n"); SetMaskValue(0xFFFF, 13107, 8); SetMaskValue(0xFFFF, 13107, 9);
-                                CalibratorSerialPort.Write("FS\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000000100000, 5); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("F0\n"); CalibratorSerialPort.Write("A1600.0\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000001000000, 5); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("A800.0\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(45);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                Double dif = Math.Abs(longvalue - 8000);
-
-                                Double realdif = longvalue - 8000;
-                                realdif = realdif / 10;
-                                String stredif = String.Format("{0:F1}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI9-AI16 (0-1600 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI9-AI16 (0-1600 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|BAD|\r\n");
-                                }
-
-                                // Meatest M-622
-                                CalibratorSerialPort.Write("FO\n");
-                                goto Range3Done;
-
-                            }
-
-                        }
-
-                        catch { }
-
-                    TbInfo.AppendText("None connected calibrator!\r\n");
-                    Range3Done:;
-
-                }
-
-                // range 0 - 5000R
-
-                if (ChBRange4.Checked) {
-
-                    foreach (String port in ports)
-                        try {
-
-                            if (CalibratorSerialPort.IsOpen) { CalibratorSerialPort.Close(); System.Threading.Thread.Sleep(1000); }
-                            CalibratorSerialPort.PortName = port; CalibratorSerialPort.BaudRate = 9600;
-                            CalibratorSerialPort.Open();
-
-                            CalibratorSerialPort.ReadTimeout = 1000;
-                            CalibratorSerialPort.Write("*IDN?\n");
-
-                            var IdentificationString = CalibratorSerialPort.ReadLine();
-
-                            // CALYS10
-                            if (IdentificationString.Contains("CALYS10")) {
-
-                                // rezistencni mod + zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("REM\n"); SetMaskValue(0xFFFF, 21845, 8); SetMaskValue(0xFFFF, 21845, 9);
-
-                                CalibratorSerialPort.Write("RANGE_OUT OHM5000\n");
-                                CalibratorSerialPort.Write("OUT 0.0000e+0000\n"); // nastav na nulu
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000000100000, 5); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +5.0000e+0003\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000001000000, 5); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +2.5000e+0003\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(45);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                Double dif = Math.Abs(longvalue - 25000);
-
-                                Double realdif = longvalue - 25000;
-                                realdif = realdif / 10;
-                                String stredif = String.Format("{0:F1}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI9-AI16 (0-5000 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI9-AI16 (0-5000 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|BAD|\r\n");
-                                }
-
-                                // Calys 10
-
-                                CalibratorSerialPort.Write("RANGE_OUT V5\n"); CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
-                                CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.DiscardOutBuffer();
-
-                                goto Range4Done;
-
-                            }
-
-                            if (IdentificationString.Contains("MEATE")) {
-
-                                // rezistencni mod + zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("FO\n"); TbInfo.AppendText("Meatest M-622 connected! (" + port + ")\r\n"); SetMaskValue(0xFFFF, 21845, 8); SetMaskValue(0xFFFF, 21845, 9);
-                                CalibratorSerialPort.Write("FS\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000000100000, 5); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("F0\n"); CalibratorSerialPort.Write("A5000.0\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000001000000, 5); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("A2500.0\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_RelayControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(45);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                Double dif = Math.Abs(longvalue - 25000);
-
-                                Double realdif = longvalue - 25000;
-                                realdif = realdif / 10;
-                                String stredif = String.Format("{0:F1}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI9-AI16 (0-5000 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI9-AI16 (0-5000 Ohm)\tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " Ohm\t|BAD|\r\n");
-                                }
-
-                                // Meatest M-622
-                                CalibratorSerialPort.Write("FO\n");
-                                goto Range4Done;
-
-                            }
-
-                        }
-
-                        catch { }
-
-                    TbInfo.AppendText("None connected calibrator!\r\n");
-                    Range4Done:;
-
-                }
-
-                // 0 - 10 V
-
-                if (ChBRange5.Checked) {
-
-                    // The voltage range does two scans. The first looks only for a CALYS10; a
-                    // second full scan for a Calys 75 runs only if the first one found nothing.
-                    foreach (String port in ports)
-                        try {
-
-                            if (CalibratorSerialPort.IsOpen) { CalibratorSerialPort.Close(); System.Threading.Thread.Sleep(1000); }
-                            CalibratorSerialPort.PortName = port; CalibratorSerialPort.BaudRate = 9600;
-                            CalibratorSerialPort.Open();
-
-                            CalibratorSerialPort.ReadTimeout = 1000;
-                            CalibratorSerialPort.Write("*IDN?\n");
-
-                            var IdentificationString = CalibratorSerialPort.ReadLine();
-
-                            // CALYS10
-                            if (IdentificationString.Contains("CALYS10")) {
-
-                                // zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("REM\n"); SetMaskValue(0xFFFF, 8738, 8); SetMaskValue(0xFFFF, 8738, 9); // 8738 = HI/LOW: 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2
-
-                                // The 50 V output range is used to produce the 10 V full scale.
-                                CalibratorSerialPort.Write("RANGE_OUT V50\n");
-                                CalibratorSerialPort.Write("OUT 0.0000e+0000\n"); // nastav na nulu
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000000100000, 5); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +1.0000e+0001\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000001000000, 5); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +5.0000e+0000\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(45);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                // A 5 V midpoint is expected as 5000 counts, which is 1 mV per
-                                // count.
-                                Double dif = Math.Abs(longvalue - 5000);
-
-                                Double realdif = longvalue - 5000;
-                                // Example: a reading of 5007 gives +7 counts, which is +0.007 V
-                                // and passes.
-                                realdif = realdif / 1000;
-                                // Three decimals show the full 1 mV resolution.
-                                String stredif = String.Format("{0:F3}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI9-AI16 (0-10 V)   \tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " V\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI9-AI16 (0-10 V)   \tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " V\t|BAD|\r\n");
-                                }
-
-
-                                // Calys 10
-                                CalibratorSerialPort.Write("RANGE_OUT V5\n"); CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
-                                CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.DiscardOutBuffer();
-
-                                // The jump also skips the Calys 75 scan below.
-                                goto Relative3;
-
-                            }
-                        }
-
-                        catch { }
-
-                    // Reached only when no CALYS10 answered. Every port is reopened and queried
-                    // again.
-                    foreach (String port in ports)
-                        try {
-
-                            if (CalibratorSerialPort.IsOpen) { CalibratorSerialPort.Close(); System.Threading.Thread.Sleep(1000); }
-                            CalibratorSerialPort.PortName = port; CalibratorSerialPort.BaudRate = 9600;
-                            CalibratorSerialPort.Open();
-
-                            CalibratorSerialPort.ReadTimeout = 1000;
-                            CalibratorSerialPort.Write("*IDN?\n");
-
-                            var IdentificationString = CalibratorSerialPort.ReadLine();
-
-                            // Calys 75
-                            if (IdentificationString.Contains("Calys 75")) {
-
-                                // zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("REM\n"); TbInfo.AppendText("Calys 75 connected! (" + port + ")\r\n"); SetMaskValue(0xFFFF, 8738, 8); SetMaskValue(0xFFFF, 8738, 9); // 8738 = HI/LOW: 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2 0 2 2 2
-
-                                // The SCPI-style command set of this calibrator replaces the
-                                // CALYS10 RANGE_OUT/OUT commands. The test points stay the same:
-                                // 0, 10 V, then 5 V.
-                                CalibratorSerialPort.Write("SOUR:VOLT:RANG 20V\n");
-                                CalibratorSerialPort.Write("SOUR:VOLT 0.0V\n"); // nastav na nulu
-
-                                // This branch uses kalibrujDelay_valueMeasure instead of the
-                                // CALYS10 delay. Both are 2000 ms, but they can be changed
-                                // separately.
-                                System.Threading.Thread.Sleep(kalibrujDelay_valueMeasure);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000000100000, 5); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("SOUR:VOLT 10.0V\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_valueMeasure);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000001000000, 5); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("SOUR:VOLT 5.0V\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_valueMeasure);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(45);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                Double dif = Math.Abs(longvalue - 5000);
-
-                                Double realdif = longvalue - 5000;
-                                realdif = realdif / 1000;
-                                String stredif = String.Format("{0:F3}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI9-AI16 (0-10 V)   \tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " V\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI9-AI16 (0-10 V)   \tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " V\t|BAD|\r\n");
-                                }
-
-
-                                // Calys 75
-                                CalibratorSerialPort.Write("SOUR:CURR:RANG 24mA\n");
-                                CalibratorSerialPort.Write("SOUR:CURR 0.0 mA\n");
-                                CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.DiscardOutBuffer();
-                                goto Relative3;
-
-                            }
-
-                        }
-
-                        catch { }
-
-                    // Printed only after both scans have failed.
-                    TbInfo.AppendText("None connected calibrator!\r\n");
-                    // Target for both the CALYS10 and the Calys 75 success paths.
-                    Relative3:;
-
-                }
-
-                // 0 - 20 mA
-
-                if (ChBRange6.Checked) {
-
-                    // The current range follows the same two-scan pattern as the voltage range:
-                    // CALYS10 first, then Calys 75.
-                    foreach (String port in ports)
-                        try {
-
-                            if (CalibratorSerialPort.IsOpen) { CalibratorSerialPort.Close(); System.Threading.Thread.Sleep(1000); }
-                            CalibratorSerialPort.PortName = port; CalibratorSerialPort.BaudRate = 9600;
-                            CalibratorSerialPort.Open();
-
-                            CalibratorSerialPort.ReadTimeout = 1000;
-                            CalibratorSerialPort.Write("*IDN?\n");
-
-                            var IdentificationString = CalibratorSerialPort.ReadLine();
-
-                            // CALYS 10
-
-                            if (IdentificationString.Contains("CALYS10")) {
-
-                                // The operator is asked to rewire only after a CALYS10 has been
-                                // identified. A port that does not answer produces no dialog.
-                                String message = "Plug current range!";
-                                String caption = "Plug current range!";
-                                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                                DialogResult plugnotice = MessageBox.Show(message, caption, buttons);
-
-                                // zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("REM\n"); SetMaskValue(0xFFFF, 17476, 8); SetMaskValue(0xFFFF, 17476, 9); // 17476 = HI/LOW: 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2
-
-                                // 24 mA output range for the 20 mA full scale and the 10 mA
-                                // midpoint.
-                                CalibratorSerialPort.Write("RANGE_OUT MA24\n");
-                                CalibratorSerialPort.Write("OUT 0.0000e+0000\n"); // nastav na nulu
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000000100000, 5); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +2.0000e+0001\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000001000000, 5); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("OUT +1.0000e+0001\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_CalibratorControl);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                CreateAndRegisterVariables(8);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                // This read of variable 45 replaces the value read just above, so
-                                // the evaluation below uses AI9–AI16.
-                                CreateAndRegisterVariables(45);
-                                mDriver.UpdateItem(mStatusItem);
-                                value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                // A 10 mA midpoint is expected as 10000 counts, which is 1 µA per
-                                // count.
-                                Double dif = Math.Abs(longvalue - 10000);
-
-                                Double realdif = longvalue - 10000;
-                                // Example: a reading of 9995 gives −5 counts, which is −0.005 mA
-                                // and passes.
-                                realdif = realdif / 1000;
-                                String stredif = String.Format("{0:F3}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI9-AI16 (0-20 mA)   \tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " mA\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI9-AI16 (0-20 mA)   \tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " mA\t|BAD|\r\n");
-                                }
-
-                                // Resets the output to the 5 V range at 0 before the unplug
-                                // prompt.
-                                CalibratorSerialPort.Write("RANGE_OUT V5\n"); CalibratorSerialPort.Write("OUT 0.0000e+0000\n");
-                                CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.DiscardOutBuffer();
-
-                                // Shown only after a successful measurement. When no calibrator is
-                                // found, only the log line appears.
-                                message = "Unplug current range!";
-                                caption = "Unplug current range!";
-                                plugnotice = MessageBox.Show(message, caption, buttons);
-
-                                goto Range6Done;
-
-                            }
-
-                        }
-
-                        catch { }
-
-                    // Reached only when no CALYS10 answered during the current-range scan.
-                    foreach (String port in ports)
-                        try {
-
-                            if (CalibratorSerialPort.IsOpen) { CalibratorSerialPort.Close(); System.Threading.Thread.Sleep(1000); }
-                            CalibratorSerialPort.PortName = port; CalibratorSerialPort.BaudRate = 9600;
-                            CalibratorSerialPort.Open();
-
-                            CalibratorSerialPort.ReadTimeout = 1000;
-                            CalibratorSerialPort.Write("*IDN?\n");
-                            CalibratorSerialPort.Write("*IDN?\n");
-
-                            // Only the first reply line is read here. Whatever else arrives stays
-                            // in the input buffer until the Calys 75 branch discards it.
-                            var IdentificationString = CalibratorSerialPort.ReadLine();
-
-                            // Calys 75
-                            if (IdentificationString.Contains("Calys 75")) {
-
-                                // The plug prompt appears only once a Calys 75 has been
-                                // identified.
-                                String message = "Plug current range!";
-                                String caption = "Plug current range!";
-                                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                                DialogResult plugnotice = MessageBox.Show(message, caption, buttons);
-
-                                // zmena dane range az behem mereni
-                                CalibratorSerialPort.Write("REM\n"); TbInfo.AppendText("Calys 75 connected! (" + port + ")\r\n"); SetMaskValue(0xFFFF, 17476, 8); SetMaskValue(0xFFFF, 17476, 9); // 17476 = HI/LOW: 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2 0 1 2 2
-
-                                CalibratorSerialPort.Write("SOUR:CURR:RANG 24mA\n");
-                                CalibratorSerialPort.Write("SOUR:CURR 0.0 mA\n"); // nastav na nulu
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_valueMeasure);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000000100000, 5); // nastav LOW napeti kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("SOUR:CURR 20.0 mA\n");
-
-                                System.Threading.Thread.Sleep(kalibrujDelay_valueMeasure);
-                                SetMaskValue(0b0000000010000000, 0b0000000010000000, 5); SetMaskValue(0b0000000011110000, 0b0000000001000000, 5); // nastav HIGH proud kalibratoru
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-                                CalibratorSerialPort.Write("SOUR:CURR 10.0 mA\n");
-
-                                // cekani na ustaleni hodnoty
-                                System.Threading.Thread.Sleep(kalibrujDelay_valueMeasure);
-                                System.Threading.Thread.Sleep(kalibrujDelay_MeasureControl);
-
-                                // Unlike the CALYS10 branch, only variable 45 is read here.
-                                CreateAndRegisterVariables(45);
-                                mDriver.UpdateItem(mStatusItem);
-                                Int64 value = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.RawValue, out RuntimeValueAttributes attributes, ValueTransformation.ValueReadScaling);
-                                longvalue = (Int16)value;
-
-                                Double dif = Math.Abs(longvalue - 10000);
-
-                                Double realdif = longvalue - 10000;
-                                realdif = realdif / 1000;
-                                String stredif = String.Format("{0:F3}", realdif);
-
-                                if (dif < 10) {
-                                    TbInfo.AppendText("AI9-AI16 (0-20 mA)   \tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " mA\t|OK|\r\n");
-                                }
-                                else {
-                                    TbInfo.AppendText("AI9-AI16 (0-20 mA)   \tDev. pieces: " + dif.ToString() + "\tDevi. range: " + stredif + " mA\t|BAD|\r\n");
-                                }
-
-
-                                // Calys 75
-                                CalibratorSerialPort.Write("SOUR:CURR:RANG 24mA\n");
-                                CalibratorSerialPort.Write("SOUR:CURR 0.0 mA\n");
-                                // Clears pending input, including any leftover identification
-                                // reply, before the port is closed later.
-                                CalibratorSerialPort.Write("LOC\n"); CalibratorSerialPort.DiscardInBuffer();
-                                CalibratorSerialPort.DiscardOutBuffer();
-                                message = "Unplug current range!";
-                                caption = "Unplug current range!";
-
-                                buttons = MessageBoxButtons.OK;
-                                plugnotice = MessageBox.Show(message, caption, buttons);
-                                // Skips the remaining ports and the "None connected" message.
-                                goto Range6Done;
-                            }
-
-
-                        }
-
-                        catch { }
-
-                    // Printed only after both current-range scans have failed.
-                    TbInfo.AppendText("None connected calibrator!\r\n");
-                    Range6Done:;
-
-                }
-
-                // ******************* Zjisti kalibraci
-                if (CalibratorSerialPort.IsOpen) { CalibratorSerialPort.Close(); } // zavri port pokud je otevren
-                // Writes the final range setup for both channel groups, whichever test ranges ran
-                // before: 21845 for AI1–AI8 and 8738 for AI9–AI16.
-                SetMaskValue(0xFFFF, 21845, 6); SetMaskValue(0xFFFF, 21845, 7); // AI1 - AI8
-                SetMaskValue(0xFFFF, 8738, 8); SetMaskValue(0xFFFF, 8738, 9);        // AI9 - AI16
-                // Gives the writes above a second to take effect before the ranges are read back.
-                System.Threading.Thread.Sleep(1000);
-                // allowwrite stays cleared only while ReadAIRange runs. If ReadAIRange throws,
-                // allowwrite is set back to true before control goes to the outer catch.
-                allowwrite = false;
-                try { ReadAIRange(); } finally { allowwrite = true; }
-
-                // Relay test
-                if (CbRelays.Checked) {
-
-                    // Each call's mask is the single bit being written, so relays already switched
-                    // on stay on. Registers 23 and 24 each take 16 steps, and all 32 outputs end
-                    // up on.
-                    SetMaskValue(1, 0b0000000000000001, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(2, 0b0000000000000010, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(4, 0b0000000000000100, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(8, 0b0000000000001000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(16, 0b0000000000010000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(32, 0b0000000000100000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(64, 0b0000000001000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(128, 0b0000000010000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(256, 0b0000000100000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(512, 0b0000001000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(1024, 0b0000010000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(2048, 0b0000100000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(4096, 0b0001000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(8192, 0b0010000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(16384, 0b0100000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(32768, 0b1000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    // Register 24 continues the sequence after all 16 bits of register 23 are on.
-                    SetMaskValue(1, 0b0000000000000001, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(2, 0b0000000000000010, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(4, 0b0000000000000100, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(8, 0b0000000000001000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(16, 0b0000000000010000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(32, 0b0000000000100000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(64, 0b0000000001000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(128, 0b0000000010000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(256, 0b0000000100000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(512, 0b0000001000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(1024, 0b0000010000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(2048, 0b0000100000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(4096, 0b0001000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(8192, 0b0010000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(16384, 0b0100000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(32768, 0b1000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-
-                    // Turns the outputs off in the same order they were switched on, one bit per
-                    // step. The value 0 with a single-bit mask clears only that bit.
-                    SetMaskValue(1, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(2, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(4, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(8, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(16, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(32, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(64, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(128, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(256, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(512, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(1024, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(2048, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(4096, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(8192, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(16384, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(32768, 0b0000000000000000, 23);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(1, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(2, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(4, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(8, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(16, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(32, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(64, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(128, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(256, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(512, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(1024, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(2048, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(4096, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(8192, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    SetMaskValue(16384, 0b0000000000000000, 24);
-                    System.Threading.Thread.Sleep(101);
-                    // The last step has no sleep after it. The whole relay test sleeps 63 × 101 ms
-                    // = 6363 ms.
-                    SetMaskValue(32768, 0b0000000000000000, 24);
-
-                }
+        private List<int> fwlist = new List<int>() { 8 };
+        /// <summary>
+        /// Formatting 1 with one decimal gives "1.0" or "1,0" depending on the culture, so the
+        /// character at index 1 is the current decimal separator.
+        /// </summary>
+        private string sign = String.Format("{0:F1}", 1).Substring(1, 1);
+        private System.ComponentModel.IContainer components = null;
+
+        public FormMXIO_fw_0008(FormTransferChannel frmTransfer)
+        {
+            // The channel comes from the static FormTransferChannel.kanal, not from the passed
+            // instance.
+            channel = FormTransferChannel.kanal;
+            this.frmTransfer = frmTransfer;
+            InitializeComponent();
+            // The driver is opened here so it exists before the Load handler starts reading.
+            CreateAndOpenChannelAndDriver();
+        }
+        /// <summary>
+        /// Read-modify-write of one holding register. Bits in mask are cleared and setvalue is ORed
+        /// in as is, so setvalue must fit inside mask or it will also set bits outside it. Example:
+        /// register 0x0D05, mask 0xFF, setvalue 7 gives 0x0D07.
+        /// </summary>
+        void SetMaskValue(long mask, UInt16 setvalue, int adress)
+        {
+            // Holds the lock on the form across the read and the write so another locked caller
+            // cannot slip a write in between.
+            Monitor.Enter(this);
+            CreateAndRegisterVariables(adress);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes valueattributes;
+            longvalue = mStatus.GetInt64(ValueSelection.Raw, out valueattributes);
+            // Quality bit 2 marks a bad read. The write is skipped so a value from a failed read
+            // is never written back to the module.
+            if (((int)valueattributes.Quality & 2) == 2)
+            { MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK); }
+            else
+            {
+                longvalue = longvalue & ~mask;
+                longvalue = longvalue | setvalue;
+                mStatus.SetInt64Value(ValueSelection.Cached, longvalue, valueattributes);
+                mDriver.WriteItem(mStatusItem);
             }
-
-            catch (Exception ex) {
-
-                // Any exception that escapes the per-port catch blocks is both logged and shown,
-                // and the remaining steps are skipped.
-                TbInfo.AppendText(ex.Message + "\r\n");
-
-                String message = ex.Message;
-                String caption = "Exception!";
-
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult plugnotice = MessageBox.Show(message, caption, buttons);
-
-                // Re-enables the timer on the exception path. The line after the catch sets it again, which has no
-                // further effect.
-                ReadingTimer.Enabled = true;
+            Monitor.Exit(this);
+        }
+        /// <summary>
+        /// Toggles the bits in mask: if any of them is set, all are cleared, otherwise all are set.
+        /// Example: mask 0x3 on value 0x1 gives 0x0, and on 0x4 gives 0x7.
+        /// </summary>
+        void SetRelayValue(int adress, long mask)
+        {
+            Monitor.Enter(this);
+            CreateAndRegisterVariables(adress);
+            mDriver.UpdateItem(mStatusItem);
+            long longvalue = mStatus.GetInt64(ValueSelection.Raw, out attributes);
+            if (((int)attributes.Quality & 2) == 2)
+            { MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK); }
+            else
+            {
+                if ((longvalue & mask) > 0)
+                {
+                    longvalue = longvalue & ~mask;
+                }
+                else
+                {
+                    longvalue = longvalue | mask;
+                }
+                mStatus.SetInt64Value(ValueSelection.Cached, longvalue, attributes);
+                mDriver.WriteItem(mStatusItem);
             }
+            Monitor.Exit(this);
+        }
 
-            // The timer is re-enabled whichever way the method finishes, whether normally or after
-            // an exception.
+        /// <summary>
+        /// The channel kind must be one of the three strings below. Both TCP kinds use the TCP
+        /// channel table indexed by the same channel number.
+        /// </summary>
+        void CreateAndOpenChannelAndDriver()
+        {
+            if (FormMain.COMCHANNEL[channel, 0] == "Serial")
+            {
+                mDriver = new ModbusUpdateDriver();
+                mDriver.AssociatedChannel = FormTransferChannel.mSerialChannel[channel];
+                mDriver.InitDriver(null);
+            }
+            if (FormMain.COMCHANNEL[channel, 0] == "TCPGate")
+            {
+                mDriver = new ModbusUpdateDriver();
+                mDriver.AssociatedChannel = FormTransferChannel.mTCPChannel[channel];
+                mDriver.InitDriver(null);
+            }
+            if (FormMain.COMCHANNEL[channel, 0] == "TCP")
+            {
+                mDriver = new ModbusUpdateDriver();
+                mDriver.AssociatedChannel = FormTransferChannel.mTCPChannel[channel];
+                mDriver.InitDriver(null);
+            }
+            (mDriver.DriverParameters as ModbusDriverParameters).MaxTelegramDuration = TimeSpan.FromMilliseconds(FormTransferChannel.timeout);
+        }
+        /// <summary>
+        /// Each call replaces mStatus and mStatusItem with a fresh one-register item at the current
+        /// station. It reads with function 3 and writes back to the same register with function 16.
+        /// </summary>
+        void CreateAndRegisterVariables(int register)
+        {
+            mStatus = new Int64CommunicationVariable("", "", ValueAccess.Read, 0, Guid.Empty);
+            ModbusHWAddress mHWAddress = new ModbusHWAddress();
+            // Convert.ToByte throws for station numbers outside 0–255.
+            mHWAddress.StationNumber = Convert.ToByte(realadresamoduluMXIO);
+            mHWAddress.AnalogType = AnalogType.HoldingRegister;
+            mHWAddress.ReadFunctionCode = FunctionCode.ReadHoldingRegisters;
+            mHWAddress.ReadStartingAddress = register;
+            mHWAddress.ReadQuantityInputs = 1;
+            mHWAddress.WriteStartingAddress = register;
+            mHWAddress.WriteFunctionCode = FunctionCode.WriteMultipleRegisters;
+            mStatus.CommunicationParameters = mHWAddress;
+            mStatusItem = new UpdaterItem(mStatus);
+            UpdaterItemsList mVariables2 = new UpdaterItemsList();
+            mVariables2.Add(mStatusItem);
+            mDriver.RegisterData(mVariables2);
+        }
+        /// <summary>
+        /// Registers a block of length registers from startadress. Item i starts at startadress + i
+        /// with quantity length - i, so the first item, mStatus, spans the whole block. Callers
+        /// update only mStatusItem and then read the values from m100Variables. Writes always
+        /// target startadress.
+        /// </summary>
+        void CreateAndRegisterVariables100(int startadress, int length)
+        {
+            m100Variables = new Int64CommunicationVariable[length];
+            UpdaterItemsList mVariables2 = new UpdaterItemsList();
+            for (int i = 0; i < length; i++)
+            {
+                if (i == 0) { mStatus = new Int64CommunicationVariable("M200 Stavy", "", ValueAccess.Read, 0, Guid.Empty); }
+                m100Variables[i] = new Int64CommunicationVariable(i.ToString(), "", ValueAccess.Read, 0, Guid.Empty);
+                ModbusHWAddress mHWAddress = new ModbusHWAddress();
+                mHWAddress.StationNumber = Convert.ToByte(realadresamoduluMXIO);
+                mHWAddress.AnalogType = AnalogType.HoldingRegister;
+                mHWAddress.ReadFunctionCode = FunctionCode.ReadHoldingRegisters;
+                mHWAddress.ReadStartingAddress = startadress + i;
+                mHWAddress.ReadQuantityInputs = length - i;
+                mHWAddress.WriteStartingAddress = startadress;
+                mHWAddress.WriteFunctionCode = FunctionCode.WriteMultipleRegisters;
+                if (i == 0)
+                {
+                    mStatus.CommunicationParameters = mHWAddress;
+                    mStatusItem = new UpdaterItem(mStatus);
+                    mVariables2.Add(mStatusItem);
+                }
+                m100Variables[i].CommunicationParameters = mHWAddress;
+                UpdaterItem m100Item = new UpdaterItem(m100Variables[i]);
+                mVariables2.Add(m100Item);
+            }
+            mDriver.RegisterData(mVariables2);
+        }
+        /// <summary>
+        /// realadresamoduluMXIO must already be set, because every register item uses it as the
+        /// station number. allowwrite stays false while the controls are filled from the module.
+        /// </summary>
+        void readsettings()
+        {
+            allowwrite = false;
+            ports[0] = FormMain.calibratorport.PortName;
+            readfirmware();
+            readmodule();
+            readaddress();
+            readbaudrate();
+            readusermode();
+            readnastaveni();
+            // Initialization controls are disabled for modules at station numbers above 2.
+            if (realadresamoduluMXIO > 2)
+            {
+                GbInitialization.Enabled = false;
+            }
+            allowwrite = true;
+        }
+        void readfirmware()
+        {
+            CreateAndRegisterVariables100(1, 1);
+            mDriver.UpdateItem(mStatusItem);
+            int firmware = Convert.ToInt32(m100Variables[0].GetInt64(ValueSelection.Raw, out attributes));
+            if (((int)attributes.Quality & 2) == 2)
+            {
+                MessageBox.Show("Read error!", "Read error!", MessageBoxButtons.OK);
+                LbFirmware.Text = "Firmware: ";
+                TbFirmwareHex.Text = "Read error!";
+                TbFirmwareHex.BackColor = Color.Red;
+                return;
+            }
+            if (fwlist.Contains(firmware))
+            {
+                TbFirmwareHex.BackColor = Color.LightGreen;
+                toolTip1.SetToolTip(TbFirmwareHex, "Firmware supported");
+            }
+            else
+            {
+                MessageBox.Show("Unsupported version of firmware! Some functions may not be available.", "Unsupported version of firmware!", MessageBoxButtons.OK);
+                TbFirmwareHex.BackColor = Color.Red;
+                toolTip1.SetToolTip(TbFirmwareHex, "Unsupported version of firmware!");
+            }
+            LbFirmware.Text = "Firmware: ";
+            // Shown as decimal with hex in brackets, e.g. 8 gives "8 (8)".
+            TbFirmwareHex.Text = Convert.ToString(firmware) + " (" + String.Format("{0:X}", firmware) + ")";
+        }
+        void readmodule()
+        {
+            CreateAndRegisterVariables100(0, 1);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes valueattributes;
+            long module = m100Variables[0].GetInt64(ValueSelection.Raw, out valueattributes);
+            // 259 (0x103) is the only module id accepted. Any other id is shown in red.
+            if (module == 259)
+            {
+                string[] typ = this.Text.Split('(');
+                LbModul.Text = "Module id:";
+                TbModulHexa.Text = Convert.ToString(module) + " (" + String.Format("{0:X}", module) + ")";
+                TbModulHexa.BackColor = System.Drawing.SystemColors.Control;
+            }
+            else
+            {
+                TbModulHexa.Text = Convert.ToString(module) + " (" + String.Format("{0:X}", module) + ")";
+                TbModulHexa.BackColor = Color.Red;
+            }
+        }
+        /// <summary>
+        /// Register 2 bit 8 (0x100) is the INIT flag. The low byte of register 3 is the stored
+        /// address. Example: register 3 = 0x0D05 gives address 5.
+        /// </summary>
+        void readaddress()
+        {
+            CreateAndRegisterVariables100(2, 2);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes valueattributes;
+            long confstatus = m100Variables[0].GetInt64(ValueSelection.Raw, out valueattributes);
+            long adress = m100Variables[1].GetInt64(ValueSelection.Raw, out valueattributes);
+            readadresamoduluMXIO = Convert.ToInt32(adress & 255);
+            if ((confstatus & 256) > 0)
+            {
+                TbAddress.Text = Convert.ToString(readadresamoduluMXIO) + " (INIT)";
+                TbAddress.BackColor = Color.Yellow;
+            }
+            else
+            {
+                TbAddress.Text = Convert.ToString(readadresamoduluMXIO);
+                TbAddress.BackColor = System.Drawing.SystemColors.Control;
+                // Red when the address stored in the module differs from the one this window talks
+                // to.
+                if (readadresamoduluMXIO != realadresamoduluMXIO) { TbAddress.BackColor = Color.Red; }
+            }
+            // Seeds the new-address box, so its handlers start from the stored address.
+            CbNewAddress.Text = Convert.ToString(readadresamoduluMXIO);
+        }
+        /// <summary>
+        /// The high byte of register 3 is a baud code, e.g. 0x0D05 gives code 13, which is 9600.
+        /// Codes 10–17 map to 1200–115200. Any other code only turns the box red and leaves the
+        /// previous text.
+        /// </summary>
+        void readbaudrate()
+        {
+            CreateAndRegisterVariables100(3, 1);
+            mDriver.UpdateItem(mStatusItem);
+            CbBaudrate.BackColor = SystemColors.Window;
+            longvalue = m100Variables[0].GetInt64(ValueSelection.Raw, out attributes);
+            br = Convert.ToInt16((longvalue & 65280) >> 8);
+            if (br == 10) { CbBaudrate.Text = "1200"; }
+            else if (br == 11) { CbBaudrate.Text = "2400"; }
+            else if (br == 12) { CbBaudrate.Text = "4800"; }
+            else if (br == 13) { CbBaudrate.Text = "9600"; }
+            else if (br == 14) { CbBaudrate.Text = "19200"; }
+            else if (br == 15) { CbBaudrate.Text = "38400"; }
+            else if (br == 16) { CbBaudrate.Text = "57600"; }
+            else if (br == 17) { CbBaudrate.Text = "115200"; }
+            else CbBaudrate.BackColor = Color.Red;
+        }
+        /// <summary>
+        /// Only "lite", "service" and "user" change the layout. Any other value keeps the current
+        /// one.
+        /// </summary>
+        void readusermode()
+        {
+            if (FormMain.programuser == "lite")
+            {
+                ChangeFormSize(460, 485);
+                LbBaudrate.Visible = false;
+                CbBaudrate.Visible = false;
+                GbInitialization.Visible = false;
+                PbMinSize.Visible = false;
+                PbMaxSize.Visible = false;
+            }
+            if (FormMain.programuser == "service")
+            {
+                ChangeFormSize(795, 600);
+                CbAIOApplyToAll.Visible = true;
+                LbAI1_8ApplyToAll.Visible = true;
+                LbAI9_16ApplyToAll.Visible = true;
+                CbAIOUnitApplyToAll.Visible = true;
+                LbAIOApplyToAll.Visible = true;
+                LbDOApplyToAll.Visible = true;
+                CbDOApplyToAll.Visible = true;
+                CbAI1_8ApplyToAll.Visible = true;
+                CbAI9_16ApplyToAll.Visible = true;
+                LbBaudrate.Visible = true;
+                CbBaudrate.Visible = true;
+                GbInitialization.Visible = true;
+                PbMinSize.Visible = true;
+                PbMaxSize.Visible = true;
+            }
+            if (FormMain.programuser == "user")
+            {
+                ChangeFormSize(790, 485);
+                CbAIOApplyToAll.Visible = false;
+                LbAI1_8ApplyToAll.Visible = false;
+                LbAI9_16ApplyToAll.Visible = false;
+                CbAIOUnitApplyToAll.Visible = false;
+                LbAIOApplyToAll.Visible = false;
+                LbDOApplyToAll.Visible = false;
+                CbDOApplyToAll.Visible = false;
+                CbAI1_8ApplyToAll.Visible = false;
+                CbAI9_16ApplyToAll.Visible = false;
+                LbBaudrate.Visible = true;
+                CbBaudrate.Visible = true;
+                PbMinSize.Visible = true;
+                PbMaxSize.Visible = true;
+                GbInitialization.Visible = false;
+            }
+        }
+        void readnastaveni()
+        {
+            allowwrite = false;
+            readbaudrate();
+            ReadAO();
+            ReadAIRange();
+            ReadLatchDIset();
+            ReadDOStart();
+            ReadDOOffline();
+            allowwrite = true;
+        }
+        /// <summary>
+        /// Polling is paused so timer reads do not interleave with these writes.
+        /// </summary>
+        void writealltoeeprom()
+        {
+            ReadingTimer.Enabled = false;
+            { SetMaskValue(0x1, 0x1, 2); }
+            { SetMaskValue(0x0, 0x0, 3); }
+            MessageBox.Show("Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.", "Writing to EEPROM finished", MessageBoxButtons.OK);
             ReadingTimer.Enabled = true;
-
+        }
+        private void FormMaxiMulti_Load(object sender, EventArgs e)
+        {
+            realadresamoduluMXIO = FormTransferChannel.adress;
+            readsettings();
+            createresumedata();
+            ReadingTimer.Enabled = true;
+        }
+        private void FormMaxiMulti_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // Releases this station on the transfer form and removes it from the Popis list when
+            // the window closes.
+            frmTransfer.BlockRemove(realadresamoduluMXIO);
+            Popis d = new Popis();
+            d.Remove(channel, realadresamoduluMXIO);
+        }
+        private void FormMaxiMulti_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F5)
+            {
+                readsettings();
+            }
+            if (e.KeyCode == Keys.F8)
+            {
+                writealltoeeprom();
+            }
+            if (e.KeyCode == Keys.F1)
+            {
+                // Opens help topic 400 from the chm file beside the executable.
+                Help.ShowHelp(this, Application.StartupPath + "\\modcomtool.chm", HelpNavigator.TopicId, "400");
+            }
+        }
+        private void FormMaxiMulti_Activated(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Minimized)
+            {
+                Application.DoEvents();
+            }
+        }
+        /// <summary>
+        /// Valid addresses are 1–255. Only the low byte of register 3 is replaced, so the baud code
+        /// in the high byte is kept. Non-numeric text throws and restores lastvalue. A negative
+        /// number passes the range check, but then Convert.ToUInt16 throws and the old text comes
+        /// back.
+        /// </summary>
+        private void CbNewAddress_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                {
+                    CbNewAddress.Text = lastvalue;
+                }
+                else
+                {
+                    UInt16 value = Convert.ToUInt16(CbNewAddress.Text);
+                    SetMaskValue(0xff, value, 3);
+                    lastvalue = CbNewAddress.Text;
+                }
+            }
+            catch (Exception)
+            {
+                CbNewAddress.Text = lastvalue;
+            }
+        }
+        private void CbNewAddress_Enter(object sender, EventArgs e)
+        {
+            // Remembers the text on entry so a rejected entry reverts to it.
+            lastvalue = CbNewAddress.Text;
+        }
+        /// <summary>
+        /// Same check and write as on selection, triggered by Enter.
+        /// </summary>
+        private void CbNewAddress_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                try
+                {
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                    {
+                        CbNewAddress.Text = lastvalue;
+                    }
+                    else
+                    {
+                        UInt16 value = Convert.ToUInt16(CbNewAddress.Text);
+                        SetMaskValue(0xff, value, 3);
+                        lastvalue = CbNewAddress.Text;
+                    }
+                }
+                catch (Exception)
+                {
+                    CbNewAddress.Text = lastvalue;
+                }
+            }
+        }
+        /// <summary>
+        /// Same check and write again when focus leaves the box.
+        /// </summary>
+        private void CbNewAddress_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) == 0)
+                {
+                    CbNewAddress.Text = lastvalue;
+                }
+                else
+                {
+                    UInt16 value = Convert.ToUInt16(CbNewAddress.Text);
+                    SetMaskValue(0xff, value, 3);
+                    lastvalue = CbNewAddress.Text;
+                }
+            }
+            catch (Exception)
+            {
+                CbNewAddress.Text = lastvalue;
+            }
+        }
+        /// <summary>
+        /// Adds a 3 × 88 table to the resume list. Row 0 holds channel, station, window title and
+        /// the column count. Row 1 names the columns: 32 DI, 32 DO, 16 AI and 8 AO, which make 88.
+        /// Row 2 is left empty here.
+        /// </summary>
+        void createresumedata()
+        {
+            string[,] newline = new string[3, 88];
+            newline[0, 0] = channel.ToString();
+            newline[0, 1] = realadresamoduluMXIO.ToString();
+            newline[0, 2] = this.Text;
+            newline[0, 3] = "88";
+            newline[1, 0] = "DI1";
+            newline[1, 1] = "DI2";
+            newline[1, 2] = "DI3";
+            newline[1, 3] = "DI4";
+            newline[1, 4] = "DI5";
+            newline[1, 5] = "DI6";
+            newline[1, 6] = "DI7";
+            newline[1, 7] = "DI8";
+            newline[1, 8] = "DI9";
+            newline[1, 9] = "DI10";
+            newline[1, 10] = "DI11";
+            newline[1, 11] = "DI12";
+            newline[1, 12] = "DI13";
+            newline[1, 13] = "DI14";
+            newline[1, 14] = "DI15";
+            newline[1, 15] = "DI16";
+            newline[1, 16] = "DI17";
+            newline[1, 17] = "DI18";
+            newline[1, 18] = "DI19";
+            newline[1, 19] = "DI20";
+            newline[1, 20] = "DI21";
+            newline[1, 21] = "DI22";
+            newline[1, 22] = "DI23";
+            newline[1, 23] = "DI24";
+            newline[1, 24] = "DI25";
+            newline[1, 25] = "DI26";
+            newline[1, 26] = "DI27";
+            newline[1, 27] = "DI28";
+            newline[1, 28] = "DI29";
+            newline[1, 29] = "DI30";
+            newline[1, 30] = "DI31";
+            newline[1, 31] = "DI32";
+            newline[1, 32] = "DO1";
+            newline[1, 33] = "DO2";
+            newline[1, 34] = "DO3";
+            newline[1, 35] = "DO4";
+            newline[1, 36] = "DO5";
+            newline[1, 37] = "DO6";
+            newline[1, 38] = "DO7";
+            newline[1, 39] = "DO8";
+            newline[1, 40] = "DO9";
+            newline[1, 41] = "DO10";
+            newline[1, 42] = "DO11";
+            newline[1, 43] = "DO12";
+            newline[1, 44] = "DO13";
+            newline[1, 45] = "DO14";
+            newline[1, 46] = "DO15";
+            newline[1, 47] = "DO16";
+            newline[1, 48] = "DO17";
+            newline[1, 49] = "DO18";
+            newline[1, 50] = "DO19";
+            newline[1, 51] = "DO20";
+            newline[1, 52] = "DO21";
+            newline[1, 53] = "DO22";
+            newline[1, 54] = "DO23";
+            newline[1, 55] = "DO24";
+            newline[1, 56] = "DO25";
+            newline[1, 57] = "DO26";
+            newline[1, 58] = "DO27";
+            newline[1, 59] = "DO28";
+            newline[1, 60] = "DO29";
+            newline[1, 61] = "DO30";
+            newline[1, 62] = "DO31";
+            newline[1, 63] = "DO32";
+            newline[1, 64] = "AI1";
+            newline[1, 65] = "AI2";
+            newline[1, 66] = "AI3";
+            newline[1, 67] = "AI4";
+            newline[1, 68] = "AI5";
+            newline[1, 69] = "AI6";
+            newline[1, 70] = "AI7";
+            newline[1, 71] = "AI8";
+            newline[1, 72] = "AI9";
+            newline[1, 73] = "AI10";
+            newline[1, 74] = "AI11";
+            newline[1, 75] = "AI12";
+            newline[1, 76] = "AI13";
+            newline[1, 77] = "AI14";
+            newline[1, 78] = "AI15";
+            newline[1, 79] = "AI16";
+            newline[1, 80] = "AO1";
+            newline[1, 81] = "AO2";
+            newline[1, 82] = "AO3";
+            newline[1, 83] = "AO4";
+            newline[1, 84] = "AO5";
+            newline[1, 85] = "AO6";
+            newline[1, 86] = "AO7";
+            newline[1, 87] = "AO8";
+            FormMain.FormResume.Add(newline);
+        }
+        private void createRegisterFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormRegisterList formregisterlist = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluMXIO, channel, false);
+            formregisterlist.Show();
+        }
+        private void openSettingFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormRegisterList formregisterlist = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluMXIO, channel, true);
+            formregisterlist.Show();
+        }
+        private void writeAllToEepromToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            writealltoeeprom();
+        }
+        private void graphToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormGraph graph = new FormGraph();
+            graph.Show();
+        }
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            readsettings();
+        }
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Polling is stopped before the dialog opens.
+            ReadingTimer.Enabled = false;
+            this.saveFileDialog1.FileName = "";
+            this.saveFileDialog1.Filter = "CSV file (*.csv)|*.csv|Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            DialogResult dr = this.saveFileDialog1.ShowDialog();
+            if (dr == DialogResult.OK)
+            {
+                try
+                {
+                    // Writes the info box text as is. An I/O error is shown.
+                    Stream fileStream = this.saveFileDialog1.OpenFile();
+                    StreamWriter osw = new StreamWriter(fileStream);
+                    osw.Write(TbInfo.Text);
+                    osw.Close();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Save error!", MessageBoxButtons.OK);
+                }
+            }
+            ReadingTimer.Enabled = true;
+        }
+        /// <summary>
+        /// The service profile gets the taller size and shows the initialization group.
+        /// </summary>
+        private void PbMaxSize_Click(object sender, EventArgs e)
+        {
+            PbMaxSize.Visible = false;
+            PbMinSize.Visible = true;
+            ChangeFormSize(790, 485);
+            if (FormMain.programuser == "service")
+            {
+                ChangeFormSize(790, 600);
+                GbInitialization.Visible = true;
+            }
+        }
+        private void PbMinSize_Click(object sender, EventArgs e)
+        {
+            PbMaxSize.Visible = true;
+            PbMinSize.Visible = false;
+            ChangeFormSize(460, 485);
+            GbInitialization.Visible = false;
+        }
+        private void ReadingTimer_Tick(object sender, EventArgs e)
+        {
+            // ErrorValue 1 marks the module as disconnected. Bit 0x100 of the value drives the
+            // INIT indicator.
+            Register status = new Register(channel, realadresamoduluMXIO, 3);
+            Popis d = new Popis();
+            if (status.ErrorValue == 1)
+            {
+                toolStripStatusSTATUS.BackColor = Color.Red;
+                toolStripStatusSTATUS.Text = "Disconnected!";
+            }
+            else
+            {
+                toolStripStatusSTATUS.BackColor = Color.Transparent;
+                toolStripStatusSTATUS.Text = "Connected...";
+            }
+            if ((status.LongValue & 256) == 0)
+            {
+                toolStripStatusINIT.Visible = false;
+            }
+            else
+            {
+                toolStripStatusINIT.Visible = true;
+            }
+            // Registers 1000 and 1001 are the low and high words of the uptime. Example: low 16
+            // and high 2 give 16 + 2 × 65536 = 131088.
+            status.Update(channel, realadresamoduluMXIO, 1000);
+            longvalue = Convert.ToInt64(status.LongValue);
+            status.Update(channel, realadresamoduluMXIO, 1001);
+            toolStripStatusUPTIME.Text = Convert.ToString(longvalue + Convert.ToInt64(status.LongValue << 16));
+            ReadDO();
+            ReadDI();
+            ReadAI1();
+            ReadAI2();
+            ReadLatchDI();
+        }
+        /// <summary>
+        /// Setting minimum and maximum to the same size fixes the window size. The border width
+        /// from the main form is added to the width.
+        /// </summary>
+        void ChangeFormSize(int width, int height)
+        {
+            this.MinimumSize = new System.Drawing.Size(width + FormMain.BorderWidth, height);
+            this.MaximumSize = this.MinimumSize;
+            this.Size = this.MinimumSize;
         }
     }
 }

@@ -1,397 +1,885 @@
 namespace Caldelio
 {
-    using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
+    using ESG.Graphs.Implementation;
+    using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
     using ESG.RcWare.SCADA.Runtime.Shared;
-    using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
     using System;
-    using System.Data;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Threading;
     using System.Windows.Forms;
 
     public partial class Form_id_0092_fw_0117 : Form
     {
-        private void readMP4()
+        /// <summary>
+        /// Creates every control and sets the 250 ms reading timer; the Part2 to Part5 calls finish
+        /// the setup.
+        /// </summary>
+        private void InitializeComponent()
         {
-            int MP4_1101_addr = 1061;
-            allowwrite = false;
-
-            this.CreateAndRegisterVariables100(19, 1);                                                   // always create variables first  
-            this.mDriver.UpdateItem(this.mStatusItem);
-
-            longvalue = this.m100Variables[0].GetInt64(0, out attributes);                               //Reading of the bit IN 21 
-            if ((longvalue & 8) == 0)
-            {
-                this.ChBMP4ActivedeviceMP4.Checked = false;
-            }
-            else
-            {
-                this.ChBMP4ActivedeviceMP4.Checked = true;
-            }
-
-            this.CreateAndRegisterVariables100((MP4_1101_addr) - 1, 19);                                 // always create variables first   
-            this.mDriver.UpdateItem(this.mStatusItem);
-
-            longvalue = this.m100Variables[0].GetInt64(0, out attributes);                               // Setpoint    
-            this.TbMP4Setpoint.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[1].GetInt64(0, out attributes);                               // Override Control                     
-            this.CbMP4OverrideControl.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[2].GetInt64(0, out attributes);                               // Service Command                      
-            this.CbMP4ServiceCommand.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[3].GetInt64(0, out attributes);                               // MFCActualPosition                    
-            this.TbMP4ActualPosition.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%");
-
-            longvalue = this.m100Variables[4].GetInt64(0, out attributes);                               // Relative Flow                          
-            this.TbMP4RelativeFlow.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%");
-
-            longvalue = this.m100Variables[5].GetInt64(0, out attributes);                               // Error                          
-            this.LbMP4ErrorValue.Text = Convert.ToString(longvalue, 2).PadLeft(16, '0');
-
-            if ((longvalue & 0x2000) == 0) // bit 13                          
-            {
-                this.LbMP4ErrorBit13.Hide();
-            }
-            else
-            {
-                this.LbMP4ErrorBit13.Show();
-            }
-
-            if ((longvalue & 0x1000) == 0) // bit 12                          
-            {
-                this.LbMP4ErrorBit12.Hide();
-            }
-            else
-            {
-                this.LbMP4ErrorBit12.Show();
-            }
-
-            if ((longvalue & 0x0800) == 0) // bit 11                          
-            {
-                this.LbMP4ErrorBit11.Hide();
-            }
-            else
-            {
-                this.LbMP4ErrorBit11.Show();
-            }
-
-            if ((longvalue & 0x0200) == 0) // bit 9                          
-            {
-                this.LbMP4ErrorBit9.Hide();
-            }
-            else
-            {
-                this.LbMP4ErrorBit9.Show();
-            }
-
-            if ((longvalue & 0x0100) == 0) // bit 8                          
-            {
-                this.LbMP4ErrorBit8.Hide();
-            }
-            else
-            {
-                this.LbMP4ErrorBit8.Show();
-            }
-
-            if ((longvalue & 0x0080) == 0) // bit 7                          
-            {
-                this.LbMP4ErrorBit7.Hide();
-            }
-            else
-            {
-                this.LbMP4ErrorBit7.Show();
-            }
-
-            if ((longvalue & 0x0040) == 0) // bit 6                          
-            {
-                this.LbMP4ErrorBit6.Hide();
-            }
-            else
-            {
-                this.LbMP4ErrorBit6.Show();
-            }
-
-            longvalue = this.m100Variables[6].GetInt64(0, out attributes);                               // Sensor Type                      
-            this.CbMP4SensorType.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[7].GetInt64(0, out attributes);                               // Unit Battery                         
-            this.TbMP4OActualValue.Text = (longvalue).ToString();
-
-            longvalue = this.m100Variables[11].GetInt64(0, out attributes);                              // Actuator Type                     
-            this.CbMP4ActuatorType.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[12].GetInt64(0, out attributes);                              // TimeMonitoring                     
-            TbTimeMonitoringMP4.Text = (String.Format("{0:F0}", Convert.ToDouble(longvalue) / 1) + " s");
-
-            longvalue = this.m100Variables[13].GetInt64(0, out attributes);                              // SetpointMin            
-            this.CbMP4SetpointMinVmin.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[14].GetInt64(0, out attributes);                              // SetpointMax             
-            this.CbMP4SetpointMaxVmax.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[15].GetInt64(0, out attributes);                              // Absolute Flow             
-            this.TbAbsoluteflowMP4.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[16].GetInt64(0, out attributes);                              // Nominal Flow              
-            this.TbNominalflowMP4.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-            allowwrite = true;
-        }
-
-        private void readMP5()
-        {
-            int MP5_1101_addr = 1081;
-            allowwrite = false;
-
-            this.CreateAndRegisterVariables100(19, 1);                                                   // always create variables first  
-            this.mDriver.UpdateItem(this.mStatusItem);
-
-            longvalue = this.m100Variables[0].GetInt64(0, out attributes);                               //Reading of the bit IN 21
-
-            if ((longvalue & 16) == 0)
-            {
-                this.ChBMP5ActivedeviceMP5.Checked = false;
-            }
-            else
-            {
-                this.ChBMP5ActivedeviceMP5.Checked = true;
-            }
-            this.CreateAndRegisterVariables100((MP5_1101_addr) - 1, 19);                                 // always create variables first   
-            this.mDriver.UpdateItem(this.mStatusItem);
-
-            longvalue = this.m100Variables[0].GetInt64(0, out attributes);                               // Setpoint    
-            this.TbMP5Setpoint.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[1].GetInt64(0, out attributes);                               // Override Control                     
-            this.CbMP5OverrideControl.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[2].GetInt64(0, out attributes);                               // Service Command                      
-            this.CbMP5ServiceCommand.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[3].GetInt64(0, out attributes);                               // MFCActualPosition                    
-            this.TbMP5ActualPosition.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%");
-
-            longvalue = this.m100Variables[4].GetInt64(0, out attributes);                               // Relative Flow                          
-            this.TbMP5RelativeFlow.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%");
-
-            longvalue = this.m100Variables[5].GetInt64(0, out attributes);                               // Error                          
-            this.LbMP5ErrorValue.Text = Convert.ToString(longvalue, 2).PadLeft(16, '0');
-
-            if ((longvalue & 0x2000) == 0) // bit 13                          
-            {
-                this.LbMP5ErrorBit13.Hide();
-            }
-            else
-            {
-                this.LbMP5ErrorBit13.Show();
-            }
-
-            if ((longvalue & 0x1000) == 0) // bit 12                          
-            {
-                this.LbMP5ErrorBit12.Hide();
-            }
-            else
-            {
-                this.LbMP5ErrorBit12.Show();
-            }
-
-            if ((longvalue & 0x0800) == 0) // bit 11                          
-            {
-                this.LbMP5ErrorBit11.Hide();
-            }
-            else
-            {
-                this.LbMP5ErrorBit11.Show();
-            }
-
-            if ((longvalue & 0x0200) == 0) // bit 9                          
-            {
-                this.LbMP5ErrorBit9.Hide();
-            }
-            else
-            {
-                this.LbMP5ErrorBit9.Show();
-            }
-
-            if ((longvalue & 0x0100) == 0) // bit 8                          
-            {
-                this.LbMP5ErrorBit8.Hide();
-            }
-            else
-            {
-                this.LbMP5ErrorBit8.Show();
-            }
-
-            if ((longvalue & 0x0080) == 0) // bit 7                          
-            {
-                this.LbMP5ErrorBit7.Hide();
-            }
-            else
-            {
-                this.LbMP5ErrorBit7.Show();
-            }
-
-            if ((longvalue & 0x0040) == 0) // bit 6                          
-            {
-                this.LbMP5ErrorBit6.Hide();
-            }
-            else
-            {
-                this.LbMP5ErrorBit6.Show();
-            }
-
-            longvalue = this.m100Variables[6].GetInt64(0, out attributes);                               // Sensor Type                      
-            this.CbMP5SensorType.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[7].GetInt64(0, out attributes);                               // Unit Battery                         
-            this.TbMP5OActualValue.Text = (longvalue).ToString();
-
-            longvalue = this.m100Variables[11].GetInt64(0, out attributes);                              // Actuator Type                     
-            this.CbMP5ActuatorType.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[12].GetInt64(0, out attributes);                              // TimeMonitoring                     
-            TbTimeMonitoringMP5.Text = (String.Format("{0:F0}", Convert.ToDouble(longvalue) / 1) + " s");
-
-            longvalue = this.m100Variables[13].GetInt64(0, out attributes);                              // SetpointMin            
-            this.CbMP5SetpointMinVmin.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[14].GetInt64(0, out attributes);                              // SetpointMax             
-            this.CbMP5SetpointMaxVmax.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[15].GetInt64(0, out attributes);                              // Absolute Flow             
-            this.TbAbsoluteflowMP5.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[16].GetInt64(0, out attributes);                              // Nominal Flow              
-            this.TbNominalflowMP5.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-            allowwrite = true;
-        }
-
-        private void readMP6()
-        {
-            int MP6_1101_addr = 1101;
-            allowwrite = false;
-
-            this.CreateAndRegisterVariables100(19, 1);                                                   // always create variables first  
-            this.mDriver.UpdateItem(this.mStatusItem);
-
-            longvalue = this.m100Variables[0].GetInt64(0, out attributes);                               //Reading of the bit IN 21
-            if ((longvalue & 32) == 0)
-            {
-                this.ChBMP6ActivedeviceMP6.Checked = false;
-            }
-            else
-            {
-                this.ChBMP6ActivedeviceMP6.Checked = true;
-            }
-
-            this.CreateAndRegisterVariables100((MP6_1101_addr) - 1, 19);                                 // always create variables first   
-            this.mDriver.UpdateItem(this.mStatusItem);
-
-            longvalue = this.m100Variables[0].GetInt64(0, out attributes);                               // Setpoint    
-            this.TbMP6Setpoint.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[1].GetInt64(0, out attributes);                               // Override Control                     
-            this.CbMP6OverrideControl.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[2].GetInt64(0, out attributes);                               // Service Command                      
-            this.CbMP6ServiceCommand.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[3].GetInt64(0, out attributes);                               // MFCActualPosition                    
-            this.TbMP6ActualPosition.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%");
-
-            longvalue = this.m100Variables[4].GetInt64(0, out attributes);                               // Relative Flow                          
-            this.TbMP6RelativeFlow.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100) + "%");
-
-            longvalue = this.m100Variables[5].GetInt64(0, out attributes);                               // Error                          
-            this.LbMP6ErrorValue.Text = Convert.ToString(longvalue, 2).PadLeft(16, '0');
-
-            if ((longvalue & 0x2000) == 0) // bit 13                          
-            {
-                this.LbMP6ErrorBit13.Hide();
-            }
-            else
-            {
-                this.LbMP6ErrorBit13.Show();
-            }
-
-            if ((longvalue & 0x1000) == 0) // bit 12                          
-            {
-                this.LbMP6ErrorBit12.Hide();
-            }
-            else
-            {
-                this.LbMP6ErrorBit12.Show();
-            }
-
-            if ((longvalue & 0x0800) == 0) // bit 11                          
-            {
-                this.LbMP6ErrorBit11.Hide();
-            }
-            else
-            {
-                this.LbMP6ErrorBit11.Show();
-            }
-
-            if ((longvalue & 0x0200) == 0) // bit 9                          
-            {
-                this.LbMP6ErrorBit9.Hide();
-            }
-            else
-            {
-                this.LbMP6ErrorBit9.Show();
-            }
-
-            if ((longvalue & 0x0100) == 0) // bit 8                          
-            {
-                this.LbMP6ErrorBit8.Hide();
-            }
-            else
-            {
-                this.LbMP6ErrorBit8.Show();
-            }
-
-            if ((longvalue & 0x0080) == 0) // bit 7                          
-            {
-                this.LbMP6ErrorBit7.Hide();
-            }
-            else
-            {
-                this.LbMP6ErrorBit7.Show();
-            }
-
-            if ((longvalue & 0x0040) == 0) // bit 6                          
-            {
-                this.LbMP6ErrorBit6.Hide();
-            }
-            else
-            {
-                this.LbMP6ErrorBit6.Show();
-            }
-
-            longvalue = this.m100Variables[6].GetInt64(0, out attributes);                               // Sensor Type                      
-            this.CbMP6SensorType.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[7].GetInt64(0, out attributes);                               // Unit Battery                         
-            this.TbMP6OActualValue.Text = (longvalue).ToString();
-
-            longvalue = this.m100Variables[11].GetInt64(0, out attributes);                              // Actuator Type                     
-            this.CbMP6ActuatorType.SelectedIndex = Convert.ToInt16(longvalue & 0xFF);
-
-            longvalue = this.m100Variables[12].GetInt64(0, out attributes);                              // TimeMonitoring                     
-            TbTimeMonitoringMP6.Text = (String.Format("{0:F0}", Convert.ToDouble(longvalue) / 1) + " s");
-
-            longvalue = this.m100Variables[13].GetInt64(0, out attributes);                              // SetpointMin            
-            this.CbMP6SetpointMinVmin.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[14].GetInt64(0, out attributes);                              // SetpointMax             
-            this.CbMP6SetpointMaxVmax.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[15].GetInt64(0, out attributes);                              // Absolute Flow             
-            this.TbAbsoluteflowMP6.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-
-            longvalue = this.m100Variables[16].GetInt64(0, out attributes);                              // Nominal Flow              
-            this.TbNominalflowMP6.Text = (String.Format("{0:F2}", Convert.ToDouble(longvalue) / 100));
-            allowwrite = true;
+            this.components = new Container();
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(Form_id_0092_fw_0117));
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.GbInitialization = new GroupBox();
+            this.BtInitialization = new Button();
+            this.TbInitialization = new TextBox();
+            this.pictureBox26 = new PictureBox();
+            this.pictureBox29 = new PictureBox();
+            this.pictureBox30 = new PictureBox();
+            this.pictureBox31 = new PictureBox();
+            this.button26 = new Button();
+            this.label74 = new Label();
+            this.label75 = new Label();
+            this.label82 = new Label();
+            this.label85 = new Label();
+            this.comboBox17 = new ComboBox();
+            this.comboBox19 = new ComboBox();
+            this.comboBox20 = new ComboBox();
+            this.label87 = new Label();
+            this.label89 = new Label();
+            this.comboBox21 = new ComboBox();
+            this.comboBox23 = new ComboBox();
+            this.comboBox24 = new ComboBox();
+            this.label91 = new Label();
+            this.label93 = new Label();
+            this.label94 = new Label();
+            this.comboBox25 = new ComboBox();
+            this.comboBox26 = new ComboBox();
+            this.comboBox27 = new ComboBox();
+            this.openFileDialog1 = new OpenFileDialog();
+            this.saveFileDialog1 = new SaveFileDialog();
+            this.menuStrip1 = new MenuStrip();
+            this.mainToolStripMenuItem = new ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new ToolStripMenuItem();
+            this.closeToolStripMenuItem = new ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new ToolStripMenuItem();
+            this.graphToolStripMenuItem = new ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new ToolStripMenuItem();
+            this.statusStrip1 = new StatusStrip();
+            this.toolStripStatusSTATUS = new ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new ToolStripStatusLabel();
+            this.PictureInit = new ToolStripStatusLabel();
+            this.PictureWriteLock = new ToolStripStatusLabel();
+            this.PictureEepromWrite = new ToolStripStatusLabel();
+            this.toolStripProgressBar1 = new ToolStripProgressBar();
+            this.toolTip1 = new ToolTip(this.components);
+            this.PbMaxSize = new PictureBox();
+            this.PbMinSize = new PictureBox();
+            this.groupBox1 = new GroupBox();
+            this.BtWriteAllToEeprom = new Button();
+            this.Panel_Baudrate = new Panel();
+            this.CbBaudrate = new ComboBox();
+            this.LbBaudrate = new Label();
+            this.Panel_NewAddress = new Panel();
+            this.CbNewAddress = new ComboBox();
+            this.LbNewAddress = new Label();
+            this.Panel_Address = new Panel();
+            this.TbAddress = new Label();
+            this.LbAddress = new Label();
+            this.Panel_Firmware = new Panel();
+            this.TbFirmwareHex = new Label();
+            this.LbFirmware = new Label();
+            this.Panel_Modul = new Panel();
+            this.TbModulHexa = new Label();
+            this.LbModul = new Label();
+            this.TpMP7 = new TabPage();
+            this.LbTimeMonitorMP7 = new Label();
+            this.TbTimeMonitoringMP7 = new TextBox();
+            this.LbNominalFlowMP7 = new Label();
+            this.TbNominalflowMP7 = new TextBox();
+            this.LbAbsoluteFlowMP7 = new Label();
+            this.TbAbsoluteflowMP7 = new TextBox();
+            this.LbMaxVmaxMP7 = new Label();
+            this.CbMP7SetpointMaxVmax = new ComboBox();
+            this.LbMinVminMP7 = new Label();
+            this.CbMP7SetpointMinVmin = new ComboBox();
+            this.TbMP7Setpoint = new ComboBox();
+            this.groupBox11 = new GroupBox();
+            this.LbMP7ErrorBit8 = new Label();
+            this.LbMP7ErrorValue = new Label();
+            this.label22 = new Label();
+            this.LbMP7ErrorBit6 = new Label();
+            this.LbMP7ErrorBit7 = new Label();
+            this.LbMP7ErrorBit9 = new Label();
+            this.LbMP7ErrorBit11 = new Label();
+            this.LbMP7ErrorBit12 = new Label();
+            this.LbMP7ErrorBit13 = new Label();
+            this.LbActuatorTypeMP7 = new Label();
+            this.CbMP7ActuatorType = new ComboBox();
+            this.LbActualValueMP7 = new Label();
+            this.TbMP7OActualValue = new TextBox();
+            this.LbSensorTypeMP7 = new Label();
+            this.CbMP7SensorType = new ComboBox();
+            this.LbServiceCommandMP7 = new Label();
+            this.CbMP7ServiceCommand = new ComboBox();
+            this.LbOverrideControlMP7 = new Label();
+            this.CbMP7OverrideControl = new ComboBox();
+            this.LbRelativeFlowMP7 = new Label();
+            this.TbMP7RelativeFlow = new TextBox();
+            this.LbActualPositionMP7 = new Label();
+            this.TbMP7ActualPosition = new TextBox();
+            this.LbSetPointPercentMP7 = new Label();
+            this.LbSetPointMP7 = new Label();
+            this.ChBMP7ActivedeviceMP7 = new CheckBox();
+            this.TpMP6 = new TabPage();
+            this.LbTimeMonitorMP6 = new Label();
+            this.TbTimeMonitoringMP6 = new TextBox();
+            this.LbNominalFlowMP6 = new Label();
+            this.TbNominalflowMP6 = new TextBox();
+            this.LbAbsoluteFlowMP6 = new Label();
+            this.TbAbsoluteflowMP6 = new TextBox();
+            this.LbMaxVmaxMP6 = new Label();
+            this.CbMP6SetpointMaxVmax = new ComboBox();
+            this.LbMinVminMP6 = new Label();
+            this.CbMP6SetpointMinVmin = new ComboBox();
+            this.TbMP6Setpoint = new ComboBox();
+            this.groupBox10 = new GroupBox();
+            this.LbMP6ErrorBit8 = new Label();
+            this.LbMP6ErrorValue = new Label();
+            this.label21 = new Label();
+            this.LbMP6ErrorBit6 = new Label();
+            this.LbMP6ErrorBit7 = new Label();
+            this.LbMP6ErrorBit9 = new Label();
+            this.LbMP6ErrorBit11 = new Label();
+            this.LbMP6ErrorBit12 = new Label();
+            this.LbMP6ErrorBit13 = new Label();
+            this.LbActuatorTypeMP6 = new Label();
+            this.CbMP6ActuatorType = new ComboBox();
+            this.LbActualValueMP6 = new Label();
+            this.TbMP6OActualValue = new TextBox();
+            this.LbSensorTypeMP6 = new Label();
+            this.CbMP6SensorType = new ComboBox();
+            this.LbServiceCommandMP6 = new Label();
+            this.CbMP6ServiceCommand = new ComboBox();
+            this.LbOverrideControlMP6 = new Label();
+            this.CbMP6OverrideControl = new ComboBox();
+            this.LbRelativeFlowMP6 = new Label();
+            this.TbMP6RelativeFlow = new TextBox();
+            this.LbActualPositionMP6 = new Label();
+            this.TbMP6ActualPosition = new TextBox();
+            this.LbSetPointPercentMP6 = new Label();
+            this.LbSetPointMP6 = new Label();
+            this.ChBMP6ActivedeviceMP6 = new CheckBox();
+            this.TpMP5 = new TabPage();
+            this.LbTimeMonitorMP5 = new Label();
+            this.TbTimeMonitoringMP5 = new TextBox();
+            this.LbNominalFlowMP5 = new Label();
+            this.TbNominalflowMP5 = new TextBox();
+            this.LbAbsoluteFlowMP5 = new Label();
+            this.TbAbsoluteflowMP5 = new TextBox();
+            this.LbMaxVmaxMP5 = new Label();
+            this.CbMP5SetpointMaxVmax = new ComboBox();
+            this.LbMinVminMP5 = new Label();
+            this.CbMP5SetpointMinVmin = new ComboBox();
+            this.TbMP5Setpoint = new ComboBox();
+            this.groupBox9 = new GroupBox();
+            this.LbMP5ErrorBit8 = new Label();
+            this.LbMP5ErrorValue = new Label();
+            this.label19 = new Label();
+            this.LbMP5ErrorBit6 = new Label();
+            this.LbMP5ErrorBit7 = new Label();
+            this.LbMP5ErrorBit9 = new Label();
+            this.LbMP5ErrorBit11 = new Label();
+            this.LbMP5ErrorBit12 = new Label();
+            this.LbMP5ErrorBit13 = new Label();
+            this.LbActuatorTypeMP5 = new Label();
+            this.CbMP5ActuatorType = new ComboBox();
+            this.LbActualValueMP5 = new Label();
+            this.TbMP5OActualValue = new TextBox();
+            this.LbSensorTypeMP5 = new Label();
+            this.CbMP5SensorType = new ComboBox();
+            this.LbServiceCommandMP5 = new Label();
+            this.CbMP5ServiceCommand = new ComboBox();
+            this.LbOverrideControlMP5 = new Label();
+            this.CbMP5OverrideControl = new ComboBox();
+            this.LbRelativeFlowMP5 = new Label();
+            this.TbMP5RelativeFlow = new TextBox();
+            this.LbActualPositionMP5 = new Label();
+            this.TbMP5ActualPosition = new TextBox();
+            this.LbSetPointPercentMP5 = new Label();
+            this.LbSetPointMP5 = new Label();
+            this.ChBMP5ActivedeviceMP5 = new CheckBox();
+            this.TpMP4 = new TabPage();
+            this.LbTimeMonitorMP4 = new Label();
+            this.TbTimeMonitoringMP4 = new TextBox();
+            this.LbNominalFlowMP4 = new Label();
+            this.TbNominalflowMP4 = new TextBox();
+            this.LbAbsoluteFlowMP4 = new Label();
+            this.TbAbsoluteflowMP4 = new TextBox();
+            this.LbMaxVmaxMP4 = new Label();
+            this.CbMP4SetpointMaxVmax = new ComboBox();
+            this.LbMinVminMP4 = new Label();
+            this.CbMP4SetpointMinVmin = new ComboBox();
+            this.TbMP4Setpoint = new ComboBox();
+            this.groupBox8 = new GroupBox();
+            this.LbMP4ErrorBit8 = new Label();
+            this.LbMP4ErrorValue = new Label();
+            this.label18 = new Label();
+            this.LbMP4ErrorBit6 = new Label();
+            this.LbMP4ErrorBit7 = new Label();
+            this.LbMP4ErrorBit9 = new Label();
+            this.LbMP4ErrorBit11 = new Label();
+            this.LbMP4ErrorBit12 = new Label();
+            this.LbMP4ErrorBit13 = new Label();
+            this.LbActuatorTypeMP4 = new Label();
+            this.CbMP4ActuatorType = new ComboBox();
+            this.LbActualValueMP4 = new Label();
+            this.TbMP4OActualValue = new TextBox();
+            this.LbSensorTypeMP4 = new Label();
+            this.CbMP4SensorType = new ComboBox();
+            this.LbServiceCommandMP4 = new Label();
+            this.CbMP4ServiceCommand = new ComboBox();
+            this.LbOverrideControlMP4 = new Label();
+            this.CbMP4OverrideControl = new ComboBox();
+            this.LbRelativeFlowMP4 = new Label();
+            this.TbMP4RelativeFlow = new TextBox();
+            this.LbActualPositionMP4 = new Label();
+            this.TbMP4ActualPosition = new TextBox();
+            this.LbSetPointPercentMP4 = new Label();
+            this.LbSetPointMP4 = new Label();
+            this.ChBMP4ActivedeviceMP4 = new CheckBox();
+            this.TpSettings = new TabPage();
+            this.groupBox4 = new GroupBox();
+            this.label1 = new Label();
+            this.label2 = new Label();
+            this.CbSettingsRetries = new ComboBox();
+            this.CbSettingsComplexMode = new ComboBox();
+            this.groupBox3 = new GroupBox();
+            this.ChBSettingsActivedeviceMP8 = new CheckBox();
+            this.ChBSettingsActivedeviceMP6 = new CheckBox();
+            this.ChBSettingsActivedeviceMP7 = new CheckBox();
+            this.ChBSettingsActivedeviceMP5 = new CheckBox();
+            this.ChBSettingsActivedeviceMP4 = new CheckBox();
+            this.ChBSettingsActivedeviceMP2 = new CheckBox();
+            this.ChBSettingsActivedeviceMP3 = new CheckBox();
+            this.ChBSettingsActivedeviceMP1 = new CheckBox();
+            this.TpMP3 = new TabPage();
+            this.LbTimeMonitorMP3 = new Label();
+            this.TbTimeMonitoringMP3 = new TextBox();
+            this.LbNominalFlowMP3 = new Label();
+            this.TbNominalflowMP3 = new TextBox();
+            this.LbAbsoluteFlowMP3 = new Label();
+            this.TbAbsoluteflowMP3 = new TextBox();
+            this.LbMaxVmaxMP3 = new Label();
+            this.CbMP3SetpointMaxVmax = new ComboBox();
+            this.LbMinVminMP3 = new Label();
+            this.CbMP3SetpointMinVmin = new ComboBox();
+            this.TbMP3Setpoint = new ComboBox();
+            this.groupBox7 = new GroupBox();
+            this.LbMP3ErrorBit8 = new Label();
+            this.LbMP3ErrorValue = new Label();
+            this.label17 = new Label();
+            this.LbMP3ErrorBit6 = new Label();
+            this.LbMP3ErrorBit7 = new Label();
+            this.LbMP3ErrorBit9 = new Label();
+            this.LbMP3ErrorBit11 = new Label();
+            this.LbMP3ErrorBit12 = new Label();
+            this.LbMP3ErrorBit13 = new Label();
+            this.LbActuatorTypeMP3 = new Label();
+            this.CbMP3ActuatorType = new ComboBox();
+            this.LbActualValueMP3 = new Label();
+            this.TbMP3OActualValue = new TextBox();
+            this.LbSensorTypeMP3 = new Label();
+            this.CbMP3SensorType = new ComboBox();
+            this.LbServiceCommandMP3 = new Label();
+            this.CbMP3ServiceCommand = new ComboBox();
+            this.LbOverrideControlMP3 = new Label();
+            this.CbMP3OverrideControl = new ComboBox();
+            this.LbRelativeFlowMP3 = new Label();
+            this.TbMP3RelativeFlow = new TextBox();
+            this.LbActualPositionMP3 = new Label();
+            this.TbMP3ActualPosition = new TextBox();
+            this.LbSetPointPercentMP3 = new Label();
+            this.LbSetPointMP3 = new Label();
+            this.ChBMP3ActivedeviceMP3 = new CheckBox();
+            this.TpMP2 = new TabPage();
+            this.LbTimeMonitorMP2 = new Label();
+            this.TbTimeMonitoringMP2 = new TextBox();
+            this.LbNominalFlowMP2 = new Label();
+            this.TbNominalflowMP2 = new TextBox();
+            this.LbAbsoluteFlowMP2 = new Label();
+            this.TbAbsoluteflowMP2 = new TextBox();
+            this.LbMaxVmaxMP2 = new Label();
+            this.CbMP2SetpointMaxVmax = new ComboBox();
+            this.LbMinVminMP2 = new Label();
+            this.CbMP2SetpointMinVmin = new ComboBox();
+            this.TbMP2Setpoint = new ComboBox();
+            this.groupBox6 = new GroupBox();
+            this.LbMP2ErrorBit8 = new Label();
+            this.LbMP2ErrorValue = new Label();
+            this.label16 = new Label();
+            this.LbMP2ErrorBit6 = new Label();
+            this.LbMP2ErrorBit7 = new Label();
+            this.LbMP2ErrorBit9 = new Label();
+            this.LbMP2ErrorBit11 = new Label();
+            this.LbMP2ErrorBit12 = new Label();
+            this.LbMP2ErrorBit13 = new Label();
+            this.LbActuatorTypeMP2 = new Label();
+            this.CbMP2ActuatorType = new ComboBox();
+            this.LbActualValueMP2 = new Label();
+            this.TbMP2OActualValue = new TextBox();
+            this.LbSensorTypeMP2 = new Label();
+            this.CbMP2SensorType = new ComboBox();
+            this.LbServiceCommandMP2 = new Label();
+            this.CbMP2ServiceCommand = new ComboBox();
+            this.LbOverrideControlMP2 = new Label();
+            this.CbMP2OverrideControl = new ComboBox();
+            this.LbRelativeFlowMP2 = new Label();
+            this.TbMP2RelativeFlow = new TextBox();
+            this.LbActualPositionMP2 = new Label();
+            this.TbMP2ActualPosition = new TextBox();
+            this.LbSetPointPercentMP2 = new Label();
+            this.LbSetPointMP2 = new Label();
+            this.ChBMP2ActivedeviceMP2 = new CheckBox();
+            this.TpMP1 = new TabPage();
+            this.LbTimeMonitorMP1 = new Label();
+            this.TbTimeMonitoringMP1 = new TextBox();
+            this.LbNominalFlowMP1 = new Label();
+            this.TbNominalflowMP1 = new TextBox();
+            this.LbMaxVmaxMP1 = new Label();
+            this.CbMP1SetpointMaxVmax = new ComboBox();
+            this.LbMinVminMP1 = new Label();
+            this.CbMP1SetpointMinVmin = new ComboBox();
+            this.TbMP1Setpoint = new ComboBox();
+            this.groupBox5 = new GroupBox();
+            this.LbMP1ErrorBit8 = new Label();
+            this.LbMP1ErrorValue = new Label();
+            this.label20 = new Label();
+            this.LbMP1ErrorBit6 = new Label();
+            this.LbMP1ErrorBit7 = new Label();
+            this.LbMP1ErrorBit9 = new Label();
+            this.LbMP1ErrorBit11 = new Label();
+            this.LbMP1ErrorBit12 = new Label();
+            this.LbMP1ErrorBit13 = new Label();
+            this.LbActuatorTypeMP1 = new Label();
+            this.CbMP1ActuatorType = new ComboBox();
+            this.LbActualValueMP1 = new Label();
+            this.TbMP1OActualValue = new TextBox();
+            this.LbSensorTypeMP1 = new Label();
+            this.CbMP1SensorType = new ComboBox();
+            this.LbServiceCommandMP1 = new Label();
+            this.CbMP1ServiceCommand = new ComboBox();
+            this.LbOverrideControlMP1 = new Label();
+            this.CbMP1OverrideControl = new ComboBox();
+            this.LbAbsoluteFlowMP1 = new Label();
+            this.LbRelativeFlowMP1 = new Label();
+            this.TbAbsoluteflowMP1 = new TextBox();
+            this.TbMP1RelativeFlow = new TextBox();
+            this.LbActualPositionMP1 = new Label();
+            this.TbMP1ActualPosition = new TextBox();
+            this.LbSetPointPercentMP1 = new Label();
+            this.LbSetPointMP1 = new Label();
+            this.ChBMP1ActivedeviceMP1 = new CheckBox();
+            this.MainPanel = new TabControl();
+            this.TpMP8 = new TabPage();
+            this.LbTimeMonitorMP8 = new Label();
+            this.TbTimeMonitoringMP8 = new TextBox();
+            this.LbNominalFlowMP8 = new Label();
+            this.TbNominalflowMP8 = new TextBox();
+            this.LbAbsoluteFlowMP8 = new Label();
+            this.TbAbsoluteflowMP8 = new TextBox();
+            this.LbMaxVmaxMP8 = new Label();
+            this.TbMP8Setpoint = new ComboBox();
+            this.CbMP8SetpointMaxVmax = new ComboBox();
+            this.groupBox12 = new GroupBox();
+            this.LbMP8ErrorBit8 = new Label();
+            this.LbMP8ErrorValue = new Label();
+            this.label23 = new Label();
+            this.LbMP8ErrorBit6 = new Label();
+            this.LbMP8ErrorBit7 = new Label();
+            this.LbMP8ErrorBit9 = new Label();
+            this.LbMP8ErrorBit11 = new Label();
+            this.LbMP8ErrorBit12 = new Label();
+            this.LbMP8ErrorBit13 = new Label();
+            this.LbMinVminMP8 = new Label();
+            this.LbActuatorTypeMP8 = new Label();
+            this.CbMP8SetpointMinVmin = new ComboBox();
+            this.CbMP8ActuatorType = new ComboBox();
+            this.LbActualValueMP8 = new Label();
+            this.TbMP8OActualValue = new TextBox();
+            this.LbSensorTypeMP8 = new Label();
+            this.CbMP8SensorType = new ComboBox();
+            this.LbServiceCommandMP8 = new Label();
+            this.CbMP8ServiceCommand = new ComboBox();
+            this.LbOverrideControlMP8 = new Label();
+            this.CbMP8OverrideControl = new ComboBox();
+            this.LbRelativeFlowMP8 = new Label();
+            this.TbMP8RelativeFlow = new TextBox();
+            this.LbActualPositionMP8 = new Label();
+            this.TbMP8ActualPosition = new TextBox();
+            this.LbSetPointPercentMP8 = new Label();
+            this.LbSetPointMP8 = new Label();
+            this.ChBMP8ActivedeviceMP8 = new CheckBox();
+            this.groupBox2 = new GroupBox();
+            this.RbSettingsBusError = new Label();
+            this.RbSettingsHTTPFTPdisable = new Label();
+            this.RbSettingsBusScan = new Label();
+            this.RbSettingsServiceConnector = new Label();
+            this.RbSettingsAutoAddressing = new Label();
+            this.GbInitialization.SuspendLayout();
+            ((ISupportInitialize)this.pictureBox26).BeginInit();
+            ((ISupportInitialize)this.pictureBox29).BeginInit();
+            ((ISupportInitialize)this.pictureBox30).BeginInit();
+            ((ISupportInitialize)this.pictureBox31).BeginInit();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            ((ISupportInitialize)this.PbMaxSize).BeginInit();
+            ((ISupportInitialize)this.PbMinSize).BeginInit();
+            this.groupBox1.SuspendLayout();
+            this.Panel_Baudrate.SuspendLayout();
+            this.Panel_NewAddress.SuspendLayout();
+            this.Panel_Address.SuspendLayout();
+            this.Panel_Firmware.SuspendLayout();
+            this.Panel_Modul.SuspendLayout();
+            this.TpMP7.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            this.TpMP6.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.TpMP5.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.TpMP4.SuspendLayout();
+            this.groupBox8.SuspendLayout();
+            this.TpSettings.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.TpMP3.SuspendLayout();
+            this.groupBox7.SuspendLayout();
+            this.TpMP2.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.TpMP1.SuspendLayout();
+            this.groupBox5.SuspendLayout();
+            this.MainPanel.SuspendLayout();
+            this.TpMP8.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            base.SuspendLayout();
+            this.ReadingTimer.Interval = 250;
+            this.ReadingTimer.Tick += new EventHandler(this.ReadingTimer_Tick);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
+            this.GbInitialization.Location = new Point(3, 0x1a3);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new Size(0x2f5, 0x6b);
+            this.GbInitialization.TabIndex = 14;
+            this.GbInitialization.TabStop = false;
+            this.GbInitialization.Text = "Initialization";
+            this.GbInitialization.Visible = false;
+            this.BtInitialization.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.BtInitialization.Location = new Point(0x28b, 0x4b);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new Size(100, 0x17);
+            this.BtInitialization.TabIndex = 1;
+            this.BtInitialization.Text = "Initialization";
+            this.BtInitialization.UseVisualStyleBackColor = true;
+            this.BtInitialization.Click += new EventHandler(this.BtInitialization_Click);
+            this.TbInitialization.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.TbInitialization.Location = new Point(6, 0x13);
+            this.TbInitialization.Multiline = true;
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new Size(0x282, 0x4f);
+            this.TbInitialization.TabIndex = 0;
+            this.pictureBox26.Image = (Image) resources.GetObject("pictureBox26.Image");
+            this.pictureBox26.Location = new Point(0xba, 0x56);
+            this.pictureBox26.Name = "pictureBox26";
+            this.pictureBox26.Size = new Size(0x1a, 0x25);
+            this.pictureBox26.TabIndex = 0x68;
+            this.pictureBox26.TabStop = false;
+            this.pictureBox29.Image = (Image) resources.GetObject("pictureBox29.Image");
+            this.pictureBox29.Location = new Point(0xba, 0x2d);
+            this.pictureBox29.Name = "pictureBox29";
+            this.pictureBox29.Size = new Size(0x2c, 0x24);
+            this.pictureBox29.TabIndex = 0x67;
+            this.pictureBox29.TabStop = false;
+            this.pictureBox30.Image = (Image) resources.GetObject("pictureBox30.Image");
+            this.pictureBox30.Location = new Point(0xe3, 2);
+            this.pictureBox30.Name = "pictureBox30";
+            this.pictureBox30.Size = new Size(14, 0x25);
+            this.pictureBox30.TabIndex = 0x66;
+            this.pictureBox30.TabStop = false;
+            this.pictureBox31.Image = (Image) resources.GetObject("pictureBox31.Image");
+            this.pictureBox31.Location = new Point(0xba, 4);
+            this.pictureBox31.Name = "pictureBox31";
+            this.pictureBox31.Size = new Size(0x23, 0x23);
+            this.pictureBox31.TabIndex = 0x65;
+            this.pictureBox31.TabStop = false;
+            this.button26.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.button26.Location = new Point(0x14f, 0x11b);
+            this.button26.Name = "button26";
+            this.button26.Size = new Size(0x60, 0x17);
+            this.button26.TabIndex = 100;
+            this.button26.Text = "Write to eeprom";
+            this.button26.UseVisualStyleBackColor = true;
+            this.label74.AutoSize = true;
+            this.label74.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.label74.Location = new Point(10, 20);
+            this.label74.Name = "label74";
+            this.label74.Size = new Size(0x37, 13);
+            this.label74.TabIndex = 14;
+            this.label74.Text = "Day temp:";
+            this.label75.AutoSize = true;
+            this.label75.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.label75.Location = new Point(8, 0x11e);
+            this.label75.Name = "label75";
+            this.label75.Size = new Size(80, 13);
+            this.label75.TabIndex = 0x11;
+            this.label75.Text = "Heating curve :";
+            this.label82.AutoSize = true;
+            this.label82.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.label82.Location = new Point(9, 0xf2);
+            this.label82.Name = "label82";
+            this.label82.Size = new Size(0x4b, 13);
+            this.label82.TabIndex = 15;
+            this.label82.Text = "Outside temp :";
+            this.label85.AutoSize = true;
+            this.label85.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.label85.Location = new Point(9, 0x108);
+            this.label85.Name = "label85";
+            this.label85.Size = new Size(40, 13);
+            this.label85.TabIndex = 0x11;
+            this.label85.Text = "Temp :";
+            this.comboBox17.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.comboBox17.FormattingEnabled = true;
+            this.comboBox17.Items.AddRange(new object[] { "Enabled", "Disabled" });
+            this.comboBox17.Location = new Point(0x5e, 0x66);
+            this.comboBox17.Name = "comboBox17";
+            this.comboBox17.Size = new Size(0x54, 0x15);
+            this.comboBox17.TabIndex = 12;
+            this.comboBox17.Text = "Disabled";
+            this.comboBox19.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.comboBox19.FormattingEnabled = true;
+            this.comboBox19.Items.AddRange(new object[] { "Enabled", "Disabled" });
+            this.comboBox19.Location = new Point(0x5e, 0x11);
+            this.comboBox19.Name = "comboBox19";
+            this.comboBox19.Size = new Size(0x54, 0x15);
+            this.comboBox19.TabIndex = 6;
+            this.comboBox19.Text = "Disabled";
+            this.comboBox20.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.comboBox20.FormattingEnabled = true;
+            this.comboBox20.Items.AddRange(new object[] { "Enabled", "Disabled" });
+            this.comboBox20.Location = new Point(0x5e, 0x107);
+            this.comboBox20.Name = "comboBox20";
+            this.comboBox20.Size = new Size(0x54, 0x15);
+            this.comboBox20.TabIndex = 11;
+            this.comboBox20.Text = "Disabled";
+            this.label87.AutoSize = true;
+            this.label87.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.label87.Location = new Point(5, 0xc5);
+            this.label87.Name = "label87";
+            this.label87.Size = new Size(0x38, 13);
+            this.label87.TabIndex = 0x10;
+            this.label87.Text = "Remote 1:";
+            this.label89.AutoSize = true;
+            this.label89.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.label89.Location = new Point(5, 0x9c);
+            this.label89.Name = "label89";
+            this.label89.Size = new Size(50, 13);
+            this.label89.TabIndex = 13;
+            this.label89.Text = "Humidity:";
+            this.comboBox21.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.comboBox21.FormattingEnabled = true;
+            this.comboBox21.Items.AddRange(new object[] { "Enabled", "Disabled" });
+            this.comboBox21.Location = new Point(90, 0x99);
+            this.comboBox21.Name = "comboBox21";
+            this.comboBox21.Size = new Size(0x54, 0x15);
+            this.comboBox21.TabIndex = 8;
+            this.comboBox21.Text = "Disabled";
+            this.comboBox23.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.comboBox23.FormattingEnabled = true;
+            this.comboBox23.Items.AddRange(new object[] { "Enabled", "Disabled" });
+            this.comboBox23.Location = new Point(0x5e, 0x11b);
+            this.comboBox23.Name = "comboBox23";
+            this.comboBox23.Size = new Size(0x53, 0x15);
+            this.comboBox23.TabIndex = 11;
+            this.comboBox23.Text = "Disabled";
+            this.comboBox24.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.comboBox24.FormattingEnabled = true;
+            this.comboBox24.Items.AddRange(new object[] { "Enabled", "Disabled" });
+            this.comboBox24.Location = new Point(90, 0xc1);
+            this.comboBox24.Name = "comboBox24";
+            this.comboBox24.Size = new Size(0x54, 0x15);
+            this.comboBox24.TabIndex = 5;
+            this.comboBox24.Text = "Disabled";
+            this.label91.AutoSize = true;
+            this.label91.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.label91.Location = new Point(10, 0x69);
+            this.label91.Name = "label91";
+            this.label91.Size = new Size(0x40, 13);
+            this.label91.TabIndex = 0x13;
+            this.label91.Text = "Night temp :";
+            this.label93.AutoSize = true;
+            this.label93.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.label93.Location = new Point(10, 0xb0);
+            this.label93.Name = "label93";
+            this.label93.Size = new Size(0x38, 13);
+            this.label93.TabIndex = 0x12;
+            this.label93.Text = "Remote 0:";
+            this.label94.AutoSize = true;
+            this.label94.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.label94.Location = new Point(10, 0x3f);
+            this.label94.Name = "label94";
+            this.label94.Size = new Size(0x42, 13);
+            this.label94.TabIndex = 20;
+            this.label94.Text = "DHW temp :";
+            this.comboBox25.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.comboBox25.FormattingEnabled = true;
+            this.comboBox25.Items.AddRange(new object[] { "Enabled", "Disabled" });
+            this.comboBox25.Location = new Point(0x5e, 0xef);
+            this.comboBox25.Name = "comboBox25";
+            this.comboBox25.Size = new Size(0x54, 0x15);
+            this.comboBox25.TabIndex = 7;
+            this.comboBox25.Text = "Disabled";
+            this.comboBox26.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.comboBox26.FormattingEnabled = true;
+            this.comboBox26.Items.AddRange(new object[] { "Enabled", "Disabled" });
+            this.comboBox26.Location = new Point(0x5f, 0xad);
+            this.comboBox26.Name = "comboBox26";
+            this.comboBox26.Size = new Size(0x54, 0x15);
+            this.comboBox26.TabIndex = 10;
+            this.comboBox26.Text = "Disabled";
+            this.comboBox27.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.comboBox27.FormattingEnabled = true;
+            this.comboBox27.Items.AddRange(new object[] { "Enabled", "Disabled" });
+            this.comboBox27.Location = new Point(0x5e, 0x3b);
+            this.comboBox27.Name = "comboBox27";
+            this.comboBox27.Size = new Size(0x54, 0x15);
+            this.comboBox27.TabIndex = 9;
+            this.comboBox27.Text = "Disabled";
+            this.openFileDialog1.FileName = "openFileDialog1";
+            ToolStripItem[] items = new ToolStripItem[] { this.mainToolStripMenuItem, this.toolsToolStripMenuItem };
+            this.menuStrip1.Items.AddRange(items);
+            this.menuStrip1.Location = new Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new Size(780, 0x18);
+            this.menuStrip1.TabIndex = 0x74;
+            this.menuStrip1.Text = "menuStrip1";
+            ToolStripItem[] itemArray2 = new ToolStripItem[] { this.refreshToolStripMenuItem, this.writeAllToEepromToolStripMenuItem, this.closeToolStripMenuItem };
+            this.mainToolStripMenuItem.DropDownItems.AddRange(itemArray2);
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Size = new Size(0x2e, 0x14);
+            this.mainToolStripMenuItem.Text = "Main";
+            this.refreshToolStripMenuItem.Image = (Image) resources.GetObject("refreshToolStripMenuItem.Image");
+            this.refreshToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Size = new Size(0xd0, 0x1a);
+            this.refreshToolStripMenuItem.Text = "Refresh   (F5)";
+            this.refreshToolStripMenuItem.Click += new EventHandler(this.refreshToolStripMenuItem_Click);
+            this.writeAllToEepromToolStripMenuItem.Image = (Image) resources.GetObject("writeAllToEepromToolStripMenuItem.Image");
+            this.writeAllToEepromToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Size = new Size(0xd0, 0x1a);
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom   (F8)";
+            this.writeAllToEepromToolStripMenuItem.Click += new EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            this.closeToolStripMenuItem.Image = (Image) resources.GetObject("closeToolStripMenuItem.Image");
+            this.closeToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new Size(0xd0, 0x1a);
+            this.closeToolStripMenuItem.Text = "Close   (Alt+F4)";
+            this.closeToolStripMenuItem.Click += new EventHandler(this.closeToolStripMenuItem_Click);
+            ToolStripItem[] itemArray3 = new ToolStripItem[] { this.graphToolStripMenuItem, this.createRegisterFileToolStripMenuItem, this.openSettingFileToolStripMenuItem };
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(itemArray3);
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Size = new Size(0x2e, 0x14);
+            this.toolsToolStripMenuItem.Text = "Tools";
+            this.graphToolStripMenuItem.Image = (Image) resources.GetObject("graphToolStripMenuItem.Image");
+            this.graphToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Size = new Size(0xac, 0x1a);
+            this.graphToolStripMenuItem.Text = "Chart";
+            this.graphToolStripMenuItem.Click += new EventHandler(this.graphToolStripMenuItem_Click);
+            this.createRegisterFileToolStripMenuItem.Image = (Image) resources.GetObject("createRegisterFileToolStripMenuItem.Image");
+            this.createRegisterFileToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Size = new Size(0xac, 0x1a);
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            this.openSettingFileToolStripMenuItem.Image = (Image) resources.GetObject("openSettingFileToolStripMenuItem.Image");
+            this.openSettingFileToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Size = new Size(0xac, 0x1a);
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            ToolStripItem[] itemArray4 = new ToolStripItem[] { this.toolStripStatusSTATUS, this.toolStripStatusUPTIME, this.PictureInit, this.PictureWriteLock, this.PictureEepromWrite, this.toolStripProgressBar1 };
+            this.statusStrip1.Items.AddRange(itemArray4);
+            this.statusStrip1.Location = new Point(0, 0x217);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new Size(780, 0x19);
+            this.statusStrip1.SizingGrip = false;
+            this.statusStrip1.TabIndex = 0x75;
+            this.statusStrip1.Text = "statusStrip1";
+            this.toolStripStatusSTATUS.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.toolStripStatusSTATUS.Image = (Image) resources.GetObject("toolStripStatusSTATUS.Image");
+            this.toolStripStatusSTATUS.ImageScaling = ToolStripItemImageScaling.None;
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Size = new Size(0x3a, 20);
+            this.toolStripStatusSTATUS.Text = "Status";
+            this.toolStripStatusUPTIME.Image = (Image) resources.GetObject("toolStripStatusUPTIME.Image");
+            this.toolStripStatusUPTIME.ImageScaling = ToolStripItemImageScaling.None;
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Size = new Size(0x42, 20);
+            this.toolStripStatusUPTIME.Text = "Uptime";
+            this.PictureInit.Image = (Image) resources.GetObject("PictureInit.Image");
+            this.PictureInit.ImageScaling = ToolStripItemImageScaling.None;
+            this.PictureInit.Name = "PictureInit";
+            this.PictureInit.Size = new Size(0x2c, 20);
+            this.PictureInit.Text = "Init";
+            this.PictureInit.Visible = false;
+            this.PictureWriteLock.Image = (Image) resources.GetObject("PictureWriteLock.Image");
+            this.PictureWriteLock.ImageScaling = ToolStripItemImageScaling.None;
+            this.PictureWriteLock.Name = "PictureWriteLock";
+            this.PictureWriteLock.Size = new Size(80, 20);
+            this.PictureWriteLock.Text = "Write lock";
+            this.PictureWriteLock.Visible = false;
+            this.PictureEepromWrite.Image = (Image) resources.GetObject("PictureEepromWrite.Image");
+            this.PictureEepromWrite.ImageScaling = ToolStripItemImageScaling.None;
+            this.PictureEepromWrite.Name = "PictureEepromWrite";
+            this.PictureEepromWrite.Size = new Size(20, 20);
+            this.PictureEepromWrite.ToolTipText = "Eeprom writes";
+            this.toolStripProgressBar1.Maximum = 500;
+            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
+            this.toolStripProgressBar1.Size = new Size(100, 0x13);
+            this.toolStripProgressBar1.Visible = false;
+            this.PbMaxSize.Image = (Image) resources.GetObject("PbMaxSize.Image");
+            this.PbMaxSize.Location = new Point(290, 0x17f);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new Size(0x15, 0x15);
+            this.PbMaxSize.TabIndex = 0x2c;
+            this.PbMaxSize.TabStop = false;
+            this.toolTip1.SetToolTip(this.PbMaxSize, "Resize window");
+            this.PbMaxSize.Click += new EventHandler(this.PbMaxSize_Click);
+            this.PbMinSize.Image = (Image) resources.GetObject("PbMinSize.Image");
+            this.PbMinSize.Location = new Point(290, 0x17f);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new Size(0x15, 0x15);
+            this.PbMinSize.TabIndex = 0x2d;
+            this.PbMinSize.TabStop = false;
+            this.toolTip1.SetToolTip(this.PbMinSize, "Resize window");
+            this.PbMinSize.Click += new EventHandler(this.PbMinSize_Click);
+            this.groupBox1.AutoSize = true;
+            this.groupBox1.Controls.Add(this.BtWriteAllToEeprom);
+            this.groupBox1.Controls.Add(this.Panel_Baudrate);
+            this.groupBox1.Controls.Add(this.Panel_NewAddress);
+            this.groupBox1.Controls.Add(this.Panel_Address);
+            this.groupBox1.Controls.Add(this.Panel_Firmware);
+            this.groupBox1.Controls.Add(this.Panel_Modul);
+            this.groupBox1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
+            this.groupBox1.Location = new Point(3, 0x19);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new Size(0x98, 0xa7);
+            this.groupBox1.TabIndex = 0x77;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Settings";
+            this.BtWriteAllToEeprom.Dock = DockStyle.Top;
+            this.BtWriteAllToEeprom.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.BtWriteAllToEeprom.Image = (Image) resources.GetObject("BtWriteAllToEeprom.Image");
+            this.BtWriteAllToEeprom.ImageAlign = ContentAlignment.MiddleLeft;
+            this.BtWriteAllToEeprom.Location = new Point(3, 0x83);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new Size(0x92, 0x19);
+            this.BtWriteAllToEeprom.TabIndex = 0x7c;
+            this.BtWriteAllToEeprom.Text = "Write all to eeprom";
+            this.BtWriteAllToEeprom.TextAlign = ContentAlignment.MiddleRight;
+            this.BtWriteAllToEeprom.UseVisualStyleBackColor = true;
+            this.BtWriteAllToEeprom.Click += new EventHandler(this.BtWriteAllToEeprom_Click);
+            this.Panel_Baudrate.Controls.Add(this.CbBaudrate);
+            this.Panel_Baudrate.Controls.Add(this.LbBaudrate);
+            this.Panel_Baudrate.Dock = DockStyle.Top;
+            this.Panel_Baudrate.Location = new Point(3, 0x6c);
+            this.Panel_Baudrate.Name = "Panel_Baudrate";
+            this.Panel_Baudrate.Size = new Size(0x92, 0x17);
+            this.Panel_Baudrate.TabIndex = 0x7e;
+            this.CbBaudrate.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.CbBaudrate.FlatStyle = FlatStyle.Flat;
+            this.CbBaudrate.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200" });
+            this.CbBaudrate.Location = new Point(0x4b, 1);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new Size(0x44, 0x15);
+            this.CbBaudrate.TabIndex = 0;
+            this.CbBaudrate.Visible = false;
+            this.CbBaudrate.SelectedIndexChanged += new EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            this.CbBaudrate.Leave += new EventHandler(this.CbBaudrate_Leave);
+            this.LbBaudrate.AutoSize = true;
+            this.LbBaudrate.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.LbBaudrate.Location = new Point(5, 6);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new Size(0x35, 13);
+            this.LbBaudrate.TabIndex = 0x25;
+            this.LbBaudrate.Text = "Baudrate:";
+            this.LbBaudrate.Visible = false;
+            this.Panel_NewAddress.Controls.Add(this.CbNewAddress);
+            this.Panel_NewAddress.Controls.Add(this.LbNewAddress);
+            this.Panel_NewAddress.Dock = DockStyle.Top;
+            this.Panel_NewAddress.Location = new Point(3, 0x55);
+            this.Panel_NewAddress.Name = "Panel_NewAddress";
+            this.Panel_NewAddress.Size = new Size(0x92, 0x17);
+            this.Panel_NewAddress.TabIndex = 0x7b;
+            this.CbNewAddress.FlatStyle = FlatStyle.Flat;
+            this.CbNewAddress.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.CbNewAddress.FormattingEnabled = true;
+            this.CbNewAddress.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" });
+            this.CbNewAddress.Location = new Point(0x4b, 2);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new Size(0x44, 0x15);
+            this.CbNewAddress.TabIndex = 0;
+            this.CbNewAddress.Text = "1";
+            this.CbNewAddress.SelectedIndexChanged += new EventHandler(this.CbNewAddress_SelectedIndexChanged);
+            this.CbNewAddress.TextChanged += new EventHandler(this.CbNewAddress_TextChanged);
+            this.CbNewAddress.Enter += new EventHandler(this.CbNewAddress_Enter);
+            this.CbNewAddress.Leave += new EventHandler(this.CbNewAddress_Leave);
+            this.LbNewAddress.AutoSize = true;
+            this.LbNewAddress.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.LbNewAddress.Location = new Point(5, 6);
+            this.LbNewAddress.Name = "LbNewAddress";
+            this.LbNewAddress.Size = new Size(0x48, 13);
+            this.LbNewAddress.TabIndex = 0x24;
+            this.LbNewAddress.Text = "New address:";
+            this.Panel_Address.Controls.Add(this.TbAddress);
+            this.Panel_Address.Controls.Add(this.LbAddress);
+            this.Panel_Address.Dock = DockStyle.Top;
+            this.Panel_Address.Location = new Point(3, 0x3e);
+            this.Panel_Address.Name = "Panel_Address";
+            this.Panel_Address.Size = new Size(0x92, 0x17);
+            this.Panel_Address.TabIndex = 120;
+            this.TbAddress.BorderStyle = BorderStyle.Fixed3D;
+            this.TbAddress.Location = new Point(0x4a, 1);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new Size(0x45, 0x15);
+            this.TbAddress.TabIndex = 0xad;
+            this.TbAddress.TextAlign = ContentAlignment.MiddleLeft;
+            this.LbAddress.AutoSize = true;
+            this.LbAddress.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.LbAddress.Location = new Point(5, 5);
+            this.LbAddress.Name = "LbAddress";
+            this.LbAddress.Size = new Size(0x30, 13);
+            this.LbAddress.TabIndex = 12;
+            this.LbAddress.Text = "Address:";
+            this.Panel_Firmware.Controls.Add(this.TbFirmwareHex);
+            this.Panel_Firmware.Controls.Add(this.LbFirmware);
+            this.Panel_Firmware.Dock = DockStyle.Top;
+            this.Panel_Firmware.Location = new Point(3, 0x27);
+            this.Panel_Firmware.Name = "Panel_Firmware";
+            this.Panel_Firmware.Size = new Size(0x92, 0x17);
+            this.Panel_Firmware.TabIndex = 0x79;
+            this.TbFirmwareHex.BorderStyle = BorderStyle.Fixed3D;
+            this.TbFirmwareHex.Location = new Point(0x4a, 1);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new Size(0x45, 0x15);
+            this.TbFirmwareHex.TabIndex = 0xac;
+            this.TbFirmwareHex.TextAlign = ContentAlignment.MiddleLeft;
+            this.LbFirmware.AutoSize = true;
+            this.LbFirmware.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.LbFirmware.Location = new Point(5, 5);
+            this.LbFirmware.Name = "LbFirmware";
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
         }
     }
 }

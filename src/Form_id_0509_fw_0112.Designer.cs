@@ -1,973 +1,3570 @@
+using ESG.RcWare.SCADA.Runtime.Shared.Data;
+using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
+
 namespace Caldelio
 {
-    using System;
-    using System.Threading;
-    using System.Windows.Forms;
-
-    public partial class Form_id_0509_fw_0112 : Form
+    partial class Form_id_0509_fw_0112
     {
-        private void Chb_EditModes_DayTemp_CheckedChanged(object sender, EventArgs e)
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
         {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_DayTemp.Checked)
-                {
-                    this.SetMaskValue(2L, 2L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(2L, 0L, 0x2c);
-                }
-            }
+            this.components = new System.ComponentModel.Container();
+            this.PnContent = new System.Windows.Forms.Panel();
+            this.Cb_Outputs_SplitAO2_Cool_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO2_Cool_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Heat_100_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO2_Heat_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Heat_0_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO1_Cool_100_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO1_Cool_0_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO2_Heat_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO1_Min_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO1_Max_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO2_Min_Value = new System.Windows.Forms.ComboBox();
+            this.btdi2 = new System.Windows.Forms.Button();
+            this.BtInputsDI2 = new System.Windows.Forms.Button();
+            this.btoutheat = new System.Windows.Forms.Button();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.BtLatchDI1 = new System.Windows.Forms.Button();
+            this.BtLatchDI2 = new System.Windows.Forms.Button();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbFanspeed = new System.Windows.Forms.TextBox();
+            this.TbUCcommstate = new System.Windows.Forms.TextBox();
+            this.TbActTemp = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.TbActRH = new System.Windows.Forms.TextBox();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.TbSetTempCorr = new System.Windows.Forms.TextBox();
+            this.PictureEepromWrite = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.TbAO1 = new System.Windows.Forms.TextBox();
+            this.TbAO2 = new System.Windows.Forms.TextBox();
+            this.TbAO3 = new System.Windows.Forms.TextBox();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            this.pictureBox40 = new System.Windows.Forms.PictureBox();
+            this.pictureBox41 = new System.Windows.Forms.PictureBox();
+            this.Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            this.pictureBox38 = new System.Windows.Forms.PictureBox();
+            this.pictureBox36 = new System.Windows.Forms.PictureBox();
+            this.Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            this.pictureBox34 = new System.Windows.Forms.PictureBox();
+            this.pictureBox35 = new System.Windows.Forms.PictureBox();
+            this.pictureBox37 = new System.Windows.Forms.PictureBox();
+            this.Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            this.pictureBox31 = new System.Windows.Forms.PictureBox();
+            this.pictureBox32 = new System.Windows.Forms.PictureBox();
+            this.pictureBox33 = new System.Windows.Forms.PictureBox();
+            this.pictureBox39 = new System.Windows.Forms.PictureBox();
+            this.toolStripStatusINIT = new System.Windows.Forms.Label();
+            this.Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            this.pictureBox43 = new System.Windows.Forms.PictureBox();
+            this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox45 = new System.Windows.Forms.PictureBox();
+            this.pictureBox46 = new System.Windows.Forms.PictureBox();
+            this.pictureBox47 = new System.Windows.Forms.PictureBox();
+            this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.Label();
+            this.btdi1 = new System.Windows.Forms.Button();
+            this.BtInputsDI1 = new System.Windows.Forms.Button();
+            this.Cb_SerialPortSettings_Baudrate = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            this.pictureBox10 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            this.Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            this.Chb_Outputs_Manual_DO1 = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_Manual_DO2 = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualHeatDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualCoolDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            this.Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualDigitalHeat_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualDigitalCool_Value = new System.Windows.Forms.TextBox();
+            this.ChbOutputsSplitAO1 = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsSplitAO2 = new System.Windows.Forms.CheckBox();
+            this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Physical = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Logical = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            this.TbFanMinimum = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_RH = new System.Windows.Forms.CheckBox();
+            this.Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            this.Rb_ControllerSettings_QuickEditMode_None = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
+            this.Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.Cb_Backlight_Mode = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_LCD = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_Knob = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_Afterglow = new System.Windows.Forms.ComboBox();
+            this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            this.Tb_Backlight_LCDIntensityHight = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDIntensityLow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_KNOBIntensityHight = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_KNOBIntensityLow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDAfterglow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_KNOBAfterglow = new System.Windows.Forms.TextBox();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            this.TbFirmwareHex = new System.Windows.Forms.Label();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.TbModulHexa = new System.Windows.Forms.Label();
+            this.toolStripStatusLabelUCFw = new System.Windows.Forms.ToolStripStatusLabel();
+            this.TbAddress = new System.Windows.Forms.Label();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.Cb_Outputs_ManualOverFan_Value = new System.Windows.Forms.TextBox();
+            this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            this.TbRHCorr = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO3_Max_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO3_Min_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO2_Max_Value = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetExternalTemp = new System.Windows.Forms.TextBox();
+            this.Chb_ControllerSettings_Regulation_ExternalTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Regulation_SplitAO2 = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Regulation_SplitAO1 = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO = new System.Windows.Forms.RadioButton();
+            this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
+            this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.TpPresenceMode = new System.Windows.Forms.TabPage();
+            this.TbEditModes = new System.Windows.Forms.TabPage();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
+            this.TpInputs = new System.Windows.Forms.TabPage();
+            this.TpOutputs = new System.Windows.Forms.TabPage();
+            this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            this.TpFanMode = new System.Windows.Forms.TabPage();
+            this.TpSetStates = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarityDO2 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.TpSetValues = new System.Windows.Forms.TabPage();
+            this.TpRH = new System.Windows.Forms.TabPage();
+            this.tabPageBacklight = new System.Windows.Forms.TabPage();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox38)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox36)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox34)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox35)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox33)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox39)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox45)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox46)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
+            this.tabControl1.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.TpPresenceMode.SuspendLayout();
+            this.TbEditModes.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortsSettings.SuspendLayout();
+            this.TpFanMode.SuspendLayout();
+            this.TpSetStates.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsValvePolarityDO2.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.TpSetValues.SuspendLayout();
+            this.TpRH.SuspendLayout();
+            this.tabPageBacklight.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.PnContent.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.TabIndex = 0;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // mainToolStripMenuItem
+            // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Text = "Main";
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem,
+            this.timeScheduleToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // timeScheduleToolStripMenuItem
+            // 
+            this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Text = "Time schedule";
+            this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
+            // 
+            // sWResetToolStripMenuItem
+            // 
+            this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Text = "SW reset";
+            this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Chart";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.PictureEepromWrite,
+            this.toolStripStatusUPTIME,
+            this.toolStripStatusSTATUS,
+            this.toolStripStatusLabelUCFw});
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.TabIndex = 1;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // PictureEepromWrite
+            // 
+            this.PictureEepromWrite.Name = "PictureEepromWrite";
+            this.PictureEepromWrite.Text = "PictureEepromWrite";
+            // 
+            // toolStripStatusUPTIME
+            // 
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Text = "toolStripStatusUPTIME";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Text = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.toolStripStatusSTATUS_Click);
+            // 
+            // toolStripStatusLabelUCFw
+            // 
+            this.toolStripStatusLabelUCFw.Name = "toolStripStatusLabelUCFw";
+            this.toolStripStatusLabelUCFw.Text = "toolStripStatusLabelUCFw";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.TpPresenceMode);
+            this.tabControl1.Controls.Add(this.TbEditModes);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortsSettings);
+            this.tabControl1.Controls.Add(this.TpFanMode);
+            this.tabControl1.Controls.Add(this.TpSetStates);
+            this.tabControl1.Controls.Add(this.TpSetValues);
+            this.tabControl1.Controls.Add(this.TpRH);
+            this.tabControl1.Controls.Add(this.tabPageBacklight);
+            this.tabControl1.Location = new System.Drawing.Point(12, 30);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(820, 756);
+            this.tabControl1.TabIndex = 2;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // TpPresenceMode
+            // 
+            this.TpPresenceMode.Controls.Add(this.btdi2);
+            this.TpPresenceMode.Controls.Add(this.btoutheat);
+            this.TpPresenceMode.Controls.Add(this.btoutcool);
+            this.TpPresenceMode.Controls.Add(this.Tb_RTC_Time);
+            this.TpPresenceMode.Controls.Add(this.Tb_RTC_Day);
+            this.TpPresenceMode.Controls.Add(this.PbMaxSize);
+            this.TpPresenceMode.Controls.Add(this.PbMinSize);
+            this.TpPresenceMode.Controls.Add(this.Tb_RTC_Date);
+            this.TpPresenceMode.Controls.Add(this.ChbSynchronizePCTime);
+            this.TpPresenceMode.Controls.Add(this.TbSynchronizeSeconds);
+            this.TpPresenceMode.Controls.Add(this.TbSynchronizeMinute);
+            this.TpPresenceMode.Controls.Add(this.TbSynchronizeHour);
+            this.TpPresenceMode.Controls.Add(this.TbSynchronizeDaynumber);
+            this.TpPresenceMode.Controls.Add(this.TbSynchronizeMonth);
+            this.TpPresenceMode.Controls.Add(this.TbSynchronizeYear);
+            this.TpPresenceMode.Controls.Add(this.CbSynchronizeDay);
+            this.TpPresenceMode.Controls.Add(this.TbPIDHeat);
+            this.TpPresenceMode.Controls.Add(this.GbInitialization);
+            this.TpPresenceMode.Controls.Add(this.TbPIDCool);
+            this.TpPresenceMode.Controls.Add(this.TbFanspeed);
+            this.TpPresenceMode.Controls.Add(this.TbUCcommstate);
+            this.TpPresenceMode.Controls.Add(this.TbActTemp);
+            this.TpPresenceMode.Controls.Add(this.TbOutsideTemp);
+            this.TpPresenceMode.Controls.Add(this.TbActRH);
+            this.TpPresenceMode.Controls.Add(this.TbActMode);
+            this.TpPresenceMode.Controls.Add(this.TbSetptHeat);
+            this.TpPresenceMode.Controls.Add(this.TbSetptCool);
+            this.TpPresenceMode.Controls.Add(this.TbSetTempCorr);
+            this.TpPresenceMode.Controls.Add(this.TbAO1);
+            this.TpPresenceMode.Controls.Add(this.TbAO2);
+            this.TpPresenceMode.Controls.Add(this.TbAO3);
+            this.TpPresenceMode.Controls.Add(this.CbBaudrate);
+            this.TpPresenceMode.Controls.Add(this.TbInitialization);
+            this.TpPresenceMode.Controls.Add(this.toolStripStatusINIT);
+            this.TpPresenceMode.Controls.Add(this.toolStripStatusCOMMISSIONING);
+            this.TpPresenceMode.Controls.Add(this.btdi1);
+            this.TpPresenceMode.Controls.Add(this.tabControl2);
+            this.TpPresenceMode.Controls.Add(this.BtSynchronize);
+            this.TpPresenceMode.Controls.Add(this.TbFirmwareHex);
+            this.TpPresenceMode.Controls.Add(this.LbFirmware);
+            this.TpPresenceMode.Controls.Add(this.LbModul);
+            this.TpPresenceMode.Controls.Add(this.TbModulHexa);
+            this.TpPresenceMode.Controls.Add(this.TbAddress);
+            this.TpPresenceMode.Controls.Add(this.CbNewAddress);
+            this.TpPresenceMode.Controls.Add(this.LbBaudrate);
+            this.TpPresenceMode.Controls.Add(this.BtWriteAllToEeprom);
+            this.TpPresenceMode.Controls.Add(this.BtInitialization);
+            this.TpPresenceMode.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.TpPresenceMode.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
+            this.TpPresenceMode.Name = "TpPresenceMode";
+            this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpPresenceMode.Size = new System.Drawing.Size(812, 730);
+            this.TpPresenceMode.TabIndex = 3;
+            this.TpPresenceMode.Text = "Presence mode";
+            this.TpPresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // TbEditModes
+            // 
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_Time);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_FanMode);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.TbEditModes.Location = new System.Drawing.Point(4, 22);
+            this.TbEditModes.Name = "TbEditModes";
+            this.TbEditModes.Padding = new System.Windows.Forms.Padding(3);
+            this.TbEditModes.Size = new System.Drawing.Size(812, 730);
+            this.TbEditModes.TabIndex = 4;
+            this.TbEditModes.Text = "Edit modes";
+            this.TbEditModes.UseVisualStyleBackColor = true;
+            // 
+            // TpTemperature
+            // 
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetExternalTemp);
+            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
+            this.TpTemperature.Name = "TpTemperature";
+            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.TpTemperature.Size = new System.Drawing.Size(812, 730);
+            this.TpTemperature.TabIndex = 5;
+            this.TpTemperature.Text = "Temperature";
+            this.TpTemperature.UseVisualStyleBackColor = true;
+            // 
+            // TpInputs
+            // 
+            this.TpInputs.Controls.Add(this.BtInputsDI2);
+            this.TpInputs.Controls.Add(this.BtLatchDI1);
+            this.TpInputs.Controls.Add(this.BtLatchDI2);
+            this.TpInputs.Controls.Add(this.BtInputsDI1);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.TpInputs.Location = new System.Drawing.Point(4, 22);
+            this.TpInputs.Name = "TpInputs";
+            this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpInputs.Size = new System.Drawing.Size(812, 730);
+            this.TpInputs.TabIndex = 6;
+            this.TpInputs.Text = "Inputs";
+            this.TpInputs.UseVisualStyleBackColor = true;
+            // 
+            // TpOutputs
+            // 
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_Manual_DO1);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_Manual_DO2);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualSWCO);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
+            this.TpOutputs.Controls.Add(this.ChbOutputsSplitAO1);
+            this.TpOutputs.Controls.Add(this.ChbOutputsSplitAO2);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
+            this.TpOutputs.Location = new System.Drawing.Point(4, 22);
+            this.TpOutputs.Name = "TpOutputs";
+            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpOutputs.Size = new System.Drawing.Size(812, 730);
+            this.TpOutputs.TabIndex = 7;
+            this.TpOutputs.Text = "Outputs";
+            this.TpOutputs.UseVisualStyleBackColor = true;
+            // 
+            // TpSerialPortsSettings
+            // 
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
+            this.TpSerialPortsSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSerialPortsSettings.Size = new System.Drawing.Size(812, 730);
+            this.TpSerialPortsSettings.TabIndex = 8;
+            this.TpSerialPortsSettings.Text = "SP";
+            this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
+            // 
+            // TpFanMode
+            // 
+            this.TpFanMode.Controls.Add(this.tabControl3);
+            this.TpFanMode.Location = new System.Drawing.Point(4, 22);
+            this.TpFanMode.Name = "TpFanMode";
+            this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpFanMode.Size = new System.Drawing.Size(812, 730);
+            this.TpFanMode.TabIndex = 9;
+            this.TpFanMode.Text = "Fan mode";
+            this.TpFanMode.UseVisualStyleBackColor = true;
+            // 
+            // TpSetStates
+            // 
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.TpSetStates.Controls.Add(this.groupBox1);
+            this.TpSetStates.Controls.Add(this.GbValveExcerciseFC);
+            this.TpSetStates.Controls.Add(this.ValvePolarityFC010);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsValvePolarityDO2);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsSlave);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.TpSetStates.Controls.Add(this.groupBox6);
+            this.TpSetStates.Location = new System.Drawing.Point(4, 22);
+            this.TpSetStates.Name = "TpSetStates";
+            this.TpSetStates.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetStates.Size = new System.Drawing.Size(812, 730);
+            this.TpSetStates.TabIndex = 10;
+            this.TpSetStates.Text = "Sett States";
+            this.TpSetStates.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 58);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 300;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(274, 58);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 301;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(542, 58);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 302;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.groupBox1.Location = new System.Drawing.Point(6, 135);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(262, 71);
+            this.groupBox1.TabIndex = 303;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Stop fan when cooling";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(274, 135);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(262, 71);
+            this.GbValveExcerciseFC.TabIndex = 304;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(542, 135);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(262, 71);
+            this.ValvePolarityFC010.TabIndex = 305;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsValvePolarityDO2
+            // 
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NO);
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NC);
+            this.GbControllerSettingsValvePolarityDO2.Location = new System.Drawing.Point(6, 212);
+            this.GbControllerSettingsValvePolarityDO2.Name = "GbControllerSettingsValvePolarityDO2";
+            this.GbControllerSettingsValvePolarityDO2.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsValvePolarityDO2.TabIndex = 306;
+            this.GbControllerSettingsValvePolarityDO2.TabStop = false;
+            this.GbControllerSettingsValvePolarityDO2.Text = "Valve polarity DO2";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(274, 212);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 307;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(542, 212);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsSlave.TabIndex = 308;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Mode";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(6, 289);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 309;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(274, 289);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 310;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(542, 289);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsInputLevel.TabIndex = 311;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(6, 366);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsFancoilType.TabIndex = 312;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.groupBox6.Location = new System.Drawing.Point(274, 366);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(262, 97);
+            this.groupBox6.TabIndex = 313;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = "Quick edit mode";
+            // 
+            // TpSetValues
+            // 
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.TpSetValues.Controls.Add(this.TbFanMinimum);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.TpSetValues.Location = new System.Drawing.Point(4, 22);
+            this.TpSetValues.Name = "TpSetValues";
+            this.TpSetValues.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetValues.Size = new System.Drawing.Size(812, 730);
+            this.TpSetValues.TabIndex = 11;
+            this.TpSetValues.Text = "Sett Values";
+            this.TpSetValues.UseVisualStyleBackColor = true;
+            // 
+            // TpRH
+            // 
+            this.TpRH.Controls.Add(this.TbRHCorr);
+            this.TpRH.Location = new System.Drawing.Point(4, 22);
+            this.TpRH.Name = "TpRH";
+            this.TpRH.Padding = new System.Windows.Forms.Padding(3);
+            this.TpRH.Size = new System.Drawing.Size(812, 730);
+            this.TpRH.TabIndex = 12;
+            this.TpRH.Text = "RH";
+            this.TpRH.UseVisualStyleBackColor = true;
+            // 
+            // tabPageBacklight
+            // 
+            this.tabPageBacklight.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPageBacklight.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPageBacklight.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPageBacklight.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPageBacklight.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPageBacklight.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPageBacklight.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPageBacklight.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPageBacklight.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPageBacklight.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
+            this.tabPageBacklight.Location = new System.Drawing.Point(4, 22);
+            this.tabPageBacklight.Name = "tabPageBacklight";
+            this.tabPageBacklight.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageBacklight.Size = new System.Drawing.Size(812, 730);
+            this.tabPageBacklight.TabIndex = 13;
+            this.tabPageBacklight.Text = "BL";
+            this.tabPageBacklight.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(6, 254);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(820, 206);
+            this.tabControl2.TabIndex = 14;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Controls.Add(this.pictureBox10);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Controls.Add(this.groupBox9);
+            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Size = new System.Drawing.Size(812, 180);
+            this.tabPage7.TabIndex = 15;
+            this.tabPage7.Text = "Allowed modes";
+            this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.pictureBox30);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPage8.Controls.Add(this.pictureBox28);
+            this.tabPage8.Controls.Add(this.pictureBox4);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage8.Controls.Add(this.pictureBox1);
+            this.tabPage8.Controls.Add(this.pictureBox20);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage8.Controls.Add(this.pictureBox27);
+            this.tabPage8.Controls.Add(this.pictureBox26);
+            this.tabPage8.Controls.Add(this.pictureBox3);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage8.Controls.Add(this.pictureBox9);
+            this.tabPage8.Controls.Add(this.pictureBox2);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage8.Controls.Add(this.pictureBox8);
+            this.tabPage8.Controls.Add(this.pictureBox5);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage8.Controls.Add(this.pictureBox7);
+            this.tabPage8.Controls.Add(this.pictureBox6);
+            this.tabPage8.Controls.Add(this.groupBox13);
+            this.tabPage8.Controls.Add(this.groupBox12);
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(812, 180);
+            this.tabPage8.TabIndex = 16;
+            this.tabPage8.Text = "Set mode";
+            this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage11);
+            this.tabControl3.Controls.Add(this.tabPage12);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(820, 166);
+            this.tabControl3.TabIndex = 17;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(812, 140);
+            this.tabPage11.TabIndex = 18;
+            this.tabPage11.Text = "Allowed modes";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage12.Controls.Add(this.pictureBox40);
+            this.tabPage12.Controls.Add(this.pictureBox41);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage12.Controls.Add(this.pictureBox38);
+            this.tabPage12.Controls.Add(this.pictureBox36);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage12.Controls.Add(this.pictureBox34);
+            this.tabPage12.Controls.Add(this.pictureBox35);
+            this.tabPage12.Controls.Add(this.pictureBox37);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage12.Controls.Add(this.pictureBox31);
+            this.tabPage12.Controls.Add(this.pictureBox32);
+            this.tabPage12.Controls.Add(this.pictureBox33);
+            this.tabPage12.Controls.Add(this.pictureBox39);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage12.Controls.Add(this.pictureBox43);
+            this.tabPage12.Controls.Add(this.pictureBox44);
+            this.tabPage12.Controls.Add(this.pictureBox45);
+            this.tabPage12.Controls.Add(this.pictureBox46);
+            this.tabPage12.Controls.Add(this.pictureBox47);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(812, 140);
+            this.tabPage12.TabIndex = 19;
+            this.tabPage12.Text = "Set mode";
+            this.tabPage12.UseVisualStyleBackColor = true;
+            // 
+            // Cb_Outputs_SplitAO2_Cool_100_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Name = "Cb_Outputs_SplitAO2_Cool_100_Value";
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.TabIndex = 20;
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Cool_0_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Name = "Cb_Outputs_SplitAO2_Cool_0_Value";
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.TabIndex = 21;
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO1_Heat_100_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Name = "Cb_Outputs_SplitAO1_Heat_100_Value";
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.TabIndex = 22;
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO2_Heat_100_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Location = new System.Drawing.Point(486, 6);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Name = "Cb_Outputs_SplitAO2_Heat_100_Value";
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.TabIndex = 23;
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO1_Heat_0_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Name = "Cb_Outputs_SplitAO1_Heat_0_Value";
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.TabIndex = 24;
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Cool_100_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Location = new System.Drawing.Point(6, 32);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Name = "Cb_Outputs_SplitAO1_Cool_100_Value";
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.TabIndex = 25;
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Cool_0_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Location = new System.Drawing.Point(166, 32);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Name = "Cb_Outputs_SplitAO1_Cool_0_Value";
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.TabIndex = 26;
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO2_Heat_0_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Name = "Cb_Outputs_SplitAO2_Heat_0_Value";
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.TabIndex = 27;
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Enter);
+            // 
+            // Cb_Outputs_AO1_Min_Value
+            // 
+            this.Cb_Outputs_AO1_Min_Value.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Outputs_AO1_Min_Value.Name = "Cb_Outputs_AO1_Min_Value";
+            this.Cb_Outputs_AO1_Min_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO1_Min_Value.TabIndex = 28;
+            this.Cb_Outputs_AO1_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO1_Min_Value_Enter);
+            this.Cb_Outputs_AO1_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO1_Min_Value_KeyDown);
+            this.Cb_Outputs_AO1_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO1_Min_Value_Leave);
+            // 
+            // Cb_Outputs_AO1_Max_Value
+            // 
+            this.Cb_Outputs_AO1_Max_Value.Location = new System.Drawing.Point(646, 32);
+            this.Cb_Outputs_AO1_Max_Value.Name = "Cb_Outputs_AO1_Max_Value";
+            this.Cb_Outputs_AO1_Max_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO1_Max_Value.TabIndex = 29;
+            this.Cb_Outputs_AO1_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO1_Max_Value_Enter);
+            this.Cb_Outputs_AO1_Max_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO1_Max_Value_KeyDown);
+            this.Cb_Outputs_AO1_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO1_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO2_Min_Value
+            // 
+            this.Cb_Outputs_AO2_Min_Value.Location = new System.Drawing.Point(6, 58);
+            this.Cb_Outputs_AO2_Min_Value.Name = "Cb_Outputs_AO2_Min_Value";
+            this.Cb_Outputs_AO2_Min_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO2_Min_Value.TabIndex = 30;
+            this.Cb_Outputs_AO2_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO2_Min_Value_Enter);
+            this.Cb_Outputs_AO2_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO2_Min_Value_KeyDown);
+            this.Cb_Outputs_AO2_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO2_Min_Value_Leave);
+            // 
+            // btdi2
+            // 
+            this.btdi2.Location = new System.Drawing.Point(6, 6);
+            this.btdi2.Name = "btdi2";
+            this.btdi2.Size = new System.Drawing.Size(150, 20);
+            this.btdi2.TabIndex = 31;
+            this.btdi2.Text = "btdi2";
+            // 
+            // BtInputsDI2
+            // 
+            this.BtInputsDI2.Location = new System.Drawing.Point(6, 6);
+            this.BtInputsDI2.Name = "BtInputsDI2";
+            this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI2.TabIndex = 32;
+            this.BtInputsDI2.Text = "BtInputsDI2";
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.Location = new System.Drawing.Point(166, 6);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(150, 20);
+            this.btoutheat.TabIndex = 33;
+            this.btoutheat.Text = "btoutheat";
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.Location = new System.Drawing.Point(326, 6);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(150, 20);
+            this.btoutcool.TabIndex = 34;
+            this.btoutcool.Text = "btoutcool";
+            // 
+            // BtLatchDI1
+            // 
+            this.BtLatchDI1.Location = new System.Drawing.Point(166, 6);
+            this.BtLatchDI1.Name = "BtLatchDI1";
+            this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
+            this.BtLatchDI1.TabIndex = 35;
+            this.BtLatchDI1.Text = "BtLatchDI1";
+            // 
+            // BtLatchDI2
+            // 
+            this.BtLatchDI2.Location = new System.Drawing.Point(326, 6);
+            this.BtLatchDI2.Name = "BtLatchDI2";
+            this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
+            this.BtLatchDI2.TabIndex = 36;
+            this.BtLatchDI2.Text = "BtLatchDI2";
+            // 
+            // Tb_RTC_Time
+            // 
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(486, 6);
+            this.Tb_RTC_Time.Name = "Tb_RTC_Time";
+            this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Time.TabIndex = 37;
+            // 
+            // Tb_RTC_Day
+            // 
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(646, 6);
+            this.Tb_RTC_Day.Name = "Tb_RTC_Day";
+            this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Day.TabIndex = 38;
+            // 
+            // PbMaxSize
+            // 
+            this.PbMaxSize.Location = new System.Drawing.Point(6, 32);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
+            this.PbMaxSize.TabIndex = 39;
+            this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
+            // 
+            // PbMinSize
+            // 
+            this.PbMinSize.Location = new System.Drawing.Point(166, 32);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new System.Drawing.Size(150, 20);
+            this.PbMinSize.TabIndex = 40;
+            this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
+            // 
+            // Tb_RTC_Date
+            // 
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(326, 32);
+            this.Tb_RTC_Date.Name = "Tb_RTC_Date";
+            this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Date.TabIndex = 41;
+            // 
+            // ChbSynchronizePCTime
+            // 
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(486, 32);
+            this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
+            this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
+            this.ChbSynchronizePCTime.TabIndex = 42;
+            this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
+            // 
+            // TbSynchronizeSeconds
+            // 
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(646, 32);
+            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeSeconds.TabIndex = 43;
+            // 
+            // TbSynchronizeMinute
+            // 
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(6, 58);
+            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeMinute.TabIndex = 44;
+            // 
+            // TbSynchronizeHour
+            // 
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(166, 58);
+            this.TbSynchronizeHour.Name = "TbSynchronizeHour";
+            this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeHour.TabIndex = 45;
+            // 
+            // TbSynchronizeDaynumber
+            // 
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(326, 58);
+            this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
+            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeDaynumber.TabIndex = 46;
+            // 
+            // TbSynchronizeMonth
+            // 
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(486, 58);
+            this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
+            this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeMonth.TabIndex = 47;
+            // 
+            // TbSynchronizeYear
+            // 
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(646, 58);
+            this.TbSynchronizeYear.Name = "TbSynchronizeYear";
+            this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeYear.TabIndex = 48;
+            // 
+            // CbSynchronizeDay
+            // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(6, 84);
+            this.CbSynchronizeDay.Name = "CbSynchronizeDay";
+            this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
+            this.CbSynchronizeDay.TabIndex = 49;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(166, 84);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
+            this.TbPIDHeat.TabIndex = 50;
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Location = new System.Drawing.Point(326, 84);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(150, 60);
+            this.GbInitialization.TabIndex = 51;
+            this.GbInitialization.Text = "GbInitialization";
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(486, 84);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
+            this.TbPIDCool.TabIndex = 52;
+            // 
+            // TbFanspeed
+            // 
+            this.TbFanspeed.Location = new System.Drawing.Point(646, 84);
+            this.TbFanspeed.Name = "TbFanspeed";
+            this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
+            this.TbFanspeed.TabIndex = 53;
+            // 
+            // TbUCcommstate
+            // 
+            this.TbUCcommstate.Location = new System.Drawing.Point(6, 150);
+            this.TbUCcommstate.Name = "TbUCcommstate";
+            this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
+            this.TbUCcommstate.TabIndex = 54;
+            // 
+            // TbActTemp
+            // 
+            this.TbActTemp.Location = new System.Drawing.Point(166, 150);
+            this.TbActTemp.Name = "TbActTemp";
+            this.TbActTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbActTemp.TabIndex = 55;
+            // 
+            // TbOutsideTemp
+            // 
+            this.TbOutsideTemp.Location = new System.Drawing.Point(326, 150);
+            this.TbOutsideTemp.Name = "TbOutsideTemp";
+            this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbOutsideTemp.TabIndex = 56;
+            this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
+            this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
+            this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
+            // 
+            // TbActRH
+            // 
+            this.TbActRH.Location = new System.Drawing.Point(486, 150);
+            this.TbActRH.Name = "TbActRH";
+            this.TbActRH.Size = new System.Drawing.Size(150, 20);
+            this.TbActRH.TabIndex = 57;
+            // 
+            // TbActMode
+            // 
+            this.TbActMode.Location = new System.Drawing.Point(646, 150);
+            this.TbActMode.Name = "TbActMode";
+            this.TbActMode.Size = new System.Drawing.Size(150, 20);
+            this.TbActMode.TabIndex = 58;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(6, 176);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
+            this.TbSetptHeat.TabIndex = 59;
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(166, 176);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
+            this.TbSetptCool.TabIndex = 60;
+            // 
+            // TbSetTempCorr
+            // 
+            this.TbSetTempCorr.Location = new System.Drawing.Point(326, 176);
+            this.TbSetTempCorr.Name = "TbSetTempCorr";
+            this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
+            this.TbSetTempCorr.TabIndex = 61;
+            // 
+            // TbAO1
+            // 
+            this.TbAO1.Location = new System.Drawing.Point(486, 176);
+            this.TbAO1.Name = "TbAO1";
+            this.TbAO1.Size = new System.Drawing.Size(150, 20);
+            this.TbAO1.TabIndex = 62;
+            // 
+            // TbAO2
+            // 
+            this.TbAO2.Location = new System.Drawing.Point(646, 176);
+            this.TbAO2.Name = "TbAO2";
+            this.TbAO2.Size = new System.Drawing.Size(150, 20);
+            this.TbAO2.TabIndex = 63;
+            // 
+            // TbAO3
+            // 
+            this.TbAO3.Location = new System.Drawing.Point(6, 202);
+            this.TbAO3.Name = "TbAO3";
+            this.TbAO3.Size = new System.Drawing.Size(150, 20);
+            this.TbAO3.TabIndex = 64;
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
+            this.CbBaudrate.Location = new System.Drawing.Point(166, 202);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
+            this.CbBaudrate.TabIndex = 65;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            // 
+            // TbInitialization
+            // 
+            this.TbInitialization.Location = new System.Drawing.Point(326, 202);
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new System.Drawing.Size(150, 20);
+            this.TbInitialization.TabIndex = 66;
+            // 
+            // Tb_Temperature_SetTempCorrection
+            // 
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetTempCorrection.TabIndex = 67;
+            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
+            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
+            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
+            // 
+            // Tb_Temperature_SetDayHeatingTemp
+            // 
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 68;
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightHeatingTemp
+            // 
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 69;
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionHeatingTemp
+            // 
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 70;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayCoolingTemp
+            // 
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
+            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 71;
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightCoolingTemp
+            // 
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
+            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 72;
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionCoolingTemp
+            // 
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
+            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 73;
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_MinRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 74;
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MaxRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 75;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MinUserSettingsTemp
+            // 
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 76;
+            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_MaxUserSettingsTemp
+            // 
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 77;
+            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
+            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
+            // 
+            // Chb_FanMode_Allowed_Auto
+            // 
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
+            this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Auto.TabIndex = 78;
+            this.Chb_FanMode_Allowed_Auto.Text = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Auto
+            // 
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
+            this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Auto.TabIndex = 79;
+            this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
+            // 
+            // pictureBox40
+            // 
+            this.pictureBox40.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox40.Name = "pictureBox40";
+            this.pictureBox40.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox40.TabIndex = 80;
+            // 
+            // pictureBox41
+            // 
+            this.pictureBox41.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox41.Name = "pictureBox41";
+            this.pictureBox41.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox41.TabIndex = 81;
+            // 
+            // Chb_FanMode_Allowed_Off
+            // 
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(166, 6);
+            this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Off.TabIndex = 82;
+            this.Chb_FanMode_Allowed_Off.Text = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Off_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Off
+            // 
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(486, 6);
+            this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Off.TabIndex = 83;
+            this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
+            // 
+            // pictureBox38
+            // 
+            this.pictureBox38.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox38.Name = "pictureBox38";
+            this.pictureBox38.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox38.TabIndex = 84;
+            // 
+            // pictureBox36
+            // 
+            this.pictureBox36.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox36.Name = "pictureBox36";
+            this.pictureBox36.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox36.TabIndex = 85;
+            // 
+            // Chb_FanMode_Allowed_Man1
+            // 
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(326, 6);
+            this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man1.TabIndex = 86;
+            this.Chb_FanMode_Allowed_Man1.Text = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man1_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man1
+            // 
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(166, 32);
+            this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man1.TabIndex = 87;
+            this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
+            // 
+            // pictureBox34
+            // 
+            this.pictureBox34.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox34.Name = "pictureBox34";
+            this.pictureBox34.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox34.TabIndex = 88;
+            // 
+            // pictureBox35
+            // 
+            this.pictureBox35.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox35.Name = "pictureBox35";
+            this.pictureBox35.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox35.TabIndex = 89;
+            // 
+            // pictureBox37
+            // 
+            this.pictureBox37.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox37.Name = "pictureBox37";
+            this.pictureBox37.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox37.TabIndex = 90;
+            // 
+            // Chb_FanMode_Allowed_Man2
+            // 
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(486, 6);
+            this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man2.TabIndex = 91;
+            this.Chb_FanMode_Allowed_Man2.Text = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man2_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man2
+            // 
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 58);
+            this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man2.TabIndex = 92;
+            this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
+            // 
+            // pictureBox31
+            // 
+            this.pictureBox31.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox31.Name = "pictureBox31";
+            this.pictureBox31.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox31.TabIndex = 93;
+            // 
+            // pictureBox32
+            // 
+            this.pictureBox32.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox32.Name = "pictureBox32";
+            this.pictureBox32.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox32.TabIndex = 94;
+            // 
+            // pictureBox33
+            // 
+            this.pictureBox33.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox33.Name = "pictureBox33";
+            this.pictureBox33.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox33.TabIndex = 95;
+            // 
+            // pictureBox39
+            // 
+            this.pictureBox39.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox39.Name = "pictureBox39";
+            this.pictureBox39.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox39.TabIndex = 96;
+            // 
+            // toolStripStatusINIT
+            // 
+            this.toolStripStatusINIT.Location = new System.Drawing.Point(486, 202);
+            this.toolStripStatusINIT.Name = "toolStripStatusINIT";
+            this.toolStripStatusINIT.Size = new System.Drawing.Size(150, 20);
+            this.toolStripStatusINIT.TabIndex = 97;
+            this.toolStripStatusINIT.Text = "toolStripStatusINIT";
+            // 
+            // Chb_FanMode_Allowed_Man3
+            // 
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(646, 6);
+            this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man3.TabIndex = 98;
+            this.Chb_FanMode_Allowed_Man3.Text = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man3_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man3
+            // 
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 84);
+            this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man3.TabIndex = 99;
+            this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
+            // 
+            // pictureBox43
+            // 
+            this.pictureBox43.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox43.Name = "pictureBox43";
+            this.pictureBox43.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox43.TabIndex = 100;
+            // 
+            // pictureBox44
+            // 
+            this.pictureBox44.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox44.Name = "pictureBox44";
+            this.pictureBox44.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox44.TabIndex = 101;
+            // 
+            // pictureBox45
+            // 
+            this.pictureBox45.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox45.Name = "pictureBox45";
+            this.pictureBox45.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox45.TabIndex = 102;
+            // 
+            // pictureBox46
+            // 
+            this.pictureBox46.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox46.Name = "pictureBox46";
+            this.pictureBox46.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox46.TabIndex = 103;
+            // 
+            // pictureBox47
+            // 
+            this.pictureBox47.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox47.Name = "pictureBox47";
+            this.pictureBox47.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox47.TabIndex = 104;
+            // 
+            // toolStripStatusCOMMISSIONING
+            // 
+            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(646, 202);
+            this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
+            this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(150, 20);
+            this.toolStripStatusCOMMISSIONING.TabIndex = 105;
+            this.toolStripStatusCOMMISSIONING.Text = "toolStripStatusCOMMISSIONING";
+            // 
+            // btdi1
+            // 
+            this.btdi1.Location = new System.Drawing.Point(6, 228);
+            this.btdi1.Name = "btdi1";
+            this.btdi1.Size = new System.Drawing.Size(150, 20);
+            this.btdi1.TabIndex = 106;
+            this.btdi1.Text = "btdi1";
+            // 
+            // BtInputsDI1
+            // 
+            this.BtInputsDI1.Location = new System.Drawing.Point(486, 6);
+            this.BtInputsDI1.Name = "BtInputsDI1";
+            this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI1.TabIndex = 107;
+            this.BtInputsDI1.Text = "BtInputsDI1";
+            // 
+            // Cb_SerialPortSettings_Baudrate
+            // 
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(6, 6);
+            this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
+            this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
+            this.Cb_SerialPortSettings_Baudrate.TabIndex = 108;
+            // 
+            // Cb_SerialPortSettings_Parity
+            // 
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "Even",
+            "Mark",
+            "None",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(166, 6);
+            this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
+            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
+            this.Cb_SerialPortSettings_Parity.TabIndex = 109;
+            this.Cb_SerialPortSettings_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_Parity_SelectedIndexChanged);
+            // 
+            // Cb_SerialPortSettings_StopBits
+            // 
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "Two",
+            "One"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(326, 6);
+            this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
+            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
+            this.Cb_SerialPortSettings_StopBits.TabIndex = 110;
+            this.Cb_SerialPortSettings_StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_StopBits_SelectedIndexChanged);
+            // 
+            // pictureBox30
+            // 
+            this.pictureBox30.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox30.Name = "pictureBox30";
+            this.pictureBox30.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox30.TabIndex = 111;
+            // 
+            // Rb_PresenceMode_SET_Day
+            // 
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 112;
+            this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
+            // 
+            // pictureBox10
+            // 
+            this.pictureBox10.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox10.Name = "pictureBox10";
+            this.pictureBox10.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox10.TabIndex = 113;
+            // 
+            // pictureBox28
+            // 
+            this.pictureBox28.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox28.Name = "pictureBox28";
+            this.pictureBox28.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox28.TabIndex = 114;
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox4.TabIndex = 115;
+            // 
+            // Rb_PresenceMode_SET_Comfort
+            // 
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(646, 6);
+            this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 116;
+            this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox1.TabIndex = 117;
+            // 
+            // pictureBox20
+            // 
+            this.pictureBox20.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox20.Name = "pictureBox20";
+            this.pictureBox20.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox20.TabIndex = 118;
+            // 
+            // Rb_PresenceMode_SET_Night
+            // 
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(326, 32);
+            this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 119;
+            this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
+            // 
+            // pictureBox27
+            // 
+            this.pictureBox27.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox27.Name = "pictureBox27";
+            this.pictureBox27.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox27.TabIndex = 120;
+            // 
+            // pictureBox26
+            // 
+            this.pictureBox26.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox26.Name = "pictureBox26";
+            this.pictureBox26.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox26.TabIndex = 121;
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox3.TabIndex = 122;
+            // 
+            // Rb_PresenceMode_SET_Precomfort
+            // 
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 58);
+            this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 123;
+            this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Depression
+            // 
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(326, 58);
+            this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 124;
+            this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
+            // 
+            // pictureBox9
+            // 
+            this.pictureBox9.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox9.Name = "pictureBox9";
+            this.pictureBox9.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox9.TabIndex = 125;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox2.TabIndex = 126;
+            // 
+            // Rb_PresenceMode_SET_Economy
+            // 
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 84);
+            this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 127;
+            this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Auto
+            // 
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 84);
+            this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 128;
+            this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
+            // 
+            // pictureBox8
+            // 
+            this.pictureBox8.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox8.Name = "pictureBox8";
+            this.pictureBox8.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox8.TabIndex = 129;
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox5.TabIndex = 130;
+            // 
+            // Rb_PresenceMode_SET_Party
+            // 
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(646, 84);
+            this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 131;
+            this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox7.TabIndex = 132;
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Location = new System.Drawing.Point(166, 110);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox6.TabIndex = 133;
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 134;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Day
+            // 
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Day.TabIndex = 135;
+            this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Night
+            // 
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Night.TabIndex = 136;
+            this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(646, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 137;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 138;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 139;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 140;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 141;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
+            // 
+            // Chb_EditModes_TempCorrection
+            // 
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_TempCorrection.TabIndex = 142;
+            this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
+            // 
+            // Chb_EditModes_DayTemp
+            // 
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(166, 6);
+            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_DayTemp.TabIndex = 143;
+            this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_NightTemp
+            // 
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(326, 6);
+            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_NightTemp.TabIndex = 144;
+            this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DepressTemp
+            // 
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(486, 6);
+            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_DepressTemp.TabIndex = 145;
+            this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDayTemp
+            // 
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(646, 6);
+            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_CoolingDayTemp.TabIndex = 146;
+            this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingNightTemp
+            // 
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(6, 32);
+            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_CoolingNightTemp.TabIndex = 147;
+            this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingNightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDepressTemp
+            // 
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(166, 32);
+            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 148;
+            this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_Time
+            // 
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(326, 32);
+            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_Time.TabIndex = 149;
+            this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
+            // 
+            // Chb_EditModes_PresenceMode
+            // 
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(486, 32);
+            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_PresenceMode.TabIndex = 150;
+            this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
+            // 
+            // Chb_EditModes_FanMode
+            // 
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(646, 32);
+            this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_FanMode.TabIndex = 151;
+            this.Chb_EditModes_FanMode.Text = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_FanMode_CheckedChanged);
+            // 
+            // Chb_EditModes_TimeProgram
+            // 
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 58);
+            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_TimeProgram.TabIndex = 152;
+            this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Location = new System.Drawing.Point(646, 32);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(150, 60);
+            this.groupBox10.TabIndex = 153;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Location = new System.Drawing.Point(6, 98);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(150, 60);
+            this.groupBox9.TabIndex = 154;
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Location = new System.Drawing.Point(326, 110);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(150, 60);
+            this.groupBox13.TabIndex = 155;
+            this.groupBox13.Text = "groupBox13";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Location = new System.Drawing.Point(486, 110);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(150, 60);
+            this.groupBox12.TabIndex = 156;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // Cb_Inputs_DI1_regulation
+            // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
+            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI1_regulation.TabIndex = 157;
+            this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_regulation
+            // 
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(6, 32);
+            this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
+            this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI2_regulation.TabIndex = 158;
+            this.Cb_Inputs_DI2_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI1_NormalState
+            // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally open",
+            "Normally close"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(166, 32);
+            this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
+            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI1_NormalState.TabIndex = 159;
+            this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_NormalState
+            // 
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally open",
+            "Normally close"});
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
+            this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI2_NormalState.TabIndex = 160;
+            this.Cb_Inputs_DI2_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Digital_LatchStateDI1Enabled
+            // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
+            this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 161;
+            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
+            // 
+            // Cb_Digital_LatchStateDI2Enabled
+            // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(646, 32);
+            this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
+            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 162;
+            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
+            // 
+            // Bt_Digital_LatchDI1Clear
+            // 
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 58);
+            this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 163;
+            this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
+            // 
+            // Bt_Digital_LatchDI2Clear
+            // 
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(166, 58);
+            this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
+            this.Bt_Digital_LatchDI2Clear.TabIndex = 164;
+            this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            // 
+            // Chb_Outputs_Manual_DO1
+            // 
+            this.Chb_Outputs_Manual_DO1.Location = new System.Drawing.Point(166, 58);
+            this.Chb_Outputs_Manual_DO1.Name = "Chb_Outputs_Manual_DO1";
+            this.Chb_Outputs_Manual_DO1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_Manual_DO1.TabIndex = 165;
+            this.Chb_Outputs_Manual_DO1.Text = "Chb_Outputs_Manual_DO1";
+            this.Chb_Outputs_Manual_DO1.CheckedChanged += new System.EventHandler(this.Chb_Outputs_Manual_DO1_CheckedChanged);
+            // 
+            // Chb_Outputs_Manual_DO2
+            // 
+            this.Chb_Outputs_Manual_DO2.Location = new System.Drawing.Point(326, 58);
+            this.Chb_Outputs_Manual_DO2.Name = "Chb_Outputs_Manual_DO2";
+            this.Chb_Outputs_Manual_DO2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_Manual_DO2.TabIndex = 166;
+            this.Chb_Outputs_Manual_DO2.Text = "Chb_Outputs_Manual_DO2";
+            this.Chb_Outputs_Manual_DO2.CheckedChanged += new System.EventHandler(this.Chb_Outputs_Manual_DO2_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualHeatDigitalOutput
+            // 
+            this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(486, 58);
+            this.Chb_Outputs_ManualHeatDigitalOutput.Name = "Chb_Outputs_ManualHeatDigitalOutput";
+            this.Chb_Outputs_ManualHeatDigitalOutput.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_ManualHeatDigitalOutput.TabIndex = 167;
+            this.Chb_Outputs_ManualHeatDigitalOutput.Text = "Chb_Outputs_ManualHeatDigitalOutput";
+            this.Chb_Outputs_ManualHeatDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualHeatDigitalOutput_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualCoolDigitalOutput
+            // 
+            this.Chb_Outputs_ManualCoolDigitalOutput.Location = new System.Drawing.Point(646, 58);
+            this.Chb_Outputs_ManualCoolDigitalOutput.Name = "Chb_Outputs_ManualCoolDigitalOutput";
+            this.Chb_Outputs_ManualCoolDigitalOutput.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_ManualCoolDigitalOutput.TabIndex = 168;
+            this.Chb_Outputs_ManualCoolDigitalOutput.Text = "Chb_Outputs_ManualCoolDigitalOutput";
+            this.Chb_Outputs_ManualCoolDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualCoolDigitalOutput_CheckedChanged);
+            // 
+            // ChbOutputsManualSWCO
+            // 
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 84);
+            this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsManualSWCO.TabIndex = 169;
+            this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
+            // 
+            // Cb_Outputs_ManualOverHeat_Value
+            // 
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(166, 84);
+            this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
+            this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 170;
+            this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
+            this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
+            this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
+            // 
+            // Cb_Outputs_ManualOverCool_Value
+            // 
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(326, 84);
+            this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
+            this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualOverCool_Value.TabIndex = 171;
+            this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
+            this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
+            this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
+            // 
+            // Cb_Outputs_ManualDigitalHeat_Value
+            // 
+            this.Cb_Outputs_ManualDigitalHeat_Value.Location = new System.Drawing.Point(486, 84);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Name = "Cb_Outputs_ManualDigitalHeat_Value";
+            this.Cb_Outputs_ManualDigitalHeat_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualDigitalHeat_Value.TabIndex = 172;
+            this.Cb_Outputs_ManualDigitalHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Leave);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Enter);
+            this.Cb_Outputs_ManualDigitalHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_KeyDown);
+            // 
+            // Cb_Outputs_ManualDigitalCool_Value
+            // 
+            this.Cb_Outputs_ManualDigitalCool_Value.Location = new System.Drawing.Point(646, 84);
+            this.Cb_Outputs_ManualDigitalCool_Value.Name = "Cb_Outputs_ManualDigitalCool_Value";
+            this.Cb_Outputs_ManualDigitalCool_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualDigitalCool_Value.TabIndex = 173;
+            this.Cb_Outputs_ManualDigitalCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Enter);
+            this.Cb_Outputs_ManualDigitalCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalCool_Value_KeyDown);
+            this.Cb_Outputs_ManualDigitalCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Leave);
+            // 
+            // ChbOutputsSplitAO1
+            // 
+            this.ChbOutputsSplitAO1.Location = new System.Drawing.Point(6, 110);
+            this.ChbOutputsSplitAO1.Name = "ChbOutputsSplitAO1";
+            this.ChbOutputsSplitAO1.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsSplitAO1.TabIndex = 174;
+            this.ChbOutputsSplitAO1.Text = "ChbOutputsSplitAO1";
+            this.ChbOutputsSplitAO1.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO1_CheckedChanged);
+            // 
+            // ChbOutputsSplitAO2
+            // 
+            this.ChbOutputsSplitAO2.Location = new System.Drawing.Point(166, 110);
+            this.ChbOutputsSplitAO2.Name = "ChbOutputsSplitAO2";
+            this.ChbOutputsSplitAO2.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsSplitAO2.TabIndex = 175;
+            this.ChbOutputsSplitAO2.Text = "ChbOutputsSplitAO2";
+            this.ChbOutputsSplitAO2.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO2_CheckedChanged);
+            // 
+            // Tb_ControllerSettings_NumberOfSlave
+            // 
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 6);
+            this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
+            this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 176;
+            this.Tb_ControllerSettings_NumberOfSlave.Enter += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Enter);
+            this.Tb_ControllerSettings_NumberOfSlave.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_NumberOfSlave_KeyDown);
+            this.Tb_ControllerSettings_NumberOfSlave.Leave += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Leave);
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Enable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 177;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Disable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 178;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Enable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 179;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Disable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 180;
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            // 
+            // Rb_ControllerSettings_ValvePolarityDO2_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Name = "Rb_ControllerSettings_ValvePolarityDO2_NC";
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.TabIndex = 181;
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Text = "Rb_ControllerSettings_ValvePolarityDO2_NC";
+            // 
+            // Rb_SettingsStates_InputLevel_Physical
+            // 
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 45);
+            this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
+            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(250, 20);
+            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 182;
+            this.Rb_SettingsStates_InputLevel_Physical.Text = "Rb_SettingsStates_InputLevel_Physical";
+            // 
+            // Rb_SettingsStates_InputLevel_Logical
+            // 
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 19);
+            this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(250, 20);
+            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 183;
+            this.Rb_SettingsStates_InputLevel_Logical.Text = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.CheckedChanged += new System.EventHandler(this.Rb_SettingsStates_InputLevel_Logical_CheckedChanged);
+            // 
+            // Rb_ControllerType_FancoilType_4pipe
+            // 
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 184;
+            this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
+            // 
+            // Rb_ControllerType_FancoilType_2pipe
+            // 
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 185;
+            this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
+            // 
+            // Tb_ControllerSettings_TempSensorCorr
+            // 
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(166, 6);
+            this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 186;
+            this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
+            this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensorCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Leave);
+            // 
+            // Tb_ControllerSettings_PresenceOffDelay
+            // 
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(326, 6);
+            this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
+            this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 187;
+            this.Tb_ControllerSettings_PresenceOffDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PresenceOffDelay_KeyDown);
+            this.Tb_ControllerSettings_PresenceOffDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Leave);
+            this.Tb_ControllerSettings_PresenceOffDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Enter);
+            // 
+            // Tb_ControllerSettings_TemperatureStep
+            // 
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(486, 6);
+            this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TemperatureStep.TabIndex = 188;
+            this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
+            this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
+            this.Tb_ControllerSettings_TemperatureStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Leave);
+            // 
+            // TbFanMinimum
+            // 
+            this.TbFanMinimum.Location = new System.Drawing.Point(646, 6);
+            this.TbFanMinimum.Name = "TbFanMinimum";
+            this.TbFanMinimum.Size = new System.Drawing.Size(150, 20);
+            this.TbFanMinimum.TabIndex = 189;
+            this.TbFanMinimum.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Enter);
+            this.TbFanMinimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanMinimum_KeyDown);
+            this.TbFanMinimum.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Leave);
+            // 
+            // Tb_ControllerSettings_TimeSchedStep
+            // 
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 32);
+            this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 190;
+            this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
+            this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
+            this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
+            // 
+            // Chb_ControllerSettings_ShowMode_Temp
+            // 
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 6);
+            this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 191;
+            this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_OutTemp
+            // 
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(166, 6);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 192;
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Time
+            // 
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(326, 6);
+            this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 193;
+            this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_TempCorr
+            // 
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(486, 6);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 194;
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Text = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_TempCorr_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_RH
+            // 
+            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(646, 6);
+            this.Chb_ControllerSettings_ShowMode_RH.Name = "Chb_ControllerSettings_ShowMode_RH";
+            this.Chb_ControllerSettings_ShowMode_RH.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 195;
+            this.Chb_ControllerSettings_ShowMode_RH.Text = "Chb_ControllerSettings_ShowMode_RH";
+            this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
+            // 
+            // Tb_ControllerSettings_FanStartDelay
+            // 
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(166, 32);
+            this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
+            this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_FanStartDelay.TabIndex = 196;
+            this.Tb_ControllerSettings_FanStartDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanStartDelay_KeyDown);
+            this.Tb_ControllerSettings_FanStartDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Enter);
+            this.Tb_ControllerSettings_FanStartDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Leave);
+            // 
+            // Tb_ControllerSettings_ShowTime
+            // 
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(326, 32);
+            this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
+            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_ShowTime.TabIndex = 197;
+            this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
+            this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
+            this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
+            // 
+            // Tb_ControllerSettings_EditReturnTime
+            // 
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(486, 32);
+            this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 198;
+            this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
+            this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
+            this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_None
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 199;
+            this.Rb_ControllerSettings_QuickEditMode_None.Text = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_None_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Presence
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 200;
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Text = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Presence_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Fan
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 71);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 201;
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Text = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Fan_CheckedChanged);
+            // 
+            // Tb_ControllerSettings_ChangeOverPeriod
+            // 
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(646, 32);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
+            this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 202;
+            this.Tb_ControllerSettings_ChangeOverPeriod.Enter += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Enter);
+            this.Tb_ControllerSettings_ChangeOverPeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_KeyDown);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Leave += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Leave);
+            // 
+            // Tb_ControllerSettings_LongPushTime
+            // 
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(6, 58);
+            this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
+            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_LongPushTime.TabIndex = 203;
+            this.Tb_ControllerSettings_LongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Enter);
+            this.Tb_ControllerSettings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_LongPushTime_KeyDown);
+            this.Tb_ControllerSettings_LongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_SuperLongPushTime
+            // 
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(166, 58);
+            this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 204;
+            this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
+            this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_SuperLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Leave);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Residential
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 205;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
+            // 
+            // Rb_ControllerSettings_PresenceMode_Hotel
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 206;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Absolute
+            // 
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 207;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
+            // 
+            // Cb_Backlight_Mode
+            // 
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "0",
+            "1"});
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
+            this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Backlight_Mode.TabIndex = 208;
+            this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_LCD
+            // 
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "0",
+            "1"});
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
+            this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Backlight_LCD.TabIndex = 209;
+            this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_Knob
+            // 
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "0",
+            "1"});
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
+            this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Backlight_Knob.TabIndex = 210;
+            this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_Afterglow
+            // 
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "0",
+            "1"});
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(486, 6);
+            this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
+            this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Backlight_Afterglow.TabIndex = 211;
+            this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Relative
+            // 
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 212;
+            this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
+            // 
+            // Tb_Backlight_LCDIntensityHight
+            // 
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
+            this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_LCDIntensityHight.TabIndex = 213;
+            this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
+            this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
+            this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
+            // 
+            // Tb_Backlight_LCDIntensityLow
+            // 
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
+            this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_LCDIntensityLow.TabIndex = 214;
+            this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
+            this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
+            this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
+            // 
+            // Tb_Backlight_KNOBIntensityHight
+            // 
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
+            this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 215;
+            this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
+            this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
+            this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
+            // 
+            // Tb_Backlight_KNOBIntensityLow
+            // 
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
+            this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 216;
+            this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
+            this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
+            this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
+            // 
+            // Tb_Backlight_LCDAfterglow
+            // 
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
+            this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_LCDAfterglow.TabIndex = 217;
+            this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
+            this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
+            this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
+            // 
+            // Tb_Backlight_KNOBAfterglow
+            // 
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
+            this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_KNOBAfterglow.TabIndex = 218;
+            this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
+            this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
+            this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 219;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 220;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 221;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 222;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            // 
+            // BtSynchronize
+            // 
+            this.BtSynchronize.Location = new System.Drawing.Point(6, 466);
+            this.BtSynchronize.Name = "BtSynchronize";
+            this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
+            this.BtSynchronize.TabIndex = 223;
+            this.BtSynchronize.Text = "BtSynchronize";
+            this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
+            // 
+            // Rb_ControllerSettings_ValveExercise_On
+            // 
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 224;
+            this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValveExercise_Off
+            // 
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 225;
+            this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 226;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 227;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
+            // 
+            // Tb_ControllerSettings_PBand
+            // 
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(326, 58);
+            this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
+            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_PBand.TabIndex = 228;
+            this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
+            this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
+            this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
+            // 
+            // Tb_ControllerSettings_Iconst
+            // 
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(486, 58);
+            this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_Iconst.TabIndex = 229;
+            this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
+            this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
+            this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Enable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 230;
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Disable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 231;
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
+            // 
+            // Rb_ControllerSettings_Slave_Enable
+            // 
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 232;
+            this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_Slave_Disable
+            // 
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 45);
+            this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 233;
+            this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.Location = new System.Drawing.Point(166, 466);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
+            this.TbFirmwareHex.TabIndex = 234;
+            this.TbFirmwareHex.Text = "TbFirmwareHex";
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.Location = new System.Drawing.Point(326, 466);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(150, 20);
+            this.LbFirmware.TabIndex = 235;
+            this.LbFirmware.Text = "LbFirmware";
+            // 
+            // LbModul
+            // 
+            this.LbModul.Location = new System.Drawing.Point(486, 466);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(150, 20);
+            this.LbModul.TabIndex = 236;
+            this.LbModul.Text = "LbModul";
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.Location = new System.Drawing.Point(646, 466);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
+            this.TbModulHexa.TabIndex = 237;
+            this.TbModulHexa.Text = "TbModulHexa";
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.Location = new System.Drawing.Point(6, 492);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(150, 20);
+            this.TbAddress.TabIndex = 238;
+            this.TbAddress.Text = "TbAddress";
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.Items.AddRange(new object[] {
+            "1",
+            "2",
+            "3",
+            "4",
+            "5",
+            "6",
+            "7",
+            "8",
+            "9",
+            "10"});
+            this.CbNewAddress.Location = new System.Drawing.Point(166, 492);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
+            this.CbNewAddress.TabIndex = 239;
+            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.Location = new System.Drawing.Point(326, 492);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
+            this.LbBaudrate.TabIndex = 240;
+            this.LbBaudrate.Text = "LbBaudrate";
+            // 
+            // Cb_Outputs_ManualOverFan_Value
+            // 
+            this.Cb_Outputs_ManualOverFan_Value.Location = new System.Drawing.Point(326, 110);
+            this.Cb_Outputs_ManualOverFan_Value.Name = "Cb_Outputs_ManualOverFan_Value";
+            this.Cb_Outputs_ManualOverFan_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualOverFan_Value.TabIndex = 241;
+            this.Cb_Outputs_ManualOverFan_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Enter);
+            this.Cb_Outputs_ManualOverFan_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverFan_Value_KeyDown);
+            this.Cb_Outputs_ManualOverFan_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Leave);
+            // 
+            // Chb_Outputs_ManualOverFan
+            // 
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(486, 110);
+            this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_ManualOverFan.TabIndex = 242;
+            this.Chb_Outputs_ManualOverFan.Text = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualFan_CheckedChanged);
+            // 
+            // TbRHCorr
+            // 
+            this.TbRHCorr.Location = new System.Drawing.Point(6, 6);
+            this.TbRHCorr.Name = "TbRHCorr";
+            this.TbRHCorr.Size = new System.Drawing.Size(150, 20);
+            this.TbRHCorr.TabIndex = 243;
+            this.TbRHCorr.Enter += new System.EventHandler(this.TbRHCorr_Enter);
+            this.TbRHCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbRHCorr_KeyDown);
+            this.TbRHCorr.Leave += new System.EventHandler(this.TbRHCorr_Leave);
+            // 
+            // Cb_Outputs_AO3_Max_Value
+            // 
+            this.Cb_Outputs_AO3_Max_Value.Location = new System.Drawing.Point(646, 110);
+            this.Cb_Outputs_AO3_Max_Value.Name = "Cb_Outputs_AO3_Max_Value";
+            this.Cb_Outputs_AO3_Max_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO3_Max_Value.TabIndex = 244;
+            this.Cb_Outputs_AO3_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Max_Value_Enter);
+            this.Cb_Outputs_AO3_Max_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Max_Value_KeyDown);
+            this.Cb_Outputs_AO3_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO3_Min_Value
+            // 
+            this.Cb_Outputs_AO3_Min_Value.Location = new System.Drawing.Point(6, 136);
+            this.Cb_Outputs_AO3_Min_Value.Name = "Cb_Outputs_AO3_Min_Value";
+            this.Cb_Outputs_AO3_Min_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO3_Min_Value.TabIndex = 245;
+            this.Cb_Outputs_AO3_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Enter);
+            this.Cb_Outputs_AO3_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Min_Value_KeyDown);
+            this.Cb_Outputs_AO3_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Leave);
+            // 
+            // Cb_Outputs_AO2_Max_Value
+            // 
+            this.Cb_Outputs_AO2_Max_Value.Location = new System.Drawing.Point(166, 136);
+            this.Cb_Outputs_AO2_Max_Value.Name = "Cb_Outputs_AO2_Max_Value";
+            this.Cb_Outputs_AO2_Max_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO2_Max_Value.TabIndex = 246;
+            this.Cb_Outputs_AO2_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO2_Max_Value_Enter);
+            this.Cb_Outputs_AO2_Max_Value.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO2_Max_Value_KeyUp);
+            this.Cb_Outputs_AO2_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO2_Max_Value_Leave);
+            // 
+            // Tb_Temperature_SetExternalTemp
+            // 
+            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Temperature_SetExternalTemp.Name = "Tb_Temperature_SetExternalTemp";
+            this.Tb_Temperature_SetExternalTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetExternalTemp.TabIndex = 247;
+            this.Tb_Temperature_SetExternalTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetExternalTemp_Enter);
+            this.Tb_Temperature_SetExternalTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetExternalTemp_KeyDown);
+            this.Tb_Temperature_SetExternalTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetExternalTemp_Leave);
+            // 
+            // Chb_ControllerSettings_Regulation_ExternalTemp
+            // 
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Location = new System.Drawing.Point(6, 32);
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Name = "Chb_ControllerSettings_Regulation_ExternalTemp";
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.TabIndex = 248;
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Text = "Chb_ControllerSettings_Regulation_ExternalTemp";
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_ExternalTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Regulation_SplitAO2
+            // 
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Location = new System.Drawing.Point(326, 32);
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Name = "Chb_ControllerSettings_Regulation_SplitAO2";
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Regulation_SplitAO2.TabIndex = 249;
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Text = "Chb_ControllerSettings_Regulation_SplitAO2";
+            this.Chb_ControllerSettings_Regulation_SplitAO2.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_SplitAO2_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Regulation_SplitAO1
+            // 
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Location = new System.Drawing.Point(166, 32);
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Name = "Chb_ControllerSettings_Regulation_SplitAO1";
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Regulation_SplitAO1.TabIndex = 250;
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Text = "Chb_ControllerSettings_Regulation_SplitAO1";
+            this.Chb_ControllerSettings_Regulation_SplitAO1.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_SplitAO1_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValvePolarityDO2_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Name = "Rb_ControllerSettings_ValvePolarityDO2_NO";
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Size = new System.Drawing.Size(250, 20);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.TabIndex = 251;
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Text = "Rb_ControllerSettings_ValvePolarityDO2_NO";
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarityDO2_NO_CheckedChanged);
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(326, 518);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
+            this.BtWriteAllToEeprom.TabIndex = 252;
+            this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(486, 518);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 253;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // Bt_Digital_DI2Clear
+            // 
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(646, 518);
+            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
+            this.Bt_Digital_DI2Clear.TabIndex = 254;
+            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
+            // 
+            // Rb_ControllerSettings_ValveExcercise_ON
+            // 
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(326, 544);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 268;
+            this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
+            // 
+            // ReadingTimer
+            // 
+            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
+            // 
+            // toolTip1
+            // 
+            // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
+            // Form_id_0509_fw_0112
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(844, 822);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.PnContent);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Form_id_0509_fw_0112";
+            this.Text = "Form_id_0509_fw_0112";
+            this.Load += new System.EventHandler(this.FormFC010_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
+            this.Activated += new System.EventHandler(this.FormFC010_Activated);
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox38)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox36)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox34)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox35)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox37)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox31)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox33)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox39)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox45)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox46)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox27)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox26)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.TpPresenceMode.ResumeLayout(false);
+            this.TpPresenceMode.PerformLayout();
+            this.TbEditModes.ResumeLayout(false);
+            this.TbEditModes.PerformLayout();
+            this.TpTemperature.ResumeLayout(false);
+            this.TpTemperature.PerformLayout();
+            this.TpInputs.ResumeLayout(false);
+            this.TpInputs.PerformLayout();
+            this.TpOutputs.ResumeLayout(false);
+            this.TpOutputs.PerformLayout();
+            this.TpSerialPortsSettings.ResumeLayout(false);
+            this.TpSerialPortsSettings.PerformLayout();
+            this.TpFanMode.ResumeLayout(false);
+            this.TpFanMode.PerformLayout();
+            this.TpSetStates.ResumeLayout(false);
+            this.TpSetStates.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsValvePolarityDO2.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarityDO2.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
+            this.TpSetValues.ResumeLayout(false);
+            this.TpSetValues.PerformLayout();
+            this.TpRH.ResumeLayout(false);
+            this.TpRH.PerformLayout();
+            this.tabPageBacklight.ResumeLayout(false);
+            this.tabPageBacklight.PerformLayout();
+            this.tabPage7.ResumeLayout(false);
+            this.tabPage7.PerformLayout();
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
+            this.tabPage11.ResumeLayout(false);
+            this.tabPage11.PerformLayout();
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage12.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.tabControl2.ResumeLayout(false);
+            this.tabControl3.ResumeLayout(false);
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
         }
 
-        private void Chb_EditModes_NightTemp_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_NightTemp.Checked)
-                {
-                    this.SetMaskValue(4L, 4L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(4L, 0L, 0x2c);
-                }
-            }
-        }
+        #endregion
 
-        private void Chb_EditModes_DepressTemp_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_DepressTemp.Checked)
-                {
-                    this.SetMaskValue(8L, 8L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(8L, 0L, 0x2c);
-                }
-            }
-        }
-
-        private void Chb_EditModes_CoolingDayTemp_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_CoolingDayTemp.Checked)
-                {
-                    this.SetMaskValue(0x10L, 0x10L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(0x10L, 0L, 0x2c);
-                }
-            }
-        }
-
-        private void Chb_EditModes_CoolingNightTemp_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_CoolingNightTemp.Checked)
-                {
-                    this.SetMaskValue(0x20L, 0x20L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(0x20L, 0L, 0x2c);
-                }
-            }
-        }
-
-        private void Chb_EditModes_CoolingDepressTemp_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_CoolingDepressTemp.Checked)
-                {
-                    this.SetMaskValue(0x40L, 0x40L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(0x40L, 0L, 0x2c);
-                }
-            }
-        }
-
-        private void Chb_EditModes_Time_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_Time.Checked)
-                {
-                    this.SetMaskValue(0x80L, 0x80L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(0x80L, 0L, 0x2c);
-                }
-            }
-        }
-
-        private void Chb_EditModes_TimeProgram_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_TimeProgram.Checked)
-                {
-                    this.SetMaskValue(0x400L, 0x400L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(0x400L, 0L, 0x2c);
-                }
-            }
-        }
-
-        private void Chb_EditModes_PresenceMode_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_PresenceMode.Checked)
-                {
-                    this.SetMaskValue(0x100L, 0x100L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(0x100L, 0L, 0x2c);
-                }
-            }
-        }
-
-        private void Chb_EditModes_FanMode_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_EditModes_FanMode.Checked)
-                {
-                    this.SetMaskValue(0x200L, 0x200L, 0x2c);
-                }
-                else
-                {
-                    this.SetMaskValue(0x200L, 0L, 0x2c);
-                }
-            }
-        }
-
-        private void Chb_FanMode_Allowed_Auto_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_FanMode_Allowed_Auto.Checked)
-                {
-                    this.SetMaskValue(1L, 1L, 0x2e);
-                }
-                else
-                {
-                    this.SetMaskValue(1L, 0L, 0x2e);
-                }
-            }
-        }
-
-        private void Chb_FanMode_Allowed_Off_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_FanMode_Allowed_Off.Checked)
-                {
-                    this.SetMaskValue(2L, 2L, 0x2e);
-                }
-                else
-                {
-                    this.SetMaskValue(2L, 0L, 0x2e);
-                }
-            }
-        }
-
-        private void Chb_FanMode_Allowed_Man1_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_FanMode_Allowed_Man1.Checked)
-                {
-                    this.SetMaskValue(4L, 4L, 0x2e);
-                }
-                else
-                {
-                    this.SetMaskValue(4L, 0L, 0x2e);
-                }
-            }
-        }
-
-        private void Chb_FanMode_Allowed_Man2_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_FanMode_Allowed_Man2.Checked)
-                {
-                    this.SetMaskValue(8L, 8L, 0x2e);
-                }
-                else
-                {
-                    this.SetMaskValue(8L, 0L, 0x2e);
-                }
-            }
-        }
-
-        private void Chb_FanMode_Allowed_Man3_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_FanMode_Allowed_Man3.Checked)
-                {
-                    this.SetMaskValue(0x10L, 0x10L, 0x2e);
-                }
-                else
-                {
-                    this.SetMaskValue(0x10L, 0L, 0x2e);
-                }
-            }
-        }
-
-        private void Rb_FanMode_Set_Auto_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite && this.Rb_FanMode_Set_Auto.Checked)
-            {
-                this.SetMaskValue(0xffffL, 0x8001L, 0x17);
-            }
-        }
-
-        private void Rb_FanMode_Set_Off_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite && this.Rb_FanMode_Set_Off.Checked)
-            {
-                this.SetMaskValue(0xffffL, 0x8002L, 0x17);
-            }
-        }
-
-        private void Rb_FanMode_Set_Man1_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite && this.Rb_FanMode_Set_Man1.Checked)
-            {
-                this.SetMaskValue(0xffffL, 0x8004L, 0x17);
-            }
-        }
-
-        private void Rb_FanMode_Set_Man2_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite && this.Rb_FanMode_Set_Man2.Checked)
-            {
-                this.SetMaskValue(0xffffL, 0x8008L, 0x17);
-            }
-        }
-
-        private void Rb_FanMode_Set_Man3_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite && this.Rb_FanMode_Set_Man3.Checked)
-            {
-                this.SetMaskValue(0xffffL, 0x8010L, 0x17);
-            }
-        }
-
-        private void Cb_SerialPortSettings_Parity_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Cb_SerialPortSettings_Parity.Text == "None")
-                {
-                    this.SetMaskValue(3L, 0L, 4);
-                }
-                if (this.Cb_SerialPortSettings_Parity.Text == "Even")
-                {
-                    this.SetMaskValue(3L, 1L, 4);
-                }
-                if (this.Cb_SerialPortSettings_Parity.Text == "Odd")
-                {
-                    this.SetMaskValue(3L, 2L, 4);
-                }
-            }
-        }
-
-        private void Cb_SerialPortSettings_StopBits_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Cb_SerialPortSettings_StopBits.Text == "One")
-                {
-                    this.SetMaskValue(4L, 0L, 4);
-                }
-                if (this.Cb_SerialPortSettings_StopBits.Text == "Two")
-                {
-                    this.SetMaskValue(4L, 4L, 4);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_PresenceMode_Hotel.Checked)
-                {
-                    this.SetMaskValue(1L, 0L, 0x19);
-                    this.groupBox9.Enabled = true;
-                    this.groupBox10.Enabled = false;
-                }
-                else
-                {
-                    this.SetMaskValue(1L, 1L, 0x19);
-                    this.groupBox10.Enabled = true;
-                    this.groupBox9.Enabled = false;
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_TempCorr_Absolute.Checked)
-                {
-                    this.SetMaskValue(2L, 2L, 0x19);
-                }
-                else
-                {
-                    this.SetMaskValue(2L, 0L, 0x19);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Checked)
-                {
-                    this.SetMaskValue(4L, 4L, 0x19);
-                }
-                else
-                {
-                    this.SetMaskValue(4L, 0L, 0x19);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Checked)
-                {
-                    this.SetMaskValue(8L, 8L, 0x19);
-                }
-                else
-                {
-                    this.SetMaskValue(8L, 0L, 0x19);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_ValveExercise_On_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_ValveExercise_On.Checked)
-                {
-                    this.SetMaskValue(0x40L, 0x40L, 0x19);
-                }
-                else
-                {
-                    this.SetMaskValue(0x40L, 0L, 0x19);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_ValvePolarity_NO.Checked)
-                {
-                    this.SetMaskValue(0x80L, 0x80L, 0x19);
-                }
-                else
-                {
-                    this.SetMaskValue(0x80L, 0L, 0x19);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_AutoResetFan_Enable.Checked)
-                {
-                    this.SetMaskValue(1L, 1L, 0x1c);
-                }
-                else
-                {
-                    this.SetMaskValue(1L, 0L, 0x1c);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_Slave_Enable_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_Slave_Enable.Checked)
-                {
-                    this.SetMaskValue(0xff02L, 2L, 0x1c);
-                    this.Tb_ControllerSettings_NumberOfSlave.Text = "0";
-                    this.Tb_ControllerSettings_NumberOfSlave.Enabled = false;
-                }
-                else
-                {
-                    this.SetMaskValue(2L, 0L, 0x1c);
-                    this.Tb_ControllerSettings_NumberOfSlave.Enabled = true;
-                }
-            }
-        }
-
-        private void Chb_ControllerSettings_ShowMode_Temp_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_ControllerSettings_ShowMode_Temp.Checked)
-                {
-                    this.SetMaskValue(1L, 1L, 40);
-                }
-                else
-                {
-                    this.SetMaskValue(1L, 0L, 40);
-                }
-            }
-        }
-
-        private void Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_ControllerSettings_ShowMode_OutTemp.Checked)
-                {
-                    this.SetMaskValue(2L, 2L, 40);
-                }
-                else
-                {
-                    this.SetMaskValue(2L, 0L, 40);
-                }
-            }
-        }
-
-        private void Chb_ControllerSettings_ShowMode_Time_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Chb_ControllerSettings_ShowMode_Time.Checked)
-                {
-                    this.SetMaskValue(4L, 4L, 40);
-                }
-                else
-                {
-                    this.SetMaskValue(4L, 0L, 40);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Checked)
-                {
-                    this.SetMaskValue(4L, 4L, 0x1c);
-                }
-                else
-                {
-                    this.SetMaskValue(4L, 0L, 0x1c);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite)
-            {
-                if (this.Rb_ControllerSettings_ResetTempCorrection_Enable.Checked)
-                {
-                    this.SetMaskValue(8L, 8L, 0x1c);
-                }
-                else
-                {
-                    this.SetMaskValue(8L, 0L, 0x1c);
-                }
-            }
-        }
-
-        private void Rb_ControllerSettings_QuickEditMode_None_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite && this.Rb_ControllerSettings_QuickEditMode_None.Checked)
-            {
-                this.SetMaskValue(0xffL, 0L, 0x2a);
-            }
-        }
-
-        private void Rb_ControllerSettings_QuickEditMode_Presence_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite && this.Rb_ControllerSettings_QuickEditMode_Presence.Checked)
-            {
-                this.SetMaskValue(0xffL, 1L, 0x2a);
-            }
-        }
-
-        private void Rb_ControllerSettings_QuickEditMode_Fan_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.allowwrite && this.Rb_ControllerSettings_QuickEditMode_Fan.Checked)
-            {
-                this.SetMaskValue(0xffL, 2L, 0x2a);
-            }
-        }
-
-        private void Tb_ControllerSettings_ShowTime_Enter(object sender, EventArgs e)
-        {
-            this.lastvalue = this.Tb_ControllerSettings_ShowTime.Text;
-        }
-
-        private void Tb_ControllerSettings_ShowTime_KeyDown(object sender, KeyEventArgs e)
-        {
-            try
-            {
-                if (e.KeyCode != Keys.Return)
-                {
-                    return;
-                }
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0);
-                    this.SetMaskValue(0xffL, (long) num, 0x29);
-                    this.lastvalue = this.Tb_ControllerSettings_ShowTime.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 25.5)";
-                    caption = "Show time";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 25.5)";
-                string caption = "Show time";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_ShowTime_Leave(object sender, EventArgs e)
-        {
-            try
-            {
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_ShowTime.Text) * 10.0);
-                    this.SetMaskValue(0xffL, (long) num, 0x29);
-                    this.lastvalue = this.Tb_ControllerSettings_ShowTime.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 25.5)";
-                    caption = "Show time";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 25.5)";
-                string caption = "Show time";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_ShowTime.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_LongPushTime_Enter(object sender, EventArgs e)
-        {
-            this.lastvalue = this.Tb_ControllerSettings_LongPushTime.Text;
-        }
-
-        private void Tb_ControllerSettings_LongPushTime_KeyDown(object sender, KeyEventArgs e)
-        {
-            try
-            {
-                if (e.KeyCode != Keys.Return)
-                {
-                    return;
-                }
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0);
-                    this.SetMaskValue(0xffL, (long) num, 0x2b);
-                    this.lastvalue = this.Tb_ControllerSettings_LongPushTime.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 25,5)";
-                    caption = "Long push time";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 25,5)";
-                string caption = "Long push time";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_LongPushTime_Leave(object sender, EventArgs e)
-        {
-            try
-            {
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    ushort num = (ushort) Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_LongPushTime.Text) * 10.0);
-                    this.SetMaskValue(0xffL, (long) num, 0x2b);
-                    this.lastvalue = this.Tb_ControllerSettings_LongPushTime.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 25,5)";
-                    caption = "Long push time";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 25,5)";
-                string caption = "Long push time";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_LongPushTime.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_SuperLongPushTime_Enter(object sender, EventArgs e)
-        {
-            this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
-        }
-
-        private void Tb_ControllerSettings_SuperLongPushTime_KeyDown(object sender, KeyEventArgs e)
-        {
-            try
-            {
-                if (e.KeyCode != Keys.Return)
-                {
-                    return;
-                }
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0) << 8);
-                    this.SetMaskValue(0xff00L, (long) num, 0x2b);
-                    this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 25,5)";
-                    caption = "Super long push time";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 25,5)";
-                string caption = "Super long push time";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_SuperLongPushTime_Leave(object sender, EventArgs e)
-        {
-            try
-            {
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) <= 25.5) & (Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_SuperLongPushTime.Text) * 10.0) << 8);
-                    this.SetMaskValue(0xff00L, (long) num, 0x2b);
-                    this.lastvalue = this.Tb_ControllerSettings_SuperLongPushTime.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 25,5)";
-                    caption = "Super long push time";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 25,5)";
-                string caption = "Super long push time";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_SuperLongPushTime.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_PBand_Enter(object sender, EventArgs e)
-        {
-            this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
-        }
-
-        private void Tb_ControllerSettings_PBand_KeyDown(object sender, KeyEventArgs e)
-        {
-            try
-            {
-                if (e.KeyCode != Keys.Return)
-                {
-                    return;
-                }
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) <= 6553.5) & (Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10.0);
-                    this.SetMaskValue(0xffffL, num, 0x1a);
-                    this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 6553,5)";
-                    caption = "P band";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 6553,5)";
-                string caption = "P band";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_PBand_Leave(object sender, EventArgs e)
-        {
-            try
-            {
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) <= 6553.5) & (Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_PBand.Text) * 10.0);
-                    this.SetMaskValue(0xffffL, num, 0x1a);
-                    this.lastvalue = this.Tb_ControllerSettings_PBand.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 6553,5)";
-                    caption = "P band";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 6553,5)";
-                string caption = "P band";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_PBand.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_Iconst_Enter(object sender, EventArgs e)
-        {
-            this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
-        }
-
-        private void Tb_ControllerSettings_Iconst_KeyDown(object sender, KeyEventArgs e)
-        {
-            try
-            {
-                if (e.KeyCode != Keys.Return)
-                {
-                    return;
-                }
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) <= 65535.0) & (Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
-                    this.SetMaskValue(0xffffL, num, 0x1b);
-                    this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 65535)";
-                    caption = "I const";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 65535)";
-                string caption = "I const";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_Iconst_Leave(object sender, EventArgs e)
-        {
-            try
-            {
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) <= 65535.0) & (Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    long num = Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_Iconst.Text));
-                    this.SetMaskValue(0xffffL, num, 0x1b);
-                    this.lastvalue = this.Tb_ControllerSettings_Iconst.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 65535)";
-                    caption = "I const";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 65535)";
-                string caption = "I const";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_Iconst.Text = this.lastvalue;
-            }
-        }
-
-        private void Tb_ControllerSettings_TimeSchedStep_Enter(object sender, EventArgs e)
-        {
-            this.lastvalue = this.Tb_ControllerSettings_TimeSchedStep.Text;
-        }
-
-        private void Tb_ControllerSettings_TimeSchedStep_KeyDown(object sender, KeyEventArgs e)
-        {
-            try
-            {
-                if (e.KeyCode != Keys.Return)
-                {
-                    return;
-                }
-                string str;
-                string caption;
-                MessageBoxButtons buttons;
-                DialogResult result;
-                if ((Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text) <= 255.0) & (Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text) >= 0.0))
-                {
-                    Monitor.Enter(this);
-                    ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_ControllerSettings_TimeSchedStep.Text)) << 8);
-                    this.SetMaskValue(0xff00L, (long) num, 0x26);
-                    this.lastvalue = this.Tb_ControllerSettings_TimeSchedStep.Text;
-                    Monitor.Exit(this);
-                }
-                else
-                {
-                    str = "Only number (0 -> 255)";
-                    caption = "Time sched. step";
-                    buttons = MessageBoxButtons.OK;
-                    result = MessageBox.Show(str, caption, buttons);
-                    this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
-                }
-            }
-            catch (Exception)
-            {
-                string message = "Only number (0 -> 255)";
-                string caption = "Time sched. step";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, caption, buttons);
-                this.Tb_ControllerSettings_TimeSchedStep.Text = this.lastvalue;
-            }
-        }
-    }
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Cool_100_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Cool_0_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_SplitAO1_Heat_100_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Heat_100_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_SplitAO1_Heat_0_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_SplitAO1_Cool_100_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_SplitAO1_Cool_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Heat_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_AO1_Min_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_AO1_Max_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_AO2_Min_Value;
+        private System.Windows.Forms.Button btdi2;
+        private System.Windows.Forms.Button BtInputsDI2;
+        private System.Windows.Forms.Button btoutheat;
+        private System.Windows.Forms.Button btoutcool;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.Button BtLatchDI1;
+        private System.Windows.Forms.Button BtLatchDI2;
+        private System.Windows.Forms.TextBox Tb_RTC_Time;
+        private System.Windows.Forms.TextBox Tb_RTC_Day;
+        private System.Windows.Forms.PictureBox PbMaxSize;
+        private System.Windows.Forms.PictureBox PbMinSize;
+        private System.Windows.Forms.TextBox Tb_RTC_Date;
+        private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
+        private System.Windows.Forms.TextBox TbSynchronizeSeconds;
+        private System.Windows.Forms.TextBox TbSynchronizeMinute;
+        private System.Windows.Forms.TextBox TbSynchronizeHour;
+        private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
+        private System.Windows.Forms.TextBox TbSynchronizeMonth;
+        private System.Windows.Forms.TextBox TbSynchronizeYear;
+        private System.Windows.Forms.ComboBox CbSynchronizeDay;
+        private System.Windows.Forms.TextBox TbPIDHeat;
+        private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.TextBox TbPIDCool;
+        private System.Windows.Forms.TextBox TbFanspeed;
+        private System.Windows.Forms.TextBox TbUCcommstate;
+        private System.Windows.Forms.TextBox TbActTemp;
+        private System.Windows.Forms.TextBox TbOutsideTemp;
+        private System.Windows.Forms.TextBox TbActRH;
+        private System.Windows.Forms.TextBox TbActMode;
+        private System.Windows.Forms.TextBox TbSetptHeat;
+        private System.Windows.Forms.TextBox TbSetptCool;
+        private System.Windows.Forms.TextBox TbSetTempCorr;
+        private System.Windows.Forms.ToolStripStatusLabel PictureEepromWrite;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
+        private System.Windows.Forms.TextBox TbAO1;
+        private System.Windows.Forms.TextBox TbAO2;
+        private System.Windows.Forms.TextBox TbAO3;
+        private System.Windows.Forms.ComboBox CbBaudrate;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxUserSettingsTemp;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Auto;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Auto;
+        private System.Windows.Forms.PictureBox pictureBox40;
+        private System.Windows.Forms.PictureBox pictureBox41;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Off;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Off;
+        private System.Windows.Forms.PictureBox pictureBox38;
+        private System.Windows.Forms.PictureBox pictureBox36;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man1;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man1;
+        private System.Windows.Forms.PictureBox pictureBox34;
+        private System.Windows.Forms.PictureBox pictureBox35;
+        private System.Windows.Forms.PictureBox pictureBox37;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man2;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man2;
+        private System.Windows.Forms.PictureBox pictureBox31;
+        private System.Windows.Forms.PictureBox pictureBox32;
+        private System.Windows.Forms.PictureBox pictureBox33;
+        private System.Windows.Forms.PictureBox pictureBox39;
+        private System.Windows.Forms.Label toolStripStatusINIT;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man3;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man3;
+        private System.Windows.Forms.PictureBox pictureBox43;
+        private System.Windows.Forms.PictureBox pictureBox44;
+        private System.Windows.Forms.PictureBox pictureBox45;
+        private System.Windows.Forms.PictureBox pictureBox46;
+        private System.Windows.Forms.PictureBox pictureBox47;
+        private System.Windows.Forms.Label toolStripStatusCOMMISSIONING;
+        private System.Windows.Forms.Button btdi1;
+        private System.Windows.Forms.Button BtInputsDI1;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Baudrate;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Parity;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_StopBits;
+        private System.Windows.Forms.PictureBox pictureBox30;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Day;
+        private System.Windows.Forms.PictureBox pictureBox10;
+        private System.Windows.Forms.PictureBox pictureBox28;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Comfort;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBox20;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Night;
+        private System.Windows.Forms.PictureBox pictureBox27;
+        private System.Windows.Forms.PictureBox pictureBox26;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Precomfort;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Depression;
+        private System.Windows.Forms.PictureBox pictureBox9;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Economy;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Auto;
+        private System.Windows.Forms.PictureBox pictureBox8;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Party;
+        private System.Windows.Forms.PictureBox pictureBox7;
+        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Comfort;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Day;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Depression;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Economy;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TempCorrection;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_NightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingNightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_Time;
+        private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
+        private System.Windows.Forms.CheckBox Chb_EditModes_FanMode;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.GroupBox groupBox13;
+        private System.Windows.Forms.GroupBox groupBox12;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI1_regulation;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI2_regulation;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI1_NormalState;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI2_NormalState;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI1Enabled;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI2Enabled;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI2Clear;
+        private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO1;
+        private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO2;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualHeatDigitalOutput;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualCoolDigitalOutput;
+        private System.Windows.Forms.CheckBox ChbOutputsManualSWCO;
+        private System.Windows.Forms.TextBox Cb_Outputs_ManualOverHeat_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_ManualOverCool_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_ManualDigitalHeat_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_ManualDigitalCool_Value;
+        private System.Windows.Forms.CheckBox ChbOutputsSplitAO1;
+        private System.Windows.Forms.CheckBox ChbOutputsSplitAO2;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_NumberOfSlave;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarityDO2_NC;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Physical;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Logical;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_4pipe;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_2pipe;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PresenceOffDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TemperatureStep;
+        private System.Windows.Forms.TextBox TbFanMinimum;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_OutTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Time;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_TempCorr;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_RH;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_FanStartDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ShowTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_None;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Presence;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Fan;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ChangeOverPeriod;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_LongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Residential;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Mode;
+        private System.Windows.Forms.ComboBox Cb_Backlight_LCD;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Knob;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Afterglow;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Relative;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityHight;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityLow;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBIntensityHight;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBIntensityLow;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDAfterglow;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBAfterglow;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Enable;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Disable;
+        private System.Windows.Forms.TabControl tabControl3;
+        private System.Windows.Forms.Button BtSynchronize;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_On;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_Off;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NO;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PBand;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Disable;
+        private System.Windows.Forms.Label TbFirmwareHex;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Label LbFirmware;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.Label TbModulHexa;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelUCFw;
+        private System.Windows.Forms.Label TbAddress;
+        private System.Windows.Forms.ComboBox CbNewAddress;
+        private System.Windows.Forms.Label LbBaudrate;
+        private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
+        private System.Windows.Forms.Button BtWriteAllToEeprom;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
+        private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
+        private System.Windows.Forms.TabPage TpPresenceMode;
+        private System.Windows.Forms.TabPage TbEditModes;
+        private System.Windows.Forms.TabPage TpTemperature;
+        private System.Windows.Forms.TabPage TpInputs;
+        private System.Windows.Forms.TabPage TpOutputs;
+        private System.Windows.Forms.TabPage TpSerialPortsSettings;
+        private System.Windows.Forms.TabPage TpFanMode;
+        private System.Windows.Forms.TabPage TpSetStates;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarityDO2;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.TabPage TpSetValues;
+        private System.Windows.Forms.TabPage TpRH;
+        private System.Windows.Forms.TabPage tabPageBacklight;
+        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage tabPage11;
+        private System.Windows.Forms.TabPage tabPage12;
+        private System.Windows.Forms.Panel PnContent;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+            private RuntimeValueAttributes attributes;
+        private int br;
+        public string casmin;
+        public string cassec;
+        private int channel;
+        public int den;
+        private FormTransferChannel frmTransfer;
+        private Int64CommunicationVariable[] m100Variables;
+        private ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ModbusUpdateDriver mDriver;
+        private Int64CommunicationVariable mStatus;
+        private UpdaterItem mStatusItem;
+        private int readadresamoduluFC010;
+        private int realadresamoduluFC010;
+        private System.IO.Ports.SerialPort serialPort1;
+        private long value;
+        private string valuemaxreltempcorr;
+        private string valueminreltempcorr;
+}
 }

@@ -1,1123 +1,925 @@
 namespace Caldelio
 {
-    using ESG.Graphs.Implementation.Base;
-    using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using System.IO.Ports;
+    using System.Reflection;
+    using System.Threading;
     using System.Windows.Forms;
 
     public partial class Form_id_F012_fw_0112 : System.Windows.Forms.Form
     {
-
         /// <summary>
-        /// Method for initializing controls and graphics
+        /// Creates all controls and suspends layout before InitializeComponentPart2 through Part5
+        /// run.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_F012_fw_0112));
-            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Auto
-            // 
-            this.Chb_PresenceMode_Allowed_Auto.AutoSize = true;
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 157);
-            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(52, 17);
-            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 130;
-            this.Chb_PresenceMode_Allowed_Auto.Text = "Auto";
-            this.Chb_PresenceMode_Allowed_Auto.UseVisualStyleBackColor = true;
-            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Depression
-            // 
-            this.Chb_PresenceMode_Allowed_Depression.AutoSize = true;
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 117);
-            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(89, 17);
-            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 130;
-            this.Chb_PresenceMode_Allowed_Depression.Text = "Depression";
-            this.Chb_PresenceMode_Allowed_Depression.UseVisualStyleBackColor = true;
-            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Night
-            // 
-            this.Chb_PresenceMode_Allowed_Night.AutoSize = true;
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 76);
-            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(56, 17);
-            this.Chb_PresenceMode_Allowed_Night.TabIndex = 130;
-            this.Chb_PresenceMode_Allowed_Night.Text = "Night";
-            this.Chb_PresenceMode_Allowed_Night.UseVisualStyleBackColor = true;
-            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Day
-            // 
-            this.Chb_PresenceMode_Allowed_Day.AutoSize = true;
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 34);
-            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(48, 17);
-            this.Chb_PresenceMode_Allowed_Day.TabIndex = 130;
-            this.Chb_PresenceMode_Allowed_Day.Text = "Day";
-            this.Chb_PresenceMode_Allowed_Day.UseVisualStyleBackColor = true;
-            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
-            // 
-            // pictureBox16
-            // 
-            this.pictureBox16.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox16.Image")));
-            this.pictureBox16.Location = new System.Drawing.Point(136, 58);
-            this.pictureBox16.Name = "pictureBox16";
-            this.pictureBox16.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox16.TabIndex = 132;
-            this.pictureBox16.TabStop = false;
-            // 
-            // pictureBox17
-            // 
-            this.pictureBox17.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox17.Image")));
-            this.pictureBox17.Location = new System.Drawing.Point(95, 59);
-            this.pictureBox17.Name = "pictureBox17";
-            this.pictureBox17.Size = new System.Drawing.Size(26, 37);
-            this.pictureBox17.TabIndex = 131;
-            this.pictureBox17.TabStop = false;
-            // 
-            // pictureBox15
-            // 
-            this.pictureBox15.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox15.Image")));
-            this.pictureBox15.Location = new System.Drawing.Point(151, 26);
-            this.pictureBox15.Name = "pictureBox15";
-            this.pictureBox15.Size = new System.Drawing.Size(16, 25);
-            this.pictureBox15.TabIndex = 129;
-            this.pictureBox15.TabStop = false;
-            // 
-            // pictureBox13
-            // 
-            this.pictureBox13.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox13.Image")));
-            this.pictureBox13.Location = new System.Drawing.Point(95, 16);
-            this.pictureBox13.Name = "pictureBox13";
-            this.pictureBox13.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox13.TabIndex = 127;
-            this.pictureBox13.TabStop = false;
-            // 
-            // pictureBox14
-            // 
-            this.pictureBox14.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox14.Image")));
-            this.pictureBox14.Location = new System.Drawing.Point(136, 16);
-            this.pictureBox14.Name = "pictureBox14";
-            this.pictureBox14.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox14.TabIndex = 128;
-            this.pictureBox14.TabStop = false;
-            // 
-            // tabPage8
-            // 
-            this.tabPage8.Controls.Add(this.groupBox12);
-            this.tabPage8.Controls.Add(this.groupBox13);
-            this.tabPage8.Location = new System.Drawing.Point(4, 4);
-            this.tabPage8.Name = "tabPage8";
-            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(391, 349);
-            this.tabPage8.TabIndex = 1;
-            this.tabPage8.Text = "Set mode";
-            this.tabPage8.UseVisualStyleBackColor = true;
-            // 
-            // groupBox12
-            // 
-            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.groupBox12.Controls.Add(this.pictureBox1);
-            this.groupBox12.Controls.Add(this.pictureBox2);
-            this.groupBox12.Controls.Add(this.pictureBox3);
-            this.groupBox12.Controls.Add(this.pictureBox4);
-            this.groupBox12.Location = new System.Drawing.Point(3, 3);
-            this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(191, 144);
-            this.groupBox12.TabIndex = 3;
-            this.groupBox12.TabStop = false;
-            this.groupBox12.Text = "Hotel";
-            // 
-            // Rb_PresenceMode_SET_Economy
-            // 
-            this.Rb_PresenceMode_SET_Economy.AutoSize = true;
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 117);
-            this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(76, 17);
-            this.Rb_PresenceMode_SET_Economy.TabIndex = 133;
-            this.Rb_PresenceMode_SET_Economy.TabStop = true;
-            this.Rb_PresenceMode_SET_Economy.Text = "Economy";
-            this.Rb_PresenceMode_SET_Economy.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Precomfort
-            // 
-            this.Rb_PresenceMode_SET_Precomfort.AutoSize = true;
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 74);
-            this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(86, 17);
-            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 133;
-            this.Rb_PresenceMode_SET_Precomfort.TabStop = true;
-            this.Rb_PresenceMode_SET_Precomfort.Text = "Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Comfort
-            // 
-            this.Rb_PresenceMode_SET_Comfort.AutoSize = true;
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 34);
-            this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(68, 17);
-            this.Rb_PresenceMode_SET_Comfort.TabIndex = 133;
-            this.Rb_PresenceMode_SET_Comfort.TabStop = true;
-            this.Rb_PresenceMode_SET_Comfort.Text = "Comfort";
-            this.Rb_PresenceMode_SET_Comfort.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
-            // 
-            // pictureBox1
-            // 
-            this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
-            this.pictureBox1.Location = new System.Drawing.Point(151, 27);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(16, 25);
-            this.pictureBox1.TabIndex = 129;
-            this.pictureBox1.TabStop = false;
-            // 
-            // pictureBox2
-            // 
-            this.pictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
-            this.pictureBox2.Location = new System.Drawing.Point(136, 99);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox2.TabIndex = 132;
-            this.pictureBox2.TabStop = false;
-            // 
-            // pictureBox3
-            // 
-            this.pictureBox3.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox3.Image")));
-            this.pictureBox3.Location = new System.Drawing.Point(136, 56);
-            this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox3.TabIndex = 132;
-            this.pictureBox3.TabStop = false;
-            // 
-            // pictureBox4
-            // 
-            this.pictureBox4.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox4.Image")));
-            this.pictureBox4.Location = new System.Drawing.Point(136, 16);
-            this.pictureBox4.Name = "pictureBox4";
-            this.pictureBox4.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox4.TabIndex = 128;
-            this.pictureBox4.TabStop = false;
-            // 
-            // groupBox13
-            // 
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.groupBox13.Controls.Add(this.pictureBox5);
-            this.groupBox13.Controls.Add(this.pictureBox6);
-            this.groupBox13.Controls.Add(this.pictureBox7);
-            this.groupBox13.Controls.Add(this.pictureBox8);
-            this.groupBox13.Controls.Add(this.pictureBox9);
-            this.groupBox13.Controls.Add(this.pictureBox20);
-            this.groupBox13.Controls.Add(this.pictureBox26);
-            this.groupBox13.Controls.Add(this.pictureBox27);
-            this.groupBox13.Controls.Add(this.pictureBox28);
-            this.groupBox13.Controls.Add(this.pictureBox29);
-            this.groupBox13.Controls.Add(this.pictureBox30);
-            this.groupBox13.Location = new System.Drawing.Point(200, 3);
-            this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(191, 223);
-            this.groupBox13.TabIndex = 2;
-            this.groupBox13.TabStop = false;
-            this.groupBox13.Text = "Residential";
-            // 
-            // Rb_PresenceMode_SET_Party
-            // 
-            this.Rb_PresenceMode_SET_Party.AutoSize = true;
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 196);
-            this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(54, 17);
-            this.Rb_PresenceMode_SET_Party.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Party.TabStop = true;
-            this.Rb_PresenceMode_SET_Party.Text = "Party";
-            this.Rb_PresenceMode_SET_Party.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Auto
-            // 
-            this.Rb_PresenceMode_SET_Auto.AutoSize = true;
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 157);
-            this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(51, 17);
-            this.Rb_PresenceMode_SET_Auto.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Auto.TabStop = true;
-            this.Rb_PresenceMode_SET_Auto.Text = "Auto";
-            this.Rb_PresenceMode_SET_Auto.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Depression
-            // 
-            this.Rb_PresenceMode_SET_Depression.AutoSize = true;
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 117);
-            this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(88, 17);
-            this.Rb_PresenceMode_SET_Depression.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Depression.TabStop = true;
-            this.Rb_PresenceMode_SET_Depression.Text = "Depression";
-            this.Rb_PresenceMode_SET_Depression.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Night
-            // 
-            this.Rb_PresenceMode_SET_Night.AutoSize = true;
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 76);
-            this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(55, 17);
-            this.Rb_PresenceMode_SET_Night.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Night.TabStop = true;
-            this.Rb_PresenceMode_SET_Night.Text = "Night";
-            this.Rb_PresenceMode_SET_Night.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Day
-            // 
-            this.Rb_PresenceMode_SET_Day.AutoSize = true;
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 34);
-            this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(47, 17);
-            this.Rb_PresenceMode_SET_Day.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Day.TabStop = true;
-            this.Rb_PresenceMode_SET_Day.Text = "Day";
-            this.Rb_PresenceMode_SET_Day.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
-            // 
-            // pictureBox5
-            // 
-            this.pictureBox5.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox5.Image")));
-            this.pictureBox5.Location = new System.Drawing.Point(145, 176);
-            this.pictureBox5.Name = "pictureBox5";
-            this.pictureBox5.Size = new System.Drawing.Size(37, 37);
-            this.pictureBox5.TabIndex = 138;
-            this.pictureBox5.TabStop = false;
-            // 
-            // pictureBox6
-            // 
-            this.pictureBox6.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox6.Image")));
-            this.pictureBox6.Location = new System.Drawing.Point(113, 176);
-            this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Size = new System.Drawing.Size(26, 37);
-            this.pictureBox6.TabIndex = 137;
-            this.pictureBox6.TabStop = false;
-            // 
-            // pictureBox7
-            // 
-            this.pictureBox7.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox7.Image")));
-            this.pictureBox7.Location = new System.Drawing.Point(72, 178);
-            this.pictureBox7.Name = "pictureBox7";
-            this.pictureBox7.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox7.TabIndex = 136;
-            this.pictureBox7.TabStop = false;
-            // 
-            // pictureBox8
-            // 
-            this.pictureBox8.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox8.Image")));
-            this.pictureBox8.Location = new System.Drawing.Point(145, 136);
-            this.pictureBox8.Name = "pictureBox8";
-            this.pictureBox8.Size = new System.Drawing.Size(37, 37);
-            this.pictureBox8.TabIndex = 135;
-            this.pictureBox8.TabStop = false;
-            // 
-            // pictureBox9
-            // 
-            this.pictureBox9.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox9.Image")));
-            this.pictureBox9.Location = new System.Drawing.Point(136, 98);
-            this.pictureBox9.Name = "pictureBox9";
-            this.pictureBox9.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox9.TabIndex = 134;
-            this.pictureBox9.TabStop = false;
-            // 
-            // pictureBox20
-            // 
-            this.pictureBox20.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox20.Image")));
-            this.pictureBox20.Location = new System.Drawing.Point(151, 68);
-            this.pictureBox20.Name = "pictureBox20";
-            this.pictureBox20.Size = new System.Drawing.Size(16, 25);
-            this.pictureBox20.TabIndex = 133;
-            this.pictureBox20.TabStop = false;
-            // 
-            // pictureBox26
-            // 
-            this.pictureBox26.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox26.Image")));
-            this.pictureBox26.Location = new System.Drawing.Point(136, 58);
-            this.pictureBox26.Name = "pictureBox26";
-            this.pictureBox26.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox26.TabIndex = 132;
-            this.pictureBox26.TabStop = false;
-            // 
-            // pictureBox27
-            // 
-            this.pictureBox27.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox27.Image")));
-            this.pictureBox27.Location = new System.Drawing.Point(95, 59);
-            this.pictureBox27.Name = "pictureBox27";
-            this.pictureBox27.Size = new System.Drawing.Size(26, 37);
-            this.pictureBox27.TabIndex = 131;
-            this.pictureBox27.TabStop = false;
-            // 
-            // pictureBox28
-            // 
-            this.pictureBox28.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox28.Image")));
-            this.pictureBox28.Location = new System.Drawing.Point(151, 26);
-            this.pictureBox28.Name = "pictureBox28";
-            this.pictureBox28.Size = new System.Drawing.Size(16, 25);
-            this.pictureBox28.TabIndex = 129;
-            this.pictureBox28.TabStop = false;
-            // 
-            // pictureBox29
-            // 
-            this.pictureBox29.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox29.Image")));
-            this.pictureBox29.Location = new System.Drawing.Point(95, 16);
-            this.pictureBox29.Name = "pictureBox29";
-            this.pictureBox29.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox29.TabIndex = 127;
-            this.pictureBox29.TabStop = false;
-            // 
-            // pictureBox30
-            // 
-            this.pictureBox30.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox30.Image")));
-            this.pictureBox30.Location = new System.Drawing.Point(136, 16);
-            this.pictureBox30.Name = "pictureBox30";
-            this.pictureBox30.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox30.TabIndex = 128;
-            this.pictureBox30.TabStop = false;
-            // 
-            // TbEditModes
-            // 
-            this.TbEditModes.Controls.Add(this.groupBox27);
-            this.TbEditModes.Controls.Add(this.groupBox26);
-            this.TbEditModes.Controls.Add(this.groupBox25);
-            this.TbEditModes.Controls.Add(this.groupBox24);
-            this.TbEditModes.Location = new System.Drawing.Point(4, 40);
-            this.TbEditModes.Name = "TbEditModes";
-            this.TbEditModes.Size = new System.Drawing.Size(392, 381);
-            this.TbEditModes.TabIndex = 12;
-            this.TbEditModes.Text = "Edit modes";
-            this.TbEditModes.UseVisualStyleBackColor = true;
-            // 
-            // groupBox27
-            // 
-            this.groupBox27.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_Time);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.groupBox27.Location = new System.Drawing.Point(11, 55);
-            this.groupBox27.Name = "groupBox27";
-            this.groupBox27.Size = new System.Drawing.Size(189, 156);
-            this.groupBox27.TabIndex = 12;
-            this.groupBox27.TabStop = false;
-            this.groupBox27.Text = "Super long edit";
-            // 
-            // Chb_EditModes_DayTemp
-            // 
-            this.Chb_EditModes_DayTemp.AutoSize = true;
-            this.Chb_EditModes_DayTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(13, 21);
-            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
-            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(71, 17);
-            this.Chb_EditModes_DayTemp.TabIndex = 1;
-            this.Chb_EditModes_DayTemp.Text = "Day temp";
-            this.Chb_EditModes_DayTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_Time
-            // 
-            this.Chb_EditModes_Time.AutoSize = true;
-            this.Chb_EditModes_Time.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(13, 124);
-            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
-            this.Chb_EditModes_Time.Size = new System.Drawing.Size(49, 17);
-            this.Chb_EditModes_Time.TabIndex = 7;
-            this.Chb_EditModes_Time.Text = "Time";
-            this.Chb_EditModes_Time.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
-            // 
-            // Chb_EditModes_NightTemp
-            // 
-            this.Chb_EditModes_NightTemp.AutoSize = true;
-            this.Chb_EditModes_NightTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(13, 38);
-            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
-            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(77, 17);
-            this.Chb_EditModes_NightTemp.TabIndex = 2;
-            this.Chb_EditModes_NightTemp.Text = "Night temp";
-            this.Chb_EditModes_NightTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_CoolingDepressTemp
-            // 
-            this.Chb_EditModes_CoolingDepressTemp.AutoSize = true;
-            this.Chb_EditModes_CoolingDepressTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(13, 106);
-            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
-            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(127, 17);
-            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 6;
-            this.Chb_EditModes_CoolingDepressTemp.Text = "Cooling depress temp";
-            this.Chb_EditModes_CoolingDepressTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDepressTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_DepressTemp
-            // 
-            this.Chb_EditModes_DepressTemp.AutoSize = true;
-            this.Chb_EditModes_DepressTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(13, 55);
-            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
-            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(91, 17);
-            this.Chb_EditModes_DepressTemp.TabIndex = 3;
-            this.Chb_EditModes_DepressTemp.Text = "Depress temp";
-            this.Chb_EditModes_DepressTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_CoolingNightTemp
-            // 
-            this.Chb_EditModes_CoolingNightTemp.AutoSize = true;
-            this.Chb_EditModes_CoolingNightTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(13, 89);
-            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
-            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(113, 17);
-            this.Chb_EditModes_CoolingNightTemp.TabIndex = 5;
-            this.Chb_EditModes_CoolingNightTemp.Text = "Cooling night temp";
-            this.Chb_EditModes_CoolingNightTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingNightTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_CoolingDayTemp
-            // 
-            this.Chb_EditModes_CoolingDayTemp.AutoSize = true;
-            this.Chb_EditModes_CoolingDayTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(13, 72);
-            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
-            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(107, 17);
-            this.Chb_EditModes_CoolingDayTemp.TabIndex = 4;
-            this.Chb_EditModes_CoolingDayTemp.Text = "Cooling day temp";
-            this.Chb_EditModes_CoolingDayTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDayTemp_CheckedChanged);
-            // 
-            // groupBox26
-            // 
-            this.groupBox26.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.groupBox26.Location = new System.Drawing.Point(11, 217);
-            this.groupBox26.Name = "groupBox26";
-            this.groupBox26.Size = new System.Drawing.Size(189, 47);
-            this.groupBox26.TabIndex = 11;
-            this.groupBox26.TabStop = false;
-            this.groupBox26.Text = "Long edit";
-            // 
-            // Chb_EditModes_TimeProgram
-            // 
-            this.Chb_EditModes_TimeProgram.AutoSize = true;
-            this.Chb_EditModes_TimeProgram.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(13, 19);
-            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
-            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(90, 17);
-            this.Chb_EditModes_TimeProgram.TabIndex = 8;
-            this.Chb_EditModes_TimeProgram.Text = "Time program";
-            this.Chb_EditModes_TimeProgram.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
-            // 
-            // groupBox25
-            // 
-            this.groupBox25.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.groupBox25.Controls.Add(this.Chb_EditModes_FanMode);
-            this.groupBox25.Location = new System.Drawing.Point(11, 270);
-            this.groupBox25.Name = "groupBox25";
-            this.groupBox25.Size = new System.Drawing.Size(189, 58);
-            this.groupBox25.TabIndex = 10;
-            this.groupBox25.TabStop = false;
-            this.groupBox25.Text = "Quick/super long edit";
-            // 
-            // Chb_EditModes_PresenceMode
-            // 
-            this.Chb_EditModes_PresenceMode.AutoSize = true;
-            this.Chb_EditModes_PresenceMode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(13, 19);
-            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
-            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(100, 17);
-            this.Chb_EditModes_PresenceMode.TabIndex = 8;
-            this.Chb_EditModes_PresenceMode.Text = "Presence mode";
-            this.Chb_EditModes_PresenceMode.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
-            // 
-            // Chb_EditModes_FanMode
-            // 
-            this.Chb_EditModes_FanMode.AutoSize = true;
-            this.Chb_EditModes_FanMode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(13, 35);
-            this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
-            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(73, 17);
-            this.Chb_EditModes_FanMode.TabIndex = 7;
-            this.Chb_EditModes_FanMode.Text = "Fan mode";
-            this.Chb_EditModes_FanMode.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_FanMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_FanMode_CheckedChanged);
-            // 
-            // groupBox24
-            // 
-            this.groupBox24.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.groupBox24.Location = new System.Drawing.Point(11, 8);
-            this.groupBox24.Name = "groupBox24";
-            this.groupBox24.Size = new System.Drawing.Size(189, 41);
-            this.groupBox24.TabIndex = 9;
-            this.groupBox24.TabStop = false;
-            this.groupBox24.Text = "Instant edit";
-            // 
-            // Chb_EditModes_TempCorrection
-            // 
-            this.Chb_EditModes_TempCorrection.AutoSize = true;
-            this.Chb_EditModes_TempCorrection.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(13, 15);
-            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
-            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(103, 17);
-            this.Chb_EditModes_TempCorrection.TabIndex = 0;
-            this.Chb_EditModes_TempCorrection.Text = "Temp correction";
-            this.Chb_EditModes_TempCorrection.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
-            // 
-            // TpTemperature
-            // 
-            this.TpTemperature.Controls.Add(this.label61);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetExternalTemp);
-            this.TpTemperature.Controls.Add(this.label62);
-            this.TpTemperature.Controls.Add(this.label127);
-            this.TpTemperature.Controls.Add(this.label128);
-            this.TpTemperature.Controls.Add(this.label129);
-            this.TpTemperature.Controls.Add(this.label126);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.TpTemperature.Controls.Add(this.label28);
-            this.TpTemperature.Controls.Add(this.label130);
-            this.TpTemperature.Controls.Add(this.label19);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.TpTemperature.Controls.Add(this.label125);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.TpTemperature.Controls.Add(this.label27);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.TpTemperature.Controls.Add(this.label124);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.TpTemperature.Controls.Add(this.label12);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.TpTemperature.Controls.Add(this.label37);
-            this.TpTemperature.Controls.Add(this.label123);
-            this.TpTemperature.Controls.Add(this.label23);
-            this.TpTemperature.Controls.Add(this.label34);
-            this.TpTemperature.Controls.Add(this.label36);
-            this.TpTemperature.Controls.Add(this.label18);
-            this.TpTemperature.Controls.Add(this.label22);
-            this.TpTemperature.Controls.Add(this.label121);
-            this.TpTemperature.Controls.Add(this.label35);
-            this.TpTemperature.Controls.Add(this.label122);
-            this.TpTemperature.Controls.Add(this.label13);
-            this.TpTemperature.Location = new System.Drawing.Point(4, 40);
-            this.TpTemperature.Name = "TpTemperature";
-            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TpTemperature.Size = new System.Drawing.Size(392, 381);
-            this.TpTemperature.TabIndex = 0;
-            this.TpTemperature.Text = "Temperature";
-            this.TpTemperature.UseVisualStyleBackColor = true;
-            // 
-            // label61
-            // 
-            this.label61.AutoSize = true;
-            this.label61.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label61.Location = new System.Drawing.Point(6, 29);
-            this.label61.Name = "label61";
-            this.label61.Size = new System.Drawing.Size(92, 13);
-            this.label61.TabIndex = 18;
-            this.label61.Text = "Set external temp:";
-            // 
-            // Tb_Temperature_SetExternalTemp
-            // 
-            this.Tb_Temperature_SetExternalTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(159, 26);
-            this.Tb_Temperature_SetExternalTemp.MaxLength = 7;
-            this.Tb_Temperature_SetExternalTemp.Name = "Tb_Temperature_SetExternalTemp";
-            this.Tb_Temperature_SetExternalTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetExternalTemp.TabIndex = 17;
-            this.Tb_Temperature_SetExternalTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetExternalTemp_Enter);
-            this.Tb_Temperature_SetExternalTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetExternalTemp_KeyDown);
-            this.Tb_Temperature_SetExternalTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetExternalTemp_Leave);
-            // 
-            // label62
-            // 
-            this.label62.AutoSize = true;
-            this.label62.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label62.Location = new System.Drawing.Point(215, 29);
-            this.label62.Name = "label62";
-            this.label62.Size = new System.Drawing.Size(18, 13);
-            this.label62.TabIndex = 19;
-            this.label62.Text = "°C";
-            // 
-            // label127
-            // 
-            this.label127.AutoSize = true;
-            this.label127.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label127.Location = new System.Drawing.Point(6, 269);
-            this.label127.Name = "label127";
-            this.label127.Size = new System.Drawing.Size(112, 13);
-            this.label127.TabIndex = 14;
-            this.label127.Text = "Min user settings temp";
-            // 
-            // label128
-            // 
-            this.label128.AutoSize = true;
-            this.label128.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label128.Location = new System.Drawing.Point(6, 290);
-            this.label128.Name = "label128";
-            this.label128.Size = new System.Drawing.Size(115, 13);
-            this.label128.TabIndex = 14;
-            this.label128.Text = "Max user settings temp";
-            // 
-            // label129
-            // 
-            this.label129.AutoSize = true;
-            this.label129.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label129.Location = new System.Drawing.Point(215, 269);
-            this.label129.Name = "label129";
-            this.label129.Size = new System.Drawing.Size(18, 13);
-            this.label129.TabIndex = 16;
-            this.label129.Text = "°C";
-            // 
-            // label126
-            // 
-            this.label126.AutoSize = true;
-            this.label126.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label126.Location = new System.Drawing.Point(215, 179);
-            this.label126.Name = "label126";
-            this.label126.Size = new System.Drawing.Size(18, 13);
-            this.label126.TabIndex = 16;
-            this.label126.Text = "°C";
-            // 
-            // Tb_Temperature_MinUserSettingsTemp
-            // 
-            this.Tb_Temperature_MinUserSettingsTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(159, 266);
-            this.Tb_Temperature_MinUserSettingsTemp.MaxLength = 7;
-            this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
-            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 13;
-            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
-            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
-            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
-            // 
-            // label28
-            // 
-            this.label28.AutoSize = true;
-            this.label28.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label28.Location = new System.Drawing.Point(215, 102);
-            this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(18, 13);
-            this.label28.TabIndex = 16;
-            this.label28.Text = "°C";
-            // 
-            // label130
-            // 
-            this.label130.AutoSize = true;
-            this.label130.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label130.Location = new System.Drawing.Point(215, 290);
-            this.label130.Name = "label130";
-            this.label130.Size = new System.Drawing.Size(18, 13);
-            this.label130.TabIndex = 16;
-            this.label130.Text = "°C";
-            // 
-            // label19
-            // 
-            this.label19.AutoSize = true;
-            this.label19.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label19.Location = new System.Drawing.Point(6, 8);
-            this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(102, 13);
-            this.label19.TabIndex = 14;
-            this.label19.Text = "Set temp correction:";
-            // 
-            // Tb_Temperature_MaxUserSettingsTemp
-            // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(159, 287);
-            this.Tb_Temperature_MaxUserSettingsTemp.MaxLength = 7;
-            this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
-            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 13;
-            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
-            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
-            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
-            // 
-            // label125
-            // 
-            this.label125.AutoSize = true;
-            this.label125.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label125.Location = new System.Drawing.Point(215, 158);
-            this.label125.Name = "label125";
-            this.label125.Size = new System.Drawing.Size(18, 13);
-            this.label125.TabIndex = 16;
-            this.label125.Text = "°C";
-            // 
-            // Tb_Temperature_SetDayHeatingTemp
-            // 
-            this.Tb_Temperature_SetDayHeatingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(159, 57);
-            this.Tb_Temperature_SetDayHeatingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
-            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetDayHeatingTemp.TextChanged += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_TextChanged);
-            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
-            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
-            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
-            // 
-            // label27
-            // 
-            this.label27.AutoSize = true;
-            this.label27.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label27.Location = new System.Drawing.Point(215, 81);
-            this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(18, 13);
-            this.label27.TabIndex = 16;
-            this.label27.Text = "°C";
-            // 
-            // Tb_Temperature_SetTempCorrection
-            // 
-            this.Tb_Temperature_SetTempCorrection.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(159, 5);
-            this.Tb_Temperature_SetTempCorrection.MaxLength = 7;
-            this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
-            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetTempCorrection.TabIndex = 13;
-            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
-            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
-            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
-            // 
-            // Tb_Temperature_SetDayCoolingTemp
-            // 
-            this.Tb_Temperature_SetDayCoolingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(159, 134);
-            this.Tb_Temperature_SetDayCoolingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
-            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
-            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
-            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
-            // 
-            // Tb_Temperature_SetDepressionCoolingTemp
-            // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(159, 176);
-            this.Tb_Temperature_SetDepressionCoolingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
-            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
-            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
-            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
-            // 
-            // Tb_Temperature_MaxRelativeTempCorrection
-            // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(159, 231);
-            this.Tb_Temperature_MaxRelativeTempCorrection.MaxLength = 7;
-            this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
-            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 13;
-            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
-            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
-            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
-            // 
-            // Tb_Temperature_SetDepressionHeatingTemp
-            // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(159, 99);
-            this.Tb_Temperature_SetDepressionHeatingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
-            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
-            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
-            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
-            // 
-            // Tb_Temperature_SetNightHeatingTemp
-            // 
-            this.Tb_Temperature_SetNightHeatingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(159, 78);
-            this.Tb_Temperature_SetNightHeatingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
-            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
-            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
-            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
-            // 
-            // label124
-            // 
-            this.label124.AutoSize = true;
-            this.label124.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label124.Location = new System.Drawing.Point(6, 179);
-            this.label124.Name = "label124";
-            this.label124.Size = new System.Drawing.Size(140, 13);
-            this.label124.TabIndex = 14;
-            this.label124.Text = "Set depression cooling temp";
-            // 
-            // Tb_Temperature_SetNightCoolingTemp
-            // 
-            this.Tb_Temperature_SetNightCoolingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(159, 155);
-            this.Tb_Temperature_SetNightCoolingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
-            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
-            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
-            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
-            // 
-            // label12
-            // 
-            this.label12.AutoSize = true;
-            this.label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label12.Location = new System.Drawing.Point(6, 102);
-            this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(141, 13);
-            this.label12.TabIndex = 14;
-            this.label12.Text = "Set depression heating temp";
-            // 
-            // Tb_Temperature_MinRelativeTempCorrection
-            // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(159, 210);
-            this.Tb_Temperature_MinRelativeTempCorrection.MaxLength = 7;
-            this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
-            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 13;
-            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
-            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
-            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
-            // 
-            // label37
-            // 
-            this.label37.AutoSize = true;
-            this.label37.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label37.Location = new System.Drawing.Point(215, 234);
-            this.label37.Name = "label37";
-            this.label37.Size = new System.Drawing.Size(18, 13);
-            this.label37.TabIndex = 16;
-            this.label37.Text = "°C";
-            // 
-            // label123
-            // 
-            this.label123.AutoSize = true;
-            this.label123.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label123.Location = new System.Drawing.Point(215, 136);
-            this.label123.Name = "label123";
-            this.label123.Size = new System.Drawing.Size(18, 13);
-            this.label123.TabIndex = 16;
-            this.label123.Text = "°C";
-            // 
-            // label23
-            // 
-            this.label23.AutoSize = true;
-            this.label23.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label23.Location = new System.Drawing.Point(215, 59);
-            this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(18, 13);
-            this.label23.TabIndex = 16;
-            this.label23.Text = "°C";
-            // 
-            // label34
-            // 
-            this.label34.AutoSize = true;
-            this.label34.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label34.Location = new System.Drawing.Point(6, 213);
-            this.label34.Name = "label34";
-            this.label34.Size = new System.Drawing.Size(137, 13);
-            this.label34.TabIndex = 14;
-            this.label34.Text = "Min relative temp correction";
-            // 
-            // label36
-            // 
-            this.label36.AutoSize = true;
-            this.label36.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label36.Location = new System.Drawing.Point(215, 213);
-            this.label36.Name = "label36";
-            this.label36.Size = new System.Drawing.Size(18, 13);
-            this.label36.TabIndex = 16;
-            this.label36.Text = "°C";
-            // 
-            // label18
-            // 
-            this.label18.AutoSize = true;
-            this.label18.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label18.Location = new System.Drawing.Point(6, 59);
-            this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(107, 13);
-            this.label18.TabIndex = 14;
-            this.label18.Text = "Set day heating temp";
-            // 
-            // label22
-            // 
-            this.label22.AutoSize = true;
-            this.label22.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label22.Location = new System.Drawing.Point(215, 8);
-            this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(18, 13);
-            this.label22.TabIndex = 16;
-            this.label22.Text = "°C";
-            // 
-            // label121
-            // 
-            this.label121.AutoSize = true;
-            this.label121.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label121.Location = new System.Drawing.Point(6, 136);
-            this.label121.Name = "label121";
-            this.label121.Size = new System.Drawing.Size(106, 13);
-            this.label121.TabIndex = 14;
-            this.label121.Text = "Set day cooling temp";
-            // 
-            // label35
-            // 
-            this.label35.AutoSize = true;
-            this.label35.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label35.Location = new System.Drawing.Point(6, 234);
-            this.label35.Name = "label35";
-            this.label35.Size = new System.Drawing.Size(140, 13);
-            this.label35.TabIndex = 14;
-            this.label35.Text = "Max relative temp correction";
-            // 
-            // label122
-            // 
-            this.label122.AutoSize = true;
-            this.label122.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label122.Location = new System.Drawing.Point(6, 158);
-            this.label122.Name = "label122";
-            this.label122.Size = new System.Drawing.Size(115, 13);
-            this.label122.TabIndex = 14;
-            this.label122.Text = "Set night cooling temp ";
-            // 
-            // label13
-            // 
-            this.label13.AutoSize = true;
-            this.label13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label13.Location = new System.Drawing.Point(6, 81);
-            this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(113, 13);
-            this.label13.TabIndex = 14;
-            this.label13.Text = "Set night heating temp";
-            // 
-            // TpInputs
-            // 
-            this.TpInputs.Controls.Add(this.LbDI2Count);
-            this.TpInputs.Controls.Add(this.PanelLatchDI2);
-            this.TpInputs.Controls.Add(this.PanelLatchDI1);
-            this.TpInputs.Controls.Add(this.PanelDI2);
-            this.TpInputs.Controls.Add(this.PanelDI1);
-            this.TpInputs.Location = new System.Drawing.Point(4, 40);
-            this.TpInputs.Name = "TpInputs";
-            this.TpInputs.Size = new System.Drawing.Size(392, 381);
-            this.TpInputs.TabIndex = 11;
-            this.TpInputs.Text = "Inputs";
-            this.TpInputs.UseVisualStyleBackColor = true;
-            // 
-            // LbDI2Count
-            // 
-            this.LbDI2Count.AutoSize = true;
-            this.LbDI2Count.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbDI2Count.Location = new System.Drawing.Point(380, 183);
-            this.LbDI2Count.Name = "LbDI2Count";
-            this.LbDI2Count.Size = new System.Drawing.Size(0, 13);
-            this.LbDI2Count.TabIndex = 68;
-            this.toolTip1.SetToolTip(this.LbDI2Count, "DI2 counter");
-            // 
-            // PanelLatchDI2
-            // 
-            this.PanelLatchDI2.Controls.Add(this.BtLatchDI2);
-            this.PanelLatchDI2.Controls.Add(this.LbLatchStateDI2);
-            this.PanelLatchDI2.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.PanelLatchDI2.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.PanelLatchDI2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PanelLatchDI2.Location = new System.Drawing.Point(0, 69);
-            this.PanelLatchDI2.Name = "PanelLatchDI2";
-            this.PanelLatchDI2.Size = new System.Drawing.Size(392, 23);
-            this.PanelLatchDI2.TabIndex = 63;
-            // 
-            // BtLatchDI2
-            // 
-            this.BtLatchDI2.BackColor = System.Drawing.Color.Transparent;
-            this.BtLatchDI2.Enabled = false;
-            this.BtLatchDI2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtLatchDI2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.BtLatchDI2.Location = new System.Drawing.Point(6, 1);
-            this.BtLatchDI2.Name = "BtLatchDI2";
-            this.BtLatchDI2.Size = new System.Drawing.Size(56, 21);
-            this.BtLatchDI2.TabIndex = 70;
-            this.BtLatchDI2.Text = "L DI2";
-            this.BtLatchDI2.UseVisualStyleBackColor = true;
-            // 
-            // LbLatchStateDI2
-            // 
-            this.LbLatchStateDI2.AutoSize = true;
-            this.LbLatchStateDI2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbLatchStateDI2.Location = new System.Drawing.Point(211, 5);
-            this.LbLatchStateDI2.Name = "LbLatchStateDI2";
-            this.LbLatchStateDI2.Size = new System.Drawing.Size(63, 13);
-            this.LbLatchStateDI2.TabIndex = 69;
-            this.LbLatchStateDI2.Text = "Latch state:";
-            // 
-            // Cb_Digital_LatchStateDI2Enabled
-            // 
-            this.Cb_Digital_LatchStateDI2Enabled.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Digital_LatchStateDI2Enabled.FormattingEnabled = true;
-            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
-            "Disabled",
-            "Log(1)",
-            "Log(0)"});
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(293, 1);
-            this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
-            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(68, 21);
-            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 68;
-            this.Cb_Digital_LatchStateDI2Enabled.Text = "Disabled";
-            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
-            // 
-            // Bt_Digital_LatchDI2Clear
-            // 
-            this.Bt_Digital_LatchDI2Clear.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(70, 1);
-            this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
-            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(68, 21);
-            this.Bt_Digital_LatchDI2Clear.TabIndex = 71;
-            this.Bt_Digital_LatchDI2Clear.Text = "Clear latch";
-            this.Bt_Digital_LatchDI2Clear.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.Bt_Digital_LatchDI2Clear.UseVisualStyleBackColor = true;
-            this.Bt_Digital_LatchDI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
-            // 
-            // PanelLatchDI1
-            // 
-            this.PanelLatchDI1.Controls.Add(this.LbDI1Count);
-            this.PanelLatchDI1.Controls.Add(this.BtLatchDI1);
-            this.PanelLatchDI1.Controls.Add(this.LbLatchStateDI1);
-            this.PanelLatchDI1.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.PanelLatchDI1.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.PanelLatchDI1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PanelLatchDI1.Location = new System.Drawing.Point(0, 46);
-            this.PanelLatchDI1.Name = "PanelLatchDI1";
-            this.PanelLatchDI1.Size = new System.Drawing.Size(392, 23);
-            this.PanelLatchDI1.TabIndex = 62;
-            // 
-            // LbDI1Count
-            // 
-            this.LbDI1Count.AutoSize = true;
-            this.LbDI1Count.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbDI1Count.Location = new System.Drawing.Point(384, 7);
+            components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_F012_fw_0112));
+            btdi2 = new System.Windows.Forms.Button();
+            btdi1 = new System.Windows.Forms.Button();
+            groupBox17 = new System.Windows.Forms.GroupBox();
+            TbAddress = new System.Windows.Forms.Label();
+            TbFirmwareHex = new System.Windows.Forms.Label();
+            TbModulHexa = new System.Windows.Forms.Label();
+            BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            CbBaudrate = new System.Windows.Forms.ComboBox();
+            CbNewAddress = new System.Windows.Forms.ComboBox();
+            LbBaudrate = new System.Windows.Forms.Label();
+            LbNewAddress = new System.Windows.Forms.Label();
+            LbFirmware = new System.Windows.Forms.Label();
+            LbModul = new System.Windows.Forms.Label();
+            LbAddress = new System.Windows.Forms.Label();
+            btoutfan3 = new System.Windows.Forms.Button();
+            btoutfan1 = new System.Windows.Forms.Button();
+            btoutfan2 = new System.Windows.Forms.Button();
+            btoutcool = new System.Windows.Forms.Button();
+            btoutheat = new System.Windows.Forms.Button();
+            TbPIDHeat = new System.Windows.Forms.TextBox();
+            TbUCcommstate = new System.Windows.Forms.TextBox();
+            TbFanspeed = new System.Windows.Forms.TextBox();
+            TbPIDCool = new System.Windows.Forms.TextBox();
+            TbSetptHeat = new System.Windows.Forms.TextBox();
+            TbSetptCool = new System.Windows.Forms.TextBox();
+            TbActTemp = new System.Windows.Forms.TextBox();
+            tabControl1 = new System.Windows.Forms.TabControl();
+            TpPresenceMode = new System.Windows.Forms.TabPage();
+            tabControl2 = new System.Windows.Forms.TabControl();
+            tabPage7 = new System.Windows.Forms.TabPage();
+            groupBox9 = new System.Windows.Forms.GroupBox();
+            Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            pictureBox10 = new System.Windows.Forms.PictureBox();
+            pictureBox25 = new System.Windows.Forms.PictureBox();
+            pictureBox19 = new System.Windows.Forms.PictureBox();
+            pictureBox11 = new System.Windows.Forms.PictureBox();
+            groupBox10 = new System.Windows.Forms.GroupBox();
+            pictureBox22 = new System.Windows.Forms.PictureBox();
+            pictureBox23 = new System.Windows.Forms.PictureBox();
+            pictureBox24 = new System.Windows.Forms.PictureBox();
+            pictureBox21 = new System.Windows.Forms.PictureBox();
+            pictureBox18 = new System.Windows.Forms.PictureBox();
+            pictureBox12 = new System.Windows.Forms.PictureBox();
+            Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            pictureBox16 = new System.Windows.Forms.PictureBox();
+            pictureBox17 = new System.Windows.Forms.PictureBox();
+            pictureBox15 = new System.Windows.Forms.PictureBox();
+            pictureBox13 = new System.Windows.Forms.PictureBox();
+            pictureBox14 = new System.Windows.Forms.PictureBox();
+            tabPage8 = new System.Windows.Forms.TabPage();
+            groupBox12 = new System.Windows.Forms.GroupBox();
+            Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            pictureBox1 = new System.Windows.Forms.PictureBox();
+            pictureBox2 = new System.Windows.Forms.PictureBox();
+            pictureBox3 = new System.Windows.Forms.PictureBox();
+            pictureBox4 = new System.Windows.Forms.PictureBox();
+            groupBox13 = new System.Windows.Forms.GroupBox();
+            Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            pictureBox5 = new System.Windows.Forms.PictureBox();
+            pictureBox6 = new System.Windows.Forms.PictureBox();
+            pictureBox7 = new System.Windows.Forms.PictureBox();
+            pictureBox8 = new System.Windows.Forms.PictureBox();
+            pictureBox9 = new System.Windows.Forms.PictureBox();
+            pictureBox20 = new System.Windows.Forms.PictureBox();
+            pictureBox26 = new System.Windows.Forms.PictureBox();
+            pictureBox27 = new System.Windows.Forms.PictureBox();
+            pictureBox28 = new System.Windows.Forms.PictureBox();
+            pictureBox29 = new System.Windows.Forms.PictureBox();
+            pictureBox30 = new System.Windows.Forms.PictureBox();
+            TbEditModes = new System.Windows.Forms.TabPage();
+            groupBox27 = new System.Windows.Forms.GroupBox();
+            Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            groupBox26 = new System.Windows.Forms.GroupBox();
+            Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            groupBox25 = new System.Windows.Forms.GroupBox();
+            Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            groupBox24 = new System.Windows.Forms.GroupBox();
+            Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            TpTemperature = new System.Windows.Forms.TabPage();
+            label61 = new System.Windows.Forms.Label();
+            Tb_Temperature_SetExternalTemp = new System.Windows.Forms.TextBox();
+            label62 = new System.Windows.Forms.Label();
+            label127 = new System.Windows.Forms.Label();
+            label128 = new System.Windows.Forms.Label();
+            label129 = new System.Windows.Forms.Label();
+            label126 = new System.Windows.Forms.Label();
+            Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            label28 = new System.Windows.Forms.Label();
+            label130 = new System.Windows.Forms.Label();
+            label19 = new System.Windows.Forms.Label();
+            Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            label125 = new System.Windows.Forms.Label();
+            Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            label27 = new System.Windows.Forms.Label();
+            Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            label124 = new System.Windows.Forms.Label();
+            Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            label12 = new System.Windows.Forms.Label();
+            Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            label37 = new System.Windows.Forms.Label();
+            label123 = new System.Windows.Forms.Label();
+            label23 = new System.Windows.Forms.Label();
+            label34 = new System.Windows.Forms.Label();
+            label36 = new System.Windows.Forms.Label();
+            label18 = new System.Windows.Forms.Label();
+            label22 = new System.Windows.Forms.Label();
+            label121 = new System.Windows.Forms.Label();
+            label35 = new System.Windows.Forms.Label();
+            label122 = new System.Windows.Forms.Label();
+            label13 = new System.Windows.Forms.Label();
+            TpInputs = new System.Windows.Forms.TabPage();
+            LbDI2Count = new System.Windows.Forms.Label();
+            PanelLatchDI2 = new System.Windows.Forms.Panel();
+            BtLatchDI2 = new System.Windows.Forms.Button();
+            LbLatchStateDI2 = new System.Windows.Forms.Label();
+            Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            PanelLatchDI1 = new System.Windows.Forms.Panel();
+            LbDI1Count = new System.Windows.Forms.Label();
+            BtLatchDI1 = new System.Windows.Forms.Button();
+            LbLatchStateDI1 = new System.Windows.Forms.Label();
+            Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            PanelDI2 = new System.Windows.Forms.Panel();
+            Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            BtInputsDI2 = new System.Windows.Forms.Button();
+            Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            PanelDI1 = new System.Windows.Forms.Panel();
+            BtInputsDI1 = new System.Windows.Forms.Button();
+            Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            TpOutputs = new System.Windows.Forms.TabPage();
+            ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            label29 = new System.Windows.Forms.Label();
+            label9 = new System.Windows.Forms.Label();
+            Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
+            Cb_Outputs_ManualOverFan_Stage = new System.Windows.Forms.ComboBox();
+            Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
+            Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
+            TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            label2 = new System.Windows.Forms.Label();
+            Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            label3 = new System.Windows.Forms.Label();
+            Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            label7 = new System.Windows.Forms.Label();
+            Cb_SerialPortSettings_Baudrate = new System.Windows.Forms.ComboBox();
+            TpFanMode = new System.Windows.Forms.TabPage();
+            tabControl3 = new System.Windows.Forms.TabControl();
+            tabPage11 = new System.Windows.Forms.TabPage();
+            pictureBox42 = new System.Windows.Forms.PictureBox();
+            pictureBox48 = new System.Windows.Forms.PictureBox();
+            pictureBox49 = new System.Windows.Forms.PictureBox();
+            pictureBox54 = new System.Windows.Forms.PictureBox();
+            pictureBox52 = new System.Windows.Forms.PictureBox();
+            pictureBox50 = new System.Windows.Forms.PictureBox();
+            pictureBox57 = new System.Windows.Forms.PictureBox();
+            pictureBox55 = new System.Windows.Forms.PictureBox();
+            pictureBox53 = new System.Windows.Forms.PictureBox();
+            pictureBox51 = new System.Windows.Forms.PictureBox();
+            pictureBox59 = new System.Windows.Forms.PictureBox();
+            pictureBox61 = new System.Windows.Forms.PictureBox();
+            pictureBox60 = new System.Windows.Forms.PictureBox();
+            pictureBox58 = new System.Windows.Forms.PictureBox();
+            pictureBox56 = new System.Windows.Forms.PictureBox();
+            pictureBox62 = new System.Windows.Forms.PictureBox();
+            Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            tabPage12 = new System.Windows.Forms.TabPage();
+            pictureBox47 = new System.Windows.Forms.PictureBox();
+            pictureBox46 = new System.Windows.Forms.PictureBox();
+            pictureBox39 = new System.Windows.Forms.PictureBox();
+            pictureBox45 = new System.Windows.Forms.PictureBox();
+            pictureBox40 = new System.Windows.Forms.PictureBox();
+            pictureBox33 = new System.Windows.Forms.PictureBox();
+            pictureBox38 = new System.Windows.Forms.PictureBox();
+            pictureBox34 = new System.Windows.Forms.PictureBox();
+            pictureBox35 = new System.Windows.Forms.PictureBox();
+            pictureBox44 = new System.Windows.Forms.PictureBox();
+            pictureBox31 = new System.Windows.Forms.PictureBox();
+            pictureBox32 = new System.Windows.Forms.PictureBox();
+            pictureBox43 = new System.Windows.Forms.PictureBox();
+            pictureBox37 = new System.Windows.Forms.PictureBox();
+            pictureBox41 = new System.Windows.Forms.PictureBox();
+            pictureBox36 = new System.Windows.Forms.PictureBox();
+            Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            TpSetStates = new System.Windows.Forms.TabPage();
+            GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            groupBox5 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_ValvePolarityDO2_NC = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_ValvePolarityDO2_NO = new System.Windows.Forms.RadioButton();
+            groupBox3 = new System.Windows.Forms.GroupBox();
+            Chb_ControllerSettings_Regulation_ExternalTemp = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_Regulation_SplitAO2 = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_Regulation_SplitAO1 = new System.Windows.Forms.CheckBox();
+            GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            Rb_SettingsStates_InputLevel_Logical = new System.Windows.Forms.RadioButton();
+            Rb_SettingsStates_InputLevel_Physical = new System.Windows.Forms.RadioButton();
+            groupBox4 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_NumberFanStage_3 = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_NumberFanStage_2 = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_NumberFanStage_1 = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsShowMode = new System.Windows.Forms.GroupBox();
+            Chb_ControllerSettings_ShowMode_Humidity = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_RegulationType_OnOff = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.RadioButton();
+            GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            groupBox6 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_QuickEditMode_None = new System.Windows.Forms.RadioButton();
+            groupBox1 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            TpSetValues = new System.Windows.Forms.TabPage();
+            label63 = new System.Windows.Forms.Label();
+            label64 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
+            label59 = new System.Windows.Forms.Label();
+            label60 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
+            label57 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
+            label4 = new System.Windows.Forms.Label();
+            label47 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            label46 = new System.Windows.Forms.Label();
+            label51 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            label48 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            label10 = new System.Windows.Forms.Label();
+            label73 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            label71 = new System.Windows.Forms.Label();
+            label20 = new System.Windows.Forms.Label();
+            label26 = new System.Windows.Forms.Label();
+            label16 = new System.Windows.Forms.Label();
+            label15 = new System.Windows.Forms.Label();
+            label14 = new System.Windows.Forms.Label();
+            label5 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            label17 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            label21 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            label72 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            label1 = new System.Windows.Forms.Label();
+            label11 = new System.Windows.Forms.Label();
+            label8 = new System.Windows.Forms.Label();
+            TbActMode = new System.Windows.Forms.TextBox();
+            ReadingTimer = new System.Windows.Forms.Timer(components);
+            groupBox11 = new System.Windows.Forms.GroupBox();
+            PbMinSize = new System.Windows.Forms.PictureBox();
+            PbMaxSize = new System.Windows.Forms.PictureBox();
+            label56 = new System.Windows.Forms.Label();
+            label58 = new System.Windows.Forms.Label();
+            TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            label53 = new System.Windows.Forms.Label();
+            TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            label52 = new System.Windows.Forms.Label();
+            label50 = new System.Windows.Forms.Label();
+            Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            label54 = new System.Windows.Forms.Label();
+            Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            label49 = new System.Windows.Forms.Label();
+            label55 = new System.Windows.Forms.Label();
+            Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            BtSynchronize = new System.Windows.Forms.Button();
+            TbSetTempCorr = new System.Windows.Forms.TextBox();
+            TbOutsideTemp = new System.Windows.Forms.TextBox();
+            toolTip1 = new System.Windows.Forms.ToolTip(components);
+            GbDigitalInputs = new System.Windows.Forms.GroupBox();
+            label45 = new System.Windows.Forms.Label();
+            label44 = new System.Windows.Forms.Label();
+            GbDigitalOutputs = new System.Windows.Forms.GroupBox();
+            label43 = new System.Windows.Forms.Label();
+            label39 = new System.Windows.Forms.Label();
+            label42 = new System.Windows.Forms.Label();
+            label40 = new System.Windows.Forms.Label();
+            label41 = new System.Windows.Forms.Label();
+            menuStrip1 = new System.Windows.Forms.MenuStrip();
+            mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            statusStrip1 = new System.Windows.Forms.StatusStrip();
+            toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            PictureEepromWrite = new System.Windows.Forms.ToolStripStatusLabel();
+            saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            serialPort1 = new System.IO.Ports.SerialPort(components);
+            GbInitialization = new System.Windows.Forms.GroupBox();
+            BtInitialization = new System.Windows.Forms.Button();
+            TbInitialization = new System.Windows.Forms.TextBox();
+            label6 = new System.Windows.Forms.Label();
+            label24 = new System.Windows.Forms.Label();
+            label25 = new System.Windows.Forms.Label();
+            label30 = new System.Windows.Forms.Label();
+            label31 = new System.Windows.Forms.Label();
+            LbAnalogInput2 = new System.Windows.Forms.Label();
+            label32 = new System.Windows.Forms.Label();
+            LbAnalogInput1 = new System.Windows.Forms.Label();
+            label33 = new System.Windows.Forms.Label();
+            label38 = new System.Windows.Forms.Label();
+            groupBox2 = new System.Windows.Forms.GroupBox();
+            groupBox17.SuspendLayout();
+            tabControl1.SuspendLayout();
+            TpPresenceMode.SuspendLayout();
+            tabControl2.SuspendLayout();
+            tabPage7.SuspendLayout();
+            groupBox9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox11)).BeginInit();
+            groupBox10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox14)).BeginInit();
+            tabPage8.SuspendLayout();
+            groupBox12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox4)).BeginInit();
+            groupBox13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox30)).BeginInit();
+            TbEditModes.SuspendLayout();
+            groupBox27.SuspendLayout();
+            groupBox26.SuspendLayout();
+            groupBox25.SuspendLayout();
+            groupBox24.SuspendLayout();
+            TpTemperature.SuspendLayout();
+            TpInputs.SuspendLayout();
+            PanelLatchDI2.SuspendLayout();
+            PanelLatchDI1.SuspendLayout();
+            PanelDI2.SuspendLayout();
+            PanelDI1.SuspendLayout();
+            TpOutputs.SuspendLayout();
+            TpSerialPortsSettings.SuspendLayout();
+            TpFanMode.SuspendLayout();
+            tabControl3.SuspendLayout();
+            tabPage11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox42)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox48)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox49)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox54)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox52)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox50)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox57)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox55)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox53)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox51)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox59)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox61)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox60)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox58)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox56)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox62)).BeginInit();
+            tabPage12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox47)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox46)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox39)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox45)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox40)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox33)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox38)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox34)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox35)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox44)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox32)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox43)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox41)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox36)).BeginInit();
+            TpSetStates.SuspendLayout();
+            GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            groupBox5.SuspendLayout();
+            groupBox3.SuspendLayout();
+            GbControllerSettingsInputLevel.SuspendLayout();
+            groupBox4.SuspendLayout();
+            GbControllerSettingsShowMode.SuspendLayout();
+            GbControllerSettingsFancoilType.SuspendLayout();
+            GbControllerSettingsSlave.SuspendLayout();
+            GbControllerSettingsAutoResetFan.SuspendLayout();
+            ValvePolarityFC010.SuspendLayout();
+            GbControllerSettingsRegulationType.SuspendLayout();
+            GbValveExcerciseFC.SuspendLayout();
+            GbControllerSettingsResetTempCorrection.SuspendLayout();
+            groupBox6.SuspendLayout();
+            groupBox1.SuspendLayout();
+            GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            GbControllerSettingsPresenceModeType.SuspendLayout();
+            TpSetValues.SuspendLayout();
+            groupBox11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(PbMinSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(PbMaxSize)).BeginInit();
+            GbDigitalInputs.SuspendLayout();
+            GbDigitalOutputs.SuspendLayout();
+            menuStrip1.SuspendLayout();
+            statusStrip1.SuspendLayout();
+            GbInitialization.SuspendLayout();
+            groupBox2.SuspendLayout();
+            SuspendLayout();
+            btdi2.Enabled = false;
+            btdi2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btdi2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btdi2.Location = new System.Drawing.Point(66, 36);
+            btdi2.Name = "btdi2";
+            btdi2.Size = new System.Drawing.Size(77, 21);
+            btdi2.TabIndex = 0;
+            btdi2.Text = "DI2";
+            toolTip1.SetToolTip(btdi2, "Digital inputs logical");
+            btdi2.UseVisualStyleBackColor = true;
+            btdi1.Enabled = false;
+            btdi1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btdi1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btdi1.Location = new System.Drawing.Point(66, 15);
+            btdi1.Name = "btdi1";
+            btdi1.Size = new System.Drawing.Size(77, 21);
+            btdi1.TabIndex = 0;
+            btdi1.Text = "DI1";
+            toolTip1.SetToolTip(btdi1, "Digital inputs logical");
+            btdi1.UseVisualStyleBackColor = true;
+            groupBox17.BackColor = System.Drawing.Color.Transparent;
+            groupBox17.Controls.Add(TbAddress);
+            groupBox17.Controls.Add(TbFirmwareHex);
+            groupBox17.Controls.Add(TbModulHexa);
+            groupBox17.Controls.Add(BtWriteAllToEeprom);
+            groupBox17.Controls.Add(CbBaudrate);
+            groupBox17.Controls.Add(CbNewAddress);
+            groupBox17.Controls.Add(LbBaudrate);
+            groupBox17.Controls.Add(LbNewAddress);
+            groupBox17.Controls.Add(LbFirmware);
+            groupBox17.Controls.Add(LbModul);
+            groupBox17.Controls.Add(LbAddress);
+            groupBox17.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            groupBox17.Location = new System.Drawing.Point(3, 27);
+            groupBox17.Name = "groupBox17";
+            groupBox17.Size = new System.Drawing.Size(150, 194);
+            groupBox17.TabIndex = 3;
+            groupBox17.TabStop = false;
+            groupBox17.Text = "Settings";
+            TbAddress.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            TbAddress.Location = new System.Drawing.Point(75, 59);
+            TbAddress.Name = "TbAddress";
+            TbAddress.Size = new System.Drawing.Size(69, 21);
+            TbAddress.TabIndex = 163;
+            TbAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            TbFirmwareHex.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            TbFirmwareHex.Location = new System.Drawing.Point(75, 37);
+            TbFirmwareHex.Name = "TbFirmwareHex";
+            TbFirmwareHex.Size = new System.Drawing.Size(69, 21);
+            TbFirmwareHex.TabIndex = 162;
+            TbFirmwareHex.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            TbModulHexa.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            TbModulHexa.Location = new System.Drawing.Point(75, 15);
+            TbModulHexa.Name = "TbModulHexa";
+            TbModulHexa.Size = new System.Drawing.Size(69, 21);
+            TbModulHexa.TabIndex = 161;
+            TbModulHexa.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            BtWriteAllToEeprom.BackColor = System.Drawing.SystemColors.Control;
+            BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            BtWriteAllToEeprom.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("BtWriteAllToEeprom.Image")));
+            BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            BtWriteAllToEeprom.Location = new System.Drawing.Point(9, 129);
+            BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 25);
+            BtWriteAllToEeprom.TabIndex = 30;
+            BtWriteAllToEeprom.Text = "Write all to eeprom";
+            BtWriteAllToEeprom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            toolTip1.SetToolTip(BtWriteAllToEeprom, "Write all to eeprom");
+            BtWriteAllToEeprom.UseVisualStyleBackColor = true;
+            BtWriteAllToEeprom.Click += new System.EventHandler(BtWriteAllToEeprom_Click);
+            CbBaudrate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            CbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            CbBaudrate.FormattingEnabled = true;
+            CbBaudrate.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200" });
+            CbBaudrate.Location = new System.Drawing.Point(75, 105);
+            CbBaudrate.Name = "CbBaudrate";
+            CbBaudrate.Size = new System.Drawing.Size(69, 21);
+            CbBaudrate.TabIndex = 29;
+            CbBaudrate.Visible = false;
+            CbBaudrate.SelectedIndexChanged += new System.EventHandler(CbBaudrate_SelectedIndexChanged);
+            CbNewAddress.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            CbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            CbNewAddress.FormattingEnabled = true;
+            CbNewAddress.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" });
+            CbNewAddress.Location = new System.Drawing.Point(75, 82);
+            CbNewAddress.Name = "CbNewAddress";
+            CbNewAddress.Size = new System.Drawing.Size(69, 21);
+            CbNewAddress.TabIndex = 28;
+            CbNewAddress.SelectedIndexChanged += new System.EventHandler(CbNewAdress_SelectedIndexChanged);
+            CbNewAddress.Enter += new System.EventHandler(CbNewAdress_Enter);
+            CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(CbNewAdress_KeyDown);
+            CbNewAddress.Leave += new System.EventHandler(CbNewAdress_Leave);
+            LbBaudrate.AutoSize = true;
+            LbBaudrate.BackColor = System.Drawing.SystemColors.Control;
+            LbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbBaudrate.Location = new System.Drawing.Point(6, 108);
+            LbBaudrate.Name = "LbBaudrate";
+            LbBaudrate.Size = new System.Drawing.Size(53, 13);
+            LbBaudrate.TabIndex = 0;
+            LbBaudrate.Text = "Baudrate:";
+            LbBaudrate.Visible = false;
+            LbNewAddress.AutoSize = true;
+            LbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbNewAddress.Location = new System.Drawing.Point(6, 85);
+            LbNewAddress.Name = "LbNewAddress";
+            LbNewAddress.Size = new System.Drawing.Size(72, 13);
+            LbNewAddress.TabIndex = 0;
+            LbNewAddress.Text = "New address:";
+            LbFirmware.AutoSize = true;
+            LbFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbFirmware.Location = new System.Drawing.Point(6, 41);
+            LbFirmware.Name = "LbFirmware";
+            LbFirmware.Size = new System.Drawing.Size(52, 13);
+            LbFirmware.TabIndex = 0;
+            LbFirmware.Text = "Firmware:";
+            LbModul.AutoSize = true;
+            LbModul.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbModul.Location = new System.Drawing.Point(6, 19);
+            LbModul.Name = "LbModul";
+            LbModul.Size = new System.Drawing.Size(45, 13);
+            LbModul.TabIndex = 0;
+            LbModul.Text = "Module:";
+            LbAddress.AutoSize = true;
+            LbAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbAddress.Location = new System.Drawing.Point(6, 63);
+            LbAddress.Name = "LbAddress";
+            LbAddress.Size = new System.Drawing.Size(48, 13);
+            LbAddress.TabIndex = 0;
+            LbAddress.Text = "Address:";
+            btoutfan3.BackColor = System.Drawing.Color.Transparent;
+            btoutfan3.Enabled = false;
+            btoutfan3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutfan3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutfan3.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutfan3.Location = new System.Drawing.Point(66, 100);
+            btoutfan3.Name = "btoutfan3";
+            btoutfan3.Size = new System.Drawing.Size(77, 21);
+            btoutfan3.TabIndex = 0;
+            btoutfan3.Text = "DO Fan3";
+            btoutfan3.UseVisualStyleBackColor = false;
+            btoutfan1.BackColor = System.Drawing.Color.Transparent;
+            btoutfan1.Enabled = false;
+            btoutfan1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutfan1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutfan1.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutfan1.Location = new System.Drawing.Point(66, 58);
+            btoutfan1.Name = "btoutfan1";
+            btoutfan1.Size = new System.Drawing.Size(77, 21);
+            btoutfan1.TabIndex = 0;
+            btoutfan1.Text = "DO Fan1";
+            btoutfan1.UseVisualStyleBackColor = false;
+            btoutfan2.BackColor = System.Drawing.Color.Transparent;
+            btoutfan2.Enabled = false;
+            btoutfan2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutfan2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutfan2.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutfan2.Location = new System.Drawing.Point(66, 79);
+            btoutfan2.Name = "btoutfan2";
+            btoutfan2.Size = new System.Drawing.Size(77, 21);
+            btoutfan2.TabIndex = 0;
+            btoutfan2.Text = "DO Fan2";
+            btoutfan2.UseVisualStyleBackColor = false;
+            btoutcool.BackColor = System.Drawing.Color.Transparent;
+            btoutcool.Enabled = false;
+            btoutcool.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutcool.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutcool.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutcool.Location = new System.Drawing.Point(66, 37);
+            btoutcool.Name = "btoutcool";
+            btoutcool.Size = new System.Drawing.Size(77, 21);
+            btoutcool.TabIndex = 0;
+            btoutcool.Text = "DO Cool";
+            btoutcool.UseVisualStyleBackColor = false;
+            btoutheat.BackColor = System.Drawing.Color.Transparent;
+            btoutheat.Enabled = false;
+            btoutheat.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutheat.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutheat.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutheat.Location = new System.Drawing.Point(66, 16);
+            btoutheat.Name = "btoutheat";
+            btoutheat.Size = new System.Drawing.Size(77, 21);
+            btoutheat.TabIndex = 0;
+            btoutheat.Text = "DO Heat";
+            btoutheat.UseVisualStyleBackColor = false;
+            TbPIDHeat.Location = new System.Drawing.Point(78, 11);
+            TbPIDHeat.Name = "TbPIDHeat";
+            TbPIDHeat.ReadOnly = true;
+            TbPIDHeat.Size = new System.Drawing.Size(68, 20);
+            TbPIDHeat.TabIndex = 0;
+            TbUCcommstate.Location = new System.Drawing.Point(78, 74);
+            TbUCcommstate.Name = "TbUCcommstate";
+            TbUCcommstate.ReadOnly = true;
+            TbUCcommstate.Size = new System.Drawing.Size(68, 20);
+            TbUCcommstate.TabIndex = 0;
+            TbFanspeed.Location = new System.Drawing.Point(78, 53);
+            TbFanspeed.Name = "TbFanspeed";
+            TbFanspeed.ReadOnly = true;
+            TbFanspeed.Size = new System.Drawing.Size(68, 20);
+            TbFanspeed.TabIndex = 0;
+            TbPIDCool.Location = new System.Drawing.Point(78, 32);
+            TbPIDCool.Name = "TbPIDCool";
+            TbPIDCool.ReadOnly = true;
+            TbPIDCool.Size = new System.Drawing.Size(68, 20);
+            TbPIDCool.TabIndex = 0;
+            TbSetptHeat.Location = new System.Drawing.Point(78, 95);
+            TbSetptHeat.Name = "TbSetptHeat";
+            TbSetptHeat.ReadOnly = true;
+            TbSetptHeat.Size = new System.Drawing.Size(68, 20);
+            TbSetptHeat.TabIndex = 0;
+            TbSetptCool.Location = new System.Drawing.Point(78, 116);
+            TbSetptCool.Name = "TbSetptCool";
+            TbSetptCool.ReadOnly = true;
+            TbSetptCool.Size = new System.Drawing.Size(68, 20);
+            TbSetptCool.TabIndex = 0;
+            TbActTemp.Location = new System.Drawing.Point(78, 137);
+            TbActTemp.Name = "TbActTemp";
+            TbActTemp.ReadOnly = true;
+            TbActTemp.Size = new System.Drawing.Size(68, 20);
+            TbActTemp.TabIndex = 0;
+            tabControl1.Controls.Add(TpPresenceMode);
+            tabControl1.Controls.Add(TbEditModes);
+            tabControl1.Controls.Add(TpTemperature);
+            tabControl1.Controls.Add(TpInputs);
+            tabControl1.Controls.Add(TpOutputs);
+            tabControl1.Controls.Add(TpSerialPortsSettings);
+            tabControl1.Controls.Add(TpFanMode);
+            tabControl1.Controls.Add(TpSetStates);
+            tabControl1.Controls.Add(TpSetValues);
+            tabControl1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            tabControl1.Location = new System.Drawing.Point(315, 27);
+            tabControl1.Multiline = true;
+            tabControl1.Name = "tabControl1";
+            tabControl1.SelectedIndex = 0;
+            tabControl1.Size = new System.Drawing.Size(400, 425);
+            tabControl1.TabIndex = 5;
+            tabControl1.SelectedIndexChanged += new System.EventHandler(tabControl1_SelectedIndexChanged);
+            TpPresenceMode.Controls.Add(tabControl2);
+            TpPresenceMode.Location = new System.Drawing.Point(4, 40);
+            TpPresenceMode.Name = "TpPresenceMode";
+            TpPresenceMode.Size = new System.Drawing.Size(392, 381);
+            TpPresenceMode.TabIndex = 8;
+            TpPresenceMode.Text = "Presence mode";
+            TpPresenceMode.UseVisualStyleBackColor = true;
+            tabControl2.Alignment = System.Windows.Forms.TabAlignment.Bottom;
+            tabControl2.Controls.Add(tabPage7);
+            tabControl2.Controls.Add(tabPage8);
+            tabControl2.Location = new System.Drawing.Point(-4, -1);
+            tabControl2.Multiline = true;
+            tabControl2.Name = "tabControl2";
+            tabControl2.SelectedIndex = 0;
+            tabControl2.Size = new System.Drawing.Size(399, 375);
+            tabControl2.TabIndex = 2;
+            tabControl2.SelectedIndexChanged += new System.EventHandler(tabControl2_SelectedIndexChanged);
+            tabPage7.Controls.Add(groupBox9);
+            tabPage7.Controls.Add(groupBox10);
+            tabPage7.Location = new System.Drawing.Point(4, 4);
+            tabPage7.Name = "tabPage7";
+            tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            tabPage7.Size = new System.Drawing.Size(391, 349);
+            tabPage7.TabIndex = 0;
+            tabPage7.Text = "Allowed modes";
+            tabPage7.UseVisualStyleBackColor = true;
+            groupBox9.Controls.Add(Chb_PresenceMode_Allowed_Comfort);
+            groupBox9.Controls.Add(Chb_PresenceMode_Allowed_Precomfort);
+            groupBox9.Controls.Add(Chb_PresenceMode_Allowed_Economy);
+            groupBox9.Controls.Add(pictureBox10);
+            groupBox9.Controls.Add(pictureBox25);
+            groupBox9.Controls.Add(pictureBox19);
+            groupBox9.Controls.Add(pictureBox11);
+            groupBox9.Location = new System.Drawing.Point(3, 3);
+            groupBox9.Name = "groupBox9";
+            groupBox9.Size = new System.Drawing.Size(191, 144);
+            groupBox9.TabIndex = 1;
+            groupBox9.TabStop = false;
+            groupBox9.Text = "Hotel";
+            Chb_PresenceMode_Allowed_Comfort.AutoSize = true;
+            Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 34);
+            Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(69, 17);
+            Chb_PresenceMode_Allowed_Comfort.TabIndex = 130;
+            Chb_PresenceMode_Allowed_Comfort.Text = "Comfort";
+            Chb_PresenceMode_Allowed_Comfort.UseVisualStyleBackColor = true;
+            Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            Chb_PresenceMode_Allowed_Precomfort.AutoSize = true;
+            Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 74);
+            Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(87, 17);
+            Chb_PresenceMode_Allowed_Precomfort.TabIndex = 130;
+            Chb_PresenceMode_Allowed_Precomfort.Text = "Precomfort";
+            Chb_PresenceMode_Allowed_Precomfort.UseVisualStyleBackColor = true;
+            Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            Chb_PresenceMode_Allowed_Economy.AutoSize = true;
+            Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 117);
+            Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(77, 17);
+            Chb_PresenceMode_Allowed_Economy.TabIndex = 130;
+            Chb_PresenceMode_Allowed_Economy.Text = "Economy";
+            Chb_PresenceMode_Allowed_Economy.UseVisualStyleBackColor = true;
+            Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            pictureBox10.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox10.Image")));
+            pictureBox10.Location = new System.Drawing.Point(151, 27);
+            pictureBox10.Name = "pictureBox10";
+            pictureBox10.Size = new System.Drawing.Size(16, 25);
+            pictureBox10.TabIndex = 129;
+            pictureBox10.TabStop = false;
+            pictureBox25.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox25.Image")));
+            pictureBox25.Location = new System.Drawing.Point(136, 99);
+            pictureBox25.Name = "pictureBox25";
+            pictureBox25.Size = new System.Drawing.Size(46, 35);
+            pictureBox25.TabIndex = 132;
+            pictureBox25.TabStop = false;
+            pictureBox19.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox19.Image")));
+            pictureBox19.Location = new System.Drawing.Point(136, 56);
+            pictureBox19.Name = "pictureBox19";
+            pictureBox19.Size = new System.Drawing.Size(46, 35);
+            pictureBox19.TabIndex = 132;
+            pictureBox19.TabStop = false;
+            pictureBox11.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox11.Image")));
+            pictureBox11.Location = new System.Drawing.Point(136, 16);
+            pictureBox11.Name = "pictureBox11";
+            pictureBox11.Size = new System.Drawing.Size(46, 35);
+            pictureBox11.TabIndex = 128;
+            pictureBox11.TabStop = false;
+            groupBox10.Controls.Add(pictureBox22);
+            groupBox10.Controls.Add(pictureBox23);
+            groupBox10.Controls.Add(pictureBox24);
+            groupBox10.Controls.Add(pictureBox21);
+            groupBox10.Controls.Add(pictureBox18);
+            groupBox10.Controls.Add(pictureBox12);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Party);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Auto);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Depression);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Night);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Day);
+            groupBox10.Controls.Add(pictureBox16);
+            groupBox10.Controls.Add(pictureBox17);
+            groupBox10.Controls.Add(pictureBox15);
+            groupBox10.Controls.Add(pictureBox13);
+            groupBox10.Controls.Add(pictureBox14);
+            groupBox10.Location = new System.Drawing.Point(200, 3);
+            groupBox10.Name = "groupBox10";
+            groupBox10.Size = new System.Drawing.Size(191, 223);
+            groupBox10.TabIndex = 1;
+            groupBox10.TabStop = false;
+            groupBox10.Text = "Residential";
+            pictureBox22.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox22.Image")));
+            pictureBox22.Location = new System.Drawing.Point(145, 176);
+            pictureBox22.Name = "pictureBox22";
+            pictureBox22.Size = new System.Drawing.Size(37, 37);
+            pictureBox22.TabIndex = 138;
+            pictureBox22.TabStop = false;
+            pictureBox23.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox23.Image")));
+            pictureBox23.Location = new System.Drawing.Point(113, 176);
+            pictureBox23.Name = "pictureBox23";
+            pictureBox23.Size = new System.Drawing.Size(26, 37);
+            pictureBox23.TabIndex = 137;
+            pictureBox23.TabStop = false;
+            pictureBox24.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox24.Image")));
+            pictureBox24.Location = new System.Drawing.Point(72, 178);
+            pictureBox24.Name = "pictureBox24";
+            pictureBox24.Size = new System.Drawing.Size(35, 35);
+            pictureBox24.TabIndex = 136;
+            pictureBox24.TabStop = false;
+            pictureBox21.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox21.Image")));
+            pictureBox21.Location = new System.Drawing.Point(145, 136);
+            pictureBox21.Name = "pictureBox21";
+            pictureBox21.Size = new System.Drawing.Size(37, 37);
+            pictureBox21.TabIndex = 135;
+            pictureBox21.TabStop = false;
+            pictureBox18.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox18.Image")));
+            pictureBox18.Location = new System.Drawing.Point(136, 98);
+            pictureBox18.Name = "pictureBox18";
+            pictureBox18.Size = new System.Drawing.Size(46, 35);
+            pictureBox18.TabIndex = 134;
+            pictureBox18.TabStop = false;
+            pictureBox12.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox12.Image")));
+            pictureBox12.Location = new System.Drawing.Point(151, 68);
+            pictureBox12.Name = "pictureBox12";
+            pictureBox12.Size = new System.Drawing.Size(16, 25);
+            pictureBox12.TabIndex = 133;
+            pictureBox12.TabStop = false;
+            Chb_PresenceMode_Allowed_Party.AutoSize = true;
+            Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 196);
+            Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(55, 17);
+            Chb_PresenceMode_Allowed_Party.TabIndex = 130;
+            Chb_PresenceMode_Allowed_Party.Text = "Party";
+            Chb_PresenceMode_Allowed_Party.UseVisualStyleBackColor = true;
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
         }
     }
 }

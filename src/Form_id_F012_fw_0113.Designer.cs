@@ -1,501 +1,925 @@
-using System;
-using ESG.RcWare.SCADA.Runtime.Shared.Data;
-
 namespace Caldelio
 {
-    partial class Form_id_F012_fw_0113
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.IO.Ports;
+    using System.Reflection;
+    using System.Threading;
+    using System.Windows.Forms;
+
+    public partial class Form_id_F012_fw_0113 : System.Windows.Forms.Form
     {
-        private void setmodes()
+        /// <summary>
+        /// Creates all controls and suspends layout before InitializeComponentPart2 through Part5
+        /// run.
+        /// </summary>
+        private void InitializeComponent()
         {
-            /////////////////////////////////////////////
-            //Register Address:45 Function code: Read Holding register (0x03) Start address:0 End address: 0 Quantity of registers: 1
-            CreateAndRegisterVariables100(45, 1);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            RuntimeValueAttributes val;
-            Int64 input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-
-            if ((input & 0x1) > 0) { Rb_PresenceMode_SET_Day.Enabled = true; pictureBox29.Enabled = true; pictureBox28.Enabled = true; pictureBox30.Enabled = true; Rb_PresenceMode_SET_Comfort.Enabled = true; pictureBox4.Enabled = true; pictureBox1.Enabled = true; }
-            else { Rb_PresenceMode_SET_Day.Enabled = false; pictureBox29.Enabled = false; pictureBox28.Enabled = false; pictureBox30.Enabled = false; Rb_PresenceMode_SET_Comfort.Enabled = false; pictureBox4.Enabled = false; pictureBox1.Enabled = false; }
-            if ((input & 0x2) > 0) { Rb_PresenceMode_SET_Night.Enabled = true; pictureBox27.Enabled = true; pictureBox26.Enabled = true; pictureBox20.Enabled = true; Rb_PresenceMode_SET_Precomfort.Enabled = true; pictureBox3.Enabled = true; }
-            else { Rb_PresenceMode_SET_Night.Enabled = false; pictureBox27.Enabled = false; pictureBox26.Enabled = false; pictureBox20.Enabled = false; Rb_PresenceMode_SET_Precomfort.Enabled = false; pictureBox3.Enabled = false; }
-            if ((input & 0x4) > 0) { Rb_PresenceMode_SET_Depression.Enabled = true; pictureBox9.Enabled = true; Rb_PresenceMode_SET_Economy.Enabled = true; pictureBox2.Enabled = true; }
-            else { Rb_PresenceMode_SET_Depression.Enabled = false; pictureBox9.Enabled = false; Rb_PresenceMode_SET_Economy.Enabled = false; pictureBox2.Enabled = false; }
-            if ((input & 0x8) > 0) { Rb_PresenceMode_SET_Auto.Enabled = true; pictureBox8.Enabled = true; }
-            else { Rb_PresenceMode_SET_Auto.Enabled = false; pictureBox8.Enabled = false; }
-            if ((input & 0x10) > 0) { Rb_PresenceMode_SET_Party.Enabled = true; pictureBox7.Enabled = true; pictureBox6.Enabled = true; pictureBox5.Enabled = true; }
-            else { Rb_PresenceMode_SET_Party.Enabled = false; pictureBox7.Enabled = false; pictureBox6.Enabled = false; pictureBox5.Enabled = false; }
-
-            /////////////////////////////////////////////
-            //Register Address:22 Function code: Read Holding register (0x03) Start address:0 End address: 0 Quantity of registers: 1
-            CreateAndRegisterVariables100(22, 1);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-
-            if ((input & 0x1) > 0) { Rb_PresenceMode_SET_Comfort.Checked = true; Rb_PresenceMode_SET_Day.Checked = true; }
-            else { Rb_PresenceMode_SET_Comfort.Checked = false; Rb_PresenceMode_SET_Day.Checked = false; }
-            if ((input & 0x2) > 0) { Rb_PresenceMode_SET_Precomfort.Checked = true; Rb_PresenceMode_SET_Night.Checked = true; }
-            else { Rb_PresenceMode_SET_Precomfort.Checked = false; Rb_PresenceMode_SET_Night.Checked = false; }
-            if ((input & 0x4) > 0) { Rb_PresenceMode_SET_Economy.Checked = true; Rb_PresenceMode_SET_Depression.Checked = true; }
-            else { Rb_PresenceMode_SET_Economy.Checked = false; Rb_PresenceMode_SET_Depression.Checked = false; }
-            if ((input & 0x8) > 0) { Rb_PresenceMode_SET_Auto.Checked = true; }
-            else { Rb_PresenceMode_SET_Auto.Checked = false; }
-            if ((input & 0x10) > 0) { Rb_PresenceMode_SET_Party.Checked = true; }
-            else { Rb_PresenceMode_SET_Party.Checked = false; }
-        }
-        
-        private void allowedmodes()
-        {
-            /////////////////////////////////////////////
-            //Register Address:45 Function code: Read Holding register (0x03) Start address:0 End address: 0 Quantity of registers: 1
-            CreateAndRegisterVariables100(45, 1);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            RuntimeValueAttributes val;
-            Int64 input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            if ((input & 0x1) > 0) { Chb_PresenceMode_Allowed_Comfort.Checked = true; Chb_PresenceMode_Allowed_Day.Checked = true; }
-            else { Chb_PresenceMode_Allowed_Comfort.Checked = false; Chb_PresenceMode_Allowed_Day.Checked = false; }
-            if ((input & 0x2) > 0) { Chb_PresenceMode_Allowed_Night.Checked = true; Chb_PresenceMode_Allowed_Precomfort.Checked = true; }
-            else { Chb_PresenceMode_Allowed_Night.Checked = false; Chb_PresenceMode_Allowed_Precomfort.Checked = false; }
-            if ((input & 0x4) > 0) { Chb_PresenceMode_Allowed_Depression.Checked = true; Chb_PresenceMode_Allowed_Economy.Checked = true; }
-            else { Chb_PresenceMode_Allowed_Depression.Checked = false; Chb_PresenceMode_Allowed_Economy.Checked = false; }
-            if ((input & 0x8) > 0) { Chb_PresenceMode_Allowed_Auto.Checked = true; }
-            else { Chb_PresenceMode_Allowed_Auto.Checked = false; }
-            if ((input & 0x10) > 0) { Chb_PresenceMode_Allowed_Party.Checked = true; }
-            else { Chb_PresenceMode_Allowed_Party.Checked = false; }
-        }
-        private void allowedoperationsmodes()
-        {
-            /////////////////////////////////////////////
-            //Register Address:44 Function code: Read Holding register (0x03) Start address:0 End address: 0 Quantity of registers: 1
-            CreateAndRegisterVariables100(44, 1);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            RuntimeValueAttributes val;
-            Int64 input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            if ((input & 0x1) > 0) { Chb_EditModes_TempCorrection.Checked = true; }
-            else { Chb_EditModes_TempCorrection.Checked = false; }
-            if ((input & 0x2) > 0) { Chb_EditModes_DayTemp.Checked = true; }
-            else { Chb_EditModes_DayTemp.Checked = false; }
-            if ((input & 0x4) > 0) { Chb_EditModes_NightTemp.Checked = true; }
-            else { Chb_EditModes_NightTemp.Checked = false; }
-            if ((input & 0x8) > 0) { Chb_EditModes_DepressTemp.Checked = true; }
-            else { Chb_EditModes_DepressTemp.Checked = false; }
-            if ((input & 0x10) > 0) { Chb_EditModes_CoolingDayTemp.Checked = true; }
-            else { Chb_EditModes_CoolingDayTemp.Checked = false; }
-            if ((input & 0x20) > 0) { Chb_EditModes_CoolingNightTemp.Checked = true; }
-            else { Chb_EditModes_CoolingNightTemp.Checked = false; }
-            if ((input & 0x40) > 0) { Chb_EditModes_CoolingDepressTemp.Checked = true; }
-            else { Chb_EditModes_CoolingDepressTemp.Checked = false; }
-            if ((input & 0x80) > 0) { Chb_EditModes_Time.Checked = true; }
-            else { Chb_EditModes_Time.Checked = false; }
-            if ((input & 0x100) > 0) { Chb_EditModes_PresenceMode.Checked = true; }
-            else { Chb_EditModes_PresenceMode.Checked = false; }
-            if ((input & 0x200) > 0) { Chb_EditModes_FanMode.Checked = true; }
-            else { Chb_EditModes_FanMode.Checked = false; }
-            if ((input & 0x400) > 0) { Chb_EditModes_TimeProgram.Checked = true; }
-            else { Chb_EditModes_TimeProgram.Checked = false; }
-        }
-        private void presencemode()
-        {
-            bool previousAllowWrite = allowwrite;
-            allowwrite = false;
-            /////////////////////////////////////////////
-            //Register Address:25 Function code: Read Holding register (0x03) Start address:0 End address: 0 Quantity of registers: 1
-            CreateAndRegisterVariables100(25, 1);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            RuntimeValueAttributes val;
-            Int64 input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            if ((input & 0x1) > 0) 
-            { 
-                groupBox10.Enabled = true;
-                groupBox9.Enabled = false;
-
-                groupBox13.Enabled = true;
-                groupBox12.Enabled = false;
-            }
-            else 
-            { 
-                groupBox9.Enabled = true;
-                groupBox10.Enabled = false;
-
-                groupBox12.Enabled = true;
-                groupBox13.Enabled = false;
-            }
-            allowwrite = previousAllowWrite;
-        }
-        private void inputss()
-        {
-            /////////////////////////////////////////////
-            //Register Address:25 Function code: Read Holding register (0x03) Start address:0 End address: 0 Quantity of registers: 1
-            CreateAndRegisterVariables100(25, 1);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            RuntimeValueAttributes val;
-            Int64 input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-
-            if ((input & 0x100) > 0) { Cb_Inputs_DI1_regulation.Text = "Regulation enable"; }
-            else { Cb_Inputs_DI1_regulation.Text = "Regulation disable"; }
-
-            if ((input & 0x200) > 0) { Cb_Inputs_DI2_regulation.Text = "Regulation enable"; }
-            else { Cb_Inputs_DI2_regulation.Text = "Regulation disable"; }
-
-            if ((input & 0x400) > 0) { Cb_Inputs_DI1_NormalState.Text = "Normally open"; }
-            else { Cb_Inputs_DI1_NormalState.Text = "Normally close"; }
-
-            if ((input & 0x800) > 0) { Cb_Inputs_DI2_NormalState.Text = "Normally open"; }
-            else { Cb_Inputs_DI2_NormalState.Text = "Normally close"; }
-
-            CreateAndRegisterVariables(37);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            input = ((CommunicationVariable)(mStatus)).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            if ((input & 0x01) == 0) { Cb_Digital_LatchStateDI1Enabled.Text= "Log(0)"; }
-            if ((input & 0x01) > 0) { Cb_Digital_LatchStateDI1Enabled.Text = "Log(1)"; }
-            if ((input & 0x02) == 0) { Cb_Digital_LatchStateDI2Enabled.Text = "Log(0)"; }
-            if ((input & 0x02) > 0) { Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)"; }
-
-            CreateAndRegisterVariables(30);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            input = ((CommunicationVariable)(mStatus)).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-
-            if ((input & 0x01) == 0) { Cb_Digital_LatchStateDI1Enabled.Text = "Disabled"; Bt_Digital_LatchDI1Clear.Enabled = false; }
-            else { Bt_Digital_LatchDI1Clear.Enabled = true; }
-            if ((input & 0x02) == 0) { Cb_Digital_LatchStateDI2Enabled.Text = "Disabled"; Bt_Digital_LatchDI2Clear.Enabled = false; }
-            else { Bt_Digital_LatchDI2Clear.Enabled = true; }
-        }
-
-        private void regulatorsett()
-        {
-            /////////////////////////////////////////////
-            //Register Address:25 Function code: Read Holding register (0x03) Start address:0 End address: 3 Quantity of registers: 4
-            CreateAndRegisterVariables100(25, 4);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            RuntimeValueAttributes val;
-            Int64 input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            if ((val.Quality & ValueQuality.Bad) == ValueQuality.Bad)
-            {
-                System.Windows.Forms.MessageBox.Show("Read error!", "Read error!", System.Windows.Forms.MessageBoxButtons.OK);
-                return;
-            }
-
-            if ((input & 0x01) > 0) { Rb_ControllerSettings_PresenceMode_Residential.Checked = true; }
-            else { Rb_ControllerSettings_PresenceMode_Hotel.Checked = true; }
-            if ((input & 0x02) > 0) { Rb_ControllerSettings_TempCorr_Absolute.Checked = true; }
-            else { Rb_ControllerSettings_TempCorr_Relative.Checked = true; }
-            if ((input & 0x04) > 0) { Rb_ControllerSettings_StopFanWhenHeating_Enable.Checked = true; }
-            else { Rb_ControllerSettings_StopFanWhenHeating_Disable.Checked = true; }
-            if ((input & 0x08) > 0) { Rb_ControllerSettings_StopFanWhenCooling_Enable.Checked = true; }
-            else { Rb_ControllerSettings_StopFanWhenCooling_Disable.Checked = true; }
-            if ((input & 0x30) == 0) { Rb_ControllerSettings_NumberFanStage_3.Checked = true; }
-            if ((input & 0x10) > 0) { Rb_ControllerSettings_NumberFanStage_2.Checked = true; }
-            if ((input & 0x20) > 0) { Rb_ControllerSettings_NumberFanStage_1.Checked = true; }
-            if ((input & 0x40) > 0) { Rb_ControllerSettings_ValveExercise_On.Checked = true; }
-            else { Rb_ControllerSettings_ValveExercise_Off.Checked = true; }
-            if ((input & 0x080) > 0) { Rb_ControllerSettings_ValvePolarity_NO.Checked = true; }
-            else { Rb_ControllerSettings_ValvePolarity_NC.Checked = true; }
-
-            input = ((CommunicationVariable)(m100Variables[1])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            Double x_Result = Convert.ToDouble(input) / 10;
-            Tb_ControllerSettings_PBand.Text = String.Format("{0:F1}", x_Result);
-
-            input = ((CommunicationVariable)(m100Variables[2])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            Tb_ControllerSettings_Iconst.Text = String.Format("{0:F0}", input);
-
-            input = ((CommunicationVariable)(m100Variables[3])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            if ((input & 0x1) > 0) { Rb_ControllerSettings_AutoResetFan_Enable.Checked = true; }
-            else { Rb_ControllerSettings_AutoResetFan_Disable.Checked = true; }
-            if ((input & 0x2) > 0) { Rb_ControllerSettings_Slave_Enable.Checked = true; Tb_ControllerSettings_NumberOfSlave.Enabled = false; }
-            else { Rb_ControllerSettings_Slave_Disable.Checked = true; Tb_ControllerSettings_NumberOfSlave.Enabled = true; }
-            if ((input & 0x4) > 0) { Rb_ControllerSettings_DI2AlarmFunction_Enable.Checked = true; }
-            else { Rb_ControllerSettings_DI2AlarmFunction_Disable.Checked = true; }
-            if ((input & 0x8) > 0) { Rb_ControllerSettings_ResetTempCorrection_Enable.Checked = true; }
-            else { Rb_ControllerSettings_ResetTempCorrection_Disable.Checked = true; }
-            if ((input & 0x10) > 0) { Rb_ControllerSettings_RegulationType_OnOff.Checked = true; }
-            else { Rb_ControllerSettings_RegulationType_PI.Checked = true; }
-            if ((input & 0x20) > 0) { Rb_ControllerSettings_ValvePolarityDO2_NO.Checked = true; }
-            else { Rb_ControllerSettings_ValvePolarityDO2_NC.Checked = true; }
-            if ((input & 0x40) > 0) { Rb_SettingsStates_InputLevel_Physical.Checked = true; }
-            else { Rb_SettingsStates_InputLevel_Logical.Checked = true; }
-            if ((input & 0x80) > 0) { Rb_ControllerType_FancoilType_4pipe.Checked = true; }
-            else { Rb_ControllerType_FancoilType_2pipe.Checked = true; }
-            Tb_ControllerSettings_NumberOfSlave.Text = Convert.ToString((input & 0xFF00) >> 8);
-            
-            /////////////////////////////////////////////
-            //Register Address:36 Function code: Read Holding register (0x03) Start address:0 End address: 7 Quantity of registers: 8
-            CreateAndRegisterVariables100(36,8);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            Int64 temp = (Int16)input;
-            x_Result = Convert.ToDouble(temp) / 100;
-            Tb_ControllerSettings_TempSensorCorr.Text = String.Format("{0:F2}", x_Result);
-
-            input = ((CommunicationVariable)(m100Variables[1])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            Tb_ControllerSettings_PresenceOffDelay.Text = Convert.ToString((input & 0xFF00) >> 8);
-
-            input = ((CommunicationVariable)(m100Variables[2])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            Int64 temp1=input;
-            Double x_Result1 = Convert.ToDouble(temp1 & 0xFF) / 100;
-            Tb_ControllerSettings_TemperatureStep.Text = String.Format("{0:F2}", x_Result1);
-            Int64 temp2 = input;
-            Double x_Result2 = Convert.ToDouble((temp2 & 0xFF00) >> 8);
-            Tb_ControllerSettings_TimeSchedStep.Text = String.Format("{0:F0}", x_Result2);
-
-            input = ((CommunicationVariable)(m100Variables[4])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            Chb_ControllerSettings_ShowMode_Temp.Checked = false;
-            Chb_ControllerSettings_ShowMode_OutTemp.Checked = false;
-            Chb_ControllerSettings_ShowMode_Time.Checked = false;
-            Chb_ControllerSettings_ShowMode_TempCorr.Checked = false;
-            Chb_ControllerSettings_ShowMode_Humidity.Checked = false;
-            if ((input & 0x01) > 0) { Chb_ControllerSettings_ShowMode_Temp.Checked = true; }
-            if ((input & 0x02) > 0) { Chb_ControllerSettings_ShowMode_OutTemp.Checked = true; }
-            if ((input & 0x04) > 0) { Chb_ControllerSettings_ShowMode_Time.Checked = true; }
-            if ((input & 0x08) > 0) { Chb_ControllerSettings_ShowMode_TempCorr.Checked = true; }
-            if ((input & 0x10) > 0) { Chb_ControllerSettings_ShowMode_Humidity.Checked = true; }
-            Int64 temp3 = input;
-            Double x_Result3 = Convert.ToDouble((temp3 & 0xFF00) >> 8) * 10;
-            Tb_ControllerSettings_FanStartDelay.Text = String.Format("{0:F0}", x_Result3);
-
-            input = ((CommunicationVariable)(m100Variables[5])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            Int64 temp4 = input;
-            Double x_Result4 = Convert.ToDouble(temp4 & 0xFF) / 10;
-            Tb_ControllerSettings_ShowTime.Text = String.Format("{0:F1}", x_Result4);
-            Int64 temp5 = input;
-            Double x_Result5 = Convert.ToDouble((temp5 & 0xFF00) >> 8);
-            Tb_ControllerSettings_EditReturnTime.Text = String.Format("{0:F0}", x_Result5);
-
-            input = ((CommunicationVariable)(m100Variables[6])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            if ((input & 0xFF) == 0x00) { Rb_ControllerSettings_QuickEditMode_None.Checked = true; }
-            if ((input & 0xFF) == 0x01) { Rb_ControllerSettings_QuickEditMode_Presence.Checked = true; }
-            if ((input & 0xFF) == 0x02) { Rb_ControllerSettings_QuickEditMode_Fan.Checked = true; }
-            Int64 temp6 = input;
-            Double x_Result6 = Convert.ToDouble((temp6 & 0xFF00) >> 8);
-            Tb_ControllerSettings_ChangeOverPeriod.Text = String.Format("{0:F0}", x_Result6);
-
-            input = ((CommunicationVariable)(m100Variables[7])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            Int64 temp7 = input;
-            Double x_Result7 = Convert.ToDouble(temp7 & 0xFF) / 10;
-            Tb_ControllerSettings_LongPushTime.Text = String.Format("{0:F1}", x_Result7);
-            Int64 temp8 = input;
-            Double x_Result8 = Convert.ToDouble((temp8 & 0xFF00) >> 8) / 10;
-            Tb_ControllerSettings_SuperLongPushTime.Text = String.Format("{0:F1}", x_Result8);
-
-            CreateAndRegisterVariables100(147, 1);
-            //Send read  request
-            mDriver.UpdateItem(mStatusItem);
-            //Recieve data
-            input = ((CommunicationVariable)(m100Variables[0])).GetInt64(ValueSelection.Raw, out val, ValueTransformation.Raw);
-            if ((input & 0x01) > 0) { Chb_ControllerSettings_Regulation_SplitAO1.Checked=true; }
-            else { Chb_ControllerSettings_Regulation_SplitAO1.Checked = false; }
-            if ((input & 0x02) > 0) { Chb_ControllerSettings_Regulation_SplitAO2.Checked = true; }
-            else { Chb_ControllerSettings_Regulation_SplitAO2.Checked = false; }
-            if ((input & 0x04) > 0) { Chb_ControllerSettings_Regulation_ExternalTemp.Checked = true; }
-            else { Chb_ControllerSettings_Regulation_ExternalTemp.Checked = false; }
-        }
-
-        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (tabControl1.SelectedIndex==0)
-            {
-                allowwrite = false;
-                presencemode();
-                allowedmodes();
-                setmodes();
-                allowwrite = true;
-            }
-            if (tabControl1.SelectedIndex == 1)
-            {
-                allowwrite = false;
-                allowedoperationsmodes();
-                allowwrite = true;
-            }
-            if (tabControl1.SelectedIndex == 2)
-            {
-                temperature();
-            }
-            if (tabControl1.SelectedIndex == 3)
-            {
-                allowwrite = false;
-                inputss();
-                allowwrite = true;
-            }
-            if (tabControl1.SelectedIndex == 4)
-            {
-                allowwrite = false;
-                outputs();
-                allowwrite = true;
-            }
-            if (tabControl1.SelectedIndex == 5)
-            {
-                allowwrite = false;
-                serialport(); 
-                allowwrite = true;
-            }
-            if (tabControl1.SelectedIndex == 6)
-            {
-                allowwrite = false;
-                fanmode();
-                allowwrite = true;
-            }
-            if (tabControl1.SelectedIndex == 7 || tabControl1.SelectedIndex == 8)
-            {
-                allowwrite = false;
-                regulatorsett();
-                allowwrite = true;
-            }
-        }
-
-        private void tabControl2_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (tabControl2.SelectedIndex == 0)
-            {
-                allowwrite = false;
-                allowedmodes();
-                allowwrite = true;
-            }
-            if (tabControl2.SelectedIndex == 1)
-            {
-                allowwrite = false; 
-                setmodes();
-                allowwrite = true;
-            }
-        }
-
-        private void tabControl3_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (tabControl3.SelectedIndex == 0)
-            {
-                allowwrite = false;
-                fanmode();
-                allowwrite = true;
-            }
-            if (tabControl3.SelectedIndex == 1)
-            {
-                allowwrite = false;
-                fanmode();
-                allowwrite = true;
-            }
-        }
-
-        private void TimeSynchronize()
-        {
-            BtSynchronize.Enabled=false;
-            ReadingTimer.Enabled = false;
-            this.Refresh();
-            try
-            {
-
-            if (ChbSynchronizePCTime.Checked)
-            { 
-            if (System.DateTime.Now.DayOfWeek.ToString()=="Monday")
-            {den=1;}
-                else if (System.DateTime.Now.DayOfWeek.ToString()=="Tuesday")
-                {den = 2;}
-                else if (System.DateTime.Now.DayOfWeek.ToString()=="Wednesday")
-                {den = 3;}
-                else if (System.DateTime.Now.DayOfWeek.ToString()=="Thursday")
-                {den = 4;}
-                else if (System.DateTime.Now.DayOfWeek.ToString()=="Friday")
-                {den = 5;}
-                else if (System.DateTime.Now.DayOfWeek.ToString()=="Saturday")
-                {den = 6;}
-                else if (System.DateTime.Now.DayOfWeek.ToString()=="Sunday")
-                {den = 7;}
-
-                System.DateTime next = System.DateTime.Now.AddSeconds(1);
-                Int64 input = ((next.Minute/10)<<12) + ((next.Minute%10)<<8)
-                    +((next.Second/10)<<4) + (next.Second%10);
-                SetMaskValue(0X0001, 0X0001, 2);
-                SetMaskValue(0XFFFF, input, 48);
-
-                System.Threading.Thread.Sleep(300);
-                input = (den << 8) + ((System.DateTime.Now.Hour / 10)<<4) + System.DateTime.Now.Hour % 10;
-                SetMaskValue(0X0001, 0X0001, 2);
-                SetMaskValue(0XFFFF, input, 49);
-
-                System.Threading.Thread.Sleep(300);
-                input = (((System.DateTime.Now.Year-2000) / 10) << 4) + ((System.DateTime.Now.Year - 2000) % 10);
-                SetMaskValue(0X0001, 0X0001, 2);
-                SetMaskValue(0XFFFF, input, 51);
-
-                System.Threading.Thread.Sleep(300);
-                input = ((System.DateTime.Now.Month / 10) << 12) + ((System.DateTime.Now.Month % 10)<<8)+
-                    ((System.DateTime.Now.Day / 10) << 4) + (System.DateTime.Now.Day % 10);
-                SetMaskValue(0X0001, 0X0001, 2);
-                SetMaskValue(0XFFFF, input, 50);
-
-                System.Threading.Thread.Sleep(300);
-            }
-            else
-            {
-                TimeSpan entered = new TimeSpan(0, Convert.ToInt16(TbSynchronizeMinute.Text), Convert.ToInt16(TbSynchronizeSeconds.Text) + 1);
-                Int64 input = ((entered.Minutes / 10) << 12) + ((entered.Minutes % 10) << 8)
-                   + ((entered.Seconds / 10) << 4) + (entered.Seconds % 10);
-                SetMaskValue(0X0001, 0X0001, 2);
-                SetMaskValue(0XFFFF, input, 48);
-
-                System.Threading.Thread.Sleep(300);
-
-                if (CbSynchronizeDay.Text=="Monday")
-                {den=1;}
-                else if (CbSynchronizeDay.Text=="Tuesday")
-                {den = 2;}
-                else if (CbSynchronizeDay.Text=="Wednesday")
-                {den = 3;}
-                else if (CbSynchronizeDay.Text=="Thursday")
-                {den = 4;}
-                else if (CbSynchronizeDay.Text=="Friday")
-                {den = 5;}
-                else if (CbSynchronizeDay.Text=="Saturday")
-                {den = 6;}
-                else if (CbSynchronizeDay.Text=="Sunday")
-                {den = 7;}
-                input = (den << 8) + ((Convert.ToInt16(TbSynchronizeHour.Text) / 10) << 4) + Convert.ToInt16(TbSynchronizeHour.Text) % 10;
-                SetMaskValue(0X0001, 0X0001, 2);
-                SetMaskValue(0XFFFF, input, 49);
-
-                System.Threading.Thread.Sleep(500);
-                input = ((Convert.ToInt16(TbSynchronizeMonth.Text) / 10) << 12) + ((Convert.ToInt16(TbSynchronizeMonth.Text) % 10) << 8) +
-                    ((Convert.ToInt16(TbSynchronizeDaynumber.Text) / 10) << 4) + (Convert.ToInt16(TbSynchronizeDaynumber.Text) % 10);
-                SetMaskValue(0X0001, 0X0001, 2);
-                SetMaskValue(0XFFFF, input, 50);
-
-                System.Threading.Thread.Sleep(500);
-                input = (((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) / 10) << 4) + ((Convert.ToInt16(TbSynchronizeYear.Text) - 2000) % 10);
-                SetMaskValue(0X0001, 0X0001, 2);
-                SetMaskValue(0XFFFF, input, 51);
-
-                System.Threading.Thread.Sleep(500);
-            }
-            }
-            catch (FormatException)
-            {
-                System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
-            }
-            catch (OverflowException)
-            {
-                System.Windows.Forms.MessageBox.Show("Only number", "Synchronize", System.Windows.Forms.MessageBoxButtons.OK);
-            }
-            finally
-            {
-                BtSynchronize.Enabled = true;
-                ReadingTimer.Enabled = true;
-            }
+            components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_F012_fw_0113));
+            btdi2 = new System.Windows.Forms.Button();
+            btdi1 = new System.Windows.Forms.Button();
+            groupBox17 = new System.Windows.Forms.GroupBox();
+            TbAddress = new System.Windows.Forms.Label();
+            TbFirmwareHex = new System.Windows.Forms.Label();
+            TbModulHexa = new System.Windows.Forms.Label();
+            BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            CbBaudrate = new System.Windows.Forms.ComboBox();
+            CbNewAddress = new System.Windows.Forms.ComboBox();
+            LbBaudrate = new System.Windows.Forms.Label();
+            LbNewAddress = new System.Windows.Forms.Label();
+            LbFirmware = new System.Windows.Forms.Label();
+            LbModul = new System.Windows.Forms.Label();
+            LbAddress = new System.Windows.Forms.Label();
+            btoutfan3 = new System.Windows.Forms.Button();
+            btoutfan1 = new System.Windows.Forms.Button();
+            btoutfan2 = new System.Windows.Forms.Button();
+            btoutcool = new System.Windows.Forms.Button();
+            btoutheat = new System.Windows.Forms.Button();
+            TbPIDHeat = new System.Windows.Forms.TextBox();
+            TbUCcommstate = new System.Windows.Forms.TextBox();
+            TbFanspeed = new System.Windows.Forms.TextBox();
+            TbPIDCool = new System.Windows.Forms.TextBox();
+            TbSetptHeat = new System.Windows.Forms.TextBox();
+            TbSetptCool = new System.Windows.Forms.TextBox();
+            TbActTemp = new System.Windows.Forms.TextBox();
+            tabControl1 = new System.Windows.Forms.TabControl();
+            TpPresenceMode = new System.Windows.Forms.TabPage();
+            tabControl2 = new System.Windows.Forms.TabControl();
+            tabPage7 = new System.Windows.Forms.TabPage();
+            groupBox9 = new System.Windows.Forms.GroupBox();
+            Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            pictureBox10 = new System.Windows.Forms.PictureBox();
+            pictureBox25 = new System.Windows.Forms.PictureBox();
+            pictureBox19 = new System.Windows.Forms.PictureBox();
+            pictureBox11 = new System.Windows.Forms.PictureBox();
+            groupBox10 = new System.Windows.Forms.GroupBox();
+            pictureBox22 = new System.Windows.Forms.PictureBox();
+            pictureBox23 = new System.Windows.Forms.PictureBox();
+            pictureBox24 = new System.Windows.Forms.PictureBox();
+            pictureBox21 = new System.Windows.Forms.PictureBox();
+            pictureBox18 = new System.Windows.Forms.PictureBox();
+            pictureBox12 = new System.Windows.Forms.PictureBox();
+            Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            pictureBox16 = new System.Windows.Forms.PictureBox();
+            pictureBox17 = new System.Windows.Forms.PictureBox();
+            pictureBox15 = new System.Windows.Forms.PictureBox();
+            pictureBox13 = new System.Windows.Forms.PictureBox();
+            pictureBox14 = new System.Windows.Forms.PictureBox();
+            tabPage8 = new System.Windows.Forms.TabPage();
+            groupBox12 = new System.Windows.Forms.GroupBox();
+            Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            pictureBox1 = new System.Windows.Forms.PictureBox();
+            pictureBox2 = new System.Windows.Forms.PictureBox();
+            pictureBox3 = new System.Windows.Forms.PictureBox();
+            pictureBox4 = new System.Windows.Forms.PictureBox();
+            groupBox13 = new System.Windows.Forms.GroupBox();
+            Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            pictureBox5 = new System.Windows.Forms.PictureBox();
+            pictureBox6 = new System.Windows.Forms.PictureBox();
+            pictureBox7 = new System.Windows.Forms.PictureBox();
+            pictureBox8 = new System.Windows.Forms.PictureBox();
+            pictureBox9 = new System.Windows.Forms.PictureBox();
+            pictureBox20 = new System.Windows.Forms.PictureBox();
+            pictureBox26 = new System.Windows.Forms.PictureBox();
+            pictureBox27 = new System.Windows.Forms.PictureBox();
+            pictureBox28 = new System.Windows.Forms.PictureBox();
+            pictureBox29 = new System.Windows.Forms.PictureBox();
+            pictureBox30 = new System.Windows.Forms.PictureBox();
+            TbEditModes = new System.Windows.Forms.TabPage();
+            groupBox27 = new System.Windows.Forms.GroupBox();
+            Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            groupBox26 = new System.Windows.Forms.GroupBox();
+            Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            groupBox25 = new System.Windows.Forms.GroupBox();
+            Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            groupBox24 = new System.Windows.Forms.GroupBox();
+            Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            TpTemperature = new System.Windows.Forms.TabPage();
+            label61 = new System.Windows.Forms.Label();
+            Tb_Temperature_SetExternalTemp = new System.Windows.Forms.TextBox();
+            label62 = new System.Windows.Forms.Label();
+            label127 = new System.Windows.Forms.Label();
+            label128 = new System.Windows.Forms.Label();
+            label129 = new System.Windows.Forms.Label();
+            label126 = new System.Windows.Forms.Label();
+            Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            label28 = new System.Windows.Forms.Label();
+            label130 = new System.Windows.Forms.Label();
+            label19 = new System.Windows.Forms.Label();
+            Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            label125 = new System.Windows.Forms.Label();
+            Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            label27 = new System.Windows.Forms.Label();
+            Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            label124 = new System.Windows.Forms.Label();
+            Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            label12 = new System.Windows.Forms.Label();
+            Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            label37 = new System.Windows.Forms.Label();
+            label123 = new System.Windows.Forms.Label();
+            label23 = new System.Windows.Forms.Label();
+            label34 = new System.Windows.Forms.Label();
+            label36 = new System.Windows.Forms.Label();
+            label18 = new System.Windows.Forms.Label();
+            label22 = new System.Windows.Forms.Label();
+            label121 = new System.Windows.Forms.Label();
+            label35 = new System.Windows.Forms.Label();
+            label122 = new System.Windows.Forms.Label();
+            label13 = new System.Windows.Forms.Label();
+            TpInputs = new System.Windows.Forms.TabPage();
+            LbDI2Count = new System.Windows.Forms.Label();
+            PanelLatchDI2 = new System.Windows.Forms.Panel();
+            BtLatchDI2 = new System.Windows.Forms.Button();
+            LbLatchStateDI2 = new System.Windows.Forms.Label();
+            Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            PanelLatchDI1 = new System.Windows.Forms.Panel();
+            LbDI1Count = new System.Windows.Forms.Label();
+            BtLatchDI1 = new System.Windows.Forms.Button();
+            LbLatchStateDI1 = new System.Windows.Forms.Label();
+            Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            PanelDI2 = new System.Windows.Forms.Panel();
+            Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            BtInputsDI2 = new System.Windows.Forms.Button();
+            Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            PanelDI1 = new System.Windows.Forms.Panel();
+            BtInputsDI1 = new System.Windows.Forms.Button();
+            Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            TpOutputs = new System.Windows.Forms.TabPage();
+            ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            label29 = new System.Windows.Forms.Label();
+            label9 = new System.Windows.Forms.Label();
+            Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
+            Cb_Outputs_ManualOverFan_Stage = new System.Windows.Forms.ComboBox();
+            Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
+            Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
+            TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            label2 = new System.Windows.Forms.Label();
+            Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            label3 = new System.Windows.Forms.Label();
+            Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            label7 = new System.Windows.Forms.Label();
+            Cb_SerialPortSettings_Baudrate = new System.Windows.Forms.ComboBox();
+            TpFanMode = new System.Windows.Forms.TabPage();
+            tabControl3 = new System.Windows.Forms.TabControl();
+            tabPage11 = new System.Windows.Forms.TabPage();
+            pictureBox42 = new System.Windows.Forms.PictureBox();
+            pictureBox48 = new System.Windows.Forms.PictureBox();
+            pictureBox49 = new System.Windows.Forms.PictureBox();
+            pictureBox54 = new System.Windows.Forms.PictureBox();
+            pictureBox52 = new System.Windows.Forms.PictureBox();
+            pictureBox50 = new System.Windows.Forms.PictureBox();
+            pictureBox57 = new System.Windows.Forms.PictureBox();
+            pictureBox55 = new System.Windows.Forms.PictureBox();
+            pictureBox53 = new System.Windows.Forms.PictureBox();
+            pictureBox51 = new System.Windows.Forms.PictureBox();
+            pictureBox59 = new System.Windows.Forms.PictureBox();
+            pictureBox61 = new System.Windows.Forms.PictureBox();
+            pictureBox60 = new System.Windows.Forms.PictureBox();
+            pictureBox58 = new System.Windows.Forms.PictureBox();
+            pictureBox56 = new System.Windows.Forms.PictureBox();
+            pictureBox62 = new System.Windows.Forms.PictureBox();
+            Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            tabPage12 = new System.Windows.Forms.TabPage();
+            pictureBox47 = new System.Windows.Forms.PictureBox();
+            pictureBox46 = new System.Windows.Forms.PictureBox();
+            pictureBox39 = new System.Windows.Forms.PictureBox();
+            pictureBox45 = new System.Windows.Forms.PictureBox();
+            pictureBox40 = new System.Windows.Forms.PictureBox();
+            pictureBox33 = new System.Windows.Forms.PictureBox();
+            pictureBox38 = new System.Windows.Forms.PictureBox();
+            pictureBox34 = new System.Windows.Forms.PictureBox();
+            pictureBox35 = new System.Windows.Forms.PictureBox();
+            pictureBox44 = new System.Windows.Forms.PictureBox();
+            pictureBox31 = new System.Windows.Forms.PictureBox();
+            pictureBox32 = new System.Windows.Forms.PictureBox();
+            pictureBox43 = new System.Windows.Forms.PictureBox();
+            pictureBox37 = new System.Windows.Forms.PictureBox();
+            pictureBox41 = new System.Windows.Forms.PictureBox();
+            pictureBox36 = new System.Windows.Forms.PictureBox();
+            Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            TpSetStates = new System.Windows.Forms.TabPage();
+            GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            groupBox5 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_ValvePolarityDO2_NC = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_ValvePolarityDO2_NO = new System.Windows.Forms.RadioButton();
+            groupBox3 = new System.Windows.Forms.GroupBox();
+            Chb_ControllerSettings_Regulation_ExternalTemp = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_Regulation_SplitAO2 = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_Regulation_SplitAO1 = new System.Windows.Forms.CheckBox();
+            GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            Rb_SettingsStates_InputLevel_Logical = new System.Windows.Forms.RadioButton();
+            Rb_SettingsStates_InputLevel_Physical = new System.Windows.Forms.RadioButton();
+            groupBox4 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_NumberFanStage_3 = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_NumberFanStage_2 = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_NumberFanStage_1 = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsShowMode = new System.Windows.Forms.GroupBox();
+            Chb_ControllerSettings_ShowMode_Humidity = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_RegulationType_OnOff = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.RadioButton();
+            GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            groupBox6 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_QuickEditMode_None = new System.Windows.Forms.RadioButton();
+            groupBox1 = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            TpSetValues = new System.Windows.Forms.TabPage();
+            label63 = new System.Windows.Forms.Label();
+            label64 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
+            label59 = new System.Windows.Forms.Label();
+            label60 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
+            label57 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
+            label4 = new System.Windows.Forms.Label();
+            label47 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            label46 = new System.Windows.Forms.Label();
+            label51 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            label48 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            label10 = new System.Windows.Forms.Label();
+            label73 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            label71 = new System.Windows.Forms.Label();
+            label20 = new System.Windows.Forms.Label();
+            label26 = new System.Windows.Forms.Label();
+            label16 = new System.Windows.Forms.Label();
+            label15 = new System.Windows.Forms.Label();
+            label14 = new System.Windows.Forms.Label();
+            label5 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            label17 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            label21 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            label72 = new System.Windows.Forms.Label();
+            Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            label1 = new System.Windows.Forms.Label();
+            label11 = new System.Windows.Forms.Label();
+            label8 = new System.Windows.Forms.Label();
+            TbActMode = new System.Windows.Forms.TextBox();
+            ReadingTimer = new System.Windows.Forms.Timer(components);
+            groupBox11 = new System.Windows.Forms.GroupBox();
+            PbMinSize = new System.Windows.Forms.PictureBox();
+            PbMaxSize = new System.Windows.Forms.PictureBox();
+            label56 = new System.Windows.Forms.Label();
+            label58 = new System.Windows.Forms.Label();
+            TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            label53 = new System.Windows.Forms.Label();
+            TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            label52 = new System.Windows.Forms.Label();
+            label50 = new System.Windows.Forms.Label();
+            Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            label54 = new System.Windows.Forms.Label();
+            Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            label49 = new System.Windows.Forms.Label();
+            label55 = new System.Windows.Forms.Label();
+            Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            BtSynchronize = new System.Windows.Forms.Button();
+            TbSetTempCorr = new System.Windows.Forms.TextBox();
+            TbOutsideTemp = new System.Windows.Forms.TextBox();
+            toolTip1 = new System.Windows.Forms.ToolTip(components);
+            GbDigitalInputs = new System.Windows.Forms.GroupBox();
+            label45 = new System.Windows.Forms.Label();
+            label44 = new System.Windows.Forms.Label();
+            GbDigitalOutputs = new System.Windows.Forms.GroupBox();
+            label43 = new System.Windows.Forms.Label();
+            label39 = new System.Windows.Forms.Label();
+            label42 = new System.Windows.Forms.Label();
+            label40 = new System.Windows.Forms.Label();
+            label41 = new System.Windows.Forms.Label();
+            menuStrip1 = new System.Windows.Forms.MenuStrip();
+            mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            statusStrip1 = new System.Windows.Forms.StatusStrip();
+            toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            PictureEepromWrite = new System.Windows.Forms.ToolStripStatusLabel();
+            saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            serialPort1 = new System.IO.Ports.SerialPort(components);
+            GbInitialization = new System.Windows.Forms.GroupBox();
+            BtInitialization = new System.Windows.Forms.Button();
+            TbInitialization = new System.Windows.Forms.TextBox();
+            label6 = new System.Windows.Forms.Label();
+            label24 = new System.Windows.Forms.Label();
+            label25 = new System.Windows.Forms.Label();
+            label30 = new System.Windows.Forms.Label();
+            label31 = new System.Windows.Forms.Label();
+            LbAnalogInput2 = new System.Windows.Forms.Label();
+            label32 = new System.Windows.Forms.Label();
+            LbAnalogInput1 = new System.Windows.Forms.Label();
+            label33 = new System.Windows.Forms.Label();
+            label38 = new System.Windows.Forms.Label();
+            groupBox2 = new System.Windows.Forms.GroupBox();
+            groupBox17.SuspendLayout();
+            tabControl1.SuspendLayout();
+            TpPresenceMode.SuspendLayout();
+            tabControl2.SuspendLayout();
+            tabPage7.SuspendLayout();
+            groupBox9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox11)).BeginInit();
+            groupBox10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox14)).BeginInit();
+            tabPage8.SuspendLayout();
+            groupBox12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox4)).BeginInit();
+            groupBox13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox30)).BeginInit();
+            TbEditModes.SuspendLayout();
+            groupBox27.SuspendLayout();
+            groupBox26.SuspendLayout();
+            groupBox25.SuspendLayout();
+            groupBox24.SuspendLayout();
+            TpTemperature.SuspendLayout();
+            TpInputs.SuspendLayout();
+            PanelLatchDI2.SuspendLayout();
+            PanelLatchDI1.SuspendLayout();
+            PanelDI2.SuspendLayout();
+            PanelDI1.SuspendLayout();
+            TpOutputs.SuspendLayout();
+            TpSerialPortsSettings.SuspendLayout();
+            TpFanMode.SuspendLayout();
+            tabControl3.SuspendLayout();
+            tabPage11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox42)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox48)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox49)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox54)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox52)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox50)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox57)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox55)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox53)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox51)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox59)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox61)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox60)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox58)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox56)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox62)).BeginInit();
+            tabPage12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox47)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox46)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox39)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox45)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox40)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox33)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox38)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox34)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox35)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox44)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox32)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox43)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox41)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(pictureBox36)).BeginInit();
+            TpSetStates.SuspendLayout();
+            GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            groupBox5.SuspendLayout();
+            groupBox3.SuspendLayout();
+            GbControllerSettingsInputLevel.SuspendLayout();
+            groupBox4.SuspendLayout();
+            GbControllerSettingsShowMode.SuspendLayout();
+            GbControllerSettingsFancoilType.SuspendLayout();
+            GbControllerSettingsSlave.SuspendLayout();
+            GbControllerSettingsAutoResetFan.SuspendLayout();
+            ValvePolarityFC010.SuspendLayout();
+            GbControllerSettingsRegulationType.SuspendLayout();
+            GbValveExcerciseFC.SuspendLayout();
+            GbControllerSettingsResetTempCorrection.SuspendLayout();
+            groupBox6.SuspendLayout();
+            groupBox1.SuspendLayout();
+            GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            GbControllerSettingsPresenceModeType.SuspendLayout();
+            TpSetValues.SuspendLayout();
+            groupBox11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(PbMinSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(PbMaxSize)).BeginInit();
+            GbDigitalInputs.SuspendLayout();
+            GbDigitalOutputs.SuspendLayout();
+            menuStrip1.SuspendLayout();
+            statusStrip1.SuspendLayout();
+            GbInitialization.SuspendLayout();
+            groupBox2.SuspendLayout();
+            SuspendLayout();
+            btdi2.Enabled = false;
+            btdi2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btdi2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btdi2.Location = new System.Drawing.Point(66, 36);
+            btdi2.Name = "btdi2";
+            btdi2.Size = new System.Drawing.Size(77, 21);
+            btdi2.TabIndex = 0;
+            btdi2.Text = "DI2";
+            toolTip1.SetToolTip(btdi2, "Digital inputs logical");
+            btdi2.UseVisualStyleBackColor = true;
+            btdi1.Enabled = false;
+            btdi1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btdi1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btdi1.Location = new System.Drawing.Point(66, 15);
+            btdi1.Name = "btdi1";
+            btdi1.Size = new System.Drawing.Size(77, 21);
+            btdi1.TabIndex = 0;
+            btdi1.Text = "DI1";
+            toolTip1.SetToolTip(btdi1, "Digital inputs logical");
+            btdi1.UseVisualStyleBackColor = true;
+            groupBox17.BackColor = System.Drawing.Color.Transparent;
+            groupBox17.Controls.Add(TbAddress);
+            groupBox17.Controls.Add(TbFirmwareHex);
+            groupBox17.Controls.Add(TbModulHexa);
+            groupBox17.Controls.Add(BtWriteAllToEeprom);
+            groupBox17.Controls.Add(CbBaudrate);
+            groupBox17.Controls.Add(CbNewAddress);
+            groupBox17.Controls.Add(LbBaudrate);
+            groupBox17.Controls.Add(LbNewAddress);
+            groupBox17.Controls.Add(LbFirmware);
+            groupBox17.Controls.Add(LbModul);
+            groupBox17.Controls.Add(LbAddress);
+            groupBox17.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            groupBox17.Location = new System.Drawing.Point(3, 27);
+            groupBox17.Name = "groupBox17";
+            groupBox17.Size = new System.Drawing.Size(150, 194);
+            groupBox17.TabIndex = 3;
+            groupBox17.TabStop = false;
+            groupBox17.Text = "Settings";
+            TbAddress.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            TbAddress.Location = new System.Drawing.Point(75, 59);
+            TbAddress.Name = "TbAddress";
+            TbAddress.Size = new System.Drawing.Size(69, 21);
+            TbAddress.TabIndex = 163;
+            TbAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            TbFirmwareHex.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            TbFirmwareHex.Location = new System.Drawing.Point(75, 37);
+            TbFirmwareHex.Name = "TbFirmwareHex";
+            TbFirmwareHex.Size = new System.Drawing.Size(69, 21);
+            TbFirmwareHex.TabIndex = 162;
+            TbFirmwareHex.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            TbModulHexa.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            TbModulHexa.Location = new System.Drawing.Point(75, 15);
+            TbModulHexa.Name = "TbModulHexa";
+            TbModulHexa.Size = new System.Drawing.Size(69, 21);
+            TbModulHexa.TabIndex = 161;
+            TbModulHexa.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            BtWriteAllToEeprom.BackColor = System.Drawing.SystemColors.Control;
+            BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            BtWriteAllToEeprom.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("BtWriteAllToEeprom.Image")));
+            BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            BtWriteAllToEeprom.Location = new System.Drawing.Point(9, 129);
+            BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 25);
+            BtWriteAllToEeprom.TabIndex = 30;
+            BtWriteAllToEeprom.Text = "Write all to eeprom";
+            BtWriteAllToEeprom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            toolTip1.SetToolTip(BtWriteAllToEeprom, "Write all to eeprom");
+            BtWriteAllToEeprom.UseVisualStyleBackColor = true;
+            BtWriteAllToEeprom.Click += new System.EventHandler(BtWriteAllToEeprom_Click);
+            CbBaudrate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            CbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            CbBaudrate.FormattingEnabled = true;
+            CbBaudrate.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200" });
+            CbBaudrate.Location = new System.Drawing.Point(75, 105);
+            CbBaudrate.Name = "CbBaudrate";
+            CbBaudrate.Size = new System.Drawing.Size(69, 21);
+            CbBaudrate.TabIndex = 29;
+            CbBaudrate.Visible = false;
+            CbBaudrate.SelectedIndexChanged += new System.EventHandler(CbBaudrate_SelectedIndexChanged);
+            CbNewAddress.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            CbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            CbNewAddress.FormattingEnabled = true;
+            CbNewAddress.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" });
+            CbNewAddress.Location = new System.Drawing.Point(75, 82);
+            CbNewAddress.Name = "CbNewAddress";
+            CbNewAddress.Size = new System.Drawing.Size(69, 21);
+            CbNewAddress.TabIndex = 28;
+            CbNewAddress.SelectedIndexChanged += new System.EventHandler(CbNewAdress_SelectedIndexChanged);
+            CbNewAddress.Enter += new System.EventHandler(CbNewAdress_Enter);
+            CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(CbNewAdress_KeyDown);
+            CbNewAddress.Leave += new System.EventHandler(CbNewAdress_Leave);
+            LbBaudrate.AutoSize = true;
+            LbBaudrate.BackColor = System.Drawing.SystemColors.Control;
+            LbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbBaudrate.Location = new System.Drawing.Point(6, 108);
+            LbBaudrate.Name = "LbBaudrate";
+            LbBaudrate.Size = new System.Drawing.Size(53, 13);
+            LbBaudrate.TabIndex = 0;
+            LbBaudrate.Text = "Baudrate:";
+            LbBaudrate.Visible = false;
+            LbNewAddress.AutoSize = true;
+            LbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbNewAddress.Location = new System.Drawing.Point(6, 85);
+            LbNewAddress.Name = "LbNewAddress";
+            LbNewAddress.Size = new System.Drawing.Size(72, 13);
+            LbNewAddress.TabIndex = 0;
+            LbNewAddress.Text = "New address:";
+            LbFirmware.AutoSize = true;
+            LbFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbFirmware.Location = new System.Drawing.Point(6, 41);
+            LbFirmware.Name = "LbFirmware";
+            LbFirmware.Size = new System.Drawing.Size(52, 13);
+            LbFirmware.TabIndex = 0;
+            LbFirmware.Text = "Firmware:";
+            LbModul.AutoSize = true;
+            LbModul.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbModul.Location = new System.Drawing.Point(6, 19);
+            LbModul.Name = "LbModul";
+            LbModul.Size = new System.Drawing.Size(45, 13);
+            LbModul.TabIndex = 0;
+            LbModul.Text = "Module:";
+            LbAddress.AutoSize = true;
+            LbAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbAddress.Location = new System.Drawing.Point(6, 63);
+            LbAddress.Name = "LbAddress";
+            LbAddress.Size = new System.Drawing.Size(48, 13);
+            LbAddress.TabIndex = 0;
+            LbAddress.Text = "Address:";
+            btoutfan3.BackColor = System.Drawing.Color.Transparent;
+            btoutfan3.Enabled = false;
+            btoutfan3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutfan3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutfan3.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutfan3.Location = new System.Drawing.Point(66, 100);
+            btoutfan3.Name = "btoutfan3";
+            btoutfan3.Size = new System.Drawing.Size(77, 21);
+            btoutfan3.TabIndex = 0;
+            btoutfan3.Text = "DO Fan3";
+            btoutfan3.UseVisualStyleBackColor = false;
+            btoutfan1.BackColor = System.Drawing.Color.Transparent;
+            btoutfan1.Enabled = false;
+            btoutfan1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutfan1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutfan1.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutfan1.Location = new System.Drawing.Point(66, 58);
+            btoutfan1.Name = "btoutfan1";
+            btoutfan1.Size = new System.Drawing.Size(77, 21);
+            btoutfan1.TabIndex = 0;
+            btoutfan1.Text = "DO Fan1";
+            btoutfan1.UseVisualStyleBackColor = false;
+            btoutfan2.BackColor = System.Drawing.Color.Transparent;
+            btoutfan2.Enabled = false;
+            btoutfan2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutfan2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutfan2.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutfan2.Location = new System.Drawing.Point(66, 79);
+            btoutfan2.Name = "btoutfan2";
+            btoutfan2.Size = new System.Drawing.Size(77, 21);
+            btoutfan2.TabIndex = 0;
+            btoutfan2.Text = "DO Fan2";
+            btoutfan2.UseVisualStyleBackColor = false;
+            btoutcool.BackColor = System.Drawing.Color.Transparent;
+            btoutcool.Enabled = false;
+            btoutcool.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutcool.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutcool.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutcool.Location = new System.Drawing.Point(66, 37);
+            btoutcool.Name = "btoutcool";
+            btoutcool.Size = new System.Drawing.Size(77, 21);
+            btoutcool.TabIndex = 0;
+            btoutcool.Text = "DO Cool";
+            btoutcool.UseVisualStyleBackColor = false;
+            btoutheat.BackColor = System.Drawing.Color.Transparent;
+            btoutheat.Enabled = false;
+            btoutheat.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btoutheat.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            btoutheat.ForeColor = System.Drawing.SystemColors.ControlText;
+            btoutheat.Location = new System.Drawing.Point(66, 16);
+            btoutheat.Name = "btoutheat";
+            btoutheat.Size = new System.Drawing.Size(77, 21);
+            btoutheat.TabIndex = 0;
+            btoutheat.Text = "DO Heat";
+            btoutheat.UseVisualStyleBackColor = false;
+            TbPIDHeat.Location = new System.Drawing.Point(78, 11);
+            TbPIDHeat.Name = "TbPIDHeat";
+            TbPIDHeat.ReadOnly = true;
+            TbPIDHeat.Size = new System.Drawing.Size(68, 20);
+            TbPIDHeat.TabIndex = 0;
+            TbUCcommstate.Location = new System.Drawing.Point(78, 74);
+            TbUCcommstate.Name = "TbUCcommstate";
+            TbUCcommstate.ReadOnly = true;
+            TbUCcommstate.Size = new System.Drawing.Size(68, 20);
+            TbUCcommstate.TabIndex = 0;
+            TbFanspeed.Location = new System.Drawing.Point(78, 53);
+            TbFanspeed.Name = "TbFanspeed";
+            TbFanspeed.ReadOnly = true;
+            TbFanspeed.Size = new System.Drawing.Size(68, 20);
+            TbFanspeed.TabIndex = 0;
+            TbPIDCool.Location = new System.Drawing.Point(78, 32);
+            TbPIDCool.Name = "TbPIDCool";
+            TbPIDCool.ReadOnly = true;
+            TbPIDCool.Size = new System.Drawing.Size(68, 20);
+            TbPIDCool.TabIndex = 0;
+            TbSetptHeat.Location = new System.Drawing.Point(78, 95);
+            TbSetptHeat.Name = "TbSetptHeat";
+            TbSetptHeat.ReadOnly = true;
+            TbSetptHeat.Size = new System.Drawing.Size(68, 20);
+            TbSetptHeat.TabIndex = 0;
+            TbSetptCool.Location = new System.Drawing.Point(78, 116);
+            TbSetptCool.Name = "TbSetptCool";
+            TbSetptCool.ReadOnly = true;
+            TbSetptCool.Size = new System.Drawing.Size(68, 20);
+            TbSetptCool.TabIndex = 0;
+            TbActTemp.Location = new System.Drawing.Point(78, 137);
+            TbActTemp.Name = "TbActTemp";
+            TbActTemp.ReadOnly = true;
+            TbActTemp.Size = new System.Drawing.Size(68, 20);
+            TbActTemp.TabIndex = 0;
+            tabControl1.Controls.Add(TpPresenceMode);
+            tabControl1.Controls.Add(TbEditModes);
+            tabControl1.Controls.Add(TpTemperature);
+            tabControl1.Controls.Add(TpInputs);
+            tabControl1.Controls.Add(TpOutputs);
+            tabControl1.Controls.Add(TpSerialPortsSettings);
+            tabControl1.Controls.Add(TpFanMode);
+            tabControl1.Controls.Add(TpSetStates);
+            tabControl1.Controls.Add(TpSetValues);
+            tabControl1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            tabControl1.Location = new System.Drawing.Point(315, 27);
+            tabControl1.Multiline = true;
+            tabControl1.Name = "tabControl1";
+            tabControl1.SelectedIndex = 0;
+            tabControl1.Size = new System.Drawing.Size(400, 425);
+            tabControl1.TabIndex = 5;
+            tabControl1.SelectedIndexChanged += new System.EventHandler(tabControl1_SelectedIndexChanged);
+            TpPresenceMode.Controls.Add(tabControl2);
+            TpPresenceMode.Location = new System.Drawing.Point(4, 40);
+            TpPresenceMode.Name = "TpPresenceMode";
+            TpPresenceMode.Size = new System.Drawing.Size(392, 381);
+            TpPresenceMode.TabIndex = 8;
+            TpPresenceMode.Text = "Presence mode";
+            TpPresenceMode.UseVisualStyleBackColor = true;
+            tabControl2.Alignment = System.Windows.Forms.TabAlignment.Bottom;
+            tabControl2.Controls.Add(tabPage7);
+            tabControl2.Controls.Add(tabPage8);
+            tabControl2.Location = new System.Drawing.Point(-4, -1);
+            tabControl2.Multiline = true;
+            tabControl2.Name = "tabControl2";
+            tabControl2.SelectedIndex = 0;
+            tabControl2.Size = new System.Drawing.Size(399, 375);
+            tabControl2.TabIndex = 2;
+            tabControl2.SelectedIndexChanged += new System.EventHandler(tabControl2_SelectedIndexChanged);
+            tabPage7.Controls.Add(groupBox9);
+            tabPage7.Controls.Add(groupBox10);
+            tabPage7.Location = new System.Drawing.Point(4, 4);
+            tabPage7.Name = "tabPage7";
+            tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            tabPage7.Size = new System.Drawing.Size(391, 349);
+            tabPage7.TabIndex = 0;
+            tabPage7.Text = "Allowed modes";
+            tabPage7.UseVisualStyleBackColor = true;
+            groupBox9.Controls.Add(Chb_PresenceMode_Allowed_Comfort);
+            groupBox9.Controls.Add(Chb_PresenceMode_Allowed_Precomfort);
+            groupBox9.Controls.Add(Chb_PresenceMode_Allowed_Economy);
+            groupBox9.Controls.Add(pictureBox10);
+            groupBox9.Controls.Add(pictureBox25);
+            groupBox9.Controls.Add(pictureBox19);
+            groupBox9.Controls.Add(pictureBox11);
+            groupBox9.Location = new System.Drawing.Point(3, 3);
+            groupBox9.Name = "groupBox9";
+            groupBox9.Size = new System.Drawing.Size(191, 144);
+            groupBox9.TabIndex = 1;
+            groupBox9.TabStop = false;
+            groupBox9.Text = "Hotel";
+            Chb_PresenceMode_Allowed_Comfort.AutoSize = true;
+            Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 34);
+            Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(69, 17);
+            Chb_PresenceMode_Allowed_Comfort.TabIndex = 130;
+            Chb_PresenceMode_Allowed_Comfort.Text = "Comfort";
+            Chb_PresenceMode_Allowed_Comfort.UseVisualStyleBackColor = true;
+            Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            Chb_PresenceMode_Allowed_Precomfort.AutoSize = true;
+            Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 74);
+            Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(87, 17);
+            Chb_PresenceMode_Allowed_Precomfort.TabIndex = 130;
+            Chb_PresenceMode_Allowed_Precomfort.Text = "Precomfort";
+            Chb_PresenceMode_Allowed_Precomfort.UseVisualStyleBackColor = true;
+            Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            Chb_PresenceMode_Allowed_Economy.AutoSize = true;
+            Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 117);
+            Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(77, 17);
+            Chb_PresenceMode_Allowed_Economy.TabIndex = 130;
+            Chb_PresenceMode_Allowed_Economy.Text = "Economy";
+            Chb_PresenceMode_Allowed_Economy.UseVisualStyleBackColor = true;
+            Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            pictureBox10.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox10.Image")));
+            pictureBox10.Location = new System.Drawing.Point(151, 27);
+            pictureBox10.Name = "pictureBox10";
+            pictureBox10.Size = new System.Drawing.Size(16, 25);
+            pictureBox10.TabIndex = 129;
+            pictureBox10.TabStop = false;
+            pictureBox25.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox25.Image")));
+            pictureBox25.Location = new System.Drawing.Point(136, 99);
+            pictureBox25.Name = "pictureBox25";
+            pictureBox25.Size = new System.Drawing.Size(46, 35);
+            pictureBox25.TabIndex = 132;
+            pictureBox25.TabStop = false;
+            pictureBox19.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox19.Image")));
+            pictureBox19.Location = new System.Drawing.Point(136, 56);
+            pictureBox19.Name = "pictureBox19";
+            pictureBox19.Size = new System.Drawing.Size(46, 35);
+            pictureBox19.TabIndex = 132;
+            pictureBox19.TabStop = false;
+            pictureBox11.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox11.Image")));
+            pictureBox11.Location = new System.Drawing.Point(136, 16);
+            pictureBox11.Name = "pictureBox11";
+            pictureBox11.Size = new System.Drawing.Size(46, 35);
+            pictureBox11.TabIndex = 128;
+            pictureBox11.TabStop = false;
+            groupBox10.Controls.Add(pictureBox22);
+            groupBox10.Controls.Add(pictureBox23);
+            groupBox10.Controls.Add(pictureBox24);
+            groupBox10.Controls.Add(pictureBox21);
+            groupBox10.Controls.Add(pictureBox18);
+            groupBox10.Controls.Add(pictureBox12);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Party);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Auto);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Depression);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Night);
+            groupBox10.Controls.Add(Chb_PresenceMode_Allowed_Day);
+            groupBox10.Controls.Add(pictureBox16);
+            groupBox10.Controls.Add(pictureBox17);
+            groupBox10.Controls.Add(pictureBox15);
+            groupBox10.Controls.Add(pictureBox13);
+            groupBox10.Controls.Add(pictureBox14);
+            groupBox10.Location = new System.Drawing.Point(200, 3);
+            groupBox10.Name = "groupBox10";
+            groupBox10.Size = new System.Drawing.Size(191, 223);
+            groupBox10.TabIndex = 1;
+            groupBox10.TabStop = false;
+            groupBox10.Text = "Residential";
+            pictureBox22.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox22.Image")));
+            pictureBox22.Location = new System.Drawing.Point(145, 176);
+            pictureBox22.Name = "pictureBox22";
+            pictureBox22.Size = new System.Drawing.Size(37, 37);
+            pictureBox22.TabIndex = 138;
+            pictureBox22.TabStop = false;
+            pictureBox23.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox23.Image")));
+            pictureBox23.Location = new System.Drawing.Point(113, 176);
+            pictureBox23.Name = "pictureBox23";
+            pictureBox23.Size = new System.Drawing.Size(26, 37);
+            pictureBox23.TabIndex = 137;
+            pictureBox23.TabStop = false;
+            pictureBox24.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox24.Image")));
+            pictureBox24.Location = new System.Drawing.Point(72, 178);
+            pictureBox24.Name = "pictureBox24";
+            pictureBox24.Size = new System.Drawing.Size(35, 35);
+            pictureBox24.TabIndex = 136;
+            pictureBox24.TabStop = false;
+            pictureBox21.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox21.Image")));
+            pictureBox21.Location = new System.Drawing.Point(145, 136);
+            pictureBox21.Name = "pictureBox21";
+            pictureBox21.Size = new System.Drawing.Size(37, 37);
+            pictureBox21.TabIndex = 135;
+            pictureBox21.TabStop = false;
+            pictureBox18.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox18.Image")));
+            pictureBox18.Location = new System.Drawing.Point(136, 98);
+            pictureBox18.Name = "pictureBox18";
+            pictureBox18.Size = new System.Drawing.Size(46, 35);
+            pictureBox18.TabIndex = 134;
+            pictureBox18.TabStop = false;
+            pictureBox12.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictureBox12.Image")));
+            pictureBox12.Location = new System.Drawing.Point(151, 68);
+            pictureBox12.Name = "pictureBox12";
+            pictureBox12.Size = new System.Drawing.Size(16, 25);
+            pictureBox12.TabIndex = 133;
+            pictureBox12.TabStop = false;
+            Chb_PresenceMode_Allowed_Party.AutoSize = true;
+            Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 196);
+            Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(55, 17);
+            Chb_PresenceMode_Allowed_Party.TabIndex = 130;
+            Chb_PresenceMode_Allowed_Party.Text = "Party";
+            Chb_PresenceMode_Allowed_Party.UseVisualStyleBackColor = true;
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
         }
     }
 }

@@ -1,1128 +1,1085 @@
-#pragma warning disable 1591
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO.Ports;
+using System.Windows.Forms;
+using ESG.RcWare.SCADA.Runtime.Shared;
+
 
 namespace Caldelio
 {
-    /// <summary> Class Form_id_F020_fw_0110 </summary>
-    public partial class Form_id_F020_fw_0110
+    public partial class Form_id_F020_fw_0110 : Form
     {
-
         /// <summary>
-        ///  InitializeComponent - part 2
+        /// Creates all controls and suspends their layout, then continues setup in Part2 to Part5.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_F020_fw_0110));
-            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Night
-            // 
-            this.Chb_PresenceMode_Allowed_Night.AutoSize = true;
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 76);
-            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(56, 17);
-            this.Chb_PresenceMode_Allowed_Night.TabIndex = 130;
-            this.Chb_PresenceMode_Allowed_Night.Text = "Night";
-            this.Chb_PresenceMode_Allowed_Night.UseVisualStyleBackColor = true;
-            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Day
-            // 
-            this.Chb_PresenceMode_Allowed_Day.AutoSize = true;
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 34);
-            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(48, 17);
-            this.Chb_PresenceMode_Allowed_Day.TabIndex = 130;
-            this.Chb_PresenceMode_Allowed_Day.Text = "Day";
-            this.Chb_PresenceMode_Allowed_Day.UseVisualStyleBackColor = true;
-            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
-            // 
-            // pictureBox16
-            // 
-            this.pictureBox16.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox16.Image")));
-            this.pictureBox16.Location = new System.Drawing.Point(136, 58);
-            this.pictureBox16.Name = "pictureBox16";
-            this.pictureBox16.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox16.TabIndex = 132;
-            this.pictureBox16.TabStop = false;
-            // 
-            // pictureBox17
-            // 
-            this.pictureBox17.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox17.Image")));
-            this.pictureBox17.Location = new System.Drawing.Point(95, 59);
-            this.pictureBox17.Name = "pictureBox17";
-            this.pictureBox17.Size = new System.Drawing.Size(26, 37);
-            this.pictureBox17.TabIndex = 131;
-            this.pictureBox17.TabStop = false;
-            // 
-            // pictureBox15
-            // 
-            this.pictureBox15.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox15.Image")));
-            this.pictureBox15.Location = new System.Drawing.Point(151, 26);
-            this.pictureBox15.Name = "pictureBox15";
-            this.pictureBox15.Size = new System.Drawing.Size(16, 25);
-            this.pictureBox15.TabIndex = 129;
-            this.pictureBox15.TabStop = false;
-            // 
-            // pictureBox13
-            // 
-            this.pictureBox13.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox13.Image")));
-            this.pictureBox13.Location = new System.Drawing.Point(95, 16);
-            this.pictureBox13.Name = "pictureBox13";
-            this.pictureBox13.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox13.TabIndex = 127;
-            this.pictureBox13.TabStop = false;
-            // 
-            // pictureBox14
-            // 
-            this.pictureBox14.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox14.Image")));
-            this.pictureBox14.Location = new System.Drawing.Point(136, 16);
-            this.pictureBox14.Name = "pictureBox14";
-            this.pictureBox14.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox14.TabIndex = 128;
-            this.pictureBox14.TabStop = false;
-            // 
-            // tabPage8
-            // 
-            this.tabPage8.Controls.Add(this.groupBox12);
-            this.tabPage8.Controls.Add(this.groupBox13);
-            this.tabPage8.Location = new System.Drawing.Point(4, 4);
-            this.tabPage8.Name = "tabPage8";
-            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(391, 349);
-            this.tabPage8.TabIndex = 1;
-            this.tabPage8.Text = "Set mode";
-            this.tabPage8.UseVisualStyleBackColor = true;
-            // 
-            // groupBox12
-            // 
-            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.groupBox12.Controls.Add(this.pictureBox1);
-            this.groupBox12.Controls.Add(this.pictureBox2);
-            this.groupBox12.Controls.Add(this.pictureBox3);
-            this.groupBox12.Controls.Add(this.pictureBox4);
-            this.groupBox12.Location = new System.Drawing.Point(3, 3);
-            this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(191, 144);
-            this.groupBox12.TabIndex = 3;
-            this.groupBox12.TabStop = false;
-            this.groupBox12.Text = "Hotel";
-            // 
-            // Rb_PresenceMode_SET_Economy
-            // 
-            this.Rb_PresenceMode_SET_Economy.AutoSize = true;
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 117);
-            this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(76, 17);
-            this.Rb_PresenceMode_SET_Economy.TabIndex = 133;
-            this.Rb_PresenceMode_SET_Economy.TabStop = true;
-            this.Rb_PresenceMode_SET_Economy.Text = "Economy";
-            this.Rb_PresenceMode_SET_Economy.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Precomfort
-            // 
-            this.Rb_PresenceMode_SET_Precomfort.AutoSize = true;
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 74);
-            this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(86, 17);
-            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 133;
-            this.Rb_PresenceMode_SET_Precomfort.TabStop = true;
-            this.Rb_PresenceMode_SET_Precomfort.Text = "Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Comfort
-            // 
-            this.Rb_PresenceMode_SET_Comfort.AutoSize = true;
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 34);
-            this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(68, 17);
-            this.Rb_PresenceMode_SET_Comfort.TabIndex = 133;
-            this.Rb_PresenceMode_SET_Comfort.TabStop = true;
-            this.Rb_PresenceMode_SET_Comfort.Text = "Comfort";
-            this.Rb_PresenceMode_SET_Comfort.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
-            // 
-            // pictureBox1
-            // 
-            this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
-            this.pictureBox1.Location = new System.Drawing.Point(151, 27);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(16, 25);
-            this.pictureBox1.TabIndex = 129;
-            this.pictureBox1.TabStop = false;
-            // 
-            // pictureBox2
-            // 
-            this.pictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
-            this.pictureBox2.Location = new System.Drawing.Point(136, 99);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox2.TabIndex = 132;
-            this.pictureBox2.TabStop = false;
-            // 
-            // pictureBox3
-            // 
-            this.pictureBox3.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox3.Image")));
-            this.pictureBox3.Location = new System.Drawing.Point(136, 56);
-            this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox3.TabIndex = 132;
-            this.pictureBox3.TabStop = false;
-            // 
-            // pictureBox4
-            // 
-            this.pictureBox4.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox4.Image")));
-            this.pictureBox4.Location = new System.Drawing.Point(136, 16);
-            this.pictureBox4.Name = "pictureBox4";
-            this.pictureBox4.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox4.TabIndex = 128;
-            this.pictureBox4.TabStop = false;
-            // 
-            // groupBox13
-            // 
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.groupBox13.Controls.Add(this.pictureBox5);
-            this.groupBox13.Controls.Add(this.pictureBox6);
-            this.groupBox13.Controls.Add(this.pictureBox7);
-            this.groupBox13.Controls.Add(this.pictureBox8);
-            this.groupBox13.Controls.Add(this.pictureBox9);
-            this.groupBox13.Controls.Add(this.pictureBox20);
-            this.groupBox13.Controls.Add(this.pictureBox26);
-            this.groupBox13.Controls.Add(this.pictureBox27);
-            this.groupBox13.Controls.Add(this.pictureBox28);
-            this.groupBox13.Controls.Add(this.pictureBox29);
-            this.groupBox13.Controls.Add(this.pictureBox30);
-            this.groupBox13.Location = new System.Drawing.Point(200, 3);
-            this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(191, 223);
-            this.groupBox13.TabIndex = 2;
-            this.groupBox13.TabStop = false;
-            this.groupBox13.Text = "Residential";
-            // 
-            // Rb_PresenceMode_SET_Party
-            // 
-            this.Rb_PresenceMode_SET_Party.AutoSize = true;
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 196);
-            this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(54, 17);
-            this.Rb_PresenceMode_SET_Party.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Party.TabStop = true;
-            this.Rb_PresenceMode_SET_Party.Text = "Party";
-            this.Rb_PresenceMode_SET_Party.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Auto
-            // 
-            this.Rb_PresenceMode_SET_Auto.AutoSize = true;
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 157);
-            this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(51, 17);
-            this.Rb_PresenceMode_SET_Auto.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Auto.TabStop = true;
-            this.Rb_PresenceMode_SET_Auto.Text = "Auto";
-            this.Rb_PresenceMode_SET_Auto.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Depression
-            // 
-            this.Rb_PresenceMode_SET_Depression.AutoSize = true;
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 117);
-            this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(88, 17);
-            this.Rb_PresenceMode_SET_Depression.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Depression.TabStop = true;
-            this.Rb_PresenceMode_SET_Depression.Text = "Depression";
-            this.Rb_PresenceMode_SET_Depression.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Night
-            // 
-            this.Rb_PresenceMode_SET_Night.AutoSize = true;
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 76);
-            this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(55, 17);
-            this.Rb_PresenceMode_SET_Night.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Night.TabStop = true;
-            this.Rb_PresenceMode_SET_Night.Text = "Night";
-            this.Rb_PresenceMode_SET_Night.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
-            // 
-            // Rb_PresenceMode_SET_Day
-            // 
-            this.Rb_PresenceMode_SET_Day.AutoSize = true;
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 34);
-            this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(47, 17);
-            this.Rb_PresenceMode_SET_Day.TabIndex = 139;
-            this.Rb_PresenceMode_SET_Day.TabStop = true;
-            this.Rb_PresenceMode_SET_Day.Text = "Day";
-            this.Rb_PresenceMode_SET_Day.UseVisualStyleBackColor = true;
-            this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
-            // 
-            // pictureBox5
-            // 
-            this.pictureBox5.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox5.Image")));
-            this.pictureBox5.Location = new System.Drawing.Point(145, 176);
-            this.pictureBox5.Name = "pictureBox5";
-            this.pictureBox5.Size = new System.Drawing.Size(37, 37);
-            this.pictureBox5.TabIndex = 138;
-            this.pictureBox5.TabStop = false;
-            // 
-            // pictureBox6
-            // 
-            this.pictureBox6.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox6.Image")));
-            this.pictureBox6.Location = new System.Drawing.Point(113, 176);
-            this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Size = new System.Drawing.Size(26, 37);
-            this.pictureBox6.TabIndex = 137;
-            this.pictureBox6.TabStop = false;
-            // 
-            // pictureBox7
-            // 
-            this.pictureBox7.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox7.Image")));
-            this.pictureBox7.Location = new System.Drawing.Point(72, 178);
-            this.pictureBox7.Name = "pictureBox7";
-            this.pictureBox7.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox7.TabIndex = 136;
-            this.pictureBox7.TabStop = false;
-            // 
-            // pictureBox8
-            // 
-            this.pictureBox8.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox8.Image")));
-            this.pictureBox8.Location = new System.Drawing.Point(145, 136);
-            this.pictureBox8.Name = "pictureBox8";
-            this.pictureBox8.Size = new System.Drawing.Size(37, 37);
-            this.pictureBox8.TabIndex = 135;
-            this.pictureBox8.TabStop = false;
-            // 
-            // pictureBox9
-            // 
-            this.pictureBox9.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox9.Image")));
-            this.pictureBox9.Location = new System.Drawing.Point(136, 98);
-            this.pictureBox9.Name = "pictureBox9";
-            this.pictureBox9.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox9.TabIndex = 134;
-            this.pictureBox9.TabStop = false;
-            // 
-            // pictureBox20
-            // 
-            this.pictureBox20.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox20.Image")));
-            this.pictureBox20.Location = new System.Drawing.Point(151, 68);
-            this.pictureBox20.Name = "pictureBox20";
-            this.pictureBox20.Size = new System.Drawing.Size(16, 25);
-            this.pictureBox20.TabIndex = 133;
-            this.pictureBox20.TabStop = false;
-            // 
-            // pictureBox26
-            // 
-            this.pictureBox26.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox26.Image")));
-            this.pictureBox26.Location = new System.Drawing.Point(136, 58);
-            this.pictureBox26.Name = "pictureBox26";
-            this.pictureBox26.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox26.TabIndex = 132;
-            this.pictureBox26.TabStop = false;
-            // 
-            // pictureBox27
-            // 
-            this.pictureBox27.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox27.Image")));
-            this.pictureBox27.Location = new System.Drawing.Point(95, 59);
-            this.pictureBox27.Name = "pictureBox27";
-            this.pictureBox27.Size = new System.Drawing.Size(26, 37);
-            this.pictureBox27.TabIndex = 131;
-            this.pictureBox27.TabStop = false;
-            // 
-            // pictureBox28
-            // 
-            this.pictureBox28.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox28.Image")));
-            this.pictureBox28.Location = new System.Drawing.Point(151, 26);
-            this.pictureBox28.Name = "pictureBox28";
-            this.pictureBox28.Size = new System.Drawing.Size(16, 25);
-            this.pictureBox28.TabIndex = 129;
-            this.pictureBox28.TabStop = false;
-            // 
-            // pictureBox29
-            // 
-            this.pictureBox29.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox29.Image")));
-            this.pictureBox29.Location = new System.Drawing.Point(95, 16);
-            this.pictureBox29.Name = "pictureBox29";
-            this.pictureBox29.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox29.TabIndex = 127;
-            this.pictureBox29.TabStop = false;
-            // 
-            // pictureBox30
-            // 
-            this.pictureBox30.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox30.Image")));
-            this.pictureBox30.Location = new System.Drawing.Point(136, 16);
-            this.pictureBox30.Name = "pictureBox30";
-            this.pictureBox30.Size = new System.Drawing.Size(46, 35);
-            this.pictureBox30.TabIndex = 128;
-            this.pictureBox30.TabStop = false;
-            // 
-            // TbEditModes
-            // 
-            this.TbEditModes.Controls.Add(this.groupBox27);
-            this.TbEditModes.Controls.Add(this.groupBox26);
-            this.TbEditModes.Controls.Add(this.groupBox25);
-            this.TbEditModes.Controls.Add(this.groupBox24);
-            this.TbEditModes.Location = new System.Drawing.Point(4, 40);
-            this.TbEditModes.Name = "TbEditModes";
-            this.TbEditModes.Size = new System.Drawing.Size(392, 381);
-            this.TbEditModes.TabIndex = 12;
-            this.TbEditModes.Text = "Edit modes";
-            this.TbEditModes.UseVisualStyleBackColor = true;
-            // 
-            // groupBox27
-            // 
-            this.groupBox27.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_Time);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.groupBox27.Location = new System.Drawing.Point(11, 55);
-            this.groupBox27.Name = "groupBox27";
-            this.groupBox27.Size = new System.Drawing.Size(189, 156);
-            this.groupBox27.TabIndex = 12;
-            this.groupBox27.TabStop = false;
-            this.groupBox27.Text = "Super long edit";
-            // 
-            // Chb_EditModes_DayTemp
-            // 
-            this.Chb_EditModes_DayTemp.AutoSize = true;
-            this.Chb_EditModes_DayTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(13, 21);
-            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
-            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(71, 17);
-            this.Chb_EditModes_DayTemp.TabIndex = 1;
-            this.Chb_EditModes_DayTemp.Text = "Day temp";
-            this.Chb_EditModes_DayTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_Time
-            // 
-            this.Chb_EditModes_Time.AutoSize = true;
-            this.Chb_EditModes_Time.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(13, 124);
-            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
-            this.Chb_EditModes_Time.Size = new System.Drawing.Size(49, 17);
-            this.Chb_EditModes_Time.TabIndex = 7;
-            this.Chb_EditModes_Time.Text = "Time";
-            this.Chb_EditModes_Time.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
-            // 
-            // Chb_EditModes_NightTemp
-            // 
-            this.Chb_EditModes_NightTemp.AutoSize = true;
-            this.Chb_EditModes_NightTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(13, 38);
-            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
-            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(77, 17);
-            this.Chb_EditModes_NightTemp.TabIndex = 2;
-            this.Chb_EditModes_NightTemp.Text = "Night temp";
-            this.Chb_EditModes_NightTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_CoolingDepressTemp
-            // 
-            this.Chb_EditModes_CoolingDepressTemp.AutoSize = true;
-            this.Chb_EditModes_CoolingDepressTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(13, 106);
-            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
-            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(127, 17);
-            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 6;
-            this.Chb_EditModes_CoolingDepressTemp.Text = "Cooling depress temp";
-            this.Chb_EditModes_CoolingDepressTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDepressTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_DepressTemp
-            // 
-            this.Chb_EditModes_DepressTemp.AutoSize = true;
-            this.Chb_EditModes_DepressTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(13, 55);
-            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
-            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(91, 17);
-            this.Chb_EditModes_DepressTemp.TabIndex = 3;
-            this.Chb_EditModes_DepressTemp.Text = "Depress temp";
-            this.Chb_EditModes_DepressTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_CoolingNightTemp
-            // 
-            this.Chb_EditModes_CoolingNightTemp.AutoSize = true;
-            this.Chb_EditModes_CoolingNightTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(13, 89);
-            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
-            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(113, 17);
-            this.Chb_EditModes_CoolingNightTemp.TabIndex = 5;
-            this.Chb_EditModes_CoolingNightTemp.Text = "Cooling night temp";
-            this.Chb_EditModes_CoolingNightTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingNightTemp_CheckedChanged);
-            // 
-            // Chb_EditModes_CoolingDayTemp
-            // 
-            this.Chb_EditModes_CoolingDayTemp.AutoSize = true;
-            this.Chb_EditModes_CoolingDayTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(13, 72);
-            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
-            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(107, 17);
-            this.Chb_EditModes_CoolingDayTemp.TabIndex = 4;
-            this.Chb_EditModes_CoolingDayTemp.Text = "Cooling day temp";
-            this.Chb_EditModes_CoolingDayTemp.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDayTemp_CheckedChanged);
-            // 
-            // groupBox26
-            // 
-            this.groupBox26.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.groupBox26.Location = new System.Drawing.Point(11, 217);
-            this.groupBox26.Name = "groupBox26";
-            this.groupBox26.Size = new System.Drawing.Size(189, 47);
-            this.groupBox26.TabIndex = 11;
-            this.groupBox26.TabStop = false;
-            this.groupBox26.Text = "Long edit";
-            // 
-            // Chb_EditModes_TimeProgram
-            // 
-            this.Chb_EditModes_TimeProgram.AutoSize = true;
-            this.Chb_EditModes_TimeProgram.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(13, 19);
-            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
-            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(90, 17);
-            this.Chb_EditModes_TimeProgram.TabIndex = 8;
-            this.Chb_EditModes_TimeProgram.Text = "Time program";
-            this.Chb_EditModes_TimeProgram.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
-            // 
-            // groupBox25
-            // 
-            this.groupBox25.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.groupBox25.Controls.Add(this.Chb_EditModes_FanMode);
-            this.groupBox25.Location = new System.Drawing.Point(11, 270);
-            this.groupBox25.Name = "groupBox25";
-            this.groupBox25.Size = new System.Drawing.Size(189, 58);
-            this.groupBox25.TabIndex = 10;
-            this.groupBox25.TabStop = false;
-            this.groupBox25.Text = "Quick/super long edit";
-            // 
-            // Chb_EditModes_PresenceMode
-            // 
-            this.Chb_EditModes_PresenceMode.AutoSize = true;
-            this.Chb_EditModes_PresenceMode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(13, 19);
-            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
-            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(100, 17);
-            this.Chb_EditModes_PresenceMode.TabIndex = 8;
-            this.Chb_EditModes_PresenceMode.Text = "Presence mode";
-            this.Chb_EditModes_PresenceMode.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
-            // 
-            // Chb_EditModes_FanMode
-            // 
-            this.Chb_EditModes_FanMode.AutoSize = true;
-            this.Chb_EditModes_FanMode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(13, 35);
-            this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
-            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(73, 17);
-            this.Chb_EditModes_FanMode.TabIndex = 7;
-            this.Chb_EditModes_FanMode.Text = "Fan mode";
-            this.Chb_EditModes_FanMode.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_FanMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_FanMode_CheckedChanged);
-            // 
-            // groupBox24
-            // 
-            this.groupBox24.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.groupBox24.Location = new System.Drawing.Point(11, 8);
-            this.groupBox24.Name = "groupBox24";
-            this.groupBox24.Size = new System.Drawing.Size(189, 41);
-            this.groupBox24.TabIndex = 9;
-            this.groupBox24.TabStop = false;
-            this.groupBox24.Text = "Instant edit";
-            // 
-            // Chb_EditModes_TempCorrection
-            // 
-            this.Chb_EditModes_TempCorrection.AutoSize = true;
-            this.Chb_EditModes_TempCorrection.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(13, 15);
-            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
-            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(103, 17);
-            this.Chb_EditModes_TempCorrection.TabIndex = 0;
-            this.Chb_EditModes_TempCorrection.Text = "Temp correction";
-            this.Chb_EditModes_TempCorrection.UseVisualStyleBackColor = true;
-            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
-            // 
-            // TpTemperature
-            // 
-            this.TpTemperature.Controls.Add(this.label127);
-            this.TpTemperature.Controls.Add(this.label128);
-            this.TpTemperature.Controls.Add(this.label129);
-            this.TpTemperature.Controls.Add(this.label126);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.TpTemperature.Controls.Add(this.label28);
-            this.TpTemperature.Controls.Add(this.label130);
-            this.TpTemperature.Controls.Add(this.label19);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.TpTemperature.Controls.Add(this.label125);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.TpTemperature.Controls.Add(this.label27);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.TpTemperature.Controls.Add(this.label124);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.TpTemperature.Controls.Add(this.label12);
-            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.TpTemperature.Controls.Add(this.label37);
-            this.TpTemperature.Controls.Add(this.label123);
-            this.TpTemperature.Controls.Add(this.label23);
-            this.TpTemperature.Controls.Add(this.label34);
-            this.TpTemperature.Controls.Add(this.label36);
-            this.TpTemperature.Controls.Add(this.label18);
-            this.TpTemperature.Controls.Add(this.label22);
-            this.TpTemperature.Controls.Add(this.label121);
-            this.TpTemperature.Controls.Add(this.label35);
-            this.TpTemperature.Controls.Add(this.label122);
-            this.TpTemperature.Controls.Add(this.label13);
-            this.TpTemperature.Location = new System.Drawing.Point(4, 40);
-            this.TpTemperature.Name = "TpTemperature";
-            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TpTemperature.Size = new System.Drawing.Size(392, 381);
-            this.TpTemperature.TabIndex = 0;
-            this.TpTemperature.Text = "Temperature";
-            this.TpTemperature.UseVisualStyleBackColor = true;
-            // 
-            // label127
-            // 
-            this.label127.AutoSize = true;
-            this.label127.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label127.Location = new System.Drawing.Point(6, 254);
-            this.label127.Name = "label127";
-            this.label127.Size = new System.Drawing.Size(112, 13);
-            this.label127.TabIndex = 14;
-            this.label127.Text = "Min user settings temp";
-            // 
-            // label128
-            // 
-            this.label128.AutoSize = true;
-            this.label128.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label128.Location = new System.Drawing.Point(6, 275);
-            this.label128.Name = "label128";
-            this.label128.Size = new System.Drawing.Size(115, 13);
-            this.label128.TabIndex = 14;
-            this.label128.Text = "Max user settings temp";
-            // 
-            // label129
-            // 
-            this.label129.AutoSize = true;
-            this.label129.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label129.Location = new System.Drawing.Point(215, 254);
-            this.label129.Name = "label129";
-            this.label129.Size = new System.Drawing.Size(18, 13);
-            this.label129.TabIndex = 16;
-            this.label129.Text = "°C";
-            // 
-            // label126
-            // 
-            this.label126.AutoSize = true;
-            this.label126.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label126.Location = new System.Drawing.Point(215, 163);
-            this.label126.Name = "label126";
-            this.label126.Size = new System.Drawing.Size(18, 13);
-            this.label126.TabIndex = 16;
-            this.label126.Text = "°C";
-            // 
-            // Tb_Temperature_MinUserSettingsTemp
-            // 
-            this.Tb_Temperature_MinUserSettingsTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(159, 251);
-            this.Tb_Temperature_MinUserSettingsTemp.MaxLength = 7;
-            this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
-            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 13;
-            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
-            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
-            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
-            // 
-            // label28
-            // 
-            this.label28.AutoSize = true;
-            this.label28.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label28.Location = new System.Drawing.Point(215, 86);
-            this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(18, 13);
-            this.label28.TabIndex = 16;
-            this.label28.Text = "°C";
-            // 
-            // label130
-            // 
-            this.label130.AutoSize = true;
-            this.label130.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label130.Location = new System.Drawing.Point(215, 275);
-            this.label130.Name = "label130";
-            this.label130.Size = new System.Drawing.Size(18, 13);
-            this.label130.TabIndex = 16;
-            this.label130.Text = "°C";
-            // 
-            // label19
-            // 
-            this.label19.AutoSize = true;
-            this.label19.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label19.Location = new System.Drawing.Point(6, 8);
-            this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(102, 13);
-            this.label19.TabIndex = 14;
-            this.label19.Text = "Set temp correction:";
-            // 
-            // Tb_Temperature_MaxUserSettingsTemp
-            // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(159, 272);
-            this.Tb_Temperature_MaxUserSettingsTemp.MaxLength = 7;
-            this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
-            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 13;
-            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
-            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
-            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
-            // 
-            // label125
-            // 
-            this.label125.AutoSize = true;
-            this.label125.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label125.Location = new System.Drawing.Point(215, 142);
-            this.label125.Name = "label125";
-            this.label125.Size = new System.Drawing.Size(18, 13);
-            this.label125.TabIndex = 16;
-            this.label125.Text = "°C";
-            // 
-            // Tb_Temperature_SetDayHeatingTemp
-            // 
-            this.Tb_Temperature_SetDayHeatingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(159, 41);
-            this.Tb_Temperature_SetDayHeatingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
-            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
-            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
-            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
-            // 
-            // label27
-            // 
-            this.label27.AutoSize = true;
-            this.label27.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label27.Location = new System.Drawing.Point(215, 65);
-            this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(18, 13);
-            this.label27.TabIndex = 16;
-            this.label27.Text = "°C";
-            // 
-            // Tb_Temperature_SetTempCorrection
-            // 
-            this.Tb_Temperature_SetTempCorrection.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(159, 5);
-            this.Tb_Temperature_SetTempCorrection.MaxLength = 7;
-            this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
-            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetTempCorrection.TabIndex = 13;
-            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
-            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
-            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
-            // 
-            // Tb_Temperature_SetDayCoolingTemp
-            // 
-            this.Tb_Temperature_SetDayCoolingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(159, 118);
-            this.Tb_Temperature_SetDayCoolingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
-            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
-            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
-            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
-            // 
-            // Tb_Temperature_SetDepressionCoolingTemp
-            // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(159, 160);
-            this.Tb_Temperature_SetDepressionCoolingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
-            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
-            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
-            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
-            // 
-            // Tb_Temperature_MaxRelativeTempCorrection
-            // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(159, 216);
-            this.Tb_Temperature_MaxRelativeTempCorrection.MaxLength = 7;
-            this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
-            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 13;
-            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
-            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
-            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
-            // 
-            // Tb_Temperature_SetDepressionHeatingTemp
-            // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(159, 83);
-            this.Tb_Temperature_SetDepressionHeatingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
-            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
-            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
-            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
-            // 
-            // Tb_Temperature_SetNightHeatingTemp
-            // 
-            this.Tb_Temperature_SetNightHeatingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(159, 62);
-            this.Tb_Temperature_SetNightHeatingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
-            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
-            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
-            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
-            // 
-            // label124
-            // 
-            this.label124.AutoSize = true;
-            this.label124.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label124.Location = new System.Drawing.Point(6, 163);
-            this.label124.Name = "label124";
-            this.label124.Size = new System.Drawing.Size(140, 13);
-            this.label124.TabIndex = 14;
-            this.label124.Text = "Set depression cooling temp";
-            // 
-            // Tb_Temperature_SetNightCoolingTemp
-            // 
-            this.Tb_Temperature_SetNightCoolingTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(159, 139);
-            this.Tb_Temperature_SetNightCoolingTemp.MaxLength = 7;
-            this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
-            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 13;
-            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
-            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
-            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
-            // 
-            // label12
-            // 
-            this.label12.AutoSize = true;
-            this.label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label12.Location = new System.Drawing.Point(6, 86);
-            this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(141, 13);
-            this.label12.TabIndex = 14;
-            this.label12.Text = "Set depression heating temp";
-            // 
-            // Tb_Temperature_MinRelativeTempCorrection
-            // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(159, 195);
-            this.Tb_Temperature_MinRelativeTempCorrection.MaxLength = 7;
-            this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
-            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(48, 20);
-            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 13;
-            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
-            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
-            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
-            // 
-            // label37
-            // 
-            this.label37.AutoSize = true;
-            this.label37.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label37.Location = new System.Drawing.Point(215, 219);
-            this.label37.Name = "label37";
-            this.label37.Size = new System.Drawing.Size(18, 13);
-            this.label37.TabIndex = 16;
-            this.label37.Text = "°C";
-            // 
-            // label123
-            // 
-            this.label123.AutoSize = true;
-            this.label123.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label123.Location = new System.Drawing.Point(215, 121);
-            this.label123.Name = "label123";
-            this.label123.Size = new System.Drawing.Size(18, 13);
-            this.label123.TabIndex = 16;
-            this.label123.Text = "°C";
-            // 
-            // label23
-            // 
-            this.label23.AutoSize = true;
-            this.label23.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label23.Location = new System.Drawing.Point(215, 44);
-            this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(18, 13);
-            this.label23.TabIndex = 16;
-            this.label23.Text = "°C";
-            // 
-            // label34
-            // 
-            this.label34.AutoSize = true;
-            this.label34.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label34.Location = new System.Drawing.Point(6, 198);
-            this.label34.Name = "label34";
-            this.label34.Size = new System.Drawing.Size(137, 13);
-            this.label34.TabIndex = 14;
-            this.label34.Text = "Min relative temp correction";
-            // 
-            // label36
-            // 
-            this.label36.AutoSize = true;
-            this.label36.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label36.Location = new System.Drawing.Point(215, 198);
-            this.label36.Name = "label36";
-            this.label36.Size = new System.Drawing.Size(18, 13);
-            this.label36.TabIndex = 16;
-            this.label36.Text = "°C";
-            // 
-            // label18
-            // 
-            this.label18.AutoSize = true;
-            this.label18.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label18.Location = new System.Drawing.Point(6, 44);
-            this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(107, 13);
-            this.label18.TabIndex = 14;
-            this.label18.Text = "Set day heating temp";
-            // 
-            // label22
-            // 
-            this.label22.AutoSize = true;
-            this.label22.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label22.Location = new System.Drawing.Point(215, 8);
-            this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(18, 13);
-            this.label22.TabIndex = 16;
-            this.label22.Text = "°C";
-            // 
-            // label121
-            // 
-            this.label121.AutoSize = true;
-            this.label121.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label121.Location = new System.Drawing.Point(6, 121);
-            this.label121.Name = "label121";
-            this.label121.Size = new System.Drawing.Size(106, 13);
-            this.label121.TabIndex = 14;
-            this.label121.Text = "Set day cooling temp";
-            // 
-            // label35
-            // 
-            this.label35.AutoSize = true;
-            this.label35.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label35.Location = new System.Drawing.Point(6, 219);
-            this.label35.Name = "label35";
-            this.label35.Size = new System.Drawing.Size(140, 13);
-            this.label35.TabIndex = 14;
-            this.label35.Text = "Max relative temp correction";
-            // 
-            // label122
-            // 
-            this.label122.AutoSize = true;
-            this.label122.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label122.Location = new System.Drawing.Point(6, 142);
-            this.label122.Name = "label122";
-            this.label122.Size = new System.Drawing.Size(115, 13);
-            this.label122.TabIndex = 14;
-            this.label122.Text = "Set night cooling temp ";
-            // 
-            // label13
-            // 
-            this.label13.AutoSize = true;
-            this.label13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label13.Location = new System.Drawing.Point(6, 65);
-            this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(113, 13);
-            this.label13.TabIndex = 14;
-            this.label13.Text = "Set night heating temp";
-            // 
-            // TpInputs
-            // 
-            this.TpInputs.Controls.Add(this.LbDI2Count);
-            this.TpInputs.Controls.Add(this.PanelLatchDI2);
-            this.TpInputs.Controls.Add(this.PanelLatchDI1);
-            this.TpInputs.Controls.Add(this.PanelDI2);
-            this.TpInputs.Controls.Add(this.PanelDI1);
-            this.TpInputs.Location = new System.Drawing.Point(4, 40);
-            this.TpInputs.Name = "TpInputs";
-            this.TpInputs.Size = new System.Drawing.Size(392, 381);
-            this.TpInputs.TabIndex = 11;
-            this.TpInputs.Text = "Inputs";
-            this.TpInputs.UseVisualStyleBackColor = true;
-            // 
-            // LbDI2Count
-            // 
-            this.LbDI2Count.AutoSize = true;
-            this.LbDI2Count.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbDI2Count.Location = new System.Drawing.Point(380, 183);
-            this.LbDI2Count.Name = "LbDI2Count";
-            this.LbDI2Count.Size = new System.Drawing.Size(0, 13);
-            this.LbDI2Count.TabIndex = 68;
-            this.toolTip1.SetToolTip(this.LbDI2Count, "DI2 counter");
-            // 
-            // PanelLatchDI2
-            // 
-            this.PanelLatchDI2.Controls.Add(this.BtLatchDI2);
-            this.PanelLatchDI2.Controls.Add(this.LbLatchStateDI2);
-            this.PanelLatchDI2.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.PanelLatchDI2.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.PanelLatchDI2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PanelLatchDI2.Location = new System.Drawing.Point(0, 69);
-            this.PanelLatchDI2.Name = "PanelLatchDI2";
-            this.PanelLatchDI2.Size = new System.Drawing.Size(392, 23);
-            this.PanelLatchDI2.TabIndex = 63;
-            // 
-            // BtLatchDI2
-            // 
-            this.BtLatchDI2.BackColor = System.Drawing.Color.Transparent;
-            this.BtLatchDI2.Enabled = false;
-            this.BtLatchDI2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtLatchDI2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.BtLatchDI2.Location = new System.Drawing.Point(6, 1);
-            this.BtLatchDI2.Name = "BtLatchDI2";
-            this.BtLatchDI2.Size = new System.Drawing.Size(56, 21);
-            this.BtLatchDI2.TabIndex = 70;
-            this.BtLatchDI2.Text = "L DI2";
-            this.BtLatchDI2.UseVisualStyleBackColor = true;
-            // 
-            // LbLatchStateDI2
-            // 
-            this.LbLatchStateDI2.AutoSize = true;
-            this.LbLatchStateDI2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbLatchStateDI2.Location = new System.Drawing.Point(211, 5);
-            this.LbLatchStateDI2.Name = "LbLatchStateDI2";
-            this.LbLatchStateDI2.Size = new System.Drawing.Size(63, 13);
-            this.LbLatchStateDI2.TabIndex = 69;
-            this.LbLatchStateDI2.Text = "Latch state:";
-            // 
-            // Cb_Digital_LatchStateDI2Enabled
-            // 
-            this.Cb_Digital_LatchStateDI2Enabled.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Digital_LatchStateDI2Enabled.FormattingEnabled = true;
-            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
-            "Disabled",
-            "Log(1)",
-            "Log(0)"});
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(293, 1);
-            this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
-            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(68, 21);
-            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 68;
-            this.Cb_Digital_LatchStateDI2Enabled.Text = "Disabled";
-            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
-            // 
-            // Bt_Digital_LatchDI2Clear
-            // 
-            this.Bt_Digital_LatchDI2Clear.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(70, 1);
-            this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
-            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(68, 21);
-            this.Bt_Digital_LatchDI2Clear.TabIndex = 71;
-            this.Bt_Digital_LatchDI2Clear.Text = "Clear latch";
-            this.Bt_Digital_LatchDI2Clear.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.Bt_Digital_LatchDI2Clear.UseVisualStyleBackColor = true;
-            this.Bt_Digital_LatchDI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
-            // 
-            // PanelLatchDI1
-            // 
-            this.PanelLatchDI1.Controls.Add(this.LbDI1Count);
-            this.PanelLatchDI1.Controls.Add(this.BtLatchDI1);
-            this.PanelLatchDI1.Controls.Add(this.LbLatchStateDI1);
-            this.PanelLatchDI1.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.PanelLatchDI1.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.PanelLatchDI1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PanelLatchDI1.Location = new System.Drawing.Point(0, 46);
-            this.PanelLatchDI1.Name = "PanelLatchDI1";
-            this.PanelLatchDI1.Size = new System.Drawing.Size(392, 23);
-            this.PanelLatchDI1.TabIndex = 62;
-            // 
-            // LbDI1Count
-            // 
-            this.LbDI1Count.AutoSize = true;
-            this.LbDI1Count.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbDI1Count.Location = new System.Drawing.Point(384, 7);
-            this.LbDI1Count.Name = "LbDI1Count";
-            this.LbDI1Count.Size = new System.Drawing.Size(0, 13);
-            this.LbDI1Count.TabIndex = 45;
-            this.toolTip1.SetToolTip(this.LbDI1Count, "DI1 counter");
-            // 
-            // BtLatchDI1
-            // 
-            this.BtLatchDI1.BackColor = System.Drawing.Color.Transparent;
-            this.BtLatchDI1.Enabled = false;
-            this.BtLatchDI1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtLatchDI1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.BtLatchDI1.Location = new System.Drawing.Point(6, 1);
-            this.BtLatchDI1.Name = "BtLatchDI1";
-            this.BtLatchDI1.Size = new System.Drawing.Size(56, 21);
-            this.BtLatchDI1.TabIndex = 34;
-            this.BtLatchDI1.Text = "L DI1";
-            this.BtLatchDI1.UseVisualStyleBackColor = true;
-            // 
-            // LbLatchStateDI1
-            // 
-            this.LbLatchStateDI1.AutoSize = true;
-            this.LbLatchStateDI1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbLatchStateDI1.Location = new System.Drawing.Point(211, 5);
-            this.LbLatchStateDI1.Name = "LbLatchStateDI1";
-            this.LbLatchStateDI1.Size = new System.Drawing.Size(63, 13);
-            this.LbLatchStateDI1.TabIndex = 39;
-            this.LbLatchStateDI1.Text = "Latch state:";
-            // 
-            // Cb_Digital_LatchStateDI1Enabled
-            // 
-            this.Cb_Digital_LatchStateDI1Enabled.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Cb_Digital_LatchStateDI1Enabled.FormattingEnabled = true;
-            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
-            "Disabled",
-            "Log(1)",
-            "Log(0)"});
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(293, 1);
-            this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
-            this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(68, 21);
-            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 36;
-            this.Cb_Digital_LatchStateDI1Enabled.Text = "Disabled";
-            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
-            // 
-            // Bt_Digital_LatchDI1Clear
-            // 
-            this.Bt_Digital_LatchDI1Clear.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(70, 1);
-            this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
-            this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(68, 21);
-            this.Bt_Digital_LatchDI1Clear.TabIndex = 40;
-            this.Bt_Digital_LatchDI1Clear.Text = "Clear latch";
-            this.Bt_Digital_LatchDI1Clear.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.Bt_Digital_LatchDI1Clear.UseVisualStyleBackColor = true;
-            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
-            // 
-            // PanelDI2
-            // 
-            this.PanelDI2.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.PanelDI2.Controls.Add(this.BtInputsDI2);
-            this.PanelDI2.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.PanelDI2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PanelDI2.Location = new System.Drawing.Point(0, 23);
-            this.PanelDI2.Name = "PanelDI2";
-            this.PanelDI2.Size = new System.Drawing.Size(392, 23);
-            this.PanelDI2.TabIndex = 61;
+            this.btdi2 = new System.Windows.Forms.Button();
+            this.btdi1 = new System.Windows.Forms.Button();
+            this.groupBox17 = new System.Windows.Forms.GroupBox();
+            this.TbAddress = new System.Windows.Forms.Label();
+            this.TbFirmwareHex = new System.Windows.Forms.Label();
+            this.TbModulHexa = new System.Windows.Forms.Label();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.LbNewAddress = new System.Windows.Forms.Label();
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.LbAddress = new System.Windows.Forms.Label();
+            this.btoutfan3 = new System.Windows.Forms.Button();
+            this.btoutfan1 = new System.Windows.Forms.Button();
+            this.btoutfan2 = new System.Windows.Forms.Button();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.btoutheat = new System.Windows.Forms.Button();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.TbUCcommstate = new System.Windows.Forms.TextBox();
+            this.TbFanspeed = new System.Windows.Forms.TextBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.TbActTemp = new System.Windows.Forms.TextBox();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.TpPresenceMode = new System.Windows.Forms.TabPage();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            this.pictureBox10 = new System.Windows.Forms.PictureBox();
+            this.pictureBox25 = new System.Windows.Forms.PictureBox();
+            this.pictureBox19 = new System.Windows.Forms.PictureBox();
+            this.pictureBox11 = new System.Windows.Forms.PictureBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.pictureBox22 = new System.Windows.Forms.PictureBox();
+            this.pictureBox23 = new System.Windows.Forms.PictureBox();
+            this.pictureBox24 = new System.Windows.Forms.PictureBox();
+            this.pictureBox21 = new System.Windows.Forms.PictureBox();
+            this.pictureBox18 = new System.Windows.Forms.PictureBox();
+            this.pictureBox12 = new System.Windows.Forms.PictureBox();
+            this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            this.pictureBox16 = new System.Windows.Forms.PictureBox();
+            this.pictureBox17 = new System.Windows.Forms.PictureBox();
+            this.pictureBox15 = new System.Windows.Forms.PictureBox();
+            this.pictureBox13 = new System.Windows.Forms.PictureBox();
+            this.pictureBox14 = new System.Windows.Forms.PictureBox();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox29 = new System.Windows.Forms.PictureBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.TbEditModes = new System.Windows.Forms.TabPage();
+            this.groupBox27 = new System.Windows.Forms.GroupBox();
+            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.groupBox26 = new System.Windows.Forms.GroupBox();
+            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            this.groupBox25 = new System.Windows.Forms.GroupBox();
+            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            this.groupBox24 = new System.Windows.Forms.GroupBox();
+            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
+            this.label127 = new System.Windows.Forms.Label();
+            this.label128 = new System.Windows.Forms.Label();
+            this.label129 = new System.Windows.Forms.Label();
+            this.label126 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label130 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.label125 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.label124 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.label37 = new System.Windows.Forms.Label();
+            this.label123 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label34 = new System.Windows.Forms.Label();
+            this.label36 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label121 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.label122 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.TpInputs = new System.Windows.Forms.TabPage();
+            this.LbDI2Count = new System.Windows.Forms.Label();
+            this.PanelLatchDI2 = new System.Windows.Forms.Panel();
+            this.BtLatchDI2 = new System.Windows.Forms.Button();
+            this.LbLatchStateDI2 = new System.Windows.Forms.Label();
+            this.Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            this.Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            this.PanelLatchDI1 = new System.Windows.Forms.Panel();
+            this.LbDI1Count = new System.Windows.Forms.Label();
+            this.BtLatchDI1 = new System.Windows.Forms.Button();
+            this.LbLatchStateDI1 = new System.Windows.Forms.Label();
+            this.Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            this.PanelDI2 = new System.Windows.Forms.Panel();
+            this.Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            this.BtInputsDI2 = new System.Windows.Forms.Button();
+            this.Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            this.PanelDI1 = new System.Windows.Forms.Panel();
+            this.BtInputsDI1 = new System.Windows.Forms.Button();
+            this.Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            this.TpOutputs = new System.Windows.Forms.TabPage();
+            this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverFan_Stage = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
+            this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            this.label2 = new System.Windows.Forms.Label();
+            this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.Cb_SerialPortSettings_Baudrate = new System.Windows.Forms.ComboBox();
+            this.TpFanMode = new System.Windows.Forms.TabPage();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.pictureBox42 = new System.Windows.Forms.PictureBox();
+            this.pictureBox48 = new System.Windows.Forms.PictureBox();
+            this.pictureBox49 = new System.Windows.Forms.PictureBox();
+            this.pictureBox54 = new System.Windows.Forms.PictureBox();
+            this.pictureBox52 = new System.Windows.Forms.PictureBox();
+            this.pictureBox50 = new System.Windows.Forms.PictureBox();
+            this.pictureBox57 = new System.Windows.Forms.PictureBox();
+            this.pictureBox55 = new System.Windows.Forms.PictureBox();
+            this.pictureBox53 = new System.Windows.Forms.PictureBox();
+            this.pictureBox51 = new System.Windows.Forms.PictureBox();
+            this.pictureBox59 = new System.Windows.Forms.PictureBox();
+            this.pictureBox61 = new System.Windows.Forms.PictureBox();
+            this.pictureBox60 = new System.Windows.Forms.PictureBox();
+            this.pictureBox58 = new System.Windows.Forms.PictureBox();
+            this.pictureBox56 = new System.Windows.Forms.PictureBox();
+            this.pictureBox62 = new System.Windows.Forms.PictureBox();
+            this.Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.pictureBox47 = new System.Windows.Forms.PictureBox();
+            this.pictureBox46 = new System.Windows.Forms.PictureBox();
+            this.pictureBox39 = new System.Windows.Forms.PictureBox();
+            this.pictureBox45 = new System.Windows.Forms.PictureBox();
+            this.pictureBox40 = new System.Windows.Forms.PictureBox();
+            this.pictureBox33 = new System.Windows.Forms.PictureBox();
+            this.pictureBox38 = new System.Windows.Forms.PictureBox();
+            this.pictureBox34 = new System.Windows.Forms.PictureBox();
+            this.pictureBox35 = new System.Windows.Forms.PictureBox();
+            this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox31 = new System.Windows.Forms.PictureBox();
+            this.pictureBox32 = new System.Windows.Forms.PictureBox();
+            this.pictureBox43 = new System.Windows.Forms.PictureBox();
+            this.pictureBox37 = new System.Windows.Forms.PictureBox();
+            this.pictureBox41 = new System.Windows.Forms.PictureBox();
+            this.pictureBox36 = new System.Windows.Forms.PictureBox();
+            this.Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            this.TpSetStates = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.Rb_SettingsStates_InputLevel_Logical = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Physical = new System.Windows.Forms.RadioButton();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_NumberFanStage_3 = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_NumberFanStage_2 = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_NumberFanStage_1 = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsShowMode = new System.Windows.Forms.GroupBox();
+            this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_RegulationType_OnOff = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.RadioButton();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_None = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.TpSetValues = new System.Windows.Forms.TabPage();
+            this.label59 = new System.Windows.Forms.Label();
+            this.label60 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
+            this.label57 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label47 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            this.label46 = new System.Windows.Forms.Label();
+            this.label51 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            this.label48 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.label71 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            this.label72 = new System.Windows.Forms.Label();
+            this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.groupBox11 = new System.Windows.Forms.GroupBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.label56 = new System.Windows.Forms.Label();
+            this.label58 = new System.Windows.Forms.Label();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.label53 = new System.Windows.Forms.Label();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.label52 = new System.Windows.Forms.Label();
+            this.label50 = new System.Windows.Forms.Label();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.label49 = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.TbSetTempCorr = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.GbDigitalInputs = new System.Windows.Forms.GroupBox();
+            this.label45 = new System.Windows.Forms.Label();
+            this.label44 = new System.Windows.Forms.Label();
+            this.GbDigitalOutputs = new System.Windows.Forms.GroupBox();
+            this.label43 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.label42 = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.label41 = new System.Windows.Forms.Label();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.PictureEepromWrite = new System.Windows.Forms.ToolStripStatusLabel();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.LbAnalogInput2 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.LbAnalogInput1 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.groupBox17.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.TpPresenceMode.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox11)).BeginInit();
+            this.groupBox10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox14)).BeginInit();
+            this.tabPage8.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
+            this.groupBox13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
+            this.TbEditModes.SuspendLayout();
+            this.groupBox27.SuspendLayout();
+            this.groupBox26.SuspendLayout();
+            this.groupBox25.SuspendLayout();
+            this.groupBox24.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.PanelLatchDI2.SuspendLayout();
+            this.PanelLatchDI1.SuspendLayout();
+            this.PanelDI2.SuspendLayout();
+            this.PanelDI1.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortsSettings.SuspendLayout();
+            this.TpFanMode.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox42)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox48)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox49)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox54)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox52)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox50)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox57)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox55)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox53)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox51)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox59)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox61)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox60)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox58)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox56)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox62)).BeginInit();
+            this.tabPage12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox46)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox39)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox45)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox33)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox38)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox34)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox35)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox36)).BeginInit();
+            this.TpSetStates.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.GbControllerSettingsShowMode.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.TpSetValues.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
+            this.GbDigitalInputs.SuspendLayout();
+            this.GbDigitalOutputs.SuspendLayout();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btdi2
+            // 
+            this.btdi2.Enabled = false;
+            this.btdi2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btdi2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btdi2.Location = new System.Drawing.Point(66, 36);
+            this.btdi2.Name = "btdi2";
+            this.btdi2.Size = new System.Drawing.Size(77, 21);
+            this.btdi2.TabIndex = 0;
+            this.btdi2.Text = "DI2";
+            this.toolTip1.SetToolTip(this.btdi2, "Digital inputs logical");
+            this.btdi2.UseVisualStyleBackColor = true;
+            // 
+            // btdi1
+            // 
+            this.btdi1.Enabled = false;
+            this.btdi1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btdi1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btdi1.Location = new System.Drawing.Point(66, 15);
+            this.btdi1.Name = "btdi1";
+            this.btdi1.Size = new System.Drawing.Size(77, 21);
+            this.btdi1.TabIndex = 0;
+            this.btdi1.Text = "DI1";
+            this.toolTip1.SetToolTip(this.btdi1, "Digital inputs logical");
+            this.btdi1.UseVisualStyleBackColor = true;
+            // 
+            // groupBox17
+            // 
+            this.groupBox17.BackColor = System.Drawing.Color.Transparent;
+            this.groupBox17.Controls.Add(this.TbAddress);
+            this.groupBox17.Controls.Add(this.TbFirmwareHex);
+            this.groupBox17.Controls.Add(this.TbModulHexa);
+            this.groupBox17.Controls.Add(this.BtWriteAllToEeprom);
+            this.groupBox17.Controls.Add(this.CbBaudrate);
+            this.groupBox17.Controls.Add(this.CbNewAddress);
+            this.groupBox17.Controls.Add(this.LbBaudrate);
+            this.groupBox17.Controls.Add(this.LbNewAddress);
+            this.groupBox17.Controls.Add(this.LbFirmware);
+            this.groupBox17.Controls.Add(this.LbModul);
+            this.groupBox17.Controls.Add(this.LbAddress);
+            this.groupBox17.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.groupBox17.Location = new System.Drawing.Point(3, 27);
+            this.groupBox17.Name = "groupBox17";
+            this.groupBox17.Size = new System.Drawing.Size(150, 194);
+            this.groupBox17.TabIndex = 3;
+            this.groupBox17.TabStop = false;
+            this.groupBox17.Text = "Settings";
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.TbAddress.Location = new System.Drawing.Point(75, 59);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(69, 21);
+            this.TbAddress.TabIndex = 163;
+            this.TbAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.TbFirmwareHex.Location = new System.Drawing.Point(75, 37);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(69, 21);
+            this.TbFirmwareHex.TabIndex = 162;
+            this.TbFirmwareHex.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.TbModulHexa.Location = new System.Drawing.Point(75, 15);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(69, 21);
+            this.TbModulHexa.TabIndex = 161;
+            this.TbModulHexa.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.BackColor = System.Drawing.SystemColors.Control;
+            this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
+            this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(9, 129);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 25);
+            this.BtWriteAllToEeprom.TabIndex = 30;
+            this.BtWriteAllToEeprom.Text = "Write all to eeprom";
+            this.BtWriteAllToEeprom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.toolTip1.SetToolTip(this.BtWriteAllToEeprom, "Write all to eeprom");
+            this.BtWriteAllToEeprom.UseVisualStyleBackColor = true;
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.CbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
+            this.CbBaudrate.Location = new System.Drawing.Point(75, 105);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(69, 21);
+            this.CbBaudrate.TabIndex = 29;
+            this.CbBaudrate.Visible = false;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.CbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbNewAddress.FormattingEnabled = true;
+            this.CbNewAddress.Items.AddRange(new object[] {
+            "1",
+            "2",
+            "3",
+            "4",
+            "5",
+            "6",
+            "7",
+            "8",
+            "9",
+            "10"});
+            this.CbNewAddress.Location = new System.Drawing.Point(75, 82);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(69, 21);
+            this.CbNewAddress.TabIndex = 28;
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
+            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.AutoSize = true;
+            this.LbBaudrate.BackColor = System.Drawing.SystemColors.Control;
+            this.LbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 108);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(53, 13);
+            this.LbBaudrate.TabIndex = 0;
+            this.LbBaudrate.Text = "Baudrate:";
+            this.LbBaudrate.Visible = false;
+            // 
+            // LbNewAddress
+            // 
+            this.LbNewAddress.AutoSize = true;
+            this.LbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbNewAddress.Location = new System.Drawing.Point(6, 85);
+            this.LbNewAddress.Name = "LbNewAddress";
+            this.LbNewAddress.Size = new System.Drawing.Size(72, 13);
+            this.LbNewAddress.TabIndex = 0;
+            this.LbNewAddress.Text = "New address:";
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.AutoSize = true;
+            this.LbFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbFirmware.Location = new System.Drawing.Point(6, 41);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(52, 13);
+            this.LbFirmware.TabIndex = 0;
+            this.LbFirmware.Text = "Firmware:";
+            // 
+            // LbModul
+            // 
+            this.LbModul.AutoSize = true;
+            this.LbModul.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbModul.Location = new System.Drawing.Point(6, 19);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(45, 13);
+            this.LbModul.TabIndex = 0;
+            this.LbModul.Text = "Module:";
+            // 
+            // LbAddress
+            // 
+            this.LbAddress.AutoSize = true;
+            this.LbAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbAddress.Location = new System.Drawing.Point(6, 63);
+            this.LbAddress.Name = "LbAddress";
+            this.LbAddress.Size = new System.Drawing.Size(48, 13);
+            this.LbAddress.TabIndex = 0;
+            this.LbAddress.Text = "Address:";
+            // 
+            // btoutfan3
+            // 
+            this.btoutfan3.BackColor = System.Drawing.Color.Transparent;
+            this.btoutfan3.Enabled = false;
+            this.btoutfan3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btoutfan3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btoutfan3.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btoutfan3.Location = new System.Drawing.Point(66, 100);
+            this.btoutfan3.Name = "btoutfan3";
+            this.btoutfan3.Size = new System.Drawing.Size(77, 21);
+            this.btoutfan3.TabIndex = 0;
+            this.btoutfan3.Text = "DO Fan3";
+            this.btoutfan3.UseVisualStyleBackColor = false;
+            // 
+            // btoutfan1
+            // 
+            this.btoutfan1.BackColor = System.Drawing.Color.Transparent;
+            this.btoutfan1.Enabled = false;
+            this.btoutfan1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btoutfan1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btoutfan1.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btoutfan1.Location = new System.Drawing.Point(66, 58);
+            this.btoutfan1.Name = "btoutfan1";
+            this.btoutfan1.Size = new System.Drawing.Size(77, 21);
+            this.btoutfan1.TabIndex = 0;
+            this.btoutfan1.Text = "DO Fan1";
+            this.btoutfan1.UseVisualStyleBackColor = false;
+            // 
+            // btoutfan2
+            // 
+            this.btoutfan2.BackColor = System.Drawing.Color.Transparent;
+            this.btoutfan2.Enabled = false;
+            this.btoutfan2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btoutfan2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btoutfan2.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btoutfan2.Location = new System.Drawing.Point(66, 79);
+            this.btoutfan2.Name = "btoutfan2";
+            this.btoutfan2.Size = new System.Drawing.Size(77, 21);
+            this.btoutfan2.TabIndex = 0;
+            this.btoutfan2.Text = "DO Fan2";
+            this.btoutfan2.UseVisualStyleBackColor = false;
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.BackColor = System.Drawing.Color.Transparent;
+            this.btoutcool.Enabled = false;
+            this.btoutcool.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btoutcool.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btoutcool.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btoutcool.Location = new System.Drawing.Point(66, 37);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(77, 21);
+            this.btoutcool.TabIndex = 0;
+            this.btoutcool.Text = "DO Cool";
+            this.btoutcool.UseVisualStyleBackColor = false;
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.BackColor = System.Drawing.Color.Transparent;
+            this.btoutheat.Enabled = false;
+            this.btoutheat.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btoutheat.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btoutheat.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btoutheat.Location = new System.Drawing.Point(66, 16);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(77, 21);
+            this.btoutheat.TabIndex = 0;
+            this.btoutheat.Text = "DO Heat";
+            this.btoutheat.UseVisualStyleBackColor = false;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(78, 11);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.ReadOnly = true;
+            this.TbPIDHeat.Size = new System.Drawing.Size(68, 20);
+            this.TbPIDHeat.TabIndex = 0;
+            // 
+            // TbUCcommstate
+            // 
+            this.TbUCcommstate.Location = new System.Drawing.Point(78, 74);
+            this.TbUCcommstate.Name = "TbUCcommstate";
+            this.TbUCcommstate.ReadOnly = true;
+            this.TbUCcommstate.Size = new System.Drawing.Size(68, 20);
+            this.TbUCcommstate.TabIndex = 0;
+            // 
+            // TbFanspeed
+            // 
+            this.TbFanspeed.Location = new System.Drawing.Point(78, 53);
+            this.TbFanspeed.Name = "TbFanspeed";
+            this.TbFanspeed.ReadOnly = true;
+            this.TbFanspeed.Size = new System.Drawing.Size(68, 20);
+            this.TbFanspeed.TabIndex = 0;
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(78, 32);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.ReadOnly = true;
+            this.TbPIDCool.Size = new System.Drawing.Size(68, 20);
+            this.TbPIDCool.TabIndex = 0;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(78, 95);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.ReadOnly = true;
+            this.TbSetptHeat.Size = new System.Drawing.Size(68, 20);
+            this.TbSetptHeat.TabIndex = 0;
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(78, 116);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.ReadOnly = true;
+            this.TbSetptCool.Size = new System.Drawing.Size(68, 20);
+            this.TbSetptCool.TabIndex = 0;
+            // 
+            // TbActTemp
+            // 
+            this.TbActTemp.Location = new System.Drawing.Point(78, 137);
+            this.TbActTemp.Name = "TbActTemp";
+            this.TbActTemp.ReadOnly = true;
+            this.TbActTemp.Size = new System.Drawing.Size(68, 20);
+            this.TbActTemp.TabIndex = 0;
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.TpPresenceMode);
+            this.tabControl1.Controls.Add(this.TbEditModes);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortsSettings);
+            this.tabControl1.Controls.Add(this.TpFanMode);
+            this.tabControl1.Controls.Add(this.TpSetStates);
+            this.tabControl1.Controls.Add(this.TpSetValues);
+            this.tabControl1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.tabControl1.Location = new System.Drawing.Point(315, 27);
+            this.tabControl1.Multiline = true;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(400, 425);
+            this.tabControl1.TabIndex = 5;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // TpPresenceMode
+            // 
+            this.TpPresenceMode.Controls.Add(this.tabControl2);
+            this.TpPresenceMode.Location = new System.Drawing.Point(4, 40);
+            this.TpPresenceMode.Name = "TpPresenceMode";
+            this.TpPresenceMode.Size = new System.Drawing.Size(392, 381);
+            this.TpPresenceMode.TabIndex = 8;
+            this.TpPresenceMode.Text = "Presence mode";
+            this.TpPresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Alignment = System.Windows.Forms.TabAlignment.Bottom;
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(-4, -1);
+            this.tabControl2.Multiline = true;
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(399, 375);
+            this.tabControl2.TabIndex = 2;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Controls.Add(this.groupBox9);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Location = new System.Drawing.Point(4, 4);
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Size = new System.Drawing.Size(391, 349);
+            this.tabPage7.TabIndex = 0;
+            this.tabPage7.Text = "Allowed modes";
+            this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Controls.Add(this.pictureBox10);
+            this.groupBox9.Controls.Add(this.pictureBox25);
+            this.groupBox9.Controls.Add(this.pictureBox19);
+            this.groupBox9.Controls.Add(this.pictureBox11);
+            this.groupBox9.Location = new System.Drawing.Point(3, 3);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(191, 144);
+            this.groupBox9.TabIndex = 1;
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Hotel";
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 34);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(69, 17);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 74);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(87, 17);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 117);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(77, 17);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Economy";
+            this.Chb_PresenceMode_Allowed_Economy.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            // 
+            // pictureBox10
+            // 
+            this.pictureBox10.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox10.Image")));
+            this.pictureBox10.Location = new System.Drawing.Point(151, 27);
+            this.pictureBox10.Name = "pictureBox10";
+            this.pictureBox10.Size = new System.Drawing.Size(16, 25);
+            this.pictureBox10.TabIndex = 129;
+            this.pictureBox10.TabStop = false;
+            // 
+            // pictureBox25
+            // 
+            this.pictureBox25.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox25.Image")));
+            this.pictureBox25.Location = new System.Drawing.Point(136, 99);
+            this.pictureBox25.Name = "pictureBox25";
+            this.pictureBox25.Size = new System.Drawing.Size(46, 35);
+            this.pictureBox25.TabIndex = 132;
+            this.pictureBox25.TabStop = false;
+            // 
+            // pictureBox19
+            // 
+            this.pictureBox19.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox19.Image")));
+            this.pictureBox19.Location = new System.Drawing.Point(136, 56);
+            this.pictureBox19.Name = "pictureBox19";
+            this.pictureBox19.Size = new System.Drawing.Size(46, 35);
+            this.pictureBox19.TabIndex = 132;
+            this.pictureBox19.TabStop = false;
+            // 
+            // pictureBox11
+            // 
+            this.pictureBox11.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox11.Image")));
+            this.pictureBox11.Location = new System.Drawing.Point(136, 16);
+            this.pictureBox11.Name = "pictureBox11";
+            this.pictureBox11.Size = new System.Drawing.Size(46, 35);
+            this.pictureBox11.TabIndex = 128;
+            this.pictureBox11.TabStop = false;
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.pictureBox22);
+            this.groupBox10.Controls.Add(this.pictureBox23);
+            this.groupBox10.Controls.Add(this.pictureBox24);
+            this.groupBox10.Controls.Add(this.pictureBox21);
+            this.groupBox10.Controls.Add(this.pictureBox18);
+            this.groupBox10.Controls.Add(this.pictureBox12);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.pictureBox16);
+            this.groupBox10.Controls.Add(this.pictureBox17);
+            this.groupBox10.Controls.Add(this.pictureBox15);
+            this.groupBox10.Controls.Add(this.pictureBox13);
+            this.groupBox10.Controls.Add(this.pictureBox14);
+            this.groupBox10.Location = new System.Drawing.Point(200, 3);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(191, 223);
+            this.groupBox10.TabIndex = 1;
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "Residential";
+            // 
+            // pictureBox22
+            // 
+            this.pictureBox22.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox22.Image")));
+            this.pictureBox22.Location = new System.Drawing.Point(145, 176);
+            this.pictureBox22.Name = "pictureBox22";
+            this.pictureBox22.Size = new System.Drawing.Size(37, 37);
+            this.pictureBox22.TabIndex = 138;
+            this.pictureBox22.TabStop = false;
+            // 
+            // pictureBox23
+            // 
+            this.pictureBox23.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox23.Image")));
+            this.pictureBox23.Location = new System.Drawing.Point(113, 176);
+            this.pictureBox23.Name = "pictureBox23";
+            this.pictureBox23.Size = new System.Drawing.Size(26, 37);
+            this.pictureBox23.TabIndex = 137;
+            this.pictureBox23.TabStop = false;
+            // 
+            // pictureBox24
+            // 
+            this.pictureBox24.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox24.Image")));
+            this.pictureBox24.Location = new System.Drawing.Point(72, 178);
+            this.pictureBox24.Name = "pictureBox24";
+            this.pictureBox24.Size = new System.Drawing.Size(35, 35);
+            this.pictureBox24.TabIndex = 136;
+            this.pictureBox24.TabStop = false;
+            // 
+            // pictureBox21
+            // 
+            this.pictureBox21.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox21.Image")));
+            this.pictureBox21.Location = new System.Drawing.Point(145, 136);
+            this.pictureBox21.Name = "pictureBox21";
+            this.pictureBox21.Size = new System.Drawing.Size(37, 37);
+            this.pictureBox21.TabIndex = 135;
+            this.pictureBox21.TabStop = false;
+            // 
+            // pictureBox18
+            // 
+            this.pictureBox18.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox18.Image")));
+            this.pictureBox18.Location = new System.Drawing.Point(136, 98);
+            this.pictureBox18.Name = "pictureBox18";
+            this.pictureBox18.Size = new System.Drawing.Size(46, 35);
+            this.pictureBox18.TabIndex = 134;
+            this.pictureBox18.TabStop = false;
+            // 
+            // pictureBox12
+            // 
+            this.pictureBox12.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox12.Image")));
+            this.pictureBox12.Location = new System.Drawing.Point(151, 68);
+            this.pictureBox12.Name = "pictureBox12";
+            this.pictureBox12.Size = new System.Drawing.Size(16, 25);
+            this.pictureBox12.TabIndex = 133;
+            this.pictureBox12.TabStop = false;
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 196);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(55, 17);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Party";
+            this.Chb_PresenceMode_Allowed_Party.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 157);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(52, 17);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Auto";
+            this.Chb_PresenceMode_Allowed_Auto.UseVisualStyleBackColor = true;
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.AutoSize = true;
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 117);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(89, 17);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 130;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Depression";
+            this.Chb_PresenceMode_Allowed_Depression.UseVisualStyleBackColor = true;
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart6();
+            this.InitializeComponentPart5();
         }
     }
 }
-
-#pragma warning restore 1591

@@ -1,674 +1,3308 @@
-namespace Caldelio {
-	partial class Form_id_F021_fw_0110
-	{
-		private ESG.RcWare.SCADA.Runtime.Shared.Data.Int64CommunicationVariable mStatus;
-		private ESG.RcWare.SCADA.Runtime.Shared.Data.Int64CommunicationVariable[] m100Variables;
-
-		private void outputs()
-		{
-			CreateAndRegisterVariables100(9, 2);
-
-			mDriver.UpdateItem(mStatusItem);
-
-			var value1 = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes1, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value1 & 0x0001) > 0)
-			{
-				Chb_Outputs_ManualOverFan.Checked = true;
-			}
-			else
-			{
-				Chb_Outputs_ManualOverFan.Checked = false;
-			}
-
-			if ((value1 & 0x0002) > 0)
-			{
-				Chb_Outputs_Manual_DO1.Checked = true;
-			}
-			else
-			{
-				Chb_Outputs_Manual_DO1.Checked = false;
-			}
-
-			if ((value1 & 0x0004) > 0)
-			{
-				Chb_Outputs_Manual_DO2.Checked = true;
-			}
-			else
-			{
-				Chb_Outputs_Manual_DO2.Checked = false;
-			}
-
-			if ((value1 & 0x0008) > 0)
-			{
-				Chb_Outputs_ManualHeatDigitalOutput.Checked = true;
-			}
-			else
-			{
-				Chb_Outputs_ManualHeatDigitalOutput.Checked = false;
-			}
-
-			if ((value1 & 0x0010) > 0)
-			{
-				Chb_Outputs_ManualCoolDigitalOutput.Checked = true;
-			}
-			else
-			{
-				Chb_Outputs_ManualCoolDigitalOutput.Checked = false;
-			}
-
-			if ((value1 & 0x0020) > 0)
-			{
-				ChbOutputsManualSWCO.Checked = true;
-			}
-			else
-			{
-				ChbOutputsManualSWCO.Checked = false;
-			}						
-
-			Cb_Outputs_ManualOverFan_Value.Text = System.Convert.ToString((value1 & 0xFF00)>>8);
-
-			var value2 = m100Variables[1].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			Cb_Outputs_ManualOverHeat_Value.Text = System.Convert.ToString(value2 & 0x00FF);
-
-			Cb_Outputs_ManualOverCool_Value.Text = System.Convert.ToString((value2 & 0xFF00) >> 8);
-
-			CreateAndRegisterVariables100(29, 1);
-
-			mDriver.UpdateItem(mStatusItem);
-
-			var value = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			Cb_Outputs_ManualDigitalHeat_Value.Text = System.Convert.ToString(value & 0x00FF);
-
-			Cb_Outputs_ManualDigitalCool_Value.Text = System.Convert.ToString((value & 0xFF00) >> 8);
-
-			CreateAndRegisterVariables100(147, 10);
-
-			mDriver.UpdateItem(mStatusItem);
-
-			var r0 = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var p0, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((r0 & 0x0001) > 0)
-			{
-				ChbOutputsSplitAO1.Checked = true;
-			}
-			else
-			{
-				ChbOutputsSplitAO1.Checked = false;
-			}
-
-			if ((r0 & 0x0002) > 0)
-			{
-				ChbOutputsSplitAO2.Checked = true;
-			}
-			else
-			{
-				ChbOutputsSplitAO2.Checked = false;
-			}
-
-			var r1 = m100Variables[1].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var p1, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			Cb_Outputs_SplitAO1_Heat_100_Value.Text = System.Convert.ToString(r1 & 0x00FF);
-
-			Cb_Outputs_SplitAO1_Heat_0_Value.Text =  System.Convert.ToString((r1 & 0xFF00)>>8);
-
-			var r2 = m100Variables[2].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var p2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			Cb_Outputs_SplitAO1_Cool_100_Value.Text = System.Convert.ToString(r2 & 0x00FF);
-
-			Cb_Outputs_SplitAO1_Cool_0_Value.Text = System.Convert.ToString((r2 & 0xFF00) >> 8);
-
-			var r3 = m100Variables[3].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var p3, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			Cb_Outputs_SplitAO2_Heat_100_Value.Text = System.Convert.ToString(r3 & 0x00FF);
-
-			Cb_Outputs_SplitAO2_Heat_0_Value.Text = System.Convert.ToString((r3 & 0xFF00) >> 8);
-
-			var r4 = m100Variables[4].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var p4, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			Cb_Outputs_SplitAO2_Cool_100_Value.Text = System.Convert.ToString(r4 & 0x00FF);
-
-			Cb_Outputs_SplitAO2_Cool_0_Value.Text = System.Convert.ToString((r4 & 0xFF00) >> 8);
-
-			var r7 = m100Variables[7].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var p7, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			Cb_Outputs_AO1_Min_Value.Text = System.Convert.ToString(r7 & 0x00FF);
-
-			Cb_Outputs_AO1_Max_Value.Text = System.Convert.ToString((r7 & 0xFF00) >> 8);
-
-			var r8 = m100Variables[8].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var p8, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			Cb_Outputs_AO2_Min_Value.Text = System.Convert.ToString(r8 & 0x00FF);
-
-			Cb_Outputs_AO2_Max_Value.Text = System.Convert.ToString((r8 & 0xFF00) >> 8);
-
-			var r9 = m100Variables[9].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var p9, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			Cb_Outputs_AO3_Min_Value.Text = System.Convert.ToString(r9 & 0x00FF);
-
-			Cb_Outputs_AO3_Max_Value.Text = System.Convert.ToString((r9 & 0xFF00) >> 8);
-		}
-
-		private void serialport()
-		{
-			CreateAndRegisterVariables100(4, 1);
-			mDriver.UpdateItem(mStatusItem);
-			Cb_SerialPortSettings_Baudrate.Text = CbBaudrate.Text;
-			var value = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value & 0x0001) > 0)
-			{
-				Cb_SerialPortSettings_Parity.Text = "Even";
-			}
-
-			if ((value & 0x0010) > 0)
-			{
-				Cb_SerialPortSettings_Parity.Text = "Mark";
-			}
-
-			if ((value & 0x0011) == 0)
-			{
-				Cb_SerialPortSettings_Parity.Text = "None";
-			}
-
-			if ((value & 0x0002) > 0)
-			{
-				Cb_SerialPortSettings_StopBits.Text = "Two";
-			}
-
-			if ((value & 0x0002) == 0)
-			{
-				Cb_SerialPortSettings_StopBits.Text = "One";
-			}
-		}
-
-		private void setmodes()
-		{
-			CreateAndRegisterVariables100(45, 1);
-			mDriver.UpdateItem(mStatusItem);
-			var value = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value & 0x0001) > 0)
-			{
-				Rb_PresenceMode_SET_Day.Enabled = true;
-				pictureBox10.Enabled = true;
-				pictureBox28.Enabled = true;
-				pictureBox30.Enabled = true;
-				Rb_PresenceMode_SET_Comfort.Enabled = true;
-				pictureBox4.Enabled = true;
-				pictureBox1.Enabled = true;
-
-			}
-			else
-			{
-				Rb_PresenceMode_SET_Day.Enabled = false;
-				pictureBox10.Enabled = false;
-				pictureBox28.Enabled = false;
-				pictureBox30.Enabled = false;
-				Rb_PresenceMode_SET_Comfort.Enabled = false;
-				pictureBox4.Enabled = false;
-				pictureBox1.Enabled = false;
-			}
-			if ((value & 0x0002) > 0)
-			{
-				Rb_PresenceMode_SET_Night.Enabled = true;
-				pictureBox27.Enabled = true;
-				pictureBox26.Enabled = true;
-				pictureBox20.Enabled = true;
-				Rb_PresenceMode_SET_Precomfort.Enabled = true;
-				pictureBox3.Enabled = true;		
-			}
-			else
-			{
-				Rb_PresenceMode_SET_Night.Enabled = false;
-				pictureBox27.Enabled = false;
-				pictureBox26.Enabled = false;
-				pictureBox20.Enabled = false;
-				Rb_PresenceMode_SET_Precomfort.Enabled = false;
-				pictureBox3.Enabled = false;				
-			}
-			if ((value & 0x0004) > 0)
-			{
-				Rb_PresenceMode_SET_Depression.Enabled = true;
-				pictureBox9.Enabled = true;
-				Rb_PresenceMode_SET_Economy.Enabled = true;
-				pictureBox2.Enabled = true;
-			}
-			else
-			{
-				Rb_PresenceMode_SET_Depression.Enabled = false;
-				pictureBox9.Enabled = false;
-				Rb_PresenceMode_SET_Economy.Enabled = false;
-				pictureBox2.Enabled = false;				
-			}
-			if ((value & 0x0008) > 0)
-			{
-				Rb_PresenceMode_SET_Auto.Enabled = true;
-				pictureBox8.Enabled = true;			
-			}
-			else
-			{
-				Rb_PresenceMode_SET_Auto.Enabled = false;
-				pictureBox8.Enabled = false;
-			}
-			if ((value & 0x0010) > 0)
-			{
-				Rb_PresenceMode_SET_Party.Enabled = true;
-				pictureBox7.Enabled = true;
-				pictureBox6.Enabled = true;
-				pictureBox5.Enabled = true;			
-			}
-			else
-			{
-				Rb_PresenceMode_SET_Party.Enabled = false;
-				pictureBox7.Enabled = false;
-				pictureBox6.Enabled = false;
-				pictureBox5.Enabled = false;				
-			}
-			CreateAndRegisterVariables100(22, 1);
-			mDriver.UpdateItem(mStatusItem);
-			value = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value & 0x0001) > 0)
-			{
-				Rb_PresenceMode_SET_Comfort.Checked = true;
-				Rb_PresenceMode_SET_Day.Checked = true;
-			}
-			else
-			{
-				Rb_PresenceMode_SET_Comfort.Checked = false;
-				Rb_PresenceMode_SET_Day.Checked = false;
-			}
-			if ((value & 0x0002) > 0)
-			{
-				Rb_PresenceMode_SET_Precomfort.Checked = true;
-				Rb_PresenceMode_SET_Night.Checked = true;
-			}
-			else
-			{
-				Rb_PresenceMode_SET_Precomfort.Checked = false;
-				Rb_PresenceMode_SET_Night.Checked = false;
-			}
-			if ((value & 0x0004) > 0)
-			{
-				Rb_PresenceMode_SET_Economy.Checked = true;
-				Rb_PresenceMode_SET_Depression.Checked = true;
-			}
-			else
-			{
-				Rb_PresenceMode_SET_Economy.Checked = false;
-				Rb_PresenceMode_SET_Depression.Checked = false;
-			}
-			if ((value & 0x0008) > 0)
-			{				
-				Rb_PresenceMode_SET_Auto.Checked = true;
-			}
-			else
-			{				
-				Rb_PresenceMode_SET_Auto.Checked = false;
-			}
-			if ((value & 0x0010) > 0)
-			{				
-				Rb_PresenceMode_SET_Party.Checked = true;
-			}
-			else
-			{				
-				Rb_PresenceMode_SET_Party.Checked = false;
-			}
-		}
-
-		private void allowedmodes()
-		{
-			CreateAndRegisterVariables100(45, 1);
-			mDriver.UpdateItem(mStatusItem);
-			var value = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value & 0x0001) > 0)
-			{
-				Chb_PresenceMode_Allowed_Comfort.Checked = true;
-				Chb_PresenceMode_Allowed_Day.Checked = true;
-			}
-			else
-			{
-				Chb_PresenceMode_Allowed_Comfort.Checked = false;
-				Chb_PresenceMode_Allowed_Day.Checked = false;
-			}
-			if ((value & 0x0002) > 0)
-			{
-				Chb_PresenceMode_Allowed_Night.Checked = true;
-				Chb_PresenceMode_Allowed_Precomfort.Checked = true;
-			}
-			else
-			{
-				Chb_PresenceMode_Allowed_Night.Checked = false;
-				Chb_PresenceMode_Allowed_Precomfort.Checked = false;
-			}
-			if ((value & 0x0004) > 0)
-			{
-				Chb_PresenceMode_Allowed_Depression.Checked = true;
-				Chb_PresenceMode_Allowed_Economy.Checked = true;
-			}
-			else
-			{
-				Chb_PresenceMode_Allowed_Depression.Checked = false;
-				Chb_PresenceMode_Allowed_Economy.Checked = false;
-			}
-			if ((value & 0x0008) > 0)
-			{
-				Chb_PresenceMode_Allowed_Auto.Checked = true;
-			}
-			else
-			{
-				Chb_PresenceMode_Allowed_Auto.Checked = false;
-			}
-			if ((value & 0x0010) > 0)
-			{
-				Chb_PresenceMode_Allowed_Party.Checked = true;
-			}
-			else
-			{
-				Chb_PresenceMode_Allowed_Party.Checked = false;
-			}		
-		}
-
-		private void allowedoperationsmodes()
-		{
-			CreateAndRegisterVariables100(44, 1);
-			mDriver.UpdateItem(mStatusItem);
-			var value = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value & 0x0001) > 0)
-			{
-				Chb_EditModes_TempCorrection.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_TempCorrection.Checked = false;
-			}
-			if ((value & 0x0002) > 0)
-			{
-				Chb_EditModes_DayTemp.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_DayTemp.Checked = false;
-			}
-			if ((value & 0x0004) > 0)
-			{
-				Chb_EditModes_NightTemp.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_NightTemp.Checked = false;
-			}
-			if ((value & 0x0008) > 0)
-			{
-				Chb_EditModes_DepressTemp.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_DepressTemp.Checked = false;
-			}
-			if ((value & 0x0010) > 0)
-			{
-				Chb_EditModes_CoolingDayTemp.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_CoolingDayTemp.Checked = false;
-			}
-			if ((value & 0x0020) > 0)
-			{
-				Chb_EditModes_CoolingNightTemp.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_CoolingNightTemp.Checked = false;
-			}
-			if ((value & 0x0040) > 0)
-			{
-				Chb_EditModes_CoolingDepressTemp.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_CoolingDepressTemp.Checked = false;
-			}
-			if ((value & 0x0080) > 0)
-			{
-				Chb_EditModes_Time.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_Time.Checked = false;
-			}
-			if ((value & 0x0100) > 0)
-			{
-				Chb_EditModes_PresenceMode.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_PresenceMode.Checked = false;
-			}
-			if ((value & 0x0200) > 0)
-			{
-				Chb_EditModes_FanMode.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_FanMode.Checked = false;
-			}
-			if ((value & 0x0400) > 0)
-			{
-				Chb_EditModes_TimeProgram.Checked = true;
-			}
-			else
-			{
-				Chb_EditModes_TimeProgram.Checked = false;
-			}
-		}
-
-		private bool allowwrite;
-		private void presencemode()
-		{
-			bool previousAllowWrite = allowwrite;
-			allowwrite = false;
-			CreateAndRegisterVariables100(25, 1);
-			mDriver.UpdateItem(mStatusItem);			
-			var value = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value & 0x0001) > 0)
-			{
-				groupBox10.Enabled = true;
-				groupBox9.Enabled = false;
-				groupBox13.Enabled = true;
-				groupBox12.Enabled = false;    
-			}
-			else
-			{
-				groupBox9.Enabled = true;
-				groupBox10.Enabled = false;
-				groupBox12.Enabled = true;
-				groupBox13.Enabled = false;
-			}
-			allowwrite = previousAllowWrite;
-		}
-
-		private void inputss()
-		{
-			CreateAndRegisterVariables100(25, 1);
-			mDriver.UpdateItem(mStatusItem);
-			var value1 = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes1, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value1 & 0x0100) > 0)
-			{
-				Cb_Inputs_DI1_regulation.Text = "Regulation enable";
-			}
-			else
-			{
-				Cb_Inputs_DI1_regulation.Text = "Regulation disable";
-			}
-			if ((value1 & 0x0200) > 0)
-			{
-				Cb_Inputs_DI2_regulation.Text = "Regulation enable";
-			}
-			else
-			{
-				Cb_Inputs_DI2_regulation.Text = "Regulation disable";
-			}
-			if ((value1 & 0x0400) > 0)
-			{
-				Cb_Inputs_DI1_NormalState.Text = "Normally open";
-			}
-			else
-			{
-				Cb_Inputs_DI1_NormalState.Text = "Normally close";
-			}
-			if ((value1 & 0x0800) > 0)
-			{
-				Cb_Inputs_DI2_NormalState.Text = "Normally open";
-			}
-			else
-			{
-				Cb_Inputs_DI2_NormalState.Text = "Normally close";
-			}
-			CreateAndRegisterVariables(37);
-			mDriver.UpdateItem(mStatusItem);
-
-			var value2 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes2, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value2 & 0x0001) == 0)
-			{
-				Cb_Digital_LatchStateDI1Enabled.Text = "Log(0)";
-			}
-			if ((value2 & 0x0001) > 0)
-			{
-				Cb_Digital_LatchStateDI1Enabled.Text = "Log(1)";
-			}
-			if ((value2 & 0x0002) == 0)
-			{
-				Cb_Digital_LatchStateDI2Enabled.Text = "Log(0)";
-			}
-			if ((value2 & 0x0002) > 0)
-			{
-				Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)";
-			}
-			CreateAndRegisterVariables(30);
-			mDriver.UpdateItem(mStatusItem);
-
-			var value3 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Was, out var attributes3, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
-
-			if ((value3 & 0x0001) == 0)
-			{
-				Cb_Digital_LatchStateDI1Enabled.Text = "Disabled";
-				Bt_Digital_LatchDI1Clear.Enabled = false;
-			}
-			else
-			{
-				Bt_Digital_LatchDI1Clear.Enabled = true;
-			}
-			if ((value3 & 0x0002) == 0)
-			{
-				Cb_Digital_LatchStateDI2Enabled.Text = "Disabled";
-				Bt_Digital_LatchDI2Clear.Enabled = false;
-			}
-			else
-			{
-				Bt_Digital_LatchDI2Clear.Enabled = true;
-			}
-		}
-
-		private ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.UpdaterItem mStatusItem;
-		private ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ModbusUpdateDriver mDriver;
-
-		#region Windows Form Designer generated code
-
-		private System.Windows.Forms.ComboBox CbBaudrate;
-		private System.Windows.Forms.ComboBox Cb_SerialPortSettings_StopBits;
-		private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Parity;
-		private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Baudrate;
-		private System.Windows.Forms.GroupBox groupBox10;
-		private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Day;
-		private System.Windows.Forms.GroupBox groupBox9;
-		private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Comfort;
-		private System.Windows.Forms.PictureBox pictureBox10;
-		private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
-		private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
-		private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
-		private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
-		private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Depression;
-		private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Economy;
-		private System.Windows.Forms.GroupBox groupBox12;
-		private System.Windows.Forms.PictureBox pictureBox1;
-		private System.Windows.Forms.PictureBox pictureBox2;
-		private System.Windows.Forms.PictureBox pictureBox3;
-		private System.Windows.Forms.PictureBox pictureBox4;
-		private System.Windows.Forms.GroupBox groupBox13;
-		private System.Windows.Forms.PictureBox pictureBox5;
-		private System.Windows.Forms.PictureBox pictureBox6;
-		private System.Windows.Forms.PictureBox pictureBox7;
-		private System.Windows.Forms.PictureBox pictureBox8;
-		private System.Windows.Forms.PictureBox pictureBox9;
-		private System.Windows.Forms.PictureBox pictureBox20;
-		private System.Windows.Forms.PictureBox pictureBox26;
-		private System.Windows.Forms.PictureBox pictureBox27;
-		private System.Windows.Forms.PictureBox pictureBox28;
-		private System.Windows.Forms.PictureBox pictureBox30;
-		private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
-		private System.Windows.Forms.CheckBox Chb_EditModes_FanMode;
-		private System.Windows.Forms.CheckBox Chb_EditModes_TempCorrection;
-		private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
-		private System.Windows.Forms.CheckBox Chb_EditModes_DayTemp;
-		private System.Windows.Forms.CheckBox Chb_EditModes_Time;
-		private System.Windows.Forms.CheckBox Chb_EditModes_NightTemp;
-		private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDepressTemp;
-		private System.Windows.Forms.CheckBox Chb_EditModes_DepressTemp;
-		private System.Windows.Forms.CheckBox Chb_EditModes_CoolingNightTemp;
-		private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDayTemp;
-		private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Economy;
-		private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Precomfort;
-		private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Comfort;
-		private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Party;
-		private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Auto;
-		private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Depression;
-		private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Night;
-		private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Day;
-		private System.Windows.Forms.CheckBox ChbOutputsManualSWCO;
-		private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI2Enabled;
-		private System.Windows.Forms.Button Bt_Digital_LatchDI2Clear;
-		private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI1Enabled;
-		private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
-		private System.Windows.Forms.ComboBox Cb_Inputs_DI2_NormalState;
-		private System.Windows.Forms.ComboBox Cb_Inputs_DI2_regulation;
-		private System.Windows.Forms.ComboBox Cb_Inputs_DI1_NormalState;
-		private System.Windows.Forms.ComboBox Cb_Inputs_DI1_regulation;
-		private System.Windows.Forms.TextBox Cb_Outputs_ManualOverCool_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_ManualOverHeat_Value;
-		private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO1;
-		private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO2;
-		private System.Windows.Forms.TextBox Cb_Outputs_ManualDigitalCool_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_ManualDigitalHeat_Value;
-		private System.Windows.Forms.CheckBox Chb_Outputs_ManualHeatDigitalOutput;
-		private System.Windows.Forms.CheckBox Chb_Outputs_ManualCoolDigitalOutput;
-		private System.Windows.Forms.TextBox Cb_Outputs_ManualOverFan_Value;
-		private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverFan;
-		private System.Windows.Forms.CheckBox ChbOutputsSplitAO2;
-		private System.Windows.Forms.CheckBox ChbOutputsSplitAO1;
-		private System.Windows.Forms.TextBox Cb_Outputs_SplitAO2_Cool_0_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_SplitAO2_Cool_100_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_SplitAO2_Heat_0_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_SplitAO2_Heat_100_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_SplitAO1_Cool_0_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_SplitAO1_Cool_100_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_SplitAO1_Heat_0_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_SplitAO1_Heat_100_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_AO3_Max_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_AO3_Min_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_AO2_Max_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_AO2_Min_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_AO1_Max_Value;
-		private System.Windows.Forms.TextBox Cb_Outputs_AO1_Min_Value;
-		#endregion
-	}
+namespace Caldelio
+{
+    partial class Form_id_F021_fw_0110
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.PnContent = new System.Windows.Forms.Panel();
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenCooling = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExercise = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarity = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbFanModeSet = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
+            this.tabPage1_1 = new System.Windows.Forms.TabPage();
+            this.tabPage1_10 = new System.Windows.Forms.TabPage();
+            this.tabPage1_11 = new System.Windows.Forms.TabPage();
+            this.tabPage1_2 = new System.Windows.Forms.TabPage();
+            this.tabPage1_3 = new System.Windows.Forms.TabPage();
+            this.tabPage1_4 = new System.Windows.Forms.TabPage();
+            this.tabPage1_5 = new System.Windows.Forms.TabPage();
+            this.tabPage1_6 = new System.Windows.Forms.TabPage();
+            this.tabPage1_7 = new System.Windows.Forms.TabPage();
+            this.tabPage1_8 = new System.Windows.Forms.TabPage();
+            this.tabPage1_9 = new System.Windows.Forms.TabPage();
+            this.tabPage2_1 = new System.Windows.Forms.TabPage();
+            this.tabPage2_2 = new System.Windows.Forms.TabPage();
+            this.tabPage3_1 = new System.Windows.Forms.TabPage();
+            this.tabPage3_2 = new System.Windows.Forms.TabPage();
+            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
+            this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            this.Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            this.btdi1 = new System.Windows.Forms.Button();
+            this.btdi2 = new System.Windows.Forms.Button();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.BtInputsDI1 = new System.Windows.Forms.Button();
+            this.BtInputsDI2 = new System.Windows.Forms.Button();
+            this.BtLatchDI1 = new System.Windows.Forms.Button();
+            this.BtLatchDI2 = new System.Windows.Forms.Button();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.btoutheat = new System.Windows.Forms.Button();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.Cb_Backlight_Afterglow = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_Knob = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_LCD = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_Mode = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO1_Max_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO1_Min_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO2_Max_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO2_Min_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO3_Max_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO3_Min_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualDigitalCool_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualDigitalHeat_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverFan_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO1_Cool_0_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO1_Cool_100_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO1_Heat_0_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO1_Heat_100_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO2_Cool_0_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO2_Cool_100_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO2_Heat_0_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_SplitAO2_Heat_100_Value = new System.Windows.Forms.TextBox();
+            this.Cb_SerialPortSettings_Baudrate = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_RH = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_Manual_DO1 = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_Manual_DO2 = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualCoolDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualHeatDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsSplitAO1 = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsSplitAO2 = new System.Windows.Forms.CheckBox();
+            this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox10 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.pictureBox31 = new System.Windows.Forms.PictureBox();
+            this.pictureBox32 = new System.Windows.Forms.PictureBox();
+            this.pictureBox33 = new System.Windows.Forms.PictureBox();
+            this.pictureBox34 = new System.Windows.Forms.PictureBox();
+            this.pictureBox35 = new System.Windows.Forms.PictureBox();
+            this.pictureBox36 = new System.Windows.Forms.PictureBox();
+            this.pictureBox37 = new System.Windows.Forms.PictureBox();
+            this.pictureBox38 = new System.Windows.Forms.PictureBox();
+            this.pictureBox39 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.pictureBox40 = new System.Windows.Forms.PictureBox();
+            this.pictureBox41 = new System.Windows.Forms.PictureBox();
+            this.pictureBox43 = new System.Windows.Forms.PictureBox();
+            this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox45 = new System.Windows.Forms.PictureBox();
+            this.pictureBox46 = new System.Windows.Forms.PictureBox();
+            this.pictureBox47 = new System.Windows.Forms.PictureBox();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.PictureEepromWrite = new System.Windows.Forms.PictureBox();
+            this.Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_None = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Logical = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Physical = new System.Windows.Forms.RadioButton();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Tb_Backlight_KNOBAfterglow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_KNOBIntensityHight = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_KNOBIntensityLow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDAfterglow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDIntensityHight = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDIntensityLow = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.TbActRH = new System.Windows.Forms.TextBox();
+            this.TbActTemp = new System.Windows.Forms.TextBox();
+            this.TbAddress = new System.Windows.Forms.TextBox();
+            this.TbAO1 = new System.Windows.Forms.TextBox();
+            this.TbAO2 = new System.Windows.Forms.TextBox();
+            this.TbAO3 = new System.Windows.Forms.TextBox();
+            this.TbFanMinimum = new System.Windows.Forms.TextBox();
+            this.TbFanspeed = new System.Windows.Forms.TextBox();
+            this.TbFirmwareHex = new System.Windows.Forms.TextBox();
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.TbModulHexa = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.TbRHCorr = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetTempCorr = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.TbUCcommstate = new System.Windows.Forms.TextBox();
+            this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabelUCFw = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsQuickEditMode.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenCooling.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.GbControllerSettingsValveExercise.SuspendLayout();
+            this.GbControllerSettingsValvePolarity.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbFanModeSet.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
+            this.tabPage3_1.SuspendLayout();
+            this.tabPage3_2.SuspendLayout();
+            this.tabPage1_1.SuspendLayout();
+            this.tabPage1_2.SuspendLayout();
+            this.tabPage1_3.SuspendLayout();
+            this.tabPage1_4.SuspendLayout();
+            this.tabPage1_5.SuspendLayout();
+            this.tabPage1_6.SuspendLayout();
+            this.tabPage1_7.SuspendLayout();
+            this.tabPage1_8.SuspendLayout();
+            this.tabPage1_9.SuspendLayout();
+            this.tabPage1_10.SuspendLayout();
+            this.tabPage1_11.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
+            this.PnContent.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.sWResetToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem,
+            this.refreshToolStripMenuItem,
+            this.timeScheduleToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(840, 24);
+            this.menuStrip1.TabIndex = 0;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // sWResetToolStripMenuItem
+            // 
+            this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.sWResetToolStripMenuItem.Text = "sWReset";
+            this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEeprom";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.closeToolStripMenuItem.Text = "close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.graphToolStripMenuItem.Text = "graph";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.createRegisterFileToolStripMenuItem.Text = "createRegisterFile";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.openSettingFileToolStripMenuItem.Text = "openSettingFile";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.refreshToolStripMenuItem.Text = "refresh";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // timeScheduleToolStripMenuItem
+            // 
+            this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.timeScheduleToolStripMenuItem.Text = "timeSchedule";
+            this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusCOMMISSIONING,
+            this.toolStripStatusINIT,
+            this.toolStripStatusLabelUCFw,
+            this.toolStripStatusSTATUS,
+            this.toolStripStatusUPTIME});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 640);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(840, 22);
+            this.statusStrip1.TabIndex = 1;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusCOMMISSIONING
+            // 
+            this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
+            this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusCOMMISSIONING.Text = "COMMISSIONING";
+            // 
+            // toolStripStatusINIT
+            // 
+            this.toolStripStatusINIT.Name = "toolStripStatusINIT";
+            this.toolStripStatusINIT.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusINIT.Text = "INIT";
+            // 
+            // toolStripStatusLabelUCFw
+            // 
+            this.toolStripStatusLabelUCFw.Name = "toolStripStatusLabelUCFw";
+            this.toolStripStatusLabelUCFw.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusLabelUCFw.Text = "LabelUCFw";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusSTATUS.Text = "STATUS";
+            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.toolStripStatusSTATUS_Click);
+            // 
+            // toolStripStatusUPTIME
+            // 
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusUPTIME.Text = "UPTIME";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage1_1);
+            this.tabControl1.Controls.Add(this.tabPage1_2);
+            this.tabControl1.Controls.Add(this.tabPage1_3);
+            this.tabControl1.Controls.Add(this.tabPage1_4);
+            this.tabControl1.Controls.Add(this.tabPage1_5);
+            this.tabControl1.Controls.Add(this.tabPage1_6);
+            this.tabControl1.Controls.Add(this.tabPage1_7);
+            this.tabControl1.Controls.Add(this.tabPage1_8);
+            this.tabControl1.Controls.Add(this.tabPage1_9);
+            this.tabControl1.Controls.Add(this.tabPage1_10);
+            this.tabControl1.Controls.Add(this.tabPage1_11);
+            this.tabControl1.Location = new System.Drawing.Point(6, 6);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(590, 490);
+            this.tabControl1.TabIndex = 2;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPage1_1
+            // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
+            this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_1.Name = "tabPage1_1";
+            this.tabPage1_1.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_1.TabIndex = 0;
+            this.tabPage1_1.Text = "Presence mode";
+            this.tabPage1_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_2
+            // 
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_FanMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_2.Name = "tabPage1_2";
+            this.tabPage1_2.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_2.TabIndex = 1;
+            this.tabPage1_2.Text = "Edit modes";
+            this.tabPage1_2.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_3
+            // 
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_3.Name = "tabPage1_3";
+            this.tabPage1_3.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_3.TabIndex = 2;
+            this.tabPage1_3.Text = "Temperature";
+            this.tabPage1_3.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_4
+            // 
+            this.tabPage1_4.Controls.Add(this.BtInputsDI1);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabPage1_4.Controls.Add(this.BtInputsDI2);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabPage1_4.Controls.Add(this.BtLatchDI1);
+            this.tabPage1_4.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabPage1_4.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.tabPage1_4.Controls.Add(this.BtLatchDI2);
+            this.tabPage1_4.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabPage1_4.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.tabPage1_4.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_4.Name = "tabPage1_4";
+            this.tabPage1_4.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_4.TabIndex = 3;
+            this.tabPage1_4.Text = "Inputs";
+            this.tabPage1_4.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_5
+            // 
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_Manual_DO1);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_Manual_DO2);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
+            this.tabPage1_5.Controls.Add(this.ChbOutputsManualSWCO);
+            this.tabPage1_5.Controls.Add(this.ChbOutputsSplitAO1);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
+            this.tabPage1_5.Controls.Add(this.ChbOutputsSplitAO2);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
+            this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_5.Name = "tabPage1_5";
+            this.tabPage1_5.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_5.TabIndex = 4;
+            this.tabPage1_5.Text = "Outputs";
+            this.tabPage1_5.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_6
+            // 
+            this.tabPage1_6.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.tabPage1_6.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage1_6.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_6.Name = "tabPage1_6";
+            this.tabPage1_6.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_6.TabIndex = 5;
+            this.tabPage1_6.Text = "SP settings";
+            this.tabPage1_6.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_7
+            // 
+            this.tabPage1_7.Controls.Add(this.tabControl3);
+            this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_7.Name = "tabPage1_7";
+            this.tabPage1_7.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_7.TabIndex = 6;
+            this.tabPage1_7.Text = "Fan mode";
+            this.tabPage1_7.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_8
+            // 
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsStopFanWhenCooling);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsSlave);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsQuickEditMode);
+            this.tabPage1_8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_8.Name = "tabPage1_8";
+            this.tabPage1_8.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_8.TabIndex = 7;
+            this.tabPage1_8.Text = "Settings States";
+            this.tabPage1_8.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_9
+            // 
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.tabPage1_9.Controls.Add(this.TbFanMinimum);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.tabPage1_9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_9.Name = "tabPage1_9";
+            this.tabPage1_9.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_9.TabIndex = 8;
+            this.tabPage1_9.Text = "Settings Values";
+            this.tabPage1_9.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_10
+            // 
+            this.tabPage1_10.Controls.Add(this.TbRHCorr);
+            this.tabPage1_10.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_10.Name = "tabPage1_10";
+            this.tabPage1_10.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_10.TabIndex = 9;
+            this.tabPage1_10.Text = "RH";
+            this.tabPage1_10.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_11
+            // 
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
+            this.tabPage1_11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_11.Name = "tabPage1_11";
+            this.tabPage1_11.Size = new System.Drawing.Size(582, 464);
+            this.tabPage1_11.TabIndex = 10;
+            this.tabPage1_11.Text = "Backlight";
+            this.tabPage1_11.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage2_1);
+            this.tabControl2.Controls.Add(this.tabPage2_2);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(570, 390);
+            this.tabControl2.TabIndex = 3;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage2_1
+            // 
+            this.tabPage2_1.Controls.Add(this.groupBox9);
+            this.tabPage2_1.Controls.Add(this.groupBox10);
+            this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_1.Name = "tabPage2_1";
+            this.tabPage2_1.Size = new System.Drawing.Size(562, 364);
+            this.tabPage2_1.TabIndex = 0;
+            this.tabPage2_1.Text = "Allowed modes";
+            this.tabPage2_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2_2
+            // 
+            this.tabPage2_2.Controls.Add(this.groupBox12);
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Controls.Add(this.pictureBox10);
+            this.tabPage2_2.Controls.Add(this.pictureBox28);
+            this.tabPage2_2.Controls.Add(this.pictureBox30);
+            this.tabPage2_2.Controls.Add(this.pictureBox4);
+            this.tabPage2_2.Controls.Add(this.pictureBox1);
+            this.tabPage2_2.Controls.Add(this.pictureBox27);
+            this.tabPage2_2.Controls.Add(this.pictureBox26);
+            this.tabPage2_2.Controls.Add(this.pictureBox20);
+            this.tabPage2_2.Controls.Add(this.pictureBox3);
+            this.tabPage2_2.Controls.Add(this.pictureBox9);
+            this.tabPage2_2.Controls.Add(this.pictureBox2);
+            this.tabPage2_2.Controls.Add(this.pictureBox8);
+            this.tabPage2_2.Controls.Add(this.pictureBox7);
+            this.tabPage2_2.Controls.Add(this.pictureBox6);
+            this.tabPage2_2.Controls.Add(this.pictureBox5);
+            this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_2.Name = "tabPage2_2";
+            this.tabPage2_2.Size = new System.Drawing.Size(562, 364);
+            this.tabPage2_2.TabIndex = 1;
+            this.tabPage2_2.Text = "Set mode";
+            this.tabPage2_2.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage3_1);
+            this.tabControl3.Controls.Add(this.tabPage3_2);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(570, 390);
+            this.tabControl3.TabIndex = 4;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage3_1
+            // 
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage3_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3_1.Name = "tabPage3_1";
+            this.tabPage3_1.Size = new System.Drawing.Size(562, 364);
+            this.tabPage3_1.TabIndex = 0;
+            this.tabPage3_1.Text = "Allowed modes";
+            this.tabPage3_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage3_2
+            // 
+            this.tabPage3_2.Controls.Add(this.GbFanModeSet);
+            this.tabPage3_2.Controls.Add(this.pictureBox40);
+            this.tabPage3_2.Controls.Add(this.pictureBox41);
+            this.tabPage3_2.Controls.Add(this.pictureBox38);
+            this.tabPage3_2.Controls.Add(this.pictureBox36);
+            this.tabPage3_2.Controls.Add(this.pictureBox34);
+            this.tabPage3_2.Controls.Add(this.pictureBox35);
+            this.tabPage3_2.Controls.Add(this.pictureBox37);
+            this.tabPage3_2.Controls.Add(this.pictureBox31);
+            this.tabPage3_2.Controls.Add(this.pictureBox32);
+            this.tabPage3_2.Controls.Add(this.pictureBox33);
+            this.tabPage3_2.Controls.Add(this.pictureBox39);
+            this.tabPage3_2.Controls.Add(this.pictureBox43);
+            this.tabPage3_2.Controls.Add(this.pictureBox44);
+            this.tabPage3_2.Controls.Add(this.pictureBox45);
+            this.tabPage3_2.Controls.Add(this.pictureBox46);
+            this.tabPage3_2.Controls.Add(this.pictureBox47);
+            this.tabPage3_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3_2.Name = "tabPage3_2";
+            this.tabPage3_2.Size = new System.Drawing.Size(562, 364);
+            this.tabPage3_2.TabIndex = 1;
+            this.tabPage3_2.Text = "Set mode";
+            this.tabPage3_2.UseVisualStyleBackColor = true;
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 890);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(190, 72);
+            this.GbInitialization.TabIndex = 5;
+            this.GbInitialization.Text = "Initialization";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(198, 6);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(190, 144);
+            this.groupBox10.TabIndex = 6;
+            this.groupBox10.Text = "Residential";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Location = new System.Drawing.Point(6, 6);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(190, 96);
+            this.groupBox12.TabIndex = 291;
+            this.groupBox12.Text = "Hotel";
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Location = new System.Drawing.Point(198, 6);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(190, 144);
+            this.groupBox13.TabIndex = 292;
+            this.groupBox13.Text = "Residential";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(190, 96);
+            this.groupBox9.TabIndex = 9;
+            this.groupBox9.Text = "Hotel";
+            // 
+            // Bt_Digital_DI2Clear
+            // 
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 110);
+            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_DI2Clear.TabIndex = 10;
+            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
+            // 
+            // Bt_Digital_LatchDI1Clear
+            // 
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(390, 58);
+            this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 11;
+            this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
+            // 
+            // Bt_Digital_LatchDI2Clear
+            // 
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(390, 84);
+            this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_LatchDI2Clear.TabIndex = 12;
+            this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            // 
+            // btdi1
+            // 
+            this.btdi1.Location = new System.Drawing.Point(6, 604);
+            this.btdi1.Name = "btdi1";
+            this.btdi1.Size = new System.Drawing.Size(190, 22);
+            this.btdi1.TabIndex = 13;
+            this.btdi1.Text = "btdi1";
+            // 
+            // btdi2
+            // 
+            this.btdi2.Location = new System.Drawing.Point(198, 604);
+            this.btdi2.Name = "btdi2";
+            this.btdi2.Size = new System.Drawing.Size(190, 22);
+            this.btdi2.TabIndex = 14;
+            this.btdi2.Text = "btdi2";
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(6, 19);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(178, 22);
+            this.BtInitialization.TabIndex = 15;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtInputsDI1
+            // 
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 6);
+            this.BtInputsDI1.Name = "BtInputsDI1";
+            this.BtInputsDI1.Size = new System.Drawing.Size(190, 22);
+            this.BtInputsDI1.TabIndex = 16;
+            this.BtInputsDI1.Text = "BtInputsDI1";
+            // 
+            // BtInputsDI2
+            // 
+            this.BtInputsDI2.Location = new System.Drawing.Point(6, 32);
+            this.BtInputsDI2.Name = "BtInputsDI2";
+            this.BtInputsDI2.Size = new System.Drawing.Size(190, 22);
+            this.BtInputsDI2.TabIndex = 17;
+            this.BtInputsDI2.Text = "BtInputsDI2";
+            // 
+            // BtLatchDI1
+            // 
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 58);
+            this.BtLatchDI1.Name = "BtLatchDI1";
+            this.BtLatchDI1.Size = new System.Drawing.Size(190, 22);
+            this.BtLatchDI1.TabIndex = 18;
+            this.BtLatchDI1.Text = "BtLatchDI1";
+            // 
+            // BtLatchDI2
+            // 
+            this.BtLatchDI2.Location = new System.Drawing.Point(6, 84);
+            this.BtLatchDI2.Name = "BtLatchDI2";
+            this.BtLatchDI2.Size = new System.Drawing.Size(190, 22);
+            this.BtLatchDI2.TabIndex = 19;
+            this.BtLatchDI2.Text = "BtLatchDI2";
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.Location = new System.Drawing.Point(198, 630);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(190, 22);
+            this.btoutcool.TabIndex = 20;
+            this.btoutcool.Text = "btoutcool";
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.Location = new System.Drawing.Point(6, 630);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(190, 22);
+            this.btoutheat.TabIndex = 21;
+            this.btoutheat.Text = "btoutheat";
+            // 
+            // BtSynchronize
+            // 
+            this.BtSynchronize.Location = new System.Drawing.Point(390, 812);
+            this.BtSynchronize.Name = "BtSynchronize";
+            this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
+            this.BtSynchronize.TabIndex = 22;
+            this.BtSynchronize.Text = "BtSynchronize";
+            this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(390, 552);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(190, 22);
+            this.BtWriteAllToEeprom.TabIndex = 23;
+            this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // Cb_Backlight_Afterglow
+            // 
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(6, 32);
+            this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
+            this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Afterglow.TabIndex = 24;
+            this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_Knob
+            // 
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(390, 6);
+            this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
+            this.Cb_Backlight_Knob.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Knob.TabIndex = 25;
+            this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_LCD
+            // 
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(198, 6);
+            this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
+            this.Cb_Backlight_LCD.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_LCD.TabIndex = 26;
+            this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_Mode
+            // 
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
+            this.Cb_Backlight_Mode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Mode.TabIndex = 27;
+            this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
+            // 
+            // Cb_Digital_LatchStateDI1Enabled
+            // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(198, 58);
+            this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
+            this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 28;
+            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
+            // 
+            // Cb_Digital_LatchStateDI2Enabled
+            // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(198, 84);
+            this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
+            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 29;
+            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
+            // 
+            // Cb_Inputs_DI1_NormalState
+            // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(390, 6);
+            this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
+            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_NormalState.TabIndex = 30;
+            this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI1_regulation
+            // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(198, 6);
+            this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
+            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_regulation.TabIndex = 31;
+            this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_NormalState
+            // 
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(390, 32);
+            this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
+            this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI2_NormalState.TabIndex = 32;
+            this.Cb_Inputs_DI2_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_regulation
+            // 
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(198, 32);
+            this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
+            this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI2_regulation.TabIndex = 33;
+            this.Cb_Inputs_DI2_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Outputs_AO1_Max_Value
+            // 
+            this.Cb_Outputs_AO1_Max_Value.Location = new System.Drawing.Point(6, 266);
+            this.Cb_Outputs_AO1_Max_Value.Name = "Cb_Outputs_AO1_Max_Value";
+            this.Cb_Outputs_AO1_Max_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO1_Max_Value.TabIndex = 34;
+            this.Cb_Outputs_AO1_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO1_Max_Value_Enter);
+            this.Cb_Outputs_AO1_Max_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO1_Max_Value_KeyDown);
+            this.Cb_Outputs_AO1_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO1_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO1_Min_Value
+            // 
+            this.Cb_Outputs_AO1_Min_Value.Location = new System.Drawing.Point(390, 240);
+            this.Cb_Outputs_AO1_Min_Value.Name = "Cb_Outputs_AO1_Min_Value";
+            this.Cb_Outputs_AO1_Min_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO1_Min_Value.TabIndex = 35;
+            this.Cb_Outputs_AO1_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO1_Min_Value_Enter);
+            this.Cb_Outputs_AO1_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO1_Min_Value_KeyDown);
+            this.Cb_Outputs_AO1_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO1_Min_Value_Leave);
+            // 
+            // Cb_Outputs_AO2_Max_Value
+            // 
+            this.Cb_Outputs_AO2_Max_Value.Location = new System.Drawing.Point(198, 292);
+            this.Cb_Outputs_AO2_Max_Value.Name = "Cb_Outputs_AO2_Max_Value";
+            this.Cb_Outputs_AO2_Max_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO2_Max_Value.TabIndex = 36;
+            this.Cb_Outputs_AO2_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO2_Max_Value_Enter);
+            this.Cb_Outputs_AO2_Max_Value.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO2_Max_Value_KeyUp);
+            this.Cb_Outputs_AO2_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO2_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO2_Min_Value
+            // 
+            this.Cb_Outputs_AO2_Min_Value.Location = new System.Drawing.Point(6, 292);
+            this.Cb_Outputs_AO2_Min_Value.Name = "Cb_Outputs_AO2_Min_Value";
+            this.Cb_Outputs_AO2_Min_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO2_Min_Value.TabIndex = 37;
+            this.Cb_Outputs_AO2_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO2_Min_Value_Enter);
+            this.Cb_Outputs_AO2_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO2_Min_Value_KeyDown);
+            this.Cb_Outputs_AO2_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO2_Min_Value_Leave);
+            // 
+            // Cb_Outputs_AO3_Max_Value
+            // 
+            this.Cb_Outputs_AO3_Max_Value.Location = new System.Drawing.Point(198, 318);
+            this.Cb_Outputs_AO3_Max_Value.Name = "Cb_Outputs_AO3_Max_Value";
+            this.Cb_Outputs_AO3_Max_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO3_Max_Value.TabIndex = 38;
+            this.Cb_Outputs_AO3_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Max_Value_Enter);
+            this.Cb_Outputs_AO3_Max_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Max_Value_KeyDown);
+            this.Cb_Outputs_AO3_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO3_Min_Value
+            // 
+            this.Cb_Outputs_AO3_Min_Value.Location = new System.Drawing.Point(6, 318);
+            this.Cb_Outputs_AO3_Min_Value.Name = "Cb_Outputs_AO3_Min_Value";
+            this.Cb_Outputs_AO3_Min_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO3_Min_Value.TabIndex = 39;
+            this.Cb_Outputs_AO3_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Enter);
+            this.Cb_Outputs_AO3_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Min_Value_KeyDown);
+            this.Cb_Outputs_AO3_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Leave);
+            // 
+            // Cb_Outputs_ManualDigitalCool_Value
+            // 
+            this.Cb_Outputs_ManualDigitalCool_Value.Location = new System.Drawing.Point(198, 110);
+            this.Cb_Outputs_ManualDigitalCool_Value.Name = "Cb_Outputs_ManualDigitalCool_Value";
+            this.Cb_Outputs_ManualDigitalCool_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualDigitalCool_Value.TabIndex = 42;
+            this.Cb_Outputs_ManualDigitalCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Enter);
+            this.Cb_Outputs_ManualDigitalCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalCool_Value_KeyDown);
+            this.Cb_Outputs_ManualDigitalCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Leave);
+            // 
+            // Cb_Outputs_ManualDigitalHeat_Value
+            // 
+            this.Cb_Outputs_ManualDigitalHeat_Value.Location = new System.Drawing.Point(198, 84);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Name = "Cb_Outputs_ManualDigitalHeat_Value";
+            this.Cb_Outputs_ManualDigitalHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualDigitalHeat_Value.TabIndex = 43;
+            this.Cb_Outputs_ManualDigitalHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Leave);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Enter);
+            this.Cb_Outputs_ManualDigitalHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_KeyDown);
+            // 
+            // Cb_Outputs_ManualOverCool_Value
+            // 
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(198, 58);
+            this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
+            this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverCool_Value.TabIndex = 44;
+            this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
+            this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
+            this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
+            // 
+            // Cb_Outputs_ManualOverFan_Value
+            // 
+            this.Cb_Outputs_ManualOverFan_Value.Location = new System.Drawing.Point(198, 6);
+            this.Cb_Outputs_ManualOverFan_Value.Name = "Cb_Outputs_ManualOverFan_Value";
+            this.Cb_Outputs_ManualOverFan_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverFan_Value.TabIndex = 45;
+            this.Cb_Outputs_ManualOverFan_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Leave);
+            this.Cb_Outputs_ManualOverFan_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Enter);
+            this.Cb_Outputs_ManualOverFan_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverFan_Value_KeyDown);
+            // 
+            // Cb_Outputs_ManualOverHeat_Value
+            // 
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 58);
+            this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
+            this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 46;
+            this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
+            this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
+            this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
+            // 
+            // Cb_Outputs_SplitAO1_Cool_0_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Location = new System.Drawing.Point(198, 188);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Name = "Cb_Outputs_SplitAO1_Cool_0_Value";
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.TabIndex = 47;
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Cool_100_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Location = new System.Drawing.Point(6, 188);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Name = "Cb_Outputs_SplitAO1_Cool_100_Value";
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.TabIndex = 48;
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Heat_0_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Location = new System.Drawing.Point(390, 162);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Name = "Cb_Outputs_SplitAO1_Heat_0_Value";
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.TabIndex = 49;
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Heat_100_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Location = new System.Drawing.Point(198, 162);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Name = "Cb_Outputs_SplitAO1_Heat_100_Value";
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.TabIndex = 50;
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO2_Cool_0_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Location = new System.Drawing.Point(198, 240);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Name = "Cb_Outputs_SplitAO2_Cool_0_Value";
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.TabIndex = 51;
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Cool_100_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Location = new System.Drawing.Point(6, 240);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Name = "Cb_Outputs_SplitAO2_Cool_100_Value";
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.TabIndex = 52;
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Heat_0_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Location = new System.Drawing.Point(198, 214);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Name = "Cb_Outputs_SplitAO2_Heat_0_Value";
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.TabIndex = 53;
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Heat_100_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Location = new System.Drawing.Point(6, 214);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Name = "Cb_Outputs_SplitAO2_Heat_100_Value";
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.TabIndex = 54;
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Enter);
+            // 
+            // Cb_SerialPortSettings_Baudrate
+            // 
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(6, 6);
+            this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
+            this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_Baudrate.TabIndex = 55;
+            // 
+            // Cb_SerialPortSettings_Parity
+            // 
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(198, 6);
+            this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
+            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_Parity.TabIndex = 56;
+            this.Cb_SerialPortSettings_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_Parity_SelectedIndexChanged);
+            // 
+            // Cb_SerialPortSettings_StopBits
+            // 
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(390, 6);
+            this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
+            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_StopBits.TabIndex = 57;
+            this.Cb_SerialPortSettings_StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_StopBits_SelectedIndexChanged);
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
+            this.CbBaudrate.Location = new System.Drawing.Point(198, 578);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.CbBaudrate.TabIndex = 58;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.Location = new System.Drawing.Point(198, 552);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
+            this.CbNewAddress.TabIndex = 63;
+            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
+            // 
+            // CbSynchronizeDay
+            // 
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(198, 812);
+            this.CbSynchronizeDay.Name = "CbSynchronizeDay";
+            this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
+            this.CbSynchronizeDay.TabIndex = 66;
+            // 
+            // Chb_ControllerSettings_ShowMode_OutTemp
+            // 
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(198, 6);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 71;
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_RH
+            // 
+            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(198, 32);
+            this.Chb_ControllerSettings_ShowMode_RH.Name = "Chb_ControllerSettings_ShowMode_RH";
+            this.Chb_ControllerSettings_ShowMode_RH.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 73;
+            this.Chb_ControllerSettings_ShowMode_RH.Text = "Chb_ControllerSettings_ShowMode_RH";
+            this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Temp
+            // 
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 6);
+            this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 75;
+            this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_TempCorr
+            // 
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(6, 32);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 77;
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Text = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_TempCorr_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Time
+            // 
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(390, 6);
+            this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 78;
+            this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDayTemp
+            // 
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(198, 32);
+            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDayTemp.TabIndex = 81;
+            this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDepressTemp
+            // 
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 58);
+            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 82;
+            this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingNightTemp
+            // 
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(390, 32);
+            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingNightTemp.TabIndex = 83;
+            this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingNightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DayTemp
+            // 
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(198, 6);
+            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DayTemp.TabIndex = 84;
+            this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DepressTemp
+            // 
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
+            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DepressTemp.TabIndex = 85;
+            this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_FanMode
+            // 
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(6, 84);
+            this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_FanMode.TabIndex = 86;
+            this.Chb_EditModes_FanMode.Text = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_FanMode_CheckedChanged);
+            // 
+            // Chb_EditModes_NightTemp
+            // 
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(390, 6);
+            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_NightTemp.TabIndex = 87;
+            this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_PresenceMode
+            // 
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(390, 58);
+            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_PresenceMode.TabIndex = 88;
+            this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
+            // 
+            // Chb_EditModes_TempCorrection
+            // 
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TempCorrection.TabIndex = 89;
+            this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
+            // 
+            // Chb_EditModes_Time
+            // 
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(198, 58);
+            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_Time.TabIndex = 90;
+            this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
+            // 
+            // Chb_EditModes_TimeProgram
+            // 
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(198, 84);
+            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TimeProgram.TabIndex = 91;
+            this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Auto
+            // 
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
+            this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Auto.TabIndex = 92;
+            this.Chb_FanMode_Allowed_Auto.Text = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man1
+            // 
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 32);
+            this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man1.TabIndex = 93;
+            this.Chb_FanMode_Allowed_Man1.Text = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man1_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man2
+            // 
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(198, 32);
+            this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man2.TabIndex = 94;
+            this.Chb_FanMode_Allowed_Man2.Text = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man2_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man3
+            // 
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 58);
+            this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man3.TabIndex = 95;
+            this.Chb_FanMode_Allowed_Man3.Text = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man3_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Off
+            // 
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(198, 6);
+            this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Off.TabIndex = 96;
+            this.Chb_FanMode_Allowed_Off.Text = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Off_CheckedChanged);
+            // 
+            // Chb_Outputs_Manual_DO1
+            // 
+            this.Chb_Outputs_Manual_DO1.Location = new System.Drawing.Point(6, 32);
+            this.Chb_Outputs_Manual_DO1.Name = "Chb_Outputs_Manual_DO1";
+            this.Chb_Outputs_Manual_DO1.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_Manual_DO1.TabIndex = 97;
+            this.Chb_Outputs_Manual_DO1.Text = "Chb_Outputs_Manual_DO1";
+            this.Chb_Outputs_Manual_DO1.CheckedChanged += new System.EventHandler(this.Chb_Outputs_Manual_DO1_CheckedChanged);
+            // 
+            // Chb_Outputs_Manual_DO2
+            // 
+            this.Chb_Outputs_Manual_DO2.Location = new System.Drawing.Point(198, 32);
+            this.Chb_Outputs_Manual_DO2.Name = "Chb_Outputs_Manual_DO2";
+            this.Chb_Outputs_Manual_DO2.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_Manual_DO2.TabIndex = 98;
+            this.Chb_Outputs_Manual_DO2.Text = "Chb_Outputs_Manual_DO2";
+            this.Chb_Outputs_Manual_DO2.CheckedChanged += new System.EventHandler(this.Chb_Outputs_Manual_DO2_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualCoolDigitalOutput
+            // 
+            this.Chb_Outputs_ManualCoolDigitalOutput.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Outputs_ManualCoolDigitalOutput.Name = "Chb_Outputs_ManualCoolDigitalOutput";
+            this.Chb_Outputs_ManualCoolDigitalOutput.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualCoolDigitalOutput.TabIndex = 99;
+            this.Chb_Outputs_ManualCoolDigitalOutput.Text = "Chb_Outputs_ManualCoolDigitalOutput";
+            this.Chb_Outputs_ManualCoolDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualCoolDigitalOutput_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualHeatDigitalOutput
+            // 
+            this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(6, 84);
+            this.Chb_Outputs_ManualHeatDigitalOutput.Name = "Chb_Outputs_ManualHeatDigitalOutput";
+            this.Chb_Outputs_ManualHeatDigitalOutput.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualHeatDigitalOutput.TabIndex = 101;
+            this.Chb_Outputs_ManualHeatDigitalOutput.Text = "Chb_Outputs_ManualHeatDigitalOutput";
+            this.Chb_Outputs_ManualHeatDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualHeatDigitalOutput_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualOverFan
+            // 
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
+            this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverFan.TabIndex = 103;
+            this.Chb_Outputs_ManualOverFan.Text = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualFan_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 91);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 105;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(178, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 106;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Day
+            // 
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
+            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(178, 22);
+            this.Chb_PresenceMode_Allowed_Day.TabIndex = 107;
+            this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 67);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(178, 22);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 108;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 67);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(178, 22);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 109;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Night
+            // 
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 43);
+            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(178, 22);
+            this.Chb_PresenceMode_Allowed_Night.TabIndex = 110;
+            this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 115);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(178, 22);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 111;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 43);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(178, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 112;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            // 
+            // ChbOutputsManualSWCO
+            // 
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 136);
+            this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(190, 22);
+            this.ChbOutputsManualSWCO.TabIndex = 125;
+            this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
+            // 
+            // ChbOutputsSplitAO1
+            // 
+            this.ChbOutputsSplitAO1.Location = new System.Drawing.Point(6, 162);
+            this.ChbOutputsSplitAO1.Name = "ChbOutputsSplitAO1";
+            this.ChbOutputsSplitAO1.Size = new System.Drawing.Size(190, 22);
+            this.ChbOutputsSplitAO1.TabIndex = 126;
+            this.ChbOutputsSplitAO1.Text = "ChbOutputsSplitAO1";
+            this.ChbOutputsSplitAO1.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO1_CheckedChanged);
+            // 
+            // ChbOutputsSplitAO2
+            // 
+            this.ChbOutputsSplitAO2.Location = new System.Drawing.Point(390, 188);
+            this.ChbOutputsSplitAO2.Name = "ChbOutputsSplitAO2";
+            this.ChbOutputsSplitAO2.Size = new System.Drawing.Size(190, 22);
+            this.ChbOutputsSplitAO2.TabIndex = 127;
+            this.ChbOutputsSplitAO2.Text = "ChbOutputsSplitAO2";
+            this.ChbOutputsSplitAO2.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO2_CheckedChanged);
+            // 
+            // ChbSynchronizePCTime
+            // 
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(6, 812);
+            this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
+            this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
+            this.ChbSynchronizePCTime.TabIndex = 128;
+            this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 578);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.LbBaudrate.TabIndex = 131;
+            this.LbBaudrate.Text = "LbBaudrate";
+            this.LbBaudrate.AutoSize = false;
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.Location = new System.Drawing.Point(6, 526);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(190, 22);
+            this.LbFirmware.TabIndex = 132;
+            this.LbFirmware.Text = "LbFirmware";
+            this.LbFirmware.AutoSize = false;
+            // 
+            // LbModul
+            // 
+            this.LbModul.Location = new System.Drawing.Point(6, 500);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(190, 22);
+            this.LbModul.TabIndex = 133;
+            this.LbModul.Text = "LbModul";
+            this.LbModul.AutoSize = false;
+            // 
+            // PbMaxSize
+            // 
+            this.PbMaxSize.Location = new System.Drawing.Point(390, 500);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMaxSize.TabIndex = 134;
+            this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
+            // 
+            // PbMinSize
+            // 
+            this.PbMinSize.Location = new System.Drawing.Point(390, 526);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMinSize.TabIndex = 135;
+            this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Location = new System.Drawing.Point(6, 206);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox1.TabIndex = 136;
+            // 
+            // pictureBox10
+            // 
+            this.pictureBox10.Location = new System.Drawing.Point(6, 154);
+            this.pictureBox10.Name = "pictureBox10";
+            this.pictureBox10.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox10.TabIndex = 137;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Location = new System.Drawing.Point(6, 284);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox2.TabIndex = 138;
+            // 
+            // pictureBox20
+            // 
+            this.pictureBox20.Location = new System.Drawing.Point(198, 232);
+            this.pictureBox20.Name = "pictureBox20";
+            this.pictureBox20.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox20.TabIndex = 139;
+            // 
+            // pictureBox26
+            // 
+            this.pictureBox26.Location = new System.Drawing.Point(6, 232);
+            this.pictureBox26.Name = "pictureBox26";
+            this.pictureBox26.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox26.TabIndex = 140;
+            // 
+            // pictureBox27
+            // 
+            this.pictureBox27.Location = new System.Drawing.Point(198, 206);
+            this.pictureBox27.Name = "pictureBox27";
+            this.pictureBox27.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox27.TabIndex = 141;
+            // 
+            // pictureBox28
+            // 
+            this.pictureBox28.Location = new System.Drawing.Point(198, 154);
+            this.pictureBox28.Name = "pictureBox28";
+            this.pictureBox28.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox28.TabIndex = 142;
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.Location = new System.Drawing.Point(6, 258);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox3.TabIndex = 143;
+            // 
+            // pictureBox30
+            // 
+            this.pictureBox30.Location = new System.Drawing.Point(6, 180);
+            this.pictureBox30.Name = "pictureBox30";
+            this.pictureBox30.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox30.TabIndex = 144;
+            // 
+            // pictureBox31
+            // 
+            this.pictureBox31.Location = new System.Drawing.Point(198, 232);
+            this.pictureBox31.Name = "pictureBox31";
+            this.pictureBox31.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox31.TabIndex = 145;
+            // 
+            // pictureBox32
+            // 
+            this.pictureBox32.Location = new System.Drawing.Point(6, 258);
+            this.pictureBox32.Name = "pictureBox32";
+            this.pictureBox32.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox32.TabIndex = 146;
+            // 
+            // pictureBox33
+            // 
+            this.pictureBox33.Location = new System.Drawing.Point(198, 258);
+            this.pictureBox33.Name = "pictureBox33";
+            this.pictureBox33.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox33.TabIndex = 147;
+            // 
+            // pictureBox34
+            // 
+            this.pictureBox34.Location = new System.Drawing.Point(6, 206);
+            this.pictureBox34.Name = "pictureBox34";
+            this.pictureBox34.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox34.TabIndex = 148;
+            // 
+            // pictureBox35
+            // 
+            this.pictureBox35.Location = new System.Drawing.Point(198, 206);
+            this.pictureBox35.Name = "pictureBox35";
+            this.pictureBox35.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox35.TabIndex = 149;
+            // 
+            // pictureBox36
+            // 
+            this.pictureBox36.Location = new System.Drawing.Point(198, 180);
+            this.pictureBox36.Name = "pictureBox36";
+            this.pictureBox36.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox36.TabIndex = 150;
+            // 
+            // pictureBox37
+            // 
+            this.pictureBox37.Location = new System.Drawing.Point(6, 232);
+            this.pictureBox37.Name = "pictureBox37";
+            this.pictureBox37.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox37.TabIndex = 151;
+            // 
+            // pictureBox38
+            // 
+            this.pictureBox38.Location = new System.Drawing.Point(6, 180);
+            this.pictureBox38.Name = "pictureBox38";
+            this.pictureBox38.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox38.TabIndex = 152;
+            // 
+            // pictureBox39
+            // 
+            this.pictureBox39.Location = new System.Drawing.Point(6, 284);
+            this.pictureBox39.Name = "pictureBox39";
+            this.pictureBox39.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox39.TabIndex = 153;
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Location = new System.Drawing.Point(198, 180);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox4.TabIndex = 154;
+            // 
+            // pictureBox40
+            // 
+            this.pictureBox40.Location = new System.Drawing.Point(6, 154);
+            this.pictureBox40.Name = "pictureBox40";
+            this.pictureBox40.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox40.TabIndex = 155;
+            // 
+            // pictureBox41
+            // 
+            this.pictureBox41.Location = new System.Drawing.Point(198, 154);
+            this.pictureBox41.Name = "pictureBox41";
+            this.pictureBox41.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox41.TabIndex = 156;
+            // 
+            // pictureBox43
+            // 
+            this.pictureBox43.Location = new System.Drawing.Point(198, 284);
+            this.pictureBox43.Name = "pictureBox43";
+            this.pictureBox43.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox43.TabIndex = 157;
+            // 
+            // pictureBox44
+            // 
+            this.pictureBox44.Location = new System.Drawing.Point(6, 310);
+            this.pictureBox44.Name = "pictureBox44";
+            this.pictureBox44.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox44.TabIndex = 158;
+            // 
+            // pictureBox45
+            // 
+            this.pictureBox45.Location = new System.Drawing.Point(198, 310);
+            this.pictureBox45.Name = "pictureBox45";
+            this.pictureBox45.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox45.TabIndex = 159;
+            // 
+            // pictureBox46
+            // 
+            this.pictureBox46.Location = new System.Drawing.Point(6, 336);
+            this.pictureBox46.Name = "pictureBox46";
+            this.pictureBox46.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox46.TabIndex = 160;
+            // 
+            // pictureBox47
+            // 
+            this.pictureBox47.Location = new System.Drawing.Point(198, 336);
+            this.pictureBox47.Name = "pictureBox47";
+            this.pictureBox47.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox47.TabIndex = 161;
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Location = new System.Drawing.Point(6, 336);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox5.TabIndex = 162;
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Location = new System.Drawing.Point(198, 310);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox6.TabIndex = 163;
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Location = new System.Drawing.Point(6, 310);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox7.TabIndex = 164;
+            // 
+            // pictureBox8
+            // 
+            this.pictureBox8.Location = new System.Drawing.Point(198, 284);
+            this.pictureBox8.Name = "pictureBox8";
+            this.pictureBox8.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox8.TabIndex = 165;
+            // 
+            // pictureBox9
+            // 
+            this.pictureBox9.Location = new System.Drawing.Point(198, 258);
+            this.pictureBox9.Name = "pictureBox9";
+            this.pictureBox9.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox9.TabIndex = 166;
+            // 
+            // PictureEepromWrite
+            // 
+            this.PictureEepromWrite.Location = new System.Drawing.Point(390, 578);
+            this.PictureEepromWrite.Name = "PictureEepromWrite";
+            this.PictureEepromWrite.Size = new System.Drawing.Size(190, 22);
+            this.PictureEepromWrite.TabIndex = 167;
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Disable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 0;
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Enable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 1;
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Disable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 0;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Enable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 1;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Hotel
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 0;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Residential
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 1;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Fan
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 0;
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Text = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Fan_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_None
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 1;
+            this.Rb_ControllerSettings_QuickEditMode_None.Text = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_None_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Presence
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 67);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 2;
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Text = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Presence_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Disable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 0;
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Enable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 1;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_Slave_Disable
+            // 
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 0;
+            this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
+            // 
+            // Rb_ControllerSettings_Slave_Enable
+            // 
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 1;
+            this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 0;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 1;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 0;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 1;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Absolute
+            // 
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 0;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Relative
+            // 
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 1;
+            this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
+            // 
+            // Rb_ControllerSettings_ValveExercise_Off
+            // 
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 0;
+            this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
+            // 
+            // Rb_ControllerSettings_ValveExercise_On
+            // 
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 1;
+            this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 0;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 1;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
+            // 
+            // Rb_ControllerType_FancoilType_2pipe
+            // 
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
+            this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 0;
+            this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
+            // 
+            // Rb_ControllerType_FancoilType_4pipe
+            // 
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 43);
+            this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 1;
+            this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
+            // 
+            // Rb_FanMode_Set_Auto
+            // 
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 19);
+            this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Auto.TabIndex = 0;
+            this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man1
+            // 
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 43);
+            this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man1.TabIndex = 1;
+            this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man2
+            // 
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 67);
+            this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man2.TabIndex = 2;
+            this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man3
+            // 
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 91);
+            this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man3.TabIndex = 3;
+            this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Off
+            // 
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(6, 115);
+            this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Off.TabIndex = 4;
+            this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Auto
+            // 
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 91);
+            this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 3;
+            this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Comfort
+            // 
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
+            this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 0;
+            this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Day
+            // 
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
+            this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 0;
+            this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Depression
+            // 
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 67);
+            this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 2;
+            this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Economy
+            // 
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 67);
+            this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 2;
+            this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Night
+            // 
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 43);
+            this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 1;
+            this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Party
+            // 
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 115);
+            this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 4;
+            this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Precomfort
+            // 
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 43);
+            this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 1;
+            this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
+            // 
+            // Rb_SettingsStates_InputLevel_Logical
+            // 
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 19);
+            this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(178, 22);
+            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 0;
+            this.Rb_SettingsStates_InputLevel_Logical.Text = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.CheckedChanged += new System.EventHandler(this.Rb_SettingsStates_InputLevel_Logical_CheckedChanged);
+            // 
+            // Rb_SettingsStates_InputLevel_Physical
+            // 
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 43);
+            this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
+            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(178, 22);
+            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 1;
+            this.Rb_SettingsStates_InputLevel_Physical.Text = "Rb_SettingsStates_InputLevel_Physical";
+            // 
+            // Tb_Backlight_KNOBAfterglow
+            // 
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(390, 84);
+            this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
+            this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBAfterglow.TabIndex = 209;
+            this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
+            this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
+            this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
+            // 
+            // Tb_Backlight_KNOBIntensityHight
+            // 
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
+            this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 210;
+            this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
+            this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
+            this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
+            // 
+            // Tb_Backlight_KNOBIntensityLow
+            // 
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(198, 84);
+            this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
+            this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 211;
+            this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
+            this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
+            this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
+            // 
+            // Tb_Backlight_LCDAfterglow
+            // 
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(390, 58);
+            this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
+            this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDAfterglow.TabIndex = 212;
+            this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
+            this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
+            this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
+            // 
+            // Tb_Backlight_LCDIntensityHight
+            // 
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
+            this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDIntensityHight.TabIndex = 213;
+            this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
+            this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
+            this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
+            // 
+            // Tb_Backlight_LCDIntensityLow
+            // 
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(198, 58);
+            this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
+            this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDIntensityLow.TabIndex = 214;
+            this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
+            this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
+            this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
+            // 
+            // Tb_ControllerSettings_ChangeOverPeriod
+            // 
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(198, 110);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
+            this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 215;
+            this.Tb_ControllerSettings_ChangeOverPeriod.Enter += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Enter);
+            this.Tb_ControllerSettings_ChangeOverPeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_KeyDown);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Leave += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Leave);
+            // 
+            // Tb_ControllerSettings_EditReturnTime
+            // 
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 58);
+            this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 216;
+            this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
+            this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
+            this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
+            // 
+            // Tb_ControllerSettings_FanStartDelay
+            // 
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(198, 84);
+            this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
+            this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_FanStartDelay.TabIndex = 218;
+            this.Tb_ControllerSettings_FanStartDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanStartDelay_KeyDown);
+            this.Tb_ControllerSettings_FanStartDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Enter);
+            this.Tb_ControllerSettings_FanStartDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Leave);
+            // 
+            // Tb_ControllerSettings_Iconst
+            // 
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(198, 32);
+            this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Iconst.TabIndex = 219;
+            this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
+            this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
+            this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
+            // 
+            // Tb_ControllerSettings_LongPushTime
+            // 
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(198, 6);
+            this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
+            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_LongPushTime.TabIndex = 220;
+            this.Tb_ControllerSettings_LongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Enter);
+            this.Tb_ControllerSettings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_LongPushTime_KeyDown);
+            this.Tb_ControllerSettings_LongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_NumberOfSlave
+            // 
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 84);
+            this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
+            this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 221;
+            this.Tb_ControllerSettings_NumberOfSlave.Enter += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Enter);
+            this.Tb_ControllerSettings_NumberOfSlave.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_NumberOfSlave_KeyDown);
+            this.Tb_ControllerSettings_NumberOfSlave.Leave += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Leave);
+            // 
+            // Tb_ControllerSettings_PBand
+            // 
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 32);
+            this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
+            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_PBand.TabIndex = 222;
+            this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
+            this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
+            this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
+            // 
+            // Tb_ControllerSettings_PresenceOffDelay
+            // 
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(390, 84);
+            this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
+            this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 224;
+            this.Tb_ControllerSettings_PresenceOffDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PresenceOffDelay_KeyDown);
+            this.Tb_ControllerSettings_PresenceOffDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Leave);
+            this.Tb_ControllerSettings_PresenceOffDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Enter);
+            // 
+            // Tb_ControllerSettings_ShowTime
+            // 
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 6);
+            this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
+            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ShowTime.TabIndex = 225;
+            this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
+            this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
+            this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
+            // 
+            // Tb_ControllerSettings_SuperLongPushTime
+            // 
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(390, 6);
+            this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 227;
+            this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
+            this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_SuperLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_TemperatureStep
+            // 
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(198, 58);
+            this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TemperatureStep.TabIndex = 228;
+            this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
+            this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
+            this.Tb_ControllerSettings_TemperatureStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Leave);
+            // 
+            // Tb_ControllerSettings_TempSensorCorr
+            // 
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(390, 58);
+            this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 229;
+            this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
+            this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensorCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Leave);
+            // 
+            // Tb_ControllerSettings_TimeSchedStep
+            // 
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(390, 32);
+            this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 230;
+            this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
+            this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
+            this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
+            // 
+            // Tb_RTC_Date
+            // 
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(390, 786);
+            this.Tb_RTC_Date.Name = "Tb_RTC_Date";
+            this.Tb_RTC_Date.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Date.TabIndex = 232;
+            // 
+            // Tb_RTC_Day
+            // 
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(198, 786);
+            this.Tb_RTC_Day.Name = "Tb_RTC_Day";
+            this.Tb_RTC_Day.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Day.TabIndex = 233;
+            // 
+            // Tb_RTC_Time
+            // 
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 786);
+            this.Tb_RTC_Time.Name = "Tb_RTC_Time";
+            this.Tb_RTC_Time.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Time.TabIndex = 234;
+            // 
+            // Tb_Temperature_MaxRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(198, 84);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 235;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MaxUserSettingsTemp
+            // 
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(198, 110);
+            this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 236;
+            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
+            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_MinRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 237;
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MinUserSettingsTemp
+            // 
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 110);
+            this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 238;
+            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayCoolingTemp
+            // 
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
+            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 239;
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayHeatingTemp
+            // 
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 240;
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionCoolingTemp
+            // 
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(390, 32);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
+            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 241;
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionHeatingTemp
+            // 
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(390, 6);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 242;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightCoolingTemp
+            // 
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(198, 32);
+            this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
+            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 243;
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightHeatingTemp
+            // 
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(198, 6);
+            this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 244;
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetTempCorrection
+            // 
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetTempCorrection.TabIndex = 245;
+            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
+            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
+            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
+            // 
+            // TbActMode
+            // 
+            this.TbActMode.Location = new System.Drawing.Point(6, 682);
+            this.TbActMode.Name = "TbActMode";
+            this.TbActMode.Size = new System.Drawing.Size(190, 22);
+            this.TbActMode.TabIndex = 246;
+            // 
+            // TbActRH
+            // 
+            this.TbActRH.Location = new System.Drawing.Point(198, 656);
+            this.TbActRH.Name = "TbActRH";
+            this.TbActRH.Size = new System.Drawing.Size(190, 22);
+            this.TbActRH.TabIndex = 247;
+            // 
+            // TbActTemp
+            // 
+            this.TbActTemp.Location = new System.Drawing.Point(6, 656);
+            this.TbActTemp.Name = "TbActTemp";
+            this.TbActTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbActTemp.TabIndex = 248;
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.Location = new System.Drawing.Point(6, 552);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(190, 22);
+            this.TbAddress.TabIndex = 249;
+            // 
+            // TbAO1
+            // 
+            this.TbAO1.Location = new System.Drawing.Point(198, 734);
+            this.TbAO1.Name = "TbAO1";
+            this.TbAO1.Size = new System.Drawing.Size(190, 22);
+            this.TbAO1.TabIndex = 250;
+            // 
+            // TbAO2
+            // 
+            this.TbAO2.Location = new System.Drawing.Point(390, 734);
+            this.TbAO2.Name = "TbAO2";
+            this.TbAO2.Size = new System.Drawing.Size(190, 22);
+            this.TbAO2.TabIndex = 251;
+            // 
+            // TbAO3
+            // 
+            this.TbAO3.Location = new System.Drawing.Point(6, 760);
+            this.TbAO3.Name = "TbAO3";
+            this.TbAO3.Size = new System.Drawing.Size(190, 22);
+            this.TbAO3.TabIndex = 252;
+            // 
+            // TbFanMinimum
+            // 
+            this.TbFanMinimum.Location = new System.Drawing.Point(6, 110);
+            this.TbFanMinimum.Name = "TbFanMinimum";
+            this.TbFanMinimum.Size = new System.Drawing.Size(190, 22);
+            this.TbFanMinimum.TabIndex = 254;
+            this.TbFanMinimum.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Enter);
+            this.TbFanMinimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanMinimum_KeyDown);
+            this.TbFanMinimum.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Leave);
+            // 
+            // TbFanspeed
+            // 
+            this.TbFanspeed.Location = new System.Drawing.Point(198, 708);
+            this.TbFanspeed.Name = "TbFanspeed";
+            this.TbFanspeed.Size = new System.Drawing.Size(190, 22);
+            this.TbFanspeed.TabIndex = 255;
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.Location = new System.Drawing.Point(198, 526);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
+            this.TbFirmwareHex.TabIndex = 256;
+            // 
+            // TbInitialization
+            // 
+            this.TbInitialization.Location = new System.Drawing.Point(6, 43);
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new System.Drawing.Size(178, 22);
+            this.TbInitialization.TabIndex = 258;
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.Location = new System.Drawing.Point(198, 500);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
+            this.TbModulHexa.TabIndex = 265;
+            // 
+            // TbOutsideTemp
+            // 
+            this.TbOutsideTemp.Location = new System.Drawing.Point(390, 656);
+            this.TbOutsideTemp.Name = "TbOutsideTemp";
+            this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbOutsideTemp.TabIndex = 266;
+            this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
+            this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
+            this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(6, 734);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDCool.TabIndex = 268;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(390, 708);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDHeat.TabIndex = 269;
+            // 
+            // TbRHCorr
+            // 
+            this.TbRHCorr.Location = new System.Drawing.Point(6, 6);
+            this.TbRHCorr.Name = "TbRHCorr";
+            this.TbRHCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbRHCorr.TabIndex = 270;
+            this.TbRHCorr.Enter += new System.EventHandler(this.TbRHCorr_Enter);
+            this.TbRHCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbRHCorr_KeyDown);
+            this.TbRHCorr.Leave += new System.EventHandler(this.TbRHCorr_Leave);
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(390, 682);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptCool.TabIndex = 276;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(198, 682);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptHeat.TabIndex = 277;
+            // 
+            // TbSetTempCorr
+            // 
+            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 708);
+            this.TbSetTempCorr.Name = "TbSetTempCorr";
+            this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbSetTempCorr.TabIndex = 278;
+            // 
+            // TbSynchronizeDaynumber
+            // 
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 864);
+            this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
+            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeDaynumber.TabIndex = 281;
+            // 
+            // TbSynchronizeHour
+            // 
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 838);
+            this.TbSynchronizeHour.Name = "TbSynchronizeHour";
+            this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeHour.TabIndex = 282;
+            // 
+            // TbSynchronizeMinute
+            // 
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(198, 838);
+            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMinute.TabIndex = 283;
+            // 
+            // TbSynchronizeMonth
+            // 
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(198, 864);
+            this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
+            this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMonth.TabIndex = 284;
+            // 
+            // TbSynchronizeSeconds
+            // 
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(390, 838);
+            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeSeconds.TabIndex = 285;
+            // 
+            // TbSynchronizeYear
+            // 
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(390, 864);
+            this.TbSynchronizeYear.Name = "TbSynchronizeYear";
+            this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeYear.TabIndex = 286;
+            // 
+            // TbUCcommstate
+            // 
+            this.TbUCcommstate.Location = new System.Drawing.Point(198, 760);
+            this.TbUCcommstate.Name = "TbUCcommstate";
+            this.TbUCcommstate.Size = new System.Drawing.Size(190, 22);
+            this.TbUCcommstate.TabIndex = 290;
+            // 
+            // ReadingTimer
+            // 
+            this.ReadingTimer.Interval = 1000;
+            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
+            // 
+            // serialPort1
+            // 
+            // 
+            // toolTip1
+            // 
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(198, 58);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 293;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 58);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 294;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 210);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 295;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(390, 210);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 296;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsQuickEditMode
+            // 
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.GbControllerSettingsQuickEditMode.Location = new System.Drawing.Point(6, 362);
+            this.GbControllerSettingsQuickEditMode.Name = "GbControllerSettingsQuickEditMode";
+            this.GbControllerSettingsQuickEditMode.Size = new System.Drawing.Size(190, 96);
+            this.GbControllerSettingsQuickEditMode.TabIndex = 297;
+            this.GbControllerSettingsQuickEditMode.TabStop = false;
+            this.GbControllerSettingsQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(6, 286);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 298;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(198, 210);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsSlave.TabIndex = 299;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
+            // GbControllerSettingsStopFanWhenCooling
+            // 
+            this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.GbControllerSettingsStopFanWhenCooling.Location = new System.Drawing.Point(6, 134);
+            this.GbControllerSettingsStopFanWhenCooling.Name = "GbControllerSettingsStopFanWhenCooling";
+            this.GbControllerSettingsStopFanWhenCooling.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsStopFanWhenCooling.TabIndex = 300;
+            this.GbControllerSettingsStopFanWhenCooling.TabStop = false;
+            this.GbControllerSettingsStopFanWhenCooling.Text = "Stop fan when cooling";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(390, 58);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 301;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // GbControllerSettingsValveExercise
+            // 
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(198, 134);
+            this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValveExercise.TabIndex = 302;
+            this.GbControllerSettingsValveExercise.TabStop = false;
+            this.GbControllerSettingsValveExercise.Text = "Valve exercise";
+            // 
+            // GbControllerSettingsValvePolarity
+            // 
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(390, 134);
+            this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
+            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValvePolarity.TabIndex = 303;
+            this.GbControllerSettingsValvePolarity.TabStop = false;
+            this.GbControllerSettingsValvePolarity.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(390, 286);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsFancoilType.TabIndex = 304;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // GbFanModeSet
+            // 
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.GbFanModeSet.Location = new System.Drawing.Point(6, 6);
+            this.GbFanModeSet.Name = "GbFanModeSet";
+            this.GbFanModeSet.Size = new System.Drawing.Size(190, 144);
+            this.GbFanModeSet.TabIndex = 305;
+            this.GbFanModeSet.TabStop = false;
+            this.GbFanModeSet.Text = "Fan mode";
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(198, 286);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsInputLevel.TabIndex = 306;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
+            // Form_id_F021_fw_0110
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(840, 662);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.PictureEepromWrite);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.TbActTemp);
+            this.PnContent.Controls.Add(this.TbActRH);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.TbSetTempCorr);
+            this.PnContent.Controls.Add(this.TbFanspeed);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.TbAO1);
+            this.PnContent.Controls.Add(this.TbAO2);
+            this.PnContent.Controls.Add(this.TbAO3);
+            this.PnContent.Controls.Add(this.TbUCcommstate);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.PnContent);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Form_id_F021_fw_0110";
+            this.Text = "Form_id_F021_fw_0110";
+            this.Load += new System.EventHandler(this.FormFC010_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
+            this.Activated += new System.EventHandler(this.FormFC010_Activated);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.tabControl2.ResumeLayout(false);
+            this.tabControl3.ResumeLayout(false);
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsQuickEditMode.ResumeLayout(false);
+            this.GbControllerSettingsQuickEditMode.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsStopFanWhenCooling.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenCooling.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.GbControllerSettingsValveExercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExercise.PerformLayout();
+            this.GbControllerSettingsValvePolarity.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarity.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbFanModeSet.ResumeLayout(false);
+            this.GbFanModeSet.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_1.PerformLayout();
+            this.tabPage2_2.ResumeLayout(false);
+            this.tabPage2_2.PerformLayout();
+            this.tabPage3_1.ResumeLayout(false);
+            this.tabPage3_1.PerformLayout();
+            this.tabPage3_2.ResumeLayout(false);
+            this.tabPage3_2.PerformLayout();
+            this.tabPage1_1.ResumeLayout(false);
+            this.tabPage1_1.PerformLayout();
+            this.tabPage1_2.ResumeLayout(false);
+            this.tabPage1_2.PerformLayout();
+            this.tabPage1_3.ResumeLayout(false);
+            this.tabPage1_3.PerformLayout();
+            this.tabPage1_4.ResumeLayout(false);
+            this.tabPage1_4.PerformLayout();
+            this.tabPage1_5.ResumeLayout(false);
+            this.tabPage1_5.PerformLayout();
+            this.tabPage1_6.ResumeLayout(false);
+            this.tabPage1_6.PerformLayout();
+            this.tabPage1_7.ResumeLayout(false);
+            this.tabPage1_7.PerformLayout();
+            this.tabPage1_8.ResumeLayout(false);
+            this.tabPage1_8.PerformLayout();
+            this.tabPage1_9.ResumeLayout(false);
+            this.tabPage1_9.PerformLayout();
+            this.tabPage1_10.ResumeLayout(false);
+            this.tabPage1_10.PerformLayout();
+            this.tabPage1_11.ResumeLayout(false);
+            this.tabPage1_11.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel PnContent;
+        private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsQuickEditMode;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenCooling;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExercise;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarity;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbFanModeSet;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabControl tabControl3;
+        private System.Windows.Forms.TabPage tabPage1_1;
+        private System.Windows.Forms.TabPage tabPage1_10;
+        private System.Windows.Forms.TabPage tabPage1_11;
+        private System.Windows.Forms.TabPage tabPage1_2;
+        private System.Windows.Forms.TabPage tabPage1_3;
+        private System.Windows.Forms.TabPage tabPage1_4;
+        private System.Windows.Forms.TabPage tabPage1_5;
+        private System.Windows.Forms.TabPage tabPage1_6;
+        private System.Windows.Forms.TabPage tabPage1_7;
+        private System.Windows.Forms.TabPage tabPage1_8;
+        private System.Windows.Forms.TabPage tabPage1_9;
+        private System.Windows.Forms.TabPage tabPage2_1;
+        private System.Windows.Forms.TabPage tabPage2_2;
+        private System.Windows.Forms.TabPage tabPage3_1;
+        private System.Windows.Forms.TabPage tabPage3_2;
+        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
+        private System.Windows.Forms.Button btdi1;
+        private System.Windows.Forms.Button btdi2;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.Button BtInputsDI1;
+        private System.Windows.Forms.Button BtInputsDI2;
+        private System.Windows.Forms.Button BtLatchDI1;
+        private System.Windows.Forms.Button BtLatchDI2;
+        private System.Windows.Forms.Button btoutcool;
+        private System.Windows.Forms.Button btoutheat;
+        private System.Windows.Forms.Button BtSynchronize;
+        private System.Windows.Forms.Button BtWriteAllToEeprom;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Afterglow;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Knob;
+        private System.Windows.Forms.ComboBox Cb_Backlight_LCD;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Mode;
+        private System.Windows.Forms.ComboBox CbNewAddress;
+        private System.Windows.Forms.ComboBox CbSynchronizeDay;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_OutTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_RH;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_TempCorr;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Time;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man1;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man2;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man3;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Off;
+        private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.Label LbBaudrate;
+        private System.Windows.Forms.Label LbFirmware;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
+        private System.Windows.Forms.PictureBox PbMaxSize;
+        private System.Windows.Forms.PictureBox PbMinSize;
+        private System.Windows.Forms.PictureBox pictureBox31;
+        private System.Windows.Forms.PictureBox pictureBox32;
+        private System.Windows.Forms.PictureBox pictureBox33;
+        private System.Windows.Forms.PictureBox pictureBox34;
+        private System.Windows.Forms.PictureBox pictureBox35;
+        private System.Windows.Forms.PictureBox pictureBox36;
+        private System.Windows.Forms.PictureBox pictureBox37;
+        private System.Windows.Forms.PictureBox pictureBox38;
+        private System.Windows.Forms.PictureBox pictureBox39;
+        private System.Windows.Forms.PictureBox pictureBox40;
+        private System.Windows.Forms.PictureBox pictureBox41;
+        private System.Windows.Forms.PictureBox pictureBox43;
+        private System.Windows.Forms.PictureBox pictureBox44;
+        private System.Windows.Forms.PictureBox pictureBox45;
+        private System.Windows.Forms.PictureBox pictureBox46;
+        private System.Windows.Forms.PictureBox pictureBox47;
+        private System.Windows.Forms.PictureBox PictureEepromWrite;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Residential;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Fan;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_None;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Presence;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Relative;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_Off;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_On;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NO;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_2pipe;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_4pipe;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Auto;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man1;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man2;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man3;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Off;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Logical;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Physical;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.IO.Ports.SerialPort serialPort1;
+        private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBAfterglow;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBIntensityHight;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBIntensityLow;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDAfterglow;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityHight;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityLow;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ChangeOverPeriod;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_FanStartDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_LongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_NumberOfSlave;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PBand;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PresenceOffDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ShowTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TemperatureStep;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
+        private System.Windows.Forms.TextBox Tb_RTC_Date;
+        private System.Windows.Forms.TextBox Tb_RTC_Day;
+        private System.Windows.Forms.TextBox Tb_RTC_Time;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
+        private System.Windows.Forms.TextBox TbActMode;
+        private System.Windows.Forms.TextBox TbActRH;
+        private System.Windows.Forms.TextBox TbActTemp;
+        private System.Windows.Forms.TextBox TbAddress;
+        private System.Windows.Forms.TextBox TbAO1;
+        private System.Windows.Forms.TextBox TbAO2;
+        private System.Windows.Forms.TextBox TbAO3;
+        private System.Windows.Forms.TextBox TbFanMinimum;
+        private System.Windows.Forms.TextBox TbFanspeed;
+        private System.Windows.Forms.TextBox TbFirmwareHex;
+        private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.TextBox TbModulHexa;
+        private System.Windows.Forms.TextBox TbOutsideTemp;
+        private System.Windows.Forms.TextBox TbPIDCool;
+        private System.Windows.Forms.TextBox TbPIDHeat;
+        private System.Windows.Forms.TextBox TbRHCorr;
+        private System.Windows.Forms.TextBox TbSetptCool;
+        private System.Windows.Forms.TextBox TbSetptHeat;
+        private System.Windows.Forms.TextBox TbSetTempCorr;
+        private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
+        private System.Windows.Forms.TextBox TbSynchronizeHour;
+        private System.Windows.Forms.TextBox TbSynchronizeMinute;
+        private System.Windows.Forms.TextBox TbSynchronizeMonth;
+        private System.Windows.Forms.TextBox TbSynchronizeSeconds;
+        private System.Windows.Forms.TextBox TbSynchronizeYear;
+        private System.Windows.Forms.TextBox TbUCcommstate;
+        private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusCOMMISSIONING;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusINIT;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelUCFw;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+    }
 }

@@ -1,822 +1,3478 @@
-using System;
-using System.Threading;
-using System.Windows.Forms;
-using System.Data.Odbc;
-using ESG.RcWare.SCADA.Runtime.Channels;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using System.Runtime.CompilerServices;
-
-
-
-
 namespace Caldelio
 {
-	public partial class Form_id_F021_fw_0113 : Form
-	{
-		#region ComponentEvents
+    partial class Form_id_F021_fw_0113
+    {
+        #region Windows Form Designer generated code
 
-		#region		Name			Tb_ControllerSettings_TimeSchedStep_Leave
-		private void Tb_ControllerSettings_TimeSchedStep_Leave(System.Object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(System.Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) <= 255 & System.Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text) >= 0)
-				{
-					Monitor.Enter(this);
-					try
-					{
-							ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_TimeSchedStep.Text))<<8);
-							this.SetMaskValue(0xff00, temp1, 38);
-					lastvalue = Tb_ControllerSettings_TimeSchedStep.Text;
-					}
-					finally
-					{
-					Monitor.Exit(this);
-					}
-				}
-				else
-				{
-					string tempStr;
-					string caption;
-					MessageBoxButtons ok;
-					tempStr = "Only number (0 -> 255)";
-					caption = "Time sched. step";
-					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-						Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (0 -> 255)";
-				caption = "Time sched. step";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_ControllerSettings_TimeSchedStep.Text = lastvalue;
-			}
-			
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_EditReturnTime_Enter
-		private void Tb_ControllerSettings_EditReturnTime_Enter(System.Object sender, System.EventArgs e)
-		{
-			lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_EditReturnTime_KeyDown
-		private void Tb_ControllerSettings_EditReturnTime_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			try
-			{
-				if(e.KeyCode == Keys.Return)
-				{
-					if(System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255 ^ System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0 )
-					{
-						Monitor.Enter(this);
-								ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))<<8);
-								this.SetMaskValue(0xff00, temp1, 41);
-						lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
-						Monitor.Exit(this);
-					}
-					else
-					{
-						string tempStr;
-						string caption;
-						MessageBoxButtons ok;
-						tempStr = "Only number (0 -> 255)";
-						caption = "Edit return time";
-						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-							Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
-					}
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (0 -> 255)";
-				caption = "Edit return time";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_EditReturnTime_Leave
-		private void Tb_ControllerSettings_EditReturnTime_Leave(System.Object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 255 ^ System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text) <= 0 )
-				{
-					Monitor.Enter(this);
-							ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_EditReturnTime.Text))<<8);
-							this.SetMaskValue(0xff00, temp1, 41);
-					lastvalue = Tb_ControllerSettings_EditReturnTime.Text;
-					Monitor.Exit(this);
-				}
-				else
-				{
-					string tempStr;
-					string caption;
-					MessageBoxButtons ok;
-					tempStr = "Only number (0 -> 255)";
-					caption = "Edit return time";
-					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-						Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (0 -> 255)";
-				caption = "Edit return time";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_ControllerSettings_EditReturnTime.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_TemperatureStep_Enter
-		private void Tb_ControllerSettings_TemperatureStep_Enter(System.Object sender, System.EventArgs e)
-		{
-			lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_TemperatureStep_KeyDown
-		private void Tb_ControllerSettings_TemperatureStep_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			try
-			{
-				if(e.KeyCode == Keys.Return)
-				{
-					if(System.Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) <= 2.55 & System.Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) >= 0 )
-					{
-						Monitor.Enter(this);
-								ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)*100));
-								this.SetMaskValue(0xff, temp1, 38);
-						lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
-						Monitor.Exit(this);
-					}
-					else
-					{
-						string tempStr;
-						string caption;
-						MessageBoxButtons ok;
-						tempStr = "Only number (0 -> 2,55)";
-						caption = "Only number (0 -> 2,55)";
-						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-							Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
-					}
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (0 -> 2,55)";
-				caption = "Only number (0 -> 2,55)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_TemperatureStep_Leave
-		private void Tb_ControllerSettings_TemperatureStep_Leave(System.Object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(System.Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) <= 2.55 & System.Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text) >= 0 )
-				{
-					Monitor.Enter(this);
-							ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_TemperatureStep.Text)*100));
-							this.SetMaskValue(0xff, temp1, 38);
-					lastvalue = Tb_ControllerSettings_TemperatureStep.Text;
-					Monitor.Exit(this);
-				}
-				else
-				{
-					string tempStr;
-					string caption;
-					MessageBoxButtons ok;
-					tempStr = "Only number (0 -> 2,55)";
-					caption = "Only number (0 -> 2,55)";
-					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-						Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (0 -> 2,55)";
-				caption = "Only number (0 -> 2,55)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_ControllerSettings_TemperatureStep.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_TempSensorCorr_Enter
-		private void Tb_ControllerSettings_TempSensorCorr_Enter(System.Object sender, System.EventArgs e)
-		{
-			lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_TempSensorCorr_KeyDown
-		private void Tb_ControllerSettings_TempSensorCorr_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			try
-			{
-				if(e.KeyCode == Keys.Return)
-				{
-					if(System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) <= -200 )
-					{
-						Monitor.Enter(this);
-								long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)*100);
-								this.SetMaskValue(0xffff, temp1, 36);
-						lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
-						Monitor.Exit(this);
-					}
-					else
-					{
-						string tempStr;
-						string caption;
-						MessageBoxButtons ok;
-						tempStr = "Only number (-199,99 -> +199,99)";
-						caption = "Only number (-199,99 -> +199,99)";
-						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-							Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
-					}
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (-199,99 -> +199,99)";
-				caption = "Only number (-199,99 -> +199,99)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
-			}
-			
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_TempSensorCorr_Leave
-		private void Tb_ControllerSettings_TempSensorCorr_Leave(System.Object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text) <= -200 )
-				{
-					Monitor.Enter(this);
-							long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_ControllerSettings_TempSensorCorr.Text)*100);
-							this.SetMaskValue(0xffff, temp1, 36);
-					lastvalue = Tb_ControllerSettings_TempSensorCorr.Text;
-					Monitor.Exit(this);
-				}
-				else
-				{
-					string tempStr;
-					string caption;
-					MessageBoxButtons ok;
-					tempStr = "Only number (-199,99 -> +199,99)";
-					caption = "Only number (-199,99 -> +199,99)";
-					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-						Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (-199,99 -> +199,99)";
-				caption = "Only number (-199,99 -> +199,99)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_ControllerSettings_TempSensorCorr.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_NumberOfSlave_Enter
-		private void Tb_ControllerSettings_NumberOfSlave_Enter(System.Object sender, System.EventArgs e)
-		{
-			lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_NumberOfSlave_KeyDown
-		private void Tb_ControllerSettings_NumberOfSlave_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			try
-			{
-				if(e.KeyCode == Keys.Return)
-				{
-					if(System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0 )
-					{
-						Monitor.Enter(this);
-								ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
-								this.SetMaskValue(0xff00, temp1, 28);
-						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-						Monitor.Exit(this);
-					}
-					else
-					{
-						string tempStr;
-						string caption;
-						MessageBoxButtons ok;
-						tempStr = "Only number (0 -> 255)";
-						caption = "Number of slave";
-						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-							Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
-					}
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (0 -> 255)";
-				caption = "Number of slave";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_ControllerSettings_NumberOfSlave_Leave
-		private void Tb_ControllerSettings_NumberOfSlave_Leave(System.Object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0 )
-				{
-					Monitor.Enter(this);
-							ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
-							this.SetMaskValue(0xff00, temp1, 28);
-					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
-					Monitor.Exit(this);
-				}
-				else
-				{
-					string tempStr;
-					string caption;
-					MessageBoxButtons ok;
-					tempStr = "Only number (0 -> 255)";
-					caption = "Number of slave";
-					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-						Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (0 -> 255)";
-				caption = "Number of slave";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_ControllerSettings_NumberOfSlave.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetTempCorrection_Enter
-		private void Tb_Temperature_SetTempCorrection_Enter(System.Object sender, System.EventArgs e)
-		{
-			lastvalue = Tb_Temperature_SetTempCorrection.Text;
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetTempCorrection_KeyDown
-		private void Tb_Temperature_SetTempCorrection_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			try
-			{
-				if(e.KeyCode == Keys.Return)
-				{
-					if(System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= System.Convert.ToDouble(valuemaxreltempcorr) ^ System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < System.Convert.ToDouble(valueminreltempcorr) )
-					{
-						Monitor.Enter(this);
-								long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
-								this.SetMaskValue(0xffff, temp1, 11);
-						lastvalue = Tb_Temperature_SetTempCorrection.Text;
-						Monitor.Exit(this);
-					}
-					else
-					{
-						string tempStr;
-						string caption;
-						MessageBoxButtons ok;
-						tempStr = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-						caption = "Value out of range";
-						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-							Tb_Temperature_SetTempCorrection.Text = lastvalue;
-					}
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				caption = "Value out of range";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_Temperature_SetTempCorrection.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetTempCorrection_Leave
-		private void Tb_Temperature_SetTempCorrection_Leave(System.Object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) <= System.Convert.ToDouble(valuemaxreltempcorr) ^ System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) < System.Convert.ToDouble(valueminreltempcorr) )
-				{
-					Monitor.Enter(this);
-							long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text)*100);
-							this.SetMaskValue(0xffff, temp1, 11);
-					lastvalue = Tb_Temperature_SetTempCorrection.Text;
-					Monitor.Exit(this);
-				}
-				else
-				{
-					string tempStr;
-					string caption;
-					MessageBoxButtons ok;
-					tempStr = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-					caption = "Value out of range";
-					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-						Tb_Temperature_SetTempCorrection.Text = lastvalue;
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (" + valueminreltempcorr + " ->" + valuemaxreltempcorr + ")";
-				caption = "Value out of range";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_Temperature_SetTempCorrection.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetDayHeatingTemp_Enter
-		private void Tb_Temperature_SetDayHeatingTemp_Enter(System.Object sender, System.EventArgs e)
-		{
-			lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetDayHeatingTemp_KeyDown
-		private void Tb_Temperature_SetDayHeatingTemp_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			try
-			{
-				if(e.KeyCode == Keys.Return)
-				{
-					if(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200 )
-					{
-						Monitor.Enter(this);
-								long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text)*100);
-								this.SetMaskValue(0xffff, temp1, 14);
-						lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-						Monitor.Exit(this);
-					}
-					else
-					{
-						string tempStr;
-						string caption;
-						MessageBoxButtons ok;
-						tempStr = "Only number (-199,99 -> +199,99)";
-						caption = "Only number (-199,99 -> +199,99)";
-						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-							Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
-					}
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (-199,99 -> +199,99)";
-				caption = "Only number (-199,99 -> +199,99)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetDayHeatingTemp_Leave
-		private void Tb_Temperature_SetDayHeatingTemp_Leave(System.Object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayHeatingTemp.Text) <= -200 )
-				{
-					Monitor.Enter(this);
-							long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(this.Tb_Temperature_SetDayHeatingTemp.Text)*100);
-							this.SetMaskValue(0xffff, temp1, 14);
-					lastvalue = Tb_Temperature_SetDayHeatingTemp.Text;
-					Monitor.Exit(this);
-				}
-				else
-				{
-					string tempStr;
-					string caption;
-					MessageBoxButtons ok;
-					tempStr = "Only number (-199,99 -> +199,99)";
-					caption = "Only number (-199,99 -> +199,99)";
-					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-						Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (-199,99 -> +199,99)";
-				caption = "Only number (-199,99 -> +199,99)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_Temperature_SetDayHeatingTemp.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetNightHeatingTemp_Enter
-		private void Tb_Temperature_SetNightHeatingTemp_Enter(System.Object sender, System.EventArgs e)
-		{
-			lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetNightHeatingTemp_KeyDown
-		private void Tb_Temperature_SetNightHeatingTemp_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			try
-			{
-				if(e.KeyCode == Keys.Return)
-				{
-					if(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200 )
-					{
-						Monitor.Enter(this);
-								long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
-								this.SetMaskValue(0xffff, temp1, 15);
-						lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-						Monitor.Exit(this);
-					}
-					else
-					{
-						string tempStr;
-						string caption;
-						MessageBoxButtons ok;
-						tempStr = "Only number (-199,99 -> +199,99)";
-						caption = "Only number (-199,99 -> +199,99)";
-						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-							Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
-					}
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (-199,99 -> +199,99)";
-				caption = "Only number (-199,99 -> +199,99)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
-			}
-			
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetNightHeatingTemp_Leave
-		private void Tb_Temperature_SetNightHeatingTemp_Leave(System.Object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text) <= -200 )
-				{
-					Monitor.Enter(this);
-							long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetNightHeatingTemp.Text)*100);
-							this.SetMaskValue(0xffff, temp1, 15);
-					lastvalue = Tb_Temperature_SetNightHeatingTemp.Text;
-					Monitor.Exit(this);
-				}
-				else
-				{
-					string tempStr;
-					string caption;
-					MessageBoxButtons ok;
-					tempStr = "Only number (-199,99 -> +199,99)";
-					caption = "Only number (-199,99 -> +199,99)";
-					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-						Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (-199,99 -> +199,99)";
-				caption = "Only number (-199,99 -> +199,99)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_Temperature_SetNightHeatingTemp.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetDepressionHeatingTemp_Enter
-		private void Tb_Temperature_SetDepressionHeatingTemp_Enter(System.Object sender, System.EventArgs e)
-		{
-			lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetDepressionHeatingTemp_KeyDown
-		private void Tb_Temperature_SetDepressionHeatingTemp_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			try
-			{
-				if(e.KeyCode == Keys.Return)
-				{
-					if(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200 )
-					{
-						Monitor.Enter(this);
-								long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
-								this.SetMaskValue(0xffff, temp1, 16);
-						lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-						Monitor.Exit(this);
-					}
-					else
-					{
-						string tempStr;
-						string caption;
-						MessageBoxButtons ok;
-						tempStr = "Only number (-199,99 -> +199,99)";
-						caption = "Only number (-199,99 -> +199,99)";
-						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-							Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
-					}
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (-199,99 -> +199,99)";
-				caption = "Only number (-199,99 -> +199,99)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
-			}
-			
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetDepressionHeatingTemp_Leave
-		private void Tb_Temperature_SetDepressionHeatingTemp_Leave(System.Object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text) <= -200 )
-				{
-					Monitor.Enter(this);
-							long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDepressionHeatingTemp.Text)*100);
-							this.SetMaskValue(0xffff, temp1, 16);
-					lastvalue = Tb_Temperature_SetDepressionHeatingTemp.Text;
-					Monitor.Exit(this);
-				}
-				else
-				{
-					string tempStr;
-					string caption;
-					MessageBoxButtons ok;
-					tempStr = "Only number (-199,99 -> +199,99)";
-					caption = "Only number (-199,99 -> +199,99)";
-					ok = MessageBoxButtons.OK;
-					DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-						Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (-199,99 -> +199,99)";
-				caption = "Only number (-199,99 -> +199,99)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_Temperature_SetDepressionHeatingTemp.Text = lastvalue;
-			}
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetDayCoolingTemp_Enter
-		private void Tb_Temperature_SetDayCoolingTemp_Enter(System.Object sender, System.EventArgs e)
-		{
-			lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-		}
-		#endregion
-		
-		#region		Name			Tb_Temperature_SetDayCoolingTemp_KeyDown
-		private void Tb_Temperature_SetDayCoolingTemp_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			try
-			{
-				if(e.KeyCode == Keys.Return)
-				{
-					if(System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= 199.99 ^ System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text) <= -200 )
-					{
-						Monitor.Enter(this);
-								long temp1 = System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_SetDayCoolingTemp.Text)*100);
-								this.SetMaskValue(0xffff, temp1, 17);
-						lastvalue = Tb_Temperature_SetDayCoolingTemp.Text;
-						Monitor.Exit(this);
-					}
-					else
-					{
-						string tempStr;
-						string caption;
-						MessageBoxButtons ok;
-						tempStr = "Only number (-199,99 -> +199,99)";
-						caption = "Only number (-199,99 -> +199,99)";
-						ok = MessageBoxButtons.OK;
-						DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-							Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
-					}
-				}
-			}
-			catch (System.Exception ex)
-			{
-				MessageBoxButtons ok;
-				string tempStr;
-				string caption;
-				tempStr = "Only number (-199,99 -> +199,99)";
-				caption = "Only number (-199,99 -> +199,99)";
-				ok = MessageBoxButtons.OK;
-				DialogResult dlg = System.Windows.Forms.MessageBox.Show(tempStr,caption,ok);
-					Tb_Temperature_SetDayCoolingTemp.Text = lastvalue;
-			}
-			
-		}
-		#endregion
-		#endregion
-	}
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.PnContent = new System.Windows.Forms.Panel();
+            this.components = new System.ComponentModel.Container();
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarityDO2 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsShowMode = new System.Windows.Forms.GroupBox();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
+            this.tabPage1_1 = new System.Windows.Forms.TabPage();
+            this.tabPage1_10 = new System.Windows.Forms.TabPage();
+            this.tabPage1_11 = new System.Windows.Forms.TabPage();
+            this.tabPage1_2 = new System.Windows.Forms.TabPage();
+            this.tabPage1_3 = new System.Windows.Forms.TabPage();
+            this.tabPage1_4 = new System.Windows.Forms.TabPage();
+            this.tabPage1_5 = new System.Windows.Forms.TabPage();
+            this.tabPage1_6 = new System.Windows.Forms.TabPage();
+            this.tabPage1_7 = new System.Windows.Forms.TabPage();
+            this.tabPage1_8 = new System.Windows.Forms.TabPage();
+            this.tabPage1_9 = new System.Windows.Forms.TabPage();
+            this.tabPage2_1 = new System.Windows.Forms.TabPage();
+            this.tabPage2_2 = new System.Windows.Forms.TabPage();
+            this.tabPage3_1 = new System.Windows.Forms.TabPage();
+            this.tabPage3_2 = new System.Windows.Forms.TabPage();
+            this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            this.Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            this.btdi1 = new System.Windows.Forms.Button();
+            this.btdi2 = new System.Windows.Forms.Button();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.BtInputsDI1 = new System.Windows.Forms.Button();
+            this.BtInputsDI2 = new System.Windows.Forms.Button();
+            this.BtLatchDI1 = new System.Windows.Forms.Button();
+            this.BtLatchDI2 = new System.Windows.Forms.Button();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.btoutheat = new System.Windows.Forms.Button();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.Cb_Backlight_Afterglow = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_Knob = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_LCD = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_Mode = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO1_Max_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO1_Min_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO2_Max_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO2_Min_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO3_Max_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO3_Min_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualDigitalCool_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualDigitalHeat_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualOverFan_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Cool_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Cool_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Heat_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Heat_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO2_Cool_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO2_Cool_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO2_Heat_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO2_Heat_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_Baudrate = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.Chb_ControllerSettings_Regulation_ExternalTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Regulation_SplitAO1 = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Regulation_SplitAO2 = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_RH = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_Manual_DO1 = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_Manual_DO2 = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualCoolDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualHeatDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsSplitAO1 = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsSplitAO2 = new System.Windows.Forms.CheckBox();
+            this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox10 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.pictureBox31 = new System.Windows.Forms.PictureBox();
+            this.pictureBox32 = new System.Windows.Forms.PictureBox();
+            this.pictureBox33 = new System.Windows.Forms.PictureBox();
+            this.pictureBox34 = new System.Windows.Forms.PictureBox();
+            this.pictureBox35 = new System.Windows.Forms.PictureBox();
+            this.pictureBox36 = new System.Windows.Forms.PictureBox();
+            this.pictureBox37 = new System.Windows.Forms.PictureBox();
+            this.pictureBox38 = new System.Windows.Forms.PictureBox();
+            this.pictureBox39 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.pictureBox40 = new System.Windows.Forms.PictureBox();
+            this.pictureBox41 = new System.Windows.Forms.PictureBox();
+            this.pictureBox43 = new System.Windows.Forms.PictureBox();
+            this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox45 = new System.Windows.Forms.PictureBox();
+            this.pictureBox46 = new System.Windows.Forms.PictureBox();
+            this.pictureBox47 = new System.Windows.Forms.PictureBox();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.PictureEepromWrite = new System.Windows.Forms.PictureBox();
+            this.Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_None = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Logical = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Physical = new System.Windows.Forms.RadioButton();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Tb_Backlight_KNOBAfterglow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_KNOBIntensityHight = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_KNOBIntensityLow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDAfterglow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDIntensityHight = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDIntensityLow = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetExternalTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.TbActRH = new System.Windows.Forms.TextBox();
+            this.TbActTemp = new System.Windows.Forms.TextBox();
+            this.TbAddress = new System.Windows.Forms.TextBox();
+            this.TbAO1 = new System.Windows.Forms.TextBox();
+            this.TbAO2 = new System.Windows.Forms.TextBox();
+            this.TbAO3 = new System.Windows.Forms.TextBox();
+            this.TbFanMinimum = new System.Windows.Forms.TextBox();
+            this.TbFanspeed = new System.Windows.Forms.TextBox();
+            this.TbFirmwareHex = new System.Windows.Forms.TextBox();
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.TbModulHexa = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.TbRHCorr = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetTempCorr = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.TbUCcommstate = new System.Windows.Forms.TextBox();
+            this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabelUCFw = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage1_1.SuspendLayout();
+            this.tabPage1_2.SuspendLayout();
+            this.tabPage1_3.SuspendLayout();
+            this.tabPage1_4.SuspendLayout();
+            this.tabPage1_5.SuspendLayout();
+            this.tabPage1_6.SuspendLayout();
+            this.tabPage1_7.SuspendLayout();
+            this.tabPage1_8.SuspendLayout();
+            this.tabPage1_9.SuspendLayout();
+            this.tabPage1_10.SuspendLayout();
+            this.tabPage1_11.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
+            this.tabPage3_1.SuspendLayout();
+            this.tabPage3_2.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsValvePolarityDO2.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbControllerSettingsShowMode.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.PnContent.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.timeScheduleToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem,
+            this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(840, 24);
+            this.menuStrip1.TabIndex = 0;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // timeScheduleToolStripMenuItem
+            // 
+            this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.timeScheduleToolStripMenuItem.Text = "Time Schedule";
+            this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
+            // 
+            // sWResetToolStripMenuItem
+            // 
+            this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.sWResetToolStripMenuItem.Text = "SW Reset";
+            this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.writeAllToEepromToolStripMenuItem.Text = "Write All To Eeprom";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.closeToolStripMenuItem.Text = "Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.graphToolStripMenuItem.Text = "Graph";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.createRegisterFileToolStripMenuItem.Text = "Create Register File";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.openSettingFileToolStripMenuItem.Text = "Open Setting File";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.refreshToolStripMenuItem.Text = "Refresh";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusCOMMISSIONING,
+            this.toolStripStatusINIT,
+            this.toolStripStatusLabelUCFw,
+            this.toolStripStatusSTATUS,
+            this.toolStripStatusUPTIME});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 640);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(840, 22);
+            this.statusStrip1.TabIndex = 1;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusCOMMISSIONING
+            // 
+            this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
+            this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusCOMMISSIONING.Text = "COMMISSIONING";
+            // 
+            // toolStripStatusINIT
+            // 
+            this.toolStripStatusINIT.Name = "toolStripStatusINIT";
+            this.toolStripStatusINIT.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusINIT.Text = "INIT";
+            // 
+            // toolStripStatusLabelUCFw
+            // 
+            this.toolStripStatusLabelUCFw.Name = "toolStripStatusLabelUCFw";
+            this.toolStripStatusLabelUCFw.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusLabelUCFw.Text = "LabelUCFw";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusSTATUS.Text = "STATUS";
+            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.toolStripStatusSTATUS_Click);
+            // 
+            // toolStripStatusUPTIME
+            // 
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusUPTIME.Text = "UPTIME";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage1_1);
+            this.tabControl1.Controls.Add(this.tabPage1_2);
+            this.tabControl1.Controls.Add(this.tabPage1_3);
+            this.tabControl1.Controls.Add(this.tabPage1_4);
+            this.tabControl1.Controls.Add(this.tabPage1_5);
+            this.tabControl1.Controls.Add(this.tabPage1_6);
+            this.tabControl1.Controls.Add(this.tabPage1_7);
+            this.tabControl1.Controls.Add(this.tabPage1_8);
+            this.tabControl1.Controls.Add(this.tabPage1_9);
+            this.tabControl1.Controls.Add(this.tabPage1_10);
+            this.tabControl1.Controls.Add(this.tabPage1_11);
+            this.tabControl1.Location = new System.Drawing.Point(6, 27);
+            this.tabControl1.Multiline = true;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(682, 422);
+            this.tabControl1.TabIndex = 2;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPage1_1
+            // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
+            this.tabPage1_1.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_1.Name = "tabPage1_1";
+            this.tabPage1_1.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_1.TabIndex = 0;
+            this.tabPage1_1.Text = "Presence mode";
+            this.tabPage1_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_2
+            // 
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_FanMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabPage1_2.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_2.Name = "tabPage1_2";
+            this.tabPage1_2.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_2.TabIndex = 1;
+            this.tabPage1_2.Text = "Edit modes";
+            this.tabPage1_2.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_3
+            // 
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetExternalTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage1_3.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_3.Name = "tabPage1_3";
+            this.tabPage1_3.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_3.TabIndex = 2;
+            this.tabPage1_3.Text = "Temperature";
+            this.tabPage1_3.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_4
+            // 
+            this.tabPage1_4.Controls.Add(this.BtInputsDI1);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabPage1_4.Controls.Add(this.BtInputsDI2);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabPage1_4.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabPage1_4.Controls.Add(this.BtLatchDI1);
+            this.tabPage1_4.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabPage1_4.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.tabPage1_4.Controls.Add(this.BtLatchDI2);
+            this.tabPage1_4.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabPage1_4.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.tabPage1_4.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_4.Name = "tabPage1_4";
+            this.tabPage1_4.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_4.TabIndex = 3;
+            this.tabPage1_4.Text = "Inputs";
+            this.tabPage1_4.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_5
+            // 
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_Manual_DO1);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_Manual_DO2);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
+            this.tabPage1_5.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
+            this.tabPage1_5.Controls.Add(this.ChbOutputsManualSWCO);
+            this.tabPage1_5.Controls.Add(this.ChbOutputsSplitAO1);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
+            this.tabPage1_5.Controls.Add(this.ChbOutputsSplitAO2);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
+            this.tabPage1_5.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
+            this.tabPage1_5.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_5.Name = "tabPage1_5";
+            this.tabPage1_5.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_5.TabIndex = 4;
+            this.tabPage1_5.Text = "Outputs";
+            this.tabPage1_5.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_6
+            // 
+            this.tabPage1_6.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.tabPage1_6.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage1_6.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.tabPage1_6.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_6.Name = "tabPage1_6";
+            this.tabPage1_6.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_6.TabIndex = 5;
+            this.tabPage1_6.Text = "SP settings";
+            this.tabPage1_6.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_7
+            // 
+            this.tabPage1_7.Controls.Add(this.tabControl3);
+            this.tabPage1_7.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_7.Name = "tabPage1_7";
+            this.tabPage1_7.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_7.TabIndex = 6;
+            this.tabPage1_7.Text = "Fan mode";
+            this.tabPage1_7.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_8
+            // 
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
+            this.tabPage1_8.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.tabPage1_8.Controls.Add(this.groupBox1);
+            this.tabPage1_8.Controls.Add(this.GbValveExcerciseFC);
+            this.tabPage1_8.Controls.Add(this.ValvePolarityFC010);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsValvePolarityDO2);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsSlave);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabPage1_8.Controls.Add(this.groupBox6);
+            this.tabPage1_8.Controls.Add(this.GbControllerSettingsShowMode);
+            this.tabPage1_8.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_8.Name = "tabPage1_8";
+            this.tabPage1_8.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_8.TabIndex = 7;
+            this.tabPage1_8.Text = "Settings States";
+            this.tabPage1_8.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_9
+            // 
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.tabPage1_9.Controls.Add(this.TbFanMinimum);
+            this.tabPage1_9.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.tabPage1_9.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_9.Name = "tabPage1_9";
+            this.tabPage1_9.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_9.TabIndex = 8;
+            this.tabPage1_9.Text = "Settings Values";
+            this.tabPage1_9.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_10
+            // 
+            this.tabPage1_10.Controls.Add(this.TbRHCorr);
+            this.tabPage1_10.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_10.Name = "tabPage1_10";
+            this.tabPage1_10.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_10.TabIndex = 9;
+            this.tabPage1_10.Text = "RH";
+            this.tabPage1_10.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_11
+            // 
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPage1_11.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPage1_11.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
+            this.tabPage1_11.Location = new System.Drawing.Point(4, 40);
+            this.tabPage1_11.Name = "tabPage1_11";
+            this.tabPage1_11.Size = new System.Drawing.Size(674, 378);
+            this.tabPage1_11.TabIndex = 10;
+            this.tabPage1_11.Text = "Backlight";
+            this.tabPage1_11.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage2_1);
+            this.tabControl2.Controls.Add(this.tabPage2_2);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(662, 272);
+            this.tabControl2.TabIndex = 3;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage2_1
+            // 
+            this.tabPage2_1.Controls.Add(this.groupBox9);
+            this.tabPage2_1.Controls.Add(this.groupBox10);
+            this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_1.Name = "tabPage2_1";
+            this.tabPage2_1.Size = new System.Drawing.Size(654, 246);
+            this.tabPage2_1.TabIndex = 0;
+            this.tabPage2_1.Text = "Allowed modes";
+            this.tabPage2_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2_2
+            // 
+            this.tabPage2_2.Controls.Add(this.groupBox12);
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Controls.Add(this.pictureBox10);
+            this.tabPage2_2.Controls.Add(this.pictureBox28);
+            this.tabPage2_2.Controls.Add(this.pictureBox30);
+            this.tabPage2_2.Controls.Add(this.pictureBox4);
+            this.tabPage2_2.Controls.Add(this.pictureBox1);
+            this.tabPage2_2.Controls.Add(this.pictureBox27);
+            this.tabPage2_2.Controls.Add(this.pictureBox26);
+            this.tabPage2_2.Controls.Add(this.pictureBox20);
+            this.tabPage2_2.Controls.Add(this.pictureBox3);
+            this.tabPage2_2.Controls.Add(this.pictureBox9);
+            this.tabPage2_2.Controls.Add(this.pictureBox2);
+            this.tabPage2_2.Controls.Add(this.pictureBox8);
+            this.tabPage2_2.Controls.Add(this.pictureBox7);
+            this.tabPage2_2.Controls.Add(this.pictureBox6);
+            this.tabPage2_2.Controls.Add(this.pictureBox5);
+            this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_2.Name = "tabPage2_2";
+            this.tabPage2_2.Size = new System.Drawing.Size(654, 246);
+            this.tabPage2_2.TabIndex = 1;
+            this.tabPage2_2.Text = "Set mode";
+            this.tabPage2_2.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage3_1);
+            this.tabControl3.Controls.Add(this.tabPage3_2);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(662, 188);
+            this.tabControl3.TabIndex = 4;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage3_1
+            // 
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage3_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3_1.Name = "tabPage3_1";
+            this.tabPage3_1.Size = new System.Drawing.Size(654, 162);
+            this.tabPage3_1.TabIndex = 0;
+            this.tabPage3_1.Text = "Allowed modes";
+            this.tabPage3_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage3_2
+            // 
+            this.tabPage3_2.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage3_2.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage3_2.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage3_2.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage3_2.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage3_2.Controls.Add(this.pictureBox40);
+            this.tabPage3_2.Controls.Add(this.pictureBox41);
+            this.tabPage3_2.Controls.Add(this.pictureBox38);
+            this.tabPage3_2.Controls.Add(this.pictureBox36);
+            this.tabPage3_2.Controls.Add(this.pictureBox34);
+            this.tabPage3_2.Controls.Add(this.pictureBox35);
+            this.tabPage3_2.Controls.Add(this.pictureBox37);
+            this.tabPage3_2.Controls.Add(this.pictureBox31);
+            this.tabPage3_2.Controls.Add(this.pictureBox32);
+            this.tabPage3_2.Controls.Add(this.pictureBox33);
+            this.tabPage3_2.Controls.Add(this.pictureBox39);
+            this.tabPage3_2.Controls.Add(this.pictureBox43);
+            this.tabPage3_2.Controls.Add(this.pictureBox44);
+            this.tabPage3_2.Controls.Add(this.pictureBox45);
+            this.tabPage3_2.Controls.Add(this.pictureBox46);
+            this.tabPage3_2.Controls.Add(this.pictureBox47);
+            this.tabPage3_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3_2.Name = "tabPage3_2";
+            this.tabPage3_2.Size = new System.Drawing.Size(654, 162);
+            this.tabPage3_2.TabIndex = 1;
+            this.tabPage3_2.Text = "Set mode";
+            this.tabPage3_2.UseVisualStyleBackColor = true;
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 741);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(162, 64);
+            this.GbInitialization.TabIndex = 5;
+            this.GbInitialization.Text = "Initialization";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(172, 6);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(162, 130);
+            this.groupBox10.TabIndex = 6;
+            this.groupBox10.Text = "Residential";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Location = new System.Drawing.Point(6, 6);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(162, 86);
+            this.groupBox12.TabIndex = 7;
+            this.groupBox12.Text = "Hotel";
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Location = new System.Drawing.Point(172, 6);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(162, 130);
+            this.groupBox13.TabIndex = 8;
+            this.groupBox13.Text = "Residential";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(162, 86);
+            this.groupBox9.TabIndex = 9;
+            this.groupBox9.Text = "Hotel";
+            // 
+            // Bt_Digital_LatchDI1Clear
+            // 
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(338, 58);
+            this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 11;
+            this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
+            // 
+            // Bt_Digital_LatchDI2Clear
+            // 
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(338, 84);
+            this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
+            this.Bt_Digital_LatchDI2Clear.TabIndex = 12;
+            this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
+            // 
+            // btdi1
+            // 
+            this.btdi1.Location = new System.Drawing.Point(6, 533);
+            this.btdi1.Name = "btdi1";
+            this.btdi1.Size = new System.Drawing.Size(150, 20);
+            this.btdi1.TabIndex = 13;
+            this.btdi1.Text = "btdi1";
+            // 
+            // btdi2
+            // 
+            this.btdi2.Location = new System.Drawing.Point(172, 533);
+            this.btdi2.Name = "btdi2";
+            this.btdi2.Size = new System.Drawing.Size(150, 20);
+            this.btdi2.TabIndex = 14;
+            this.btdi2.Text = "btdi2";
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(6, 38);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 15;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtInputsDI1
+            // 
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 6);
+            this.BtInputsDI1.Name = "BtInputsDI1";
+            this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI1.TabIndex = 16;
+            this.BtInputsDI1.Text = "BtInputsDI1";
+            // 
+            // BtInputsDI2
+            // 
+            this.BtInputsDI2.Location = new System.Drawing.Point(6, 32);
+            this.BtInputsDI2.Name = "BtInputsDI2";
+            this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI2.TabIndex = 17;
+            this.BtInputsDI2.Text = "BtInputsDI2";
+            // 
+            // BtLatchDI1
+            // 
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 58);
+            this.BtLatchDI1.Name = "BtLatchDI1";
+            this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
+            this.BtLatchDI1.TabIndex = 18;
+            this.BtLatchDI1.Text = "BtLatchDI1";
+            // 
+            // BtLatchDI2
+            // 
+            this.BtLatchDI2.Location = new System.Drawing.Point(6, 84);
+            this.BtLatchDI2.Name = "BtLatchDI2";
+            this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
+            this.BtLatchDI2.TabIndex = 19;
+            this.BtLatchDI2.Text = "BtLatchDI2";
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.Location = new System.Drawing.Point(504, 533);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(150, 20);
+            this.btoutcool.TabIndex = 20;
+            this.btoutcool.Text = "btoutcool";
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.Location = new System.Drawing.Point(338, 533);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(150, 20);
+            this.btoutheat.TabIndex = 21;
+            this.btoutheat.Text = "btoutheat";
+            // 
+            // BtSynchronize
+            // 
+            this.BtSynchronize.Location = new System.Drawing.Point(504, 715);
+            this.BtSynchronize.Name = "BtSynchronize";
+            this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
+            this.BtSynchronize.TabIndex = 22;
+            this.BtSynchronize.Text = "BtSynchronize";
+            this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 507);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
+            this.BtWriteAllToEeprom.TabIndex = 23;
+            this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // Cb_Backlight_Afterglow
+            // 
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(504, 6);
+            this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
+            this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Backlight_Afterglow.TabIndex = 24;
+            this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_Knob
+            // 
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(338, 6);
+            this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
+            this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Backlight_Knob.TabIndex = 25;
+            this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_LCD
+            // 
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(172, 6);
+            this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
+            this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Backlight_LCD.TabIndex = 26;
+            this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_Mode
+            // 
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
+            this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Backlight_Mode.TabIndex = 27;
+            this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
+            // 
+            // Cb_Digital_LatchStateDI1Enabled
+            // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(172, 58);
+            this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
+            this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 28;
+            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
+            // 
+            // Cb_Digital_LatchStateDI2Enabled
+            // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(172, 84);
+            this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
+            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 29;
+            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
+            // 
+            // Cb_Inputs_DI1_NormalState
+            // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(338, 6);
+            this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
+            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI1_NormalState.TabIndex = 30;
+            this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI1_regulation
+            // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(172, 6);
+            this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
+            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI1_regulation.TabIndex = 31;
+            this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_NormalState
+            // 
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(338, 32);
+            this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
+            this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI2_NormalState.TabIndex = 32;
+            this.Cb_Inputs_DI2_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_regulation
+            // 
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(172, 32);
+            this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
+            this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI2_regulation.TabIndex = 33;
+            this.Cb_Inputs_DI2_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Outputs_AO1_Max_Value
+            // 
+            this.Cb_Outputs_AO1_Max_Value.Location = new System.Drawing.Point(172, 214);
+            this.Cb_Outputs_AO1_Max_Value.Name = "Cb_Outputs_AO1_Max_Value";
+            this.Cb_Outputs_AO1_Max_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO1_Max_Value.TabIndex = 34;
+            this.Cb_Outputs_AO1_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO1_Max_Value_Enter);
+            this.Cb_Outputs_AO1_Max_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO1_Max_Value_KeyDown);
+            this.Cb_Outputs_AO1_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO1_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO1_Min_Value
+            // 
+            this.Cb_Outputs_AO1_Min_Value.Location = new System.Drawing.Point(6, 214);
+            this.Cb_Outputs_AO1_Min_Value.Name = "Cb_Outputs_AO1_Min_Value";
+            this.Cb_Outputs_AO1_Min_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO1_Min_Value.TabIndex = 35;
+            this.Cb_Outputs_AO1_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO1_Min_Value_Enter);
+            this.Cb_Outputs_AO1_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO1_Min_Value_KeyDown);
+            this.Cb_Outputs_AO1_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO1_Min_Value_Leave);
+            // 
+            // Cb_Outputs_AO2_Max_Value
+            // 
+            this.Cb_Outputs_AO2_Max_Value.Location = new System.Drawing.Point(172, 240);
+            this.Cb_Outputs_AO2_Max_Value.Name = "Cb_Outputs_AO2_Max_Value";
+            this.Cb_Outputs_AO2_Max_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO2_Max_Value.TabIndex = 36;
+            this.Cb_Outputs_AO2_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO2_Max_Value_Enter);
+            this.Cb_Outputs_AO2_Max_Value.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO2_Max_Value_KeyUp);
+            this.Cb_Outputs_AO2_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO2_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO2_Min_Value
+            // 
+            this.Cb_Outputs_AO2_Min_Value.Location = new System.Drawing.Point(6, 240);
+            this.Cb_Outputs_AO2_Min_Value.Name = "Cb_Outputs_AO2_Min_Value";
+            this.Cb_Outputs_AO2_Min_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO2_Min_Value.TabIndex = 37;
+            this.Cb_Outputs_AO2_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO2_Min_Value_Enter);
+            this.Cb_Outputs_AO2_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO2_Min_Value_KeyDown);
+            this.Cb_Outputs_AO2_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO2_Min_Value_Leave);
+            // 
+            // Cb_Outputs_AO3_Max_Value
+            // 
+            this.Cb_Outputs_AO3_Max_Value.Location = new System.Drawing.Point(172, 266);
+            this.Cb_Outputs_AO3_Max_Value.Name = "Cb_Outputs_AO3_Max_Value";
+            this.Cb_Outputs_AO3_Max_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO3_Max_Value.TabIndex = 38;
+            this.Cb_Outputs_AO3_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Max_Value_Enter);
+            this.Cb_Outputs_AO3_Max_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Max_Value_KeyDown);
+            this.Cb_Outputs_AO3_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO3_Min_Value
+            // 
+            this.Cb_Outputs_AO3_Min_Value.Location = new System.Drawing.Point(6, 266);
+            this.Cb_Outputs_AO3_Min_Value.Name = "Cb_Outputs_AO3_Min_Value";
+            this.Cb_Outputs_AO3_Min_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_AO3_Min_Value.TabIndex = 39;
+            this.Cb_Outputs_AO3_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Enter);
+            this.Cb_Outputs_AO3_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Min_Value_KeyDown);
+            this.Cb_Outputs_AO3_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Leave);
+            // 
+            // Cb_Outputs_ManualDigitalCool_Value
+            // 
+            this.Cb_Outputs_ManualDigitalCool_Value.Location = new System.Drawing.Point(504, 58);
+            this.Cb_Outputs_ManualDigitalCool_Value.Name = "Cb_Outputs_ManualDigitalCool_Value";
+            this.Cb_Outputs_ManualDigitalCool_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualDigitalCool_Value.TabIndex = 42;
+            this.Cb_Outputs_ManualDigitalCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Enter);
+            this.Cb_Outputs_ManualDigitalCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalCool_Value_KeyDown);
+            this.Cb_Outputs_ManualDigitalCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Leave);
+            // 
+            // Cb_Outputs_ManualDigitalHeat_Value
+            // 
+            this.Cb_Outputs_ManualDigitalHeat_Value.Location = new System.Drawing.Point(172, 58);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Name = "Cb_Outputs_ManualDigitalHeat_Value";
+            this.Cb_Outputs_ManualDigitalHeat_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualDigitalHeat_Value.TabIndex = 43;
+            this.Cb_Outputs_ManualDigitalHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Leave);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Enter);
+            this.Cb_Outputs_ManualDigitalHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_KeyDown);
+            // 
+            // Cb_Outputs_ManualOverCool_Value
+            // 
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(172, 32);
+            this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
+            this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualOverCool_Value.TabIndex = 44;
+            this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
+            this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
+            this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
+            // 
+            // Cb_Outputs_ManualOverFan_Value
+            // 
+            this.Cb_Outputs_ManualOverFan_Value.Location = new System.Drawing.Point(172, 6);
+            this.Cb_Outputs_ManualOverFan_Value.Name = "Cb_Outputs_ManualOverFan_Value";
+            this.Cb_Outputs_ManualOverFan_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualOverFan_Value.TabIndex = 45;
+            this.Cb_Outputs_ManualOverFan_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Leave);
+            this.Cb_Outputs_ManualOverFan_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Enter);
+            this.Cb_Outputs_ManualOverFan_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverFan_Value_KeyDown);
+            // 
+            // Cb_Outputs_ManualOverHeat_Value
+            // 
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 32);
+            this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
+            this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 46;
+            this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
+            this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
+            this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
+            // 
+            // Cb_Outputs_SplitAO1_Cool_0_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Location = new System.Drawing.Point(172, 136);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Name = "Cb_Outputs_SplitAO1_Cool_0_Value";
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.TabIndex = 47;
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Cool_100_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Location = new System.Drawing.Point(6, 136);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Name = "Cb_Outputs_SplitAO1_Cool_100_Value";
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.TabIndex = 48;
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Heat_0_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Location = new System.Drawing.Point(338, 110);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Name = "Cb_Outputs_SplitAO1_Heat_0_Value";
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.TabIndex = 49;
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Heat_100_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Location = new System.Drawing.Point(172, 110);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Name = "Cb_Outputs_SplitAO1_Heat_100_Value";
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.TabIndex = 50;
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO2_Cool_0_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Location = new System.Drawing.Point(172, 188);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Name = "Cb_Outputs_SplitAO2_Cool_0_Value";
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.TabIndex = 51;
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Cool_100_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Location = new System.Drawing.Point(6, 188);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Name = "Cb_Outputs_SplitAO2_Cool_100_Value";
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.TabIndex = 52;
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Heat_0_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Location = new System.Drawing.Point(338, 162);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Name = "Cb_Outputs_SplitAO2_Heat_0_Value";
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.TabIndex = 53;
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Heat_100_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Location = new System.Drawing.Point(172, 162);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Name = "Cb_Outputs_SplitAO2_Heat_100_Value";
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.TabIndex = 54;
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Enter);
+            // 
+            // Cb_SerialPortSettings_Baudrate
+            // 
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(6, 6);
+            this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
+            this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
+            this.Cb_SerialPortSettings_Baudrate.TabIndex = 55;
+            // 
+            // Cb_SerialPortSettings_Parity
+            // 
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(172, 6);
+            this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
+            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
+            this.Cb_SerialPortSettings_Parity.TabIndex = 56;
+            this.Cb_SerialPortSettings_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_Parity_SelectedIndexChanged);
+            // 
+            // Cb_SerialPortSettings_StopBits
+            // 
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(338, 6);
+            this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
+            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
+            this.Cb_SerialPortSettings_StopBits.TabIndex = 57;
+            this.Cb_SerialPortSettings_StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_StopBits_SelectedIndexChanged);
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
+            this.CbBaudrate.Location = new System.Drawing.Point(504, 481);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
+            this.CbBaudrate.TabIndex = 58;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.Location = new System.Drawing.Point(172, 481);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
+            this.CbNewAddress.TabIndex = 63;
+            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
+            // 
+            // CbSynchronizeDay
+            // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(504, 689);
+            this.CbSynchronizeDay.Name = "CbSynchronizeDay";
+            this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
+            this.CbSynchronizeDay.TabIndex = 66;
+            // 
+            // Chb_ControllerSettings_Regulation_ExternalTemp
+            // 
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Location = new System.Drawing.Point(338, 6);
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Name = "Chb_ControllerSettings_Regulation_ExternalTemp";
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.TabIndex = 69;
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Text = "Chb_ControllerSettings_Regulation_ExternalTemp";
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_ExternalTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Regulation_SplitAO1
+            // 
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Location = new System.Drawing.Point(6, 6);
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Name = "Chb_ControllerSettings_Regulation_SplitAO1";
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Regulation_SplitAO1.TabIndex = 70;
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Text = "Chb_ControllerSettings_Regulation_SplitAO1";
+            this.Chb_ControllerSettings_Regulation_SplitAO1.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_SplitAO1_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Regulation_SplitAO2
+            // 
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Location = new System.Drawing.Point(172, 6);
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Name = "Chb_ControllerSettings_Regulation_SplitAO2";
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Regulation_SplitAO2.TabIndex = 71;
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Text = "Chb_ControllerSettings_Regulation_SplitAO2";
+            this.Chb_ControllerSettings_Regulation_SplitAO2.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_SplitAO2_CheckedChanged);
+            // 
+            // GbControllerSettingsShowMode
+            // 
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
+            this.GbControllerSettingsShowMode.Location = new System.Drawing.Point(338, 242);
+            this.GbControllerSettingsShowMode.Name = "GbControllerSettingsShowMode";
+            this.GbControllerSettingsShowMode.Size = new System.Drawing.Size(162, 130);
+            this.GbControllerSettingsShowMode.TabIndex = 310;
+            this.GbControllerSettingsShowMode.TabStop = false;
+            this.GbControllerSettingsShowMode.Text = "Show mode";
+            // 
+            // Chb_ControllerSettings_ShowMode_OutTemp
+            // 
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(6, 38);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 74;
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_RH
+            // 
+            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(6, 104);
+            this.Chb_ControllerSettings_ShowMode_RH.Name = "Chb_ControllerSettings_ShowMode_RH";
+            this.Chb_ControllerSettings_ShowMode_RH.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 76;
+            this.Chb_ControllerSettings_ShowMode_RH.Text = "Chb_ControllerSettings_ShowMode_RH";
+            this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Temp
+            // 
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 16);
+            this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 78;
+            this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_TempCorr
+            // 
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(6, 82);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 80;
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Text = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_TempCorr_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Time
+            // 
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 60);
+            this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 81;
+            this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDayTemp
+            // 
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 32);
+            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_CoolingDayTemp.TabIndex = 84;
+            this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDepressTemp
+            // 
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(338, 32);
+            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 85;
+            this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingNightTemp
+            // 
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(172, 32);
+            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_CoolingNightTemp.TabIndex = 86;
+            this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingNightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DayTemp
+            // 
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(172, 6);
+            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_DayTemp.TabIndex = 87;
+            this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DepressTemp
+            // 
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(504, 6);
+            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_DepressTemp.TabIndex = 88;
+            this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_FanMode
+            // 
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(172, 58);
+            this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_FanMode.TabIndex = 89;
+            this.Chb_EditModes_FanMode.Text = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_FanMode_CheckedChanged);
+            // 
+            // Chb_EditModes_NightTemp
+            // 
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(338, 6);
+            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_NightTemp.TabIndex = 90;
+            this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_PresenceMode
+            // 
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 58);
+            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_PresenceMode.TabIndex = 91;
+            this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
+            // 
+            // Chb_EditModes_TempCorrection
+            // 
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_TempCorrection.TabIndex = 92;
+            this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
+            // 
+            // Chb_EditModes_Time
+            // 
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(504, 32);
+            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_Time.TabIndex = 93;
+            this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
+            // 
+            // Chb_EditModes_TimeProgram
+            // 
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(338, 58);
+            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_TimeProgram.TabIndex = 94;
+            this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Auto
+            // 
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
+            this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Auto.TabIndex = 95;
+            this.Chb_FanMode_Allowed_Auto.Text = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man1
+            // 
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(338, 6);
+            this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man1.TabIndex = 96;
+            this.Chb_FanMode_Allowed_Man1.Text = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man1_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man2
+            // 
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(504, 6);
+            this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man2.TabIndex = 97;
+            this.Chb_FanMode_Allowed_Man2.Text = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man2_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man3
+            // 
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 32);
+            this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man3.TabIndex = 98;
+            this.Chb_FanMode_Allowed_Man3.Text = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man3_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Off
+            // 
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(172, 6);
+            this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Off.TabIndex = 99;
+            this.Chb_FanMode_Allowed_Off.Text = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Off_CheckedChanged);
+            // 
+            // Chb_Outputs_Manual_DO1
+            // 
+            this.Chb_Outputs_Manual_DO1.Location = new System.Drawing.Point(338, 6);
+            this.Chb_Outputs_Manual_DO1.Name = "Chb_Outputs_Manual_DO1";
+            this.Chb_Outputs_Manual_DO1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_Manual_DO1.TabIndex = 100;
+            this.Chb_Outputs_Manual_DO1.Text = "Chb_Outputs_Manual_DO1";
+            this.Chb_Outputs_Manual_DO1.CheckedChanged += new System.EventHandler(this.Chb_Outputs_Manual_DO1_CheckedChanged);
+            // 
+            // Chb_Outputs_Manual_DO2
+            // 
+            this.Chb_Outputs_Manual_DO2.Location = new System.Drawing.Point(504, 6);
+            this.Chb_Outputs_Manual_DO2.Name = "Chb_Outputs_Manual_DO2";
+            this.Chb_Outputs_Manual_DO2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_Manual_DO2.TabIndex = 101;
+            this.Chb_Outputs_Manual_DO2.Text = "Chb_Outputs_Manual_DO2";
+            this.Chb_Outputs_Manual_DO2.CheckedChanged += new System.EventHandler(this.Chb_Outputs_Manual_DO2_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualCoolDigitalOutput
+            // 
+            this.Chb_Outputs_ManualCoolDigitalOutput.Location = new System.Drawing.Point(338, 58);
+            this.Chb_Outputs_ManualCoolDigitalOutput.Name = "Chb_Outputs_ManualCoolDigitalOutput";
+            this.Chb_Outputs_ManualCoolDigitalOutput.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_ManualCoolDigitalOutput.TabIndex = 102;
+            this.Chb_Outputs_ManualCoolDigitalOutput.Text = "Chb_Outputs_ManualCoolDigitalOutput";
+            this.Chb_Outputs_ManualCoolDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualCoolDigitalOutput_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualHeatDigitalOutput
+            // 
+            this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(6, 58);
+            this.Chb_Outputs_ManualHeatDigitalOutput.Name = "Chb_Outputs_ManualHeatDigitalOutput";
+            this.Chb_Outputs_ManualHeatDigitalOutput.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_ManualHeatDigitalOutput.TabIndex = 104;
+            this.Chb_Outputs_ManualHeatDigitalOutput.Text = "Chb_Outputs_ManualHeatDigitalOutput";
+            this.Chb_Outputs_ManualHeatDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualHeatDigitalOutput_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualOverFan
+            // 
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
+            this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_ManualOverFan.TabIndex = 106;
+            this.Chb_Outputs_ManualOverFan.Text = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualFan_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 82);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 108;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 16);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 109;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Day
+            // 
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 16);
+            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Day.TabIndex = 110;
+            this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 60);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 111;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 60);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 112;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Night
+            // 
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 38);
+            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Night.TabIndex = 113;
+            this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 104);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 114;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 38);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 115;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            // 
+            // ChbOutputsManualSWCO
+            // 
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 84);
+            this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsManualSWCO.TabIndex = 128;
+            this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
+            // 
+            // ChbOutputsSplitAO1
+            // 
+            this.ChbOutputsSplitAO1.Location = new System.Drawing.Point(6, 110);
+            this.ChbOutputsSplitAO1.Name = "ChbOutputsSplitAO1";
+            this.ChbOutputsSplitAO1.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsSplitAO1.TabIndex = 129;
+            this.ChbOutputsSplitAO1.Text = "ChbOutputsSplitAO1";
+            this.ChbOutputsSplitAO1.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO1_CheckedChanged);
+            // 
+            // ChbOutputsSplitAO2
+            // 
+            this.ChbOutputsSplitAO2.Location = new System.Drawing.Point(6, 162);
+            this.ChbOutputsSplitAO2.Name = "ChbOutputsSplitAO2";
+            this.ChbOutputsSplitAO2.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsSplitAO2.TabIndex = 130;
+            this.ChbOutputsSplitAO2.Text = "ChbOutputsSplitAO2";
+            this.ChbOutputsSplitAO2.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO2_CheckedChanged);
+            // 
+            // ChbSynchronizePCTime
+            // 
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(504, 663);
+            this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
+            this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
+            this.ChbSynchronizePCTime.TabIndex = 131;
+            this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.Location = new System.Drawing.Point(338, 481);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
+            this.LbBaudrate.TabIndex = 134;
+            this.LbBaudrate.Text = "LbBaudrate";
+            this.LbBaudrate.AutoSize = false;
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.Location = new System.Drawing.Point(338, 455);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(150, 20);
+            this.LbFirmware.TabIndex = 135;
+            this.LbFirmware.Text = "LbFirmware";
+            this.LbFirmware.AutoSize = false;
+            // 
+            // LbModul
+            // 
+            this.LbModul.Location = new System.Drawing.Point(6, 455);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(150, 20);
+            this.LbModul.TabIndex = 136;
+            this.LbModul.Text = "LbModul";
+            this.LbModul.AutoSize = false;
+            // 
+            // PbMaxSize
+            // 
+            this.PbMaxSize.Location = new System.Drawing.Point(504, 507);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
+            this.PbMaxSize.TabIndex = 137;
+            this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
+            // 
+            // PbMinSize
+            // 
+            this.PbMinSize.Location = new System.Drawing.Point(338, 507);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new System.Drawing.Size(150, 20);
+            this.PbMinSize.TabIndex = 138;
+            this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Location = new System.Drawing.Point(6, 168);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox1.TabIndex = 139;
+            // 
+            // pictureBox10
+            // 
+            this.pictureBox10.Location = new System.Drawing.Point(6, 142);
+            this.pictureBox10.Name = "pictureBox10";
+            this.pictureBox10.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox10.TabIndex = 140;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Location = new System.Drawing.Point(338, 194);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox2.TabIndex = 141;
+            // 
+            // pictureBox20
+            // 
+            this.pictureBox20.Location = new System.Drawing.Point(504, 168);
+            this.pictureBox20.Name = "pictureBox20";
+            this.pictureBox20.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox20.TabIndex = 142;
+            // 
+            // pictureBox26
+            // 
+            this.pictureBox26.Location = new System.Drawing.Point(338, 168);
+            this.pictureBox26.Name = "pictureBox26";
+            this.pictureBox26.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox26.TabIndex = 143;
+            // 
+            // pictureBox27
+            // 
+            this.pictureBox27.Location = new System.Drawing.Point(172, 168);
+            this.pictureBox27.Name = "pictureBox27";
+            this.pictureBox27.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox27.TabIndex = 144;
+            // 
+            // pictureBox28
+            // 
+            this.pictureBox28.Location = new System.Drawing.Point(172, 142);
+            this.pictureBox28.Name = "pictureBox28";
+            this.pictureBox28.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox28.TabIndex = 145;
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.Location = new System.Drawing.Point(6, 194);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox3.TabIndex = 146;
+            // 
+            // pictureBox30
+            // 
+            this.pictureBox30.Location = new System.Drawing.Point(338, 142);
+            this.pictureBox30.Name = "pictureBox30";
+            this.pictureBox30.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox30.TabIndex = 147;
+            // 
+            // pictureBox31
+            // 
+            this.pictureBox31.Location = new System.Drawing.Point(504, 84);
+            this.pictureBox31.Name = "pictureBox31";
+            this.pictureBox31.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox31.TabIndex = 148;
+            // 
+            // pictureBox32
+            // 
+            this.pictureBox32.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox32.Name = "pictureBox32";
+            this.pictureBox32.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox32.TabIndex = 149;
+            // 
+            // pictureBox33
+            // 
+            this.pictureBox33.Location = new System.Drawing.Point(172, 110);
+            this.pictureBox33.Name = "pictureBox33";
+            this.pictureBox33.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox33.TabIndex = 150;
+            // 
+            // pictureBox34
+            // 
+            this.pictureBox34.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox34.Name = "pictureBox34";
+            this.pictureBox34.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox34.TabIndex = 151;
+            // 
+            // pictureBox35
+            // 
+            this.pictureBox35.Location = new System.Drawing.Point(172, 84);
+            this.pictureBox35.Name = "pictureBox35";
+            this.pictureBox35.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox35.TabIndex = 152;
+            // 
+            // pictureBox36
+            // 
+            this.pictureBox36.Location = new System.Drawing.Point(504, 58);
+            this.pictureBox36.Name = "pictureBox36";
+            this.pictureBox36.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox36.TabIndex = 153;
+            // 
+            // pictureBox37
+            // 
+            this.pictureBox37.Location = new System.Drawing.Point(338, 84);
+            this.pictureBox37.Name = "pictureBox37";
+            this.pictureBox37.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox37.TabIndex = 154;
+            // 
+            // pictureBox38
+            // 
+            this.pictureBox38.Location = new System.Drawing.Point(338, 58);
+            this.pictureBox38.Name = "pictureBox38";
+            this.pictureBox38.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox38.TabIndex = 155;
+            // 
+            // pictureBox39
+            // 
+            this.pictureBox39.Location = new System.Drawing.Point(338, 110);
+            this.pictureBox39.Name = "pictureBox39";
+            this.pictureBox39.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox39.TabIndex = 156;
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Location = new System.Drawing.Point(504, 142);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox4.TabIndex = 157;
+            // 
+            // pictureBox40
+            // 
+            this.pictureBox40.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox40.Name = "pictureBox40";
+            this.pictureBox40.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox40.TabIndex = 158;
+            // 
+            // pictureBox41
+            // 
+            this.pictureBox41.Location = new System.Drawing.Point(172, 58);
+            this.pictureBox41.Name = "pictureBox41";
+            this.pictureBox41.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox41.TabIndex = 159;
+            // 
+            // pictureBox43
+            // 
+            this.pictureBox43.Location = new System.Drawing.Point(504, 110);
+            this.pictureBox43.Name = "pictureBox43";
+            this.pictureBox43.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox43.TabIndex = 160;
+            // 
+            // pictureBox44
+            // 
+            this.pictureBox44.Location = new System.Drawing.Point(6, 136);
+            this.pictureBox44.Name = "pictureBox44";
+            this.pictureBox44.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox44.TabIndex = 161;
+            // 
+            // pictureBox45
+            // 
+            this.pictureBox45.Location = new System.Drawing.Point(172, 136);
+            this.pictureBox45.Name = "pictureBox45";
+            this.pictureBox45.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox45.TabIndex = 162;
+            // 
+            // pictureBox46
+            // 
+            this.pictureBox46.Location = new System.Drawing.Point(338, 136);
+            this.pictureBox46.Name = "pictureBox46";
+            this.pictureBox46.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox46.TabIndex = 163;
+            // 
+            // pictureBox47
+            // 
+            this.pictureBox47.Location = new System.Drawing.Point(504, 136);
+            this.pictureBox47.Name = "pictureBox47";
+            this.pictureBox47.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox47.TabIndex = 164;
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Location = new System.Drawing.Point(338, 220);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox5.TabIndex = 165;
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Location = new System.Drawing.Point(172, 220);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox6.TabIndex = 166;
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Location = new System.Drawing.Point(6, 220);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox7.TabIndex = 167;
+            // 
+            // pictureBox8
+            // 
+            this.pictureBox8.Location = new System.Drawing.Point(504, 194);
+            this.pictureBox8.Name = "pictureBox8";
+            this.pictureBox8.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox8.TabIndex = 168;
+            // 
+            // pictureBox9
+            // 
+            this.pictureBox9.Location = new System.Drawing.Point(172, 194);
+            this.pictureBox9.Name = "pictureBox9";
+            this.pictureBox9.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox9.TabIndex = 169;
+            // 
+            // PictureEepromWrite
+            // 
+            this.PictureEepromWrite.Location = new System.Drawing.Point(172, 507);
+            this.PictureEepromWrite.Name = "PictureEepromWrite";
+            this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
+            this.PictureEepromWrite.TabIndex = 170;
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(504, 102);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 303;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Disable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 171;
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Enable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 172;
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(172, 172);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 305;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Disable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 173;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Enable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 174;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 32);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 297;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // Rb_ControllerSettings_PresenceMode_Hotel
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 175;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Residential
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 176;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.groupBox6.Location = new System.Drawing.Point(172, 242);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(162, 86);
+            this.groupBox6.TabIndex = 311;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = "Quick edit mode";
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Fan
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 60);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 177;
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Text = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Fan_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_None
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 178;
+            this.Rb_ControllerSettings_QuickEditMode_None.Text = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_None_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Presence
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 179;
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Text = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Presence_CheckedChanged);
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(338, 172);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 306;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Disable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 180;
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Enable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 181;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(6, 172);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsSlave.TabIndex = 304;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
+            // Rb_ControllerSettings_Slave_Disable
+            // 
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 182;
+            this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
+            // 
+            // Rb_ControllerSettings_Slave_Enable
+            // 
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 183;
+            this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.groupBox1.Location = new System.Drawing.Point(504, 32);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(162, 64);
+            this.groupBox1.TabIndex = 300;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Stop fan when cooling";
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 184;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 185;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(338, 32);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 299;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 186;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 187;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged);
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(172, 32);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 298;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // Rb_ControllerSettings_TempCorr_Absolute
+            // 
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 188;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Relative
+            // 
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 189;
+            this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(6, 102);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 64);
+            this.GbValveExcerciseFC.TabIndex = 301;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // Rb_ControllerSettings_ValveExercise_Off
+            // 
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 191;
+            this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
+            // 
+            // Rb_ControllerSettings_ValveExercise_On
+            // 
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 192;
+            this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(172, 102);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 64);
+            this.ValvePolarityFC010.TabIndex = 302;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 193;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 194;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
+            // 
+            // GbControllerSettingsValvePolarityDO2
+            // 
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NO);
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NC);
+            this.GbControllerSettingsValvePolarityDO2.Location = new System.Drawing.Point(338, 102);
+            this.GbControllerSettingsValvePolarityDO2.Name = "GbControllerSettingsValvePolarityDO2";
+            this.GbControllerSettingsValvePolarityDO2.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsValvePolarityDO2.TabIndex = 307;
+            this.GbControllerSettingsValvePolarityDO2.TabStop = false;
+            this.GbControllerSettingsValvePolarityDO2.Text = "Valve polarity DO2";
+            // 
+            // Rb_ControllerSettings_ValvePolarityDO2_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Name = "Rb_ControllerSettings_ValvePolarityDO2_NC";
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.TabIndex = 195;
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Text = "Rb_ControllerSettings_ValvePolarityDO2_NC";
+            // 
+            // Rb_ControllerSettings_ValvePolarityDO2_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Name = "Rb_ControllerSettings_ValvePolarityDO2_NO";
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.TabIndex = 196;
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Text = "Rb_ControllerSettings_ValvePolarityDO2_NO";
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarityDO2_NO_CheckedChanged);
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(6, 242);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsFancoilType.TabIndex = 309;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // Rb_ControllerType_FancoilType_2pipe
+            // 
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 16);
+            this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 197;
+            this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
+            // 
+            // Rb_ControllerType_FancoilType_4pipe
+            // 
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 38);
+            this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 198;
+            this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
+            // 
+            // Rb_FanMode_Set_Auto
+            // 
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
+            this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Auto.TabIndex = 199;
+            this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man1
+            // 
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(338, 6);
+            this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man1.TabIndex = 200;
+            this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man2
+            // 
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(504, 6);
+            this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man2.TabIndex = 201;
+            this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man3
+            // 
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 32);
+            this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man3.TabIndex = 202;
+            this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Off
+            // 
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(172, 6);
+            this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Off.TabIndex = 203;
+            this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Auto
+            // 
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 82);
+            this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 204;
+            this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Comfort
+            // 
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 16);
+            this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 205;
+            this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Day
+            // 
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 16);
+            this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 206;
+            this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Depression
+            // 
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 60);
+            this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 207;
+            this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Economy
+            // 
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 60);
+            this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 208;
+            this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Night
+            // 
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 38);
+            this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 209;
+            this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Party
+            // 
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 104);
+            this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 210;
+            this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Precomfort
+            // 
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 38);
+            this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 211;
+            this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(504, 172);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsInputLevel.TabIndex = 308;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // Rb_SettingsStates_InputLevel_Logical
+            // 
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 16);
+            this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(150, 20);
+            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 212;
+            this.Rb_SettingsStates_InputLevel_Logical.Text = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.CheckedChanged += new System.EventHandler(this.Rb_SettingsStates_InputLevel_Logical_CheckedChanged);
+            // 
+            // Rb_SettingsStates_InputLevel_Physical
+            // 
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 38);
+            this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
+            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(150, 20);
+            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 213;
+            this.Rb_SettingsStates_InputLevel_Physical.Text = "Rb_SettingsStates_InputLevel_Physical";
+            // 
+            // Tb_Backlight_KNOBAfterglow
+            // 
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(338, 58);
+            this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
+            this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_KNOBAfterglow.TabIndex = 214;
+            this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
+            this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
+            this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
+            // 
+            // Tb_Backlight_KNOBIntensityHight
+            // 
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
+            this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 215;
+            this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
+            this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
+            this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
+            // 
+            // Tb_Backlight_KNOBIntensityLow
+            // 
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(172, 58);
+            this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
+            this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 216;
+            this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
+            this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
+            this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
+            // 
+            // Tb_Backlight_LCDAfterglow
+            // 
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(338, 32);
+            this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
+            this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_LCDAfterglow.TabIndex = 217;
+            this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
+            this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
+            this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
+            // 
+            // Tb_Backlight_LCDIntensityHight
+            // 
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
+            this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_LCDIntensityHight.TabIndex = 218;
+            this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
+            this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
+            this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
+            // 
+            // Tb_Backlight_LCDIntensityLow
+            // 
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(172, 32);
+            this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
+            this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Backlight_LCDIntensityLow.TabIndex = 219;
+            this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
+            this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
+            this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
+            // 
+            // Tb_ControllerSettings_ChangeOverPeriod
+            // 
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(172, 84);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
+            this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 220;
+            this.Tb_ControllerSettings_ChangeOverPeriod.Enter += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Enter);
+            this.Tb_ControllerSettings_ChangeOverPeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_KeyDown);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Leave += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Leave);
+            // 
+            // Tb_ControllerSettings_EditReturnTime
+            // 
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(338, 32);
+            this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 221;
+            this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
+            this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
+            this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
+            // 
+            // Tb_ControllerSettings_FanStartDelay
+            // 
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(338, 58);
+            this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
+            this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_FanStartDelay.TabIndex = 223;
+            this.Tb_ControllerSettings_FanStartDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanStartDelay_KeyDown);
+            this.Tb_ControllerSettings_FanStartDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Enter);
+            this.Tb_ControllerSettings_FanStartDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Leave);
+            // 
+            // Tb_ControllerSettings_Iconst
+            // 
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 32);
+            this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_Iconst.TabIndex = 224;
+            this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
+            this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
+            this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
+            // 
+            // Tb_ControllerSettings_LongPushTime
+            // 
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(172, 6);
+            this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
+            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_LongPushTime.TabIndex = 225;
+            this.Tb_ControllerSettings_LongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Enter);
+            this.Tb_ControllerSettings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_LongPushTime_KeyDown);
+            this.Tb_ControllerSettings_LongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_NumberOfSlave
+            // 
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(172, 58);
+            this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
+            this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 226;
+            this.Tb_ControllerSettings_NumberOfSlave.Enter += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Enter);
+            this.Tb_ControllerSettings_NumberOfSlave.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_NumberOfSlave_KeyDown);
+            this.Tb_ControllerSettings_NumberOfSlave.Leave += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Leave);
+            // 
+            // Tb_ControllerSettings_PBand
+            // 
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(504, 6);
+            this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
+            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_PBand.TabIndex = 227;
+            this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
+            this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
+            this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
+            // 
+            // Tb_ControllerSettings_PresenceOffDelay
+            // 
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(504, 58);
+            this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
+            this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 229;
+            this.Tb_ControllerSettings_PresenceOffDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PresenceOffDelay_KeyDown);
+            this.Tb_ControllerSettings_PresenceOffDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Leave);
+            this.Tb_ControllerSettings_PresenceOffDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Enter);
+            // 
+            // Tb_ControllerSettings_ShowTime
+            // 
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 6);
+            this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
+            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_ShowTime.TabIndex = 230;
+            this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
+            this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
+            this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
+            // 
+            // Tb_ControllerSettings_SuperLongPushTime
+            // 
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(338, 6);
+            this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 232;
+            this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
+            this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_SuperLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_TemperatureStep
+            // 
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(504, 32);
+            this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TemperatureStep.TabIndex = 233;
+            this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
+            this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
+            this.Tb_ControllerSettings_TemperatureStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Leave);
+            // 
+            // Tb_ControllerSettings_TempSensorCorr
+            // 
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(6, 58);
+            this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 234;
+            this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
+            this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensorCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Leave);
+            // 
+            // Tb_ControllerSettings_TimeSchedStep
+            // 
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(172, 32);
+            this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 235;
+            this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
+            this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
+            this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
+            // 
+            // Tb_RTC_Date
+            // 
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(338, 663);
+            this.Tb_RTC_Date.Name = "Tb_RTC_Date";
+            this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Date.TabIndex = 237;
+            // 
+            // Tb_RTC_Day
+            // 
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(172, 663);
+            this.Tb_RTC_Day.Name = "Tb_RTC_Day";
+            this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Day.TabIndex = 238;
+            // 
+            // Tb_RTC_Time
+            // 
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 663);
+            this.Tb_RTC_Time.Name = "Tb_RTC_Time";
+            this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Time.TabIndex = 239;
+            // 
+            // Tb_Temperature_MaxRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(172, 58);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 240;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MaxUserSettingsTemp
+            // 
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(504, 58);
+            this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 241;
+            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
+            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_MinRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 242;
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MinUserSettingsTemp
+            // 
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(338, 58);
+            this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 243;
+            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayCoolingTemp
+            // 
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
+            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 244;
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
+            // 
+            // Tb_Temperature_SetDayHeatingTemp
+            // 
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(172, 6);
+            this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 245;
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionCoolingTemp
+            // 
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(338, 32);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
+            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 246;
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionHeatingTemp
+            // 
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(504, 6);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 247;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetExternalTemp
+            // 
+            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(504, 32);
+            this.Tb_Temperature_SetExternalTemp.Name = "Tb_Temperature_SetExternalTemp";
+            this.Tb_Temperature_SetExternalTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetExternalTemp.TabIndex = 248;
+            this.Tb_Temperature_SetExternalTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetExternalTemp_KeyDown);
+            this.Tb_Temperature_SetExternalTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetExternalTemp_Leave);
+            this.Tb_Temperature_SetExternalTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetExternalTemp_Enter);
+            // 
+            // Tb_Temperature_SetNightCoolingTemp
+            // 
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(172, 32);
+            this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
+            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 249;
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightHeatingTemp
+            // 
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(338, 6);
+            this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 250;
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetTempCorrection
+            // 
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetTempCorrection.TabIndex = 251;
+            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
+            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
+            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
+            // 
+            // TbActMode
+            // 
+            this.TbActMode.Location = new System.Drawing.Point(504, 559);
+            this.TbActMode.Name = "TbActMode";
+            this.TbActMode.Size = new System.Drawing.Size(150, 20);
+            this.TbActMode.TabIndex = 252;
+            // 
+            // TbActRH
+            // 
+            this.TbActRH.Location = new System.Drawing.Point(172, 559);
+            this.TbActRH.Name = "TbActRH";
+            this.TbActRH.Size = new System.Drawing.Size(150, 20);
+            this.TbActRH.TabIndex = 253;
+            // 
+            // TbActTemp
+            // 
+            this.TbActTemp.Location = new System.Drawing.Point(6, 559);
+            this.TbActTemp.Name = "TbActTemp";
+            this.TbActTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbActTemp.TabIndex = 254;
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.Location = new System.Drawing.Point(6, 481);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(150, 20);
+            this.TbAddress.TabIndex = 255;
+            // 
+            // TbAO1
+            // 
+            this.TbAO1.Location = new System.Drawing.Point(338, 611);
+            this.TbAO1.Name = "TbAO1";
+            this.TbAO1.Size = new System.Drawing.Size(150, 20);
+            this.TbAO1.TabIndex = 256;
+            // 
+            // TbAO2
+            // 
+            this.TbAO2.Location = new System.Drawing.Point(504, 611);
+            this.TbAO2.Name = "TbAO2";
+            this.TbAO2.Size = new System.Drawing.Size(150, 20);
+            this.TbAO2.TabIndex = 257;
+            // 
+            // TbAO3
+            // 
+            this.TbAO3.Location = new System.Drawing.Point(6, 637);
+            this.TbAO3.Name = "TbAO3";
+            this.TbAO3.Size = new System.Drawing.Size(150, 20);
+            this.TbAO3.TabIndex = 258;
+            // 
+            // TbFanMinimum
+            // 
+            this.TbFanMinimum.Location = new System.Drawing.Point(6, 84);
+            this.TbFanMinimum.Name = "TbFanMinimum";
+            this.TbFanMinimum.Size = new System.Drawing.Size(150, 20);
+            this.TbFanMinimum.TabIndex = 260;
+            this.TbFanMinimum.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Enter);
+            this.TbFanMinimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanMinimum_KeyDown);
+            this.TbFanMinimum.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Leave);
+            // 
+            // TbFanspeed
+            // 
+            this.TbFanspeed.Location = new System.Drawing.Point(504, 585);
+            this.TbFanspeed.Name = "TbFanspeed";
+            this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
+            this.TbFanspeed.TabIndex = 261;
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.Location = new System.Drawing.Point(504, 455);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
+            this.TbFirmwareHex.TabIndex = 262;
+            // 
+            // TbInitialization
+            // 
+            this.TbInitialization.Location = new System.Drawing.Point(6, 16);
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new System.Drawing.Size(150, 20);
+            this.TbInitialization.TabIndex = 264;
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.Location = new System.Drawing.Point(172, 455);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
+            this.TbModulHexa.TabIndex = 271;
+            // 
+            // TbOutsideTemp
+            // 
+            this.TbOutsideTemp.Location = new System.Drawing.Point(338, 559);
+            this.TbOutsideTemp.Name = "TbOutsideTemp";
+            this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbOutsideTemp.TabIndex = 272;
+            this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
+            this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
+            this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(172, 611);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
+            this.TbPIDCool.TabIndex = 274;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(6, 611);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
+            this.TbPIDHeat.TabIndex = 275;
+            // 
+            // TbRHCorr
+            // 
+            this.TbRHCorr.Location = new System.Drawing.Point(6, 6);
+            this.TbRHCorr.Name = "TbRHCorr";
+            this.TbRHCorr.Size = new System.Drawing.Size(150, 20);
+            this.TbRHCorr.TabIndex = 276;
+            this.TbRHCorr.Enter += new System.EventHandler(this.TbRHCorr_Enter);
+            this.TbRHCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbRHCorr_KeyDown);
+            this.TbRHCorr.Leave += new System.EventHandler(this.TbRHCorr_Leave);
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(172, 585);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
+            this.TbSetptCool.TabIndex = 282;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(6, 585);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
+            this.TbSetptHeat.TabIndex = 283;
+            // 
+            // TbSetTempCorr
+            // 
+            this.TbSetTempCorr.Location = new System.Drawing.Point(338, 585);
+            this.TbSetTempCorr.Name = "TbSetTempCorr";
+            this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
+            this.TbSetTempCorr.TabIndex = 284;
+            // 
+            // TbSynchronizeDaynumber
+            // 
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 715);
+            this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
+            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeDaynumber.TabIndex = 287;
+            // 
+            // TbSynchronizeHour
+            // 
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 689);
+            this.TbSynchronizeHour.Name = "TbSynchronizeHour";
+            this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeHour.TabIndex = 288;
+            // 
+            // TbSynchronizeMinute
+            // 
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(172, 689);
+            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeMinute.TabIndex = 289;
+            // 
+            // TbSynchronizeMonth
+            // 
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(172, 715);
+            this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
+            this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeMonth.TabIndex = 290;
+            // 
+            // TbSynchronizeSeconds
+            // 
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(338, 689);
+            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeSeconds.TabIndex = 291;
+            // 
+            // TbSynchronizeYear
+            // 
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(338, 715);
+            this.TbSynchronizeYear.Name = "TbSynchronizeYear";
+            this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeYear.TabIndex = 292;
+            // 
+            // TbUCcommstate
+            // 
+            this.TbUCcommstate.Location = new System.Drawing.Point(172, 637);
+            this.TbUCcommstate.Name = "TbUCcommstate";
+            this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
+            this.TbUCcommstate.TabIndex = 296;
+            // 
+            // ReadingTimer
+            // 
+            this.ReadingTimer.Interval = 1000;
+            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
+            // 
+            // serialPort1
+            // 
+            // 
+            // toolTip1
+            // 
+            // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
+            // Form_id_F021_fw_0113
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(694, 833);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.PictureEepromWrite);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.TbActTemp);
+            this.PnContent.Controls.Add(this.TbActRH);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.TbSetTempCorr);
+            this.PnContent.Controls.Add(this.TbFanspeed);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.TbAO1);
+            this.PnContent.Controls.Add(this.TbAO2);
+            this.PnContent.Controls.Add(this.TbAO3);
+            this.PnContent.Controls.Add(this.TbUCcommstate);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.PnContent);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Form_id_F021_fw_0113";
+            this.Text = "Form_id_F021_fw_0113";
+            this.Load += new System.EventHandler(this.FormFC010_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
+            this.Activated += new System.EventHandler(this.FormFC010_Activated);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.tabControl2.ResumeLayout(false);
+            this.tabControl3.ResumeLayout(false);
+            this.tabPage1_1.ResumeLayout(false);
+            this.tabPage1_1.PerformLayout();
+            this.tabPage1_2.ResumeLayout(false);
+            this.tabPage1_2.PerformLayout();
+            this.tabPage1_3.ResumeLayout(false);
+            this.tabPage1_3.PerformLayout();
+            this.tabPage1_4.ResumeLayout(false);
+            this.tabPage1_4.PerformLayout();
+            this.tabPage1_5.ResumeLayout(false);
+            this.tabPage1_5.PerformLayout();
+            this.tabPage1_6.ResumeLayout(false);
+            this.tabPage1_6.PerformLayout();
+            this.tabPage1_7.ResumeLayout(false);
+            this.tabPage1_7.PerformLayout();
+            this.tabPage1_8.ResumeLayout(false);
+            this.tabPage1_8.PerformLayout();
+            this.tabPage1_9.ResumeLayout(false);
+            this.tabPage1_9.PerformLayout();
+            this.tabPage1_10.ResumeLayout(false);
+            this.tabPage1_10.PerformLayout();
+            this.tabPage1_11.ResumeLayout(false);
+            this.tabPage1_11.PerformLayout();
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_1.PerformLayout();
+            this.tabPage2_2.ResumeLayout(false);
+            this.tabPage2_2.PerformLayout();
+            this.tabPage3_1.ResumeLayout(false);
+            this.tabPage3_1.PerformLayout();
+            this.tabPage3_2.ResumeLayout(false);
+            this.tabPage3_2.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsValvePolarityDO2.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarityDO2.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbControllerSettingsShowMode.ResumeLayout(false);
+            this.GbControllerSettingsShowMode.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.GroupBox groupBox12;
+        private System.Windows.Forms.GroupBox groupBox13;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarityDO2;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsShowMode;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.Panel PnContent;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabControl tabControl3;
+        private System.Windows.Forms.TabPage tabPage1_1;
+        private System.Windows.Forms.TabPage tabPage1_10;
+        private System.Windows.Forms.TabPage tabPage1_11;
+        private System.Windows.Forms.TabPage tabPage1_2;
+        private System.Windows.Forms.TabPage tabPage1_3;
+        private System.Windows.Forms.TabPage tabPage1_4;
+        private System.Windows.Forms.TabPage tabPage1_5;
+        private System.Windows.Forms.TabPage tabPage1_6;
+        private System.Windows.Forms.TabPage tabPage1_7;
+        private System.Windows.Forms.TabPage tabPage1_8;
+        private System.Windows.Forms.TabPage tabPage1_9;
+        private System.Windows.Forms.TabPage tabPage2_1;
+        private System.Windows.Forms.TabPage tabPage2_2;
+        private System.Windows.Forms.TabPage tabPage3_1;
+        private System.Windows.Forms.TabPage tabPage3_2;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI2Clear;
+        private System.Windows.Forms.Button btdi1;
+        private System.Windows.Forms.Button btdi2;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.Button BtInputsDI1;
+        private System.Windows.Forms.Button BtInputsDI2;
+        private System.Windows.Forms.Button BtLatchDI1;
+        private System.Windows.Forms.Button BtLatchDI2;
+        private System.Windows.Forms.Button btoutcool;
+        private System.Windows.Forms.Button btoutheat;
+        private System.Windows.Forms.Button BtSynchronize;
+        private System.Windows.Forms.Button BtWriteAllToEeprom;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Afterglow;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Knob;
+        private System.Windows.Forms.ComboBox Cb_Backlight_LCD;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Mode;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI1Enabled;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI2Enabled;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI1_NormalState;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI1_regulation;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI2_NormalState;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI2_regulation;
+        private System.Windows.Forms.ComboBox Cb_Outputs_AO1_Max_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_AO1_Min_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_AO2_Max_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_AO2_Min_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_AO3_Max_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_AO3_Min_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_ManualDigitalCool_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_ManualDigitalHeat_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_ManualOverCool_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_ManualOverFan_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_ManualOverHeat_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO1_Cool_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO1_Cool_100_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO1_Heat_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO1_Heat_100_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Cool_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Cool_100_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Heat_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Heat_100_Value;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Baudrate;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Parity;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_StopBits;
+        private System.Windows.Forms.ComboBox CbBaudrate;
+        private System.Windows.Forms.ComboBox CbNewAddress;
+        private System.Windows.Forms.ComboBox CbSynchronizeDay;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_ExternalTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_SplitAO1;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_SplitAO2;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_OutTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_RH;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_TempCorr;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Time;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingNightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_FanMode;
+        private System.Windows.Forms.CheckBox Chb_EditModes_NightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TempCorrection;
+        private System.Windows.Forms.CheckBox Chb_EditModes_Time;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man1;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man2;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man3;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Off;
+        private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO1;
+        private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO2;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualCoolDigitalOutput;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualHeatDigitalOutput;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverFan;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Comfort;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Day;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Depression;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Economy;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
+        private System.Windows.Forms.CheckBox ChbOutputsManualSWCO;
+        private System.Windows.Forms.CheckBox ChbOutputsSplitAO1;
+        private System.Windows.Forms.CheckBox ChbOutputsSplitAO2;
+        private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.Label LbBaudrate;
+        private System.Windows.Forms.Label LbFirmware;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
+        private System.Windows.Forms.PictureBox PbMaxSize;
+        private System.Windows.Forms.PictureBox PbMinSize;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBox10;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox20;
+        private System.Windows.Forms.PictureBox pictureBox26;
+        private System.Windows.Forms.PictureBox pictureBox27;
+        private System.Windows.Forms.PictureBox pictureBox28;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox pictureBox30;
+        private System.Windows.Forms.PictureBox pictureBox31;
+        private System.Windows.Forms.PictureBox pictureBox32;
+        private System.Windows.Forms.PictureBox pictureBox33;
+        private System.Windows.Forms.PictureBox pictureBox34;
+        private System.Windows.Forms.PictureBox pictureBox35;
+        private System.Windows.Forms.PictureBox pictureBox36;
+        private System.Windows.Forms.PictureBox pictureBox37;
+        private System.Windows.Forms.PictureBox pictureBox38;
+        private System.Windows.Forms.PictureBox pictureBox39;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.PictureBox pictureBox40;
+        private System.Windows.Forms.PictureBox pictureBox41;
+        private System.Windows.Forms.PictureBox pictureBox43;
+        private System.Windows.Forms.PictureBox pictureBox44;
+        private System.Windows.Forms.PictureBox pictureBox45;
+        private System.Windows.Forms.PictureBox pictureBox46;
+        private System.Windows.Forms.PictureBox pictureBox47;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.PictureBox pictureBox7;
+        private System.Windows.Forms.PictureBox pictureBox8;
+        private System.Windows.Forms.PictureBox pictureBox9;
+        private System.Windows.Forms.PictureBox PictureEepromWrite;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Residential;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Fan;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_None;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Presence;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Relative;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_Off;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_On;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NO;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarityDO2_NC;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarityDO2_NO;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_2pipe;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_4pipe;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Auto;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man1;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man2;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man3;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Off;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Auto;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Comfort;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Day;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Depression;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Economy;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Night;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Party;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Precomfort;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Logical;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Physical;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.IO.Ports.SerialPort serialPort1;
+        private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBAfterglow;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBIntensityHight;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBIntensityLow;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDAfterglow;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityHight;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityLow;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ChangeOverPeriod;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_FanStartDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_LongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_NumberOfSlave;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PBand;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PresenceOffDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ShowTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TemperatureStep;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
+        private System.Windows.Forms.TextBox Tb_RTC_Date;
+        private System.Windows.Forms.TextBox Tb_RTC_Day;
+        private System.Windows.Forms.TextBox Tb_RTC_Time;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetExternalTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
+        private System.Windows.Forms.TextBox TbActMode;
+        private System.Windows.Forms.TextBox TbActRH;
+        private System.Windows.Forms.TextBox TbActTemp;
+        private System.Windows.Forms.TextBox TbAddress;
+        private System.Windows.Forms.TextBox TbAO1;
+        private System.Windows.Forms.TextBox TbAO2;
+        private System.Windows.Forms.TextBox TbAO3;
+        private System.Windows.Forms.TextBox TbFanMinimum;
+        private System.Windows.Forms.TextBox TbFanspeed;
+        private System.Windows.Forms.TextBox TbFirmwareHex;
+        private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.TextBox TbModulHexa;
+        private System.Windows.Forms.TextBox TbOutsideTemp;
+        private System.Windows.Forms.TextBox TbPIDCool;
+        private System.Windows.Forms.TextBox TbPIDHeat;
+        private System.Windows.Forms.TextBox TbRHCorr;
+        private System.Windows.Forms.TextBox TbSetptCool;
+        private System.Windows.Forms.TextBox TbSetptHeat;
+        private System.Windows.Forms.TextBox TbSetTempCorr;
+        private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
+        private System.Windows.Forms.TextBox TbSynchronizeHour;
+        private System.Windows.Forms.TextBox TbSynchronizeMinute;
+        private System.Windows.Forms.TextBox TbSynchronizeMonth;
+        private System.Windows.Forms.TextBox TbSynchronizeSeconds;
+        private System.Windows.Forms.TextBox TbSynchronizeYear;
+        private System.Windows.Forms.TextBox TbUCcommstate;
+        private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusCOMMISSIONING;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusINIT;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelUCFw;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+    }
 }
