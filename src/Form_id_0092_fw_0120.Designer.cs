@@ -1,1108 +1,1168 @@
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace Caldelio
 {
-    public partial class Form_id_0092_fw_0120 : Form
-    {      
-        /// <summary>
-        /// Builds the form's controls; InitializeComponentPart2 through Part6 finish the setup, in
-        /// that order.
-        /// </summary>
-        private void InitializeComponent()
+    public partial class Form_id_0092_fw_0120 : System.Windows.Forms.Form
+    {
+
+        private void InitializeComponentPart3()
         {
-            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_0092_fw_0120));
-            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
-            this.GbInitialization = new System.Windows.Forms.GroupBox();
-            this.BtInitialization = new System.Windows.Forms.Button();
-            this.TbInitialization = new System.Windows.Forms.TextBox();
-            this.pictureBox26 = new System.Windows.Forms.PictureBox();
-            this.pictureBox29 = new System.Windows.Forms.PictureBox();
-            this.pictureBox30 = new System.Windows.Forms.PictureBox();
-            this.pictureBox31 = new System.Windows.Forms.PictureBox();
-            this.button26 = new System.Windows.Forms.Button();
-            this.label74 = new System.Windows.Forms.Label();
-            this.label75 = new System.Windows.Forms.Label();
-            this.label82 = new System.Windows.Forms.Label();
-            this.label85 = new System.Windows.Forms.Label();
-            this.comboBox17 = new System.Windows.Forms.ComboBox();
-            this.comboBox19 = new System.Windows.Forms.ComboBox();
-            this.comboBox20 = new System.Windows.Forms.ComboBox();
-            this.label87 = new System.Windows.Forms.Label();
-            this.label89 = new System.Windows.Forms.Label();
-            this.comboBox21 = new System.Windows.Forms.ComboBox();
-            this.comboBox23 = new System.Windows.Forms.ComboBox();
-            this.comboBox24 = new System.Windows.Forms.ComboBox();
-            this.label91 = new System.Windows.Forms.Label();
-            this.label93 = new System.Windows.Forms.Label();
-            this.label94 = new System.Windows.Forms.Label();
-            this.comboBox25 = new System.Windows.Forms.ComboBox();
-            this.comboBox26 = new System.Windows.Forms.ComboBox();
-            this.comboBox27 = new System.Windows.Forms.ComboBox();
-            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
-            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
-            this.PictureInit = new System.Windows.Forms.ToolStripStatusLabel();
-            this.PictureWriteLock = new System.Windows.Forms.ToolStripStatusLabel();
-            this.PictureEepromWrite = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
-            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.PbMaxSize = new System.Windows.Forms.PictureBox();
-            this.PbMinSize = new System.Windows.Forms.PictureBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
-            this.Panel_Baudrate = new System.Windows.Forms.Panel();
-            this.CbBaudrate = new System.Windows.Forms.ComboBox();
-            this.LbBaudrate = new System.Windows.Forms.Label();
-            this.Panel_NewAddress = new System.Windows.Forms.Panel();
-            this.CbNewAddress = new System.Windows.Forms.ComboBox();
-            this.LbNewAddress = new System.Windows.Forms.Label();
-            this.Panel_Address = new System.Windows.Forms.Panel();
-            this.TbAddress = new System.Windows.Forms.Label();
-            this.LbAddress = new System.Windows.Forms.Label();
-            this.Panel_Firmware = new System.Windows.Forms.Panel();
-            this.TbFirmwareHex = new System.Windows.Forms.Label();
-            this.LbFirmware = new System.Windows.Forms.Label();
-            this.Panel_Modul = new System.Windows.Forms.Panel();
-            this.TbModulHexa = new System.Windows.Forms.Label();
-            this.LbModul = new System.Windows.Forms.Label();
-            this.TpMP7 = new System.Windows.Forms.TabPage();
-            this.LbTimeMonitorMP7 = new System.Windows.Forms.Label();
-            this.TbTimeMonitoringMP7 = new System.Windows.Forms.TextBox();
-            this.LbNominalFlowMP7 = new System.Windows.Forms.Label();
-            this.TbNominalflowMP7 = new System.Windows.Forms.TextBox();
-            this.LbAbsoluteFlowMP7 = new System.Windows.Forms.Label();
-            this.TbAbsoluteflowMP7 = new System.Windows.Forms.TextBox();
-            this.LbMaxVmaxMP7 = new System.Windows.Forms.Label();
-            this.CbMP7SetpointMaxVmax = new System.Windows.Forms.ComboBox();
-            this.LbMinVminMP7 = new System.Windows.Forms.Label();
-            this.CbMP7SetpointMinVmin = new System.Windows.Forms.ComboBox();
-            this.TbMP7Setpoint = new System.Windows.Forms.ComboBox();
-            this.groupBox11 = new System.Windows.Forms.GroupBox();
-            this.LbMP7ErrorBit8 = new System.Windows.Forms.Label();
-            this.LbMP7ErrorValue = new System.Windows.Forms.Label();
-            this.label22 = new System.Windows.Forms.Label();
-            this.LbMP7ErrorBit6 = new System.Windows.Forms.Label();
-            this.LbMP7ErrorBit7 = new System.Windows.Forms.Label();
-            this.LbMP7ErrorBit9 = new System.Windows.Forms.Label();
-            this.LbMP7ErrorBit11 = new System.Windows.Forms.Label();
-            this.LbMP7ErrorBit12 = new System.Windows.Forms.Label();
-            this.LbMP7ErrorBit13 = new System.Windows.Forms.Label();
-            this.LbActuatorTypeMP7 = new System.Windows.Forms.Label();
-            this.CbMP7ActuatorType = new System.Windows.Forms.ComboBox();
-            this.LbActualValueMP7 = new System.Windows.Forms.Label();
-            this.TbMP7OActualValue = new System.Windows.Forms.TextBox();
-            this.LbSensorTypeMP7 = new System.Windows.Forms.Label();
-            this.CbMP7SensorType = new System.Windows.Forms.ComboBox();
-            this.LbServiceCommandMP7 = new System.Windows.Forms.Label();
-            this.CbMP7ServiceCommand = new System.Windows.Forms.ComboBox();
-            this.LbOverrideControlMP7 = new System.Windows.Forms.Label();
-            this.CbMP7OverrideControl = new System.Windows.Forms.ComboBox();
-            this.LbRelativeFlowMP7 = new System.Windows.Forms.Label();
-            this.TbMP7RelativeFlow = new System.Windows.Forms.TextBox();
-            this.LbActualPositionMP7 = new System.Windows.Forms.Label();
-            this.TbMP7ActualPosition = new System.Windows.Forms.TextBox();
-            this.LbSetPointPercentMP7 = new System.Windows.Forms.Label();
-            this.LbSetPointMP7 = new System.Windows.Forms.Label();
-            this.ChBMP7ActivedeviceMP7 = new System.Windows.Forms.CheckBox();
-            this.TpMP6 = new System.Windows.Forms.TabPage();
-            this.LbTimeMonitorMP6 = new System.Windows.Forms.Label();
-            this.TbTimeMonitoringMP6 = new System.Windows.Forms.TextBox();
-            this.LbNominalFlowMP6 = new System.Windows.Forms.Label();
-            this.TbNominalflowMP6 = new System.Windows.Forms.TextBox();
-            this.LbAbsoluteFlowMP6 = new System.Windows.Forms.Label();
-            this.TbAbsoluteflowMP6 = new System.Windows.Forms.TextBox();
-            this.LbMaxVmaxMP6 = new System.Windows.Forms.Label();
-            this.CbMP6SetpointMaxVmax = new System.Windows.Forms.ComboBox();
-            this.LbMinVminMP6 = new System.Windows.Forms.Label();
-            this.CbMP6SetpointMinVmin = new System.Windows.Forms.ComboBox();
-            this.TbMP6Setpoint = new System.Windows.Forms.ComboBox();
-            this.groupBox10 = new System.Windows.Forms.GroupBox();
-            this.LbMP6ErrorBit8 = new System.Windows.Forms.Label();
-            this.LbMP6ErrorValue = new System.Windows.Forms.Label();
-            this.label21 = new System.Windows.Forms.Label();
-            this.LbMP6ErrorBit6 = new System.Windows.Forms.Label();
-            this.LbMP6ErrorBit7 = new System.Windows.Forms.Label();
-            this.LbMP6ErrorBit9 = new System.Windows.Forms.Label();
-            this.LbMP6ErrorBit11 = new System.Windows.Forms.Label();
-            this.LbMP6ErrorBit12 = new System.Windows.Forms.Label();
-            this.LbMP6ErrorBit13 = new System.Windows.Forms.Label();
-            this.LbActuatorTypeMP6 = new System.Windows.Forms.Label();
-            this.CbMP6ActuatorType = new System.Windows.Forms.ComboBox();
-            this.LbActualValueMP6 = new System.Windows.Forms.Label();
-            this.TbMP6OActualValue = new System.Windows.Forms.TextBox();
-            this.LbSensorTypeMP6 = new System.Windows.Forms.Label();
-            this.CbMP6SensorType = new System.Windows.Forms.ComboBox();
-            this.LbServiceCommandMP6 = new System.Windows.Forms.Label();
-            this.CbMP6ServiceCommand = new System.Windows.Forms.ComboBox();
-            this.LbOverrideControlMP6 = new System.Windows.Forms.Label();
-            this.CbMP6OverrideControl = new System.Windows.Forms.ComboBox();
-            this.LbRelativeFlowMP6 = new System.Windows.Forms.Label();
-            this.TbMP6RelativeFlow = new System.Windows.Forms.TextBox();
-            this.LbActualPositionMP6 = new System.Windows.Forms.Label();
-            this.TbMP6ActualPosition = new System.Windows.Forms.TextBox();
-            this.LbSetPointPercentMP6 = new System.Windows.Forms.Label();
-            this.LbSetPointMP6 = new System.Windows.Forms.Label();
-            this.ChBMP6ActivedeviceMP6 = new System.Windows.Forms.CheckBox();
-            this.TpMP5 = new System.Windows.Forms.TabPage();
-            this.LbTimeMonitorMP5 = new System.Windows.Forms.Label();
-            this.TbTimeMonitoringMP5 = new System.Windows.Forms.TextBox();
-            this.LbNominalFlowMP5 = new System.Windows.Forms.Label();
-            this.TbNominalflowMP5 = new System.Windows.Forms.TextBox();
-            this.LbAbsoluteFlowMP5 = new System.Windows.Forms.Label();
-            this.TbAbsoluteflowMP5 = new System.Windows.Forms.TextBox();
-            this.LbMaxVmaxMP5 = new System.Windows.Forms.Label();
-            this.CbMP5SetpointMaxVmax = new System.Windows.Forms.ComboBox();
-            this.LbMinVminMP5 = new System.Windows.Forms.Label();
-            this.CbMP5SetpointMinVmin = new System.Windows.Forms.ComboBox();
-            this.TbMP5Setpoint = new System.Windows.Forms.ComboBox();
-            this.groupBox9 = new System.Windows.Forms.GroupBox();
-            this.LbMP5ErrorBit8 = new System.Windows.Forms.Label();
-            this.LbMP5ErrorValue = new System.Windows.Forms.Label();
-            this.label19 = new System.Windows.Forms.Label();
-            this.LbMP5ErrorBit6 = new System.Windows.Forms.Label();
-            this.LbMP5ErrorBit7 = new System.Windows.Forms.Label();
-            this.LbMP5ErrorBit9 = new System.Windows.Forms.Label();
-            this.LbMP5ErrorBit11 = new System.Windows.Forms.Label();
-            this.LbMP5ErrorBit12 = new System.Windows.Forms.Label();
-            this.LbMP5ErrorBit13 = new System.Windows.Forms.Label();
-            this.LbActuatorTypeMP5 = new System.Windows.Forms.Label();
-            this.CbMP5ActuatorType = new System.Windows.Forms.ComboBox();
-            this.LbActualValueMP5 = new System.Windows.Forms.Label();
-            this.TbMP5OActualValue = new System.Windows.Forms.TextBox();
-            this.LbSensorTypeMP5 = new System.Windows.Forms.Label();
-            this.CbMP5SensorType = new System.Windows.Forms.ComboBox();
-            this.LbServiceCommandMP5 = new System.Windows.Forms.Label();
-            this.CbMP5ServiceCommand = new System.Windows.Forms.ComboBox();
-            this.LbOverrideControlMP5 = new System.Windows.Forms.Label();
-            this.CbMP5OverrideControl = new System.Windows.Forms.ComboBox();
-            this.LbRelativeFlowMP5 = new System.Windows.Forms.Label();
-            this.TbMP5RelativeFlow = new System.Windows.Forms.TextBox();
-            this.LbActualPositionMP5 = new System.Windows.Forms.Label();
-            this.TbMP5ActualPosition = new System.Windows.Forms.TextBox();
-            this.LbSetPointPercentMP5 = new System.Windows.Forms.Label();
-            this.LbSetPointMP5 = new System.Windows.Forms.Label();
-            this.ChBMP5ActivedeviceMP5 = new System.Windows.Forms.CheckBox();
-            this.TpMP4 = new System.Windows.Forms.TabPage();
-            this.LbTimeMonitorMP4 = new System.Windows.Forms.Label();
-            this.TbTimeMonitoringMP4 = new System.Windows.Forms.TextBox();
-            this.LbNominalFlowMP4 = new System.Windows.Forms.Label();
-            this.TbNominalflowMP4 = new System.Windows.Forms.TextBox();
-            this.LbAbsoluteFlowMP4 = new System.Windows.Forms.Label();
-            this.TbAbsoluteflowMP4 = new System.Windows.Forms.TextBox();
-            this.LbMaxVmaxMP4 = new System.Windows.Forms.Label();
-            this.CbMP4SetpointMaxVmax = new System.Windows.Forms.ComboBox();
-            this.LbMinVminMP4 = new System.Windows.Forms.Label();
-            this.CbMP4SetpointMinVmin = new System.Windows.Forms.ComboBox();
-            this.TbMP4Setpoint = new System.Windows.Forms.ComboBox();
-            this.groupBox8 = new System.Windows.Forms.GroupBox();
-            this.LbMP4ErrorBit8 = new System.Windows.Forms.Label();
-            this.LbMP4ErrorValue = new System.Windows.Forms.Label();
-            this.label18 = new System.Windows.Forms.Label();
-            this.LbMP4ErrorBit6 = new System.Windows.Forms.Label();
-            this.LbMP4ErrorBit7 = new System.Windows.Forms.Label();
-            this.LbMP4ErrorBit9 = new System.Windows.Forms.Label();
-            this.LbMP4ErrorBit11 = new System.Windows.Forms.Label();
-            this.LbMP4ErrorBit12 = new System.Windows.Forms.Label();
-            this.LbMP4ErrorBit13 = new System.Windows.Forms.Label();
-            this.LbActuatorTypeMP4 = new System.Windows.Forms.Label();
-            this.CbMP4ActuatorType = new System.Windows.Forms.ComboBox();
-            this.LbActualValueMP4 = new System.Windows.Forms.Label();
-            this.TbMP4OActualValue = new System.Windows.Forms.TextBox();
-            this.LbSensorTypeMP4 = new System.Windows.Forms.Label();
-            this.CbMP4SensorType = new System.Windows.Forms.ComboBox();
-            this.LbServiceCommandMP4 = new System.Windows.Forms.Label();
-            this.CbMP4ServiceCommand = new System.Windows.Forms.ComboBox();
-            this.LbOverrideControlMP4 = new System.Windows.Forms.Label();
-            this.CbMP4OverrideControl = new System.Windows.Forms.ComboBox();
-            this.LbRelativeFlowMP4 = new System.Windows.Forms.Label();
-            this.TbMP4RelativeFlow = new System.Windows.Forms.TextBox();
-            this.LbActualPositionMP4 = new System.Windows.Forms.Label();
-            this.TbMP4ActualPosition = new System.Windows.Forms.TextBox();
-            this.LbSetPointPercentMP4 = new System.Windows.Forms.Label();
-            this.LbSetPointMP4 = new System.Windows.Forms.Label();
-            this.ChBMP4ActivedeviceMP4 = new System.Windows.Forms.CheckBox();
-            this.TpSettings = new System.Windows.Forms.TabPage();
-            this.groupBox13 = new System.Windows.Forms.GroupBox();
-            this.label8 = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
-            this.label6 = new System.Windows.Forms.Label();
-            this.TbSettingsMPCommandDelay = new System.Windows.Forms.TextBox();
-            this.TbSettingsMPTObroadcast = new System.Windows.Forms.TextBox();
-            this.TbSettingsMPTOnormal = new System.Windows.Forms.TextBox();
-            this.label5 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.CbSettingsRetries = new System.Windows.Forms.ComboBox();
-            this.CbSettingsComplexMode = new System.Windows.Forms.ComboBox();
-            this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.ChBSettingsActivedeviceMP8 = new System.Windows.Forms.CheckBox();
-            this.ChBSettingsActivedeviceMP6 = new System.Windows.Forms.CheckBox();
-            this.ChBSettingsActivedeviceMP7 = new System.Windows.Forms.CheckBox();
-            this.ChBSettingsActivedeviceMP5 = new System.Windows.Forms.CheckBox();
-            this.ChBSettingsActivedeviceMP4 = new System.Windows.Forms.CheckBox();
-            this.ChBSettingsActivedeviceMP2 = new System.Windows.Forms.CheckBox();
-            this.ChBSettingsActivedeviceMP3 = new System.Windows.Forms.CheckBox();
-            this.ChBSettingsActivedeviceMP1 = new System.Windows.Forms.CheckBox();
-            this.TpMP3 = new System.Windows.Forms.TabPage();
-            this.LbTimeMonitorMP3 = new System.Windows.Forms.Label();
-            this.TbTimeMonitoringMP3 = new System.Windows.Forms.TextBox();
-            this.LbNominalFlowMP3 = new System.Windows.Forms.Label();
-            this.TbNominalflowMP3 = new System.Windows.Forms.TextBox();
-            this.LbAbsoluteFlowMP3 = new System.Windows.Forms.Label();
-            this.TbAbsoluteflowMP3 = new System.Windows.Forms.TextBox();
-            this.LbMaxVmaxMP3 = new System.Windows.Forms.Label();
-            this.CbMP3SetpointMaxVmax = new System.Windows.Forms.ComboBox();
-            this.LbMinVminMP3 = new System.Windows.Forms.Label();
-            this.CbMP3SetpointMinVmin = new System.Windows.Forms.ComboBox();
-            this.TbMP3Setpoint = new System.Windows.Forms.ComboBox();
-            this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.LbMP3ErrorBit8 = new System.Windows.Forms.Label();
-            this.LbMP3ErrorValue = new System.Windows.Forms.Label();
-            this.label17 = new System.Windows.Forms.Label();
-            this.LbMP3ErrorBit6 = new System.Windows.Forms.Label();
-            this.LbMP3ErrorBit7 = new System.Windows.Forms.Label();
-            this.LbMP3ErrorBit9 = new System.Windows.Forms.Label();
-            this.LbMP3ErrorBit11 = new System.Windows.Forms.Label();
-            this.LbMP3ErrorBit12 = new System.Windows.Forms.Label();
-            this.LbMP3ErrorBit13 = new System.Windows.Forms.Label();
-            this.LbActuatorTypeMP3 = new System.Windows.Forms.Label();
-            this.CbMP3ActuatorType = new System.Windows.Forms.ComboBox();
-            this.LbActualValueMP3 = new System.Windows.Forms.Label();
-            this.TbMP3OActualValue = new System.Windows.Forms.TextBox();
-            this.LbSensorTypeMP3 = new System.Windows.Forms.Label();
-            this.CbMP3SensorType = new System.Windows.Forms.ComboBox();
-            this.LbServiceCommandMP3 = new System.Windows.Forms.Label();
-            this.CbMP3ServiceCommand = new System.Windows.Forms.ComboBox();
-            this.LbOverrideControlMP3 = new System.Windows.Forms.Label();
-            this.CbMP3OverrideControl = new System.Windows.Forms.ComboBox();
-            this.LbRelativeFlowMP3 = new System.Windows.Forms.Label();
-            this.TbMP3RelativeFlow = new System.Windows.Forms.TextBox();
-            this.LbActualPositionMP3 = new System.Windows.Forms.Label();
-            this.TbMP3ActualPosition = new System.Windows.Forms.TextBox();
-            this.LbSetPointPercentMP3 = new System.Windows.Forms.Label();
-            this.LbSetPointMP3 = new System.Windows.Forms.Label();
-            this.ChBMP3ActivedeviceMP3 = new System.Windows.Forms.CheckBox();
-            this.TpMP2 = new System.Windows.Forms.TabPage();
-            this.LbTimeMonitorMP2 = new System.Windows.Forms.Label();
-            this.TbTimeMonitoringMP2 = new System.Windows.Forms.TextBox();
-            this.LbNominalFlowMP2 = new System.Windows.Forms.Label();
-            this.TbNominalflowMP2 = new System.Windows.Forms.TextBox();
-            this.LbAbsoluteFlowMP2 = new System.Windows.Forms.Label();
-            this.TbAbsoluteflowMP2 = new System.Windows.Forms.TextBox();
-            this.LbMaxVmaxMP2 = new System.Windows.Forms.Label();
-            this.CbMP2SetpointMaxVmax = new System.Windows.Forms.ComboBox();
-            this.LbMinVminMP2 = new System.Windows.Forms.Label();
-            this.CbMP2SetpointMinVmin = new System.Windows.Forms.ComboBox();
-            this.TbMP2Setpoint = new System.Windows.Forms.ComboBox();
-            this.groupBox6 = new System.Windows.Forms.GroupBox();
-            this.LbMP2ErrorBit8 = new System.Windows.Forms.Label();
-            this.LbMP2ErrorValue = new System.Windows.Forms.Label();
-            this.label16 = new System.Windows.Forms.Label();
-            this.LbMP2ErrorBit6 = new System.Windows.Forms.Label();
-            this.LbMP2ErrorBit7 = new System.Windows.Forms.Label();
-            this.LbMP2ErrorBit9 = new System.Windows.Forms.Label();
-            this.LbMP2ErrorBit11 = new System.Windows.Forms.Label();
-            this.LbMP2ErrorBit12 = new System.Windows.Forms.Label();
-            this.LbMP2ErrorBit13 = new System.Windows.Forms.Label();
-            this.LbActuatorTypeMP2 = new System.Windows.Forms.Label();
-            this.CbMP2ActuatorType = new System.Windows.Forms.ComboBox();
-            this.LbActualValueMP2 = new System.Windows.Forms.Label();
-            this.TbMP2OActualValue = new System.Windows.Forms.TextBox();
-            this.LbSensorTypeMP2 = new System.Windows.Forms.Label();
-            this.CbMP2SensorType = new System.Windows.Forms.ComboBox();
-            this.LbServiceCommandMP2 = new System.Windows.Forms.Label();
-            this.CbMP2ServiceCommand = new System.Windows.Forms.ComboBox();
-            this.LbOverrideControlMP2 = new System.Windows.Forms.Label();
-            this.CbMP2OverrideControl = new System.Windows.Forms.ComboBox();
-            this.LbRelativeFlowMP2 = new System.Windows.Forms.Label();
-            this.TbMP2RelativeFlow = new System.Windows.Forms.TextBox();
-            this.LbActualPositionMP2 = new System.Windows.Forms.Label();
-            this.TbMP2ActualPosition = new System.Windows.Forms.TextBox();
-            this.LbSetPointPercentMP2 = new System.Windows.Forms.Label();
-            this.LbSetPointMP2 = new System.Windows.Forms.Label();
-            this.ChBMP2ActivedeviceMP2 = new System.Windows.Forms.CheckBox();
-            this.TpMP1 = new System.Windows.Forms.TabPage();
-            this.LbTimeMonitorMP1 = new System.Windows.Forms.Label();
-            this.TbTimeMonitoringMP1 = new System.Windows.Forms.TextBox();
-            this.LbNominalFlowMP1 = new System.Windows.Forms.Label();
-            this.TbNominalflowMP1 = new System.Windows.Forms.TextBox();
-            this.LbMaxVmaxMP1 = new System.Windows.Forms.Label();
-            this.CbMP1SetpointMaxVmax = new System.Windows.Forms.ComboBox();
-            this.LbMinVminMP1 = new System.Windows.Forms.Label();
-            this.CbMP1SetpointMinVmin = new System.Windows.Forms.ComboBox();
-            this.TbMP1Setpoint = new System.Windows.Forms.ComboBox();
-            this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.LbMP1ErrorBit8 = new System.Windows.Forms.Label();
-            this.LbMP1ErrorValue = new System.Windows.Forms.Label();
-            this.label20 = new System.Windows.Forms.Label();
-            this.LbMP1ErrorBit6 = new System.Windows.Forms.Label();
-            this.LbMP1ErrorBit7 = new System.Windows.Forms.Label();
-            this.LbMP1ErrorBit9 = new System.Windows.Forms.Label();
-            this.LbMP1ErrorBit11 = new System.Windows.Forms.Label();
-            this.LbMP1ErrorBit12 = new System.Windows.Forms.Label();
-            this.LbMP1ErrorBit13 = new System.Windows.Forms.Label();
-            this.LbActuatorTypeMP1 = new System.Windows.Forms.Label();
-            this.CbMP1ActuatorType = new System.Windows.Forms.ComboBox();
-            this.LbActualValueMP1 = new System.Windows.Forms.Label();
-            this.TbMP1OActualValue = new System.Windows.Forms.TextBox();
-            this.LbSensorTypeMP1 = new System.Windows.Forms.Label();
-            this.CbMP1SensorType = new System.Windows.Forms.ComboBox();
-            this.LbServiceCommandMP1 = new System.Windows.Forms.Label();
-            this.CbMP1ServiceCommand = new System.Windows.Forms.ComboBox();
-            this.LbOverrideControlMP1 = new System.Windows.Forms.Label();
-            this.CbMP1OverrideControl = new System.Windows.Forms.ComboBox();
-            this.LbAbsoluteFlowMP1 = new System.Windows.Forms.Label();
-            this.LbRelativeFlowMP1 = new System.Windows.Forms.Label();
-            this.TbAbsoluteflowMP1 = new System.Windows.Forms.TextBox();
-            this.TbMP1RelativeFlow = new System.Windows.Forms.TextBox();
-            this.LbActualPositionMP1 = new System.Windows.Forms.Label();
-            this.TbMP1ActualPosition = new System.Windows.Forms.TextBox();
-            this.LbSetPointPercentMP1 = new System.Windows.Forms.Label();
-            this.LbSetPointMP1 = new System.Windows.Forms.Label();
-            this.ChBMP1ActivedeviceMP1 = new System.Windows.Forms.CheckBox();
-            this.MainPanel = new System.Windows.Forms.TabControl();
-            this.TpMP8 = new System.Windows.Forms.TabPage();
-            this.LbTimeMonitorMP8 = new System.Windows.Forms.Label();
-            this.TbTimeMonitoringMP8 = new System.Windows.Forms.TextBox();
-            this.LbNominalFlowMP8 = new System.Windows.Forms.Label();
-            this.TbNominalflowMP8 = new System.Windows.Forms.TextBox();
-            this.LbAbsoluteFlowMP8 = new System.Windows.Forms.Label();
-            this.TbAbsoluteflowMP8 = new System.Windows.Forms.TextBox();
-            this.LbMaxVmaxMP8 = new System.Windows.Forms.Label();
-            this.TbMP8Setpoint = new System.Windows.Forms.ComboBox();
-            this.CbMP8SetpointMaxVmax = new System.Windows.Forms.ComboBox();
-            this.groupBox12 = new System.Windows.Forms.GroupBox();
-            this.LbMP8ErrorBit8 = new System.Windows.Forms.Label();
-            this.LbMP8ErrorValue = new System.Windows.Forms.Label();
-            this.label23 = new System.Windows.Forms.Label();
-            this.LbMP8ErrorBit6 = new System.Windows.Forms.Label();
-            this.LbMP8ErrorBit7 = new System.Windows.Forms.Label();
-            this.LbMP8ErrorBit9 = new System.Windows.Forms.Label();
-            this.LbMP8ErrorBit11 = new System.Windows.Forms.Label();
-            this.LbMP8ErrorBit12 = new System.Windows.Forms.Label();
-            this.LbMP8ErrorBit13 = new System.Windows.Forms.Label();
-            this.LbMinVminMP8 = new System.Windows.Forms.Label();
-            this.LbActuatorTypeMP8 = new System.Windows.Forms.Label();
-            this.CbMP8SetpointMinVmin = new System.Windows.Forms.ComboBox();
-            this.CbMP8ActuatorType = new System.Windows.Forms.ComboBox();
-            this.LbActualValueMP8 = new System.Windows.Forms.Label();
-            this.TbMP8OActualValue = new System.Windows.Forms.TextBox();
-            this.LbSensorTypeMP8 = new System.Windows.Forms.Label();
-            this.CbMP8SensorType = new System.Windows.Forms.ComboBox();
-            this.LbServiceCommandMP8 = new System.Windows.Forms.Label();
-            this.CbMP8ServiceCommand = new System.Windows.Forms.ComboBox();
-            this.LbOverrideControlMP8 = new System.Windows.Forms.Label();
-            this.CbMP8OverrideControl = new System.Windows.Forms.ComboBox();
-            this.LbRelativeFlowMP8 = new System.Windows.Forms.Label();
-            this.TbMP8RelativeFlow = new System.Windows.Forms.TextBox();
-            this.LbActualPositionMP8 = new System.Windows.Forms.Label();
-            this.TbMP8ActualPosition = new System.Windows.Forms.TextBox();
-            this.LbSetPointPercentMP8 = new System.Windows.Forms.Label();
-            this.LbSetPointMP8 = new System.Windows.Forms.Label();
-            this.ChBMP8ActivedeviceMP8 = new System.Windows.Forms.CheckBox();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.RbSettingsBusError = new System.Windows.Forms.Label();
-            this.RbSettingsHTTPFTPdisable = new System.Windows.Forms.Label();
-            this.RbSettingsBusScan = new System.Windows.Forms.Label();
-            this.RbSettingsServiceConnector = new System.Windows.Forms.Label();
-            this.RbSettingsAutoAddressing = new System.Windows.Forms.Label();
-            this.GbInitialization.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox26)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox31)).BeginInit();
-            this.menuStrip1.SuspendLayout();
-            this.statusStrip1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
-            this.groupBox1.SuspendLayout();
-            this.Panel_Baudrate.SuspendLayout();
-            this.Panel_NewAddress.SuspendLayout();
-            this.Panel_Address.SuspendLayout();
-            this.Panel_Firmware.SuspendLayout();
-            this.Panel_Modul.SuspendLayout();
-            this.TpMP7.SuspendLayout();
-            this.groupBox11.SuspendLayout();
-            this.TpMP6.SuspendLayout();
-            this.groupBox10.SuspendLayout();
-            this.TpMP5.SuspendLayout();
-            this.groupBox9.SuspendLayout();
-            this.TpMP4.SuspendLayout();
-            this.groupBox8.SuspendLayout();
-            this.TpSettings.SuspendLayout();
-            this.groupBox13.SuspendLayout();
-            this.groupBox4.SuspendLayout();
-            this.groupBox3.SuspendLayout();
-            this.TpMP3.SuspendLayout();
-            this.groupBox7.SuspendLayout();
-            this.TpMP2.SuspendLayout();
-            this.groupBox6.SuspendLayout();
-            this.TpMP1.SuspendLayout();
-            this.groupBox5.SuspendLayout();
-            this.MainPanel.SuspendLayout();
-            this.TpMP8.SuspendLayout();
-            this.groupBox12.SuspendLayout();
-            this.groupBox2.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // ReadingTimer
-            // 
-            this.ReadingTimer.Interval = 250;
-            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
-            // 
-            // GbInitialization
-            // 
-            this.GbInitialization.Controls.Add(this.BtInitialization);
-            this.GbInitialization.Controls.Add(this.TbInitialization);
-            this.GbInitialization.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.GbInitialization.Location = new System.Drawing.Point(3, 419);
-            this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(757, 107);
-            this.GbInitialization.TabIndex = 14;
-            this.GbInitialization.TabStop = false;
-            this.GbInitialization.Text = "Initialization";
-            this.GbInitialization.Visible = false;
-            // 
-            // BtInitialization
-            // 
-            this.BtInitialization.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.BtInitialization.Location = new System.Drawing.Point(651, 75);
-            this.BtInitialization.Name = "BtInitialization";
-            this.BtInitialization.Size = new System.Drawing.Size(100, 23);
-            this.BtInitialization.TabIndex = 1;
-            this.BtInitialization.Text = "Initialization";
-            this.BtInitialization.UseVisualStyleBackColor = true;
-            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
-            // 
-            // TbInitialization
-            // 
-            this.TbInitialization.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.TbInitialization.Location = new System.Drawing.Point(6, 19);
-            this.TbInitialization.Multiline = true;
-            this.TbInitialization.Name = "TbInitialization";
-            this.TbInitialization.Size = new System.Drawing.Size(642, 79);
-            this.TbInitialization.TabIndex = 0;
-            // 
-            // pictureBox26
-            // 
-            this.pictureBox26.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox26.Image")));
-            this.pictureBox26.Location = new System.Drawing.Point(186, 86);
-            this.pictureBox26.Name = "pictureBox26";
-            this.pictureBox26.Size = new System.Drawing.Size(26, 37);
-            this.pictureBox26.TabIndex = 104;
-            this.pictureBox26.TabStop = false;
-            // 
-            // pictureBox29
-            // 
-            this.pictureBox29.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox29.Image")));
-            this.pictureBox29.Location = new System.Drawing.Point(186, 45);
-            this.pictureBox29.Name = "pictureBox29";
-            this.pictureBox29.Size = new System.Drawing.Size(44, 36);
-            this.pictureBox29.TabIndex = 103;
-            this.pictureBox29.TabStop = false;
-            // 
-            // pictureBox30
-            // 
-            this.pictureBox30.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox30.Image")));
-            this.pictureBox30.Location = new System.Drawing.Point(227, 2);
-            this.pictureBox30.Name = "pictureBox30";
-            this.pictureBox30.Size = new System.Drawing.Size(14, 37);
-            this.pictureBox30.TabIndex = 102;
-            this.pictureBox30.TabStop = false;
-            // 
-            // pictureBox31
-            // 
-            this.pictureBox31.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox31.Image")));
-            this.pictureBox31.Location = new System.Drawing.Point(186, 4);
-            this.pictureBox31.Name = "pictureBox31";
-            this.pictureBox31.Size = new System.Drawing.Size(35, 35);
-            this.pictureBox31.TabIndex = 101;
-            this.pictureBox31.TabStop = false;
-            // 
-            // button26
-            // 
-            this.button26.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.button26.Location = new System.Drawing.Point(335, 283);
-            this.button26.Name = "button26";
-            this.button26.Size = new System.Drawing.Size(96, 23);
-            this.button26.TabIndex = 100;
-            this.button26.Text = "Write to eeprom";
-            this.button26.UseVisualStyleBackColor = true;
-            // 
-            // label74
-            // 
-            this.label74.AutoSize = true;
-            this.label74.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label74.Location = new System.Drawing.Point(10, 20);
-            this.label74.Name = "label74";
-            this.label74.Size = new System.Drawing.Size(55, 13);
-            this.label74.TabIndex = 14;
-            this.label74.Text = "Day temp:";
-            // 
-            // label75
-            // 
-            this.label75.AutoSize = true;
-            this.label75.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label75.Location = new System.Drawing.Point(8, 286);
-            this.label75.Name = "label75";
-            this.label75.Size = new System.Drawing.Size(80, 13);
-            this.label75.TabIndex = 17;
-            this.label75.Text = "Heating curve :";
-            // 
-            // label82
-            // 
-            this.label82.AutoSize = true;
-            this.label82.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label82.Location = new System.Drawing.Point(9, 242);
-            this.label82.Name = "label82";
-            this.label82.Size = new System.Drawing.Size(75, 13);
-            this.label82.TabIndex = 15;
-            this.label82.Text = "Outside temp :";
-            // 
-            // label85
-            // 
-            this.label85.AutoSize = true;
-            this.label85.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label85.Location = new System.Drawing.Point(9, 264);
-            this.label85.Name = "label85";
-            this.label85.Size = new System.Drawing.Size(40, 13);
-            this.label85.TabIndex = 17;
-            this.label85.Text = "Temp :";
-            // 
-            // comboBox17
-            // 
-            this.comboBox17.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.comboBox17.FormattingEnabled = true;
-            this.comboBox17.Items.AddRange(new object[] {
-            "Enabled",
-            "Disabled"});
-            this.comboBox17.Location = new System.Drawing.Point(94, 102);
-            this.comboBox17.Name = "comboBox17";
-            this.comboBox17.Size = new System.Drawing.Size(84, 21);
-            this.comboBox17.TabIndex = 12;
-            this.comboBox17.Text = "Disabled";
-            // 
-            // comboBox19
-            // 
-            this.comboBox19.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.comboBox19.FormattingEnabled = true;
-            this.comboBox19.Items.AddRange(new object[] {
-            "Enabled",
-            "Disabled"});
-            this.comboBox19.Location = new System.Drawing.Point(94, 17);
-            this.comboBox19.Name = "comboBox19";
-            this.comboBox19.Size = new System.Drawing.Size(84, 21);
-            this.comboBox19.TabIndex = 6;
-            this.comboBox19.Text = "Disabled";
-            // 
-            // comboBox20
-            // 
-            this.comboBox20.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.comboBox20.FormattingEnabled = true;
-            this.comboBox20.Items.AddRange(new object[] {
-            "Enabled",
-            "Disabled"});
-            this.comboBox20.Location = new System.Drawing.Point(94, 263);
-            this.comboBox20.Name = "comboBox20";
-            this.comboBox20.Size = new System.Drawing.Size(84, 21);
-            this.comboBox20.TabIndex = 11;
-            this.comboBox20.Text = "Disabled";
-            // 
-            // label87
-            // 
-            this.label87.AutoSize = true;
-            this.label87.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label87.Location = new System.Drawing.Point(5, 197);
-            this.label87.Name = "label87";
-            this.label87.Size = new System.Drawing.Size(56, 13);
-            this.label87.TabIndex = 16;
-            this.label87.Text = "Remote 1:";
-            // 
-            // label89
-            // 
-            this.label89.AutoSize = true;
-            this.label89.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label89.Location = new System.Drawing.Point(5, 156);
-            this.label89.Name = "label89";
-            this.label89.Size = new System.Drawing.Size(50, 13);
-            this.label89.TabIndex = 13;
-            this.label89.Text = "Humidity:";
-            // 
-            // comboBox21
-            // 
-            this.comboBox21.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.comboBox21.FormattingEnabled = true;
-            this.comboBox21.Items.AddRange(new object[] {
-            "Enabled",
-            "Disabled"});
-            this.comboBox21.Location = new System.Drawing.Point(90, 153);
-            this.comboBox21.Name = "comboBox21";
-            this.comboBox21.Size = new System.Drawing.Size(84, 21);
-            this.comboBox21.TabIndex = 8;
-            this.comboBox21.Text = "Disabled";
-            // 
-            // comboBox23
-            // 
-            this.comboBox23.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.comboBox23.FormattingEnabled = true;
-            this.comboBox23.Items.AddRange(new object[] {
-            "Enabled",
-            "Disabled"});
-            this.comboBox23.Location = new System.Drawing.Point(94, 283);
-            this.comboBox23.Name = "comboBox23";
-            this.comboBox23.Size = new System.Drawing.Size(83, 21);
-            this.comboBox23.TabIndex = 11;
-            this.comboBox23.Text = "Disabled";
-            // 
-            // comboBox24
-            // 
-            this.comboBox24.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.comboBox24.FormattingEnabled = true;
-            this.comboBox24.Items.AddRange(new object[] {
-            "Enabled",
-            "Disabled"});
-            this.comboBox24.Location = new System.Drawing.Point(90, 193);
-            this.comboBox24.Name = "comboBox24";
-            this.comboBox24.Size = new System.Drawing.Size(84, 21);
-            this.comboBox24.TabIndex = 5;
-            this.comboBox24.Text = "Disabled";
-            // 
-            // label91
-            // 
-            this.label91.AutoSize = true;
-            this.label91.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label91.Location = new System.Drawing.Point(10, 105);
-            this.label91.Name = "label91";
-            this.label91.Size = new System.Drawing.Size(64, 13);
-            this.label91.TabIndex = 19;
-            this.label91.Text = "Night temp :";
-            // 
-            // label93
-            // 
-            this.label93.AutoSize = true;
-            this.label93.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label93.Location = new System.Drawing.Point(10, 176);
-            this.label93.Name = "label93";
-            this.label93.Size = new System.Drawing.Size(56, 13);
-            this.label93.TabIndex = 18;
-            this.label93.Text = "Remote 0:";
-            // 
-            // label94
-            // 
-            this.label94.AutoSize = true;
-            this.label94.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label94.Location = new System.Drawing.Point(10, 63);
-            this.label94.Name = "label94";
-            this.label94.Size = new System.Drawing.Size(66, 13);
-            this.label94.TabIndex = 20;
-            this.label94.Text = "DHW temp :";
-            // 
-            // comboBox25
-            // 
-            this.comboBox25.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.comboBox25.FormattingEnabled = true;
-            this.comboBox25.Items.AddRange(new object[] {
-            "Enabled",
-            "Disabled"});
-            this.comboBox25.Location = new System.Drawing.Point(94, 239);
-            this.comboBox25.Name = "comboBox25";
-            this.comboBox25.Size = new System.Drawing.Size(84, 21);
-            this.comboBox25.TabIndex = 7;
-            this.comboBox25.Text = "Disabled";
-            // 
-            // comboBox26
-            // 
-            this.comboBox26.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.comboBox26.FormattingEnabled = true;
-            this.comboBox26.Items.AddRange(new object[] {
-            "Enabled",
-            "Disabled"});
-            this.comboBox26.Location = new System.Drawing.Point(95, 173);
-            this.comboBox26.Name = "comboBox26";
-            this.comboBox26.Size = new System.Drawing.Size(84, 21);
-            this.comboBox26.TabIndex = 10;
-            this.comboBox26.Text = "Disabled";
-            // 
-            // comboBox27
-            // 
-            this.comboBox27.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.comboBox27.FormattingEnabled = true;
-            this.comboBox27.Items.AddRange(new object[] {
-            "Enabled",
-            "Disabled"});
-            this.comboBox27.Location = new System.Drawing.Point(94, 59);
-            this.comboBox27.Name = "comboBox27";
-            this.comboBox27.Size = new System.Drawing.Size(84, 21);
-            this.comboBox27.TabIndex = 9;
-            this.comboBox27.Text = "Disabled";
-            // 
-            // openFileDialog1
-            // 
-            this.openFileDialog1.FileName = "openFileDialog1";
-            // 
-            // menuStrip1
-            // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mainToolStripMenuItem,
-            this.toolsToolStripMenuItem});
-            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
-            this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(780, 25);
-            this.menuStrip1.TabIndex = 116;
-            this.menuStrip1.Text = "menuStrip1";
-            // 
-            // mainToolStripMenuItem
-            // 
-            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.refreshToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem,
-            this.closeToolStripMenuItem});
-            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
-            this.mainToolStripMenuItem.Size = new System.Drawing.Size(49, 21);
-            this.mainToolStripMenuItem.Text = "Main";
-            // 
-            // refreshToolStripMenuItem
-            // 
-            this.refreshToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("refreshToolStripMenuItem.Image")));
-            this.refreshToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
-            this.refreshToolStripMenuItem.Text = "Refresh   (F5)";
-            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
-            // 
-            // writeAllToEepromToolStripMenuItem
-            // 
-            this.writeAllToEepromToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("writeAllToEepromToolStripMenuItem.Image")));
-            this.writeAllToEepromToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
-            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom   (F8)";
-            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
-            // 
-            // closeToolStripMenuItem
-            // 
-            this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("closeToolStripMenuItem.Image")));
-            this.closeToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
-            this.closeToolStripMenuItem.Text = "Close   (Alt+F4)";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
-            // 
-            // toolsToolStripMenuItem
-            // 
-            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.graphToolStripMenuItem,
-            this.createRegisterFileToolStripMenuItem,
-            this.openSettingFileToolStripMenuItem});
-            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
-            this.toolsToolStripMenuItem.Size = new System.Drawing.Size(52, 21);
-            this.toolsToolStripMenuItem.Text = "Tools";
-            // 
-            // graphToolStripMenuItem
-            // 
-            this.graphToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("graphToolStripMenuItem.Image")));
-            this.graphToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
-            this.graphToolStripMenuItem.Text = "Chart";
-            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
-            // 
-            // createRegisterFileToolStripMenuItem
-            // 
-            this.createRegisterFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("createRegisterFileToolStripMenuItem.Image")));
-            this.createRegisterFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
-            this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
-            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
-            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            // 
-            // openSettingFileToolStripMenuItem
-            // 
-            this.openSettingFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("openSettingFileToolStripMenuItem.Image")));
-            this.openSettingFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
-            this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
-            this.openSettingFileToolStripMenuItem.Text = "Open register list";
-            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
-            // 
-            // statusStrip1
-            // 
-            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripStatusSTATUS,
-            this.toolStripStatusUPTIME,
-            this.PictureInit,
-            this.PictureWriteLock,
-            this.PictureEepromWrite,
-            this.toolStripProgressBar1});
-            this.statusStrip1.Location = new System.Drawing.Point(0, 535);
-            this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.Size = new System.Drawing.Size(780, 25);
-            this.statusStrip1.SizingGrip = false;
-            this.statusStrip1.TabIndex = 117;
-            this.statusStrip1.Text = "statusStrip1";
-            // 
-            // toolStripStatusSTATUS
-            // 
-            this.toolStripStatusSTATUS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.toolStripStatusSTATUS.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusSTATUS.Image")));
-            this.toolStripStatusSTATUS.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
-            this.toolStripStatusSTATUS.Size = new System.Drawing.Size(58, 20);
-            this.toolStripStatusSTATUS.Text = "Status";
-            // 
-            // toolStripStatusUPTIME
-            // 
-            this.toolStripStatusUPTIME.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusUPTIME.Image")));
-            this.toolStripStatusUPTIME.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
-            this.toolStripStatusUPTIME.Size = new System.Drawing.Size(70, 20);
-            this.toolStripStatusUPTIME.Text = "Uptime";
-            // 
-            // PictureInit
-            // 
-            this.PictureInit.Image = ((System.Drawing.Image)(resources.GetObject("PictureInit.Image")));
-            this.PictureInit.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.PictureInit.Name = "PictureInit";
-            this.PictureInit.Size = new System.Drawing.Size(45, 20);
-            this.PictureInit.Text = "Init";
-            this.PictureInit.Visible = false;
-            // 
-            // PictureWriteLock
-            // 
-            this.PictureWriteLock.Image = ((System.Drawing.Image)(resources.GetObject("PictureWriteLock.Image")));
-            this.PictureWriteLock.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.PictureWriteLock.Name = "PictureWriteLock";
-            this.PictureWriteLock.Size = new System.Drawing.Size(86, 20);
-            this.PictureWriteLock.Text = "Write lock";
-            this.PictureWriteLock.Visible = false;
-            // 
-            // PictureEepromWrite
-            // 
-            this.PictureEepromWrite.Image = ((System.Drawing.Image)(resources.GetObject("PictureEepromWrite.Image")));
-            this.PictureEepromWrite.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.PictureEepromWrite.Name = "PictureEepromWrite";
-            this.PictureEepromWrite.Size = new System.Drawing.Size(20, 20);
-            this.PictureEepromWrite.ToolTipText = "Eeprom writes";
-            // 
-            // toolStripProgressBar1
-            // 
-            this.toolStripProgressBar1.Maximum = 500;
-            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
-            this.toolStripProgressBar1.Size = new System.Drawing.Size(100, 19);
-            this.toolStripProgressBar1.Visible = false;
-            // 
-            // PbMaxSize
-            // 
-            this.PbMaxSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMaxSize.Image")));
-            this.PbMaxSize.Location = new System.Drawing.Point(290, 383);
-            this.PbMaxSize.Name = "PbMaxSize";
-            this.PbMaxSize.Size = new System.Drawing.Size(21, 21);
-            this.PbMaxSize.TabIndex = 44;
-            this.PbMaxSize.TabStop = false;
-            this.toolTip1.SetToolTip(this.PbMaxSize, "Resize window");
-            this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
-            // 
-            // PbMinSize
-            // 
-            this.PbMinSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMinSize.Image")));
-            this.PbMinSize.Location = new System.Drawing.Point(290, 383);
-            this.PbMinSize.Name = "PbMinSize";
-            this.PbMinSize.Size = new System.Drawing.Size(21, 21);
-            this.PbMinSize.TabIndex = 45;
-            this.PbMinSize.TabStop = false;
-            this.toolTip1.SetToolTip(this.PbMinSize, "Resize window");
-            this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
-            // 
-            // groupBox1
-            // 
-            this.groupBox1.AutoSize = true;
-            this.groupBox1.Controls.Add(this.BtWriteAllToEeprom);
-            this.groupBox1.Controls.Add(this.Panel_Baudrate);
-            this.groupBox1.Controls.Add(this.Panel_NewAddress);
-            this.groupBox1.Controls.Add(this.Panel_Address);
-            this.groupBox1.Controls.Add(this.Panel_Firmware);
-            this.groupBox1.Controls.Add(this.Panel_Modul);
-            this.groupBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.groupBox1.Location = new System.Drawing.Point(3, 25);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(152, 167);
-            this.groupBox1.TabIndex = 119;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Settings";
-            // 
-            // BtWriteAllToEeprom
-            // 
-            this.BtWriteAllToEeprom.Dock = System.Windows.Forms.DockStyle.Top;
-            this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
-            this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(3, 131);
-            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
-            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(146, 25);
-            this.BtWriteAllToEeprom.TabIndex = 124;
-            this.BtWriteAllToEeprom.Text = "Write all to eeprom";
-            this.BtWriteAllToEeprom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.BtWriteAllToEeprom.UseVisualStyleBackColor = true;
-            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
-            // 
-            // Panel_Baudrate
-            // 
-            this.Panel_Baudrate.Controls.Add(this.CbBaudrate);
-            this.Panel_Baudrate.Controls.Add(this.LbBaudrate);
-            this.Panel_Baudrate.Dock = System.Windows.Forms.DockStyle.Top;
-            this.Panel_Baudrate.Location = new System.Drawing.Point(3, 108);
-            this.Panel_Baudrate.Name = "Panel_Baudrate";
-            this.Panel_Baudrate.Size = new System.Drawing.Size(146, 23);
-            this.Panel_Baudrate.TabIndex = 126;
-            // 
-            // CbBaudrate
-            // 
-            this.CbBaudrate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.CbBaudrate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.CbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.CbBaudrate.FormattingEnabled = true;
-            this.CbBaudrate.Items.AddRange(new object[] {
-            "1200",
-            "2400",
-            "4800",
-            "9600",
-            "19200",
-            "38400",
-            "57600",
-            "115200"});
-            this.CbBaudrate.Location = new System.Drawing.Point(75, 1);
-            this.CbBaudrate.Name = "CbBaudrate";
-            this.CbBaudrate.Size = new System.Drawing.Size(68, 21);
-            this.CbBaudrate.TabIndex = 0;
-            this.CbBaudrate.Visible = false;
-            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
-            this.CbBaudrate.Leave += new System.EventHandler(this.CbBaudrate_Leave);
-            // 
-            // LbBaudrate
-            // 
-            this.LbBaudrate.AutoSize = true;
-            this.LbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbBaudrate.Location = new System.Drawing.Point(5, 6);
-            this.LbBaudrate.Name = "LbBaudrate";
-            this.LbBaudrate.Size = new System.Drawing.Size(53, 13);
-            this.LbBaudrate.TabIndex = 37;
-            this.LbBaudrate.Text = "Baudrate:";
-            this.LbBaudrate.Visible = false;
-            // 
-            // Panel_NewAddress
-            // 
-            this.Panel_NewAddress.Controls.Add(this.CbNewAddress);
-            this.Panel_NewAddress.Controls.Add(this.LbNewAddress);
-            this.Panel_NewAddress.Dock = System.Windows.Forms.DockStyle.Top;
-            this.Panel_NewAddress.Location = new System.Drawing.Point(3, 85);
-            this.Panel_NewAddress.Name = "Panel_NewAddress";
-            this.Panel_NewAddress.Size = new System.Drawing.Size(146, 23);
-            this.Panel_NewAddress.TabIndex = 123;
-            // 
-            // CbNewAddress
-            // 
-            this.CbNewAddress.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.CbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.CbNewAddress.FormattingEnabled = true;
-            this.CbNewAddress.Items.AddRange(new object[] {
+            // 
+            // TbNominalflowMP5
+            // 
+            this.TbNominalflowMP5.Size = new System.Drawing.Size(95, 20);
+            this.TbNominalflowMP5.TabIndex = 113;
+            // 
+            // LbAbsoluteFlowMP5
+            // 
+            this.LbAbsoluteFlowMP5.AutoSize = true;
+            this.LbAbsoluteFlowMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbAbsoluteFlowMP5.Location = new System.Drawing.Point(9, 299);
+            this.LbAbsoluteFlowMP5.Name = "LbAbsoluteFlowMP5";
+            this.LbAbsoluteFlowMP5.Size = new System.Drawing.Size(73, 13);
+            this.LbAbsoluteFlowMP5.TabIndex = 112;
+            this.LbAbsoluteFlowMP5.Text = "Absolute flow:";
+            // 
+            // TbAbsoluteflowMP5
+            // 
+            this.TbAbsoluteflowMP5.Location = new System.Drawing.Point(107, 296);
+            this.TbAbsoluteflowMP5.Name = "TbAbsoluteflowMP5";
+            this.TbAbsoluteflowMP5.ReadOnly = true;
+            this.TbAbsoluteflowMP5.Size = new System.Drawing.Size(95, 20);
+            this.TbAbsoluteflowMP5.TabIndex = 111;
+            // 
+            // LbMaxVmaxMP5
+            // 
+            this.LbMaxVmaxMP5.AutoSize = true;
+            this.LbMaxVmaxMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMaxVmaxMP5.Location = new System.Drawing.Point(9, 272);
+            this.LbMaxVmaxMP5.Name = "LbMaxVmaxMP5";
+            this.LbMaxVmaxMP5.Size = new System.Drawing.Size(58, 13);
+            this.LbMaxVmaxMP5.TabIndex = 110;
+            this.LbMaxVmaxMP5.Text = "Max/Vmax";
+            // 
+            // CbMP5SetpointMaxVmax
+            // 
+            this.CbMP5SetpointMaxVmax.FormattingEnabled = true;
+            this.CbMP5SetpointMaxVmax.Items.AddRange(new object[] {
+            "0",
+            "10",
+            "20",
+            "30",
+            "40",
+            "50",
+            "60",
+            "70",
+            "80",
+            "90",
+            "100"});
+            this.CbMP5SetpointMaxVmax.Location = new System.Drawing.Point(107, 269);
+            this.CbMP5SetpointMaxVmax.Name = "CbMP5SetpointMaxVmax";
+            this.CbMP5SetpointMaxVmax.Size = new System.Drawing.Size(95, 21);
+            this.CbMP5SetpointMaxVmax.TabIndex = 109;
+            this.CbMP5SetpointMaxVmax.SelectedIndexChanged += new System.EventHandler(this.CbMP5SetpointmaxVmax_SelectedIndexChanged);
+            this.CbMP5SetpointMaxVmax.Enter += new System.EventHandler(this.CbMP5SetpointmaxVmax_Enter);
+            this.CbMP5SetpointMaxVmax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbMP5SetpointmaxVmax_KeyDown);
+            this.CbMP5SetpointMaxVmax.Leave += new System.EventHandler(this.CbMP5SetpointmaxVmax_Leave);
+            // 
+            // LbMinVminMP5
+            // 
+            this.LbMinVminMP5.AutoSize = true;
+            this.LbMinVminMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMinVminMP5.Location = new System.Drawing.Point(9, 245);
+            this.LbMinVminMP5.Name = "LbMinVminMP5";
+            this.LbMinVminMP5.Size = new System.Drawing.Size(52, 13);
+            this.LbMinVminMP5.TabIndex = 108;
+            this.LbMinVminMP5.Text = "Min/Vmin";
+            // 
+            // CbMP5SetpointMinVmin
+            // 
+            this.CbMP5SetpointMinVmin.FormattingEnabled = true;
+            this.CbMP5SetpointMinVmin.Items.AddRange(new object[] {
+            "0",
+            "10",
+            "20",
+            "30",
+            "40",
+            "50",
+            "60",
+            "70",
+            "80",
+            "90",
+            "100"});
+            this.CbMP5SetpointMinVmin.Location = new System.Drawing.Point(107, 242);
+            this.CbMP5SetpointMinVmin.Name = "CbMP5SetpointMinVmin";
+            this.CbMP5SetpointMinVmin.Size = new System.Drawing.Size(95, 21);
+            this.CbMP5SetpointMinVmin.TabIndex = 107;
+            this.CbMP5SetpointMinVmin.SelectedIndexChanged += new System.EventHandler(this.CbMP5SetpointMinVmin_SelectedIndexChanged);
+            this.CbMP5SetpointMinVmin.Enter += new System.EventHandler(this.CbMP5SetpointMinVmin_Enter);
+            this.CbMP5SetpointMinVmin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbMP5SetpointMinVmin_KeyDown);
+            this.CbMP5SetpointMinVmin.Leave += new System.EventHandler(this.CbMP5SetpointMinVmin_Leave);
+            // 
+            // TbMP5Setpoint
+            // 
+            this.TbMP5Setpoint.FormattingEnabled = true;
+            this.TbMP5Setpoint.Items.AddRange(new object[] {
+            "0",
+            "10",
+            "20",
+            "30",
+            "40",
+            "50",
+            "60",
+            "70",
+            "80",
+            "90",
+            "100"});
+            this.TbMP5Setpoint.Location = new System.Drawing.Point(107, 56);
+            this.TbMP5Setpoint.Name = "TbMP5Setpoint";
+            this.TbMP5Setpoint.Size = new System.Drawing.Size(95, 21);
+            this.TbMP5Setpoint.TabIndex = 106;
+            this.TbMP5Setpoint.SelectedIndexChanged += new System.EventHandler(this.TbMP5Setpoint_SelectedIndexChanged);
+            this.TbMP5Setpoint.Enter += new System.EventHandler(this.TbMP5Setpoint_Enter);
+            this.TbMP5Setpoint.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMP5Setpoint_KeyDown);
+            this.TbMP5Setpoint.Leave += new System.EventHandler(this.TbMP5Setpoint_Leave);
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.LbMP5ErrorBit8);
+            this.groupBox9.Controls.Add(this.LbMP5ErrorValue);
+            this.groupBox9.Controls.Add(this.label19);
+            this.groupBox9.Controls.Add(this.LbMP5ErrorBit6);
+            this.groupBox9.Controls.Add(this.LbMP5ErrorBit7);
+            this.groupBox9.Controls.Add(this.LbMP5ErrorBit9);
+            this.groupBox9.Controls.Add(this.LbMP5ErrorBit11);
+            this.groupBox9.Controls.Add(this.LbMP5ErrorBit12);
+            this.groupBox9.Controls.Add(this.LbMP5ErrorBit13);
+            this.groupBox9.Location = new System.Drawing.Point(220, 135);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(215, 207);
+            this.groupBox9.TabIndex = 105;
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Info";
+            // 
+            // LbMP5ErrorBit8
+            // 
+            this.LbMP5ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP5ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit8.Image")));
+            this.LbMP5ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP5ErrorBit8.Location = new System.Drawing.Point(3, 124);
+            this.LbMP5ErrorBit8.Name = "LbMP5ErrorBit8";
+            this.LbMP5ErrorBit8.Size = new System.Drawing.Size(209, 18);
+            this.LbMP5ErrorBit8.TabIndex = 131;
+            this.LbMP5ErrorBit8.Text = "          No response";
+            this.LbMP5ErrorBit8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP5ErrorValue
+            // 
+            this.LbMP5ErrorValue.AutoSize = true;
+            this.LbMP5ErrorValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorValue.Location = new System.Drawing.Point(85, 187);
+            this.LbMP5ErrorValue.Name = "LbMP5ErrorValue";
+            this.LbMP5ErrorValue.Size = new System.Drawing.Size(112, 13);
+            this.LbMP5ErrorValue.TabIndex = 130;
+            this.LbMP5ErrorValue.Text = "0000 0000 0000 0000";
+            // 
+            // label19
+            // 
+            this.label19.AutoSize = true;
+            this.label19.Location = new System.Drawing.Point(6, 187);
+            this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(73, 13);
+            this.label19.TabIndex = 129;
+            this.label19.Text = "Error value:";
+            // 
+            // LbMP5ErrorBit6
+            // 
+            this.LbMP5ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP5ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit6.Image")));
+            this.LbMP5ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP5ErrorBit6.Location = new System.Drawing.Point(3, 106);
+            this.LbMP5ErrorBit6.Name = "LbMP5ErrorBit6";
+            this.LbMP5ErrorBit6.Size = new System.Drawing.Size(209, 18);
+            this.LbMP5ErrorBit6.TabIndex = 128;
+            this.LbMP5ErrorBit6.Text = "          Duct temperature too high";
+            this.LbMP5ErrorBit6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP5ErrorBit7
+            // 
+            this.LbMP5ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP5ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit7.Image")));
+            this.LbMP5ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP5ErrorBit7.Location = new System.Drawing.Point(3, 88);
+            this.LbMP5ErrorBit7.Name = "LbMP5ErrorBit7";
+            this.LbMP5ErrorBit7.Size = new System.Drawing.Size(209, 18);
+            this.LbMP5ErrorBit7.TabIndex = 127;
+            this.LbMP5ErrorBit7.Text = "          Smoke detector alarm NC";
+            this.LbMP5ErrorBit7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP5ErrorBit9
+            // 
+            this.LbMP5ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP5ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit9.Image")));
+            this.LbMP5ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP5ErrorBit9.Location = new System.Drawing.Point(3, 70);
+            this.LbMP5ErrorBit9.Name = "LbMP5ErrorBit9";
+            this.LbMP5ErrorBit9.Size = new System.Drawing.Size(209, 18);
+            this.LbMP5ErrorBit9.TabIndex = 126;
+            this.LbMP5ErrorBit9.Text = "          No response";
+            this.LbMP5ErrorBit9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP5ErrorBit11
+            // 
+            this.LbMP5ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP5ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit11.Image")));
+            this.LbMP5ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP5ErrorBit11.Location = new System.Drawing.Point(3, 52);
+            this.LbMP5ErrorBit11.Name = "LbMP5ErrorBit11";
+            this.LbMP5ErrorBit11.Size = new System.Drawing.Size(209, 18);
+            this.LbMP5ErrorBit11.TabIndex = 125;
+            this.LbMP5ErrorBit11.Text = "          Device does not accept value";
+            this.LbMP5ErrorBit11.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP5ErrorBit12
+            // 
+            this.LbMP5ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP5ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit12.Image")));
+            this.LbMP5ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP5ErrorBit12.Location = new System.Drawing.Point(3, 34);
+            this.LbMP5ErrorBit12.Name = "LbMP5ErrorBit12";
+            this.LbMP5ErrorBit12.Size = new System.Drawing.Size(209, 18);
+            this.LbMP5ErrorBit12.TabIndex = 124;
+            this.LbMP5ErrorBit12.Text = "          Device does not accept command";
+            this.LbMP5ErrorBit12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP5ErrorBit13
+            // 
+            this.LbMP5ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP5ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit13.Image")));
+            this.LbMP5ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP5ErrorBit13.Location = new System.Drawing.Point(3, 16);
+            this.LbMP5ErrorBit13.Name = "LbMP5ErrorBit13";
+            this.LbMP5ErrorBit13.Size = new System.Drawing.Size(209, 18);
+            this.LbMP5ErrorBit13.TabIndex = 122;
+            this.LbMP5ErrorBit13.Text = "          Damper not closed within 15s";
+            this.LbMP5ErrorBit13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbActuatorTypeMP5
+            // 
+            this.LbActuatorTypeMP5.AutoSize = true;
+            this.LbActuatorTypeMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbActuatorTypeMP5.Location = new System.Drawing.Point(9, 35);
+            this.LbActuatorTypeMP5.Name = "LbActuatorTypeMP5";
+            this.LbActuatorTypeMP5.Size = new System.Drawing.Size(73, 13);
+            this.LbActuatorTypeMP5.TabIndex = 104;
+            this.LbActuatorTypeMP5.Text = "Actuator type:";
+            // 
+            // CbMP5ActuatorType
+            // 
+            this.CbMP5ActuatorType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbMP5ActuatorType.Enabled = false;
+            this.CbMP5ActuatorType.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbMP5ActuatorType.FormattingEnabled = true;
+            this.CbMP5ActuatorType.Items.AddRange(new object[] {
+            "0 - NC/Unsupported",
+            "1 - Direct-coupled/Spring",
+            "2 - Linear valve",
+            "3 - Rotary valve",
+            "4 - Fire / smoke damper",
+            "5 - VAV controller / EPIV",
+            "6 - MPL actuator "});
+            this.CbMP5ActuatorType.Location = new System.Drawing.Point(107, 31);
+            this.CbMP5ActuatorType.Name = "CbMP5ActuatorType";
+            this.CbMP5ActuatorType.Size = new System.Drawing.Size(95, 21);
+            this.CbMP5ActuatorType.TabIndex = 103;
+            this.CbMP5ActuatorType.SelectedIndexChanged += new System.EventHandler(this.CbMP5ActuatorType_SelectedIndexChanged);
+            // 
+            // LbActualValueMP5
+            // 
+            this.LbActualValueMP5.AutoSize = true;
+            this.LbActualValueMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbActualValueMP5.Location = new System.Drawing.Point(9, 219);
+            this.LbActualValueMP5.Name = "LbActualValueMP5";
+            this.LbActualValueMP5.Size = new System.Drawing.Size(69, 13);
+            this.LbActualValueMP5.TabIndex = 102;
+            this.LbActualValueMP5.Text = "Actual value:";
+            // 
+            // TbMP5OActualValue
+            // 
+            this.TbMP5OActualValue.Location = new System.Drawing.Point(107, 216);
+            this.TbMP5OActualValue.Name = "TbMP5OActualValue";
+            this.TbMP5OActualValue.ReadOnly = true;
+            this.TbMP5OActualValue.Size = new System.Drawing.Size(95, 20);
+            this.TbMP5OActualValue.TabIndex = 101;
+            // 
+            // LbSensorTypeMP5
+            // 
+            this.LbSensorTypeMP5.AutoSize = true;
+            this.LbSensorTypeMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbSensorTypeMP5.Location = new System.Drawing.Point(9, 193);
+            this.LbSensorTypeMP5.Name = "LbSensorTypeMP5";
+            this.LbSensorTypeMP5.Size = new System.Drawing.Size(66, 13);
+            this.LbSensorTypeMP5.TabIndex = 100;
+            this.LbSensorTypeMP5.Text = "Sensor type:";
+            // 
+            // CbMP5SensorType
+            // 
+            this.CbMP5SensorType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbMP5SensorType.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbMP5SensorType.FormattingEnabled = true;
+            this.CbMP5SensorType.Items.AddRange(new object[] {
+            "0 - None",
+            "1 - Active sensor",
+            "2 - 1k Passive sensor",
+            "3 - 1-20k Passive sensor ",
+            "4 - Switching contact"});
+            this.CbMP5SensorType.Location = new System.Drawing.Point(107, 189);
+            this.CbMP5SensorType.Name = "CbMP5SensorType";
+            this.CbMP5SensorType.Size = new System.Drawing.Size(95, 21);
+            this.CbMP5SensorType.TabIndex = 99;
+            this.CbMP5SensorType.SelectedIndexChanged += new System.EventHandler(this.CbMP5SensorType_SelectedIndexChanged);
+            // 
+            // LbServiceCommandMP5
+            // 
+            this.LbServiceCommandMP5.AutoSize = true;
+            this.LbServiceCommandMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbServiceCommandMP5.Location = new System.Drawing.Point(9, 166);
+            this.LbServiceCommandMP5.Name = "LbServiceCommandMP5";
+            this.LbServiceCommandMP5.Size = new System.Drawing.Size(95, 13);
+            this.LbServiceCommandMP5.TabIndex = 98;
+            this.LbServiceCommandMP5.Text = "Service command:";
+            // 
+            // CbMP5ServiceCommand
+            // 
+            this.CbMP5ServiceCommand.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbMP5ServiceCommand.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbMP5ServiceCommand.FormattingEnabled = true;
+            this.CbMP5ServiceCommand.Items.AddRange(new object[] {
+            "0 - None",
+            "1 - Adaption",
+            "2 - Test run",
+            "3 - Synchronisation",
+            "4 - Reset errors"});
+            this.CbMP5ServiceCommand.Location = new System.Drawing.Point(107, 162);
+            this.CbMP5ServiceCommand.Name = "CbMP5ServiceCommand";
+            this.CbMP5ServiceCommand.Size = new System.Drawing.Size(95, 21);
+            this.CbMP5ServiceCommand.TabIndex = 97;
+            this.CbMP5ServiceCommand.SelectedIndexChanged += new System.EventHandler(this.CbMP5ServiceCommand_SelectedIndexChanged);
+            // 
+            // LbOverrideControlMP5
+            // 
+            this.LbOverrideControlMP5.AutoSize = true;
+            this.LbOverrideControlMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOverrideControlMP5.Location = new System.Drawing.Point(9, 139);
+            this.LbOverrideControlMP5.Name = "LbOverrideControlMP5";
+            this.LbOverrideControlMP5.Size = new System.Drawing.Size(85, 13);
+            this.LbOverrideControlMP5.TabIndex = 96;
+            this.LbOverrideControlMP5.Text = "Override control:";
+            // 
+            // CbMP5OverrideControl
+            // 
+            this.CbMP5OverrideControl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbMP5OverrideControl.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbMP5OverrideControl.FormattingEnabled = true;
+            this.CbMP5OverrideControl.Items.AddRange(new object[] {
+            "0 - None",
+            "1 - Open",
+            "2 - Closed",
+            "3 - Min",
+            "4 - Mid",
+            "5 - Max",
+            "6 - Fast closed"});
+            this.CbMP5OverrideControl.Location = new System.Drawing.Point(107, 135);
+            this.CbMP5OverrideControl.Name = "CbMP5OverrideControl";
+            this.CbMP5OverrideControl.Size = new System.Drawing.Size(95, 21);
+            this.CbMP5OverrideControl.TabIndex = 95;
+            this.CbMP5OverrideControl.SelectedIndexChanged += new System.EventHandler(this.CbMP5OverrideControl_SelectedIndexChanged);
+            // 
+            // LbRelativeFlowMP5
+            // 
+            this.LbRelativeFlowMP5.AutoSize = true;
+            this.LbRelativeFlowMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelativeFlowMP5.Location = new System.Drawing.Point(9, 112);
+            this.LbRelativeFlowMP5.Name = "LbRelativeFlowMP5";
+            this.LbRelativeFlowMP5.Size = new System.Drawing.Size(71, 13);
+            this.LbRelativeFlowMP5.TabIndex = 93;
+            this.LbRelativeFlowMP5.Text = "Relative flow:";
+            // 
+            // TbMP5RelativeFlow
+            // 
+            this.TbMP5RelativeFlow.Location = new System.Drawing.Point(107, 109);
+            this.TbMP5RelativeFlow.Name = "TbMP5RelativeFlow";
+            this.TbMP5RelativeFlow.ReadOnly = true;
+            this.TbMP5RelativeFlow.Size = new System.Drawing.Size(95, 20);
+            this.TbMP5RelativeFlow.TabIndex = 92;
+            // 
+            // LbActualPositionMP5
+            // 
+            this.LbActualPositionMP5.AutoSize = true;
+            this.LbActualPositionMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbActualPositionMP5.Location = new System.Drawing.Point(9, 86);
+            this.LbActualPositionMP5.Name = "LbActualPositionMP5";
+            this.LbActualPositionMP5.Size = new System.Drawing.Size(79, 13);
+            this.LbActualPositionMP5.TabIndex = 90;
+            this.LbActualPositionMP5.Text = "Actual position:";
+            // 
+            // TbMP5ActualPosition
+            // 
+            this.TbMP5ActualPosition.Location = new System.Drawing.Point(107, 83);
+            this.TbMP5ActualPosition.Name = "TbMP5ActualPosition";
+            this.TbMP5ActualPosition.ReadOnly = true;
+            this.TbMP5ActualPosition.Size = new System.Drawing.Size(95, 20);
+            this.TbMP5ActualPosition.TabIndex = 89;
+            // 
+            // LbSetPointPercentMP5
+            // 
+            this.LbSetPointPercentMP5.AutoSize = true;
+            this.LbSetPointPercentMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbSetPointPercentMP5.Location = new System.Drawing.Point(205, 60);
+            this.LbSetPointPercentMP5.Name = "LbSetPointPercentMP5";
+            this.LbSetPointPercentMP5.Size = new System.Drawing.Size(15, 13);
+            this.LbSetPointPercentMP5.TabIndex = 88;
+            this.LbSetPointPercentMP5.Text = "%";
+            // 
+            // LbSetPointMP5
+            // 
+            this.LbSetPointMP5.AutoSize = true;
+            this.LbSetPointMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbSetPointMP5.Location = new System.Drawing.Point(9, 60);
+            this.LbSetPointMP5.Name = "LbSetPointMP5";
+            this.LbSetPointMP5.Size = new System.Drawing.Size(49, 13);
+            this.LbSetPointMP5.TabIndex = 87;
+            this.LbSetPointMP5.Text = "Setpoint:";
+            // 
+            // ChBMP5ActivedeviceMP5
+            // 
+            this.ChBMP5ActivedeviceMP5.AutoSize = true;
+            this.ChBMP5ActivedeviceMP5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.ChBMP5ActivedeviceMP5.Location = new System.Drawing.Point(15, 14);
+            this.ChBMP5ActivedeviceMP5.Name = "ChBMP5ActivedeviceMP5";
+            this.ChBMP5ActivedeviceMP5.Size = new System.Drawing.Size(80, 17);
+            this.ChBMP5ActivedeviceMP5.TabIndex = 85;
+            this.ChBMP5ActivedeviceMP5.Text = "MP5 active";
+            this.ChBMP5ActivedeviceMP5.UseVisualStyleBackColor = true;
+            this.ChBMP5ActivedeviceMP5.CheckedChanged += new System.EventHandler(this.ChBMP5ActivedeviceMP5_CheckedChanged);
+            // 
+            // TpMP4
+            // 
+            this.TpMP4.Controls.Add(this.LbTimeMonitorMP4);
+            this.TpMP4.Controls.Add(this.TbTimeMonitoringMP4);
+            this.TpMP4.Controls.Add(this.LbNominalFlowMP4);
+            this.TpMP4.Controls.Add(this.TbNominalflowMP4);
+            this.TpMP4.Controls.Add(this.LbAbsoluteFlowMP4);
+            this.TpMP4.Controls.Add(this.TbAbsoluteflowMP4);
+            this.TpMP4.Controls.Add(this.LbMaxVmaxMP4);
+            this.TpMP4.Controls.Add(this.CbMP4SetpointMaxVmax);
+            this.TpMP4.Controls.Add(this.LbMinVminMP4);
+            this.TpMP4.Controls.Add(this.CbMP4SetpointMinVmin);
+            this.TpMP4.Controls.Add(this.TbMP4Setpoint);
+            this.TpMP4.Controls.Add(this.groupBox8);
+            this.TpMP4.Controls.Add(this.LbActuatorTypeMP4);
+            this.TpMP4.Controls.Add(this.CbMP4ActuatorType);
+            this.TpMP4.Controls.Add(this.LbActualValueMP4);
+            this.TpMP4.Controls.Add(this.TbMP4OActualValue);
+            this.TpMP4.Controls.Add(this.LbSensorTypeMP4);
+            this.TpMP4.Controls.Add(this.CbMP4SensorType);
+            this.TpMP4.Controls.Add(this.LbServiceCommandMP4);
+            this.TpMP4.Controls.Add(this.CbMP4ServiceCommand);
+            this.TpMP4.Controls.Add(this.LbOverrideControlMP4);
+            this.TpMP4.Controls.Add(this.CbMP4OverrideControl);
+            this.TpMP4.Controls.Add(this.LbRelativeFlowMP4);
+            this.TpMP4.Controls.Add(this.TbMP4RelativeFlow);
+            this.TpMP4.Controls.Add(this.LbActualPositionMP4);
+            this.TpMP4.Controls.Add(this.TbMP4ActualPosition);
+            this.TpMP4.Controls.Add(this.LbSetPointPercentMP4);
+            this.TpMP4.Controls.Add(this.LbSetPointMP4);
+            this.TpMP4.Controls.Add(this.ChBMP4ActivedeviceMP4);
+            this.TpMP4.Location = new System.Drawing.Point(4, 22);
+            this.TpMP4.Name = "TpMP4";
+            this.TpMP4.Size = new System.Drawing.Size(443, 348);
+            this.TpMP4.TabIndex = 5;
+            this.TpMP4.Text = "MP4";
+            this.TpMP4.UseVisualStyleBackColor = true;
+            // 
+            // LbTimeMonitorMP4
+            // 
+            this.LbTimeMonitorMP4.AutoSize = true;
+            this.LbTimeMonitorMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbTimeMonitorMP4.Location = new System.Drawing.Point(226, 35);
+            this.LbTimeMonitorMP4.Name = "LbTimeMonitorMP4";
+            this.LbTimeMonitorMP4.Size = new System.Drawing.Size(84, 13);
+            this.LbTimeMonitorMP4.TabIndex = 94;
+            this.LbTimeMonitorMP4.Text = "Time monitoring:";
+            // 
+            // TbTimeMonitoringMP4
+            // 
+            this.TbTimeMonitoringMP4.Location = new System.Drawing.Point(322, 32);
+            this.TbTimeMonitoringMP4.Name = "TbTimeMonitoringMP4";
+            this.TbTimeMonitoringMP4.ReadOnly = true;
+            this.TbTimeMonitoringMP4.Size = new System.Drawing.Size(95, 20);
+            this.TbTimeMonitoringMP4.TabIndex = 93;
+            // 
+            // LbNominalFlowMP4
+            // 
+            this.LbNominalFlowMP4.AutoSize = true;
+            this.LbNominalFlowMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbNominalFlowMP4.Location = new System.Drawing.Point(9, 325);
+            this.LbNominalFlowMP4.Name = "LbNominalFlowMP4";
+            this.LbNominalFlowMP4.Size = new System.Drawing.Size(70, 13);
+            this.LbNominalFlowMP4.TabIndex = 92;
+            this.LbNominalFlowMP4.Text = "Nominal flow:";
+            // 
+            // TbNominalflowMP4
+            // 
+            this.TbNominalflowMP4.Location = new System.Drawing.Point(107, 322);
+            this.TbNominalflowMP4.Name = "TbNominalflowMP4";
+            this.TbNominalflowMP4.ReadOnly = true;
+            this.TbNominalflowMP4.Size = new System.Drawing.Size(95, 20);
+            this.TbNominalflowMP4.TabIndex = 91;
+            // 
+            // LbAbsoluteFlowMP4
+            // 
+            this.LbAbsoluteFlowMP4.AutoSize = true;
+            this.LbAbsoluteFlowMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbAbsoluteFlowMP4.Location = new System.Drawing.Point(9, 299);
+            this.LbAbsoluteFlowMP4.Name = "LbAbsoluteFlowMP4";
+            this.LbAbsoluteFlowMP4.Size = new System.Drawing.Size(73, 13);
+            this.LbAbsoluteFlowMP4.TabIndex = 90;
+            this.LbAbsoluteFlowMP4.Text = "Absolute flow:";
+            // 
+            // TbAbsoluteflowMP4
+            // 
+            this.TbAbsoluteflowMP4.Location = new System.Drawing.Point(107, 296);
+            this.TbAbsoluteflowMP4.Name = "TbAbsoluteflowMP4";
+            this.TbAbsoluteflowMP4.ReadOnly = true;
+            this.TbAbsoluteflowMP4.Size = new System.Drawing.Size(95, 20);
+            this.TbAbsoluteflowMP4.TabIndex = 89;
+            // 
+            // LbMaxVmaxMP4
+            // 
+            this.LbMaxVmaxMP4.AutoSize = true;
+            this.LbMaxVmaxMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMaxVmaxMP4.Location = new System.Drawing.Point(9, 272);
+            this.LbMaxVmaxMP4.Name = "LbMaxVmaxMP4";
+            this.LbMaxVmaxMP4.Size = new System.Drawing.Size(58, 13);
+            this.LbMaxVmaxMP4.TabIndex = 88;
+            this.LbMaxVmaxMP4.Text = "Max/Vmax";
+            // 
+            // CbMP4SetpointMaxVmax
+            // 
+            this.CbMP4SetpointMaxVmax.FormattingEnabled = true;
+            this.CbMP4SetpointMaxVmax.Items.AddRange(new object[] {
+            "0",
+            "10",
+            "20",
+            "30",
+            "40",
+            "50",
+            "60",
+            "70",
+            "80",
+            "90",
+            "100"});
+            this.CbMP4SetpointMaxVmax.Location = new System.Drawing.Point(107, 269);
+            this.CbMP4SetpointMaxVmax.Name = "CbMP4SetpointMaxVmax";
+            this.CbMP4SetpointMaxVmax.Size = new System.Drawing.Size(95, 21);
+            this.CbMP4SetpointMaxVmax.TabIndex = 87;
+            this.CbMP4SetpointMaxVmax.SelectedIndexChanged += new System.EventHandler(this.CbMP4SetpointmaxVmax_SelectedIndexChanged);
+            this.CbMP4SetpointMaxVmax.Enter += new System.EventHandler(this.CbMP4SetpointmaxVmax_Enter);
+            this.CbMP4SetpointMaxVmax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbMP4SetpointmaxVmax_KeyDown);
+            this.CbMP4SetpointMaxVmax.Leave += new System.EventHandler(this.CbMP4SetpointmaxVmax_Leave);
+            // 
+            // LbMinVminMP4
+            // 
+            this.LbMinVminMP4.AutoSize = true;
+            this.LbMinVminMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMinVminMP4.Location = new System.Drawing.Point(9, 245);
+            this.LbMinVminMP4.Name = "LbMinVminMP4";
+            this.LbMinVminMP4.Size = new System.Drawing.Size(52, 13);
+            this.LbMinVminMP4.TabIndex = 86;
+            this.LbMinVminMP4.Text = "Min/Vmin";
+            // 
+            // CbMP4SetpointMinVmin
+            // 
+            this.CbMP4SetpointMinVmin.FormattingEnabled = true;
+            this.CbMP4SetpointMinVmin.Items.AddRange(new object[] {
+            "0",
+            "10",
+            "20",
+            "30",
+            "40",
+            "50",
+            "60",
+            "70",
+            "80",
+            "90",
+            "100"});
+            this.CbMP4SetpointMinVmin.Location = new System.Drawing.Point(107, 242);
+            this.CbMP4SetpointMinVmin.Name = "CbMP4SetpointMinVmin";
+            this.CbMP4SetpointMinVmin.Size = new System.Drawing.Size(95, 21);
+            this.CbMP4SetpointMinVmin.TabIndex = 85;
+            this.CbMP4SetpointMinVmin.SelectedIndexChanged += new System.EventHandler(this.CbMP4SetpointMinVmin_SelectedIndexChanged);
+            this.CbMP4SetpointMinVmin.Enter += new System.EventHandler(this.CbMP4SetpointMinVmin_Enter);
+            this.CbMP4SetpointMinVmin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbMP4SetpointMinVmin_KeyDown);
+            this.CbMP4SetpointMinVmin.Leave += new System.EventHandler(this.CbMP4SetpointMinVmin_Leave);
+            // 
+            // TbMP4Setpoint
+            // 
+            this.TbMP4Setpoint.FormattingEnabled = true;
+            this.TbMP4Setpoint.Items.AddRange(new object[] {
+            "0",
+            "10",
+            "20",
+            "30",
+            "40",
+            "50",
+            "60",
+            "70",
+            "80",
+            "90",
+            "100"});
+            this.TbMP4Setpoint.Location = new System.Drawing.Point(107, 56);
+            this.TbMP4Setpoint.Name = "TbMP4Setpoint";
+            this.TbMP4Setpoint.Size = new System.Drawing.Size(95, 21);
+            this.TbMP4Setpoint.TabIndex = 65;
+            this.TbMP4Setpoint.SelectedIndexChanged += new System.EventHandler(this.TbMP4Setpoint_SelectedIndexChanged);
+            this.TbMP4Setpoint.Enter += new System.EventHandler(this.TbMP4Setpoint_Enter);
+            this.TbMP4Setpoint.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMP4Setpoint_KeyDown);
+            this.TbMP4Setpoint.Leave += new System.EventHandler(this.TbMP4Setpoint_Leave);
+            // 
+            // groupBox8
+            // 
+            this.groupBox8.Controls.Add(this.LbMP4ErrorBit8);
+            this.groupBox8.Controls.Add(this.LbMP4ErrorValue);
+            this.groupBox8.Controls.Add(this.label18);
+            this.groupBox8.Controls.Add(this.LbMP4ErrorBit6);
+            this.groupBox8.Controls.Add(this.LbMP4ErrorBit7);
+            this.groupBox8.Controls.Add(this.LbMP4ErrorBit9);
+            this.groupBox8.Controls.Add(this.LbMP4ErrorBit11);
+            this.groupBox8.Controls.Add(this.LbMP4ErrorBit12);
+            this.groupBox8.Controls.Add(this.LbMP4ErrorBit13);
+            this.groupBox8.Location = new System.Drawing.Point(220, 135);
+            this.groupBox8.Name = "groupBox8";
+            this.groupBox8.Size = new System.Drawing.Size(215, 207);
+            this.groupBox8.TabIndex = 84;
+            this.groupBox8.TabStop = false;
+            this.groupBox8.Text = "Info";
+            // 
+            // LbMP4ErrorBit8
+            // 
+            this.LbMP4ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP4ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit8.Image")));
+            this.LbMP4ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP4ErrorBit8.Location = new System.Drawing.Point(3, 124);
+            this.LbMP4ErrorBit8.Name = "LbMP4ErrorBit8";
+            this.LbMP4ErrorBit8.Size = new System.Drawing.Size(209, 18);
+            this.LbMP4ErrorBit8.TabIndex = 131;
+            this.LbMP4ErrorBit8.Text = "          No response";
+            this.LbMP4ErrorBit8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP4ErrorValue
+            // 
+            this.LbMP4ErrorValue.AutoSize = true;
+            this.LbMP4ErrorValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorValue.Location = new System.Drawing.Point(85, 187);
+            this.LbMP4ErrorValue.Name = "LbMP4ErrorValue";
+            this.LbMP4ErrorValue.Size = new System.Drawing.Size(112, 13);
+            this.LbMP4ErrorValue.TabIndex = 130;
+            this.LbMP4ErrorValue.Text = "0000 0000 0000 0000";
+            // 
+            // label18
+            // 
+            this.label18.AutoSize = true;
+            this.label18.Location = new System.Drawing.Point(6, 187);
+            this.label18.Name = "label18";
+            this.label18.Size = new System.Drawing.Size(73, 13);
+            this.label18.TabIndex = 129;
+            this.label18.Text = "Error value:";
+            // 
+            // LbMP4ErrorBit6
+            // 
+            this.LbMP4ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP4ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit6.Image")));
+            this.LbMP4ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP4ErrorBit6.Location = new System.Drawing.Point(3, 106);
+            this.LbMP4ErrorBit6.Name = "LbMP4ErrorBit6";
+            this.LbMP4ErrorBit6.Size = new System.Drawing.Size(209, 18);
+            this.LbMP4ErrorBit6.TabIndex = 128;
+            this.LbMP4ErrorBit6.Text = "          Duct temperature too high";
+            this.LbMP4ErrorBit6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP4ErrorBit7
+            // 
+            this.LbMP4ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP4ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit7.Image")));
+            this.LbMP4ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP4ErrorBit7.Location = new System.Drawing.Point(3, 88);
+            this.LbMP4ErrorBit7.Name = "LbMP4ErrorBit7";
+            this.LbMP4ErrorBit7.Size = new System.Drawing.Size(209, 18);
+            this.LbMP4ErrorBit7.TabIndex = 127;
+            this.LbMP4ErrorBit7.Text = "          Smoke detector alarm NC";
+            this.LbMP4ErrorBit7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP4ErrorBit9
+            // 
+            this.LbMP4ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP4ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit9.Image")));
+            this.LbMP4ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP4ErrorBit9.Location = new System.Drawing.Point(3, 70);
+            this.LbMP4ErrorBit9.Name = "LbMP4ErrorBit9";
+            this.LbMP4ErrorBit9.Size = new System.Drawing.Size(209, 18);
+            this.LbMP4ErrorBit9.TabIndex = 126;
+            this.LbMP4ErrorBit9.Text = "          No response";
+            this.LbMP4ErrorBit9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP4ErrorBit11
+            // 
+            this.LbMP4ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP4ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit11.Image")));
+            this.LbMP4ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP4ErrorBit11.Location = new System.Drawing.Point(3, 52);
+            this.LbMP4ErrorBit11.Name = "LbMP4ErrorBit11";
+            this.LbMP4ErrorBit11.Size = new System.Drawing.Size(209, 18);
+            this.LbMP4ErrorBit11.TabIndex = 125;
+            this.LbMP4ErrorBit11.Text = "          Device does not accept value";
+            this.LbMP4ErrorBit11.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP4ErrorBit12
+            // 
+            this.LbMP4ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP4ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit12.Image")));
+            this.LbMP4ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP4ErrorBit12.Location = new System.Drawing.Point(3, 34);
+            this.LbMP4ErrorBit12.Name = "LbMP4ErrorBit12";
+            this.LbMP4ErrorBit12.Size = new System.Drawing.Size(209, 18);
+            this.LbMP4ErrorBit12.TabIndex = 124;
+            this.LbMP4ErrorBit12.Text = "          Device does not accept command";
+            this.LbMP4ErrorBit12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbMP4ErrorBit13
+            // 
+            this.LbMP4ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LbMP4ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit13.Image")));
+            this.LbMP4ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LbMP4ErrorBit13.Location = new System.Drawing.Point(3, 16);
+            this.LbMP4ErrorBit13.Name = "LbMP4ErrorBit13";
+            this.LbMP4ErrorBit13.Size = new System.Drawing.Size(209, 18);
+            this.LbMP4ErrorBit13.TabIndex = 122;
+            this.LbMP4ErrorBit13.Text = "          Damper not closed within 15s";
+            this.LbMP4ErrorBit13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // LbActuatorTypeMP4
+            // 
+            this.LbActuatorTypeMP4.AutoSize = true;
+            this.LbActuatorTypeMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbActuatorTypeMP4.Location = new System.Drawing.Point(9, 35);
+            this.LbActuatorTypeMP4.Name = "LbActuatorTypeMP4";
+            this.LbActuatorTypeMP4.Size = new System.Drawing.Size(73, 13);
+            this.LbActuatorTypeMP4.TabIndex = 83;
+            this.LbActuatorTypeMP4.Text = "Actuator type:";
+            // 
+            // CbMP4ActuatorType
+            // 
+            this.CbMP4ActuatorType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbMP4ActuatorType.Enabled = false;
+            this.CbMP4ActuatorType.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbMP4ActuatorType.FormattingEnabled = true;
+            this.CbMP4ActuatorType.Items.AddRange(new object[] {
+            "0 - NC/Unsupported",
+            "1 - Direct-coupled/Spring",
+            "2 - Linear valve",
+            "3 - Rotary valve",
+            "4 - Fire / smoke damper",
+            "5 - VAV controller / EPIV",
+            "6 - MPL actuator "});
+            this.CbMP4ActuatorType.Location = new System.Drawing.Point(107, 31);
+            this.CbMP4ActuatorType.Name = "CbMP4ActuatorType";
+            this.CbMP4ActuatorType.Size = new System.Drawing.Size(95, 21);
+            this.CbMP4ActuatorType.TabIndex = 82;
+            this.CbMP4ActuatorType.SelectedIndexChanged += new System.EventHandler(this.CbMP4ActuatorType_SelectedIndexChanged);
+            // 
+            // LbActualValueMP4
+            // 
+            this.LbActualValueMP4.AutoSize = true;
+            this.LbActualValueMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbActualValueMP4.Location = new System.Drawing.Point(9, 219);
+            this.LbActualValueMP4.Name = "LbActualValueMP4";
+            this.LbActualValueMP4.Size = new System.Drawing.Size(69, 13);
+            this.LbActualValueMP4.TabIndex = 81;
+            this.LbActualValueMP4.Text = "Actual value:";
+            // 
+            // TbMP4OActualValue
+            // 
+            this.TbMP4OActualValue.Location = new System.Drawing.Point(107, 216);
+            this.TbMP4OActualValue.Name = "TbMP4OActualValue";
+            this.TbMP4OActualValue.ReadOnly = true;
+            this.TbMP4OActualValue.Size = new System.Drawing.Size(95, 20);
+            this.TbMP4OActualValue.TabIndex = 80;
+            // 
+            // LbSensorTypeMP4
+            // 
+            this.LbSensorTypeMP4.AutoSize = true;
+            this.LbSensorTypeMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbSensorTypeMP4.Location = new System.Drawing.Point(9, 193);
+            this.LbSensorTypeMP4.Name = "LbSensorTypeMP4";
+            this.LbSensorTypeMP4.Size = new System.Drawing.Size(66, 13);
+            this.LbSensorTypeMP4.TabIndex = 79;
+            this.LbSensorTypeMP4.Text = "Sensor type:";
+            // 
+            // CbMP4SensorType
+            // 
+            this.CbMP4SensorType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbMP4SensorType.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbMP4SensorType.FormattingEnabled = true;
+            this.CbMP4SensorType.Items.AddRange(new object[] {
+            "0 - None",
+            "1 - Active sensor",
+            "2 - 1k Passive sensor",
+            "3 - 1-20k Passive sensor ",
+            "4 - Switching contact"});
+            this.CbMP4SensorType.Location = new System.Drawing.Point(107, 189);
+            this.CbMP4SensorType.Name = "CbMP4SensorType";
+            this.CbMP4SensorType.Size = new System.Drawing.Size(95, 21);
+            this.CbMP4SensorType.TabIndex = 78;
+            this.CbMP4SensorType.SelectedIndexChanged += new System.EventHandler(this.CbMP4SensorType_SelectedIndexChanged);
+            // 
+            // LbServiceCommandMP4
+            // 
+            this.LbServiceCommandMP4.AutoSize = true;
+            this.LbServiceCommandMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbServiceCommandMP4.Location = new System.Drawing.Point(9, 166);
+            this.LbServiceCommandMP4.Name = "LbServiceCommandMP4";
+            this.LbServiceCommandMP4.Size = new System.Drawing.Size(95, 13);
+            this.LbServiceCommandMP4.TabIndex = 77;
+            this.LbServiceCommandMP4.Text = "Service command:";
+            // 
+            // CbMP4ServiceCommand
+            // 
+            this.CbMP4ServiceCommand.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbMP4ServiceCommand.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbMP4ServiceCommand.FormattingEnabled = true;
+            this.CbMP4ServiceCommand.Items.AddRange(new object[] {
+            "0 - None",
+            "1 - Adaption",
+            "2 - Test run",
+            "3 - Synchronisation",
+            "4 - Reset errors"});
+            this.CbMP4ServiceCommand.Location = new System.Drawing.Point(107, 162);
+            this.CbMP4ServiceCommand.Name = "CbMP4ServiceCommand";
+            this.CbMP4ServiceCommand.Size = new System.Drawing.Size(95, 21);
+            this.CbMP4ServiceCommand.TabIndex = 76;
+            this.CbMP4ServiceCommand.SelectedIndexChanged += new System.EventHandler(this.CbMP4ServiceCommand_SelectedIndexChanged);
+            // 
+            // LbOverrideControlMP4
+            // 
+            this.LbOverrideControlMP4.AutoSize = true;
+            this.LbOverrideControlMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOverrideControlMP4.Location = new System.Drawing.Point(9, 139);
+            this.LbOverrideControlMP4.Name = "LbOverrideControlMP4";
+            this.LbOverrideControlMP4.Size = new System.Drawing.Size(85, 13);
+            this.LbOverrideControlMP4.TabIndex = 75;
+            this.LbOverrideControlMP4.Text = "Override control:";
+            // 
+            // CbMP4OverrideControl
+            // 
+            this.CbMP4OverrideControl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbMP4OverrideControl.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbMP4OverrideControl.FormattingEnabled = true;
+            this.CbMP4OverrideControl.Items.AddRange(new object[] {
+            "0 - None",
+            "1 - Open",
+            "2 - Closed",
+            "3 - Min",
+            "4 - Mid",
+            "5 - Max",
+            "6 - Fast closed"});
+            this.CbMP4OverrideControl.Location = new System.Drawing.Point(107, 135);
+            this.CbMP4OverrideControl.Name = "CbMP4OverrideControl";
+            this.CbMP4OverrideControl.Size = new System.Drawing.Size(95, 21);
+            this.CbMP4OverrideControl.TabIndex = 74;
+            this.CbMP4OverrideControl.SelectedIndexChanged += new System.EventHandler(this.CbMP4OverrideControl_SelectedIndexChanged);
+            // 
+            // LbRelativeFlowMP4
+            // 
+            this.LbRelativeFlowMP4.AutoSize = true;
+            this.LbRelativeFlowMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelativeFlowMP4.Location = new System.Drawing.Point(9, 112);
+            this.LbRelativeFlowMP4.Name = "LbRelativeFlowMP4";
+            this.LbRelativeFlowMP4.Size = new System.Drawing.Size(71, 13);
+            this.LbRelativeFlowMP4.TabIndex = 72;
+            this.LbRelativeFlowMP4.Text = "Relative flow:";
+            // 
+            // TbMP4RelativeFlow
+            // 
+            this.TbMP4RelativeFlow.Location = new System.Drawing.Point(107, 109);
+            this.TbMP4RelativeFlow.Name = "TbMP4RelativeFlow";
+            this.TbMP4RelativeFlow.ReadOnly = true;
+            this.TbMP4RelativeFlow.Size = new System.Drawing.Size(95, 20);
+            this.TbMP4RelativeFlow.TabIndex = 71;
+            // 
+            // LbActualPositionMP4
+            // 
+            this.LbActualPositionMP4.AutoSize = true;
+            this.LbActualPositionMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbActualPositionMP4.Location = new System.Drawing.Point(9, 86);
+            this.LbActualPositionMP4.Name = "LbActualPositionMP4";
+            this.LbActualPositionMP4.Size = new System.Drawing.Size(79, 13);
+            this.LbActualPositionMP4.TabIndex = 69;
+            this.LbActualPositionMP4.Text = "Actual position:";
+            // 
+            // TbMP4ActualPosition
+            // 
+            this.TbMP4ActualPosition.Location = new System.Drawing.Point(107, 83);
+            this.TbMP4ActualPosition.Name = "TbMP4ActualPosition";
+            this.TbMP4ActualPosition.ReadOnly = true;
+            this.TbMP4ActualPosition.Size = new System.Drawing.Size(95, 20);
+            this.TbMP4ActualPosition.TabIndex = 68;
+            // 
+            // LbSetPointPercentMP4
+            // 
+            this.LbSetPointPercentMP4.AutoSize = true;
+            this.LbSetPointPercentMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbSetPointPercentMP4.Location = new System.Drawing.Point(205, 60);
+            this.LbSetPointPercentMP4.Name = "LbSetPointPercentMP4";
+            this.LbSetPointPercentMP4.Size = new System.Drawing.Size(15, 13);
+            this.LbSetPointPercentMP4.TabIndex = 67;
+            this.LbSetPointPercentMP4.Text = "%";
+            // 
+            // LbSetPointMP4
+            // 
+            this.LbSetPointMP4.AutoSize = true;
+            this.LbSetPointMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbSetPointMP4.Location = new System.Drawing.Point(9, 60);
+            this.LbSetPointMP4.Name = "LbSetPointMP4";
+            this.LbSetPointMP4.Size = new System.Drawing.Size(49, 13);
+            this.LbSetPointMP4.TabIndex = 66;
+            this.LbSetPointMP4.Text = "Setpoint:";
+            // 
+            // ChBMP4ActivedeviceMP4
+            // 
+            this.ChBMP4ActivedeviceMP4.AutoSize = true;
+            this.ChBMP4ActivedeviceMP4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.ChBMP4ActivedeviceMP4.Location = new System.Drawing.Point(15, 14);
+            this.ChBMP4ActivedeviceMP4.Name = "ChBMP4ActivedeviceMP4";
+            this.ChBMP4ActivedeviceMP4.Size = new System.Drawing.Size(80, 17);
+            this.ChBMP4ActivedeviceMP4.TabIndex = 64;
+            this.ChBMP4ActivedeviceMP4.Text = "MP4 active";
+            this.ChBMP4ActivedeviceMP4.UseVisualStyleBackColor = true;
+            this.ChBMP4ActivedeviceMP4.CheckedChanged += new System.EventHandler(this.ChBMP4ActivedeviceMP4_CheckedChanged);
+            // 
+            // TpSettings
+            // 
+            this.TpSettings.Controls.Add(this.groupBox13);
+            this.TpSettings.Controls.Add(this.groupBox4);
+            this.TpSettings.Controls.Add(this.groupBox3);
+            this.TpSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSettings.Name = "TpSettings";
+            this.TpSettings.Size = new System.Drawing.Size(443, 348);
+            this.TpSettings.TabIndex = 7;
+            this.TpSettings.Text = "Settings";
+            this.TpSettings.UseVisualStyleBackColor = true;
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.label8);
+            this.groupBox13.Controls.Add(this.label7);
+            this.groupBox13.Controls.Add(this.label6);
+            this.groupBox13.Controls.Add(this.TbSettingsMPCommandDelay);
+            this.groupBox13.Controls.Add(this.TbSettingsMPTObroadcast);
+            this.groupBox13.Controls.Add(this.TbSettingsMPTOnormal);
+            this.groupBox13.Controls.Add(this.label5);
+            this.groupBox13.Controls.Add(this.label4);
+            this.groupBox13.Controls.Add(this.label3);
+            this.groupBox13.Location = new System.Drawing.Point(3, 257);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(246, 88);
+            this.groupBox13.TabIndex = 13;
+            this.groupBox13.TabStop = false;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.label8.Location = new System.Drawing.Point(214, 64);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(20, 13);
+            this.label8.TabIndex = 19;
+            this.label8.Text = "ms";
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.label7.Location = new System.Drawing.Point(214, 40);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(20, 13);
+            this.label7.TabIndex = 18;
+            this.label7.Text = "ms";
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.label6.Location = new System.Drawing.Point(214, 16);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(20, 13);
+            this.label6.TabIndex = 17;
+            this.label6.Text = "ms";
+            // 
+            // TbSettingsMPCommandDelay
+            // 
+            this.TbSettingsMPCommandDelay.Location = new System.Drawing.Point(130, 61);
+            this.TbSettingsMPCommandDelay.Name = "TbSettingsMPCommandDelay";
+            this.TbSettingsMPCommandDelay.Size = new System.Drawing.Size(78, 20);
+            this.TbSettingsMPCommandDelay.TabIndex = 16;
+            this.TbSettingsMPCommandDelay.Enter += new System.EventHandler(this.TbSettingsMPCommandDelay_Enter);
+            this.TbSettingsMPCommandDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSettingsMPCommandDelay_KeyDown);
+            this.TbSettingsMPCommandDelay.Leave += new System.EventHandler(this.TbSettingsMPCommandDelay_Leave);
+            // 
+            // TbSettingsMPTObroadcast
+            // 
+            this.TbSettingsMPTObroadcast.Location = new System.Drawing.Point(130, 37);
+            this.TbSettingsMPTObroadcast.Name = "TbSettingsMPTObroadcast";
+            this.TbSettingsMPTObroadcast.Size = new System.Drawing.Size(78, 20);
+            this.TbSettingsMPTObroadcast.TabIndex = 15;
+            this.TbSettingsMPTObroadcast.Enter += new System.EventHandler(this.TbSettingsMPTObroadcast_Enter);
+            this.TbSettingsMPTObroadcast.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSettingsMPTObroadcast_KeyDown);
+            this.TbSettingsMPTObroadcast.Leave += new System.EventHandler(this.TbSettingsMPTObroadcast_Leave);
+            // 
+            // TbSettingsMPTOnormal
+            // 
+            this.TbSettingsMPTOnormal.Location = new System.Drawing.Point(130, 13);
+            this.TbSettingsMPTOnormal.Name = "TbSettingsMPTOnormal";
+            this.TbSettingsMPTOnormal.Size = new System.Drawing.Size(78, 20);
+            this.TbSettingsMPTOnormal.TabIndex = 14;
+            this.TbSettingsMPTOnormal.Enter += new System.EventHandler(this.TbSettingsMPTOnormal_Enter);
+            this.TbSettingsMPTOnormal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSettingsMPTOnormal_KeyDown);
+            this.TbSettingsMPTOnormal.Leave += new System.EventHandler(this.TbSettingsMPTOnormal_Leave);
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.label5.Location = new System.Drawing.Point(6, 64);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(94, 13);
+            this.label5.TabIndex = 14;
+            this.label5.Text = "MP commad delay";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.label4.Location = new System.Drawing.Point(6, 40);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(110, 13);
+            this.label4.TabIndex = 13;
+            this.label4.Text = "MP timeout broadcast";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.label3.Location = new System.Drawing.Point(6, 16);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(94, 13);
+            this.label3.TabIndex = 12;
+            this.label3.Text = "MP timeout normal";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.Controls.Add(this.label1);
+            this.groupBox4.Controls.Add(this.label2);
+            this.groupBox4.Controls.Add(this.CbSettingsRetries);
+            this.groupBox4.Controls.Add(this.CbSettingsComplexMode);
+            this.groupBox4.Location = new System.Drawing.Point(3, 177);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(246, 76);
+            this.groupBox4.TabIndex = 12;
+            this.groupBox4.TabStop = false;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.label1.Location = new System.Drawing.Point(6, 20);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(79, 13);
+            this.label1.TabIndex = 9;
+            this.label1.Text = "MP BUS retries";
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.label2.Location = new System.Drawing.Point(6, 47);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(76, 13);
+            this.label2.TabIndex = 11;
+            this.label2.Text = "Complex mode";
+            // 
+            // CbSettingsRetries
+            // 
+            this.CbSettingsRetries.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbSettingsRetries.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbSettingsRetries.FormattingEnabled = true;
+            this.CbSettingsRetries.Items.AddRange(new object[] {
+            "0",
             "1",
             "2",
-            "3",
-            "4",
-            "5",
-            "6",
-            "7",
-            "8",
-            "9",
-            "10"});
-            this.CbNewAddress.Location = new System.Drawing.Point(75, 2);
-            this.CbNewAddress.Name = "CbNewAddress";
-            this.CbNewAddress.Size = new System.Drawing.Size(68, 21);
-            this.CbNewAddress.TabIndex = 0;
-            this.CbNewAddress.Text = "1";
-            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAddress_SelectedIndexChanged);
-            this.CbNewAddress.TextChanged += new System.EventHandler(this.CbNewAddress_TextChanged);
-            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAddress_Enter);
-            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAddress_Leave);
+            "3"});
+            this.CbSettingsRetries.Location = new System.Drawing.Point(127, 17);
+            this.CbSettingsRetries.Name = "CbSettingsRetries";
+            this.CbSettingsRetries.Size = new System.Drawing.Size(81, 21);
+            this.CbSettingsRetries.TabIndex = 8;
+            this.CbSettingsRetries.SelectedIndexChanged += new System.EventHandler(this.CbSettingsRetries_SelectedIndexChanged);
             // 
-            // LbNewAddress
+            // CbSettingsComplexMode
             // 
-            this.LbNewAddress.AutoSize = true;
-            this.LbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbNewAddress.Location = new System.Drawing.Point(5, 6);
-            this.LbNewAddress.Name = "LbNewAddress";
-            this.LbNewAddress.Size = new System.Drawing.Size(72, 13);
-            this.LbNewAddress.TabIndex = 36;
-            this.LbNewAddress.Text = "New address:";
+            this.CbSettingsComplexMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbSettingsComplexMode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbSettingsComplexMode.FormattingEnabled = true;
+            this.CbSettingsComplexMode.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
+            this.CbSettingsComplexMode.Location = new System.Drawing.Point(127, 44);
+            this.CbSettingsComplexMode.Name = "CbSettingsComplexMode";
+            this.CbSettingsComplexMode.Size = new System.Drawing.Size(81, 21);
+            this.CbSettingsComplexMode.TabIndex = 10;
+            this.CbSettingsComplexMode.SelectedIndexChanged += new System.EventHandler(this.CbSettingsComplexMode_SelectedIndexChanged);
             // 
-            // Panel_Address
+            // groupBox3
             // 
-            this.Panel_Address.Controls.Add(this.TbAddress);
-            this.Panel_Address.Controls.Add(this.LbAddress);
-            this.Panel_Address.Dock = System.Windows.Forms.DockStyle.Top;
-            this.Panel_Address.Location = new System.Drawing.Point(3, 62);
-            this.Panel_Address.Name = "Panel_Address";
-            this.Panel_Address.Size = new System.Drawing.Size(146, 23);
-            this.Panel_Address.TabIndex = 120;
+            this.groupBox3.Controls.Add(this.ChBSettingsActivedeviceMP8);
+            this.groupBox3.Controls.Add(this.ChBSettingsActivedeviceMP6);
+            this.groupBox3.Controls.Add(this.ChBSettingsActivedeviceMP7);
+            this.groupBox3.Controls.Add(this.ChBSettingsActivedeviceMP5);
+            this.groupBox3.Controls.Add(this.ChBSettingsActivedeviceMP4);
+            this.groupBox3.Controls.Add(this.ChBSettingsActivedeviceMP2);
+            this.groupBox3.Controls.Add(this.ChBSettingsActivedeviceMP3);
+            this.groupBox3.Controls.Add(this.ChBSettingsActivedeviceMP1);
+            this.groupBox3.Location = new System.Drawing.Point(3, 7);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(246, 166);
+            this.groupBox3.TabIndex = 7;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "Active device";
             // 
-            // TbAddress
+            // ChBSettingsActivedeviceMP8
             // 
-            this.TbAddress.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.TbAddress.Location = new System.Drawing.Point(74, 1);
-            this.TbAddress.Name = "TbAddress";
-            this.TbAddress.Size = new System.Drawing.Size(69, 21);
-            this.TbAddress.TabIndex = 173;
-            this.TbAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // LbAddress
-            // 
-            this.LbAddress.AutoSize = true;
-            this.LbAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbAddress.Location = new System.Drawing.Point(5, 5);
-            this.LbAddress.Name = "LbAddress";
-            this.LbAddress.Size = new System.Drawing.Size(48, 13);
-            this.LbAddress.TabIndex = 12;
-            this.LbAddress.Text = "Address:";
-            // 
-            // Panel_Firmware
-            // 
-            this.Panel_Firmware.Controls.Add(this.TbFirmwareHex);
-            this.Panel_Firmware.Controls.Add(this.LbFirmware);
-            this.Panel_Firmware.Dock = System.Windows.Forms.DockStyle.Top;
-            this.Panel_Firmware.Location = new System.Drawing.Point(3, 39);
-            this.Panel_Firmware.Name = "Panel_Firmware";
-            this.Panel_Firmware.Size = new System.Drawing.Size(146, 23);
-            this.Panel_Firmware.TabIndex = 121;
-            // 
-            // TbFirmwareHex
-            // 
-            this.TbFirmwareHex.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.TbFirmwareHex.Location = new System.Drawing.Point(74, 1);
-            this.TbFirmwareHex.Name = "TbFirmwareHex";
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.ChBSettingsActivedeviceMP8.AutoSize = true;
+            this.ChBSettingsActivedeviceMP8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.ChBSettingsActivedeviceMP8.Location = new System.Drawing.Point(6, 139);
         }
     }
 }
