@@ -293,22 +293,22 @@ namespace Caldelio
             if ((stav.LongValue & 0xFF00) >> 8 == 0)
             {
                 this.TbUCcommstate.Text = "OK";
-                m.Update(channel, realadresamoduluFC020, "0", 10);
+                m.Update(channel, realadresamoduluFC020, "0", 13);
             }
             if ((stav.LongValue & 0xFF00) >> 8 == 1)
             {
                 this.TbUCcommstate.Text = "Timeout";
-                m.Update(channel, realadresamoduluFC020, "1", 10);
+                m.Update(channel, realadresamoduluFC020, "1", 13);
             }
             if ((stav.LongValue & 0xFF00) >> 8 == 2)
             {
                 this.TbUCcommstate.Text = "MB exception";
-                m.Update(channel, realadresamoduluFC020, "2", 10);
+                m.Update(channel, realadresamoduluFC020, "2", 13);
             }
             if ((stav.LongValue & 0xFF00) >> 8 == 3)
             {
                 this.TbUCcommstate.Text = "MB error";
-                m.Update(channel, realadresamoduluFC020, "3", 10);
+                m.Update(channel, realadresamoduluFC020, "3", 13);
             }
 
             stav.Update(channel, realadresamoduluFC020, 21);                          //aktuální hodnota z UC010

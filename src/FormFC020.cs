@@ -456,13 +456,13 @@ namespace Caldelio
         
         private void createresumedata()
         {
-            // Row 0 holds channel, address, window title and the signal count 13. Row 1 holds the
-            // 13 signal names.
-            string[,] resultaway = new string[3,13];
+            // Row 0 holds channel, address, window title and the signal count 14. Row 1 holds the
+            // 14 signal names.
+            string[,] resultaway = new string[3,14];
             resultaway[0, 0] = channel.ToString();
             resultaway[0, 1] = this.realadresamoduluFC020.ToString();
             resultaway[0, 2] = this.Text;
-            resultaway[0, 3] = "13";
+            resultaway[0, 3] = "14";
             resultaway[1, 0] = "OUTFAN1";
             resultaway[1, 1] = "OUTFAN2";
             resultaway[1, 2] = "OUTFAN3";
@@ -476,6 +476,7 @@ namespace Caldelio
             resultaway[1, 10] = "DI4";
             resultaway[1, 11] = "ACTUALTEMP";
             resultaway[1, 12] = "ACTUALOUTTEMP";
+            resultaway[1, 13] = "UCCOMSTATE";
             FormMain.FormResume.Add(resultaway);
             this.CalibratorSerialPort=FormMain.calibratorport;
         }

@@ -295,22 +295,22 @@ namespace Caldelio
                 TbFanspeed.Text = Convert.ToString(Fanspeed1);
 
                 // The high byte of register 0x09 is the communication state with the UC. Values
-                // other than 0 to 3 leave the last text unchanged. The Popis slot 10 is the same
-                // slot the DI4 bit wrote earlier in this tick, so this value overwrites it.
+                // other than 0 to 3 leave the last text unchanged. It goes to Popis slot 13, after
+                // the DI4 state in slot 10.
                 if (((RegisterValue.LongValue) & 0xFF00) >> 8 == 0x00) {
                     TbUCcommstate.Text = "OK";
-                    tPopis.Update(channel, realadresamoduluFC020, "0", 10);}                
+                    tPopis.Update(channel, realadresamoduluFC020, "0", 13);}                
                 if (((RegisterValue.LongValue) & 0xFF00) >> 8 == 0x01) {
                     TbUCcommstate.Text = "Timeout";
-                    tPopis.Update(channel, realadresamoduluFC020, "1", 10);
+                    tPopis.Update(channel, realadresamoduluFC020, "1", 13);
                 }
                 if (((RegisterValue.LongValue) & 0xFF00) >> 8 == 0x02) {
                     TbUCcommstate.Text = "MB exception";
-                    tPopis.Update(channel, realadresamoduluFC020, "2", 10);
+                    tPopis.Update(channel, realadresamoduluFC020, "2", 13);
                 }
                 if (((RegisterValue.LongValue) & 0xFF00) >> 8 == 0x03) {
                     TbUCcommstate.Text = "MB error";
-                    tPopis.Update(channel, realadresamoduluFC020, "3", 10);
+                    tPopis.Update(channel, realadresamoduluFC020, "3", 13);
                 }
 
             RegisterValue.Update(channel, realadresamoduluFC020, 0x15); // set temperature required by TTW

@@ -479,13 +479,13 @@ namespace Caldelio
         void createresumedata()
         {
             
-            // Row 0 holds channel, address, title and the count of names in row 1 (13). Row 1
+            // Row 0 holds channel, address, title and the count of names in row 1 (14). Row 1
             // lists the value names for the summary view. Row 2 stays empty here.
-            String[,] wdata = new String[3, 13];
+            String[,] wdata = new String[3, 14];
             wdata[0, 0] = channel.ToString();
             wdata[0, 1] = realadresamoduluFC020.ToString();
             wdata[0, 2] = this.Text;
-            wdata[0, 3] = "13";
+            wdata[0, 3] = "14";
             wdata[1, 0] = "OUTFAN1";
             wdata[1, 1] = "OUTFAN2";
             wdata[1, 2] = "OUTFAN3";
@@ -499,6 +499,7 @@ namespace Caldelio
             wdata[1, 10] = "DI4";
             wdata[1, 11] = "ACTUALTEMP";
             wdata[1, 12] = "ACTUALOUTTEMP";
+            wdata[1, 13] = "UCCOMSTATE";
             FormMain.FormResume.Add(wdata);
             CalibratorSerialPort = FormMain.calibratorport;
         }

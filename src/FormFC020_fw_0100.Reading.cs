@@ -300,29 +300,28 @@ namespace Caldelio
           sbyte cpspeed = (sbyte)tmp;
           TbFanspeed.Text = Convert.ToString(cpspeed);
 
-          // Slot 10 of popisR was already written from DI4 above. When this high byte is 0 to 3,
-          // the comm state overwrites it. Any other value leaves the DI4 value in place and leaves
-          // TbUCcommstate holding the text from the previous tick, before ",OK" or ",ERR" is
-          // appended.
+          // The comm state goes to slot 13 of popisR; slot 10 keeps DI4. A high byte other than
+          // 0 to 3 leaves slot 13 and TbUCcommstate holding the text from the previous tick,
+          // before ",OK" or ",ERR" is appended.
           if ((((statusR.LongValue & 0xFF00) >> 8) == 0x00))
           {
               TbUCcommstate.Text = "OK";
-              popisR.Update(channel, realadresamoduluFC020, "0", 10);
+              popisR.Update(channel, realadresamoduluFC020, "0", 13);
           }
           if ((((statusR.LongValue & 0xFF00) >> 8) == 0x01))
           {
               TbUCcommstate.Text = "Timeout";
-              popisR.Update(channel, realadresamoduluFC020, "1", 10);
+              popisR.Update(channel, realadresamoduluFC020, "1", 13);
           }
           if ((((statusR.LongValue & 0xFF00) >> 8) == 0x02))
           {
               TbUCcommstate.Text = "MB exception";
-              popisR.Update(channel, realadresamoduluFC020, "2", 10);
+              popisR.Update(channel, realadresamoduluFC020, "2", 13);
           }
           if ((((statusR.LongValue & 0xFF00) >> 8) == 0x03))
           {
               TbUCcommstate.Text = "MB error";
-              popisR.Update(channel, realadresamoduluFC020, "3", 10);
+              popisR.Update(channel, realadresamoduluFC020, "3", 13);
           }
 
           statusR.Update(channel, realadresamoduluFC020, 21);

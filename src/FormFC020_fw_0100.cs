@@ -453,13 +453,13 @@ namespace Caldelio
         }
         private void createresumedata()
         {
-            // Row 0 holds channel, address, title and the item count (13); row 1 holds the 13 item
+            // Row 0 holds channel, address, title and the item count (14); row 1 holds the 14 item
             // names in order.
-            string[,] resumedata = new string[3, 13];
+            string[,] resumedata = new string[3, 14];
             resumedata[0, 0] = channel.ToString();
             resumedata[0, 1] = realadresamoduluFC020.ToString();
             resumedata[0, 2] = this.Text;
-            resumedata[0, 3] = "13";
+            resumedata[0, 3] = "14";
             resumedata[1, 0] = "OUTFAN1";
             resumedata[1, 1] = "OUTFAN2";
             resumedata[1, 2] = "OUTFAN3";
@@ -473,6 +473,7 @@ namespace Caldelio
             resumedata[1, 10] = "DI4";
             resumedata[1, 11] = "ACTUALTEMP";
             resumedata[1, 12] = "ACTUALOUTTEMP";
+            resumedata[1, 13] = "UCCOMSTATE";
             FormMain.FormResume.Add(resumedata);
             CalibratorSerialPort = FormMain.calibratorport;
         }

@@ -306,10 +306,10 @@ namespace Caldelio
             TbFanspeed.Text = Convert.ToString(fanspeedvalue);
             // The high byte of register 9 is the link state; values outside 0..3 leave the
             // previous text unchanged.
-            if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 0) { TbUCcommstate.Text = "OK"; formPopis.Update(channel, realadresamoduluFC020, "0", 10); }
-            if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 1) { TbUCcommstate.Text = "Timeout"; formPopis.Update(channel, realadresamoduluFC020, "1", 10); }
-            if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 2) { TbUCcommstate.Text = "MB exception"; formPopis.Update(channel, realadresamoduluFC020, "2", 10); }
-            if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 3) { TbUCcommstate.Text = "MB error"; formPopis.Update(channel, realadresamoduluFC020, "3", 10); }
+            if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 0) { TbUCcommstate.Text = "OK"; formPopis.Update(channel, realadresamoduluFC020, "0", 13); }
+            if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 1) { TbUCcommstate.Text = "Timeout"; formPopis.Update(channel, realadresamoduluFC020, "1", 13); }
+            if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 2) { TbUCcommstate.Text = "MB exception"; formPopis.Update(channel, realadresamoduluFC020, "2", 13); }
+            if ((frmRegister.LongValue & 0B1111111100000000) >> 8 == 3) { TbUCcommstate.Text = "MB error"; formPopis.Update(channel, realadresamoduluFC020, "3", 13); }
 
             frmRegister.Update(channel, realadresamoduluFC020, 21);
             Int16 signedTemp = (Int16)frmRegister.LongValue;

@@ -503,12 +503,12 @@ namespace Caldelio
         private void createresumedata()
             {
             //data do resume okna aplikace
-            string[,] Popis = new string[3, 13];
+            string[,] Popis = new string[3, 14];
             Popis[0, 0] = this.channel.ToString();
             Popis[0, 1] = realadresamoduluFC020.ToString();
             
             Popis[0, 2] = this.Text;
-            Popis[0, 3] = "13";
+            Popis[0, 3] = "14";
 
             Popis[1, 0] = "OUTFAN1";
             Popis[1, 1] = "OUTFAN2";
@@ -529,6 +529,7 @@ namespace Caldelio
 
             
             Popis[1, 12] = "ACTUALOUTTEMP";
+            Popis[1, 13] = "UCCOMSTATE";
             FormMain.FormResume.Add(Popis);
 
 

@@ -54,16 +54,20 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
-        /// FC020: register 7 bit 0 lights fan output 1; the temperature tab, once chosen, shows
-        /// the day cooling temperature of register 17 in hundredths; it is refused outside
-        /// -199.99..199.99 and written to register 17 in hundredths.
+        /// FC020: register 7 bit 0 lights fan output 1; the overview row keeps DI4 (bit 11) in
+        /// slot 10 and the communication state (high byte of register 9) in slot 13; the
+        /// temperature tab, once chosen, shows the day cooling temperature of register 17 in
+        /// hundredths; it is refused outside -199.99..199.99 and written to register 17 in
+        /// hundredths.
         /// </summary>
         static void FC020(string station, int temperatureTab)
         {
-            using (ModuleWindow w = new ModuleWindow(station, "5:7=0x0001", "5:17=2250"))
+            using (ModuleWindow w = new ModuleWindow(station, "5:7=0x0801", "5:9=0x0200", "5:17=2250"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDOFan1").BackColor);
+                Assert.Equal("1", FormMain.FormResume[0][2, 10]);
+                Assert.Equal("2", FormMain.FormResume[0][2, 13]);
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = temperatureTab;
                 Assert.True(tabs.SelectedTab.Contains(w.Get<TextBox>("SetDayCoolingTemp")));
