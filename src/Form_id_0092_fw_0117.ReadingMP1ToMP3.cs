@@ -70,6 +70,9 @@ namespace Caldelio
         }
         private void CbNewAddress_TextChanged(object sender, EventArgs e)
         {
+            // Typed text is written when the box is left, so no prefix of an address reaches the
+            // module on the way; while a read fills the box, allowwrite is false.
+            if (!allowwrite || CbNewAddress.Focused) return;
             // Non-numeric text or text beyond the Int16 range throws in Convert.ToInt16. The catch
             // swallows it, so nothing is written and the text stays as typed.
             try
@@ -88,8 +91,7 @@ namespace Caldelio
                     // The value is known to be 1..255 here, so it fits in the low byte.
                     ushort uscb = (ushort)Convert.ToInt16(CbNewAddress.Text);
                     // The 0xFF mask writes only the low byte of register 3, so the baud code in
-                    // the high byte is kept. Unlike the baud handler, this write does not check
-                    // allowwrite.
+                    // the high byte is kept.
                     SetMaskValue(0xFF, uscb, 3);
                     // lastvalue is updated only after a successful write, so a rejected entry
                     // falls back to the previous good address.

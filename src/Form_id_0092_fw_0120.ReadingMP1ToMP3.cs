@@ -58,6 +58,9 @@ namespace Caldelio
         //New address change event
         private void CbNewAddress_TextChanged(object sender, EventArgs e)
         {
+            // Typed text is written when the box is left, so no prefix of an address reaches the
+            // module on the way; while a read fills the box, allowwrite is false.
+            if (!allowwrite || CbNewAddress.Focused) return;
             try
             {
                 // The address must be 1 to 255; anything outside this range puts back the last

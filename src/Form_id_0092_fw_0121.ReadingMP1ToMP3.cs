@@ -58,6 +58,9 @@ namespace Caldelio
 		/// </summary>
 		private void CbNewAddress_TextChanged(object sender, System.EventArgs e)
 		{
+			// Typed text is written when the box is left, so no prefix of an address reaches the
+			// module on the way; while a read fills the box, allowwrite is false.
+			if (!allowwrite || CbNewAddress.Focused) return;
 			// Text that does not parse as a number throws in ToInt16, and the empty catch drops
 			// it. The box then keeps the bad text and nothing is written.
 			try {

@@ -37,6 +37,9 @@ namespace Caldelio
 
         private void CbNewAddress_TextChanged(object sender, EventArgs e)
         {
+            // Typed text is written when the box is left, so no prefix of an address reaches the
+            // module on the way; while a read fills the box, allowwrite is false.
+            if (!allowwrite || CbNewAddress.Focused) return;
             // Text that is empty, partial or not a number makes Convert.ToInt16 throw. The
             // exception is swallowed, so typing continues and nothing is written.
             try

@@ -53,6 +53,15 @@ namespace Caldelio.Tests
                 w.Raise("TbMP1Setpoint", "Leave", EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 100)"));
+                // The address read at open is not written back; a typed address goes to the low
+                // byte of register 3 when the box is left, with none of its prefixes on the way.
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Focus();
+                address.Text = "12";
+                address.Text = "123";
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
+                Assert.True(Written(w, "write 3..3 = 0x007B"));
+                Assert.Equal(1, w.Device.Count("write 3..3"));
             }
         }
 
