@@ -503,6 +503,15 @@ namespace Caldelio
                     longvalue2 |= 0x0004;
 
                 }
+                if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                {
+                    longvalue1 &= ~(0x400);
+                    longvalue1 |= 0x400;
+
+                    longvalue2 &= ~(0x4);
+                    longvalue2 |= 0x0000;
+
+                }
 
                 SetValue(longvalue1, latchenable);
                 SetValue(longvalue2, latchstate);
@@ -589,10 +598,11 @@ namespace Caldelio
                     }
 
 
-                    // Only relaystate and relaystart are written here. The changes to longvalue2
-                    // stay in the cached word until another handler writes it.
+                    // relaystate and relaystart are written whole; the offline enable bit of longvalue2
+                    // goes to latchstate alone.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception)
                 {
@@ -679,6 +689,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception)
                 {
@@ -762,6 +773,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception)
                 {

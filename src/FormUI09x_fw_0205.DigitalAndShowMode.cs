@@ -408,10 +408,18 @@ namespace Caldelio
                 {
                     this.longvalue1 &= -1025L;
                     this.longvalue1 |= 0x400L;
-                    // -5 is ~4. Bit 2 of the state register is the push latch level. This box
-                    // offers no Log(0) branch, so that bit is only ever set here.
+                    // -5 is ~4. Bit 2 of the state register is the push latch level: set for Log(1),
+                    // cleared for Log(0).
                     this.longvalue2 &= -5L;
                     this.longvalue2 |= 4L;
+                    this.Bt_Digital_PUSHClear.Enabled = true;
+                }
+                if (this.Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                {
+                    this.longvalue1 &= -1025L;
+                    this.longvalue1 |= 0x400L;
+                    this.longvalue2 &= -5L;
+                    this.longvalue2 |= 0L;
                     this.Bt_Digital_PUSHClear.Enabled = true;
                 }
                 this.SetValue(this.longvalue1, this.latchenable);
@@ -480,9 +488,10 @@ namespace Caldelio
                         this.longvalue4 &= -257L;
                         this.longvalue4 |= 0L;
                     }
-                    // longvalue2 is updated above but is not written in this handler.
+                    // Of longvalue2 only the offline enable bit is written, to latchstate.
                     this.SetValue(this.longvalue3, this.relaystate);
                     this.SetValue(this.longvalue4, this.relaystart);
+                    this.SetMaskValue(0x0100, this.longvalue2 & 0x0100, this.latchstate);
                 }
                 catch (Exception)
                 {
@@ -546,6 +555,7 @@ namespace Caldelio
                     }
                     this.SetValue(this.longvalue3, this.relaystate);
                     this.SetValue(this.longvalue4, this.relaystart);
+                    this.SetMaskValue(0x0100, this.longvalue2 & 0x0100, this.latchstate);
                 }
                 catch (Exception)
                 {
@@ -607,6 +617,7 @@ namespace Caldelio
                     }
                     this.SetValue(this.longvalue3, this.relaystate);
                     this.SetValue(this.longvalue4, this.relaystart);
+                    this.SetMaskValue(0x0100, this.longvalue2 & 0x0100, this.latchstate);
                 }
                 catch (Exception)
                 {

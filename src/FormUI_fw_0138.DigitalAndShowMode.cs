@@ -197,6 +197,7 @@ namespace Caldelio
                     // register.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
 
                 }
                 catch (Exception)
@@ -329,6 +330,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception)
                 {
@@ -456,6 +458,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception)
                 {
@@ -583,6 +586,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception)
                 {
@@ -710,6 +714,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception)
                 {

@@ -187,10 +187,11 @@ namespace Caldelio
                         longvalue4 = longvalue4 | 0;
                     }
 
-                    // Only longvalue3 and longvalue4 are sent. The changes made to longvalue2
-                    // above are not written by this method.
+                    // longvalue3 and longvalue4 are sent whole; of longvalue2 only the offline enable
+                    // bits go to latchstate.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception ex)
                 {
@@ -321,6 +322,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception ex)
                 {
@@ -446,6 +448,7 @@ namespace Caldelio
                     }
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception ex)
                 {
@@ -571,6 +574,7 @@ namespace Caldelio
                     }
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception ex)
                 {
@@ -699,6 +703,7 @@ namespace Caldelio
                     }
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception ex)
                 {

@@ -89,10 +89,11 @@ namespace Caldelio {
                     if (Cb_Digital_DO2_StartAction.Text == "Relay On") { longvalue4 &= -2 - 1; longvalue4 |= 1 * 2; longvalue4 &= -512 - 1; longvalue4 |= 512; }
                     if (Cb_Digital_DO2_StartAction.Text == "Relay Off") { longvalue4 &= -2 - 1; longvalue4 |= 1 * 2; longvalue4 &= -512 - 1; longvalue4 |= 0; }
 
-                    // longvalue3 is written before longvalue4. longvalue2 is only updated in
-                    // memory here and is not sent.
+                    // longvalue3 is written before longvalue4. Of longvalue2 only the offline enable
+                    // bits are sent, to latchstate.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 } catch (Exception) {
                     string strValue = "Only numbers";
                     string caption = "Only numbers";
@@ -138,6 +139,7 @@ namespace Caldelio {
                     // The offline state register is sent first, then the start register.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 } catch (Exception) {
                     string strValue = "Only numbers";
                     string caption = "Only numbers";

@@ -587,6 +587,13 @@ namespace Caldelio
                         longvalue2 = longvalue2 & ~0X0004;
                         longvalue2 = longvalue2 | 0X0004;
                 }
+                if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                {
+                        longvalue1 = longvalue1 & ~0X0400;
+                        longvalue1 = longvalue1 | 0X0400;
+                        longvalue2 = longvalue2 & ~0X0004;
+                        longvalue2 = longvalue2 | 0X0000;
+                }
                 // Both words are written, carrying the DI1 bits cached by the other handler.
                 SetValue(longvalue1, latchenable);
                 SetValue(longvalue2, latchstate);
@@ -662,6 +669,7 @@ namespace Caldelio
                     // three combo boxes.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception error )    
                 { 
@@ -734,6 +742,7 @@ namespace Caldelio
                     // three combo boxes.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception error )    
                 { 
@@ -807,6 +816,7 @@ namespace Caldelio
                     // three combo boxes.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception error )    
                 { 

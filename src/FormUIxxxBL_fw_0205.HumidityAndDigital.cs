@@ -567,6 +567,8 @@ namespace Caldelio
                 { longvalue1 = longvalue1 & (~0x0400L); longvalue1 = longvalue1 | (0x0000L); }
                 if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(1)")
                 { longvalue1 = longvalue1 & (~0x0400L); longvalue1 = longvalue1 | (0x0400L); longvalue2 = longvalue2 & (~0x0004L); longvalue2 = longvalue2 | (0x0004L); }
+                if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                { longvalue1 = longvalue1 & (~0x0400L); longvalue1 = longvalue1 | (0x0400L); longvalue2 = longvalue2 & (~0x0004L); longvalue2 = longvalue2 | (0x0000L); }
 
                 SetValue(longvalue1, latchenable);
                 SetValue(longvalue2, latchstate);
@@ -613,10 +615,11 @@ namespace Caldelio
                     if (Cb_Digital_DO1_StartAction.Text == "Relay Off")
                     { longvalue4 = longvalue4 & ~(0x0001L); longvalue4 = longvalue4 | (0x0001); longvalue4 = longvalue4 & (~0x0100L); longvalue4 = longvalue4 | (0x0000L); }
 
-                    // Only the relaystate and relaystart registers are written here. The
-                    // relaystate register is written first.
+                    // The relaystate register is written first, then relaystart, then the offline
+                    // enable bit in latchstate.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception exc)
                 {
@@ -662,6 +665,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception exc)
                 {
@@ -708,6 +712,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception exc)
                 {

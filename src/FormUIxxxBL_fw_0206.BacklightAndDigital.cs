@@ -253,6 +253,7 @@ namespace Caldelio {
                     // longvalue4 to relaystart.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
 
                 }
 
@@ -381,6 +382,7 @@ namespace Caldelio {
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
 
                 }
 

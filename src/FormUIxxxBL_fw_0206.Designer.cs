@@ -1277,6 +1277,7 @@ namespace Caldelio
             // 
             this.Cb_Digital_LatchStatePUSHEnabled.FormattingEnabled = true;
             this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(0)",
             "Log(1)",
             "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(646, 58);

@@ -450,6 +450,13 @@ namespace Caldelio
 					longvalue2 &= -5L;
 					longvalue2 |= 4L;
 				}
+				if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+				{
+					longvalue1 &= -1025L;
+					longvalue1 |= 1024L;
+					longvalue2 &= -5L;
+					longvalue2 |= 0L;
+				}
 				SetValue(longvalue1, latchenable);
 				SetValue(longvalue2, latchstate);
 			}
@@ -457,8 +464,8 @@ namespace Caldelio
 
 		/// <summary>
 		/// Offline action, start action and wait time are always rebuilt together from all three
-		/// combo boxes. The offline and start settings are written to relaystate and relaystart;
-		/// longvalue2 is changed here but is not written by this handler.
+		/// combo boxes. The offline and start settings are written to relaystate and relaystart,
+		/// and the offline enable bit of longvalue2 to latchstate.
 		/// </summary>
 		private void Cb_Digital_DO1_OfflineAction_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -515,6 +522,7 @@ namespace Caldelio
 				}
 				SetValue(longvalue3, relaystate);
 				SetValue(longvalue4, relaystart);
+				SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
 			}
 			catch (Exception)
 			{
@@ -578,6 +586,7 @@ namespace Caldelio
 				}
 				SetValue(longvalue3, relaystate);
 				SetValue(longvalue4, relaystart);
+				SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
 			}
 			catch (Exception)
 			{
@@ -640,6 +649,7 @@ namespace Caldelio
 				}
 				SetValue(longvalue3, relaystate);
 				SetValue(longvalue4, relaystart);
+				SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
 			}
 			catch (Exception)
 			{

@@ -942,6 +942,14 @@ namespace Caldelio
                     longvalue2 &= ~4L;
                     longvalue2 |= 4;
                 }
+                if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                {
+                    longvalue1 &= ~0x400L;
+                    longvalue1 |= 0x400;
+
+                    longvalue2 &= ~4L;
+                    longvalue2 |= 0;
+                }
                 
                 SetValue(longvalue1, latchenable);
                 SetValue(longvalue2, latchstate);

@@ -62,6 +62,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception)
                 {
@@ -96,6 +97,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception)
                 {
@@ -130,6 +132,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception)
                 {

@@ -619,10 +619,11 @@ namespace Caldelio
                     longvalue4 |= 0;
                 }
 
-                // Only longvalue3 and longvalue4 are written here. The changes to longvalue2 stay
-                // in the form's fields.
+                // longvalue3 and longvalue4 are written whole; of longvalue2 only the offline enable
+                // bits, to latchstate.
                 SetValue(longvalue3, relaystate);
                 SetValue(longvalue4, relaystart);
+                SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
             }
             catch (System.Exception)
             {
@@ -750,6 +751,7 @@ namespace Caldelio
 
                 SetValue(longvalue3, relaystate);
                 SetValue(longvalue4, relaystart);
+                SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
             }
             catch (System.Exception)
             {

@@ -71,10 +71,11 @@ namespace Caldelio
                     longvalue4 = longvalue4 & ~0x100L;
                     longvalue4 |= 0;
                 }
-                // Both registers are written on every change, so the wait time and both actions
+                // All three registers are written on every change, so the wait time and both actions
                 // always go out together. This lets all three combo boxes share this one body.
                 SetValue(longvalue3, relaystate);
                 SetValue(longvalue4, relaystart);
+                SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
             }
             catch (Exception exception)
             {
@@ -144,6 +145,7 @@ namespace Caldelio
                 }
                 SetValue(longvalue3, relaystate);
                 SetValue(longvalue4, relaystart);
+                SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
             }
             catch (Exception exception)
             {
@@ -209,6 +211,7 @@ namespace Caldelio
                     }
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (Exception exception)
                 {

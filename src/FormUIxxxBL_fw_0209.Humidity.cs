@@ -1089,14 +1089,20 @@ namespace Caldelio
                     longvalue1 = longvalue1 | 0x00;
                 }
                
-                // Only Log(1) is handled here. Any other text except Disabled writes the cached
-                // values unchanged.
+                // Log(1) sets and Log(0) clears state bit 0x04; both set the enable bit.
                 if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(1)")
                 {
                     longvalue1 = longvalue1 & ~0x0400L;
                     longvalue1 = longvalue1 | 0x0400;
                     longvalue2 = longvalue2 & ~0x04L;
                     longvalue2 = longvalue2 | 0x04;
+                }
+                if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                {
+                    longvalue1 = longvalue1 & ~0x0400L;
+                    longvalue1 = longvalue1 | 0x0400;
+                    longvalue2 = longvalue2 & ~0x04L;
+                    longvalue2 = longvalue2 | 0x00;
                 }
                 SetValue(longvalue1, latchenable);
                 SetValue(longvalue2, latchstate);

@@ -538,10 +538,11 @@ namespace Caldelio
                         longvalue4 |= 0x0000;
                     }
 
-                    // Only longvalue3 and longvalue4 are written to the device here. The changes
-                    // made to longvalue2 stay in the field.
+                    // longvalue3 and longvalue4 are written whole; of longvalue2 only the offline
+                    // enable bits, to latchstate.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception)
                 {
@@ -655,6 +656,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception)
                 {

@@ -782,8 +782,8 @@ namespace Caldelio
         {
             if (allowwrite)
             {
-                // Push latch uses bit 10 in register 6 and bit 2 in register 23. Only "Disabled"
-                // and "Log(1)" are handled, so other texts write nothing.
+                // Push latch uses bit 10 in register 6 and bit 2 in register 23. Log(1) sets bit 2
+                // and Log(0) clears it; both set bit 10.
                 if (Cb_Digital_LatchStatePUSHEnabled.Text == "Disabled")
                 {
                     SetMaskValue(1024, 0, 6);
@@ -793,6 +793,12 @@ namespace Caldelio
                 {
                     SetMaskValue(1024, 1024, 6);
                     SetMaskValue(4, 4, latchstate);
+                    Bt_Digital_PUSHClear.Enabled = true;
+                }
+                if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                {
+                    SetMaskValue(1024, 1024, 6);
+                    SetMaskValue(4, 0, latchstate);
                     Bt_Digital_PUSHClear.Enabled = true;
                 }
             }

@@ -232,6 +232,12 @@ private void Tb_Humidity_Step1_Leave(object sender, EventArgs e)
 				 maskResult = SetMaskValue(0x04,0x04,23);
 				Bt_Digital_PUSHClear.Enabled = true;
 			}
+			if(Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+			{
+				long maskResult = SetMaskValue(0x400,0x400,6);
+				 maskResult = SetMaskValue(0x04,0x00,23);
+				Bt_Digital_PUSHClear.Enabled = true;
+			}
 		}
 	}
 

@@ -293,6 +293,12 @@ namespace Caldelio
                     SetMaskValue(4, 4, 23);
                     Bt_Digital_PUSHClear.Enabled = true;
                 }
+                if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                {
+                    SetMaskValue(1024, 1024, 6);
+                    SetMaskValue(4, 0, 23);
+                    Bt_Digital_PUSHClear.Enabled = true;
+                }
 
             }
 

@@ -236,8 +236,8 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Bit 10 of register 6 turns the push latch on. Bit 2 of register 23 is set for Log(1).
-        /// This handler has no Log(0) branch.
+        /// Bit 10 of register 6 turns the push latch on. Bit 2 of register 23 is set for Log(1)
+        /// and cleared for Log(0).
         /// </summary>
         private void Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged(object sender, System.EventArgs e)
         {
@@ -252,6 +252,12 @@ namespace Caldelio
                 {
                     SetMaskValue(Convert.ToInt64(0x400), Convert.ToInt64(0x400), 6);
                     SetMaskValue(Convert.ToInt64(0b100), Convert.ToInt64(0b100), latchstate);
+                    Bt_Digital_PUSHClear.Enabled = true;
+                }
+                if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                {
+                    SetMaskValue(Convert.ToInt64(0x400), Convert.ToInt64(0x400), 6);
+                    SetMaskValue(Convert.ToInt64(0b100), Convert.ToInt64(0b0), latchstate);
                     Bt_Digital_PUSHClear.Enabled = true;
                 }
             }

@@ -176,10 +176,11 @@ namespace Caldelio
                         longvalue4 |= 0;
                     }
 
-                    // Only the relay-state and relay-start words are sent. longvalue2 is updated
-                    // above but is not passed to SetValue here.
+                    // The relay-state and relay-start words are sent whole; of longvalue2 only the
+                    // offline enable bits, to latchstate.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (System.Exception)
                 {
@@ -292,6 +293,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (System.Exception)
                 {
@@ -400,6 +402,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (System.Exception)
                 {
@@ -508,6 +511,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (System.Exception)
                 {
@@ -619,6 +623,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (System.Exception)
                 {

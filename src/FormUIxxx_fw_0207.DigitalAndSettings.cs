@@ -138,6 +138,7 @@ namespace Caldelio {
 					// masked writes.
 					SetValue(longvalue3, relaystate);
 					SetValue(longvalue4, relaystart);
+					SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";
@@ -226,6 +227,7 @@ namespace Caldelio {
 					}
 					SetValue(longvalue3, relaystate);
 					SetValue(longvalue4, relaystart);
+					SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";
@@ -313,6 +315,7 @@ namespace Caldelio {
 					}
 					SetValue(longvalue3, relaystate);
 					SetValue(longvalue4, relaystart);
+					SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";
@@ -400,6 +403,7 @@ namespace Caldelio {
 					}
 					SetValue(longvalue3, relaystate);
 					SetValue(longvalue4, relaystart);
+					SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";
@@ -487,6 +491,7 @@ namespace Caldelio {
 					}
 					SetValue(longvalue3, relaystate);
 					SetValue(longvalue4, relaystart);
+					SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
 				} catch (Exception) {
 					string message = "Only numbers";
 					string caption = "Only numbers";

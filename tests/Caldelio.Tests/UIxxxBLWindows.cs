@@ -112,7 +112,13 @@ namespace Caldelio.Tests
                 Assert.True(w.Device.Logged("write 4 = 0 (0x0000)"));
                 // One decimal place keeps the step minutes (10) in the high byte of register 55.
                 DecimalPlacesKeepStepMinutes(w, "1", "write 55 = 2561 (0x0A01)");
-            }, "5:4=2", "5:55=0x0A00");
+                // The PUSH latch offers Log(0) (id 0x0902 has the digital page): it keeps the
+                // enable bit 10 of register 6 set.
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
+                ComboBox push = w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled");
+                push.SelectedIndex = push.Items.IndexOf("Log(0)");
+                Assert.True(w.Device.Logged("write 6 = 1024 (0x0400)"));
+            }, "5:4=2", "5:55=0x0A00", "5:6=0x0400", "5:23=4", "5:0=0x0902");
         }
 
         [Fact]
@@ -195,6 +201,11 @@ namespace Caldelio.Tests
                 DecimalPlacesKeepStepMinutes(w, "1", "write 55..55 = 0x1E01");
                 // The CO2 correction with no reference asks for a number.
                 CalcWithEmptyCalibrationRefused(w);
+                // An offline action of Relay Off sets its enable bit 8 in register 23.
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
+                ComboBox offline = w.Get<ComboBox>("Cb_Digital_DO1_OfflineAction");
+                offline.SelectedIndex = offline.Items.IndexOf("Relay Off");
+                Assert.True(w.Device.Logged("write 23..23 = 0x0100"));
             }, "5:20=259", "5:7=1", "5:46=1234", "5:55=7680", "5:0=2336");
         }
 
