@@ -340,6 +340,10 @@ namespace Caldelio.Tests
                 Assert.Equal("Two", w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits").Text);
                 // The CO2 correction calc with an empty calibration box says so; nothing throws.
                 CalcWithEmptyCalibrationRefused(w);
+                // Leaving the CO2 set point box writes register 69, as Return does.
+                w.Get<TextBox>("Tb_CO2_CO2set").Text = "800";
+                w.Raise("Tb_CO2_CO2set", "Leave", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
                 // An enabled PUSH latch with bit 2 of register 23 clear shows Log(0).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Log(0)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
