@@ -400,6 +400,10 @@ namespace Caldelio.Tests
                 Assert.Equal("2.5", w.Get<TextBox>("Tb_ControllerSettings_ShowTime").Text.Replace(',', '.'));
                 WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayCoolingTemp", "-5", "write 17..17 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
+                // The day cooling box lies under no other control of the temperature tab.
+                Control day = w.Get<GroupBox>("Gb_SetTempAirSetTempDayCooling");
+                foreach (Control other in day.Parent.Controls)
+                    Assert.True(other == day || !other.Bounds.IntersectsWith(day.Bounds), other.Name);
                 SynchronizesNothingWithEmptyMinute(w, "ChbSynchronizePCTime", 0);
             }
         }
