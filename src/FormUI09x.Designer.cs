@@ -1532,6 +1532,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 109;
             this.Cb_Digital_LatchStatePUSHEnabled.FormattingEnabled = true;
             this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(0)",
             "Log(1)",
             "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);

@@ -430,6 +430,14 @@ namespace Caldelio
 					longvalue2 = longvalue2 | 0x00000004;
 				}
 				
+				if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+				{
+                    longvalue1 = longvalue1 & (~0x00000400L);
+					longvalue1 = longvalue1 | 0x00000400;
+					longvalue2 = longvalue2 & (~0x00000004L);
+					longvalue2 = longvalue2 | 0x00000000;
+				}
+				
 				SetValue(longvalue1, latchenable);
 				SetValue(longvalue2, latchstate);
 			}
@@ -507,11 +515,11 @@ namespace Caldelio
                     }               
                     
 
-                    // Only relaystate and relaystart are written here. The change to longvalue2
-                    // reaches the device with the next SetValue(longvalue2, latchstate) in a latch
-                    // handler.
+                    // relaystate and relaystart are written whole; the offline enable bit of
+                    // longvalue2 goes to latchstate alone.
                     SetValue(longvalue3, relaystate);
 		            SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (System.Exception)
                 {
@@ -586,6 +594,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
 		            SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (System.Exception)
                 {
@@ -661,6 +670,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
 		            SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (System.Exception)
                 {
@@ -736,6 +746,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
 		            SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (System.Exception)
                 {
@@ -811,6 +822,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
 		            SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0100, longvalue2 & 0x0100, latchstate);
                 }
                 catch (System.Exception)
                 {

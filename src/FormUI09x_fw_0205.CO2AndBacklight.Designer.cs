@@ -541,6 +541,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception exs)
                 {
@@ -656,6 +657,7 @@ namespace Caldelio
 
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception exs)
                 {

@@ -2850,6 +2850,7 @@ namespace Caldelio
             // 
             this.Cb_Digital_LatchStatePUSHEnabled.FormattingEnabled = true;
             this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(0)",
             "Log(1)",
             "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(166, 58);

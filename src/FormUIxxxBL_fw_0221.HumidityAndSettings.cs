@@ -542,6 +542,12 @@ namespace Caldelio
                     SetMaskValue(4, 4, latchstate);        // 4 - BIT 2 in HIGH - Set "Trigger at logical 1" on PUSH
                     Bt_Digital_PUSHClear.Enabled = true;
                 }
+                if (Cb_Digital_LatchStatePUSHEnabled.Text == "Log(0)")
+                {
+                    SetMaskValue(1024, 1024, 6);
+                    SetMaskValue(4, 0, latchstate);
+                    Bt_Digital_PUSHClear.Enabled = true;
+                }
             }
         }
         #endregion
