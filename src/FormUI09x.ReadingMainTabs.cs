@@ -244,6 +244,7 @@ namespace Caldelio
 			mDriver.UpdateItem(mStatusItem);
 			RuntimeValueAttributes value;
 			var operation_mode = mStatus.GetInt64(ValueSelection.Value, out value, ValueTransformation.Con100);
+			longvalue2 = operation_mode;
 			if ((operation_mode & 1) == 0)
 			{
 				Cb_Digital_LatchStateDI1Enabled.Text = "Log(0)";
@@ -267,6 +268,7 @@ namespace Caldelio
 			CreateAndRegisterVariables(latchenable);
 			mDriver.UpdateItem(mStatusItem);
 			operation_mode = mStatus.GetInt64(ValueSelection.Value, out value, ValueTransformation.Con100);
+			longvalue1 = operation_mode;
 
 			// Must run after the latch state block. A clear enable bit (0x100 for DI1, 0x400 for
 			// PUSH) replaces the Log text with "Disabled".

@@ -218,6 +218,7 @@ namespace Caldelio {
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes runtimeValueAttributes;
             Int64 register = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            longvalue2 = register;
             if ((register & 0x0001) == 0)
                 Cb_Digital_LatchStateDI1Enabled.Text = "Log(0)";
             if ((register & 0x0001) > 0)
@@ -236,6 +237,7 @@ namespace Caldelio {
             CreateAndRegisterVariables(latchenable);
             mDriver.UpdateItem(mStatusItem);
             register = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            longvalue1 = register;
             if ((register & 0x0100) == 0)
                 Cb_Digital_LatchStateDI1Enabled.Text = "Disabled";
             if ((register & 0x0200) == 0)

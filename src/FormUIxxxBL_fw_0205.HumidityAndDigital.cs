@@ -535,8 +535,8 @@ namespace Caldelio
         }
         /// <summary>
         /// Keeps a copy of latchenable in longvalue1 and of latchstate in longvalue2, and writes
-        /// both copies after every change. Bits for other inputs are kept from the copies, not read
-        /// from the device.
+        /// both copies after every change. Bits for other inputs are kept from the copies, which
+        /// the digital tab's read loads from the device.
         /// </summary>
         private void Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -253,6 +253,7 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes ss;
             Int64 tempval = mStatus.GetInt64(ValueSelection.Current, out ss);
+            longvalue2 = tempval;
             if ((tempval & 1) == 0)
             {
                 Cb_Digital_LatchStateDI1Enabled.Text = "Log(0)";
@@ -283,6 +284,7 @@ namespace Caldelio
             CreateAndRegisterVariables(latchenable);
             mDriver.UpdateItem(mStatusItem);
             tempval = mStatus.GetInt64(ValueSelection.Current, out ss);
+            longvalue1 = tempval;
             if ((tempval & 256) == 0)
             {
                 Cb_Digital_LatchStateDI1Enabled.Text = "Disabled";
