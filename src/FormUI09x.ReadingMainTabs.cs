@@ -321,7 +321,7 @@ namespace Caldelio
 			Cb_Digital_WaitTime.Text = Convert.ToString(operation_mode >> 8);
 
 
-			CreateAndRegisterVariables(relaystartenable);
+			CreateAndRegisterVariables(latchstate);
 			mDriver.UpdateItem(mStatusItem);
 			operation_mode = mStatus.GetInt64(ValueSelection.Value, out value, ValueTransformation.Con100);
 			// Must follow the relay state read. A clear bit 8 here overrides the On/Off offline

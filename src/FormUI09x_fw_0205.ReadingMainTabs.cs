@@ -280,7 +280,7 @@ namespace Caldelio {
 
             // A cleared bit 8 or 9 replaces the offline action read from relaystate with "None".
             // This block must follow the relaystate block.
-            CreateAndRegisterVariables(relaystartenable);
+            CreateAndRegisterVariables(latchstate);
             mDriver.UpdateItem(mStatusItem);
             register = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
             if ((register & 0x0100) == 0)

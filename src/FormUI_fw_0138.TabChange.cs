@@ -230,7 +230,7 @@ namespace Caldelio
 
 
 
-                CreateAndRegisterVariables(relaystartenable);
+                CreateAndRegisterVariables(latchstate);
                 mDriver.UpdateItem(mStatusItem);
                 RuntimeValueAttributes ad013;
                 long val013 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Bestvalue, out ad013);

@@ -355,7 +355,7 @@ namespace Caldelio
                 this.Cb_Digital_WaitTime.Text = Convert.ToString(a >> 8);
                 // Read last so that a clear bit 8 or 9 replaces the offline "Relay On" or "Relay
                 // Off" with "None".
-                CreateAndRegisterVariables(relaystartenable); //Relay start action enabled
+                CreateAndRegisterVariables(latchstate); //Offline action enabled
                 mDriver.UpdateItem(mStatusItem);
                 a = ((CommunicationVariable)this.mStatus).GetInt64(0, out attributes, (ValueTransformation)2);
                 b = 256;

@@ -347,7 +347,7 @@ namespace Caldelio
             RuntimeValueAttributes ss1;
             // Clear bits 8 and 9 in this register override the offline action read just above with
             // None.
-            CreateAndRegisterVariables(relaystartenable);
+            CreateAndRegisterVariables(latchstate);
             mDriver.UpdateItem(mStatusItem);
             tempval = mStatus.GetInt64(ValueSelection.Current, out ss1);
             if ((tempval & 256) == 0)

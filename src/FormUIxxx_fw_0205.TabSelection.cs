@@ -237,7 +237,7 @@ namespace Caldelio
                 // "Relay On" for both relays and a wait of "10".
                 Cb_Digital_WaitTime.Text = Convert.ToString(status >> 8);
 
-                CreateAndRegisterVariables(relaystartenable); //Relay on device state enable
+                CreateAndRegisterVariables(latchstate); //Relay on device state enable
                 mDriver.UpdateItem(mStatusItem);
                 status = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Default, out rv);
                 // Read after relaystate so that a clear enable bit turns the On/Off text into

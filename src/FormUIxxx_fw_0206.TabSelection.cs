@@ -280,7 +280,7 @@ namespace Caldelio
 					Cb_Digital_DO2_OfflineAction.Text = "Relay Off";
 				}
 				Cb_Digital_WaitTime.Text = Convert.ToString(int64 >> 8);
-				CreateAndRegisterVariables(relaystartenable);
+				CreateAndRegisterVariables(latchstate);
 				mDriver.UpdateItem(mStatusItem);
 				int64 = mStatus.GetInt64(ValueSelection.CurrentValue, out runtimeValueAttributes, ValueTransformation.UnchangedIfNotScaled);
 				// A clear bit 8 or 9 here replaces the offline action taken from relaystate with

@@ -292,10 +292,10 @@ namespace Caldelio
                 // The rest of relaystate above bit 7 is the wait time, shown unscaled. For
                 // example, raw 0x0A01 gives 10, with DO1 on.
                 Cb_Digital_WaitTime.Text = Convert.ToString((long) (num10 >> 8));
-                CreateAndRegisterVariables(relaystartenable);
+                CreateAndRegisterVariables(latchstate);
                 mDriver.UpdateItem(mStatusItem);
                 num10 = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.RawValue, out attrs, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.Exact);
-                // relaystartenable bits 8 and 9 clear means no offline action. This overrides the
+                // latchstate bits 8 and 9 clear means no offline action. This overrides the
                 // On/Off text from relaystate, so it must run after that read.
                 if ((num10 & 0x100L) == 0L)
                 {
