@@ -78,7 +78,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0290:0064", "5:11=2150", "5:17=2230", "5:63=11"))
+            using (ModuleWindow w = new ModuleWindow("5:0290:0064", "5:11=2150", "5:17=2230", "5:63=11", "5:6=0x0100", "5:23=1"))
             {
                 Assert.Equal("FormUI09x", w.Form.GetType().Name);
                 w.Read();
@@ -101,6 +101,18 @@ namespace Caldelio.Tests
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedTab = w.Get<TabPage>("TPSettings");
                 Assert.True(w.Get<RadioButton>("Rb_Settings_InstantEdit_Remote4").Checked);
+                // PUSH Log(0) is offered and keeps the DI1 latch bits read from the device (6 =
+                // 0x0100, 23 = 1); an offline Relay Off sets bit 8 of register 23 and is shown so
+                // when the digital tab is read again.
+                tabs.SelectedTab = w.Get<TabPage>("TPDigital");
+                ComboBox push = w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled");
+                push.SelectedIndex = push.Items.IndexOf("Log(0)");
+                Assert.True(w.Device.Logged("write 6..6 = 0x0500"));
+                w.Get<ComboBox>("Cb_Digital_DO1_OfflineAction").SelectedItem = "Relay Off";
+                Assert.True(w.Device.Logged("write 23..23 = 0x0101"));
+                tabs.SelectedTab = w.Get<TabPage>("TPSettings");
+                tabs.SelectedTab = w.Get<TabPage>("TPDigital");
+                Assert.Equal("Relay Off", w.Get<ComboBox>("Cb_Digital_DO1_OfflineAction").Text);
             }
         }
 
@@ -192,6 +204,11 @@ namespace Caldelio.Tests
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, modes.X + 5, modes.Y + 5, 0));
                 Assert.Equal("TPModes", tabs.SelectedTab.Name);
                 Assert.False(w.Get<RadioButton>("Rb_Modes_DayNight_DayAuto").Checked);
+                // The DO2 offline action Relay Off sets its enable bit 9 in register 23.
+                Rectangle digital = tabs.GetTabRect(tabs.TabPages.IndexOf(w.Get<TabPage>("TPDigital")));
+                w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, digital.X + 5, digital.Y + 5, 0));
+                w.Get<ComboBox>("Cb_Digital_DO2_OfflineAction").SelectedItem = "Relay Off";
+                Assert.True(w.Device.Logged("write 23..23 = 0x0200"));
             }
         }
 

@@ -135,7 +135,13 @@ namespace Caldelio.Tests
                 // TPG page).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPTPG");
                 Assert.Equal("15.50", w.Get<TextBox>("Tb_TPG_MinTime").Text);
-            }, "5:0=0x0920", "5:46=1550");
+                // PUSH Log(1) keeps the DI1 latch bits read with the digital page (6 = 0x0100, 23 = 1).
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
+                ComboBox push = w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled");
+                push.SelectedIndex = push.Items.IndexOf("Log(1)");
+                Assert.True(w.Device.Logged("write 6..6 = 0x0500"));
+                Assert.True(w.Device.Logged("write 23..23 = 0x0005"));
+            }, "5:0=0x0920", "5:46=1550", "5:6=0x0100", "5:23=1");
         }
 
         [Fact]
@@ -346,7 +352,12 @@ namespace Caldelio.Tests
                 Assert.True(w.Device.Logged("write 69..69 = 0x0320"));
                 // An enabled PUSH latch with bit 2 of register 23 clear shows Log(0).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
-                Assert.Equal("Log(0)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
+                ComboBox push = w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled");
+                Assert.Equal("Log(0)", push.Text);
+                // Log(0) can be chosen too (after Log(1)): it clears bit 2 of register 23 again.
+                push.SelectedItem = "Log(1)";
+                push.SelectedIndex = push.Items.IndexOf("Log(0)");
+                Assert.True(w.Device.Logged("write 23..23 = 0x0000"));
             }, "5:11=-250", "5:14=4550", "5:4=4", "5:6=0x0400");
         }
     }
