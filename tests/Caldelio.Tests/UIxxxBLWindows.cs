@@ -113,11 +113,12 @@ namespace Caldelio.Tests
                 // One decimal place keeps the step minutes (10) in the high byte of register 55.
                 DecimalPlacesKeepStepMinutes(w, "1", "write 55 = 2561 (0x0A01)");
                 // The PUSH latch offers Log(0) (id 0x0902 has the digital page): it keeps the
-                // enable bit 10 of register 6 set.
+                // enable bit 10 of register 6 set and clears the Log(1) bit 2 of register 23.
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
                 ComboBox push = w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled");
                 push.SelectedIndex = push.Items.IndexOf("Log(0)");
                 Assert.True(w.Device.Logged("write 6 = 1024 (0x0400)"));
+                Assert.True(w.Device.Logged("write 23 = 0 (0x0000)"));
             }, "5:4=2", "5:55=0x0A00", "5:6=0x0400", "5:23=4", "5:0=0x0902");
         }
 
