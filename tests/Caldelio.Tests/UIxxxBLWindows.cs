@@ -199,7 +199,9 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_Humidity_Step1").Text = "10";
                 w.Raise("Tb_Humidity_Step1", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
-                // Relay 1 shows bit 0 of the output register 7 (DI1 in register 10 is off).
+                // Relay 1 shows bit 0 of the output register 7 (DI1 in register 10 is off), read in
+                // a fresh round after the writes above.
+                w.Read();
                 Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("BTRelay1").BackColor);
                 // The TPG page (module id 2336) shows the minimum time with its hundredths; the
                 // time decimal places keep the step minutes (30) in the high byte of register 55.
