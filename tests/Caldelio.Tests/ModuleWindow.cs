@@ -69,6 +69,24 @@ namespace Caldelio.Tests
             Ui.Raise(Form, timer, "Tick", EventArgs.Empty);
         }
 
+        /// <summary>
+        /// True when another thread can take the window's lock (Monitor on the form), that is when
+        /// no handler has left it held.
+        /// </summary>
+        public bool LockFree()
+        {
+            bool free = false;
+            var thread = new System.Threading.Thread(() =>
+            {
+                free = System.Threading.Monitor.TryEnter(Form, 1000);
+                if (free)
+                    System.Threading.Monitor.Exit(Form);
+            });
+            thread.Start();
+            thread.Join();
+            return free;
+        }
+
         public T Get<T>(string name)
         {
             return Ui.Get<T>(Form, name);
