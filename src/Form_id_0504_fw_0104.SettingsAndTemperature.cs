@@ -282,10 +282,16 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) && (System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         ushort num = (ushort)(System.Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         SetMaskValue(0xff00, num, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -314,10 +320,16 @@ namespace Caldelio
                 if ((System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) && (System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     ushort num = (ushort)(System.Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xff00, num, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -653,11 +653,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort valueToSend = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xff00, valueToSend, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

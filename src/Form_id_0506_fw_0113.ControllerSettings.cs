@@ -607,6 +607,8 @@ namespace Caldelio
               {
                 //Multithread sinchronization input
                 Monitor.Enter(this);
+                try
+                {
 
                 // Route from MMI panel to a controller
                 ushort value = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
@@ -617,7 +619,11 @@ namespace Caldelio
                 lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
 
                 //Multithread release of synchronization input
+                }
+                finally
+                {
                 Monitor.Exit(this);
+                }
                 }
                 else
                 {
@@ -647,6 +653,8 @@ namespace Caldelio
               {
                 //Multithread sinchronization input
                 Monitor.Enter(this);
+                try
+                {
                 // Parses the text as an integer, so any fractional entry is refused through the
                 // catch. For example, 4 becomes 1024 (0x0400).
                 ushort value = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
@@ -655,7 +663,11 @@ namespace Caldelio
                 //Stores last input value
                 lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
                 //Multithread release of synchronization input
+                }
+                finally
+                {
                 Monitor.Exit(this);
+                }
                 }
               else
                 {

@@ -546,6 +546,8 @@ namespace Caldelio
                 if (e.KeyCode == Keys.Return && (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) <= 255d && Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0d))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // This parses the text straight as an integer, unlike the double range check
                     // above. A decimal entry such as "3.5" passes the check and then throws
                     // FormatException, so it ends in the catch warning and the old value is
@@ -556,7 +558,11 @@ namespace Caldelio
                     // register holds.
                     this.SetMaskValue(65280L, (long)registerValue, 28);
                     this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else if (e.KeyCode == Keys.Return)
                 {
@@ -584,12 +590,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) <= 255d && Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0d)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Integer parse of the text: "3.5" passes the range test but throws here and
                     // is reset through the catch block.
                     ushort registerValue = (ushort)(Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     this.SetMaskValue(65280L, (long)registerValue, 28);
                     this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

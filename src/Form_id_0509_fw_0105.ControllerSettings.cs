@@ -690,6 +690,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // Here the text is converted straight to Int64 without going through
                         // double. An entry with a fraction, such as "12.5", passes the range check
                         // but then throws, and the catch below restores the previous value.
@@ -698,7 +700,11 @@ namespace Caldelio
                         // leaves the low byte as it was.
                         SetMaskValue(0xFF00, data,28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -732,10 +738,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     UInt16 data = Convert.ToUInt16((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text))<<8);
                     SetMaskValue(0xFF00, data, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -606,10 +606,16 @@ namespace Caldelio {
 								& (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						ushort value = (ushort) (Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
 						SetMaskValue(0xFF00, value, 28);
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -641,10 +647,16 @@ namespace Caldelio {
 							& (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					ushort value = (ushort) (Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
 					SetMaskValue(0xFF00, value, 28);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{

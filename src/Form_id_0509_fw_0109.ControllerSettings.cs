@@ -442,6 +442,8 @@ namespace Caldelio {
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 &
                         Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0) {
                         Monitor.Enter(this);
+                        try
+                        {
                         // This parses the text as a whole number, not a double. An entry such as
                         // "3.5" passes the range check above but throws here, and the catch
                         // restores the old text.
@@ -450,7 +452,11 @@ namespace Caldelio {
                         // << 8 = 768 (0x0300).
                         SetMaskValue(0xFF00, value, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else {
                         DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);
@@ -469,10 +475,16 @@ namespace Caldelio {
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 &
                     Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0) {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort value = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xFF00, value, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else {
                     DialogResult result = MessageBox.Show("Only number (0 -> 255)", "Number of slave", MessageBoxButtons.OK);

@@ -272,6 +272,8 @@ namespace Caldelio
           if (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0 && Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0)
           {
             Monitor.Enter(this);
+            try
+            {
             // The text is converted straight to Int64 with no double step. Text with a fractional
             // part, such as "3.5", passes the range check but throws here, so it ends in the
             // catch's message and restore. A whole value n is written as n*256 into the high byte
@@ -279,7 +281,11 @@ namespace Caldelio
             ushort number = (ushort)(Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) * 256L);
             this.SetMaskValue(65280L, number, (int)RegistersToBeWritten.HighLoWByte);
             this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
           }
           else
           {
@@ -308,10 +314,16 @@ namespace Caldelio
         if (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0 && Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0)
         {
           Monitor.Enter(this);
+          try
+          {
           ushort number = (ushort)(Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) * 256L);
           this.SetMaskValue(65280L, number, (int)RegistersToBeWritten.HighLoWByte);
           this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+          }
+          finally
+          {
           Monitor.Exit(this);
+          }
         }
         else
         {

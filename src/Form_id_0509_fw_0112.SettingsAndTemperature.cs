@@ -330,6 +330,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)<=0xff && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)>=0)
 					{
 						Monitor.Enter(this);  
+						try
+						{
 						// Unlike the other fields, this line parses the raw text as an integer. A
 						// fractional entry such as 3.5 throws a FormatException and ends in the
 						// catch branch with the warning. A valid count goes into the high byte of
@@ -337,7 +339,11 @@ namespace Caldelio
 						ushort registerValue = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
 						SetMaskValue(0xFF00,registerValue,28);
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -371,10 +377,16 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)<=0xff && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text)>=0)
 				{
 					Monitor.Enter(this);  
+					try
+					{
 					ushort registerValue = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
 					SetMaskValue(0xFF00,registerValue,28);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

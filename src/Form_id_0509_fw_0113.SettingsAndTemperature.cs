@@ -262,6 +262,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0) & (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64 on the string accepts whole numbers only. An entry such
                         // as "2.5" passes the range test, then throws here and is restored by the
                         // catch. The count goes into the high byte of register 0x1c, so 4 becomes
@@ -270,7 +272,11 @@ namespace Caldelio
                         // Mask 0xff00 leaves the low byte of register 0x1c untouched.
                         this.SetMaskValue(0xff00L, (long) num, 0x1c);
                         this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -293,12 +299,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0) & (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Whole numbers only, placed in the high byte, exactly as in the Return
                     // handler.
                     ushort num = (ushort) (Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     this.SetMaskValue(0xff00L, (long) num, 0x1c);
                     this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

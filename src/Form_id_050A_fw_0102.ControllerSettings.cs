@@ -714,10 +714,16 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort value = Convert.ToUInt16(Convert.ToInt16(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xFF00, value, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -316,6 +316,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// The slave count is read with Convert.ToInt64 on the text itself. Text
 						// with a fraction passes the double range check but then throws, so it
 						// ends in the catch block and the previous value is restored.
@@ -324,7 +326,11 @@ namespace Caldelio
 						// 768 (0x0300).
 						SetMaskValue(65280L, num, 28);
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -353,10 +359,16 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					ushort num = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
 					SetMaskValue(65280L, num, 28);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -420,6 +420,8 @@ namespace Caldelio
                     if (((System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // Unlike the other fields, the text is converted straight to an integer. A
                         // fractional entry such as "3.5" therefore throws FormatException and ends
@@ -433,7 +435,11 @@ namespace Caldelio
                         // Az utolsó érvényes érték lementése.
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -472,6 +478,8 @@ namespace Caldelio
                 if (((System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     ushort mask_value = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     this.SetMaskValue(0xFF00, mask_value, 28);
@@ -479,7 +487,11 @@ namespace Caldelio
                     // Az utolsó érvényes érték lementése.
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

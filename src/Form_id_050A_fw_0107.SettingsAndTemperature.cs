@@ -378,6 +378,8 @@ namespace Caldelio
                         (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // Convert.ToInt64 on the string refuses a fraction. For example, "2.5"
                         // passes the range check but throws here, so the catch shows the warning
@@ -388,7 +390,11 @@ namespace Caldelio
 
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -415,6 +421,8 @@ namespace Caldelio
                     (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     // The integer parse here means decimal text ends in the catch even though it
                     // is within range.
@@ -423,7 +431,11 @@ namespace Caldelio
 
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -89,9 +89,26 @@ namespace Caldelio.Tests
             SetpointOf0092(0x124);
         }
 
+        // A fractional slave count passes the 0..255 check, then the whole-number parse throws
+        // after the window's lock is taken: the message shows, register 28 is not written and the
+        // lock is free again, after each of the given events (Return, leaving the box).
+        internal static void FractionalSlaveCountFreesLock(ModuleWindow w, params string[] events)
+        {
+            foreach (string ev in events)
+            {
+                w.Boxes.Texts.Clear();
+                w.Get<TextBox>("Tb_ControllerSettings_NumberOfSlave").Text = "2.5";
+                w.Raise("Tb_ControllerSettings_NumberOfSlave", ev, ev == "KeyDown" ? new KeyEventArgs(Keys.Return) : EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
+                Assert.True(w.LockFree());
+            }
+            Assert.False(w.Device.Logged("write 28"));
+        }
+
         // The room controllers 0509 and 050A show their set temperatures on a tab of their own
         // (hundredths of a degree in register 14) and write the day heating temperature back.
-        static void DayHeatingOf(string station, int tab, string shown)
+        static void DayHeatingOf(string station, int tab, string shown, Action<ModuleWindow> then = null)
         {
             using (ModuleWindow w = new ModuleWindow(station, "5:14=2150"))
             {
@@ -107,6 +124,8 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
+                if (then != null)
+                    then(w);
             }
         }
 
@@ -132,7 +151,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0509_fw_0109_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:006D", 2, "21.50");
+            DayHeatingOf("5:0509:006D", 2, "21.50", w => FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
             BacklightPageWritesNothing("5:0509:006D", "write 147..147 = 0x0008");
             // Register 25 shows residential presence and absolute correction side by side on the
             // settings-states page; choosing hotel writes bit 0 alone and leaves the correction.
@@ -160,7 +179,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0509_fw_0110_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:006E", 2, "21.50");
+            DayHeatingOf("5:0509:006E", 2, "21.50", w => FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
             BacklightPageWritesNothing("5:0509:006E", "write 142..142 = 0x000D");
             using (ModuleWindow w = new ModuleWindow("5:0509:006E"))
             {
@@ -171,7 +190,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0509_fw_0112_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:0070", 2, "21.50");
+            DayHeatingOf("5:0509:0070", 2, "21.50", w => FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
             BacklightPageWritesNothing("5:0509:0070", "write 142..142 = 0x000D");
             // Firmware 112 (0x70) opens this window, with no firmware warning.
             using (ModuleWindow w = new ModuleWindow("5:0509:0070"))
@@ -202,7 +221,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0509_fw_0113_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:0071", 2, "21.50");
+            DayHeatingOf("5:0509:0071", 2, "21.50", w => FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
             BacklightPageWritesNothing("5:0509:0071", "write 142..142 = 0x000D");
             using (ModuleWindow w = new ModuleWindow("5:0509:0071"))
             {
@@ -220,25 +239,25 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_050A_fw_0107_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:050A:006B", 4, "21.50");
+            DayHeatingOf("5:050A:006B", 4, "21.50", w => FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
         }
             [Fact]
         public void Form_id_0509_fw_0105_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:0069", 2, "21.50");
+            DayHeatingOf("5:0509:0069", 2, "21.50", w => FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
         }
 
         [Fact]
         public void Form_id_0509_fw_0106_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:006A", 2, "21.50");
+            DayHeatingOf("5:0509:006A", 2, "21.50", w => FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
             BacklightPageWritesNothing("5:0509:006A", "write 147..147 = 0x0008");
         }
 
         [Fact]
         public void Form_id_050A_fw_0102_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:050A:0066", 4, "21.50");
+            DayHeatingOf("5:050A:0066", 4, "21.50", w => FractionalSlaveCountFreesLock(w, "Leave"));
             // A comma decimal, as the message "0 -> 25,5" shows, writes tenths: 2,5 is 25.
             using (ModuleWindow w = new ModuleWindow("5:050A:0066"))
             {
@@ -262,7 +281,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_050A_fw_0103_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:050A:0067", 4, "21.50");
+            DayHeatingOf("5:050A:0067", 4, "21.50", w => FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
             // The edit-modes page (index 1) shows on itself the edit modes that register 44 holds.
             using (ModuleWindow w = new ModuleWindow("5:050A:0067", "5:44=0x0006"))
             {
@@ -289,7 +308,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_050A_fw_0104_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:050A:0068", 4, "21.50");
+            DayHeatingOf("5:050A:0068", 4, "21.50", w => FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
         }
             [Fact]
         public void Form_id_0034_fw_0101_ShowsOfflineActionAndWritesOnTime()

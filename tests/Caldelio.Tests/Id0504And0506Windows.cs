@@ -89,7 +89,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0504_fw_0104_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0504:0104", 4, "21.50");
+            DayHeatingOf("5:0504:0104", 4, "21.50", w => Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
         }
 
         [Fact]
@@ -120,13 +120,13 @@ namespace Caldelio.Tests
         public void Form_id_0506_fw_10201_ShowsAndWritesDayHeatingTemperature()
         {
             // Firmware 10201 stands in register 1 as the decimal number 10201 (0x27D9).
-            DayHeatingOf("5:0506:27D9", 2, "21.50");
+            DayHeatingOf("5:0506:27D9", 2, "21.50", w => Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
         }
 
         [Fact]
         public void Form_id_0506_fw_0113_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0506:0113", 2, "21.50");
+            DayHeatingOf("5:0506:0113", 2, "21.50", w => Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave"));
         }
 
         [Fact]
@@ -138,7 +138,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0506_fw_0112_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0506:0112", 2, "21.50");
+            DayHeatingOf("5:0506:0112", 2, "21.50", w => Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "Leave"));
         }
 
         [Fact]
