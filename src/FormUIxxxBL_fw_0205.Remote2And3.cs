@@ -402,6 +402,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem2_ShowPlace.Text) < 0)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						short showplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_ShowPlace.Text)));
 						// Read from the other box, as it stands, to rebuild the whole packed word.
 						short setplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_SetPlace.Text)));
@@ -410,7 +412,11 @@ namespace Caldelio
 						Int64 value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
 						SetValue(value, this.decplaces5);
 						lastvalue = this.Tb_Rem2_ShowPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -439,12 +445,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem2_ShowPlace.Text) < 0)
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					short showplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_ShowPlace.Text)));
 					short setplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_SetPlace.Text)));
 					Int64 value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
 					SetValue(value, this.decplaces5);
 					lastvalue = this.Tb_Rem2_ShowPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{

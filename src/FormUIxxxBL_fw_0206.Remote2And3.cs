@@ -376,6 +376,8 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
 					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
 					// As with Rem1, SetPlace goes in the high byte and ShowPlace in the low byte.
@@ -383,7 +385,11 @@ namespace Caldelio
 					long value = (long)Convert.ToInt16((int)setPlace << 8) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else if (e.KeyCode == Keys.Return)
 				{
@@ -410,12 +416,18 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
 					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
 					long value = (long)Convert.ToInt16((int)setPlace << 8) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -728,6 +728,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 
 						// Both remote 2 boxes are read, so an unparsable SetPlace box makes this
 						// entry fail as well.
@@ -742,7 +744,11 @@ namespace Caldelio
 						lastvalue = Tb_Rem2_ShowPlace.Text;
 
 				
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 				
 					}
 					else
@@ -775,6 +781,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					
 					Int16 A = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 					Int16 B = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
@@ -784,7 +792,11 @@ namespace Caldelio
 
 					lastvalue = Tb_Rem2_ShowPlace.Text;
 				
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

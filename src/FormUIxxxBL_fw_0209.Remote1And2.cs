@@ -799,6 +799,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                         Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         // The layout is the same as decplaces4. With SetPlace 0 and ShowPlace 2,
@@ -806,7 +808,11 @@ namespace Caldelio
                         Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(k, decplaces5);
                         lastvalue = Tb_Rem2_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -844,6 +850,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     // This is the same packing as the Return path. Both halves come from the
@@ -851,7 +859,11 @@ namespace Caldelio
                     Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(k, decplaces5);
                     lastvalue = Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -566,13 +566,19 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                         // For example, set 1 and show 0 give (1 << 8) + 0 = 256.
                         long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(num3, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -604,12 +610,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -66,12 +66,18 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                     SetValue(value, decplaces5);
                     lastvalue = Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                     {

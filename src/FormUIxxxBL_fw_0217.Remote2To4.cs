@@ -24,6 +24,8 @@ namespace Caldelio
                         // The form itself is the lock, so only one handler talks to the device at
                         // a time. It is held from here until the matching Exit.
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
+                        try
+                        {
                         short a;
                         short b;
                         long c;
@@ -44,7 +46,11 @@ namespace Caldelio
                         // The text is remembered only after the write returns, so a throw from
                         // SetValue restores the earlier text.
                         this.lastvalue = Tb_Rem2_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this); // konec komunikace s DU  
+                        }
                     }
                     else
                     {
@@ -81,6 +87,8 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
+                    try
+                    {
                     short a;
                     short b;
                     long c;
@@ -89,7 +97,11 @@ namespace Caldelio
                     c = (System.Convert.ToInt16(b << 8) + System.Convert.ToInt16(a));
                     this.SetValue(c, this.decplaces5);
                     this.lastvalue = Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this); // konec komunikace s DU  
+                    }
                 }
                 else
                 {

@@ -33,6 +33,8 @@ namespace Caldelio
                     else
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64(double) rounds to the nearest integer, with halves going
                         // to even, before the cast to short. So "1.5" becomes 2 and "0.5" becomes
                         // 0.
@@ -49,7 +51,11 @@ namespace Caldelio
                         // lastvalue is a single field shared by every box on the form. It is only
                         // good as a fallback for the box whose Enter handler ran last.
                         lastvalue = Tb_Rem2_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                 }
             }
@@ -92,12 +98,18 @@ namespace Caldelio
                 else
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     Int64 showplace_to_device_value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
                     SetValue(showplace_to_device_value, decplaces5);
                     lastvalue = Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
             }
             catch (Exception egr)

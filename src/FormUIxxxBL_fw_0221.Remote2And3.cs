@@ -299,6 +299,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The low byte comes from this box. The high byte is read from
                         // Tb_Rem2_SetPlace, so that box must also hold a number, or the catch
@@ -312,7 +314,11 @@ namespace Caldelio
                         SetValue(value, decplaces5);
 
                         lastvalue = Tb_Rem2_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -345,6 +351,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 low = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     Int16 high = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
@@ -353,7 +361,11 @@ namespace Caldelio
                     SetValue(value, decplaces5);
 
                     lastvalue = Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
