@@ -14,9 +14,11 @@ namespace Caldelio
         {
             // The lock on this form must stay held across every CreateAndRegisterVariables100,
             // UpdateItem and copy sequence. Each call replaces the shared m100Variables buffer, so
-            // an interleaved read would copy the wrong block into SCHEDULE. An exception before
-            // Monitor.Exit leaves the lock held, because there is no try/finally.
+            // an interleaved read would copy the wrong block into SCHEDULE.
             Monitor.Enter(this);
+            RuntimeValueAttributes rva;
+            try
+            {
             // The schedule spans bus registers 54 to 137 plus FA_MB_OFFSET, 84 words in all. They
             // are read as three blocks of 24 and one of 12, and each block's count must match the
             // indexes copied after it.
@@ -25,7 +27,6 @@ namespace Caldelio
             // return the values this poll stored.
             this.mDriver.UpdateItem(this.mStatusItem);
             //------------------------------------------------------h1p1-1-------------------------------------------
-            RuntimeValueAttributes rva;
             // offset00 is always 0 here, so SCHEDULE index n holds bus register n + FA_MB_OFFSET.
             // For example, SCHEDULE[54] is register 54 + FA_MB_OFFSET.
             int offset00 = 0;
@@ -134,7 +135,11 @@ namespace Caldelio
             sortprogram();
             // sortprogram runs while the lock is still held, after all 84 schedule words are
             // stored, so it always works on a complete schedule.
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
 
             //------------------------------------------------------data regulacni teploty-------------------------------------
             Grafy.FormTimeprogram.programtype = "HeatCool";
