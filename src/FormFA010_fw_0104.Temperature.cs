@@ -76,6 +76,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					// The count is shifted into the high byte. For example, 5 becomes 1280 and 255
 					// becomes 65280, which still fits in a ushort.
 					ushort mask = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
@@ -83,7 +85,11 @@ namespace Caldelio
 					// count goes there, and the low byte is passed outside the mask.
 					SetMaskValue(65280L, mask, 28 + FA_MB_OFFSET);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 					return;
 				}
 				string text = "Only number (0 -> 255)";
@@ -111,12 +117,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					// The shift and mask here must stay the same as in the KeyDown handler, or the
 					// two paths would write different bits for the same count.
 					ushort num = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
 					SetMaskValue(65280L, num, 28 + FA_MB_OFFSET);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -624,6 +624,8 @@ namespace Caldelio
                             & (System.Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The text is converted straight to an integer, not through a double. Text
                         // with a fraction, such as "2.5", passes the range check but throws here,
                         // so the catch path restores the previous value. A whole number, such as
@@ -633,7 +635,11 @@ namespace Caldelio
                         SetMaskValue(0xff00, writevalue, 28);
                         // nastavi novou hodnotu pro lastvalue 
                         this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -662,12 +668,18 @@ namespace Caldelio
                             & (System.Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // The direct integer parse applies again, so only whole-number text gets
                     // written; anything else drops to the catch.
                     UInt16 writevalue = (UInt16)(System.Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xff00, writevalue, 28);
                     this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -698,13 +698,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255.00 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 00.000)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Here the text itself is parsed with Convert.ToInt64, so only integer
                         // text is accepted. For example, 4 becomes 4 << 8 = 1024.
                         ushort val = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         // Mask 65280 leaves the low byte of register 28 unchanged.
                         SetMaskValue(65280, val, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -742,10 +748,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255.00 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 00.000)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort val = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(65280, val, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -583,6 +583,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						// This parses the text directly as an integer, not through the double used
 						// in the range check. Text such as "3.5" passes the check but throws here,
 						// and the catch restores lastvalue. Example: 3 shifted left 8 gives
@@ -591,7 +593,11 @@ namespace Caldelio
 						// Mask 0xFF00 leaves the low byte of register 28 as it was.
 						SetMaskValue(0xFF00, writedata, 28);
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -624,10 +630,16 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					UInt16 writedata = (UInt16)(Convert.ToInt64((Tb_ControllerSettings_NumberOfSlave.Text))<<8);
 					SetMaskValue(0xFF00, writedata, 28);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{

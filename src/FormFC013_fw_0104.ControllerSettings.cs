@@ -578,13 +578,19 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255d & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0d)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// The text is parsed straight as an integer here, not through a double. An
 						// entry such as "3.5" passes the range check but throws in
 						// Convert.ToInt64, and the catch then restores the previous text.
 						var commandValue = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
 						this.SetMaskValue(0xff00, commandValue, 28);
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -616,10 +622,16 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255d & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0d)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					var commandValue = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
 					this.SetMaskValue(0xff00, commandValue, 28);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -579,6 +579,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // Convert.ToInt64 on the string accepts only whole-number text. Text such
                         // as "3.5" passes the range check but throws here, so the catch restores
@@ -589,7 +591,11 @@ namespace Caldelio
                         SetMaskValue(0xFF00, value, 28);
 
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -619,6 +625,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) & (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     // Only an integer string gets past this parse. Anything else goes to the catch
                     // before the lock is taken.
@@ -626,7 +634,11 @@ namespace Caldelio
                     SetMaskValue(0xFF00, value, 28);
 
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

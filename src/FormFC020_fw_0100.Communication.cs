@@ -367,10 +367,16 @@ namespace Caldelio {
                         // The lock is taken only around the register write and the lastvalue
                         // update.
                         Monitor.Enter(this);
+                        try
+                        {
                         ushort adr = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         SetMaskValue(0xFF00, adr, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else {
                         String mesage = "Only number (0 -> 255)";
@@ -402,10 +408,16 @@ namespace Caldelio {
             try {
                 if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255) && (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)) {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort adr = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xFF00, adr, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else {
                     String mesage = "Only number (0 -> 255)";

@@ -669,6 +669,8 @@ public partial class FormFCR010_fw_0102 : Form
 					{
 					
 						Monitor.Enter(this);
+						try
+						{
 					
 						UInt16 nslave;
 					
@@ -679,7 +681,11 @@ public partial class FormFCR010_fw_0102 : Form
 						SetMaskValue(65280, nslave, 28);
 					
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 						
 					}
 					else
@@ -709,6 +715,8 @@ public partial class FormFCR010_fw_0102 : Form
 					{
 					
 						Monitor.Enter(this);
+						try
+						{
 					
 						UInt16 nslave;
 					
@@ -717,7 +725,11 @@ public partial class FormFCR010_fw_0102 : Form
 						SetMaskValue(65280, nslave, 28);
 					
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 						
 					}
 					else

@@ -1304,10 +1304,16 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0) & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         ushort num = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         SetMaskValue(65280L, num, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -1336,10 +1342,16 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0) & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort num = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(65280L, num, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -641,6 +641,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Integer parsing of the text means an entry such as "3.5" passes the
                         // range check but throws here, and the catch then shows the range message.
                         // The count goes into the high byte of register 28, so 4 becomes 0x0400.
@@ -648,7 +650,11 @@ namespace Caldelio
                         // Mask 0xFF00 leaves the low byte of register 28 unchanged.
                         this.SetMaskValue(0xFF00, value, 28);
                         lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -677,10 +683,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort value = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     this.SetMaskValue(0xFF00, value, 28);
                     lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
