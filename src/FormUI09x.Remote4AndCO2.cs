@@ -766,6 +766,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
                         short setplace =
                             (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
@@ -776,7 +778,11 @@ namespace Caldelio
                         // Unlike the ShowPlace handlers for decplaces6, this one does not resize
                         // any value field.
                         this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -818,6 +824,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
                     short setplace =
                         (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
@@ -826,7 +834,11 @@ namespace Caldelio
                     long totalinc = (Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace));
                     SetValue(totalinc, this.decplaces7);
                     this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -20,6 +20,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200.00)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The field is sent as a whole number of hundredths. For example, 21.5
                         // becomes 2150 and -12.34 becomes -1234. Convert.ToInt64 rounds the scaled
@@ -31,7 +33,11 @@ namespace Caldelio
                         // later falls back to the last value that was actually sent.
                         lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -66,12 +72,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200.00)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text)) * 100);
                     SetValue(value, maxoutsidetemp);
                     lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -129,6 +129,8 @@ namespace Caldelio
         if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0.00)
         {
           Monitor.Enter(this);
+          try
+          {
 
           Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
           Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
@@ -137,7 +139,11 @@ namespace Caldelio
 
           lastvalue = Tb_Rem0_ShowPlace.Text;
 
+          }
+          finally
+          {
           Monitor.Exit(this);
+          }
         }
         else
         {

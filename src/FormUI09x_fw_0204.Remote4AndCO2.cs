@@ -484,13 +484,19 @@ namespace Caldelio
                     {
 
                         Monitor.Enter(this);
+                        try
+                        {
                         short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         short CoincidentalSetDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                         // For example, set 0 and show 1 give (0 << 8) + 1 = 1.
                         long ChangedValue = Convert.ToInt16(CoincidentalSetDecPlaces << 8) + Convert.ToInt16(CoincidentalShowDecPlaces);
                         SetValue(ChangedValue, decplaces7);
                         lastvalue = Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -519,12 +525,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     short CoincidentalSetDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     long ChangedValue = Convert.ToInt16(CoincidentalSetDecPlaces << 8) + Convert.ToInt16(CoincidentalShowDecPlaces);
                     SetValue(ChangedValue, decplaces7);
                     lastvalue = Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -118,10 +118,16 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100));
                         SetValue(value, maxoutsidetemp);
                         lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -152,10 +158,16 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int64 value = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100));
                     SetValue(value, maxoutsidetemp);
                     lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -52,12 +52,18 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0) 
 					{
 						Monitor.Enter(this);
+						try
+						{
 						Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
 						Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
 						Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 						SetValue(value,decplaces3);
 						lastvalue = Tb_Rem0_ShowPlace.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					} else 	{
 							string text = ("Only number (0 -> 2)");
 							string title = ("Only number (0 -> 2)");
@@ -87,12 +93,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
+					try
+					{
 					Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
 					Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
 					Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 					SetValue(value,decplaces3);
 					lastvalue = Tb_Rem0_ShowPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				} else 	{
 						string text = ("Only number (0 -> 2)");
 						string title = ("Only number (0 -> 2)");

@@ -527,6 +527,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 Tb_Rem4_ShowPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         Int16 Tb_Rem4_SetPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                         // The layout is high byte set-places, low byte show-places. For example,
@@ -534,7 +536,11 @@ namespace Caldelio
                         Int64 Tb_Rem4_decplaces = Convert.ToInt16(Tb_Rem4_SetPlace_short << 8) + Convert.ToInt16(Tb_Rem4_ShowPlace_short);
                         SetValue(Tb_Rem4_decplaces, decplaces7);
                         lastvalue = Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -567,12 +573,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 Tb_Rem4_ShowPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     Int16 Tb_Rem4_SetPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     Int64 Tb_Rem4_decplaces = Convert.ToInt16(Tb_Rem4_SetPlace_short << 8) + Convert.ToInt16(Tb_Rem4_ShowPlace_short);
                     SetValue(Tb_Rem4_decplaces, decplaces7);
                     lastvalue = Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

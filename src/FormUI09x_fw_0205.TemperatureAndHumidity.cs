@@ -160,11 +160,17 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Hundredths, for example 30 becomes 3000.
                         Int64 writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
                         SetValue(writeValue, maxoutsidetemp);
                         lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -200,11 +206,17 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Hundredths scaling, as on the Return path.
                     Int64 writeValue = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
                     SetValue(writeValue, maxoutsidetemp);
                     lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

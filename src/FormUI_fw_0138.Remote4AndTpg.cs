@@ -269,6 +269,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2d)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both place counts are read on every write, because they share one
                         // register. Editing one box rewrites the other box's current value as
                         // well.
@@ -281,7 +283,11 @@ namespace Caldelio
                         // replaced together.
                         SetValue(setdata, decplaces7);
                         lastvalue = Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -304,12 +310,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2d)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     long setdata = Convert.ToInt16(setPlaces << 8) + showPlaces;
                     SetValue(setdata, decplaces7);
                     lastvalue = Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

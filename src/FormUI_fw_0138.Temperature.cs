@@ -616,10 +616,16 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int64 log = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100));
                         SetValue(log, maxoutsidetemp);
                         lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -656,10 +662,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int64 log = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100));
                     SetValue(log, maxoutsidetemp);
                     lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text; 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

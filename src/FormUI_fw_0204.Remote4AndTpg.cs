@@ -318,6 +318,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0)
                     {
                         Monitor.Enter((object)this);
+                        try
+                        {
                         // The fraction is cut off, so 1.7 becomes 1.
                         short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
                         // The other decimal-places box is read as well, because both share one
@@ -330,7 +332,11 @@ namespace Caldelio
                         // rewritten together.
                         this.SetValue(places, this.decplaces7);
                         this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit((object)this);
+                        }
                     }
                     else
                     {
@@ -357,6 +363,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2.0)
                 {
                     Monitor.Enter((object)this);
+                    try
+                    {
                     // This uses the same packing as the Return handler: SetPlace << 8 plus
                     // ShowPlace.
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -364,7 +372,11 @@ namespace Caldelio
                     long places = (long)Convert.ToInt16((int)setPlaces << 8) + (long)Convert.ToInt16((int)showPlaces);
                     this.SetValue(places, this.decplaces7);
                     this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit((object)this);
+                    }
                 }
                 else
                 {

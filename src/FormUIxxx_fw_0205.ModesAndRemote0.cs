@@ -892,6 +892,8 @@ namespace Caldelio
 						if((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text)<=2))
 						{
 							Monitor.Enter(this);
+							try
+							{
 							// Both place counts are read on every commit because they share one
 							// word. Parsing SetPlace can also throw, and then ShowPlace is
 							// restored too.
@@ -903,7 +905,11 @@ namespace Caldelio
 							long tmpShowSetDec=(Convert.ToInt16(tmpSetDec<<8)+Convert.ToInt16(tmpDEC));
 							SetValue(tmpShowSetDec,decplaces3);
 							lastvalue=Tb_Rem0_ShowPlace.Text;
+							}
+							finally
+							{
 							Monitor.Exit(this);
+							}
 						}
 						else
 						{
@@ -934,6 +940,8 @@ namespace Caldelio
 					if((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text)<=2))
 					{
 						Monitor.Enter(this);
+						try
+						{
 						short tmpDEC=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
 						short tmpSetDec=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
 						// The same packing as on Return: SetPlace in the high byte, ShowPlace in
@@ -941,7 +949,11 @@ namespace Caldelio
 						long tmpShowSetDec=(Convert.ToInt16(tmpSetDec<<8)+Convert.ToInt16(tmpDEC));
 						SetValue(tmpShowSetDec,decplaces3);
 						lastvalue=Tb_Rem0_ShowPlace.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{

@@ -364,6 +364,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // A fraction is rounded to the nearest whole number before it is packed.
                         short showPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                         // A bad entry in the set-place box throws here. That shows this box's
@@ -374,7 +376,11 @@ namespace Caldelio
                         long tmpval = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(tmpval, decplaces7);
                         lastvalue = Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -409,12 +415,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                     short setPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                     long tmpval = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(tmpval, decplaces7);
                     lastvalue = Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
 
                 else

@@ -397,12 +397,16 @@ namespace Caldelio {
                 if (e.KeyCode == Keys.Return) {
                     if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200) {
                         Monitor.Enter(this);
+                        try {
                         // As with the minimum, nothing here compares this maximum against the
                         // minimum before writing.
                         Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
                         SetValue(value, maxoutsidetemp);
                         lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
-                        Monitor.Exit(this);
+                        }
+                        finally {
+                            Monitor.Exit(this);
+                        }
                     }
                     else {
                         string message = "Only number (-199,99 -> +199,99)";
@@ -425,10 +429,14 @@ namespace Caldelio {
             try {
                 if (Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200) {
                     Monitor.Enter(this);
+                    try {
                     Int64 value = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) * 100);
                     SetValue(value, maxoutsidetemp);
                     lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
-                    Monitor.Exit(this);
+                    }
+                    finally {
+                        Monitor.Exit(this);
+                    }
                 }
                 else {
                     string message = "Only number (-199,99 -> +199,99)";

@@ -869,6 +869,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // A fractional entry is rounded half to even by Convert.ToInt64, e.g. 1.5
                         // gives 2 and 0.5 gives 0.
                         short Showplaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -880,7 +882,11 @@ namespace Caldelio
                         long tempvalue = Convert.ToInt16(Setplaces << 8) + Convert.ToInt16(Showplaces);
                         SetValue(tempvalue, decplaces3);
                         lastvalue = Tb_Rem0_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -913,12 +919,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short Showplaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     short Setplaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     long tempvalue = Convert.ToInt16(Setplaces << 8) + Convert.ToInt16(Showplaces);
                     SetValue(tempvalue, decplaces3);
                     lastvalue = Tb_Rem0_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -412,6 +412,8 @@ namespace Caldelio
 	        {
 		     // Lock
 		     System.Threading.Monitor.Enter(this);
+		     try
+		     {
 		     // Both boxes are parsed, not just this one. Text that does not parse in
 		     // Tb_Rem4_SetPlace also lands in this catch, and then this box is restored.
 		     short showPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -422,7 +424,11 @@ namespace Caldelio
 	         // Uložit lastvalue
 			 lastvalue=Tb_Rem4_ShowPlace.Text;
 		     // Unlock
+		     }
+		     finally
+		     {
 		     System.Threading.Monitor.Exit(this);
+		     }
 	        }
 	       else
 	        {
@@ -459,6 +465,8 @@ namespace Caldelio
 	      {
 		   // Lock
 		   System.Threading.Monitor.Enter(this);
+		   try
+		   {
 		   short showPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
 		   short setPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 		   // Uložit novou hodnotu
@@ -467,7 +475,11 @@ namespace Caldelio
 		   // Uložit lastvalue
 		   lastvalue=Tb_Rem4_ShowPlace.Text;
 		   // Unlock
+		   }
+		   finally
+		   {
 		   System.Threading.Monitor.Exit(this);
+		   }
 	      }
 	     else
 	      {

@@ -882,6 +882,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // A fractional entry is rounded to a whole number of places before it is
                         // packed.
                         var showplace = (short) (Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)));
@@ -896,7 +898,11 @@ namespace Caldelio
                         // always rewrites the other with its current text.
                         SetValue(paramvalue, decplaces3);
                         lastvalue = Tb_Rem0_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -927,6 +933,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Same packing as on Return: the set place in the high byte, the show place in
                     // the low byte.
                     var showplace = (short) (Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)));
@@ -934,7 +942,11 @@ namespace Caldelio
                     long paramvalue = (Convert.ToInt16(setplace << 8)) + (Convert.ToInt16(showplace));
                     SetValue(paramvalue, decplaces3);
                     lastvalue = Tb_Rem0_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -326,6 +326,8 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
+          try
+          {
           // Both decimal-place boxes are read on every write, because they share one register.
           // Changing either box rewrites both halves.
           short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -336,7 +338,11 @@ namespace Caldelio
           long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
           this.SetValue(value, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
+          }
+          finally
+          {
           Monitor.Exit((object) this);
+          }
         }
       }
       catch (Exception ex)
@@ -364,6 +370,8 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
+          try
+          {
           // Same packing as the Return key path, so the register always reflects the current text
           // of both boxes.
           short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -371,7 +379,11 @@ namespace Caldelio
           long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
           this.SetValue(value, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
+          }
+          finally
+          {
           Monitor.Exit((object) this);
+          }
         }
       }
       catch (Exception ex)

@@ -502,11 +502,17 @@ namespace Caldelio
 					if((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99)^(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200.00))
 					{
 						Monitor.Enter(this);
+						try
+						{
 						Int64 s;
 						s = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text))*100);
 						SetValue(s,maxoutsidetemp);
 						lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -538,11 +544,17 @@ namespace Caldelio
 				if((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= 199.99)^(Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text) <= -200.00))
 				{
 					Monitor.Enter(this);
+					try
+					{
 					Int64 s;
 					s = Convert.ToInt64((Convert.ToDouble(Tb_Temperature_SetOutsideTemp_Max.Text))*100);
 					SetValue(s,maxoutsidetemp);
 					lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -75,6 +75,24 @@ namespace Caldelio.Tests
             Assert.False(w.Device.Logged("write 56..56"));
         }
 
+        /// <summary>
+        /// Return, then leaving, in a remote's show-places box while its set-places box holds no
+        /// number: the message is shown and the window's lock is free again.
+        /// </summary>
+        static void ShowPlaceWithBadSetPlaceFreesLock(ModuleWindow w, string remote)
+        {
+            w.Get<TextBox>("Tb_" + remote + "_SetPlace").Text = "abc";
+            w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "1";
+            int shown = w.Boxes.Texts.Count;
+            w.Raise("Tb_" + remote + "_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
+            Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown]);
+            Assert.True(w.LockFree());
+            w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "1";
+            w.Raise("Tb_" + remote + "_ShowPlace", "Leave", EventArgs.Empty);
+            Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown + 1]);
+            Assert.True(w.LockFree());
+        }
+
         [Fact]
         public void FormUI09x_ShowsTemperaturesAndWritesSetpoint()
         {
@@ -113,6 +131,7 @@ namespace Caldelio.Tests
                 tabs.SelectedTab = w.Get<TabPage>("TPSettings");
                 tabs.SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Relay Off", w.Get<ComboBox>("Cb_Digital_DO1_OfflineAction").Text);
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
             }
         }
 
@@ -147,6 +166,8 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_Step", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
                 Assert.Equal(0, w.Device.Count("write 56..56"));
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
         }
 
@@ -209,6 +230,8 @@ namespace Caldelio.Tests
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, digital.X + 5, digital.Y + 5, 0));
                 w.Get<ComboBox>("Cb_Digital_DO2_OfflineAction").SelectedItem = "Relay Off";
                 Assert.True(w.Device.Logged("write 23..23 = 0x0200"));
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
         }
 
@@ -230,6 +253,7 @@ namespace Caldelio.Tests
                 Assert.False(w.Device.Logged("write 10..10 = 0x4E20"));
                 PresenceResetDecimalPlacesAndHumidityStep(w);
                 WaitingTimeTakesOneByte(w);
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
             }
         }
 
@@ -251,6 +275,8 @@ namespace Caldelio.Tests
                 Assert.False(w.Device.Logged("write 10..10 = 0x9E58"));
                 PresenceResetDecimalPlacesAndHumidityStep(w);
                 Remote3AndHolidayShown(w);
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
         }
 
@@ -294,6 +320,8 @@ namespace Caldelio.Tests
                 Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement);
                 WaitingTimeTakesOneByte(w);
                 Remote3AndHolidayShown(w);
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
         }
 
@@ -325,6 +353,8 @@ namespace Caldelio.Tests
                     Assert.Equal(ToolStripItemPlacement.Main, item.Placement);
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
         }
             [Fact]
@@ -355,6 +385,7 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
                 Assert.Equal("1.5", step.Text);
                 Assert.False(w.Device.Logged("write 56..56 = 0x8800"));
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
             }
         }
 
