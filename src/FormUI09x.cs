@@ -199,6 +199,8 @@ namespace Caldelio
         void SetValue(Int64 hodnota, int registr)
         {
             Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes valueattributes;
@@ -208,7 +210,11 @@ namespace Caldelio
             value =hodnota;
             mStatus.SetInt64Value(ValueSelection.ClientValue, value, valueattributes, ValueTransformation.PostIOServer);
             mDriver.WriteItem(mStatusItem);
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
         }
 
         void SetValuetoeeprom(int registr)

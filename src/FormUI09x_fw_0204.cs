@@ -175,6 +175,8 @@ namespace Caldelio
         private void SetValue(long hodnota, int registr)
         {
             System.Threading.Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
             long value = Convert.ToInt64(mStatus.GetInt64(ValueSelection.Value, out attributes, ValueTransformation.User));
@@ -183,7 +185,11 @@ namespace Caldelio
             value = hodnota;
             mStatus.SetInt64Value(ValueSelection.UserWrite, value, attributes, ValueTransformation.User);
             mDriver.WriteItem(mStatusItem);
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(this);
+            }
         }
         private void SetValuetoeeprom(int registr)
         {

@@ -198,6 +198,8 @@ namespace Caldelio
         private void SetValue(long hodnota, int registr)
         {
             System.Threading.Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes valueattributes;
@@ -207,7 +209,11 @@ namespace Caldelio
             value =hodnota;
             mStatus.SetInt64Value(ValueSelection.EdittedValue, value, valueattributes, ValueTransformation.Scaled);
             mDriver.WriteItem(mStatusItem); 
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(this);
+            }
         }
         private void SetValuetoeeprom(int registr)
         {

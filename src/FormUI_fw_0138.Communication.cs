@@ -140,6 +140,8 @@ namespace Caldelio
         private void SetValue(long hodnota, Int32 registr)
         {
             Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
@@ -150,7 +152,11 @@ namespace Caldelio
            
             mStatus.SetInt64Value(ValueSelection.WriteValue, ldat, attributes, ValueTransformation.ApplyNumericalRescale);
             mDriver.WriteItem(mStatusItem);
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
         }
 
         private void CreateAndOpenChannelAndDriver()

@@ -215,6 +215,8 @@ namespace Caldelio
         private void SetValue(long hodnota, Int32 registr)
         {
             Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
@@ -225,7 +227,11 @@ namespace Caldelio
            
             mStatus.SetInt64Value(ValueSelection.WriteValue, ldat, attributes, ValueTransformation.ApplyNumericalRescale);
             mDriver.WriteItem(mStatusItem);
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
         }
 
         //Save settings to EEPROM on selected address

@@ -202,6 +202,8 @@ namespace Caldelio
         private void SetValue(long hodnota, int registr)
         {
             Monitor.Enter(this);
+            try
+            {
             CreateAndRegisterVariables(registr);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
@@ -209,7 +211,11 @@ namespace Caldelio
             longvalue = hodnota;
             mStatus.SetInt64Value(ValueSelection.Value, longvalue, attributes);
             mDriver.WriteItem(mStatusItem);
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
         }
 
         //Nastaveni 1 do EEPROM

@@ -183,6 +183,8 @@ private void SetRelayValue(long mask)
 private void SetValue(long hodnota, int registr)
 {
 	System.Threading.Monitor.Enter(this);//ochrana pri prilis rychlem odesilani zprav na kanal
+	try
+	{
 
 	CreateAndRegisterVariables(registr);
 	mDriver.UpdateItem(this.mStatusItem);
@@ -195,7 +197,11 @@ private void SetValue(long hodnota, int registr)
 	mStatus.SetInt64Value(ValueSelection.Cache, value, valueattributes, ValueTransformation.None);
 	mDriver.WriteItem(this.mStatusItem);
 
+	}
+	finally
+	{
 	System.Threading.Monitor.Exit(this);
+	}
 
 }
 		

@@ -196,6 +196,8 @@ namespace Caldelio
 		private void SetValue(long hodnota, int registr)
 		{
             System.Threading.Monitor.Enter(this);
+            try
+            {
 			CreateAndRegisterVariables(registr);
 			mDriver.UpdateItem(mStatusItem);
 
@@ -206,7 +208,11 @@ namespace Caldelio
 			value0 = hodnota;
 			mStatus.SetInt64Value(1, value0, attrs, 2);
 			mDriver.WriteItem(mStatusItem);
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(this);
+            }
 		}
 
         /// <summary>
