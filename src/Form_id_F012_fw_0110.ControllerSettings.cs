@@ -493,13 +493,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                         {
                             Monitor.Enter(this);
+                            try
+                            {
                             // The text is converted straight to Int64 without going through
                             // double. A fractional entry such as "2.5" therefore throws, and the
                             // catch below refuses it even though the range test above accepted it.
                             UInt16 tempdata = (UInt16)((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)) << 8);
                             SetMaskValue(0xFF00, tempdata, 28);
                             lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                            }
+                            finally
+                            {
                             Monitor.Exit(this);
+                            }
                         }
                         else
                         {
@@ -522,12 +528,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 && Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Only whole numbers get past this conversion. The count goes into the
                         // high byte of register 28, for example 3 becomes 0x0300.
                         UInt16 tempdata = (UInt16)((Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)) << 8);
                         SetMaskValue(0xFF00, tempdata, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {

@@ -614,13 +614,19 @@ namespace Caldelio
                     {
 
                         Monitor.Enter(this);
+                        try
+                        {
                         // This line parses the text directly as an integer. Text such as "3.5"
                         // passes the range check above but throws here, and ends in the catch,
                         // which restores the previous value.
                         ushort odeslani = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         SetMaskValue(0xFF00, odeslani, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -654,10 +660,16 @@ namespace Caldelio
                 {
 
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort odeslani = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xFF00, odeslani, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

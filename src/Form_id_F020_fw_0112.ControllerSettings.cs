@@ -476,6 +476,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0) && (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64(string) accepts only whole numbers. Text such as 12.5
                         // passes the range check, then throws here and falls into the catch, so
                         // the value is not written and the old text comes back. For example 12
@@ -483,7 +485,11 @@ namespace Caldelio
                         ushort newValue = (ushort) (Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         this.SetMaskValue(0xff00L, (ushort) newValue, 0x1c);
                         this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -506,10 +512,16 @@ namespace Caldelio
                 if ((Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) <= 255.0) && (Convert.ToDouble(this.Tb_ControllerSettings_NumberOfSlave.Text) >= 0.0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort newValue = (ushort) (Convert.ToInt64(this.Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     this.SetMaskValue(0xff00L, (ushort) newValue, 0x1c);
                     this.lastvalue = this.Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -343,10 +343,16 @@ namespace Caldelio
 					if(System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0 )
 					{
 						Monitor.Enter(this);
+						try
+						{
 								ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
 								this.SetMaskValue(0xff00, temp1, 28);
 						lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -383,10 +389,16 @@ namespace Caldelio
 				if(System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & System.Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0 )
 				{
 					Monitor.Enter(this);
+					try
+					{
 							ushort temp1 = System.Convert.ToUInt16(System.Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text)<<8);
 							this.SetMaskValue(0xff00, temp1, 28);
 					lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

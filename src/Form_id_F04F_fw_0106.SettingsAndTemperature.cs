@@ -228,12 +228,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Worked example: 4 becomes 4 << 8 = 1024 (0x0400), placed in the upper
                         // byte of register 28 under the 0xff00 mask.
                         ushort val = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                         SetMaskValue(0xff00, val, 28);
                         lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -262,10 +268,16 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) <= 255 & Convert.ToDouble(Tb_ControllerSettings_NumberOfSlave.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushort val = (ushort)(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xff00, val, 28);
                     lastvalue = Tb_ControllerSettings_NumberOfSlave.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

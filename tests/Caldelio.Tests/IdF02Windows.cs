@@ -128,6 +128,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+                IdF0Windows.FractionalSlaveCountFreesLock(w);
                 Id0092And0509Windows.ManualFanLeaveWritesRegister9(w);
                 Id0092And0509Windows.OutsideTempLeaveRestartsReading(w);
             }
@@ -209,6 +210,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+                IdF0Windows.FractionalSlaveCountFreesLock(w);
             }
         }
 
@@ -242,6 +244,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+                IdF0Windows.FractionalSlaveCountFreesLock(w);
             }
         }
 
@@ -274,6 +277,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+                IdF0Windows.FractionalSlaveCountFreesLock(w);
             }
         }
 
