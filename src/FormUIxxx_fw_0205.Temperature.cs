@@ -405,7 +405,7 @@ namespace Caldelio {
                         lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
                         }
                         finally {
-                            Monitor.Exit(this);
+                        Monitor.Exit(this);
                         }
                     }
                     else {
@@ -435,7 +435,7 @@ namespace Caldelio {
                     lastvalue = Tb_Temperature_SetOutsideTemp_Max.Text;
                     }
                     finally {
-                        Monitor.Exit(this);
+                    Monitor.Exit(this);
                     }
                 }
                 else {

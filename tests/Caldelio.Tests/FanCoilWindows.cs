@@ -27,22 +27,6 @@ namespace Caldelio.Tests
             w.Raise(box, "KeyDown", new KeyEventArgs(Keys.Enter));
         }
 
-        /// <summary>
-        /// A fractional slave count (2.5) passes the 0..255 check and fails the whole-number
-        /// parse after the window's lock is taken: Return and leaving the box each show the
-        /// message and leave the lock free.
-        /// </summary>
-        static void FractionalSlaveCount(ModuleWindow w)
-        {
-            Enter(w, "Tb_ControllerSettings_NumberOfSlave", "2.5");
-            Assert.Contains("Number of slave: Only number (0 -> 255)", w.Boxes.Texts);
-            Assert.True(w.LockFree());
-            w.Get<TextBox>("Tb_ControllerSettings_NumberOfSlave").Text = "2.5";
-            w.Raise("Tb_ControllerSettings_NumberOfSlave", "Leave", EventArgs.Empty);
-            Assert.Equal(2, w.Boxes.Texts.Count(t => t == "Number of slave: Only number (0 -> 255)"));
-            Assert.True(w.LockFree());
-        }
-
         [Fact]
         public void FormFC091_ShowsInputsAndWritesRHSpeed()
         {
@@ -151,7 +135,7 @@ namespace Caldelio.Tests
                 w.Raise("writeAllToEepromToolStripMenuItem", "Click", EventArgs.Empty);
                 Assert.Contains("Set error!: Invalid address!", w.Boxes.Texts);
                 Assert.False(w.Device.Logged("write 3..3"));
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             }
         }
 
@@ -160,7 +144,7 @@ namespace Caldelio.Tests
         {
             FC020("5:0501:0066", 1);
             using (ModuleWindow w = new ModuleWindow("5:0501:0066"))
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
         }
 
         /// <summary>
@@ -278,7 +262,7 @@ namespace Caldelio.Tests
             {
                 ParityAndReloadOfFC010(w);
                 TypedTimeOfFC010(w);
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             });
         }
 
@@ -288,7 +272,7 @@ namespace Caldelio.Tests
             SensorCorrectionAndShowTime("5:0500:0066", null, 8, w =>
             {
                 ParityAndReloadOfFC010(w);
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             });
         }
 
@@ -306,7 +290,7 @@ namespace Caldelio.Tests
             {
                 w.Get<TabControl>("tabControl1").SelectedIndex = 5;
                 ParityNoneAfterEven(w, "0x0001", "0x0000");
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             });
         }
 
@@ -358,7 +342,7 @@ namespace Caldelio.Tests
             SensorCorrectionAndShowTime("5:0505:0010", "FormFC013", 8, w =>
             {
                 ParityNoneAfterEven(w, "0x0001", "0x0000");
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             });
         }
 
@@ -407,7 +391,7 @@ namespace Caldelio.Tests
                 w.Raise("BtSynchronize", "Click", EventArgs.Empty);
                 Assert.Contains(w.Boxes.Texts, t => t == "Synchronize: Only number");
                 Assert.True(w.Get<Button>("BtSynchronize").Enabled);
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             }
         }
 
@@ -423,7 +407,7 @@ namespace Caldelio.Tests
                 Assert.False(w.Device.Logged("write 10..10"));
                 Enter(w, "Cb_Outputs_ManualOverHeat_Value", "40");
                 Assert.True(Logged(w, "write 10..10 = 0x1228"));
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             });
             // With two stop bits the parity shows None; the fan minimum is the whole of register
             // 39 and the time schedule step the high byte of register 38; the backlight page
@@ -460,7 +444,7 @@ namespace Caldelio.Tests
                 tabs.SelectedIndex = 5;
                 Assert.Equal("None", w.Get<ComboBox>("Cb_SerialPortSettings_Parity").Text);
                 ParityNoneAfterEven(w, "0x0003", "0x0002");
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             }
         }
 
@@ -474,7 +458,7 @@ namespace Caldelio.Tests
                 ParityNoneAfterEven(w, "0x0001", "0x0000");
                 Enter(w, "TbAQPband", "12.4");
                 Assert.True(Logged(w, "write 138..138 = 0x000C"));
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             });
         }
 
@@ -500,7 +484,7 @@ namespace Caldelio.Tests
                 w.Get<TabControl>("tabControl1").SelectedIndex = 5;
                 Assert.Equal("None", w.Get<ComboBox>("Cb_SerialPortSettings_Parity").Text);
                 ParityNoneAfterEven(w, "0x0003", "0x0002");
-                FractionalSlaveCount(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             }
         }
     }

@@ -94,6 +94,7 @@ namespace Caldelio.Tests
         // lock is free again, after each of the given events (Return, leaving the box).
         internal static void FractionalSlaveCountFreesLock(ModuleWindow w, params string[] events)
         {
+            int writes = w.Device.Count("write 28");
             foreach (string ev in events)
             {
                 w.Boxes.Texts.Clear();
@@ -103,7 +104,7 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
                 Assert.True(w.LockFree());
             }
-            Assert.False(w.Device.Logged("write 28"));
+            Assert.Equal(writes, w.Device.Count("write 28"));
         }
 
         // The room controllers 0509 and 050A show their set temperatures on a tab of their own

@@ -128,7 +128,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
-                IdF0Windows.FractionalSlaveCountFreesLock(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
                 Id0092And0509Windows.ManualFanLeaveWritesRegister9(w);
                 Id0092And0509Windows.OutsideTempLeaveRestartsReading(w);
             }
@@ -210,7 +210,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
-                IdF0Windows.FractionalSlaveCountFreesLock(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             }
         }
 
@@ -244,7 +244,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
-                IdF0Windows.FractionalSlaveCountFreesLock(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             }
         }
 
@@ -277,7 +277,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
-                IdF0Windows.FractionalSlaveCountFreesLock(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
             }
         }
 

@@ -209,7 +209,7 @@ namespace Caldelio.Tests
                 tempcorr.Checked = !tempcorr.Checked;
                 Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
                 ParityAndTypedTimeOfF012(w);
-                FractionalSlaveCountFreesLock(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
                 RefusesNewAddress(w);
             }
         }
@@ -246,7 +246,7 @@ namespace Caldelio.Tests
                 tempcorr.Checked = !tempcorr.Checked;
                 Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
                 ParityAndTypedTimeOfF012(w);
-                FractionalSlaveCountFreesLock(w);
+                Id0092And0509Windows.FractionalSlaveCountFreesLock(w, "KeyDown", "Leave");
                 RefusesNewAddress(w);
             }
         }
@@ -268,24 +268,6 @@ namespace Caldelio.Tests
             Assert.Contains(w.Boxes.Texts, t => t == "Synchronize: Only number");
             Assert.True(w.Get<Button>("BtSynchronize").Enabled);
             Assert.True(w.Get<Timer>("ReadingTimer").Enabled);
-        }
-
-        /// <summary>
-        /// A fractional slave count such as 2.5 passes the range test, then the integer parse
-        /// throws: on Return and on leaving the box the window shows "Only number" and the
-        /// window's lock is free again.
-        /// </summary>
-        internal static void FractionalSlaveCountFreesLock(ModuleWindow w)
-        {
-            TextBox slaves = w.Get<TextBox>("Tb_ControllerSettings_NumberOfSlave");
-            slaves.Text = "2.5";
-            w.Raise("Tb_ControllerSettings_NumberOfSlave", "KeyDown", new KeyEventArgs(Keys.Return));
-            Assert.Contains("Number of slave: Only number (0 -> 255)", w.Boxes.Texts);
-            Assert.True(w.LockFree());
-            slaves.Text = "2.5";
-            w.Raise("Tb_ControllerSettings_NumberOfSlave", "Leave", EventArgs.Empty);
-            Assert.Equal(2, w.Boxes.Texts.FindAll(t => t == "Number of slave: Only number (0 -> 255)").Count);
-            Assert.True(w.LockFree());
         }
 
         internal static void RefusesNewAddress(ModuleWindow w)

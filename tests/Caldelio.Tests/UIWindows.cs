@@ -79,7 +79,7 @@ namespace Caldelio.Tests
         /// Return, then leaving, in a remote's show-places box while its set-places box holds no
         /// number: the message is shown and the window's lock is free again.
         /// </summary>
-        static void ShowPlaceWithBadSetPlaceFreesLock(ModuleWindow w, string remote)
+        internal static void ShowPlaceWithBadSetPlaceFreesLock(ModuleWindow w, string remote)
         {
             w.Get<TextBox>("Tb_" + remote + "_SetPlace").Text = "abc";
             w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "1";

@@ -97,23 +97,6 @@ namespace Caldelio.Tests
             Assert.Equal("Two", w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits").Text);
         }
 
-        /// <summary>
-        /// The remote 2 show places with Return, and on leaving the box, while the set places box
-        /// is empty: refused with the box's message, and the window's lock is free again.
-        /// </summary>
-        static void ShowPlaceWithEmptySetPlaceFreesLock(ModuleWindow w)
-        {
-            w.Get<TextBox>("Tb_Rem2_SetPlace").Text = "";
-            foreach (EventArgs e in new EventArgs[] { Return, EventArgs.Empty })
-            {
-                w.Boxes.Texts.Clear();
-                w.Get<TextBox>("Tb_Rem2_ShowPlace").Text = "1";
-                w.Raise("Tb_Rem2_ShowPlace", e == Return ? "KeyDown" : "Leave", e);
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2)"));
-                Assert.True(w.LockFree());
-            }
-        }
-
         [Fact]
         public void FormUIxxxBL_fw_0204_ShowsUptimeAndWritesSetTemp()
         {
@@ -159,7 +142,7 @@ namespace Caldelio.Tests
                 push.SelectedIndex = push.Items.IndexOf("Log(1)");
                 Assert.True(w.Device.Logged("write 6..6 = 0x0500"));
                 Assert.True(w.Device.Logged("write 23..23 = 0x0005"));
-                ShowPlaceWithEmptySetPlaceFreesLock(w);
+                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:0=0x0920", "5:46=1550", "5:6=0x0100", "5:23=1");
         }
 
@@ -181,7 +164,7 @@ namespace Caldelio.Tests
                 // On a 0x0920 module the TPG page shows the minimum time in hundredths (register 46).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPTPG");
                 Assert.Equal("12.34", w.Get<TextBox>("Tb_TPG_MinTime").Text);
-                ShowPlaceWithEmptySetPlaceFreesLock(w);
+                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:208=2", "5:4=2", "5:0=0x0920", "5:46=1234");
         }
 
@@ -202,7 +185,7 @@ namespace Caldelio.Tests
                 DecimalPlacesKeepStepMinutes(w, "2", "write 55..55 = 0x1E02");
                 // Calculate with no calibration value is refused, not thrown.
                 CalcWithEmptyCalibrationRefused(w);
-                ShowPlaceWithEmptySetPlaceFreesLock(w);
+                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:55=0x1E01");
         }
 
@@ -235,7 +218,7 @@ namespace Caldelio.Tests
                 ComboBox offline = w.Get<ComboBox>("Cb_Digital_DO1_OfflineAction");
                 offline.SelectedIndex = offline.Items.IndexOf("Relay Off");
                 Assert.True(w.Device.Logged("write 23..23 = 0x0100"));
-                ShowPlaceWithEmptySetPlaceFreesLock(w);
+                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:20=259", "5:7=1", "5:46=1234", "5:55=7680", "5:0=2336");
         }
 
@@ -258,7 +241,7 @@ namespace Caldelio.Tests
                 // An empty CO2 calibration value is refused with a message.
                 CalcWithEmptyCalibrationRefused(w);
                 NoParityWithTwoStopBitsShown(w);
-                ShowPlaceWithEmptySetPlaceFreesLock(w);
+                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:55=0x1E02");
         }
 
@@ -301,7 +284,7 @@ namespace Caldelio.Tests
                 // An empty CO2 calibration box is refused with a message when calc is clicked.
                 CalcWithEmptyCalibrationRefused(w);
                 NoParityWithTwoStopBitsShown(w);
-                ShowPlaceWithEmptySetPlaceFreesLock(w);
+                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:19=0x0101", "5:20=1", "5:55=0x1E01", "5:4=4");
         }
 
@@ -320,7 +303,7 @@ namespace Caldelio.Tests
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Log(1)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
                 NoParityWithTwoStopBitsShown(w);
-                ShowPlaceWithEmptySetPlaceFreesLock(w);
+                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:55=0x1E00", "5:6=0x0400", "5:23=4", "5:4=4");
         }
 
@@ -350,7 +333,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp_Min", "KeyDown", Return);
                 Assert.Equal("5", min.Text);
                 NoParityWithTwoStopBitsShown(w);
-                ShowPlaceWithEmptySetPlaceFreesLock(w);
+                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:55=0x1E02", "5:6=0x0400", "5:23=4", "5:4=4");
         }
 
@@ -386,7 +369,7 @@ namespace Caldelio.Tests
                 push.SelectedItem = "Log(1)";
                 push.SelectedIndex = push.Items.IndexOf("Log(0)");
                 Assert.True(w.Device.Logged("write 23..23 = 0x0000"));
-                ShowPlaceWithEmptySetPlaceFreesLock(w);
+                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:11=-250", "5:14=4550", "5:4=4", "5:6=0x0400");
         }
     }
