@@ -464,7 +464,7 @@ namespace Caldelio
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(634, 129);
+            ClientSize = new Size(156, 129);
             Controls.Add(button2);
             Controls.Add(button1);
             Controls.Add(textBox1);

@@ -392,7 +392,7 @@ namespace Caldelio
 			// 
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.ClientSize = new Size(619, 164);
+			this.ClientSize = new Size(156, 164);
 			this.Controls.Add(this.button2);
 			this.Controls.Add(this.button1);
 			this.Controls.Add(this.textBox1);

@@ -90,6 +90,9 @@ namespace Caldelio.Tests
                 Assert.EndsWith("Initialization eeprom: Failed!\r\n", w.Get<TextBox>("textBox1").Text);
             }
             FormMain.programuser = "user";
+            // A user below service gets the narrow window: the log box and Initialization lie outside it.
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUS011", "7:4011:0100"))
+                Assert.True(w.Form.ClientSize.Width <= w.Get<TextBox>("textBox1").Left, w.Form.ClientSize.ToString());
         }
 
         [Fact]
