@@ -604,9 +604,8 @@ namespace Caldelio
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            // This persists register 0x15, the selected pattern, rather than the enable bits at
-            // 0x44.
-            SetValuetoeeprom(0x15);
+            // This persists the enable bits at 0x44, as the other modes persist their edit masks.
+            SetValuetoeeprom(0x44);
         }
 
         private void CbModesUserPatern1_CheckedChanged(object sender, EventArgs e)

@@ -618,9 +618,8 @@ namespace Caldelio
         }
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            // This persists register 21, which holds the selected pattern, not the allow bits in
-            // register 68.
-            SetValuetoeeprom(21);
+            // This persists the allow bits in register 68.
+            SetValuetoeeprom(68);
         }
 
 

@@ -620,9 +620,8 @@ namespace Caldelio
 
         private void BtModesUserpatternWriteToEeprom_Click(System.Object sender, System.EventArgs e)
         {
-            // Stores address 0x15, the active user pattern, while the allowed patterns live at
-            // 0x44.
-            SetValuetoeeprom(0x15);
+            // Stores address 0x44, the allowed patterns.
+            SetValuetoeeprom(0x44);
         }
 
 

@@ -414,8 +414,8 @@ namespace Caldelio
         }
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            // Saves register 21, the chosen pattern, not the allowed set in register 68.
-            SetValuetoeeprom(21);
+            // Saves the allowed set in register 68.
+            SetValuetoeeprom(68);
         }
         private void CbModesUserPatern1_CheckedChanged(object sender, EventArgs e)
         {

@@ -415,9 +415,8 @@ namespace Caldelio
 
 			private void BtModesUserpatternWriteToEeprom_Click(object sender, System.EventArgs e)
 			{
-				// Saves target 21, the active pattern. The allow bits in target 68 are not written
-				// by this button.
-				SetValuetoeeprom(21);
+				// Saves the allow bits in target 68.
+				SetValuetoeeprom(68);
 			}
 
 			/// <summary>

@@ -397,7 +397,7 @@ namespace Caldelio
 
         private void BtModesUserpatternWriteToEeprom_Click(System.Object sender, System.EventArgs e)
         {
-            SetValuetoeeprom(21);
+            SetValuetoeeprom(68);
         }
 
         private void CbModesUserPatern1_CheckedChanged(System.Object sender, System.EventArgs e)

@@ -410,8 +410,8 @@ namespace Caldelio
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            // Saves parameter 21, the user-pattern selection.
-            SetValuetoeeprom(21);
+            // Saves parameter 68, the user-pattern allow bits.
+            SetValuetoeeprom(68);
         }
 
         /// <summary>

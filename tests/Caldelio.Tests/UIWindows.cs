@@ -76,6 +76,16 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
+        /// The user pattern Write to EEPROM button stores the allow bits of register 68 (the
+        /// stations give it 0x0005), as the other modes store their edit masks.
+        /// </summary>
+        static void UserPatternEepromStoresAllowBits(ModuleWindow w)
+        {
+            w.Raise("BtModesUserpatternWriteToEeprom", "Click", EventArgs.Empty);
+            Assert.True(w.Device.Logged("write 68..68 = 0x0005"));
+        }
+
+        /// <summary>
         /// Return, then leaving, in a remote's show-places box while its set-places box holds no
         /// number: the message is shown and the window's lock is free again.
         /// </summary>
@@ -96,7 +106,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0290:0064", "5:11=2150", "5:17=2230", "5:63=11", "5:6=0x0100", "5:23=1"))
+            using (ModuleWindow w = new ModuleWindow("5:0290:0064", "5:68=5", "5:11=2150", "5:17=2230", "5:63=11", "5:6=0x0100", "5:23=1"))
             {
                 Assert.Equal("FormUI09x", w.Form.GetType().Name);
                 w.Read();
@@ -131,6 +141,7 @@ namespace Caldelio.Tests
                 tabs.SelectedTab = w.Get<TabPage>("TPSettings");
                 tabs.SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Relay Off", w.Get<ComboBox>("Cb_Digital_DO1_OfflineAction").Text);
+                UserPatternEepromStoresAllowBits(w);
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
             }
         }
@@ -138,7 +149,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_fw_0204_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0997:00CC", "5:11=1900", "5:17=1875", "5:63=0x0302"))
+            using (ModuleWindow w = new ModuleWindow("5:0997:00CC", "5:68=5", "5:11=1900", "5:17=1875", "5:63=0x0302"))
             {
                 Assert.Equal("FormUI09x_fw_0204", w.Form.GetType().Name);
                 // Register 63 holds the quick edit mode (high byte, 3 = fan) and the instant edit
@@ -166,6 +177,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_Step", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
                 Assert.Equal(0, w.Device.Count("write 56..56"));
+                UserPatternEepromStoresAllowBits(w);
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
@@ -174,7 +186,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_fw_0205_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0997:00CD", "5:11=2400", "5:17=2512", "5:6=0", "5:4=0x0010", "5:19=0x0100"))
+            using (ModuleWindow w = new ModuleWindow("5:0997:00CD", "5:68=5", "5:11=2400", "5:17=2512", "5:6=0", "5:4=0x0010", "5:19=0x0100"))
             {
                 Assert.Equal("FormUI09x_fw_0205", w.Form.GetType().Name);
                 w.Read();
@@ -230,6 +242,7 @@ namespace Caldelio.Tests
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, digital.X + 5, digital.Y + 5, 0));
                 w.Get<ComboBox>("Cb_Digital_DO2_OfflineAction").SelectedItem = "Relay Off";
                 Assert.True(w.Device.Logged("write 23..23 = 0x0200"));
+                UserPatternEepromStoresAllowBits(w);
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
@@ -238,7 +251,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI_fw_0204_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0245:00CC", "5:11=2000", "5:17=2105"))
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CC", "5:68=5", "5:11=2000", "5:17=2105"))
             {
                 Assert.Equal("FormUI_fw_0204", w.Form.GetType().Name);
                 w.Read();
@@ -253,6 +266,7 @@ namespace Caldelio.Tests
                 Assert.False(w.Device.Logged("write 10..10 = 0x4E20"));
                 PresenceResetDecimalPlacesAndHumidityStep(w);
                 WaitingTimeTakesOneByte(w);
+                UserPatternEepromStoresAllowBits(w);
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
             }
         }
@@ -260,7 +274,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxx_fw_0205_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0245:00CD", "5:11=1850", "5:17=1999", "5:63=10"))
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CD", "5:68=5", "5:11=1850", "5:17=1999", "5:63=10"))
             {
                 Assert.Equal("FormUIxxx_fw_0205", w.Form.GetType().Name);
                 w.Read();
@@ -275,6 +289,7 @@ namespace Caldelio.Tests
                 Assert.False(w.Device.Logged("write 10..10 = 0x9E58"));
                 PresenceResetDecimalPlacesAndHumidityStep(w);
                 Remote3AndHolidayShown(w);
+                UserPatternEepromStoresAllowBits(w);
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
@@ -283,7 +298,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxx_fw_0206_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0245:00CE", "5:11=2200", "5:17=2250", "5:63=0x000A"))
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CE", "5:68=5", "5:11=2200", "5:17=2250", "5:63=0x000A"))
             {
                 Assert.Equal("FormUIxxx_fw_0206", w.Form.GetType().Name);
                 w.Read();
@@ -320,6 +335,7 @@ namespace Caldelio.Tests
                 Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement);
                 WaitingTimeTakesOneByte(w);
                 Remote3AndHolidayShown(w);
+                UserPatternEepromStoresAllowBits(w);
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
@@ -328,7 +344,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxx_fw_0207_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0245:00CF", "5:11=2300", "5:17=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CF", "5:68=5", "5:11=2300", "5:17=2150"))
             {
                 Assert.Equal("FormUIxxx_fw_0207", w.Form.GetType().Name);
                 w.Read();
@@ -353,6 +369,7 @@ namespace Caldelio.Tests
                     Assert.Equal(ToolStripItemPlacement.Main, item.Placement);
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
+                UserPatternEepromStoresAllowBits(w);
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
             }
