@@ -154,6 +154,10 @@ namespace Caldelio.Tests
                 Assert.True(Logged(w, "st7 fc16 write 2..2 = 0x0010"));
                 Assert.False(w.Device.Logged("unknown station"));
             }
+            FormMain.programuser = "user";
+            // A user below service gets the narrow window: the log box and Initialization lie outside it.
+            using (ModuleWindow w = new ModuleWindow("7:F013:0205"))
+                Assert.True(w.Form.ClientSize.Width <= w.Get<TextBox>("textBox1").Left, w.Form.ClientSize.ToString());
         }
 
         /// <summary>
