@@ -330,11 +330,13 @@ namespace Caldelio
 			if ((retS & 2) > 0) { Rb_ControllerSettings_TempCorr_Absolute.Checked = true; } else { Rb_ControllerSettings_TempCorr_Relative.Checked = true; }
 			if ((retS & 4) > 0) { Rb_ControllerSettings_StopFanWhenHeating_Enable.Checked = true; } else { Rb_ControllerSettings_StopFanWhenHeating_Disable.Checked = true; }
 			if ((retS & 8) > 0) { Rb_ControllerSettings_StopFanWhenCooling_Enable.Checked = true; } else { Rb_ControllerSettings_StopFanWhenCooling_Disable.Checked = true; }
-			// Bits 4 and 5 have no else branch. With both clear, the fan-stage radios keep what
-			// they showed before.
+			// Bits 4 and 5 give the fan stages as the stage radios write them: 01 two, 10 one and
+			// 00 three.
 			if ((retS & 16) > 0) { Rb_ControllerSettings_NumberFanStage_2.Checked = true; }
-			if ((retS & 32) > 0) { Rb_ControllerSettings_NumberFanStage_1.Checked = true; Rb_ControllerSettings_ValvePolarity_NO.Checked = true; }
+			if ((retS & 32) > 0) { Rb_ControllerSettings_NumberFanStage_1.Checked = true; }
+			if ((retS & 48) == 0) { Rb_ControllerSettings_NumberFanStage_3.Checked = true; }
 			if ((retS & 64) > 0) { Rb_ControllerSettings_ValveExercise_On.Checked = true; } else { Rb_ControllerSettings_ValveExercise_Off.Checked = true; }
+			if ((retS & 128) > 0) { Rb_ControllerSettings_ValvePolarity_NO.Checked = true; } else { Rb_ControllerSettings_ValvePolarity_NC.Checked = true; }
 
 			retS = ((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Raw);
 			// The value is stored in tenths, so 35 shows 3.5.
@@ -546,7 +548,7 @@ namespace Caldelio
 			Tb_RH_speed1.Text = System.Convert.ToString(((Int16)retc) & 0xFF);
 			Int64 retd;
 			retd = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Value, out attributes, ValueTransformation.Raw);
-			Tb_RH_speed2.Text = System.Convert.ToString(((Int16)(retd & 0xFF00)) >> 8);
+			Tb_RH_speed2.Text = System.Convert.ToString((retd & 0xFF00) >> 8);
 
 			this.CreateAndRegisterVariables(143);
 			this.mDriver.UpdateItem(mStatusItem);
@@ -612,9 +614,10 @@ namespace Caldelio
 				// Keep each pair together and in this order.
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, value, 48);
-				// The high byte carries DayOfWeek, which runs from Sunday = 0 to Saturday = 6. The
-				// low byte is the hour in BCD, so Wednesday at 14 gives 0x0314.
-				value = ((int)DateTime.Now.DayOfWeek << 8) + ((DateTime.Now.Hour / 10 << 4) + DateTime.Now.Hour % 10);
+				// The high byte carries the weekday, Monday = 1 to Sunday = 7 as in the manual branch
+				// (DayOfWeek puts Sunday at 0). The low byte is the hour in BCD, so Wednesday at 14
+				// gives 0x0314.
+				value = ((DateTime.Now.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)DateTime.Now.DayOfWeek) << 8) + ((DateTime.Now.Hour / 10 << 4) + DateTime.Now.Hour % 10);
 				SetMaskValue(1, 1, 2);
 				SetMaskValue(65535, value, 49);
 				// Only two BCD digits of the year past 2000 are sent; 2037 gives 0x37. The year

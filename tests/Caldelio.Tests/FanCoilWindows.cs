@@ -30,7 +30,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC091_ShowsInputsAndWritesRHSpeed()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0502:0012", "5:7=0x0101", "5:142=0x3C28", "5:143=0x1200", "5:33=3"))
+            using (ModuleWindow w = new ModuleWindow("5:0502:0012", "5:7=0x0101", "5:142=0xC828", "5:143=0x1200", "5:33=3"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
@@ -38,7 +38,8 @@ namespace Caldelio.Tests
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = 9;
                 Assert.True(tabs.SelectedTab.Contains(w.Get<TextBox>("Tb_RH_speed2")));
-                Assert.Equal("60", w.Get<TextBox>("Tb_RH_speed2").Text);
+                // Speed 2 is the high byte as 0..255: 0xC8 shows 200.
+                Assert.Equal("200", w.Get<TextBox>("Tb_RH_speed2").Text);
                 Enter(w, "Tb_RH_speed3", "300");
                 Assert.Contains("Only number (0 -> 255): Only number (0 -> 255)", w.Boxes.Texts);
                 Enter(w, "Tb_RH_speed3", "120");
@@ -50,6 +51,22 @@ namespace Caldelio.Tests
                 w.Get<RadioButton>("ChBox_Fan_regulation_mode_1").Checked = true;
                 Assert.True(Logged(w, "write 33..33 = 0x0001"));
                 Assert.Equal(1, w.Device.Count("write 33..33"));
+                // Register 25 = 0: three fan stages and an NC valve; one stage (bits 4-5 = 10)
+                // keeps the NC valve (bit 7) on reload.
+                tabs.SelectedIndex = 2;
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_NumberFanStage_3").Checked);
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_ValvePolarity_NC").Checked);
+                w.Get<RadioButton>("Rb_ControllerSettings_NumberFanStage_1").Checked = true;
+                Assert.True(Logged(w, "write 25..25 = 0x0020"));
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 2;
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_ValvePolarity_NC").Checked);
+                // PC time: the weekday goes to the high byte of register 49 as Monday = 1 to
+                // Sunday = 7, as typed days go (a Sunday sent 0).
+                int day = DateTime.Now.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)DateTime.Now.DayOfWeek;
+                w.Get<CheckBox>("ChbSynchronizePCTime").Checked = true;
+                w.Raise("BtSynchronize", "Click", EventArgs.Empty);
+                Assert.True(Logged(w, "write 49..49 = 0x0" + day));
             }
         }
 
