@@ -248,10 +248,11 @@ namespace Caldelio
                         longvalue4 = (longvalue4 & ~0x0200) | 0x0000;
                     }
                     // Both words are rebuilt from all four combos on every change, so a change in
-                    // one combo also resends the others' current selections. longvalue2 is changed
-                    // here but not written by this handler.
+                    // one combo also resends the others' current selections. Of longvalue2 only the
+                    // offline enable bits are sent, to latchstate.
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
                 }
                 catch (Exception )
                 {
@@ -340,6 +341,7 @@ namespace Caldelio
                     }
                     SetValue(longvalue3, relaystate);
                     SetValue(longvalue4, relaystart);
+                    SetMaskValue(0x0300, longvalue2 & 0x0300, latchstate);
 
                 }
                 catch (Exception )

@@ -78,6 +78,18 @@ namespace Caldelio.Tests
             Assert.True(w.Device.Logged(write));
         }
 
+        /// <summary>
+        /// An offline action of Relay Off chosen on the digital page sets its enable bit in
+        /// register 23 (logged as write).
+        /// </summary>
+        static void OfflineRelayOffSetsEnableBit(ModuleWindow w, string box, string write)
+        {
+            w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
+            ComboBox offline = w.Get<ComboBox>(box);
+            offline.SelectedIndex = offline.Items.IndexOf("Relay Off");
+            Assert.True(w.Device.Logged(write));
+        }
+
         /// <summary>The CO2 correction calc with an empty calibration box shows "Only numbers".</summary>
         static void CalcWithEmptyCalibrationRefused(ModuleWindow w)
         {
@@ -142,6 +154,8 @@ namespace Caldelio.Tests
                 push.SelectedIndex = push.Items.IndexOf("Log(1)");
                 Assert.True(w.Device.Logged("write 6..6 = 0x0500"));
                 Assert.True(w.Device.Logged("write 23..23 = 0x0005"));
+                // DO2 offline Relay Off sets its enable bit 9 in register 23 (the latch bits stay).
+                OfflineRelayOffSetsEnableBit(w, "Cb_Digital_DO2_OfflineAction", "write 23..23 = 0x0205");
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:0=0x0920", "5:46=1550", "5:6=0x0100", "5:23=1");
         }
@@ -214,10 +228,7 @@ namespace Caldelio.Tests
                 // The CO2 correction with no reference asks for a number.
                 CalcWithEmptyCalibrationRefused(w);
                 // An offline action of Relay Off sets its enable bit 8 in register 23.
-                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
-                ComboBox offline = w.Get<ComboBox>("Cb_Digital_DO1_OfflineAction");
-                offline.SelectedIndex = offline.Items.IndexOf("Relay Off");
-                Assert.True(w.Device.Logged("write 23..23 = 0x0100"));
+                OfflineRelayOffSetsEnableBit(w, "Cb_Digital_DO1_OfflineAction", "write 23..23 = 0x0100");
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:20=259", "5:7=1", "5:46=1234", "5:55=7680", "5:0=2336");
         }
