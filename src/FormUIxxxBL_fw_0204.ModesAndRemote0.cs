@@ -625,8 +625,8 @@ namespace Caldelio
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            // Only iFanPaternMode is written to permanent memory here, not the iPaternFTMask bits.
-            SetValuetoeeprom((int)sal.PARAMETER.iFanPaternMode);
+            // The iPaternFTMask bits that the pattern check boxes write go to permanent memory.
+            SetValuetoeeprom((int)sal.PARAMETER.iPaternFTMask);
         }
         //-------------------------------------------------
         private void CbModesUserPatern1_CheckedChanged(object sender, EventArgs e)

@@ -725,9 +725,8 @@ namespace Caldelio
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            // Saves register 21, which holds the active pattern, while the allowed pattern bits
-            // are written to register 68.
-            SetValuetoeeprom(21);
+            // Saves register 68, the allowed pattern bits.
+            SetValuetoeeprom(68);
         }
 
         private void CbModesUserPatern1_CheckedChanged(object sender, EventArgs e)

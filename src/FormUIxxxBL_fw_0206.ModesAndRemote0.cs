@@ -795,11 +795,11 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Persists register 21 (the pattern selection) to permanent memory.
+        /// Persists register 68 (the editable-pattern bits) to permanent memory.
         /// </summary>
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            SetValuetoeeprom(21);
+            SetValuetoeeprom(68);
         }
 
         /// <summary>

@@ -50,12 +50,12 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Saves register 21, the selected pattern byte, to the device memory. The changes made by
-        /// the other handlers here are only sent as register writes.
+        /// Saves register 68, the pattern flags of the check boxes, to the device memory. The
+        /// pattern chosen with the radios (register 21) is only sent as a register write.
         /// </summary>
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            SetValuetoeeprom(21);//DC400.01.05
+            SetValuetoeeprom(68);//DC400.01.05
         }
 
         /// <summary>

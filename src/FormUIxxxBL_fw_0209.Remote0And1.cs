@@ -41,9 +41,8 @@ namespace Caldelio
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            // Register 21, the pattern selection, is passed to SetValuetoeeprom; the other
-            // settings on this form are not passed to it here.
-            SetValuetoeeprom(21);
+            // Register 68, the pattern allow bits, is passed to SetValuetoeeprom.
+            SetValuetoeeprom(68);
         }
 
         /// <summary>

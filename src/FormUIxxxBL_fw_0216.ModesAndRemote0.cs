@@ -241,8 +241,8 @@ namespace Caldelio
 
 		private void BtModesUserpatternWriteToEeprom_Click(object sender, System.EventArgs e)
 		{
-			// Stores register 0x0015 to EEPROM.
-			SetValuetoeeprom(0x0015);
+			// Stores register 0x0044, the pattern enable bits, to EEPROM.
+			SetValuetoeeprom(0x0044);
 		}
 
 		private void CbModesUserPatern1_CheckedChanged(object sender, System.EventArgs e)

@@ -242,9 +242,8 @@ namespace Caldelio
 
         private void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
         {
-            // Register 0x15 holds the active user pattern and is the one stored to permanent
-            // memory here.
-            this.SetValuetoeeprom(0x15);
+            // Register 0x44 holds the pattern enable bits and is stored to permanent memory here.
+            this.SetValuetoeeprom(0x44);
         }
 
         private void CbModesUserPatern1_CheckedChanged(object sender, EventArgs e)

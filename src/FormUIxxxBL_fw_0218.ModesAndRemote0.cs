@@ -238,8 +238,8 @@ namespace Caldelio
 
 		private void BtModesUserpatternWriteToEeprom_Click(object sender, System.EventArgs e)
 		{
-			// Only location 21, the selected pattern, is written to the device memory here.
-			SetValuetoeeprom(21);
+			// Location 68, the allowed patterns, is written to the device memory here.
+			SetValuetoeeprom(68);
 		}
 		
 		private void CbModesUserPatern1_CheckedChanged(object sender, System.EventArgs e)

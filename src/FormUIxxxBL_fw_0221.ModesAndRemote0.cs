@@ -517,7 +517,7 @@ namespace Caldelio
 		}
 		void BtModesUserpatternWriteToEeprom_Click(object sender, EventArgs e)
 		{
-			SetValuetoeeprom(21);
+			SetValuetoeeprom(68);
 		}
 		void CbModesUserPatern1_CheckedChanged(object sender, EventArgs e)
 		{
