@@ -77,12 +77,12 @@ namespace Caldelio.Tests
 
         /// <summary>
         /// The user pattern Write to EEPROM button stores the allow bits of register 68 (the
-        /// stations give it 0x0005), as the other modes store their edit masks.
+        /// stations give it 0x0005), as the other modes store their edit masks (logged as write).
         /// </summary>
-        static void UserPatternEepromStoresAllowBits(ModuleWindow w)
+        internal static void UserPatternEepromStoresAllowBits(ModuleWindow w, string write = "write 68..68 = 0x0005")
         {
             w.Raise("BtModesUserpatternWriteToEeprom", "Click", EventArgs.Empty);
-            Assert.True(w.Device.Logged("write 68..68 = 0x0005"));
+            Assert.True(w.Device.Logged(write));
         }
 
         /// <summary>

@@ -109,17 +109,6 @@ namespace Caldelio.Tests
             Assert.Equal("Two", w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits").Text);
         }
 
-        /// <summary>
-        /// The user pattern Write to EEPROM button stores the allow bits of register 68 that the
-        /// pattern check boxes write (the station gives it 5), as the other modes store their
-        /// edit masks (logged as write).
-        /// </summary>
-        static void UserPatternEepromStoresAllowBits(ModuleWindow w, string write)
-        {
-            w.Raise("BtModesUserpatternWriteToEeprom", "Click", EventArgs.Empty);
-            Assert.True(w.Device.Logged(write));
-        }
-
         [Fact]
         public void FormUIxxxBL_fw_0204_ShowsUptimeAndWritesSetTemp()
         {
@@ -142,7 +131,7 @@ namespace Caldelio.Tests
                 push.SelectedIndex = push.Items.IndexOf("Log(0)");
                 Assert.True(w.Device.Logged("write 6 = 1024 (0x0400)"));
                 Assert.True(w.Device.Logged("write 23 = 0 (0x0000)"));
-                UserPatternEepromStoresAllowBits(w, "write 68 = 5 (0x0005)");
+                UIWindows.UserPatternEepromStoresAllowBits(w, "write 68 = 5 (0x0005)");
             }, "5:68=5", "5:4=2", "5:55=0x0A00", "5:6=0x0400", "5:23=4", "5:0=0x0902");
         }
 
@@ -168,7 +157,7 @@ namespace Caldelio.Tests
                 Assert.True(w.Device.Logged("write 23..23 = 0x0005"));
                 // DO2 offline Relay Off sets its enable bit 9 in register 23 (the latch bits stay).
                 OfflineRelayOffSetsEnableBit(w, "Cb_Digital_DO2_OfflineAction", "write 23..23 = 0x0205");
-                UserPatternEepromStoresAllowBits(w, "write 68..68 = 0x0005");
+                UIWindows.UserPatternEepromStoresAllowBits(w);
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:68=5", "5:0=0x0920", "5:46=1550", "5:6=0x0100", "5:23=1");
         }
@@ -191,7 +180,7 @@ namespace Caldelio.Tests
                 // On a 0x0920 module the TPG page shows the minimum time in hundredths (register 46).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPTPG");
                 Assert.Equal("12.34", w.Get<TextBox>("Tb_TPG_MinTime").Text);
-                UserPatternEepromStoresAllowBits(w, "write 68..68 = 0x0005");
+                UIWindows.UserPatternEepromStoresAllowBits(w);
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:68=5", "5:208=2", "5:4=2", "5:0=0x0920", "5:46=1234");
         }
@@ -213,7 +202,7 @@ namespace Caldelio.Tests
                 DecimalPlacesKeepStepMinutes(w, "2", "write 55..55 = 0x1E02");
                 // Calculate with no calibration value is refused, not thrown.
                 CalcWithEmptyCalibrationRefused(w);
-                UserPatternEepromStoresAllowBits(w, "write 68..68 = 0x0005");
+                UIWindows.UserPatternEepromStoresAllowBits(w);
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:68=5", "5:55=0x1E01");
         }
@@ -244,7 +233,7 @@ namespace Caldelio.Tests
                 CalcWithEmptyCalibrationRefused(w);
                 // An offline action of Relay Off sets its enable bit 8 in register 23.
                 OfflineRelayOffSetsEnableBit(w, "Cb_Digital_DO1_OfflineAction", "write 23..23 = 0x0100");
-                UserPatternEepromStoresAllowBits(w, "write 68..68 = 0x0005");
+                UIWindows.UserPatternEepromStoresAllowBits(w);
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:68=5", "5:20=259", "5:7=1", "5:46=1234", "5:55=7680", "5:0=2336");
         }
@@ -311,7 +300,7 @@ namespace Caldelio.Tests
                 // An empty CO2 calibration box is refused with a message when calc is clicked.
                 CalcWithEmptyCalibrationRefused(w);
                 NoParityWithTwoStopBitsShown(w);
-                UserPatternEepromStoresAllowBits(w, "write 68..68 = 0x0005");
+                UIWindows.UserPatternEepromStoresAllowBits(w);
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:68=5", "5:19=0x0101", "5:20=1", "5:55=0x1E01", "5:4=4");
         }
@@ -331,7 +320,7 @@ namespace Caldelio.Tests
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Log(1)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
                 NoParityWithTwoStopBitsShown(w);
-                UserPatternEepromStoresAllowBits(w, "write 68..68 = 0x0005");
+                UIWindows.UserPatternEepromStoresAllowBits(w);
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:68=5", "5:55=0x1E00", "5:6=0x0400", "5:23=4", "5:4=4");
         }
@@ -362,7 +351,7 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp_Min", "KeyDown", Return);
                 Assert.Equal("5", min.Text);
                 NoParityWithTwoStopBitsShown(w);
-                UserPatternEepromStoresAllowBits(w, "write 68..68 = 0x0005");
+                UIWindows.UserPatternEepromStoresAllowBits(w);
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:68=5", "5:55=0x1E02", "5:6=0x0400", "5:23=4", "5:4=4");
         }
@@ -399,7 +388,7 @@ namespace Caldelio.Tests
                 push.SelectedItem = "Log(1)";
                 push.SelectedIndex = push.Items.IndexOf("Log(0)");
                 Assert.True(w.Device.Logged("write 23..23 = 0x0000"));
-                UserPatternEepromStoresAllowBits(w, "write 68..68 = 0x0005");
+                UIWindows.UserPatternEepromStoresAllowBits(w);
                 UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2");
             }, "5:68=5", "5:11=-250", "5:14=4550", "5:4=4", "5:6=0x0400");
         }
