@@ -628,8 +628,8 @@ namespace Caldelio
                     try
                     {
 
-                    // Only an integer string gets past this parse. Anything else goes to the catch
-                    // before the lock is taken.
+                    // Only an integer string gets past this parse. Anything else goes to the catch,
+                    // after the finally below has released the lock.
                     UInt16 value = Convert.ToUInt16(Convert.ToInt64(Tb_ControllerSettings_NumberOfSlave.Text) << 8);
                     SetMaskValue(0xFF00, value, 28);
 
