@@ -137,6 +137,7 @@ namespace ModComTool
             //SUBRAND
             if (velicina == "S")
             {
+                bool done = false;
                 try
                 {
                     // When several rows match, the last one in port order wins. When none match,
@@ -166,12 +167,20 @@ namespace ModComTool
                         Kalibrator.Write("FS\n");
                         Thread.Sleep(200);
                         Kalibrator.Write("LOC\n");
+                        done = true;
                     }
                 }
                 catch
                 {
                 }
                 Kalibrator.Close();
+                // Only the M622 has a short command; the Calys and the decade box are shorted with
+                // the 0 ohm setting of the R branch, whose lookup finds the same port (every
+                // device that serves S also serves R).
+                if (!done)
+                {
+                    SET("R", 0);
+                }
             }
 
             //OPEN
