@@ -573,6 +573,8 @@ namespace Caldelio
         /// </summary>
         void kalibrujnove()
         {
+            // Without the ±10 V range the first run makes the calibrator object here.
+            if (kalibrator == null && ChBRange10_10V.Checked == false) kalibrator = new ModComTool.Calib();
             if (ChBRange10_10V.Checked == true)
             {
                 this.Refresh();
@@ -582,8 +584,8 @@ namespace Caldelio
                 SetMaskValue(65535, 43690, 5);
 
 
-                // The calibrator object is created only in the ±10 V branch. The other branches
-                // use whatever kalibrator already holds.
+                // The calibrator object is created on each run in the ±10 V branch. The other
+                // branches use whatever kalibrator already holds.
                 kalibrator = new ModComTool.Calib();
 
                 if (kalibrator.SET("U", 0) == false) goto errex;
@@ -627,7 +629,7 @@ namespace Caldelio
                 SetMaskValue(65535, 48059, 5);
 
                 // This SET uses the instance created in the ±10 V branch, or one left from an
-                // earlier run.
+                // earlier run (or made at the start of the first).
                 if (kalibrator.SET("U", 0) == false) goto errex;
                 povolenikal();
                 offsetkalib();

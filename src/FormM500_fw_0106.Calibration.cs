@@ -397,12 +397,15 @@ namespace Caldelio
         /// </summary>
         private void kalibrujnove(){
             bool calibratorOk = true;
+            // Without the ±10 V range the first run makes the calibrator object here.
+            if (kalibrator == null && !ChBRange10_10V.Checked) kalibrator = new ModComTool.Calib();
             if (ChBRange10_10V.Checked){ // -10 + 10V range calibration
                 this.Refresh();
                 SetMaskValue(65535, 43690, 4); // Set ranges to -10 ..+10V
                 SetMaskValue(65535, 43690, 5);
-                // The calibrator object is only created inside the ±10 V block. When that range is
-                // unticked, later ranges call SET on whatever object kalibrator already holds.
+                // The calibrator object is created on each run inside the ±10 V block. When that
+                // range is unticked, later ranges call SET on whatever object kalibrator already
+                // holds (made at the start of a first run).
                 kalibrator = new ModComTool.Calib();
                 calibratorOk = false;
                 if (kalibrator.SET("U",0)){ // Set voltage to 0V
