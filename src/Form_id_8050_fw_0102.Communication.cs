@@ -1346,6 +1346,11 @@ namespace Caldelio
         private void kalibrujnove()
         {
             Boolean kalibratorpripojen = false;
+            // Without the -10+10 V range the first run makes the calibrator object here.
+            if (kalibrator == null && !ChBRange10_10V.Checked)
+            {
+                kalibrator = new Calib();
+            }
             do
             {
                 // -10+10
@@ -1355,9 +1360,9 @@ namespace Caldelio
                     this.Refresh();
                     SetMaskValue(0xFFFF, 43690, 4);
                     SetMaskValue(0xFFFF, 43690, 5);
-                    // A new Calib instance is created only inside the -10+10 V branch. Later
-                    // ranges use the field as it stands, so if that branch is unchecked they rely
-                    // on kalibrator already being set.
+                    // A new Calib instance is created on each run inside the -10+10 V branch.
+                    // Later ranges use the field as it stands, so if that branch is unchecked they
+                    // use the one of an earlier run, or the one made at the start of the first.
                     kalibrator = new Calib();
                     if (!kalibrator.SET("U", 0))
                     {
