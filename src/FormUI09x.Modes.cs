@@ -16,8 +16,8 @@ namespace Caldelio
             RbModesPresenceSetAuto.Checked = false;
             RbModesPresenceSetVacation.Checked = false;
             // The selected presence mode lives in the low byte (mask 255) of setpresencemode.
-            // Writing 0 clears the selection, and the radio buttons below are then unchecked to
-            // match.
+            // Writing 0 clears the selection after the radio buttons above are unchecked, so the
+            // codes their handlers write come before it.
             SetMaskValue(255, 0, setpresencemode);
         }
 

@@ -929,8 +929,8 @@ namespace Caldelio
 
         #region Fanmode
         /// <summary>
-        /// The high byte (0xFF00) of setfanmode holds the selected heat/cool code. This writes 0 to
-        /// clear it, then unchecks every option.
+        /// The high byte (0xFF00) of setfanmode holds the selected heat/cool code. This unchecks
+        /// every option, then writes 0 to clear it.
         /// </summary>
         private void BtModesHeatCoolReset_Click(object sender, EventArgs e)
         {
