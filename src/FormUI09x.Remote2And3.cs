@@ -254,6 +254,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Both decimal-place fields are read on every write because they share the
                     // single decplaces5 register. Editing one field re-sends the other field's
                     // current text.
@@ -267,7 +269,11 @@ namespace Caldelio
                     long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(places, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -289,12 +295,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(places, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -323,6 +335,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // The SetPlace handlers build the same combined word as the ShowPlace
                     // handlers, so the result does not depend on which field was edited.
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -330,7 +344,11 @@ namespace Caldelio
                     long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(places, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -352,12 +370,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     long places = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(places, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

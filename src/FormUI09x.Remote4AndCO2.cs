@@ -41,6 +41,8 @@ namespace Caldelio
                         // register write, so a combined decimal-place word is built and sent as
                         // one step.
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // The double is rounded to a whole number by Convert.ToInt64 before it is
                         // narrowed to short. For example, "1.6" becomes 2.
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -74,8 +76,12 @@ namespace Caldelio
                                 { this.Tb_Rem3_Value.MaxLength = 5; }
                             }
                         }
-                        // This is reached only when every step above succeeded.
+                        // The finally below releases the lock even when a step above throws.
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -126,6 +132,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     // Convert.ToInt64 rounds the double to a whole number before it is narrowed to
                     // short.
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
@@ -151,7 +159,11 @@ namespace Caldelio
                         }
                     }
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -209,6 +221,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                         short setplace =
                             (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
@@ -219,7 +233,11 @@ namespace Caldelio
                         // Unlike the ShowPlace handlers, this one does not change the value
                         // field's MaxLength.
                         this.lastvalue = this.Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -263,6 +281,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                     short setplace =
                         (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
@@ -271,7 +291,11 @@ namespace Caldelio
                     long totalinc = (Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace));
                     SetValue(totalinc, this.decplaces6);
                     this.lastvalue = this.Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -892,6 +916,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
                         short setplace =
                             (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
@@ -900,7 +926,11 @@ namespace Caldelio
                         long totalinc = (Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace));
                         SetValue(totalinc, this.decplaces7);
                         this.lastvalue = this.Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -942,6 +972,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
                     short setplace =
                         (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
@@ -950,7 +982,11 @@ namespace Caldelio
                     long totalinc = (Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace));
                     SetValue(totalinc, this.decplaces7);
                     this.lastvalue = this.Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

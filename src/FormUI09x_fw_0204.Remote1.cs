@@ -185,6 +185,8 @@ namespace Caldelio
           if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0.00)
           {
             Monitor.Enter(this);
+            try
+            {
 
             // The low byte comes from the ShowPlace box as it currently reads, so that box must
             // hold a number or the write fails into the catch.
@@ -195,7 +197,11 @@ namespace Caldelio
 
             lastvalue = Tb_Rem0_SetPlace.Text;
 
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
           }
           else
           {
@@ -227,6 +233,8 @@ namespace Caldelio
         if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0.00)
         {
           Monitor.Enter(this);
+          try
+          {
 
           Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
           Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
@@ -235,7 +243,11 @@ namespace Caldelio
 
           lastvalue = Tb_Rem0_SetPlace.Text;
 
+          }
+          finally
+          {
           Monitor.Exit(this);
+          }
         }
         else
         {
@@ -621,6 +633,8 @@ namespace Caldelio
           if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0.00)
           {
             Monitor.Enter(this);
+            try
+            {
 
             Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
             Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
@@ -631,7 +645,11 @@ namespace Caldelio
 
             lastvalue = Tb_Rem1_ShowPlace.Text;
 
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
           }
           else
           {
@@ -664,6 +682,8 @@ namespace Caldelio
         if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0.00)
         {
           Monitor.Enter(this);
+          try
+          {
 
           Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
           Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
@@ -672,7 +692,11 @@ namespace Caldelio
 
           lastvalue = Tb_Rem1_ShowPlace.Text;
 
+          }
+          finally
+          {
           Monitor.Exit(this);
+          }
         }
         else
         {
@@ -714,6 +738,8 @@ namespace Caldelio
           if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0.00)
           {
             Monitor.Enter(this);
+            try
+            {
 
             Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
             Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
@@ -733,7 +759,11 @@ namespace Caldelio
             else if (Tb_Rem1_SetPlace.Text == "1") { Tb_Rem1_Value.MaxLength = 6; }
             else if (Tb_Rem1_SetPlace.Text == "0") { Tb_Rem1_Value.MaxLength = 5; }
 
+            }
+            finally
+            {
             Monitor.Exit(this);
+            }
           }
           else
           {
@@ -766,6 +796,8 @@ namespace Caldelio
         if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2.00 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0.00)
         {
           Monitor.Enter(this);
+          try
+          {
 
           // This throws into the catch if the ShowPlace box does not hold a number, and then the
           // SetPlace text is restored.
@@ -776,7 +808,11 @@ namespace Caldelio
 
           lastvalue = Tb_Rem1_SetPlace.Text;
 
+          }
+          finally
+          {
           Monitor.Exit(this);
+          }
         }
         else
         {

@@ -290,6 +290,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Fractional input is rounded to a whole count. For example, 1.5 becomes 2 and
                     // 0.5 becomes 0 (ties to even).
                     short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -302,7 +304,11 @@ namespace Caldelio
                     long txtvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(txtvalue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -333,12 +339,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     long txtvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(txtvalue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -379,12 +391,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     long txtvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(txtvalue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -415,12 +433,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     long txtvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces);
                     this.SetValue(txtvalue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -769,6 +793,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                     short setPlaces = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                     // Same layout as Rem2, sent to decplaces6: SetPlace in the high byte,
@@ -793,7 +819,11 @@ namespace Caldelio
                         // Five characters fit "-199".
                         this.Tb_Rem3_Value.MaxLength = 5;
                     }
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

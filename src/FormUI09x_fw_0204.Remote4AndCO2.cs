@@ -98,6 +98,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The show-place text is read from the other box here. If that box holds
                         // text that does not parse, this entry is also refused and restored.
                         short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -107,7 +109,11 @@ namespace Caldelio
                         long ChangedValue = Convert.ToInt16(CoincidentalSetDecPlaces << 8) + Convert.ToInt16(CoincidentalShowDecPlaces);
                         SetValue(ChangedValue, decplaces6);
                         lastvalue = Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -141,12 +147,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short CoincidentalSetDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     long ChangedValue = Convert.ToInt16(CoincidentalSetDecPlaces << 8) + Convert.ToInt16(CoincidentalShowDecPlaces);
                     SetValue(ChangedValue, decplaces6);
                     lastvalue = Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -616,12 +628,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short CoincidentalShowDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     short CoincidentalSetDecPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     long ChangedValue = Convert.ToInt16(CoincidentalSetDecPlaces << 8) + Convert.ToInt16(CoincidentalShowDecPlaces);
                     SetValue(ChangedValue, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

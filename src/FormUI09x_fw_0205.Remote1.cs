@@ -140,12 +140,18 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0) 
 						{
 							Monitor.Enter(this);
+							try
+							{
 							Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
 							Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
 							Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 							SetValue(value,decplaces3);
 							lastvalue = Tb_Rem0_SetPlace.Text;
+							}
+							finally
+							{
 							Monitor.Exit(this);
+							}
 					} else 	{
 							string text = ("Only number (0 -> 2)");
 							string title = ("Only number (0 -> 2)");
@@ -174,12 +180,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
+					try
+					{
 					Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
 					Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
 					Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 					SetValue(value,decplaces3);
 					lastvalue = Tb_Rem0_SetPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				} else 	{
 							string text = ("Only number (0 -> 2)");
 							string title = ("Only number (0 -> 2)");
@@ -489,12 +501,18 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0) 
 					{
 						Monitor.Enter(this);
+						try
+						{
 						Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
 						Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
 						Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 						SetValue(value,decplaces4);
 						lastvalue = Tb_Rem1_ShowPlace.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					} else 	{
 							string text = ("Only number (0 -> 2)");
 							string title = ("Only number (0 -> 2)");
@@ -523,12 +541,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
+					try
+					{
 					Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
 					Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
 					Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 					SetValue(value,decplaces4);
 					lastvalue = Tb_Rem1_ShowPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				} else 	{
 						string text = ("Only number (0 -> 2)");
 						string title = ("Only number (0 -> 2)");
@@ -564,6 +588,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0) 
 						{
 							Monitor.Enter(this);
+							try
+							{
 							Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
 							Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
 							Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
@@ -577,7 +603,11 @@ namespace Caldelio
 							} else if (Tb_Rem1_SetPlace.Text == "0") {
 								Tb_Rem1_Value.MaxLength = 5;
 							}
+							}
+							finally
+							{
 							Monitor.Exit(this);
+							}
 					} else 	{
 							string text = ("Only number (0 -> 2)");
 							string title = ("Only number (0 -> 2)");
@@ -606,12 +636,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0) 
 				{
 					Monitor.Enter(this);
+					try
+					{
 					Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
 					Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
 					Int64 value = Convert.ToInt16(setPlaces<<8) + Convert.ToInt16(showPlaces);
 					SetValue(value,decplaces4);
 					lastvalue = Tb_Rem1_SetPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				} else 	{
 							string text = ("Only number (0 -> 2)");
 							string title = ("Only number (0 -> 2)");

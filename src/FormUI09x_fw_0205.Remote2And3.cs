@@ -218,13 +218,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                         short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         Int64 valh;
                         valh = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                         SetValue(valh, this.decplaces5);
                         this.lastvalue = Tb_Rem2_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -252,13 +258,19 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     Int64 valh;
                     valh = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                     SetValue(valh, this.decplaces5);
                     this.lastvalue = Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -289,13 +301,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                         short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         Int64 valh;
                         valh = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                         SetValue(valh, this.decplaces5);
                         this.lastvalue = Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -323,13 +341,19 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     Int64 valh;
                     valh = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                     SetValue(valh, this.decplaces5);
                     this.lastvalue = Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -622,6 +646,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         Int64 valh;
@@ -642,7 +668,11 @@ namespace Caldelio
                             Tb_Rem3_Value.MaxLength = 5;
                         }
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {

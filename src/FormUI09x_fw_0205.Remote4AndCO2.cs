@@ -20,6 +20,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Convert.ToInt64 rounds a double to the nearest whole number, with ties going
                     // to the even number. So "1.5" becomes 2 and "0.5" becomes 0.
                     Int16 Tb_Rem3_ShowPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -51,7 +53,11 @@ namespace Caldelio
                     }
 
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -102,6 +108,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 Tb_Rem3_ShowPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         Int16 Tb_Rem3_SetPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         // The packing is the same as in the ShowPlace handlers: set-places in the
@@ -109,7 +117,11 @@ namespace Caldelio
                         Int64 Tx_decplaces = Convert.ToInt16(Tb_Rem3_SetPlace_short << 8) + Convert.ToInt16(Tb_Rem3_ShowPlace_short);
                         SetValue(Tx_decplaces, decplaces6);
                         lastvalue = Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -146,12 +158,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 Tb_Rem3_ShowPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     Int16 Tb_Rem3_SetPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     Int64 Tx_decplaces = Convert.ToInt16(Tb_Rem3_SetPlace_short << 8) + Convert.ToInt16(Tb_Rem3_ShowPlace_short);
                     SetValue(Tx_decplaces, decplaces6);
                     lastvalue = Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -627,12 +645,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 Tb_Rem4_ShowPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         Int16 Tb_Rem4_SetPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                         Int64 Tb_Rem4_decplaces = Convert.ToInt16(Tb_Rem4_SetPlace_short << 8) + Convert.ToInt16(Tb_Rem4_ShowPlace_short);
                         SetValue(Tb_Rem4_decplaces, decplaces7);
                         lastvalue = Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -667,12 +691,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 Tb_Rem4_ShowPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     Int16 Tb_Rem4_SetPlace_short = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     Int64 Tb_Rem4_decplaces = Convert.ToInt16(Tb_Rem4_SetPlace_short << 8) + Convert.ToInt16(Tb_Rem4_ShowPlace_short);
                     SetValue(Tb_Rem4_decplaces, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

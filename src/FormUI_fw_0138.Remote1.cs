@@ -73,6 +73,8 @@ namespace Caldelio
                         // Locks on the form so the device write and the lastvalue update happen
                         // together.
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64 rounds the parsed double to the nearest whole number
                         // before the cast to short.
                         short showPlaces = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -82,7 +84,11 @@ namespace Caldelio
                         long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
                         SetValue(places, decplaces3);
                         lastvalue = Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -120,12 +126,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
                     SetValue(places, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -491,6 +503,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         // The set place is taken from its own box as it reads now. Non-numeric
                         // text there throws and restores this box instead.
@@ -500,7 +514,11 @@ namespace Caldelio
                         long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
                         SetValue(places, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -532,12 +550,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
                     SetValue(places, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -576,6 +600,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
@@ -601,7 +627,11 @@ namespace Caldelio
 
                         // The lock is released only after MaxLength is updated, so the write and
                         // the length change happen under the same lock.
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -636,12 +666,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     long places = (Convert.ToInt16((setPlaces << 8)) + Convert.ToInt16(showPlaces));
                     SetValue(places, decplaces4);
                     lastvalue = Tb_Rem1_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

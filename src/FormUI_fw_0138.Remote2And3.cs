@@ -198,6 +198,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         Int16 show_place = (Int16)Convert.ToInt64(Convert.ToDouble
                             (Tb_Rem2_ShowPlace.Text));
@@ -215,7 +217,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Rem2_ShowPlace.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -256,6 +262,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 show_place = (Int16)Convert.ToInt64(Convert.ToDouble
                         (Tb_Rem2_ShowPlace.Text));
@@ -271,7 +279,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem2_ShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -318,6 +330,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         Int16 show_place = (Int16)Convert.ToInt64(Convert.ToDouble
                             (Tb_Rem2_ShowPlace.Text));
@@ -333,7 +347,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Rem2_SetPlace.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -373,6 +391,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 show_place = (Int16)Convert.ToInt64(Convert.ToDouble
                         (Tb_Rem2_ShowPlace.Text));
@@ -386,7 +406,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem2_SetPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -844,6 +868,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         Int16 show_place = (Int16)Convert.ToInt64(Convert.ToDouble
                             (Tb_Rem3_ShowPlace.Text));
@@ -880,7 +906,11 @@ namespace Caldelio
                                 }
 
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -921,6 +951,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 show_place = (Int16)Convert.ToInt64(Convert.ToDouble
                         (Tb_Rem3_ShowPlace.Text));
@@ -953,7 +985,11 @@ namespace Caldelio
                                 Tb_Rem3_Value.MaxLength = 5;
                             }
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -1003,6 +1039,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         Int16 show_place = (Int16)Convert.ToInt64(Convert.ToDouble
                             (Tb_Rem3_ShowPlace.Text));
@@ -1017,7 +1055,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Rem3_SetPlace.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -1057,6 +1099,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 show_place = (Int16)Convert.ToInt64(Convert.ToDouble
                         (Tb_Rem3_ShowPlace.Text));
@@ -1070,7 +1114,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem3_SetPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

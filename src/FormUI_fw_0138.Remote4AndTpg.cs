@@ -352,12 +352,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2d)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                         long setdata = Convert.ToInt16(setPlaces << 8) + showPlaces;
                         SetValue(setdata, decplaces7);
                         lastvalue = Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -380,6 +386,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2d)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     // If the show-places box holds non-numeric text, this throws, and the
@@ -387,7 +395,11 @@ namespace Caldelio
                     long setdata = Convert.ToInt16(setPlaces << 8) + showPlaces;
                     SetValue(setdata, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

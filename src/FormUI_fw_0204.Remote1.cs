@@ -23,6 +23,8 @@ namespace Caldelio
                     {
 
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The register holds both place counts. Editing the set-place box also
                         // rereads the show-place box, so bad text there throws too and restores
@@ -42,7 +44,11 @@ namespace Caldelio
                         // entry falls back to the value last sent.
                         lastvalue = Tb_Rem0_SetPlace.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -93,6 +99,8 @@ namespace Caldelio
 
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
@@ -103,7 +111,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem0_SetPlace.Text; 
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
 
                 else
@@ -608,6 +620,8 @@ namespace Caldelio
 
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // Show places are the low byte and set places the high byte of decplaces4.
                         // Both box texts are read so that neither byte is lost.
@@ -621,7 +635,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Rem1_ShowPlace.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -666,6 +684,8 @@ namespace Caldelio
 
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     // This is the same two-byte packing as on the Enter key. Unparsable text in
                     // the set-place box also throws here.
@@ -678,7 +698,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem1_ShowPlace.Text; 
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
 
                 else
@@ -730,6 +754,8 @@ namespace Caldelio
 
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // Both place boxes feed decplaces4, so editing either one rewrites the
                         // whole register.
@@ -760,7 +786,11 @@ namespace Caldelio
                         }
                         
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -804,6 +834,8 @@ namespace Caldelio
 
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     // This is the same two-byte packing; unlike the Enter-key path, the Value box
                     // length is not adjusted here.
@@ -819,7 +851,11 @@ namespace Caldelio
 
                    
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
 
                 else

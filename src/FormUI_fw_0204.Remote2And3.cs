@@ -210,6 +210,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     Int16 hdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     // High byte holds set places and low byte holds show places. Set 2 and show 0
@@ -217,7 +219,11 @@ namespace Caldelio
                     Int64 value = Convert.ToInt16(hdecplaces << 8) + Convert.ToInt16(Sdecplaces);
                     SetValue(value, decplaces5);
                     lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -304,12 +310,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     Int16 hdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     Int64 value = Convert.ToInt16(hdecplaces << 8) + Convert.ToInt16(Sdecplaces);
                     SetValue(value, decplaces5);
                     lastvalue = this.Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -738,6 +750,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                     Int16 hdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                     Int64 value = Convert.ToInt16(hdecplaces << 8) + Convert.ToInt16(Sdecplaces);
@@ -763,7 +777,11 @@ namespace Caldelio
                             }
                         }
                     }
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -807,13 +825,19 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                         Int16 hdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                         // Set 1 and show 0 give 256.
                         Int64 value = Convert.ToInt16(hdecplaces << 8) + Convert.ToInt16(Sdecplaces);
                         SetValue(value, decplaces6);
                         lastvalue = this.Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -847,12 +871,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 Sdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                     Int16 hdecplaces = (Int16)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                     Int64 value = Convert.ToInt16(hdecplaces << 8) + Convert.ToInt16(Sdecplaces);
                     SetValue(value, decplaces6);
                     lastvalue = this.Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -406,6 +406,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0)
                     {
                         Monitor.Enter((object)this);
+                        try
+                        {
                         // Editing SetPlace still rebuilds the whole word from both boxes.
                         // ShowPlace keeps its current text in the low byte.
                         short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -414,7 +416,11 @@ namespace Caldelio
                         long places = (long)Convert.ToInt16((int)setPlaces << 8) + (long)Convert.ToInt16((int)showPlaces);
                         this.SetValue(places, this.decplaces7);
                         this.lastvalue = this.Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit((object)this);
+                        }
                     }
                     else
                     {
@@ -441,13 +447,19 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2.0)
                 {
                     Monitor.Enter((object)this);
+                    try
+                    {
                     // The Leave path packs both boxes the same way as the Return handler.
                     short showPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
                     long places = (long)Convert.ToInt16((int)setPlaces << 8) + (long)Convert.ToInt16((int)showPlaces);
                     this.SetValue(places, this.decplaces7);
                     this.lastvalue = this.Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit((object)this);
+                    }
                 }
                 else
                 {

@@ -116,6 +116,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both fields are converted through double first, so text like "1.0" is
                         // accepted and rounded to a whole number.
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -128,7 +130,11 @@ namespace Caldelio
                         // text box.
                         SetValue(sum, decplaces3);
                         lastvalue = Tb_Rem0_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -157,12 +163,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     long sum = ((Convert.ToInt16(setplace << 8)) + Convert.ToInt16(showplace));
                     SetValue(sum, decplaces3);
                     lastvalue = Tb_Rem0_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -197,12 +209,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                         short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                         long sum = ((Convert.ToInt16(setplace << 8)) + Convert.ToInt16(showplace));
                         SetValue(sum, decplaces3);
                         lastvalue = Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -231,12 +249,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     long sum = ((Convert.ToInt16(setplace << 8)) + Convert.ToInt16(showplace));
                     SetValue(sum, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -588,13 +612,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // For example, set 2 and show 0 give 0x0200 = 512.
                         long sum = ((Convert.ToInt16(setplace << 8)) + Convert.ToInt16(showplace));
                         SetValue(sum, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -623,12 +653,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     long sum = ((Convert.ToInt16(setplace << 8)) + Convert.ToInt16(showplace));
                     SetValue(sum, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -666,6 +702,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         long sum = ((Convert.ToInt16(setplace << 8)) + Convert.ToInt16(showplace));
@@ -687,7 +725,11 @@ namespace Caldelio
                         {
                             Tb_Rem1_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -717,12 +759,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     long sum = ((Convert.ToInt16(setplace << 8)) + Convert.ToInt16(showplace));
                     SetValue(sum, decplaces4);
                     lastvalue = Tb_Rem1_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

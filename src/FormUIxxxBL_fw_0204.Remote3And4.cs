@@ -23,6 +23,8 @@ namespace Caldelio
                         // The form instance is locked while the register write and lastvalue
                         // update run together.
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both fields are read together because the register packs both counts. A
                         // change to either field rewrites the whole register, using the value
                         // currently shown in the other field.
@@ -43,7 +45,11 @@ namespace Caldelio
                             Tb_Rem3_Value.MaxLength = 6;
                         else if (Tb_Rem3_ShowPlace.Text == "0")
                             Tb_Rem3_Value.MaxLength = 5;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -70,6 +76,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
@@ -81,7 +89,11 @@ namespace Caldelio
                         Tb_Rem3_Value.MaxLength = 6;
                     else if (Tb_Rem3_ShowPlace.Text == "0")
                         Tb_Rem3_Value.MaxLength = 5;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -115,12 +127,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(value, decplaces6);
                         lastvalue = Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -143,12 +161,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(value, decplaces6);
                     lastvalue = Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -413,6 +437,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                         long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
@@ -420,7 +446,11 @@ namespace Caldelio
                         // decplaces7.
                         SetValue(value, decplaces7);
                         lastvalue = Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -443,12 +473,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(value, decplaces7);
                     lastvalue = Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -477,12 +513,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                         long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(value, decplaces7);
                         lastvalue = Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -505,12 +547,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(value, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

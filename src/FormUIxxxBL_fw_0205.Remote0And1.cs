@@ -201,6 +201,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)); // ziskam count z textboxu 
                         // The other place box is read as well because both settings share one
                         // register. If that box is empty or not numeric, the write fails with the
@@ -213,7 +215,11 @@ namespace Caldelio
                         Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));  // "bitova maska posunuti" - showPlace + (setPlace<<8)
                         SetValue(value, decplaces3);
                         lastvalue = Tb_Rem0_ShowPlace.Text;  // povodni hodnota v boxu+
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -246,12 +252,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_ShowPlace.Text) < 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
                     SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -288,6 +300,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_SetPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Same packing as the display-place handlers. Editing either box rewrites
                         // the whole register from the current text of both boxes.
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)); // ziskam count z textboxu 
@@ -295,7 +309,11 @@ namespace Caldelio
                         Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
                         SetValue(value, decplaces3);
                         lastvalue = Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -326,12 +344,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem0_SetPlace.Text) < 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
                     SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -669,13 +693,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // The same packing as for Rem0, but written to decplaces4.
                         Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
                         SetValue(value, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -706,12 +736,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_ShowPlace.Text) < 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
                     SetValue(value, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -748,6 +784,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem1_SetPlace.Text) < 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         Int64 value = (Convert.ToInt16((setPlace) << 8) + (Convert.ToInt16(showPlace)));
@@ -771,7 +809,11 @@ namespace Caldelio
                             Tb_Rem1_Value.MaxLength = 5;
                         }
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {

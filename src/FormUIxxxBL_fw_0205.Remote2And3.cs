@@ -494,12 +494,18 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem2_SetPlace.Text) < 0)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						short showplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_ShowPlace.Text)));
 						short setplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_SetPlace.Text)));
 						Int64 value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
 						SetValue(value, this.decplaces5);
 						lastvalue = this.Tb_Rem2_SetPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -528,12 +534,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem2_SetPlace.Text) < 0)
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					short showplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_ShowPlace.Text)));
 					short setplace = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem2_SetPlace.Text)));
 					Int64 value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
 					SetValue(value, this.decplaces5);
 					lastvalue = this.Tb_Rem2_SetPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -127,6 +127,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_ShowPlace.Text)));
                     short Place2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_SetPlace.Text)));
                     long set_remote = Convert.ToInt16(Place2 << 8) + Convert.ToInt16(Place1);
@@ -135,7 +137,11 @@ namespace Caldelio
                     if (Tb_Rem3_ShowPlace.Text == "2") { Tb_Rem3_Value.MaxLength = 7; }
                     else if (Tb_Rem3_ShowPlace.Text == "1") { Tb_Rem3_Value.MaxLength = 6; }
                     else if (Tb_Rem3_ShowPlace.Text == "0") { Tb_Rem3_Value.MaxLength = 5; }
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -178,6 +184,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_ShowPlace.Text)));
                         short Place2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_SetPlace.Text)));
                         // SetPlace goes to the high byte. For example, SetPlace 2 and ShowPlace 0
@@ -185,7 +193,11 @@ namespace Caldelio
                         long set_remote = Convert.ToInt16(Place2 << 8) + Convert.ToInt16(Place1);
                         SetValue(set_remote, decplaces6);
                         lastvalue = Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -219,12 +231,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem3_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_ShowPlace.Text)));
                     short Place2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem3_SetPlace.Text)));
                     long set_remote = Convert.ToInt16(Place2 << 8) + Convert.ToInt16(Place1);
                     SetValue(set_remote, decplaces6);
                     lastvalue = Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -589,6 +607,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_ShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                         short Place2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                         // Tb_Rem4_SetPlace fills the high byte and this box fills the low byte.
@@ -596,7 +616,11 @@ namespace Caldelio
                         long set_remote = Convert.ToInt16(Place2 << 8) + Convert.ToInt16(Place1);
                         SetValue(set_remote, decplaces7);
                         lastvalue = Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -630,12 +654,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_ShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                     short Place2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                     long set_remote = Convert.ToInt16(Place2 << 8) + Convert.ToInt16(Place1);
                     SetValue(set_remote, decplaces7);
                     lastvalue = Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -674,6 +704,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_SetPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both place boxes are re-read on every write, so a change in either box
                         // rewrites the whole register.
                         short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
@@ -681,7 +713,11 @@ namespace Caldelio
                         long set_remote = Convert.ToInt16(Place2 << 8) + Convert.ToInt16(Place1);
                         SetValue(set_remote, decplaces7);
                         lastvalue = Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -715,12 +751,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Rem4_SetPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short Place1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                     short Place2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                     long set_remote = Convert.ToInt16(Place2 << 8) + Convert.ToInt16(Place1);
                     SetValue(set_remote, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

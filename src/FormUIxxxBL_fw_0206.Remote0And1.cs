@@ -224,6 +224,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Show places forms the low byte and set places the high byte. For
                         // example, set 2 and show 1 give (2 << 8) + 1 = 0x0201 = 513.
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -235,7 +237,11 @@ namespace Caldelio
                         SetValue(value, decplaces3);
                         lastvalue = Tb_Rem0_ShowPlace.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -273,13 +279,19 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_ShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -327,6 +339,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                         Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                         // With set 1 and show 0, the word is 0x0100 = 256. With both at 0, the
@@ -334,7 +348,11 @@ namespace Caldelio
                         long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(value, decplaces3);
                         lastvalue = Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -372,12 +390,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -807,6 +831,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // For example, set 1 and show 2 give (1 << 8) + 2 = 258.
@@ -814,7 +840,11 @@ namespace Caldelio
                         SetValue(value, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -853,13 +883,19 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(value, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -908,6 +944,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
@@ -930,7 +968,11 @@ namespace Caldelio
                         {
                             Tb_Rem1_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {

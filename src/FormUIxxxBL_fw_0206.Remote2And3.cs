@@ -37,6 +37,8 @@ namespace Caldelio
 				{
 					// The lock on the form is held only around the write and the lastvalue update.
 					Monitor.Enter(this);
+					try
+					{
 					// Both decimal-place fields are read here, even though only SetPlace was
 					// edited. The packed word always carries the current text of both boxes, so
 					// non-numeric text in ShowPlace also ends up in the catch block.
@@ -52,7 +54,11 @@ namespace Caldelio
 					// lastvalue is updated only after the write, so a rejected entry later
 					// restores the last accepted text.
 					this.lastvalue = this.Tb_Rem1_SetPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -458,6 +464,8 @@ namespace Caldelio
 				if (e.KeyCode == Keys.Return && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					// Although SetPlace is the field being edited, ShowPlace is still read for the
 					// low byte.
 					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
@@ -465,7 +473,11 @@ namespace Caldelio
 					long value = (long)Convert.ToInt16((int)setPlace << 8) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else if (e.KeyCode == Keys.Return)
 				{
@@ -492,12 +504,18 @@ namespace Caldelio
 				if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
 					short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
 					long value = (long)Convert.ToInt16((int)setPlace << 8) + (long)Convert.ToInt16((int)showPlace);
 					this.SetValue(value, this.decplaces5);
 					this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -85,6 +85,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         int showdecplace, setdecplace;
                         Int64 temp;
@@ -123,7 +125,11 @@ namespace Caldelio
                             Tb_Rem3_Value.MaxLength = 5;
                         }
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -165,6 +171,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     int showdecplace, setdecplace;
                     Int64 temp;
@@ -194,7 +202,11 @@ namespace Caldelio
                         Tb_Rem3_Value.MaxLength = 5;
                     }
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -244,6 +256,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         int showdecplace, setdecplace;
                         Int64 temp;
@@ -260,7 +274,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Rem3_SetPlace.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -301,6 +319,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     int showdecplace, setdecplace;
                     Int64 temp;
@@ -316,7 +336,11 @@ namespace Caldelio
                     lastvalue = Tb_Rem3_SetPlace.Text;
 
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -745,6 +769,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         int showdecplace, setdecplace;
                         Int64 temp;
@@ -760,7 +786,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Rem4_ShowPlace.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -800,6 +830,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     int showdecplace, setdecplace;
                     Int64 temp;
@@ -814,7 +846,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem4_ShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -861,6 +897,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         int showdecplace, setdecplace;
                         Int64 temp;
@@ -875,7 +913,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Rem4_SetPlace.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -915,6 +957,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     int showdecplace, setdecplace;
                     Int64 temp;
@@ -929,7 +973,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem4_SetPlace.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

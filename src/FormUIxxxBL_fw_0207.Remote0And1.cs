@@ -536,6 +536,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short vysledek = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text))));
                         // The other box is parsed as well. If its text does not parse, the catch
                         // block shows the warning and restores this box instead.
@@ -545,7 +547,11 @@ namespace Caldelio
                         Int64 vysledek3 = Convert.ToInt16(vysledek1 << 8) + Convert.ToInt16(vysledek);
                         SetValue(vysledek3, decplaces3);
                         lastvalue = Tb_Rem0_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -576,6 +582,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short vysledek = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text))));
                     short vysledek1 = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text))));
                     // The high byte comes from SetPlace and the low byte from ShowPlace. 2 and 0
@@ -583,7 +591,11 @@ namespace Caldelio
                     Int64 vysledek3 = Convert.ToInt16(vysledek1 << 8) + Convert.ToInt16(vysledek);
                     SetValue(vysledek3, decplaces3);
                     lastvalue = Tb_Rem0_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -619,6 +631,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short vysledek = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text))));
                         short vysledek1 = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text))));
                         // The same packing as in the ShowPlace handlers. Both boxes are read, so
@@ -626,7 +640,11 @@ namespace Caldelio
                         Int64 vysledek3 = Convert.ToInt16(vysledek1 << 8) + Convert.ToInt16(vysledek);
                         SetValue(vysledek3, decplaces3);
                         lastvalue = Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -656,6 +674,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     short vysledek = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text))));
                     short vysledek1 = ((Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text))));
@@ -663,7 +683,11 @@ namespace Caldelio
                     Int64 vysledek3 = Convert.ToInt16(vysledek1 << 8) + Convert.ToInt16(vysledek);
                     SetValue(vysledek3, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -159,6 +159,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 
 						// The display places and the setting places share one register. Both boxes
 						// are read, so an unparsable SetPlace box also makes this entry fail and
@@ -176,7 +178,11 @@ namespace Caldelio
 						lastvalue = Tb_Rem1_ShowPlace.Text;
 
 				
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 				
 					}
 					else
@@ -209,6 +215,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					
 					// Convert.ToInt64 rounds a fractional entry, so 1.6 is stored as 2.
 					Int16 A = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -221,7 +229,11 @@ namespace Caldelio
 
 					lastvalue = Tb_Rem1_ShowPlace.Text;
 				
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -262,6 +274,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 
 						// The ShowPlace box is read as well because both values are packed into
 						// decplaces4.
@@ -297,7 +311,11 @@ namespace Caldelio
 							}
 						}
 				
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 				
 					}
 					else
@@ -330,6 +348,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					
 					// The ShowPlace box must also parse, or the catch block restores this box.
 					Int16 A = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -340,7 +360,11 @@ namespace Caldelio
 
 					lastvalue = Tb_Rem1_SetPlace.Text;
 				
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -837,6 +861,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 
 						Int16 A = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 						Int16 B = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
@@ -849,7 +875,11 @@ namespace Caldelio
 						lastvalue = Tb_Rem2_SetPlace.Text;
 
 				
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 				
 					}
 					else
@@ -881,6 +911,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					
 					Int16 A = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 					Int16 B = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
@@ -890,7 +922,11 @@ namespace Caldelio
 
 					lastvalue = Tb_Rem2_SetPlace.Text;
 				
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

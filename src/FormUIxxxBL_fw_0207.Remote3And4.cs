@@ -321,6 +321,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64(double) rounds to the nearest integer, with halves going
                         // to even, so 1.6 becomes 2.
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -352,7 +354,11 @@ namespace Caldelio
                             // With no decimals the value box allows 5 characters.
                             Tb_Rem3_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -381,6 +387,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     long value = (long)Convert.ToInt16(setPlace << 8) + (long)Convert.ToInt16(showPlace);
@@ -398,7 +406,11 @@ namespace Caldelio
                     {
                         Tb_Rem3_Value.MaxLength = 5;
                     }
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -435,6 +447,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         long value = (long)Convert.ToInt16(setPlace << 8) + (long)Convert.ToInt16(showPlace);
@@ -442,7 +456,11 @@ namespace Caldelio
                         // Unlike ShowPlace, changing SetPlace does not adjust
                         // Tb_Rem3_Value.MaxLength.
                         lastvalue = Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -471,12 +489,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     long value = (long)Convert.ToInt16(setPlace << 8) + (long)Convert.ToInt16(showPlace);
                     SetValue(value, decplaces6);
                     lastvalue = Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

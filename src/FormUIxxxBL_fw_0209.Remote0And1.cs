@@ -550,6 +550,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         Int16 showplaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)));
                         // The other box is read as well because both counts share one register,
@@ -566,7 +568,11 @@ namespace Caldelio
                         SetValue(value, decplaces3);
 
                         lastvalue = Tb_Rem0_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -598,6 +604,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_ShowPlace.Text)) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 showplaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)));
                     Int16 setplaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text)));
@@ -607,7 +615,11 @@ namespace Caldelio
                     SetValue(value, decplaces3);
 
                     lastvalue = Tb_Rem0_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -644,6 +656,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text)) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         Int16 showplaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)));
                         Int16 setplaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text)));
@@ -653,7 +667,11 @@ namespace Caldelio
                         SetValue(value, decplaces3);
 
                         lastvalue = Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -685,6 +703,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Rem0_SetPlace.Text)) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 showplaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)));
                     Int16 setplaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text)));
@@ -694,7 +714,11 @@ namespace Caldelio
                     SetValue(value, decplaces3);
 
                     lastvalue = Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

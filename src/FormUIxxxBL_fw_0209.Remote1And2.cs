@@ -192,6 +192,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The double is rounded to an integer and then cast to Int16. For example,
                         // "1.5" rounds to 2 and "0.5" rounds to 0.
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -207,7 +209,11 @@ namespace Caldelio
                         // half from whatever the other box currently shows.
                         SetValue(k, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -249,6 +255,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     // The byte order must match the KeyDown handler and the SetPlace handlers. All
@@ -256,7 +264,11 @@ namespace Caldelio
                     Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(k, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -305,6 +317,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // For example, ShowPlace 2 and SetPlace 1 pack to (1 << 8) + 2 = 258.
@@ -330,7 +344,11 @@ namespace Caldelio
                             // With no decimal places, the limit drops to 5 characters.
                             Tb_Rem1_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -373,6 +391,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     // This is the same packing as the other decplaces4 writers: high byte
@@ -380,7 +400,11 @@ namespace Caldelio
                     Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(k, decplaces4);
                     lastvalue = Tb_Rem1_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -912,6 +936,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                         Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         // The high byte comes from this box and the low byte from ShowPlace. For
@@ -919,7 +945,11 @@ namespace Caldelio
                         Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(k, decplaces5);
                         lastvalue = Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -958,6 +988,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     Int16 setPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     // This is the same decplaces5 packing as the other three writers for this
@@ -965,7 +997,11 @@ namespace Caldelio
                     Int64 k = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(k, decplaces5);
                     lastvalue = Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -149,6 +149,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both place counts share one register, so the other box is read as well.
                         // If ShowPlace does not parse, the catch below restores this box instead
                         // of writing.
@@ -164,7 +166,11 @@ namespace Caldelio
                         // lastvalue is updated only after a successful write, so a later rejection
                         // falls back to the last value that was sent.
                         this.lastvalue = this.Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -187,12 +193,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(value, this.decplaces6);
                     this.lastvalue = this.Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -221,6 +233,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                         long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
@@ -241,7 +255,11 @@ namespace Caldelio
                         {
                             this.Tb_Rem3_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -264,6 +282,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
@@ -281,7 +301,11 @@ namespace Caldelio
                     {
                         this.Tb_Rem3_Value.MaxLength = 5;
                     }
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

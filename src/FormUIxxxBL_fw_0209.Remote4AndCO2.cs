@@ -22,6 +22,8 @@ namespace Caldelio
                         // Locking on the form serialises this write with any other code that locks
                         // the same form object.
                         Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt64 on a double rounds to the nearest integer, with halves
                         // going to the even neighbour. For example, 1.5 becomes 2 and 2.5 becomes
                         // 2.
@@ -40,7 +42,11 @@ namespace Caldelio
                         // Each Enter handler overwrites it, so a rejected entry reverts to the
                         // text the focused box held on entry.
                         this.lastvalue = Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -80,13 +86,19 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short tmpShow = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
                     short tmpSet = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
                     long setnewvalue = (Convert.ToInt16(tmpSet << 8) + Convert.ToInt16(tmpShow));
 
                     this.SetValue(setnewvalue, this.decplaces7);
                     this.lastvalue = Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -130,6 +142,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // ShowPlace is reread from its box so its low byte is preserved when only
                         // SetPlace changes.
                         short tmpShow = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -138,7 +152,11 @@ namespace Caldelio
 
                         this.SetValue(setnewvalue, this.decplaces7);
                         this.lastvalue = Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -173,13 +191,19 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short tmpShow = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
                     short tmpSet = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
                     long setnewvalue = (Convert.ToInt16(tmpSet << 8) + Convert.ToInt16(tmpShow));
 
                     this.SetValue(setnewvalue, this.decplaces7);
                     this.lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

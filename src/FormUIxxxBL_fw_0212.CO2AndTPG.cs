@@ -25,6 +25,8 @@ namespace Caldelio
                         // write and the lastvalue update. Validation and message boxes run outside
                         // it.
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // The other placement field is read too, because both values share one
                         // register. A change to either must write both.
                         Int16 valshowplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -38,7 +40,11 @@ namespace Caldelio
                         // lastvalue is updated only after a successful write, so a later rollback
                         // returns to what the unit last received.
                         lastvalue = Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -75,6 +81,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     Int16 valshowplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     Int16 valsetplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     // The packing is the same as on Enter: set place in bits 8 to 15, show place
@@ -82,7 +90,11 @@ namespace Caldelio
                     Int64 value = Convert.ToInt16(valsetplace << 8) + Convert.ToInt16(valshowplace);
                     SetValue(value, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

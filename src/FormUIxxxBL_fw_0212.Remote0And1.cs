@@ -353,6 +353,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The parsed value is truncated to a short after Convert.ToInt64 rounds
                         // halves to even.
                         short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
@@ -365,7 +367,11 @@ namespace Caldelio
                         int value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(textValue);
                         SetValue(value, decplaces3);
                         this.lastvalue = Tb_Rem0_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -397,12 +403,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                     int value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(textValue);
                     SetValue(value, decplaces3);
                     this.lastvalue = Tb_Rem0_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -441,6 +453,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both boxes are read again here, so the register always receives the
                         // current pair rather than only the edited half.
                         short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
@@ -450,7 +464,11 @@ namespace Caldelio
                         int value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(textValue);
                         SetValue(value, decplaces3);
                         this.lastvalue = Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -482,12 +500,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short textValue = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                     int value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(textValue);
                     SetValue(value, decplaces3);
                     this.lastvalue = Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -78,12 +78,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
                     long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces4);
                     this.lastvalue = this.Tb_Rem1_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -126,6 +132,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The show-places box supplies the low byte, read from its current text.
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
@@ -149,7 +157,11 @@ namespace Caldelio
                         {
                             this.Tb_Rem1_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -182,12 +194,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem1_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem1_SetPlace.Text));
                     long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces4);
                     this.lastvalue = this.Tb_Rem1_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -663,12 +681,18 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                         long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(num3, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -700,12 +724,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     long num3 = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(num3, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -780,6 +780,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						short result;
 						short resultShow;
 						resultShow=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -795,7 +797,11 @@ namespace Caldelio
 						SetValue(write,decplaces3);
 						lastvalue=Tb_Rem0_ShowPlace.Text;
 
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -833,6 +839,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short result;
                     short resultShow;
                     resultShow=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -845,7 +853,11 @@ namespace Caldelio
                     SetValue(write,decplaces3);
                     lastvalue=Tb_Rem0_ShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -889,6 +901,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						short result;
 						short resultShow;
 						resultShow=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -901,7 +915,11 @@ namespace Caldelio
 						SetValue(write,decplaces3);
 						lastvalue=Tb_Rem0_SetPlace.Text;
 
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -939,6 +957,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short result;
                     short resultShow;
                     resultShow=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -949,7 +969,11 @@ namespace Caldelio
                     SetValue(write,decplaces3);
                     lastvalue=Tb_Rem0_SetPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -406,13 +406,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Same packing as on Enter: (set << 8) + show.
                     Int16 Valuetoshow = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     Int16 Valuetoset = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     long lValueToPLC = System.Convert.ToInt16((Valuetoset << 8)) + System.Convert.ToInt16(Valuetoshow);
                     SetValue(lValueToPLC, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -458,6 +464,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 Valuetoshow = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         Int16 Valuetoset = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // Example: set 1, show 2 gives (1 << 8) + 2 = 258.
@@ -480,7 +488,11 @@ namespace Caldelio
                         {
                             Tb_Rem1_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -519,12 +531,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 Valuetoshow = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     Int16 Valuetoset = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     long lValueToPLC = System.Convert.ToInt16((Valuetoset << 8)) + System.Convert.ToInt16(Valuetoshow);
                     SetValue(lValueToPLC, decplaces4);
                     lastvalue = Tb_Rem1_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

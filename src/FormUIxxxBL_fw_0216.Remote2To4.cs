@@ -113,12 +113,18 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                         short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                         SetValue(value, decplaces5);
                         lastvalue = Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                         {
@@ -142,12 +148,18 @@ namespace Caldelio
                if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                         short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                         SetValue(value, decplaces5);
                         lastvalue = Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                         {
@@ -444,6 +456,8 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
@@ -465,7 +479,11 @@ namespace Caldelio
                         {
                             Tb_Rem3_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                         {
@@ -488,6 +506,8 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
@@ -505,7 +525,11 @@ namespace Caldelio
                     {
                         Tb_Rem3_Value.MaxLength = 5;
                     }
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                     {
@@ -539,12 +563,18 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                         SetValue(value, decplaces6);
                         lastvalue = Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                         {
@@ -568,12 +598,18 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     long value = System.Convert.ToInt16(setPlace << 8) + System.Convert.ToInt16(showPlace);
                     SetValue(value, decplaces6);
                     lastvalue = Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                     {

@@ -233,6 +233,8 @@ namespace Caldelio
                if ((Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2) & (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0))
                {
                   Monitor.Enter(this);
+                  try
+                  {
                   // Convert.ToInt64 rounds the parsed double to the nearest integer, with halves
                   // going to the even neighbour. So 1.5 becomes 2, and 0.5 becomes 0.
                   short TempData1 = Convert.ToInt16(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
@@ -246,7 +248,11 @@ namespace Caldelio
                   long TempData = Convert.ToInt16(TempData2 << 8) + Convert.ToInt16(TempData1);
                   SetValue(TempData,decplaces7);
                   this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
+                  }
+                  finally
+                  {
                   Monitor.Exit(this);
+                  }
                }
                else
                {
@@ -279,12 +285,18 @@ namespace Caldelio
             if ((Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2) & (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0))
             {
                Monitor.Enter(this);
+               try
+               {
                short TempData1 = Convert.ToInt16(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                short TempData2 = Convert.ToInt16(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                long TempData = Convert.ToInt16(TempData2 << 8) + Convert.ToInt16(TempData1);
                SetValue(TempData,decplaces7);
                this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
+               }
+               finally
+               {
                Monitor.Exit(this);
+               }
             }
             else
             {
@@ -322,6 +334,8 @@ namespace Caldelio
                if ((Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2) & (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0))
                {
                   Monitor.Enter(this);
+                  try
+                  {
                   // ShowPlace is re-read here so that changing SetPlace keeps the low byte as
                   // currently shown in the other box.
                   short TempData1 = Convert.ToInt16(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
@@ -329,7 +343,11 @@ namespace Caldelio
                   long TempData = Convert.ToInt16(TempData2 << 8) + Convert.ToInt16(TempData1);
                   SetValue(TempData,decplaces7);
                   this.lastvalue = this.Tb_Rem4_SetPlace.Text;
+                  }
+                  finally
+                  {
                   Monitor.Exit(this);
+                  }
                }
                else
                {
@@ -362,12 +380,18 @@ namespace Caldelio
             if ((Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2) & (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0))
             {
                Monitor.Enter(this);
+               try
+               {
                short TempData1 = Convert.ToInt16(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                short TempData2 = Convert.ToInt16(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                long TempData = Convert.ToInt16(TempData2 << 8) + Convert.ToInt16(TempData1);
                SetValue(TempData,decplaces7);
                this.lastvalue = this.Tb_Rem4_SetPlace.Text;
+               }
+               finally
+               {
                Monitor.Exit(this);
+               }
             }
             else
             {

@@ -696,6 +696,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both place counts are read again here, so the packed word always
                         // combines this box with the current text of the other box.
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
@@ -709,7 +711,11 @@ namespace Caldelio
                         // whole word.
                         this.SetValue(value, this.decplaces3);
                         this.lastvalue = this.Tb_Rem0_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -738,6 +744,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Same packing as the Enter key path: high byte is SetPlace, low byte is
                     // ShowPlace.
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
@@ -746,7 +754,11 @@ namespace Caldelio
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16((short)showPlace);
                     this.SetValue(value, this.decplaces3);
                     this.lastvalue = this.Tb_Rem0_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -783,6 +795,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The ShowPlace text is read as well, so it must parse for this write to
                         // happen.
                         short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
@@ -791,7 +805,11 @@ namespace Caldelio
                         long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16((short)showPlace);
                         this.SetValue(value, this.decplaces3);
                         this.lastvalue = this.Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -821,6 +839,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_ShowPlace.Text));
                     short setPlace = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Rem0_SetPlace.Text));
                     // High byte is SetPlace and low byte is ShowPlace, e.g. 1 and 1 give 0x0101 =
@@ -828,7 +848,11 @@ namespace Caldelio
                     long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16((short)showPlace);
                     this.SetValue(value, this.decplaces3);
                     this.lastvalue = this.Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -332,6 +332,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)<= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// Casting to long and then to short drops any fraction. The text "1.7"
 						// rounds to 2.
 						short version = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -344,7 +346,11 @@ namespace Caldelio
 						long value = Convert.ToInt16(decimal_place<<8) + Convert.ToInt16(version);
 						SetValue(value, decplaces4);
 						lastvalue=Tb_Rem1_ShowPlace.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{	// hlaska ve stejnem jazyce
@@ -378,13 +384,19 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)<= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short version = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
 					short decimal_place = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
 					// High byte is SetPlace, low byte is ShowPlace.
 					long value = Convert.ToInt16(decimal_place<<8) + Convert.ToInt16(version);
 					SetValue(value, decplaces4);			
 					lastvalue=Tb_Rem1_ShowPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);	
+					}
 				}
 				else
 				{	// hlaska ve stejnem jazyce
@@ -428,6 +440,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Rem1_SetPlace.Text)<= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						short version = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
 						short decimal_place = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
 						// Uses the same packing as the ShowPlace handlers, so both fields reach
@@ -455,7 +469,11 @@ namespace Caldelio
 							Tb_Rem1_Value.MaxLength=5;
 						}
 						
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{	// hlaska ve stejnem jazyce
@@ -489,13 +507,19 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_Rem1_SetPlace.Text)<= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short version = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
 					short decimal_place = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
 					// High byte is SetPlace, low byte is ShowPlace. For example, 1 and 0 give 256.
 					long value = Convert.ToInt16(decimal_place<<8) + Convert.ToInt16(version);
 					SetValue(value, decplaces4);			
 					lastvalue=Tb_Rem1_SetPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{	// hlaska ve stejnem jazyce

@@ -147,6 +147,8 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
+                        try
+                        {
                         short a;
                         short b;
                         long c;
@@ -157,7 +159,11 @@ namespace Caldelio
                         // The SetPlace text is remembered here, because it is the field being
                         // edited.
                         this.lastvalue = Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this); // konec komunikace s DU  
+                        }
                     }
                     else
                     {
@@ -191,6 +197,8 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
+                    try
+                    {
                     short a;
                     short b;
                     long c;
@@ -199,7 +207,11 @@ namespace Caldelio
                     c = (System.Convert.ToInt16(b << 8) + System.Convert.ToInt16(a));
                     this.SetValue(c, this.decplaces5);
                     this.lastvalue = Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this); // konec komunikace s DU  
+                    }
                 }
                 else
                 {
@@ -600,6 +612,8 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
+                        try
+                        {
                         short a;
                         short b;
                         long h;
@@ -626,7 +640,11 @@ namespace Caldelio
                         {
                             Tb_Rem3_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this); // konec komunikace s DU  
+                        }
                     }
                     else
                     {
@@ -660,6 +678,8 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
+                    try
+                    {
                     short a;
                     short b;
                     long h;
@@ -680,7 +700,11 @@ namespace Caldelio
                     {
                         Tb_Rem3_Value.MaxLength = 5;
                     }
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this); // konec komunikace s DU  
+                    }
                 }
                 else
                 {
@@ -724,6 +748,8 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
+                        try
+                        {
                         short a;
                         short b;
                         long h;
@@ -732,7 +758,11 @@ namespace Caldelio
                         h = (System.Convert.ToInt16(b << 8) + System.Convert.ToInt16(a));
                         this.SetValue(h, this.decplaces6);
                         this.lastvalue = Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this); // konec komunikace s DU  
+                        }
                     }
                     else
                     {
@@ -766,6 +796,8 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this); // začátek komunikace s DU 
+                    try
+                    {
                     short a;
                     short b;
                     long h;
@@ -775,7 +807,11 @@ namespace Caldelio
                     h = (System.Convert.ToInt16(b << 8) + System.Convert.ToInt16(a));
                     this.SetValue(h, this.decplaces6);
                     this.lastvalue = Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this); // konec komunikace s DU  
+                    }
                 }
                 else
                 {

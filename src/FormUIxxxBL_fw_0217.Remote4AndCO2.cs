@@ -218,6 +218,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         var showPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         // The other box is parsed too. If its text is not numeric, the catch block
                         // restores this box even when this box's own entry was valid.
@@ -228,7 +230,11 @@ namespace Caldelio
 
                         SetValue(places, decplaces7);
                         lastvalue = Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -258,6 +264,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var showPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     var setPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     // The high byte is SetPlace and the low byte is ShowPlace. For example, 2 and
@@ -266,7 +274,11 @@ namespace Caldelio
 
                     SetValue(places, decplaces7);
                     lastvalue = Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -306,6 +318,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         var showPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         var setPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                         // For example, SetPlace 2 and ShowPlace 1 give (2 << 8) + 1 = 513.
@@ -313,7 +327,11 @@ namespace Caldelio
 
                         SetValue(places, decplaces7);
                         lastvalue = Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -343,13 +361,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var showPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     var setPlace = (short) Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     long places = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
 
                     SetValue(places, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -693,6 +693,8 @@ namespace Caldelio
 					{
 						
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						short showpoint = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
 						// The value of the other text box is read as well, because both counts
 						// share one word. If that box holds text that cannot be parsed, the catch
@@ -703,7 +705,11 @@ namespace Caldelio
 						long source = System.Convert.ToInt16(setpoint<<8) + System.Convert.ToInt16(showpoint);
 						SetValue(source,decplaces3);
 						lastvalue = Tb_Rem0_ShowPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -731,12 +737,18 @@ namespace Caldelio
 				{
 					
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					short showpoint = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
 					short setpoint = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem0_SetPlace.Text));
 					long source = System.Convert.ToInt16(setpoint<<8) + System.Convert.ToInt16(showpoint);
 					SetValue(source,decplaces3);
 					lastvalue = Tb_Rem0_ShowPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -771,6 +783,8 @@ namespace Caldelio
 					{
 					
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						// This builds the same packed word as the ShowPlace handlers, so an edit
 						// in either box rewrites both bytes of decplaces3.
 						short showpoint = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -778,7 +792,11 @@ namespace Caldelio
 						long source = System.Convert.ToInt16(setpoint<<8) + System.Convert.ToInt16(showpoint);
 						SetValue(source,decplaces3);
 						lastvalue = Tb_Rem0_SetPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -806,12 +824,18 @@ namespace Caldelio
 				{
 					
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					short showpoint = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
 					short setpoint = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Rem0_SetPlace.Text));
 					long source = System.Convert.ToInt16(setpoint<<8) + System.Convert.ToInt16(showpoint);
 					SetValue(source,decplaces3);
 					lastvalue = Tb_Rem0_SetPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{

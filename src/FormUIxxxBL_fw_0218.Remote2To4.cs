@@ -160,12 +160,18 @@ namespace Caldelio
                     else
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                         short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         Int64 showplace_to_device_value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
                         SetValue(showplace_to_device_value, decplaces5);
                         lastvalue = Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                 }
             }
@@ -203,12 +209,18 @@ namespace Caldelio
                 else
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     Int64 showplace_to_device_value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
                     SetValue(showplace_to_device_value, decplaces5);
                     lastvalue = Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
             }
             catch (Exception egr)
@@ -624,6 +636,8 @@ namespace Caldelio
                     else
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         Int64 showplace_to_device_value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
@@ -645,7 +659,11 @@ namespace Caldelio
                         {
                             Tb_Rem3_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                 }
             }
@@ -684,6 +702,8 @@ namespace Caldelio
                 else
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     Int64 showplace_to_device_value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
@@ -701,7 +721,11 @@ namespace Caldelio
                     {
                         Tb_Rem3_Value.MaxLength = 5;
                     }
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
             }
             catch (Exception egr)
@@ -749,12 +773,18 @@ namespace Caldelio
                     else
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         Int64 showplace_to_device_value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
                         SetValue(showplace_to_device_value, decplaces6);
                         lastvalue = Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                 }
             }
@@ -792,12 +822,18 @@ namespace Caldelio
                 else
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     Int64 showplace_to_device_value = Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace);
                     SetValue(showplace_to_device_value, decplaces6);
                     lastvalue = Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
             }
             catch (Exception egr)

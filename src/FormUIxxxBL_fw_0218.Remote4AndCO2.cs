@@ -155,6 +155,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // Convert.ToInt16 rounds a fractional entry to the nearest integer, with
                         // ties going to the even number: 1.5 becomes 2 and 0.5 becomes 0.
                         Int16 sp = Convert.ToInt16(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -167,7 +169,11 @@ namespace Caldelio
                         Int64 value = Convert.ToInt16(setp << 8) + Convert.ToInt16(sp);
                         SetValue(value, decplaces7);
                         lastvalue = Tb_Rem4_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -194,12 +200,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     Int16 sp = Convert.ToInt16(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     Int16 setp = Convert.ToInt16(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     Int64 value = Convert.ToInt16(setp << 8) + Convert.ToInt16(sp);
                     SetValue(value, decplaces7);
                     lastvalue = Tb_Rem4_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -228,13 +240,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         Int16 sp = Convert.ToInt16(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                         Int16 setp = Convert.ToInt16(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                         // For example, set 1 and show 2 gives 0x0102, which is 258.
                         Int64 value = Convert.ToInt16(setp << 8) + Convert.ToInt16(sp);
                         SetValue(value, decplaces7);
                         lastvalue = Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -260,12 +278,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     Int16 sp = Convert.ToInt16(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
                     Int16 setp = Convert.ToInt16(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
                     Int64 value = Convert.ToInt16(setp << 8) + Convert.ToInt16(sp);
                     SetValue(value, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -75,6 +75,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both decimal-place boxes are read on every commit, because they share
                         // one device word. Changing either box rewrites the pair.
                         short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
@@ -87,7 +89,11 @@ namespace Caldelio
                         // Rem0 pair, while decplaces4 belongs to the Rem1 pair.
                         SetValue(temporary_value, decplaces3);
                         lastvalue = Tb_Rem0_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -123,12 +129,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     short Decimals_Second = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     long temporary_value = Convert.ToInt16(Decimals_Second << 8) + Convert.ToInt16(Decimals_First);
                     SetValue(temporary_value, decplaces3);
                     lastvalue = Tb_Rem0_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -165,12 +177,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                         short Decimals_Second = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                         long temporary_value = Convert.ToInt16(Decimals_Second << 8) + Convert.ToInt16(Decimals_First);
                         SetValue(temporary_value, decplaces3);
                         lastvalue = Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -199,12 +217,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     short Decimals_Second = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
                     long temporary_value = Convert.ToInt16(Decimals_Second << 8) + Convert.ToInt16(Decimals_First);
                     SetValue(temporary_value, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -534,6 +558,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         short Decimals_Second = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         long temporary_value = Convert.ToInt16(Decimals_Second << 8) + Convert.ToInt16(Decimals_First);
@@ -541,7 +567,11 @@ namespace Caldelio
                         // layout: set places in the high byte, show places in the low byte.
                         SetValue(temporary_value, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -570,12 +600,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     short Decimals_Second = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     long temporary_value = Convert.ToInt16(Decimals_Second << 8) + Convert.ToInt16(Decimals_First);
                     SetValue(temporary_value, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -610,6 +646,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         short Decimals_Second = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         long temporary_value = Convert.ToInt16(Decimals_Second << 8) + Convert.ToInt16(Decimals_First);
@@ -631,7 +669,11 @@ namespace Caldelio
                             Tb_Rem1_Value.MaxLength = 5;
                         }
                         //---------------------------------set Tb_Rem1_Value.MaxLength
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -662,12 +704,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short Decimals_First = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     short Decimals_Second = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                     long temporary_value = Convert.ToInt16(Decimals_Second << 8) + Convert.ToInt16(Decimals_First);
                     SetValue(temporary_value, decplaces4);
                     lastvalue = Tb_Rem1_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

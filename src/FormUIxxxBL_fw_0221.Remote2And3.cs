@@ -404,6 +404,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // ShowPlace is re-read from its box so the low byte keeps its current
                         // value. If that text is not numeric, this handler fails.
@@ -414,7 +416,11 @@ namespace Caldelio
                         SetValue(value, decplaces5);
 
                         lastvalue = Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -447,6 +453,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 low = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     Int16 high = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
@@ -455,7 +463,11 @@ namespace Caldelio
                     SetValue(value, decplaces5);
 
                     lastvalue = Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -833,6 +845,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The low byte comes from this box and the high byte from
                         // Tb_Rem3_SetPlace. A non-numeric SetPlace text sends control to the
@@ -862,7 +876,11 @@ namespace Caldelio
                         {
                             Tb_Rem3_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {

@@ -16,6 +16,8 @@ namespace Caldelio
 					// The lock is taken only after the range check, so a rejected entry never
 					// enters it.
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					// Convert.ToInt64 on a double rounds to the nearest whole number rather than
 					// cutting off the fraction, so "1.6" is stored as 2.
 					short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
@@ -44,7 +46,11 @@ namespace Caldelio
 					{
 						Tb_Rem3_Value.MaxLength = 5;
 					}
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -81,6 +87,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
 						short big = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
 						// Same packing as in the ShowPlace handlers. The register takes both
@@ -89,7 +97,11 @@ namespace Caldelio
 
                         SetValue(value, decplaces6);
 						lastvalue = Tb_Rem3_SetPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -112,13 +124,19 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0)
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
 					short big = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
 					long value = (Convert.ToInt16(big<<8)+(Convert.ToInt16(small)));
 
                     SetValue(value, decplaces6);
 					lastvalue = Tb_Rem3_SetPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -396,6 +414,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
 						short big = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 						// Same byte packing as Rem3, but written to decplaces7. Rem4 does not
@@ -403,7 +423,11 @@ namespace Caldelio
 						long value = (Convert.ToInt16(big<<8)+(Convert.ToInt16(small)));
 						SetValue(value, decplaces7);
 						lastvalue = Tb_Rem4_ShowPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -426,12 +450,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem4_ShowPlace.Text)<=2 && Convert.ToDouble(Tb_Rem4_ShowPlace.Text) >= 0)
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
 					short big = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 					long value = (Convert.ToInt16(big<<8)+(Convert.ToInt16(small)));
 					SetValue(value, decplaces7);
 					lastvalue = Tb_Rem4_ShowPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -460,12 +490,18 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
 						short big = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 						long value = (Convert.ToInt16(big<<8)+(Convert.ToInt16(small)));
 						SetValue(value, decplaces7);
 						lastvalue = Tb_Rem4_SetPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -488,13 +524,19 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem4_SetPlace.Text)<=2 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0)
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					short small = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
 					short big = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 					long value = (Convert.ToInt16(big<<8)+(Convert.ToInt16(small)));
 
                     SetValue(value, decplaces7);
 					lastvalue = Tb_Rem4_SetPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -23,6 +23,8 @@ namespace Caldelio
 						// Locks on the form so the pair of reads and the device write happen as
 						// one step against other users of the same lock.
 						Monitor.Enter(this);	
+						try
+						{
 						// The decimal-places register packs both counts into one word: the
 						// SetPlace count in the upper byte and the ShowPlace count in the lower
 						// byte, so both boxes are read even though only one was edited.
@@ -35,7 +37,11 @@ namespace Caldelio
 						// after the device write has been issued.
 						lastvalue=Tb_Rem0_SetPlace.Text;
 					
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -70,13 +76,19 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
 				{
 					Monitor.Enter(this);	
+					try
+					{
 					short temp=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
 					short tempshowplace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
 					Int64 ToSend=Convert.ToInt16(tempshowplace<<8)+Convert.ToInt16(temp);
 					SetValue(ToSend, decplaces3);
 					lastvalue=Tb_Rem0_SetPlace.Text;
 					
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -437,6 +449,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
 					{
 						Monitor.Enter(this);	
+						try
+						{
 						// Same packing as the SetPlace fields, but sent to decplaces4; the upper
 						// byte comes from this channel's SetPlace box and the lower byte from this
 						// one.
@@ -446,7 +460,11 @@ namespace Caldelio
 						SetValue(ToSend, decplaces4);
 						lastvalue=Tb_Rem1_ShowPlace.Text;
 					
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -475,6 +493,8 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
 				{
 					Monitor.Enter(this);	
+					try
+					{
 					// Reads the SetPlace box as well, so if that box holds text that cannot be
 					// parsed, the exception also rejects this entry.
 					short temp=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -483,7 +503,11 @@ namespace Caldelio
 					SetValue(ToSend, decplaces4);
 					lastvalue=Tb_Rem1_ShowPlace.Text;
 					
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -518,6 +542,8 @@ namespace Caldelio
 					if(Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
 					{
 						Monitor.Enter(this);	
+						try
+						{
 						short temp=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
 						short tempshowplace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
 						Int64 ToSend=Convert.ToInt16(tempshowplace<<8)+Convert.ToInt16(temp);
@@ -539,7 +565,11 @@ namespace Caldelio
 						{
 							Tb_Rem1_Value.MaxLength = 5;
 						}
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -568,6 +598,8 @@ namespace Caldelio
 				if(Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
 				{
 					Monitor.Enter(this);	
+					try
+					{
 					// The Leave path does not update the value box's MaxLength; only the Return
 					// path does.
 					short temp=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
@@ -576,7 +608,11 @@ namespace Caldelio
 					SetValue(ToSend, decplaces4);
 					lastvalue=Tb_Rem1_SetPlace.Text;
 					
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

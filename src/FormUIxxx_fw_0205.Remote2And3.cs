@@ -170,6 +170,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // Fractions are rounded to an integer before packing, so an entry of 1.6
                         // is stored as 2.
                         short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
@@ -182,7 +184,11 @@ namespace Caldelio
                         SetValue(val, this.decplaces5);
 
                         lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -216,13 +222,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     short place2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     long val = Convert.ToInt16(place2 << 8) + Convert.ToInt16(place1);
                     SetValue(val, this.decplaces5);
                     
                     lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -263,6 +275,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                         short place2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                         // Same packing: ShowPlace 0 and SetPlace 1 give 0x0100 = 256.
@@ -271,7 +285,11 @@ namespace Caldelio
 
 
                         lastvalue = this.Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -305,13 +323,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
                     short place2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
                     long val = Convert.ToInt16(place2 << 8) + Convert.ToInt16(place1);
                     SetValue(val, this.decplaces5);
                     
                     lastvalue = this.Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -688,6 +712,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         short place2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         long val = Convert.ToInt16(place2 << 8) + Convert.ToInt16(place1);
@@ -701,7 +727,11 @@ namespace Caldelio
                         else if (Tb_Rem3_ShowPlace.Text == "1") Tb_Rem3_Value.MaxLength = 6;
                         else if (Tb_Rem3_ShowPlace.Text == "0") Tb_Rem3_Value.MaxLength = 5;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -735,6 +765,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short place2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     long val = Convert.ToInt16(place2 << 8) + Convert.ToInt16(place1);
@@ -745,7 +777,11 @@ namespace Caldelio
                     if (Tb_Rem3_ShowPlace.Text == "2") Tb_Rem3_Value.MaxLength = 7;
                     else if (Tb_Rem3_ShowPlace.Text == "1") Tb_Rem3_Value.MaxLength = 6;
                     else if (Tb_Rem3_ShowPlace.Text == "0") Tb_Rem3_Value.MaxLength = 5;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -786,6 +822,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                         short place2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                         // Example: SetPlace 2 and ShowPlace 2 give 0x0202 = 514.
@@ -793,7 +831,11 @@ namespace Caldelio
                         SetValue(val, this.decplaces6);
                         
                         lastvalue = this.Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -827,13 +869,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short place1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
                     short place2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
                     long val = Convert.ToInt16(place2 << 8) + Convert.ToInt16(place1);
                     SetValue(val, this.decplaces6);
                     
                     lastvalue = this.Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

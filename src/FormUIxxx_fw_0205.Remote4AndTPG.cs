@@ -467,6 +467,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                         short setPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                         // Set places in the high byte, show places in the low byte. For example,
@@ -474,7 +476,11 @@ namespace Caldelio
                         long tmpval = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         SetValue(tmpval, decplaces7);
                         lastvalue = Tb_Rem4_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -507,12 +513,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem4_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem4_SetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text)));
                     short setPlace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text)));
                     long tmpval = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     SetValue(tmpval, decplaces7);
                     lastvalue = Tb_Rem4_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
 
                 else

@@ -21,6 +21,8 @@ namespace Caldelio
                         // Locks on the form so that this read, pack and write sequence does not
                         // interleave with other handlers that lock the same object.
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // The show-place count goes in the low byte. Convert.ToInt64 rounds the
                         // double to the nearest integer, with halves going to the even neighbour,
                         // so 1.5 becomes 2.
@@ -33,7 +35,11 @@ namespace Caldelio
                         // Remembers the accepted text so that a later invalid entry can be rolled
                         // back to it.
                         lastvalue = Tb_Rem0_SetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -73,12 +79,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text)));
                     short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text)));
                     long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
                     SetValue(value, decplaces3);
                     lastvalue = Tb_Rem0_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -482,6 +494,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // The low byte comes from the box being edited, and the high byte is
                         // re-read from the set-place box so that it is preserved.
                         short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)));
@@ -490,7 +504,11 @@ namespace Caldelio
                         long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
                         SetValue(value, decplaces4);
                         lastvalue = Tb_Rem1_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -525,12 +543,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)));
                     short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text)));
                     long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
                     SetValue(value, decplaces4);
                     lastvalue = Tb_Rem1_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -575,6 +599,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)));
                         short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text)));
                         // For example, set 2 and show 0 give 0x0200 = 512.
@@ -593,7 +619,11 @@ namespace Caldelio
                         { Tb_Rem1_Value.MaxLength = 5; }
                         // The lock is released only after the resize. The resize runs on the
                         // Return path only, not in the Leave handler.
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -630,12 +660,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short byte01 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text)));
                     short byte00 = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text)));
                     long value = ((Convert.ToInt16(byte00 << 8)) + (Convert.ToInt16(byte01)));
                     SetValue(value, decplaces4);
                     lastvalue = Tb_Rem1_SetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -131,6 +131,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                         // The other field is parsed as well, so if its text cannot be parsed the
                         // write is skipped and this field is restored.
@@ -140,7 +142,11 @@ namespace Caldelio
                         long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(writeValue, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -163,12 +169,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(writeValue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_ShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -200,13 +212,19 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                         // For example SetPlace 1 and ShowPlace 2 give 0x0102, which is 258.
                         long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(writeValue, this.decplaces5);
                         this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -229,12 +247,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem2_SetPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem2_SetPlace.Text));
                     long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(writeValue, this.decplaces5);
                     this.lastvalue = this.Tb_Rem2_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -503,6 +527,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                         long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
@@ -525,7 +551,11 @@ namespace Caldelio
                             // comparisons.
                             this.Tb_Rem3_Value.MaxLength = 5;
                         }
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -548,6 +578,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                     long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
@@ -566,7 +598,11 @@ namespace Caldelio
                     {
                         this.Tb_Rem3_Value.MaxLength = 5;
                     }
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -595,6 +631,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                         short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                         // SetPlace in the high byte and ShowPlace in the low byte, as for the
@@ -602,7 +640,11 @@ namespace Caldelio
                         long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                         this.SetValue(writeValue, this.decplaces6);
                         this.lastvalue = this.Tb_Rem3_SetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -625,12 +667,18 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) >= 0 && Convert.ToDouble(this.Tb_Rem3_SetPlace.Text) <= 2.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_ShowPlace.Text));
                     short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem3_SetPlace.Text));
                     long writeValue = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
                     this.SetValue(writeValue, this.decplaces6);
                     this.lastvalue = this.Tb_Rem3_SetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -524,6 +524,8 @@ namespace Caldelio
 	        {
 		     // Lock
 		     System.Threading.Monitor.Enter(this);
+		     try
+		     {
 		     // This is the same packing as in the ShowPlace handlers, so both boxes must keep the
 		     // byte order the same: SetPlace high, ShowPlace low.
 		     short showPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
@@ -534,7 +536,11 @@ namespace Caldelio
 	         // Uložit lastvalue
 			 lastvalue=Tb_Rem4_SetPlace.Text;
 		     // Unlock
+		     }
+		     finally
+		     {
 		     System.Threading.Monitor.Exit(this);
+		     }
 	        }
 	       else
 	        {
@@ -571,6 +577,8 @@ namespace Caldelio
 	      {
 		   // Lock
 		   System.Threading.Monitor.Enter(this);
+		   try
+		   {
 		   short showPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_ShowPlace.Text));
 		   short setPlace=(short)Convert.ToInt64(Convert.ToDouble(Tb_Rem4_SetPlace.Text));
 		   // Uložit novou hodnotu
@@ -579,7 +587,11 @@ namespace Caldelio
 		   // Uložit lastvalue
 		   lastvalue=Tb_Rem4_SetPlace.Text;
 		   // Unlock
+		   }
+		   finally
+		   {
 		   System.Threading.Monitor.Exit(this);
+		   }
 	      }
 	     else
 	      {

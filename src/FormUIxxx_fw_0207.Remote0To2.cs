@@ -25,6 +25,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // The show-place box is re-read from its text rather than from a stored
                         // value. A bad entry there also throws and lands in the catch, even though
                         // this box was the one edited.
@@ -40,7 +42,11 @@ namespace Caldelio
                         // if a later entry is rejected.
                         lastvalue = Tb_Rem0_SetPlace.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -79,6 +85,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem0_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem0_SetPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem0_SetPlace.Text));
@@ -88,7 +96,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem0_SetPlace.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -508,6 +520,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         // For example, set-place 1 and show-place 2 give 0x0102 = 258.
@@ -517,7 +531,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Rem1_ShowPlace.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -553,6 +571,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_ShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_ShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
@@ -562,7 +582,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem1_ShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -606,6 +630,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                         short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
                         long WriteValue = (Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace));
@@ -631,7 +657,11 @@ namespace Caldelio
                             Tb_Rem1_Value.MaxLength = 5;
                         }
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -668,6 +698,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Rem1_SetPlace.Text) >= 0 && Convert.ToDouble(Tb_Rem1_SetPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     short showplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_ShowPlace.Text));
                     short setplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Rem1_SetPlace.Text));
@@ -677,7 +709,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Rem1_SetPlace.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -196,12 +196,18 @@ namespace Caldelio
 						if (Convert.ToDouble(Tb_Rem2_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem2_ShowPlace.Text)<=2)
 						{
 							Monitor.Enter(this);
+							try
+							{
 							short sp = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 							short phys = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
 							long CommandValue =Convert.ToInt16(phys << 8)+Convert.ToInt16(sp);
 							SetValue(CommandValue, decplaces5);
 							lastvalue = Tb_Rem2_ShowPlace.Text;
+							}
+							finally
+							{
 							Monitor.Exit(this);
+							}
 						}
 						else
 						{
@@ -241,12 +247,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem2_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text)<=2 )
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short sp = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 					short phys = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
 					long CommandValue =Convert.ToInt16(phys << 8)+Convert.ToInt16(sp);
 					SetValue(CommandValue, decplaces5);
 					lastvalue = Tb_Rem2_SetPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -274,12 +286,18 @@ namespace Caldelio
 						if (Convert.ToDouble(Tb_Rem2_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem2_SetPlace.Text)<=2)
 						{
 							Monitor.Enter(this);
+							try
+							{
 							short sp = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem2_ShowPlace.Text));
 							short phys = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem2_SetPlace.Text));
 							long CommandValue =Convert.ToInt16(phys << 8)+Convert.ToInt16(sp);
 							SetValue(CommandValue, decplaces5);
 							lastvalue = Tb_Rem2_SetPlace.Text;
+							}
+							finally
+							{
 							Monitor.Exit(this);
+							}
 						}
 						else
 						{
@@ -592,6 +610,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text)<=2)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					short sp = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
 					short phys = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
 					long CommandValue =Convert.ToInt16(phys << 8)+Convert.ToInt16(sp);
@@ -613,7 +633,11 @@ namespace Caldelio
 					{
 						Tb_Rem3_Value.MaxLength=5;
 					}
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -641,6 +665,8 @@ namespace Caldelio
 						if (Convert.ToDouble(Tb_Rem3_ShowPlace.Text)>=0 && Convert.ToDouble(Tb_Rem3_ShowPlace.Text)<=2)
 						{
 							Monitor.Enter(this);
+							try
+							{
 							short sp = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
 							short phys = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
 							long CommandValue =Convert.ToInt16(phys << 8)+Convert.ToInt16(sp);
@@ -658,7 +684,11 @@ namespace Caldelio
 							{
 								Tb_Rem3_Value.MaxLength=5;
 							}
+							}
+							finally
+							{
 							Monitor.Exit(this);
+							}
 						}
 						else
 						{
@@ -692,6 +722,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2 )
 				{
 					Monitor.Enter(this);
+					try
+					{
 					// The ShowPlace box is read as it stands. Its content can differ from what the
 					// device last accepted if that box was rejected earlier and has not been
 					// committed since.
@@ -700,7 +732,11 @@ namespace Caldelio
 					long CommandValue =Convert.ToInt16(phys << 8)+Convert.ToInt16(sp);
 					SetValue(CommandValue, decplaces6);
 					lastvalue = Tb_Rem3_SetPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -728,12 +764,18 @@ namespace Caldelio
 						if (Convert.ToDouble(Tb_Rem3_SetPlace.Text)>=0 && Convert.ToDouble(Tb_Rem3_SetPlace.Text)<=2)
 						{
 							Monitor.Enter(this);
+							try
+							{
 							short sp = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Rem3_ShowPlace.Text));
 							short phys = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Rem3_SetPlace.Text));
 							long CommandValue =Convert.ToInt16(phys << 8)+Convert.ToInt16(sp);
 							SetValue(CommandValue, decplaces6);
 							lastvalue = Tb_Rem3_SetPlace.Text;
+							}
+							finally
+							{
 							Monitor.Exit(this);
+							}
 						}
 						else
 						{

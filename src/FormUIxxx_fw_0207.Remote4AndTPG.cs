@@ -418,6 +418,8 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
+          try
+          {
           // Same combined write as the ShowPlace handlers. Only lastvalue differs, because it
           // follows the box that has focus.
           short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
@@ -425,7 +427,11 @@ namespace Caldelio
           long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
           this.SetValue(value, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_SetPlace.Text;
+          }
+          finally
+          {
           Monitor.Exit((object) this);
+          }
         }
       }
       catch (Exception ex)
@@ -453,12 +459,18 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
+          try
+          {
           short showPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
           short setPlace = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
           long value = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(showPlace);
           this.SetValue(value, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_SetPlace.Text;
+          }
+          finally
+          {
           Monitor.Exit((object) this);
+          }
         }
       }
       catch (Exception ex)

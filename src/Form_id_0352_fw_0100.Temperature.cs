@@ -480,11 +480,17 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                         SetMaskValue(65535, ushortvalue, 33);
 
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -528,11 +534,17 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                     SetMaskValue(65535, ushortvalue, 33);
 
                     valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

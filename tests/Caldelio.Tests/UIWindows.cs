@@ -86,21 +86,45 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
-        /// Return, then leaving, in a remote's show-places box while its set-places box holds no
-        /// number: the message is shown and the window's lock is free again.
+        /// Return, then leaving, in each given remote's show-places box while its set-places box
+        /// holds no number: the message is shown and the window's lock is free again.
         /// </summary>
-        internal static void ShowPlaceWithBadSetPlaceFreesLock(ModuleWindow w, string remote)
+        internal static void ShowPlaceWithBadSetPlaceFreesLock(ModuleWindow w, params string[] remotes)
         {
-            w.Get<TextBox>("Tb_" + remote + "_SetPlace").Text = "abc";
-            w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "1";
-            int shown = w.Boxes.Texts.Count;
-            w.Raise("Tb_" + remote + "_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
-            Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown]);
-            Assert.True(w.LockFree());
-            w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "1";
-            w.Raise("Tb_" + remote + "_ShowPlace", "Leave", EventArgs.Empty);
-            Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown + 1]);
-            Assert.True(w.LockFree());
+            foreach (string remote in remotes)
+            {
+                w.Get<TextBox>("Tb_" + remote + "_SetPlace").Text = "abc";
+                w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "1";
+                int shown = w.Boxes.Texts.Count;
+                w.Raise("Tb_" + remote + "_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown]);
+                Assert.True(w.LockFree(), remote + " show places, Return");
+                w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "1";
+                w.Raise("Tb_" + remote + "_ShowPlace", "Leave", EventArgs.Empty);
+                Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown + 1]);
+                Assert.True(w.LockFree(), remote + " show places, leaving");
+            }
+        }
+
+        /// <summary>
+        /// The same with the boxes swapped: Return, then leaving, in each given remote's
+        /// set-places box while its show-places box holds no number.
+        /// </summary>
+        internal static void SetPlaceWithBadShowPlaceFreesLock(ModuleWindow w, params string[] remotes)
+        {
+            foreach (string remote in remotes)
+            {
+                w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "abc";
+                w.Get<TextBox>("Tb_" + remote + "_SetPlace").Text = "1";
+                int shown = w.Boxes.Texts.Count;
+                w.Raise("Tb_" + remote + "_SetPlace", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown]);
+                Assert.True(w.LockFree(), remote + " set places, Return");
+                w.Get<TextBox>("Tb_" + remote + "_SetPlace").Text = "1";
+                w.Raise("Tb_" + remote + "_SetPlace", "Leave", EventArgs.Empty);
+                Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown + 1]);
+                Assert.True(w.LockFree(), remote + " set places, leaving");
+            }
         }
 
         [Fact]
@@ -142,7 +166,8 @@ namespace Caldelio.Tests
                 tabs.SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Relay Off", w.Get<ComboBox>("Cb_Digital_DO1_OfflineAction").Text);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem0", "Rem1", "Rem2", "Rem3");
+                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
             }
         }
 
@@ -178,8 +203,9 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
                 Assert.Equal(0, w.Device.Count("write 56..56"));
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
+                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
             }
         }
 
@@ -243,8 +269,9 @@ namespace Caldelio.Tests
                 w.Get<ComboBox>("Cb_Digital_DO2_OfflineAction").SelectedItem = "Relay Off";
                 Assert.True(w.Device.Logged("write 23..23 = 0x0200"));
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
+                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
             }
         }
 
@@ -267,7 +294,8 @@ namespace Caldelio.Tests
                 PresenceResetDecimalPlacesAndHumidityStep(w);
                 WaitingTimeTakesOneByte(w);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem0", "Rem1", "Rem2", "Rem3");
+                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
             }
         }
 
@@ -290,8 +318,9 @@ namespace Caldelio.Tests
                 PresenceResetDecimalPlacesAndHumidityStep(w);
                 Remote3AndHolidayShown(w);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
+                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
             }
         }
 
@@ -336,8 +365,9 @@ namespace Caldelio.Tests
                 WaitingTimeTakesOneByte(w);
                 Remote3AndHolidayShown(w);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
+                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
             }
         }
 
@@ -370,8 +400,9 @@ namespace Caldelio.Tests
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
                 ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
+                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
             }
         }
             [Fact]
@@ -402,7 +433,8 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
                 Assert.Equal("1.5", step.Text);
                 Assert.False(w.Device.Logged("write 56..56 = 0x8800"));
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4");
+                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
+                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
             }
         }
 
