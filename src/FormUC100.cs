@@ -662,13 +662,19 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01))
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						// The value is scaled by 100, for example 1.5 becomes 150 and 199.99
 						// becomes 19999.
 						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
 						// Register 33 takes the maximum relative correction.
 						SetMaskValue(0xffff, ushortvalue, 33);
 						valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -698,10 +704,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01))
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
 					SetMaskValue(0xffff, ushortvalue, 33);
 					valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -675,12 +675,18 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)) <= -0.01))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // 3.25 becomes 325, and the largest accepted value, 199.99, becomes 19999.
                         ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                         // Register 33 receives the maximum correction in hundredths.
                         SetMaskValue(0xffff, ushortvalue, 33);
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -715,11 +721,17 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text)) <= -0.01))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                     // Must match register 33 from the KeyDown path.
                     SetMaskValue(0xffff, ushortvalue, 33);
                     valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

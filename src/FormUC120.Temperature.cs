@@ -622,10 +622,16 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01)))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                         SetMaskValue(0xFFFF, ushortvalue, 33);
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -659,10 +665,16 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01)))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                     SetMaskValue(0xFFFF, ushortvalue, 33);
                     valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -377,13 +377,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // A positive correction is stored in hundredths. For example, 2.25 becomes
                         // 225.
                         ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) *100);
                         // The max relative correction goes to register 33.
                         SetMaskValue(65535, this.ushortvalue, 33);
                         valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -414,10 +420,16 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
                     SetMaskValue(65535, this.ushortvalue, 33);
                     valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
 
                 else

@@ -576,12 +576,18 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= - 0.01))
 				{
 					Monitor.Enter(this);
+					try
+					{
 					// Positive hundredths, so 199.99 becomes 19999.
 					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
 					// The upper correction limit uses target 33.
 					SetMaskValue(0xFFFF, ushortvalue, 33);
 					valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);	
+					}
 				}
 				else
 				{
@@ -612,10 +618,16 @@ namespace Caldelio
 				if ((Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99) ^ (Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) <= - 0.01))
 				{
 					Monitor.Enter(this);
+					try
+					{
 					ushortvalue = Convert.ToUInt16(Convert.ToDouble(this.Tb_Temperature_MaxRelativeTempCorrection.Text) * 100);
 					SetMaskValue(0xFFFF, ushortvalue, 33);
 					valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);	
+					}
 				}
 				else
 				{

@@ -552,12 +552,18 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// A positive limit is sent unchanged in hundredths: 2.5 becomes 250.
 						ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
 						// Maximum relative correction, item 33.
 						SetMaskValue(65535L, ushortvalue, 33);
 						valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -586,10 +592,16 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= 199.99 ^ Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) <= -0.01)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					ushortvalue = Convert.ToUInt16(Convert.ToDouble(Tb_Temperature_MaxRelativeTempCorrection.Text) * 100.0);
 					SetMaskValue(65535L, ushortvalue, 33);
 					valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

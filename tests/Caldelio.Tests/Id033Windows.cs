@@ -123,6 +123,20 @@ namespace Caldelio.Tests
             }
         }
 
+        // A maximum correction just below 0 (-0.006 passes the -0.01 bound) does not fit the
+        // unsigned register: refused with the message on Return and on leaving the box, and the
+        // window's lock is free again.
+        internal static void NegativeMaxCorrectionFreesLock(ModuleWindow w)
+        {
+            foreach (string ev in new[] { "KeyDown", "Leave" })
+            {
+                w.Get<TextBox>("Tb_Temperature_MaxRelativeTempCorrection").Text = "-0.006";
+                w.Raise("Tb_Temperature_MaxRelativeTempCorrection", ev, ev == "KeyDown" ? new KeyEventArgs(Keys.Return) : EventArgs.Empty);
+                Assert.EndsWith("Only number (0 -> 199,99)", w.Boxes.Texts[w.Boxes.Texts.Count - 1]);
+                Assert.True(w.LockFree(), ev);
+            }
+        }
+
         [Fact]
         public void Form_id_0352_fw_0100_ShowsClockAndWritesProportionalBand()
         {
@@ -153,16 +167,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("TbOutsideTemp").Text = "12";
                 w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
                 Assert.Equal("12", w.Get<TextBox>("TbOutsideTemp").Text);
-                // A maximum correction just below 0 (-0.006 passes the -0.01 bound) does not fit the
-                // unsigned register: refused with the message on Return and on leaving the box, and
-                // the window's lock is free again.
-                foreach (string ev in new[] { "KeyDown", "Leave" })
-                {
-                    w.Get<TextBox>("Tb_Temperature_MaxRelativeTempCorrection").Text = "-0.006";
-                    w.Raise("Tb_Temperature_MaxRelativeTempCorrection", ev, ev == "KeyDown" ? new KeyEventArgs(Keys.Return) : EventArgs.Empty);
-                    Assert.EndsWith("Only number (0 -> 199,99)", w.Boxes.Texts[w.Boxes.Texts.Count - 1]);
-                    Assert.True(w.LockFree(), ev);
-                }
+                NegativeMaxCorrectionFreesLock(w);
             }
         }
     }

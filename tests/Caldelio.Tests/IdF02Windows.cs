@@ -368,6 +368,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
                 w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+                Id033Windows.NegativeMaxCorrectionFreesLock(w);
             }
         }
 
@@ -390,6 +391,7 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
                 w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+                Id033Windows.NegativeMaxCorrectionFreesLock(w);
             }
         }
     }

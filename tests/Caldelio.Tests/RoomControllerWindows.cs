@@ -109,6 +109,7 @@ namespace Caldelio.Tests
 
                 // A negative setpoint inside the range is sent as two's complement.
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "-5", "write 14..14 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
+                Id033Windows.NegativeMaxCorrectionFreesLock(w);
             }
         }
 
@@ -389,6 +390,7 @@ namespace Caldelio.Tests
                 ret.Text = "12";
                 w.Raise("Tb_ControllerSettings_EditReturnTime", "KeyDown", Return);
                 Assert.True(w.Device.Logged("write 41..41 = 0x0C07"));
+                Id033Windows.NegativeMaxCorrectionFreesLock(w);
             }
         }
 
@@ -408,6 +410,7 @@ namespace Caldelio.Tests
                 foreach (Control other in day.Parent.Controls)
                     Assert.True(other == day || !other.Bounds.IntersectsWith(day.Bounds), other.Name);
                 SynchronizesNothingWithEmptyMinute(w, "ChbSynchronizePCTime", 0);
+                Id033Windows.NegativeMaxCorrectionFreesLock(w);
             }
         }
 
@@ -431,6 +434,7 @@ namespace Caldelio.Tests
                 w.Raise("TbOutsideTemp", "Enter", EventArgs.Empty);
                 Assert.Equal(shown, outside.Text);
                 SynchronizesNothingWithEmptyMinute(w, "Chb_RTC_SynchronizePCTime", 1);
+                Id033Windows.NegativeMaxCorrectionFreesLock(w);
             }
         }
 
@@ -443,6 +447,7 @@ namespace Caldelio.Tests
                 Assert.Equal("-2.00°C", w.Get<TextBox>("TbOutsideTemp").Text.Replace(',', '.'));
                 WritesAndRefuses(w, "Tb_ControllerSettings_Iconst", "120", "write 27..27 = 0x0078", "70000", "Only number (0 -> 65535)");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "-5", "write 14..14 = 0xFE0C", "250", "Only number (-199,99 -> +199,99)");
+                Id033Windows.NegativeMaxCorrectionFreesLock(w);
 
                 // The inputs page loads the inputs (register 25: bit 8 regulation, bit 10 normally open).
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("tabPageInputs");
