@@ -85,6 +85,8 @@ namespace Caldelio
                 if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2) & (System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 A = unchecked((Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
                     Int16 B = unchecked((Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
@@ -94,7 +96,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -139,6 +145,8 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2) & (System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         Int16 A = unchecked((Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
                         Int16 B = unchecked((Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
@@ -148,7 +156,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -179,6 +191,8 @@ namespace Caldelio
                 if ((System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2) & (System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 A = unchecked((Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
                     Int16 B = unchecked((Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
@@ -186,7 +200,11 @@ namespace Caldelio
                     Int64 T_Value = System.Convert.ToInt16(B << 8) + System.Convert.ToInt16(A);
                     SetValue(T_Value, decplaces2);
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

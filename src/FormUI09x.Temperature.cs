@@ -104,6 +104,8 @@ namespace Caldelio
 			        if(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)>= 0 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)<= 2)
 			        {
 				        Monitor.Enter(this);
+				        try
+				        {
 				
 				        // Fractions are rounded to a whole number before the cast to short.
 				        short tempdecshowvalue = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -119,7 +121,11 @@ namespace Caldelio
 
 				
 				        lastvalue = Tb_Temperature_DecShowPlace.Text;
+				        }
+				        finally
+				        {
 				        Monitor.Exit(this);
+				        }
 			        }
 			        else
 			        {
@@ -145,13 +151,19 @@ namespace Caldelio
 		        if(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)>= 0 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)<= 2)
 		        {
 			        Monitor.Enter(this);
+			        try
+			        {
                     short tempdecshowvalue = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short tempdecsetvalue = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
 			        // For example, set 1 and show 2 gives 256 + 2 = 258.
 			        Int64 tempdecvalue = Convert.ToInt16(tempdecsetvalue <<8) + Convert.ToInt16(tempdecshowvalue);
 			        SetValue(tempdecvalue, decplaces1);
 			        lastvalue = Tb_Temperature_DecShowPlace.Text;
+			        }
+			        finally
+			        {
 			        Monitor.Exit(this);
+			        }
 		        }
 		        else
 		        {
@@ -184,6 +196,8 @@ namespace Caldelio
 			        if(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)>= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)<= 2)
 			        {
 				        Monitor.Enter(this);
+				        try
+				        {
 				
 				        short tempdecshowvalue = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
 				        // After the shift, the set places are the high byte of the combined value.
@@ -194,7 +208,11 @@ namespace Caldelio
 
 				
 				        lastvalue = Tb_Temperature_DecSetPlace.Text;
+				        }
+				        finally
+				        {
 				        Monitor.Exit(this);
+				        }
 			        }
 			        else
 			        {
@@ -219,6 +237,8 @@ namespace Caldelio
 		        if(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)>= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)<= 2)
 		        {
 			        Monitor.Enter(this);
+			        try
+			        {
                     short tempdecshowvalue = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short tempdecsetvalue = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
 			        // Both fields are packed again, so the shown places are resent as well.
@@ -227,7 +247,11 @@ namespace Caldelio
 
 			
 			        lastvalue = Tb_Temperature_DecSetPlace.Text;
+			        }
+			        finally
+			        {
 			        Monitor.Exit(this);
+			        }
 		        }
 		        else
 		        {

@@ -124,6 +124,8 @@ namespace Caldelio
                     {
 
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // Truncating to Int16 drops the fraction left over from the double parse.
                         Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -136,7 +138,11 @@ namespace Caldelio
                         SetValue(mVal, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -170,6 +176,8 @@ namespace Caldelio
                 {
 
                     Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
@@ -179,7 +187,11 @@ namespace Caldelio
                     SetValue(mVal, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -221,6 +233,8 @@ namespace Caldelio
                     {
 
                         Monitor.Enter(this);
+                        try
+                        {
 
                         Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
@@ -230,7 +244,11 @@ namespace Caldelio
                         SetValue(mVal, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -265,6 +283,8 @@ namespace Caldelio
 
 
                     Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
@@ -274,7 +294,11 @@ namespace Caldelio
                     SetValue(mVal, decplaces2);
 
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -102,6 +102,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) >= 0.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
                         // The register packs both decimal settings, so the other box is read too
                         // and a single edit rewrites both fields. If the other box holds
@@ -112,7 +114,11 @@ namespace Caldelio
                         long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                         this.SetValue(newvalue, this.decplaces2);
                         this.lastvalue = this.Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -141,6 +147,8 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // This packs the same two fields as the KeyDown handler, so both handlers
                     // produce an identical register value for identical text.
                     short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
@@ -148,7 +156,11 @@ namespace Caldelio
                     long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                     this.SetValue(newvalue, this.decplaces2);
                     this.lastvalue = this.Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -183,6 +195,8 @@ namespace Caldelio
                     if (Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) >= 0.0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
                         // The packing mirrors the ShowPlace handlers: SetPlaces goes in the high
                         // byte and ShowPlace in the low byte.
@@ -190,7 +204,11 @@ namespace Caldelio
                         long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                         this.SetValue(newvalue, this.decplaces2);
                         this.lastvalue = this.Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -219,11 +237,17 @@ namespace Caldelio
                 if (Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text) >= 0.0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short num = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecShowPlace.Text));
                     short setPlaces = (short)Convert.ToInt64(Convert.ToDouble(this.Tb_Humidity_DecSetPlaces.Text));
                     long newvalue = Convert.ToInt16(setPlaces << 8) + Convert.ToInt16((int)num);
                     this.SetValue(newvalue, this.decplaces2);
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

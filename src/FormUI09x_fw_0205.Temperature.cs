@@ -422,6 +422,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
 			    {
                     Monitor.Enter(this);
+                    try
+                    {
                     short stateDecSetPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short ddecimalShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                     // High byte is set places, low byte is show places. For example, set 2 and
@@ -429,7 +431,11 @@ namespace Caldelio
                     long bNewValue = Convert.ToInt16(ddecimalShowPlace << 8) + Convert.ToInt16(stateDecSetPlace);
                     this.SetValue(bNewValue, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -492,13 +498,19 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
 				{
                         Monitor.Enter(this);
+                        try
+                        {
                         short stateDecSetPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                         short ddecimalShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                         // For example, set 0 and show 1 give 1.
                         long bNewValue = Convert.ToInt16(ddecimalShowPlace << 8) + Convert.ToInt16(stateDecSetPlace);
                         this.SetValue(bNewValue, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -547,12 +559,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
 			    {
                     Monitor.Enter(this);
+                    try
+                    {
                     short stateDecSetPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short ddecimalShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                     long bNewValue = Convert.ToInt16(ddecimalShowPlace << 8) + Convert.ToInt16(stateDecSetPlace);
                     this.SetValue(bNewValue, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

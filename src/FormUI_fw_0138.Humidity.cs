@@ -491,12 +491,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short a = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         short b = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                         long value = Convert.ToInt16(b << 8) + Convert.ToInt16(a);
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
 
                     }
 
@@ -529,12 +535,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short a = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     short b = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     long value = Convert.ToInt16(b << 8) + Convert.ToInt16(a);
                     SetValue(value, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
 
                 }
 
@@ -573,12 +585,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short a = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         short b = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                         long value = Convert.ToInt16(b << 8) + Convert.ToInt16(a);
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
 
                     }
 
@@ -611,11 +629,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short a = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     short b = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     long value = Convert.ToInt16(b << 8) + Convert.ToInt16(a);
                     SetValue(value, decplaces2);
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
 
                 }
 

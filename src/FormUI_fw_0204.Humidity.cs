@@ -495,6 +495,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         var showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         // The other box is parsed here too. If its text is not a number, the catch
                         // restores this box, not the other one.
@@ -504,7 +506,11 @@ namespace Caldelio
                         var Value = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                         SetValue(Value, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -534,12 +540,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     var setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     var Value = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                     SetValue(Value, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -576,12 +588,18 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         var showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         var setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                         var Value = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                         SetValue(Value, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -611,11 +629,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     var showPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     var setPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     var Value = (Convert.ToInt16(setPlaces << 8) + Convert.ToInt16(showPlaces));
                     SetValue(Value, decplaces2);
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -591,6 +591,8 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						// The decimal-places register holds both fields, so both text boxes are
 						// read every time, even if only one changed.
 						Int16 valdecshow = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -601,7 +603,11 @@ namespace Caldelio
 						Int64 setval = Convert.ToInt16((valdecset << 8)) + Convert.ToInt16(valdecshow);
 						SetValue(setval, decplaces1);
 						lastvalue = Tb_Temperature_DecShowPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -631,6 +637,8 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					// Same packing as on Enter. The register is always written with both fields
 					// together.
 					Int16 valdecshow = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -638,7 +646,11 @@ namespace Caldelio
 					Int64 setval = Convert.ToInt16((valdecset << 8)) + Convert.ToInt16(valdecshow);
 					SetValue(setval, decplaces1);
 					lastvalue = Tb_Temperature_DecShowPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -677,6 +689,8 @@ namespace Caldelio
 					if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 0x02))
 					{
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 						Int16 valdecshow = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
 						Int16 valdecset = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
 						// Changing set places also resends the current show places in the low
@@ -684,7 +698,11 @@ namespace Caldelio
 						Int64 setval = Convert.ToInt16((valdecset << 8)) + Convert.ToInt16(valdecshow);
 						SetValue(setval, decplaces1);
 						lastvalue = Tb_Temperature_DecSetPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -714,13 +732,19 @@ namespace Caldelio
 				if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 0x02))
 				{
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					Int16 valdecshow = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
 					Int16 valdecset = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
 					// Same packing on leaving the box: set 1 and show 2 give 0x0102, which is 258.
 					Int64 setval = Convert.ToInt16((valdecset << 8)) + Convert.ToInt16(valdecshow);
 					SetValue(setval, decplaces1);
 					lastvalue = Tb_Temperature_DecSetPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				}
 				else
 				{

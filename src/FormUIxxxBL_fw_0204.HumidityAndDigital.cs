@@ -187,6 +187,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Casting through double drops nothing for whole entries. A fraction such
                         // as 1.6 is rounded by Convert.ToInt64 to 2.
                         short number_now = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
@@ -198,7 +200,11 @@ namespace Caldelio
                         long value = (Convert.ToInt16(number_new << 8) + (Convert.ToInt16(number_now)));
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -239,12 +245,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short number_now = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
                     short number_new = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
                     long value = (Convert.ToInt16(number_new << 8) + (Convert.ToInt16(number_now)));
                     SetValue(value, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                else 
                 {
@@ -293,6 +305,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The show places from the other box fill the low byte. This box's value
                         // goes in the high byte.
                         short number_now = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
@@ -303,7 +317,11 @@ namespace Caldelio
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
 
                     }
                    else
@@ -342,13 +360,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) < 0)
                 {   
                     Monitor.Enter(this);
+                    try
+                    {
                     short number_now = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
                     short number_new = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
                     long value = (Convert.ToInt16(number_new << 8) + (Convert.ToInt16(number_now)));
                     // Leaving writes the same packed word as Return. Unlike the Return path,
                     // lastvalue is not updated here.
                     SetValue(value, decplaces2);
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
 
                 }
                 else

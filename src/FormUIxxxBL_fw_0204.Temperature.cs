@@ -371,6 +371,8 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 ^ System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) < 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     Int16 Ch1 = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     Int16 Ch2 = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                     // The high byte holds the set places and the low byte holds the show places.
@@ -378,7 +380,11 @@ namespace Caldelio
                     Int64 intvalue = System.Convert.ToInt16(Ch2 << 8) + System.Convert.ToInt16(Ch1);
                     SetValue(intvalue, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -423,6 +429,8 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 ^ System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) < 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // The DecShowPlace text is read unchecked. If it cannot be parsed, the
                         // catch reverts this field.
                         Int16 Ch1 = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -431,7 +439,11 @@ namespace Caldelio
                         Int64 intvalue = System.Convert.ToInt16(Ch2 << 8) + System.Convert.ToInt16(Ch1);
                         SetValue(intvalue, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -465,12 +477,18 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 ^ System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) < 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     Int16 Ch1 = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     Int16 Ch2 = (Int16)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                     Int64 intvalue = System.Convert.ToInt16(Ch2 << 8) + System.Convert.ToInt16(Ch1);
                     SetValue(intvalue, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -247,6 +247,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // A fractional entry such as 1.6 rounds to 2 before it is cast to Int16.
                         Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
@@ -256,7 +258,11 @@ namespace Caldelio
                         SetValue(value, decplaces2);
 
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -290,13 +296,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     Int64 value = (Convert.ToInt16(setPlaces << 8) + (Convert.ToInt16(showPlaces)));
                     SetValue(value, decplaces2);
 
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                  }
                 else
                 {
@@ -337,6 +349,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) < 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                         // With set places 2 and show places 0, the packed value is 0x0200 = 512.
@@ -344,7 +358,11 @@ namespace Caldelio
                         SetValue(value, decplaces2);
 
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -379,11 +397,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 ^ Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) < 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     Int16 setPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     Int64 value = (Convert.ToInt16(setPlaces << 8) + (Convert.ToInt16(showPlaces)));
                     SetValue(value, decplaces2);
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

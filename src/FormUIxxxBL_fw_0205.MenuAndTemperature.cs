@@ -457,12 +457,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short decshowplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                     short decsetplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                     long valuetowrite = Convert.ToInt16(decsetplace<<8) + Convert.ToInt16(decshowplace);
                     SetValue(valuetowrite, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -507,6 +513,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The same packing is used when the set-place box is edited. The
                         // show-place box supplies the low byte, so both boxes must hold numbers or
                         // the write falls into the catch.
@@ -517,7 +525,11 @@ namespace Caldelio
                         long valuetowrite = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
                         SetValue(valuetowrite, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -551,12 +563,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short decshowplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                     short decsetplace = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                     long valuetowrite = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
                     SetValue(valuetowrite, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -174,6 +174,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// Both fields are read because they share one register.
 						short decShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 						short decSetPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
@@ -182,7 +184,11 @@ namespace Caldelio
 						long value = Convert.ToInt16(decSetPlaces << 8) + Convert.ToInt16(decShowPlace);
 						SetValue(value, decplaces2);
 						lastvalue = Tb_Humidity_DecShowPlace.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -205,6 +211,8 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					// Same packing as the KeyDown handler, so the field that did not change is
 					// rewritten with its current text.
 					short decShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -212,7 +220,11 @@ namespace Caldelio
 					long value = Convert.ToInt16(decSetPlaces << 8) + Convert.ToInt16(decShowPlace);
 					SetValue(value, decplaces2);
 					lastvalue = Tb_Humidity_DecShowPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{
@@ -241,6 +253,8 @@ namespace Caldelio
 					if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
 					{
 						Monitor.Enter(this);
+						try
+						{
 						// Same register as DecShowPlace, with DecSetPlaces in the high byte and
 						// DecShowPlace in the low byte.
 						short decShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -248,7 +262,11 @@ namespace Caldelio
 						long value = Convert.ToInt16(decSetPlaces << 8) + Convert.ToInt16(decShowPlace);
 						SetValue(value, decplaces2);
 						lastvalue = Tb_Humidity_DecSetPlaces.Text;
+						}
+						finally
+						{
 						Monitor.Exit(this);
+						}
 					}
 					else
 					{
@@ -271,12 +289,18 @@ namespace Caldelio
 				if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2.0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
 				{
 					Monitor.Enter(this);
+					try
+					{
 					// Reads both fields so that the DecShowPlace byte is sent along with this one.
 					short decShowPlace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 					short decSetPlaces = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 					long value = Convert.ToInt16(decSetPlaces << 8) + Convert.ToInt16(decShowPlace);
 					SetValue(value, decplaces2);
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else
 				{

@@ -543,6 +543,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // The fractional part is rounded by Convert.ToInt64 before the cast to
                         // short.
@@ -560,7 +562,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -594,6 +600,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     short writeshort1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
                     short writeshort2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
@@ -603,7 +611,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -646,6 +658,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         // Show places are read back from their textbox too, so one write carries
                         // both bytes of the shared register.
@@ -659,7 +673,11 @@ namespace Caldelio
                         SetValue(writeint53, decplaces2);
 
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -693,6 +711,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     short writeshort1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) ));
                     short writeshort2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) ));
@@ -702,7 +722,11 @@ namespace Caldelio
                     SetValue(writeint53, decplaces2);
 
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -483,6 +483,8 @@ namespace Caldelio
 					// is parsed below without a range check.
 					if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) {
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 
 						// Fractions are rounded by Convert.ToInt64 before the narrowing cast to
 						// Int16.
@@ -496,7 +498,11 @@ namespace Caldelio
 						// other from its box.
 						SetValue(decplaces, decplaces1);
 						lastvalue = Tb_Temperature_DecShowPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					} else {
 						string message = "Only number (0 -> 2)";
 						string caption = "Only number (0 -> 2)";
@@ -522,12 +528,18 @@ namespace Caldelio
 				// byte.
 				if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) {
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					Int16 decshowplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
 					Int16 decsetplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
 					Int64 decplaces = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
 					SetValue(decplaces, decplaces1);
 					lastvalue = Tb_Temperature_DecShowPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				} else {
 					string message = "Only number (0 -> 2)";
 					string caption = "Only number (0 -> 2)";
@@ -558,6 +570,8 @@ namespace Caldelio
 					// Only this box is range-checked. DecShowPlace is taken as it currently reads.
 					if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0) {
 						System.Threading.Monitor.Enter(this);
+						try
+						{
 
 						// Both boxes are read again here, so a non-numeric DecShowPlace also ends
 						// in the catch and restores this box.
@@ -567,7 +581,11 @@ namespace Caldelio
 						Int64 decplaces = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
 						SetValue(decplaces, decplaces1);
 						lastvalue = Tb_Temperature_DecSetPlace.Text;
+						}
+						finally
+						{
 						System.Threading.Monitor.Exit(this);
+						}
 					} else {
 						string message = "Only number (0 -> 2)";
 						string caption = "Only number (0 -> 2)";
@@ -593,12 +611,18 @@ namespace Caldelio
 				// byte.
 				if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0) {
 					System.Threading.Monitor.Enter(this);
+					try
+					{
 					Int16 decshowplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
 					Int16 decsetplace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
 					Int64 decplaces = Convert.ToInt16(decsetplace << 8) + Convert.ToInt16(decshowplace);
 					SetValue(decplaces, decplaces1);
 					lastvalue = Tb_Temperature_DecSetPlace.Text;
+					}
+					finally
+					{
 					System.Threading.Monitor.Exit(this);
+					}
 				} else {
 					string message = "Only number (0 -> 2)";
 					string caption = "Only number (0 -> 2)";

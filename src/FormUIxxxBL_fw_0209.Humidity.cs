@@ -631,6 +631,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The show count goes in the low byte. The other box's text is parsed as
                         // well, so invalid text there also lands in the catch.
                         short decShowPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -649,7 +651,11 @@ namespace Caldelio
                         // Only this box's fallback text is updated, even though both counts were
                         // written.
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -694,6 +700,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short decShowPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         short decSetPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
@@ -704,7 +712,11 @@ namespace Caldelio
                         SetValue(v, decplaces2);
 
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -759,6 +771,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short decShowPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         short decSetPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
@@ -770,7 +784,11 @@ namespace Caldelio
                         SetValue(v, decplaces2);
 
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
 
                     else
@@ -819,6 +837,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short decShowPlace = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         short decSetPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 
@@ -828,7 +848,11 @@ namespace Caldelio
                         long v = temp_16;
                         SetValue(v, decplaces2);
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
 
                     else

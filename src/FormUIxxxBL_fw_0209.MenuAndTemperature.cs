@@ -533,6 +533,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // Both decimal fields are read on every change, because they share one
                         // register.
                         short show = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -545,7 +547,11 @@ namespace Caldelio
                         // lastvalue tracks only the field being edited, even though both fields'
                         // values were written.
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -576,12 +582,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short show = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short set = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                     Int64 value = Convert.ToInt16(set << 8) +  Convert.ToInt16(show);
                     SetValue(value, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -623,12 +635,18 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short show = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                         short set = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                         Int64 value = Convert.ToInt16(set << 8) + Convert.ToInt16(show);
                         SetValue(value, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -659,12 +677,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short show = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short set = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                     Int64 value = Convert.ToInt16(set << 8) + Convert.ToInt16(show);
                     SetValue(value, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -496,13 +496,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short digets1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     short digets2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     // The same packing: set 2 and show 0 give 512.
                     long value = Convert.ToInt16(digets2 << 8) + Convert.ToInt16(digets1);
                     SetValue(value, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this); 
+                    }
                 }
                 else
                 {
@@ -583,12 +589,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short digets1 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     short digets2 = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     // The same high and low byte packing as the other decimal-place handlers.
                     long value = Convert.ToInt16(digets2 << 8) + Convert.ToInt16(digets1);
                     SetValue(value, decplaces2);
+                    }
+                    finally
+                    {
                     Monitor.Exit(this); 
+                    }
                 }
                 else
                 {

@@ -605,6 +605,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)) // uz jsou this jen sem dam <= 2.0
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Fractional input is rounded by Convert.ToInt64 before the cast, so 1.5
                         // and 2.5 both give 2.
                         Int16 nShowPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
@@ -617,7 +619,11 @@ namespace Caldelio
                         long x = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(nShowPlace); // zvetsit o 8 bitu
                         SetValue(x, decplaces1);
                         lastvalue = Tb_Temperature_DecShowPlace.Text;// Ponechám si starou hodnotu pro moznost pri chyntním zadání.
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else // chyba zadani neumim prevest float na float.. nebyla vyplnena spravne hodnota
                     {
@@ -657,12 +663,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 nShowPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                     Int16 setPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                     long x = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(nShowPlace); // zvetsit o 8 bitu
                     SetValue(x, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;// Ponechám si starou hodnotu pro moznost pri chyntním zadání.
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else // chyba zadani neumim prevest float na float.. nebyla vyplnena spravne hodnota
                 {
@@ -708,13 +720,19 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)) // uz jsou this jen sem dam <= 2.0
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 nShowPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                         Int16 setPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                         // With display 1 and set 2: (2 << 8) + 1 = 513.
                         long x = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(nShowPlace); // zvetsit o 8 bitu
                         SetValue(x, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;// Ponechám si starou hodnotu pro moznost pri chyntním zadání.
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else // chyba zadani neumim prevest float na float.. nebyla vyplnena spravne hodnota
                     {
@@ -753,13 +771,19 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2.0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 nShowPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                     Int16 setPlace = (System.Int16)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                     long x = Convert.ToInt16(setPlace << 8) + Convert.ToInt16(nShowPlace); // zvetsit o 8 bitu
                     SetValue(x, decplaces1);
 
                     lastvalue = Tb_Temperature_DecSetPlace.Text;// Ponechám si starou hodnotu pro moznost pri chyntním zadání.
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else // chyba zadani neumim prevest float na float.. nebyla vyplnena spravne hodnota
                 {

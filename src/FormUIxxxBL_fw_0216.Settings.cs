@@ -20,6 +20,8 @@ private void Tb_Humidity_DecSetPlaces_Leave(object sender, EventArgs e)
 		if(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)<=2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
 		{
 			System.Threading.Monitor.Enter(this);
+			try
+			{
 			int showPlaces = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 			int setPlaces= (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 			// The set places go in the high byte and the show places in the low byte of one value.
@@ -27,7 +29,11 @@ private void Tb_Humidity_DecSetPlaces_Leave(object sender, EventArgs e)
 			Int64 placesValue = Convert.ToInt16(setPlaces << 8)+Convert.ToInt16(showPlaces);
 			
 			SetValue(placesValue,decplaces2);
+			}
+			finally
+			{
 			System.Threading.Monitor.Exit(this);
+			}
 		}
 		else
 		{

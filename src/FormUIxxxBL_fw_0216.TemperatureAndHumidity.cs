@@ -896,6 +896,8 @@ namespace Caldelio
                 if (((Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))) // rozsah 0 .. 2
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     // The show count is rounded with ties to even, so 1.5 becomes 2.
                     Int16 show_decimal_places = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -906,7 +908,11 @@ namespace Caldelio
 
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -951,6 +957,8 @@ namespace Caldelio
                     if (((Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))) // rozsah 0 .. 2
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         Int16 show_decimal_places = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         Int16 set_decimal_places = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
@@ -961,7 +969,11 @@ namespace Caldelio
 
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {

@@ -846,6 +846,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         short DecSP = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                         // Parsing the other text box can throw, and that is reported with the same
                         // 0 to 2 message, naming this field.
@@ -853,7 +855,11 @@ namespace Caldelio
                         long valuetowrite = (Convert.ToInt16((DecSPa << 8)) + Convert.ToInt16(DecSP));
                         SetValue(valuetowrite, decplaces1);
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {

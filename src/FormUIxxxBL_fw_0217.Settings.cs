@@ -25,6 +25,8 @@ namespace Caldelio
                 {
 
                     Monitor.Enter(this);
+                    try
+                    {
 
                     Int16 first = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     Int16 second = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
@@ -36,7 +38,11 @@ namespace Caldelio
 
                     SetValue(setvalue, decplaces2);
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                     
                 }
                 else

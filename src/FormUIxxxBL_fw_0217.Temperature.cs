@@ -16,6 +16,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     // Convert.ToInt64 on a double rounds to the nearest integer, and ties go to
                     // the even neighbour, so 1.5 becomes 2 and 0.5 becomes 0 before the narrowing
                     // cast.
@@ -29,7 +31,11 @@ namespace Caldelio
                     long val = (Convert.ToInt16(unit << 8) + Convert.ToInt16(ten));
                     SetValue(val, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -80,6 +86,8 @@ namespace Caldelio
                         // The device write and the lastvalue update happen while holding the lock
                         // on this form.
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short ten = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                         short unit = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                         // Same packing as the Leave handlers: SetPlace is shifted into the high
@@ -90,7 +98,11 @@ namespace Caldelio
                         // After a successful write, the accepted text becomes the restore point
                         // for the next invalid entry in this box.
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -123,6 +135,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short ten = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                     short unit = (short)(Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                     // High byte from SetPlace, low byte from ShowPlace. For example, SetPlace 1
@@ -130,7 +144,11 @@ namespace Caldelio
                     long val = (Convert.ToInt16(unit << 8) + Convert.ToInt16(ten));
                     SetValue(val, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -739,6 +739,8 @@ namespace Caldelio
 				if( (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
 				{
 					Monitor.Enter(this);						
+					try
+					{
 					// Reads the current text of both boxes, so this Leave also writes the latest
 					// set-places text.
 					short Set_Humi = (short)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -746,7 +748,11 @@ namespace Caldelio
 					long Set_HumiMerge = (Convert.ToInt16((Set_Humi2 << 8)) + Convert.ToInt16(Set_Humi));
 					SetValue(Set_HumiMerge, decplaces2);
 					lastvalue=Tb_Humidity_DecShowPlace.Text;
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else{
 					

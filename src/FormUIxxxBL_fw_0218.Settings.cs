@@ -25,6 +25,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     // Parsing through double first lets entries such as "1.0" pass.
                     // Convert.ToInt64 then rounds half to even, so "0.5" becomes 0 and "1.5"
                     // becomes 2.
@@ -35,7 +37,11 @@ namespace Caldelio
                     // the catch and restores this box.
                     Int64 shortv = (Convert.ToInt16(setplace << 8) + Convert.ToInt16(showplace));
                     SetValue(shortv, decplaces2);
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

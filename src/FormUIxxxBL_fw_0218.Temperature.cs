@@ -21,6 +21,8 @@ namespace Caldelio
                 {
                     // The form's own monitor is held while the packed value is written.
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     // Convert.ToInt64 on a double rounds to the nearest integer, with halves going
                     // to the even neighbour. So 1.5 gives 2, 2.5 gives 2, and 0.4 gives 0.
@@ -39,7 +41,11 @@ namespace Caldelio
                     // entry.
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -87,6 +93,8 @@ namespace Caldelio
                     if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         short real = (short)Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                         short desired = (short)Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
@@ -96,7 +104,11 @@ namespace Caldelio
                         SetValue(value, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
 
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -133,6 +145,8 @@ namespace Caldelio
                 if (System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0)
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
 
                     short real = (short)Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short desired = (short)Convert.ToInt64(System.Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
@@ -140,7 +154,11 @@ namespace Caldelio
                     SetValue(value, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
 
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

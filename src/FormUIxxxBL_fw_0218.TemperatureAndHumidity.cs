@@ -802,6 +802,8 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         short onlyone = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                         // The other box is parsed here as well. If its text is not a number, the
@@ -814,7 +816,11 @@ namespace Caldelio
 
                         SetValue(spoj, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
 
                     }
                     else
@@ -854,6 +860,8 @@ namespace Caldelio
                 if ((System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short onlyone = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     short dwoboform = (short)System.Convert.ToInt64(System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     // This uses the same packing: high byte for set places, low byte for shown
@@ -861,7 +869,11 @@ namespace Caldelio
                     long spoj = System.Convert.ToInt16(dwoboform << 8) + System.Convert.ToInt16(onlyone);
                     SetValue(spoj, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -911,6 +923,8 @@ namespace Caldelio
                     if ((System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && System.Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
 
                         // The current shown-places text is read so that its byte is kept in the
                         // write. Invalid text there sends this handler to the catch block.
@@ -922,7 +936,11 @@ namespace Caldelio
 
                         SetValue(spoj, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
 
                     }
                     else

@@ -169,6 +169,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 offset;
                         Int16 setpoints;
 
@@ -182,7 +184,11 @@ namespace Caldelio
                         Int64 value = (Int64)((Convert.ToInt16(setpoints << 8)) + Convert.ToInt16(offset));
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -215,6 +221,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 offset;
                     Int16 setpoints;
 
@@ -228,7 +236,11 @@ namespace Caldelio
                     Int64 value = (Int64)((Convert.ToInt16(setpoints << 8)) + Convert.ToInt16(offset));
                     SetValue(value, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -272,6 +284,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 offset;
                         Int16 setpoints;
 
@@ -285,7 +299,11 @@ namespace Caldelio
                         Int64 value = (Int64)((Convert.ToInt16(setpoints << 8)) + Convert.ToInt16(offset));
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -318,6 +336,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 offset;
                     Int16 setpoints;
 
@@ -328,7 +348,11 @@ namespace Caldelio
 
                     Int64 value = (Int64)((Convert.ToInt16(setpoints << 8)) + Convert.ToInt16(offset));
                     SetValue(value, decplaces2);
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -310,6 +310,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         // i1 is the shown decimal places. The value is truncated to short after
                         // rounding.
                         short i1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
@@ -324,7 +326,11 @@ namespace Caldelio
                         // rewrites the other box's current value.
                         SetValue(i3, decplaces1);
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -362,12 +368,18 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     short i1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                     short i2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                     long i3 = (Convert.ToInt16(i2 << 8) + Convert.ToInt16(i1));
                     SetValue(i3, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -409,6 +421,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                     {
                         System.Threading.Monitor.Enter(this);
+                        try
+                        {
                         short i1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
                         short i2 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text)));
                         // Packing is identical to the shown-places handlers, so both boxes build
@@ -416,7 +430,11 @@ namespace Caldelio
                         long i3 = (Convert.ToInt16(i2 << 8) + Convert.ToInt16(i1));
                         SetValue(i3, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
+                        }
+                        finally
+                        {
                         System.Threading.Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -452,6 +470,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0))
                 {
                     System.Threading.Monitor.Enter(this);
+                    try
+                    {
                     // Both boxes are read again on leave, so the register always reflects the text
                     // in both at this moment.
                     short i1 = (short)Convert.ToInt64((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text)));
@@ -459,7 +479,11 @@ namespace Caldelio
                     long i3 = (Convert.ToInt16(i2 << 8) + Convert.ToInt16(i1));
                     SetValue(i3, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
+                    }
+                    finally
+                    {
                     System.Threading.Monitor.Exit(this);
+                    }
                 }
                 else
                 {

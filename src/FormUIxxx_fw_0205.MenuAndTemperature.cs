@@ -555,6 +555,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 state1;
                         Int16 state2;
                         // Both boxes are read again, so the register is built from the current
@@ -567,7 +569,11 @@ namespace Caldelio
                         value = Convert.ToInt16(state2 << 8) + Convert.ToInt16(state1);
                         SetValue(value, decplaces1);
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -599,6 +605,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 state1;
                     Int16 state2;
                     state1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -607,7 +615,11 @@ namespace Caldelio
                     value = Convert.ToInt16(state2 << 8) + Convert.ToInt16(state1);
                     SetValue(value, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -647,6 +659,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         Int16 state1;
                         Int16 state2;
                         state1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -656,7 +670,11 @@ namespace Caldelio
                         value = Convert.ToInt16(state2 << 8) + Convert.ToInt16(state1);
                         SetValue(value, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -687,6 +705,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 state1;
                     Int16 state2;
                     state1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
@@ -695,7 +715,11 @@ namespace Caldelio
                     value = Convert.ToInt16(state2 << 8) + Convert.ToInt16(state1);
                     SetValue(value, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

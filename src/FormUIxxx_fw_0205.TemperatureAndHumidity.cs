@@ -425,6 +425,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both place counts are re-read from their boxes, because the two counts
                         // share one register.
                         Int16 decShowPlace = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
@@ -438,7 +440,11 @@ namespace Caldelio
                         // entry is rejected.
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -463,12 +469,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 decShowPlace = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
                     Int16 decSetPlaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
                     Int64 value = (Convert.ToInt16(decSetPlaces << 8)) + (Convert.ToInt16(decShowPlace));
                     SetValue(value, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -497,6 +509,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // This is the same packing as the DecShowPlace handlers, with the
                         // set-places count in the high byte and the show-places count in the low
                         // byte.
@@ -505,7 +519,11 @@ namespace Caldelio
                         Int64 value = (Convert.ToInt16(decSetPlaces << 8)) + (Convert.ToInt16(decShowPlace));
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -528,12 +546,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 decShowPlace = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text)));
                     Int16 decSetPlaces = (Int16)(Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text)));
                     // For example, show = 2 and set = 0 gives 0x0002 = 2.
                     Int64 value = (Convert.ToInt16(decSetPlaces << 8)) + (Convert.ToInt16(decShowPlace));
                     SetValue(value, decplaces2);
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

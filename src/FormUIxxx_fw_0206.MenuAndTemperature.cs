@@ -670,6 +670,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     short aa = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short vlastnost = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
@@ -678,7 +680,11 @@ namespace Caldelio
                     SetValue(value, decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -722,6 +728,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
 
                         short aa = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                         short vlastnost = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
@@ -731,7 +739,11 @@ namespace Caldelio
                         SetValue(value, decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
 
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -767,6 +779,8 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
 
                     short aa = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short vlastnost = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
@@ -775,7 +789,11 @@ namespace Caldelio
                     SetValue(value, decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
 
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

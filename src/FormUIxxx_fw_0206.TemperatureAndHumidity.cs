@@ -501,6 +501,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // Both decimal-place boxes are packed into one register, so each handler
                         // reads both boxes and writes them together. An unparsable value in the
                         // other box throws and shows this box's message.
@@ -512,7 +514,11 @@ namespace Caldelio
                         long value = (Convert.ToInt16(dec2 << 8) + Convert.ToInt16(dec1));
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -542,12 +548,18 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 dec1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     Int16 dec2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     long value = (Convert.ToInt16(dec2 << 8) + Convert.ToInt16(dec1));
                     SetValue(value, decplaces2);
                     lastvalue = Tb_Humidity_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -582,6 +594,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The same packing is used here as in the show-place handlers, so changing
                         // one box rewrites the other's byte with whatever that box currently
                         // shows.
@@ -590,7 +604,11 @@ namespace Caldelio
                         long value = (Convert.ToInt16(dec2 << 8) + Convert.ToInt16(dec1));
                         SetValue(value, decplaces2);
                         lastvalue = Tb_Humidity_DecSetPlaces.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -620,11 +638,17 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     Int16 dec1 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
                     Int16 dec2 = (Int16)Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
                     long value = (Convert.ToInt16(dec2 << 8) + Convert.ToInt16(dec1));
                     SetValue(value, decplaces2);
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

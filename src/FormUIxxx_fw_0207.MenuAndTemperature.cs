@@ -599,6 +599,8 @@ namespace Caldelio
                     if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                     {
                         Monitor.Enter(this);
+                        try
+                        {
                         // The value is rounded through Int64 and then narrowed to short. Both text
                         // boxes are read, so the other half of the register is always resent
                         // together with this one.
@@ -613,7 +615,11 @@ namespace Caldelio
                         int tempdecplaces1 = Convert.ToInt16(tempdecvalplace << 8) + Convert.ToInt16(tempdecplace);
                         SetValue(tempdecplaces1, this.decplaces1);
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -643,6 +649,8 @@ namespace Caldelio
                 if ((Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) >= 0) && (Convert.ToDouble(Tb_Temperature_DecShowPlace.Text) <= 0x02))
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short tempdecplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short tempdecvalplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                     // This packs the same high byte and low byte as on Return: set place in the
@@ -650,7 +658,11 @@ namespace Caldelio
                     int tempdecplaces1 = Convert.ToInt16(tempdecvalplace << 8) + Convert.ToInt16(tempdecplace);
                     SetValue(tempdecplaces1, this.decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {
@@ -688,6 +700,8 @@ namespace Caldelio
                     if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2.00)
                         {
                         Monitor.Enter(this);
+                        try
+                        {
                         short tempdecplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                         short tempdecvalplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                         // This packs the same register as the show place handlers, so changing
@@ -696,7 +710,11 @@ namespace Caldelio
                         int tempdecplaces1 = Convert.ToInt16(tempdecvalplace << 8) + Convert.ToInt16(tempdecplace);
                         SetValue(tempdecplaces1, this.decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
+                        }
+                        finally
+                        {
                         Monitor.Exit(this);
+                        }
                     }
                     else
                     {
@@ -726,13 +744,19 @@ namespace Caldelio
                 if (Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) >= 0 && Convert.ToDouble(Tb_Temperature_DecSetPlace.Text) <= 2.00)
                 {
                     Monitor.Enter(this);
+                    try
+                    {
                     short tempdecplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecShowPlace.Text));
                     short tempdecvalplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                     // This packs the same high byte and low byte as on Return.
                     int tempdecplaces1 = Convert.ToInt16(tempdecvalplace << 8) + Convert.ToInt16(tempdecplace);
                     SetValue(tempdecplaces1, this.decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
+                    }
+                    finally
+                    {
                     Monitor.Exit(this);
+                    }
                 }
                 else
                 {

@@ -556,6 +556,8 @@ namespace Caldelio
 				// The range 0 to 2 is checked for this box.
 				if(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2){
 					Monitor.Enter(this);
+					try
+					{
 					// Both boxes are read on every write because they share one register. The
 					// other box's text must also parse, or the catch rolls this box back.
 					Int16 showvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
@@ -567,7 +569,11 @@ namespace Caldelio
 					SetValue(joinvalue,decplaces2);
 					lastvalue = Tb_Humidity_DecShowPlace.Text;
 					
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else{
 				string messageBoxText = "Only number (0 -> 2)";
@@ -600,6 +606,8 @@ namespace Caldelio
 			try{
 				if(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecShowPlace.Text) <= 2){
 					Monitor.Enter(this);
+					try
+					{
 					Int16 showvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 					Int16 setvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 					long joinvalue = Convert.ToInt16(setvalue<<8) + Convert.ToInt16(showvalue);
@@ -607,7 +615,11 @@ namespace Caldelio
 					SetValue(joinvalue,decplaces2);
 					lastvalue = Tb_Humidity_DecShowPlace.Text;
 					
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else{
 				string messageBoxText = "Only number (0 -> 2)";
@@ -648,6 +660,8 @@ namespace Caldelio
 			{	
 				if(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2){
 					Monitor.Enter(this);
+					try
+					{
 					Int16 showvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 					Int16 setvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 					// Uses the same packing as the show-places box, so editing either box rewrites
@@ -657,7 +671,11 @@ namespace Caldelio
 					SetValue(joinvalue,decplaces2);
 					lastvalue = Tb_Humidity_DecSetPlaces.Text;
 					
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else{
 				string messageBoxText = "Only number (0 -> 2)";
@@ -690,13 +708,19 @@ namespace Caldelio
 			try{
 				if(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) >= 0 && Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text) <= 2){
 					Monitor.Enter(this);
+					try
+					{
 					Int16 showvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecShowPlace.Text));
 					Int16 setvalue = (Int16) Convert.ToInt64(Convert.ToDouble(Tb_Humidity_DecSetPlaces.Text));
 					long joinvalue = Convert.ToInt16(setvalue<<8) + Convert.ToInt16(showvalue);
 					
 					SetValue(joinvalue,decplaces2);
 					
+					}
+					finally
+					{
 					Monitor.Exit(this);
+					}
 				}
 				else{
 				string messageBoxText = "Only number (0 -> 2)";

@@ -86,44 +86,35 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
-        /// Return, then leaving, in each given remote's show-places box while its set-places box
-        /// holds no number: the message is shown and the window's lock is free again.
+        /// Each given pair of decimal-places boxes (a name prefix: "Tb_Rem0_" for Tb_Rem0_ShowPlace
+        /// and Tb_Rem0_SetPlace, "Tb_Temperature_Dec", "Tb_Humidity_Dec" whose set box is
+        /// Tb_Humidity_DecSetPlaces), both ways: Return, then leaving, in the show-places box while
+        /// the set-places box holds no number, then in the set-places box while the show-places box
+        /// holds none. The message is shown and the window's lock is free again each time. A full
+        /// box name ("Tb_Rem0_SetPlace" where the show box has no handler) tries that box alone.
         /// </summary>
-        internal static void ShowPlaceWithBadSetPlaceFreesLock(ModuleWindow w, params string[] remotes)
+        internal static void PlacesWithBadPartnerFreeLock(ModuleWindow w, params string[] pairs)
         {
-            foreach (string remote in remotes)
+            foreach (string pair in pairs)
             {
-                w.Get<TextBox>("Tb_" + remote + "_SetPlace").Text = "abc";
-                w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "1";
-                int shown = w.Boxes.Texts.Count;
-                w.Raise("Tb_" + remote + "_ShowPlace", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown]);
-                Assert.True(w.LockFree(), remote + " show places, Return");
-                w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "1";
-                w.Raise("Tb_" + remote + "_ShowPlace", "Leave", EventArgs.Empty);
-                Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown + 1]);
-                Assert.True(w.LockFree(), remote + " show places, leaving");
-            }
-        }
-
-        /// <summary>
-        /// The same with the boxes swapped: Return, then leaving, in each given remote's
-        /// set-places box while its show-places box holds no number.
-        /// </summary>
-        internal static void SetPlaceWithBadShowPlaceFreesLock(ModuleWindow w, params string[] remotes)
-        {
-            foreach (string remote in remotes)
-            {
-                w.Get<TextBox>("Tb_" + remote + "_ShowPlace").Text = "abc";
-                w.Get<TextBox>("Tb_" + remote + "_SetPlace").Text = "1";
-                int shown = w.Boxes.Texts.Count;
-                w.Raise("Tb_" + remote + "_SetPlace", "KeyDown", new KeyEventArgs(Keys.Return));
-                Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown]);
-                Assert.True(w.LockFree(), remote + " set places, Return");
-                w.Get<TextBox>("Tb_" + remote + "_SetPlace").Text = "1";
-                w.Raise("Tb_" + remote + "_SetPlace", "Leave", EventArgs.Empty);
-                Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown + 1]);
-                Assert.True(w.LockFree(), remote + " set places, leaving");
+                string show = pair + "ShowPlace";
+                string set = w.Form.GetType().GetField(pair + "SetPlaces", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) != null ? pair + "SetPlaces" : pair + "SetPlace";
+                string[][] ways = { new[] { show, set }, new[] { set, show } };
+                if (pair.EndsWith("Place"))
+                    ways = new[] { new[] { pair, pair.Contains("Show") ? pair.Replace("Show", "Set") : pair.Replace("Set", "Show") } };
+                foreach (string[] boxes in ways)
+                {
+                    w.Get<TextBox>(boxes[1]).Text = "abc";
+                    w.Get<TextBox>(boxes[0]).Text = "1";
+                    int shown = w.Boxes.Texts.Count;
+                    w.Raise(boxes[0], "KeyDown", new KeyEventArgs(Keys.Return));
+                    Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown]);
+                    Assert.True(w.LockFree(), boxes[0] + ", Return");
+                    w.Get<TextBox>(boxes[0]).Text = "1";
+                    w.Raise(boxes[0], "Leave", EventArgs.Empty);
+                    Assert.EndsWith("Only number (0 -> 2)", w.Boxes.Texts[shown + 1]);
+                    Assert.True(w.LockFree(), boxes[0] + ", leaving");
+                }
             }
         }
 
@@ -166,8 +157,7 @@ namespace Caldelio.Tests
                 tabs.SelectedTab = w.Get<TabPage>("TPDigital");
                 Assert.Equal("Relay Off", w.Get<ComboBox>("Cb_Digital_DO1_OfflineAction").Text);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem0", "Rem1", "Rem2", "Rem3");
-                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }
         }
 
@@ -203,9 +193,7 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
                 Assert.Equal(0, w.Device.Count("write 56..56"));
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
-                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }
         }
 
@@ -269,9 +257,7 @@ namespace Caldelio.Tests
                 w.Get<ComboBox>("Cb_Digital_DO2_OfflineAction").SelectedItem = "Relay Off";
                 Assert.True(w.Device.Logged("write 23..23 = 0x0200"));
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
-                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }
         }
 
@@ -294,8 +280,7 @@ namespace Caldelio.Tests
                 PresenceResetDecimalPlacesAndHumidityStep(w);
                 WaitingTimeTakesOneByte(w);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem0", "Rem1", "Rem2", "Rem3");
-                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }
         }
 
@@ -318,9 +303,7 @@ namespace Caldelio.Tests
                 PresenceResetDecimalPlacesAndHumidityStep(w);
                 Remote3AndHolidayShown(w);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
-                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }
         }
 
@@ -365,9 +348,7 @@ namespace Caldelio.Tests
                 WaitingTimeTakesOneByte(w);
                 Remote3AndHolidayShown(w);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
-                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }
         }
 
@@ -400,9 +381,7 @@ namespace Caldelio.Tests
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
                 UserPatternEepromStoresAllowBits(w);
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0");
-                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }
         }
             [Fact]
@@ -433,8 +412,7 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 2,55)"));
                 Assert.Equal("1.5", step.Text);
                 Assert.False(w.Device.Logged("write 56..56 = 0x8800"));
-                ShowPlaceWithBadSetPlaceFreesLock(w, "Rem4", "Rem1", "Rem2", "Rem3");
-                SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_SetPlace", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Humidity_Dec");
             }
         }
 

@@ -132,8 +132,7 @@ namespace Caldelio.Tests
                 Assert.True(w.Device.Logged("write 6 = 1024 (0x0400)"));
                 Assert.True(w.Device.Logged("write 23 = 0 (0x0000)"));
                 UIWindows.UserPatternEepromStoresAllowBits(w, "write 68 = 5 (0x0005)");
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }, "5:68=5", "5:4=2", "5:55=0x0A00", "5:6=0x0400", "5:23=4", "5:0=0x0902");
         }
 
@@ -160,8 +159,7 @@ namespace Caldelio.Tests
                 // DO2 offline Relay Off sets its enable bit 9 in register 23 (the latch bits stay).
                 OfflineRelayOffSetsEnableBit(w, "Cb_Digital_DO2_OfflineAction", "write 23..23 = 0x0205");
                 UIWindows.UserPatternEepromStoresAllowBits(w);
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2", "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }, "5:68=5", "5:0=0x0920", "5:46=1550", "5:6=0x0100", "5:23=1");
         }
 
@@ -184,8 +182,7 @@ namespace Caldelio.Tests
                 w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPTPG");
                 Assert.Equal("12.34", w.Get<TextBox>("Tb_TPG_MinTime").Text);
                 UIWindows.UserPatternEepromStoresAllowBits(w);
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2", "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Humidity_Dec");
             }, "5:68=5", "5:208=2", "5:4=2", "5:0=0x0920", "5:46=1234");
         }
 
@@ -207,8 +204,7 @@ namespace Caldelio.Tests
                 // Calculate with no calibration value is refused, not thrown.
                 CalcWithEmptyCalibrationRefused(w);
                 UIWindows.UserPatternEepromStoresAllowBits(w);
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2", "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }, "5:68=5", "5:55=0x1E01");
         }
 
@@ -239,8 +235,7 @@ namespace Caldelio.Tests
                 // An offline action of Relay Off sets its enable bit 8 in register 23.
                 OfflineRelayOffSetsEnableBit(w, "Cb_Digital_DO1_OfflineAction", "write 23..23 = 0x0100");
                 UIWindows.UserPatternEepromStoresAllowBits(w);
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2", "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }, "5:68=5", "5:20=259", "5:7=1", "5:46=1234", "5:55=7680", "5:0=2336");
         }
 
@@ -263,8 +258,7 @@ namespace Caldelio.Tests
                 // An empty CO2 calibration value is refused with a message.
                 CalcWithEmptyCalibrationRefused(w);
                 NoParityWithTwoStopBitsShown(w);
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2", "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }, "5:55=0x1E02");
         }
 
@@ -308,8 +302,7 @@ namespace Caldelio.Tests
                 CalcWithEmptyCalibrationRefused(w);
                 NoParityWithTwoStopBitsShown(w);
                 UIWindows.UserPatternEepromStoresAllowBits(w);
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2", "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }, "5:68=5", "5:19=0x0101", "5:20=1", "5:55=0x1E01", "5:4=4");
         }
 
@@ -329,8 +322,7 @@ namespace Caldelio.Tests
                 Assert.Equal("Log(1)", w.Get<ComboBox>("Cb_Digital_LatchStatePUSHEnabled").Text);
                 NoParityWithTwoStopBitsShown(w);
                 UIWindows.UserPatternEepromStoresAllowBits(w);
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2", "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }, "5:68=5", "5:55=0x1E00", "5:6=0x0400", "5:23=4", "5:4=4");
         }
 
@@ -361,8 +353,7 @@ namespace Caldelio.Tests
                 Assert.Equal("5", min.Text);
                 NoParityWithTwoStopBitsShown(w);
                 UIWindows.UserPatternEepromStoresAllowBits(w);
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2", "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }, "5:68=5", "5:55=0x1E02", "5:6=0x0400", "5:23=4", "5:4=4");
         }
 
@@ -399,8 +390,7 @@ namespace Caldelio.Tests
                 push.SelectedIndex = push.Items.IndexOf("Log(0)");
                 Assert.True(w.Device.Logged("write 23..23 = 0x0000"));
                 UIWindows.UserPatternEepromStoresAllowBits(w);
-                UIWindows.ShowPlaceWithBadSetPlaceFreesLock(w, "Rem2", "Rem0", "Rem1", "Rem3", "Rem4");
-                UIWindows.SetPlaceWithBadShowPlaceFreesLock(w, "Rem0", "Rem1", "Rem2", "Rem3", "Rem4");
+                UIWindows.PlacesWithBadPartnerFreeLock(w, "Tb_Rem0_", "Tb_Rem1_", "Tb_Rem2_", "Tb_Rem3_", "Tb_Rem4_", "Tb_Temperature_Dec", "Tb_Humidity_Dec");
             }, "5:68=5", "5:11=-250", "5:14=4550", "5:4=4", "5:6=0x0400");
         }
     }
