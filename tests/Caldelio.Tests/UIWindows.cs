@@ -98,7 +98,7 @@ namespace Caldelio.Tests
             foreach (string pair in pairs)
             {
                 string show = pair + "ShowPlace";
-                string set = w.Form.GetType().GetField(pair + "SetPlaces", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) != null ? pair + "SetPlaces" : pair + "SetPlace";
+                string set = pair + (pair == "Tb_Humidity_Dec" ? "SetPlaces" : "SetPlace");
                 string[][] ways = { new[] { show, set }, new[] { set, show } };
                 if (pair.EndsWith("Place"))
                     ways = new[] { new[] { pair, pair.Contains("Show") ? pair.Replace("Show", "Set") : pair.Replace("Set", "Show") } };
